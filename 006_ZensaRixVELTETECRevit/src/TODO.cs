@@ -1,0 +1,5 @@
+namespace ZensaRix.VELTETEC.Revit;
+
+public class TODO
+{
+}

@@ -1,0 +1,6 @@
+namespace ZensaRix.VELTETEC.UI.UpdateLookupTables
+{
+    public partial class App
+    {
+    }
+}

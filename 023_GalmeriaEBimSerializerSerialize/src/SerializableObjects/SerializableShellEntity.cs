@@ -1,0 +1,22 @@
+using Galmeria.Geometry.Objects;
+
+namespace Galmeria.EBimSerializer.Serialize.SerializableObjects
+{
+    /// <summary>
+    /// One colored mesh inside a custom graphic.
+    /// </summary>
+    public sealed class SerializableShellEntity
+    {
+        public SerializableShellEntity(SerializableMesh mesh, Color color)
+        {
+            Guard.ThrowIf.Argument.IsNull(mesh, nameof(mesh));
+            Guard.ThrowIf.Argument.IsNull(color, nameof(color));
+            
+            Mesh = mesh;
+            Color = color;
+        }
+
+        public SerializableMesh Mesh { get; }
+        public Color Color { get; }
+    }
+}

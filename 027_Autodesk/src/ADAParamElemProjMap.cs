@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque 8-byte native block, filled exactly by the long field.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct ADAParamElemProjMap
+{
+    private long nativeData;
+};

@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// The size of 72 bytes must match the native type.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 72)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct ATFImportOptions
+{
+	private long data;
+}

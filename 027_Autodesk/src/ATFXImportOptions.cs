@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// The size of 80 bytes must match the native type.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 80)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct ATFXImportOptions
+{
+	private long data;
+}

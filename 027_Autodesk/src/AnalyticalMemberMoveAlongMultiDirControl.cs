@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// The size of 360 bytes must match the native type.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 360)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct AnalyticalMemberMoveAlongMultiDirControl
+{
+	private long data;
+}

@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// The size of 32 bytes must match the native type.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct AnnotationCleanupResult
+{
+	private long data;
+}

@@ -1,0 +1,13 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque 360-byte native layout, the same size as the line-load control.
+/// </summary>
+[NativeCppClass]
+[UnsafeValueType]
+[StructLayout(LayoutKind.Sequential, Size = 360)]
+internal struct AreaLoadMoveAlongMultiDirControl
+{
+    private long nativeData;
+}

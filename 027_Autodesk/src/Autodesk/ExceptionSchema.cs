@@ -1,0 +1,11 @@
+#pragma warning disable 1591
+
+namespace Autodesk
+{
+    namespace Revit
+    {
+        namespace Exceptions
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace Autodesk.Revit
+{
+    using Autodesk.Revit.DB;
+    using Autodesk.Revit.Proxy;
+
+    internal class ToposolidType : HostObjAttributes
+    {
+        /// <summary>
+        /// A proxy of another type reaches the base as null.
+        /// </summary>
+        internal ToposolidType(object proxy) : base(proxy as ToposolidTypeProxy)
+        {
+        }
+
+        /// <summary>
+        /// Returns null when the base proxy is not a ToposolidTypeProxy.
+        /// </summary>
+        internal ToposolidTypeProxy getProxyAsToposolidTypeProxy()
+        {
+            return (base.getProxy() as ToposolidTypeProxy);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Autodesk.Revit;
+using Autodesk.Revit.Geometry;
+
+namespace Autodesk.Revit.CYVEVIA
+{
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    [Guid("15CEDFD7-D937-4d8f-BF47-F534FB56D650")]
+    public class DuctConnector : Element, Autodesk.Revit.Geometry.IConnector
+    {
+        /// <summary>
+        /// Duct connector element; the IConnector members come from Element or partial parts.
+        /// </summary>
+        internal unsafe DuctConnector(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Autodesk.Revit;
+using Autodesk.Revit.Symbols;
+
+namespace Autodesk.Revit.CYVEVIA
+{
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    [Guid("3FE1999F-0036-417a-B59D-5A69643E6591")]
+    public class PipeScheduleType : Symbol
+    {
+        /// <summary>
+        /// Pipe schedule type symbol; a thin wrapper with no state beyond Symbol.
+        /// </summary>
+        internal unsafe PipeScheduleType(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+        {
+        }
+    }
+}

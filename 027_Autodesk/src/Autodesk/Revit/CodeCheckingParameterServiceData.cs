@@ -1,0 +1,174 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using Autodesk.Revit;
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit
+{
+    internal class CodeCheckingParameterServiceDataHandle : IDisposable
+    {
+        private unsafe NativeStruct13* m_weakPtr;
+
+        #region Destructor and IDisposable pattern
+
+        ~CodeCheckingParameterServiceDataHandle()
+        {
+            deleteWeakPointer();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual unsafe void Dispose(bool A_0)
+        {
+            if (A_0)
+            {
+                deleteWeakPointer();
+                return;
+            }
+            deleteWeakPointer();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Both the managed handle and the resolved native pointer are validated before the pointer
+        /// is returned.
+        /// </summary>
+        internal unsafe CodeCheckingParameterServiceData* getValidPtr()
+        {
+            Module1.validateManagedInstance(m_weakPtr);
+            CodeCheckingParameterServiceData* result =
+                (CodeCheckingParameterServiceData*)Module1.getValidPtr((ProxyLink*)m_weakPtr);
+            Module1.validateNativeInstance(result);
+            return result;
+        }
+
+        /// <summary>
+        /// Clearing the field in finally keeps a second Dispose or the finalizer from releasing
+        /// again.
+        /// </summary>
+        private unsafe void deleteWeakPointer()
+        {
+            try
+            {
+                NativeStruct13* result = m_weakPtr;
+                if (result != null)
+                {
+                    result = m_weakPtr;
+                    Module1.releaseClassRef(result, 1u);
+                }
+            }
+            finally
+            {
+                m_weakPtr = null;
+            }
+        }
+    }
+}
+
+namespace Autodesk.Revit.DB
+{
+    namespace Structure
+    {
+
+        /// <summary>
+        /// The data for the  ICodeCheckingParameterService service provider.
+        /// </summary>
+        public class CodeCheckingParameterServiceData : IDisposable
+        {
+            private readonly CodeCheckingParameterServiceDataHandle m_wpRefObject;
+
+            private unsafe global::CodeCheckingParameterServiceData* m_pOwnedObject;
+
+            ~CodeCheckingParameterServiceData()
+            {
+                Dispose(A_0: false);
+            }
+
+            /// <summary>
+            /// Owned objects only. Explicit disposal deletes them at once; the finalizer hands them
+            /// to the application's proxy release context.
+            /// </summary>
+            protected virtual unsafe void ReleaseUnmanagedResources(bool disposing)
+            {
+                global::CodeCheckingParameterServiceData* result = m_pOwnedObject;
+                if (result != null)
+                {
+                    if (disposing)
+                    {
+                        global::CodeCheckingParameterServiceData* _Native = result;
+                        Module1.delete_CodeCheckingParameterServiceData(_Native);
+                        Module1.delete(_Native);
+                    }
+                    else if (Module1.getRevitApplication() != null)
+                    {
+                        RevitApplication* application = Module1.getRevitApplication();
+                        result = m_pOwnedObject;
+                        Module1.ValteVio_ProxyReleaseContext_ValteVio_CodeCheckingParameterServiceDataPtr(
+                            Module1.getProxyReleaseContext(application), result);
+                    }
+                    // Cleared in both branches so a later call frees nothing twice.
+                    m_pOwnedObject = null;
+                }
+            }
+
+            /// <summary>
+            /// Falls back to the weak handle when nothing is owned; getValidPtr checks that the
+            /// target is still alive.
+            /// </summary>
+            protected unsafe global::CodeCheckingParameterServiceData* getNativeObject()
+            {
+                global::CodeCheckingParameterServiceData* result = m_pOwnedObject;
+                global::CodeCheckingParameterServiceData* result2;
+                if (result != null)
+                {
+                    result2 = result;
+                }
+                else
+                {
+                    result2 = m_wpRefObject.getValidPtr();
+                }
+                return result2;
+            }
+
+            internal unsafe global::CodeCheckingParameterServiceData* getNativeObjectAsCodeCheckingParameterServiceData()
+            {
+                return getNativeObject();
+            }
+
+            /// <summary>
+            /// The weak handle is disposed only on the explicit path, in finally, so it is freed
+            /// even if release throws.
+            /// </summary>
+            [HandleProcessCorruptedStateExceptions]
+            protected virtual void Dispose(bool A_0)
+            {
+                if (A_0)
+                {
+                    try
+                    {
+                        ReleaseUnmanagedResources(disposing: true);
+                        return;
+                    }
+                    finally
+                    {
+                        m_wpRefObject.Dispose();
+                    }
+                }
+                ReleaseUnmanagedResources(disposing: false);
+            }
+
+            public void Dispose()
+            {
+                Dispose(A_0: true);
+                GC.SuppressFinalize(this);
+            }
+        }
+    }
+}

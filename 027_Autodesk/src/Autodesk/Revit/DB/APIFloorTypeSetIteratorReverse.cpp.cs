@@ -1,0 +1,81 @@
+using System.Runtime.ExceptionServices;
+
+namespace Autodesk.Revit.DB
+{
+    partial class FloorTypeSetIteratorReverse : FloorTypeSetIterator
+    {
+        #region Class Implementation
+
+        private unsafe global::Native.Layouts.SizedBlock16_23* m_pIterator;
+
+        internal unsafe FloorTypeSetIteratorReverse ( FloorTypeSet pContainer ) : base ( pContainer )
+        {
+            m_pIterator = null;
+        }
+
+        private protected override unsafe void newIterator( )
+        {
+            // Any earlier iterator is freed first so that replacing it does not leak the old
+            // block.
+            if ( hasIterator() )
+                deleteIterator();
+            
+            // m_pIterator is set only after beginReverse returns. If it throws, m_pIterator stays
+            // null and pNew is held only by the guard's delete delegate.
+            global::Native.Layouts.SizedBlock16_23* pNew = (global::Native.Layouts.SizedBlock16_23*)MemoryManager.AllocateMemory(16);
+
+            CleanUpUnmanagedResources.MemoryGuard deleteNewIterator = delegate
+            {
+                MemoryManager.Delete(pNew);
+            };
+            using (var guard = new CleanUpUnmanagedResources(deleteNewIterator))
+            {
+
+                // A null allocation leaves no iterator, which MoveNext reports as false.
+                if (null != pNew)
+                {
+                    container()->beginReverse(pNew);
+                    m_pIterator = pNew;
+                    guard.Commit();
+                }
+                else
+                {
+                    m_pIterator = null;
+                    guard.Commit();
+                }
+            }
+        }
+
+        private protected override unsafe void deleteIterator( )
+        {
+            // Does nothing when no iterator exists, so Reset and newIterator may call it at any
+            // time.
+            if ( hasIterator() )
+            {
+                MemoryManager.Delete(m_pIterator);
+                // Cleared so hasIterator turns false and a second delete does nothing.
+                m_pIterator = null;
+            }
+        }
+
+        /// <summary>
+        /// Method that actually releases all unmanaged resources.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            try
+            {
+                if (disposing)
+                {
+                }
+            } 
+            finally 
+            {
+                base.Dispose(disposing);
+            }
+
+        }
+      #endregion //Class Implementation
+  }
+}

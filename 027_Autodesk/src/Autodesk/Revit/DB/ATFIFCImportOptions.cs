@@ -1,0 +1,13 @@
+using Autodesk.Revit.Proxy.DB;
+
+#nullable disable
+namespace Autodesk.Revit.DB;
+
+internal class ATFIFCImportOptions : ATFImportOptions
+{
+  internal ATFIFCImportOptionsProxy getProxyAsATFIFCImportOptionsProxy()
+  {
+    // The as cast yields null when the proxy is another type, so callers must check for null.
+    return this.m_proxy == null ? (ATFIFCImportOptionsProxy) null : this.m_proxy as ATFIFCImportOptionsProxy;
+  }
+}

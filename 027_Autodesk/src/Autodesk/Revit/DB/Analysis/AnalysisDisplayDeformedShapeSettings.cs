@@ -1,0 +1,86 @@
+namespace Autodesk.Revit.DB.Analysis
+{
+    /// <summary>
+    /// Holds one native object through m_pOwnedObject and releases it at most once, either from
+    /// Dispose or from the finalizer.
+    /// </summary>
+    public class AnalysisDisplayDeformedShapeSettings : System.IDisposable
+    {
+        unsafe global::AnalysisDisplayDeformedShapeSettings* m_pOwnedObject = null;
+        
+        /// <summary>
+        /// Implement IDisposable.
+        /// Do not make this method virtual.
+        /// A derived class should not be able to override this method.
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            // Reached only when Dispose(true) returns normally, so the finalizer does not run
+            // afterwards.
+            System.GC.SuppressFinalize(this);
+        }
+        
+        /// <summary>
+        /// Dispose(bool disposing) executes in two distinct scenarios.
+        /// If disposing equals true, the method has been called directly
+        /// or indirectly by a user's code. Managed and unmanaged resources
+        /// can be disposed.
+        /// If disposing equals false, the method has been called by the
+        /// runtime from inside the finalizer and you should not reference
+        /// other objects. Only unmanaged resources can be disposed.
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected virtual unsafe void ReleaseUnmanagedResources(bool disposing)
+        {
+            global::AnalysisDisplayDeformedShapeSettings* pAnalysisDisplayDeformedShapeSettings = m_pOwnedObject;
+            if ( m_pOwnedObject != null )
+            {
+                if ( disposing ) 
+                {
+                  // Explicit disposal calls Module1.ezli and then Module1.eyvl on the same
+                  // pointer, in that order.
+                  global::AnalysisDisplayDeformedShapeSettings* pAnalysisDisplayDeformedShapeSettings2 = pAnalysisDisplayDeformedShapeSettings;
+                  Module1.ezli(pAnalysisDisplayDeformedShapeSettings2);
+                  Module1.eyvl(pAnalysisDisplayDeformedShapeSettings2);
+                } 
+                else if (Module1.evni() != null)
+                {
+                    // Only the finalizer reaches this branch, and only when Module1.evni() is
+                    // non-null. The pointer is then handed to Module1.eeml together with the
+                    // result of Module1.evrh.
+                    RevitApplication* pRvtApp = Module1.evni();
+                    pAnalysisDisplayDeformedShapeSettings = m_pOwnedObject;
+                    Module1.eeml(Module1.evrh(pRvtApp), pAnalysisDisplayDeformedShapeSettings);
+                }
+
+                // Cleared on both paths, so a later Dispose or the finalizer finds null and does
+                // nothing.
+                m_pOwnedObject = null;
+            }
+        }
+
+        /// <summary>
+        /// Returns null once the object has been released.
+        /// </summary>
+        protected unsafe global::AnalysisDisplayDeformedShapeSettings* getNativeObject()
+        {
+            return m_pOwnedObject;
+        }
+
+        internal unsafe global::AnalysisDisplayDeformedShapeSettings* getNativeObjectAsAnalysisDisplayDeformedShapeSettings()
+        {
+            return m_pOwnedObject;
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            ReleaseUnmanagedResources(disposing);
+        }
+
+        ~AnalysisDisplayDeformedShapeSettings()
+        {
+            Dispose(false);
+        }
+    }
+}

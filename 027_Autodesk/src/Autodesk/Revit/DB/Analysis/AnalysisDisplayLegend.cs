@@ -1,0 +1,55 @@
+namespace Autodesk.Revit.DB.Analysis
+{
+  /// <summary>
+	/// An element that represents an Analysis Display Legend in the Revit document.
+	/// </summary>
+	public class AnalysisDisplayLegend : Element
+	{
+    internal unsafe AnalysisDisplayLegend(global::AnalysisDisplayLegend* o, bool owned) : base(((global::Element*)o), owned)
+    {
+    }
+
+    internal unsafe AnalysisDisplayLegend(global::AnalysisDisplayLegend* o) : base(((global::Element*)o))
+    {
+    }
+
+		#region IDisposable Support
+
+		/// <summary>
+		/// Both branches release this class's resources first and then call the base Dispose in
+		/// finally with the same flag. The Element part is therefore released even if
+		/// ReleaseUnmanagedResources throws.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					ReleaseUnmanagedResources(disposing);
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				try
+				{
+					ReleaseUnmanagedResources(disposing);
+				}
+				finally
+				{
+					base.Dispose(false);
+				}
+			}
+		}
+
+		protected virtual void ReleaseUnmanagedResources(bool disposing)
+		{
+		}
+
+    #endregion
+  }
+}

@@ -1,0 +1,84 @@
+namespace Autodesk.Revit.DB.Analysis
+{
+    /// <summary>
+    /// Holds one native object through m_pOwnedObject and releases it at most once, either from
+    /// Dispose or from the finalizer.
+    /// </summary>
+    public class AnalysisDisplayVectorSettings : System.IDisposable
+    {
+        unsafe global::AnalysisDisplayVectorSettings* m_pOwnedObject = null;
+        
+        /// <summary>
+        /// Implement IDisposable.
+        /// Do not make this method virtual.
+        /// A derived class should not be able to override this method.
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+        
+        /// <summary>
+        /// Dispose(bool disposing) executes in two distinct scenarios.
+        /// If disposing equals true, the method has been called directly
+        /// or indirectly by a user's code. Managed and unmanaged resources
+        /// can be disposed.
+        /// If disposing equals false, the method has been called by the
+        /// runtime from inside the finalizer and you should not reference
+        /// other objects. Only unmanaged resources can be disposed.
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected virtual unsafe void ReleaseUnmanagedResources(bool disposing)
+        {
+            global::AnalysisDisplayVectorSettings* pAnalysisDisplayVectorSettings = m_pOwnedObject;
+            if ( m_pOwnedObject != null )
+            {
+                if ( disposing ) 
+                {
+                  // Explicit disposal calls Module1.ezlv and then Module1.eyve on the same
+                  // pointer, in that order.
+                  global::AnalysisDisplayVectorSettings* pAnalysisDisplayVectorSettings2 = pAnalysisDisplayVectorSettings;
+                  Module1.ezlv(pAnalysisDisplayVectorSettings2);
+                  Module1.eyve(pAnalysisDisplayVectorSettings2);
+                } 
+                else if (Module1.evni() != null)
+                {
+                    // Only the finalizer reaches this branch, and only when Module1.evni() is
+                    // non-null. The pointer is then handed to Module1.eemb together with the
+                    // result of Module1.evrh.
+                    RevitApplication* pRvtApp = Module1.evni();
+                    pAnalysisDisplayVectorSettings = m_pOwnedObject;
+                    Module1.eemb(Module1.evrh(pRvtApp), pAnalysisDisplayVectorSettings);
+                }
+
+                // Cleared on both paths, so a later Dispose or the finalizer finds null and does
+                // nothing.
+                m_pOwnedObject = null;
+            }
+        }
+
+        /// <summary>
+        /// Returns null once the object has been released.
+        /// </summary>
+        protected unsafe global::AnalysisDisplayVectorSettings* getNativeObject()
+        {
+            return m_pOwnedObject;
+        }
+
+        internal unsafe global::AnalysisDisplayVectorSettings* getNativeObjectAsAnalysisDisplayVectorSettings()
+        {
+            return m_pOwnedObject;
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            ReleaseUnmanagedResources(disposing);
+        }
+
+        ~AnalysisDisplayVectorSettings()
+        {
+            Dispose(false);
+        }
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Security.Permissions;
+using Autodesk.Revit;
+using System.Runtime.ExceptionServices;
+using Autodesk.Revit.Exceptions;
+
+namespace Autodesk.Revit.DB.Analysis
+{
+    /// <summary>
+    /// EnergyAnalysisSpace represents energy spaces of a building, to be used in energy analysis.   
+    /// </summary>
+    ///
+    /// <remarks>
+    /// The developer may use the information provided by EnergyAnalysisSpace to conduct
+    /// a variety of analyses and computations.
+    /// </remarks>
+    public class EnergyAnalysisSpace : IDisposable
+    {
+        /// <summary>
+        /// Used to reach the native object when this instance does not own it.
+        /// </summary>
+        private readonly SpaceWeakHandle m_wpRefObject;
+
+        private unsafe global::EnergyAnalysisSpace* m_pOwnedObject;
+
+        /// <summary>
+        /// Does the clean-up work for the object. 
+        /// This is called when the object is either disposed or finalized.
+        /// The class specific implementation is doing cleanup work in the unmanaged heap memory.
+        /// </summary>
+        /// <param name="disposing">True if managed object is managed code is being disposed else if managed code is being finalized.</param>
+        protected virtual void ReleaseUnmanagedResources(bool disposing)
+        {
+            unsafe
+            {
+                // A null pointer means nothing is owned or it was already released, so repeated
+                // Dispose calls and the finalizer do nothing.
+                if (m_pOwnedObject != null)
+                {
+                    if (disposing == true)
+                    {
+                        global::EnergyAnalysisSpace* _this = m_pOwnedObject;
+                        // fcfq is called on the object before fbnx receives it. Keep this order,
+                        // because the object is not touched after fbnx.
+                        Module1.fcfq(_this);
+                        Module1.fbnx((void*)_this);
+                    }
+                    else
+                    {
+                        // On finalization the object is handed to ejmx with the result of evrh,
+                        // and only when evni returns non-null.
+                        if (Module1.evni() != null)
+                            Module1.ejmx(Module1.evrh(Module1.evni()), m_pOwnedObject);
+                    }
+
+                    // Cleared in both branches so the native object is never released twice.
+                    m_pOwnedObject = null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gets native pointer to the native object that is owned by this instance.
+        /// </summary>
+        /// <remarks>The derived classes need to redeclare so that it is visible to the users of the class.</remarks>
+        protected unsafe global::EnergyAnalysisSpace* getNativeObject()
+        {
+            unsafe
+            {
+                // An owned pointer takes precedence. Otherwise the object is reached through the
+                // weak handle's getValidPtr.
+                if (m_pOwnedObject != null)
+                {
+                    return m_pOwnedObject;
+                }
+
+                return m_wpRefObject.getValidPtr();
+            }
+        }
+
+        internal unsafe global::EnergyAnalysisSpace* getNativeObjectAsEnergyAnalysisSpace()
+        {
+            return getNativeObject();
+        }
+
+        /// <summary>
+        /// Overridden to method Dispose, which calls the implementation code ReleaseUnmanagedResources and overridden Dispose methods.
+        /// </summary>
+        /// <param name="disposing">True if managed object is managed code is being disposed.</param>
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose(bool disposing)
+        {
+            // Only explicit disposal disposes the weak handle. During finalization the handle is
+            // left to its own finalizer.
+            if (disposing)
+            {
+                try
+                {
+                    ReleaseUnmanagedResources(disposing);
+                }
+                finally
+                {
+                    // Placed in finally so the weak handle is disposed even if releasing the owned
+                    // object throws.
+                    m_wpRefObject.Dispose();
+                }
+            }
+            else
+            {
+                ReleaseUnmanagedResources(disposing);
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Releases the native object when the instance is finalized.
+        /// </summary>
+        ~EnergyAnalysisSpace()
+        {
+            Dispose(false);
+        }
+    }
+}

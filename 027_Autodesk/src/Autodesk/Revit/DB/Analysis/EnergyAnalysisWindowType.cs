@@ -1,0 +1,13 @@
+using Autodesk.Revit.Proxy.DB.Analysis;
+
+namespace Autodesk.Revit.DB.Analysis
+{
+  public class EnergyAnalysisWindowType : Element
+  {
+    internal EnergyAnalysisWindowTypeProxy getProxyAsEnergyAnalysisWindowTypeProxy()
+    {
+      // Returns null when the element's proxy is of another type.
+      return this.m_proxy as EnergyAnalysisWindowTypeProxy;
+    }
+  }
+}

@@ -1,0 +1,8 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace Autodesk.Revit.DB.Analysis
+{
+	public partial class FieldDomainPointsByXYZ
+	{
+	}
+}

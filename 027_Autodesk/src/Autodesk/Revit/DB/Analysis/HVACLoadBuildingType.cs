@@ -1,0 +1,10 @@
+namespace Autodesk.Revit.DB.Analysis
+{
+    public class HVACLoadBuildingType : HVACLoadType
+    {
+        /// <summary>
+        /// Returns null when the underlying proxy is not a building-type proxy.
+        /// </summary>
+        internal Autodesk.Revit.Proxy.DB.Analysis.HVACLoadBuildingTypeProxy getProxyAsHVACLoadBuildingTypeProxy() { return getProxy() as Autodesk.Revit.Proxy.DB.Analysis.HVACLoadBuildingTypeProxy; }
+    }
+}

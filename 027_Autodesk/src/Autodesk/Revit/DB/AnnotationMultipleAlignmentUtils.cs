@@ -1,0 +1,117 @@
+using System;
+
+using System.Runtime.InteropServices;
+using Autodesk.Revit;
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Mechanical;
+using Autodesk.Revit.DB.Plumbing;
+using Autodesk.Revit.DB.Electrical;
+using Autodesk.Revit.DB.ExtensibleStorage;
+using Autodesk.Revit.DB.Architecture;
+using Autodesk.Revit.DB.Analysis;
+using Autodesk.Revit.DB.Structure;
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.Exceptions;
+using Autodesk.Revit.Attributes;
+
+namespace Autodesk.Revit.DB
+{
+    /// <summary>
+    ///   This class aligns Revit annotations using configurable options.
+    /// </summary>
+    public class AnnotationMultipleAlignmentUtils : System.IDisposable
+    {
+        /// <summary>
+        /// Null when the constructor was given an object of another type.
+        /// </summary>
+        internal Autodesk.Revit.Proxy.DB.AnnotationMultipleAlignmentUtilsProxy m_proxy;
+
+        ///  <summary>Constructor for use by proxies</summary>
+        internal AnnotationMultipleAlignmentUtils(object proxy)
+        {
+            m_proxy = proxy as Autodesk.Revit.Proxy.DB.AnnotationMultipleAlignmentUtilsProxy;
+        }
+
+        private void ReleaseAll()
+        {
+            ReleaseUnmanagedResources(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+        private void ReleaseOnFinalize()
+        {
+            ReleaseUnmanagedResources(false);
+        }
+
+        /// <summary>
+        /// The proxy is released only on explicit dispose; finalization leaves it to its own
+        /// cleanup.
+        /// </summary>
+        protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                Autodesk.Revit.Proxy.DB.AnnotationMultipleAlignmentUtilsProxy thisProxy = m_proxy;
+
+                if (thisProxy != null)
+                {
+                    thisProxy.Dispose();
+                }
+            }
+
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Determines whether object is valid
+        /// </summary>
+        public bool IsValidObject
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                // Throws NullReferenceException if the proxy is null.
+                bool result = m_proxy.IsValidObject;
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        internal Autodesk.Revit.Proxy.DB.AnnotationMultipleAlignmentUtilsProxy getProxy()
+        {
+            return m_proxy;
+        }
+
+        internal Autodesk.Revit.Proxy.DB.AnnotationMultipleAlignmentUtilsProxy getProxyAsAnnotationMultipleAlignmentUtilsProxy()
+        {
+            return m_proxy;
+        }
+
+        /// <summary>
+        /// Releases all unmanaged resources related to the proxied object.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                ReleaseUnmanagedResources(true);
+                GC.SuppressFinalize(this);
+            }
+            else
+            {
+                ReleaseUnmanagedResources(false);
+            }
+        }
+
+        /// <summary>
+        /// Releases all unmanaged resources related to the proxied object.
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+    }
+}

@@ -1,0 +1,134 @@
+using System;
+using System.Linq;
+
+using Autodesk.Revit.DB;
+using Autodesk.Revit.Proxy.DB.Architecture;
+
+namespace Autodesk.Revit.DB.Architecture
+{
+  /// <summary>
+  /// Baluster Placement provides the information about how the specific baluster placement element should be placed along the railing path. 
+  /// </summary>
+  public class BalusterPlacement : IDisposable
+  {
+    /// <summary>
+    /// Handle to the native proxy. It stays null when the constructor receives an object of another
+    /// type.
+    /// </summary>
+    internal BalusterPlacementProxy m_proxy;
+
+    /// <summary>
+    /// Wraps an existing proxy. The 'as' cast gives null instead of throwing when the object is not
+    /// a BalusterPlacementProxy.
+    /// </summary>
+    internal BalusterPlacement(Object proxy) {
+      m_proxy = proxy as BalusterPlacementProxy;
+    }
+
+    /// <summary>
+    /// The explicit Dispose method can be called to free both managed and unmanaged resources associated with this BalusterPlacement object.
+    /// </summary>
+    private void InternalDispose()
+    {
+       ReleaseUnmanagedResources(true);  // Release unmanaged memory.
+       GC.SuppressFinalize(this); // Indicates that the instance has been disposed.
+    }
+   /// <summary>
+   /// Finalizes an instance of the BalusterPlacement class.
+   /// </summary>
+    private void InternalFinalize()
+    {
+      ReleaseUnmanagedResources(false);
+    }
+
+    /// <summary>
+    /// Releases unmanaged resources.
+    /// </summary>
+    /// <param name="disposing">
+    /// A Boolean value indicating whether this function is called from the IDisposable.Dispose method.
+    /// Passing true causes both managed and unmanaged resources to be released, while false releases only unmanaged resources.
+    /// </param>
+    protected virtual void ReleaseUnmanagedResources(bool disposing)
+    {
+      // Only an explicit Dispose touches the proxy. From the finalizer the proxy may already have
+      // been finalized itself, so it is left alone.
+      if (disposing)
+      {
+        // Release COM objects here.
+        BalusterPlacementProxy tempVar = m_proxy;
+        // A null handle is skipped, so disposing a wrapper built from a mismatched object does not
+        // throw.
+        if (tempVar != null)
+        {
+          tempVar.Dispose();
+        }
+      }
+      // Keeps this wrapper reachable until the release work above has finished.
+      GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Checks if the object handle is valid. If not, managed or unmanaged memory has been disposed.
+    /// </summary>
+    public bool IsValidObject
+    {
+      get
+      {
+        // KeepAlive below stops the finalizer from running while the proxy is being queried.
+        bool retVal = m_proxy.IsValidObject;
+        GC.KeepAlive(this);
+        return retVal;
+      }
+    }
+
+
+    internal BalusterPlacementProxy getProxy()
+    {
+      return m_proxy;
+    }
+
+    internal BalusterPlacementProxy getProxyAsBalusterPlacementProxy()
+    {
+      return m_proxy;
+    }
+
+    /// <summary>
+    /// Releases the resources either explicitly or from the finalizer.
+    /// </summary>
+    /// <param name="disposing">True when called from Dispose, false when called from the finalizer.</param>
+    protected virtual void Dispose(bool disposing)
+    {
+      // True releases the proxy and suppresses finalization. False, the finalizer path, releases
+      // nothing managed.
+      if (disposing)
+      {
+        InternalDispose();
+      }
+      else
+      {
+        InternalFinalize();
+      }
+    }
+
+    /// <summary>
+    /// Frees both managed and unmanaged resources associated with this BalusterPlacement object.
+    /// </summary>
+    public void Dispose()
+    {
+      Dispose(true);
+      // InternalDispose has already suppressed finalization. Calling it again has no further
+      // effect.
+      GC.SuppressFinalize(this);
+      GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Finalizer.
+    /// </summary>
+    ~BalusterPlacement()
+    {
+      Dispose(false);
+    }
+ 
+  }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+using Native.Layouts;
+
+namespace Autodesk.Revit.DB
+{
+	/// <summary>
+	/// Forward iterator over a category name map. It owns at most one native iterator at a time,
+	/// which newIterator allocates and deleteIterator frees.
+	/// </summary>
+	internal class CategoryNameMapIteratorForward : CategoryNameMapIterator
+	{
+		unsafe NativeCategoryData.iterator* m_pIterator;
+
+		//
+		// Constructors
+		//
+
+		internal unsafe CategoryNameMapIteratorForward(CategoryNameMap pContainer)
+			: base( pContainer)
+		{
+			
+			// Starts with no native iterator. One is allocated only when newIterator runs.
+			m_pIterator = (NativeCategoryData.iterator*)IntPtr.Zero;
+			return;
+		}
+
+		//
+		// Methods
+		//
+
+		private void __dtor()
+		{
+		}
+
+		private protected override unsafe void newIterator()
+		{
+			NativeCategoryData.iterator* pIterator = null;
+			if (hasIterator())
+			{
+				// Frees any earlier iterator first, so restarting iteration does not leak the old
+				// block.
+				deleteIterator();
+			}
+			pIterator = (NativeCategoryData.iterator*)Operators.NewObject(16U);
+			bool flag = false;
+			try
+			{
+				if (pIterator != null)
+				{
+					Operators.ConstructMapBegin((NativeCategoryData*)container(), pIterator);
+				}
+				flag = true;
+			}
+			finally
+			{
+				// If building the begin position throws, the 16-byte block is freed and
+				// m_pIterator keeps its null value.
+				if (!flag)
+				{
+					Operators.DeleteObject((void*)pIterator);
+				}
+			}
+			m_pIterator = pIterator;
+		}
+
+		private protected override unsafe void deleteIterator()
+		{
+			if (hasIterator())
+			{
+				Operators.DeleteObject((void*)m_pIterator);
+				m_pIterator = (NativeCategoryData.iterator*)IntPtr.Zero;
+			}
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					this.__dtor();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}

@@ -1,0 +1,50 @@
+using Autodesk.Revit;
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.DB
+{
+    namespace Electrical
+    {
+        using System.Runtime.ExceptionServices;
+
+        /// <summary>
+        /// Represents a CYVEVIA Conduit element.
+        /// </summary>
+        public class Conduit : CableTrayConduitBase
+        {
+            protected virtual void ReleaseUnmanagedResources(bool disposing)
+            {
+            }
+
+            /// <summary>
+            /// The base is disposed in finally on both paths, so element cleanup runs even if the
+            /// hook throws.
+            /// </summary>
+            [HandleProcessCorruptedStateExceptions]
+            protected override void Dispose(bool A_0)
+            {
+                if (A_0)
+                {
+                    try
+                    {
+                        ReleaseUnmanagedResources(disposing: true);
+                        return;
+                    }
+                    finally
+                    {
+                        base.Dispose(A_0: true);
+                    }
+                }
+                try
+                {
+                    ReleaseUnmanagedResources(disposing: false);
+                }
+                finally
+                {
+                    base.Dispose(A_0: false);
+                }
+            }
+        }
+
+    }
+}

@@ -1,0 +1,50 @@
+using Autodesk.Revit;
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.DB
+{
+    namespace Electrical
+    {
+        using System.Runtime.ExceptionServices;
+
+        /// <summary>
+        /// Represents a CYVEVIA Conduit Run element.
+        /// </summary>
+        public class ConduitRun : CableTrayConduitRunBase
+        {
+            protected virtual void ReleaseUnmanagedResources(bool disposing)
+            {
+            }
+
+            /// <summary>
+            /// Hook first, then base disposal in finally, for both explicit disposal and
+            /// finalization.
+            /// </summary>
+            [HandleProcessCorruptedStateExceptions]
+            protected override void Dispose(bool A_0)
+            {
+                if (A_0)
+                {
+                    try
+                    {
+                        ReleaseUnmanagedResources(disposing: true);
+                        return;
+                    }
+                    finally
+                    {
+                        base.Dispose(A_0: true);
+                    }
+                }
+                try
+                {
+                    ReleaseUnmanagedResources(disposing: false);
+                }
+                finally
+                {
+                    base.Dispose(A_0: false);
+                }
+            }
+        }
+
+    }
+}

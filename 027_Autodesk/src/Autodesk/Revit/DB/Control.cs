@@ -1,0 +1,62 @@
+#region Namespaces
+
+#region Autodesk Namespaces
+
+#endregion
+
+#endregion
+
+namespace Autodesk.Revit.DB
+{
+  /// <summary>
+  /// Represents a Control element which holds 
+  /// the information for control instances.
+  /// </summary>
+  public class Control : Element
+  {
+    /// <summary>
+    /// Member variable storing control shape.
+    /// </summary>
+    private ControlShape m_ControlShape;
+
+    /// <summary>
+    /// Member variable to keep track if initialization
+    /// of control's shape status has been initialized
+    /// </summary>
+    private bool m_ShapeStatusInitialized;
+
+    /// <summary>
+    /// Accepts only the native control icon element; owned is passed to the base unchanged.
+    /// </summary>
+    internal Control(ACEComponents.ControlIconElem @object, bool owned)
+      : base(@object, owned)
+    {
+    }
+
+    internal Control(ACEComponents.ControlIconElem @object)
+      : base(@object)
+    {
+    }
+
+    /// <summary>
+    /// Returns null instead of throwing when there is no native element or it is not a control icon
+    /// element.
+    /// </summary>
+    internal ACEComponents.ControlIconElem getNativeObjectAsControlIconElem()
+    {
+      var elem = getNativeObjectAsElement();
+      // The null test is redundant with the is check, since is already yields false for null.
+      return elem != null && elem is ACEComponents.ControlIconElem
+        ? (ACEComponents.ControlIconElem)elem
+        : null;
+    }
+
+    /// <summary>
+    /// Same result as the cast helper, so callers must handle null.
+    /// </summary>
+    internal ACEComponents.ControlIconElem getControlElem()
+    {
+      return getNativeObjectAsControlIconElem();
+    }
+  }
+}

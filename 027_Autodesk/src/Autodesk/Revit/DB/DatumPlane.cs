@@ -1,0 +1,13 @@
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit.DB
+{
+    public class DatumPlane : Element
+    {
+        /// <summary>
+        /// A proxy of another type reaches the Element base as null.
+        /// </summary>
+        internal DatumPlane(object proxy) : base(proxy as DatumPlaneProxy) { }
+        internal DatumPlaneProxy getProxyAsDatumPlaneProxy() { return getProxy() as DatumPlaneProxy; }
+    }
+}

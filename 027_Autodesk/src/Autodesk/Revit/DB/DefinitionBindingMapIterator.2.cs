@@ -1,0 +1,174 @@
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using Autodesk.Revit;
+using Autodesk.Revit.Exceptions;
+using Native.Layouts;
+
+namespace Autodesk.Revit.DB
+{
+	/// <summary>
+	/// The native position lives in a separately allocated 16-byte block that this iterator owns.
+	/// </summary>
+	internal class DefinitionBindingMapIteratorForward : DefinitionBindingMapIterator
+	{
+		private unsafe HandleSlot.iterator* m_pIterator;
+
+		internal unsafe DefinitionBindingMapIteratorForward(DefinitionBindingMap pContainer)
+			: base(pContainer)
+		{
+			m_pIterator = null;
+		}
+
+		private void DisposeCore()
+		{
+		}
+
+		private protected override unsafe void newIterator()
+		{
+			// Any previous position is freed first, so calling this again starts afresh instead of
+			// leaking.
+			if (hasIterator())
+			{
+				deleteIterator();
+			}
+			// The block is freed in finally only if initialising throws; a null allocation leaves
+			// no iterator.
+			HandleSlot.iterator* ptr = (HandleSlot.iterator*)Module1.@new(16uL);
+			bool flag = false;
+			HandleSlot.iterator* ptr2;
+			try
+			{
+				if (ptr != null)
+				{
+					Module1.dlvo((HandleSlot*)container(), ptr);
+					ptr2 = ptr;
+					flag = true;
+				}
+				else
+				{
+					ptr2 = null;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(ptr);
+				}
+			}
+			m_pIterator = ptr2;
+		}
+
+		private protected override unsafe void deleteIterator()
+		{
+			if (hasIterator())
+			{
+				Module1.delete(m_pIterator);
+				// Cleared so a second delete does nothing.
+				m_pIterator = null;
+			}
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			// This class holds nothing of its own to release here; the base runs even if
+			// DisposeCore throws.
+			if (disposing)
+			{
+				try
+				{
+					DisposeCore();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+	/// <summary>
+	/// Mirrors the forward iterator, but the 16-byte block is initialised with dlvq instead.
+	/// </summary>
+	internal class DefinitionBindingMapIteratorReverse : DefinitionBindingMapIterator
+	{
+		private unsafe SizedBlock16_02* m_pIterator;
+
+		internal unsafe DefinitionBindingMapIteratorReverse(DefinitionBindingMap pContainer)
+			: base(pContainer)
+		{
+			m_pIterator = null;
+		}
+
+		private void DisposeCore()
+		{
+		}
+
+		private protected override unsafe void newIterator()
+		{
+			if (hasIterator())
+			{
+				deleteIterator();
+			}
+			SizedBlock16_02* ptr = (SizedBlock16_02*)Module1.@new(16uL);
+			bool flag = false;
+			SizedBlock16_02* ptr2;
+			try
+			{
+				if (ptr != null)
+				{
+					Module1.dlvq((HandleSlot*)container(), ptr);
+					ptr2 = ptr;
+					flag = true;
+				}
+				else
+				{
+					ptr2 = null;
+					flag = true;
+				}
+			}
+			finally
+			{
+				if (!flag)
+				{
+					Module1.delete(ptr);
+				}
+			}
+			m_pIterator = ptr2;
+		}
+
+		private protected override unsafe void deleteIterator()
+		{
+			if (hasIterator())
+			{
+				Module1.delete(m_pIterator);
+				m_pIterator = null;
+			}
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					DisposeCore();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using Autodesk.Revit;
+
+namespace Autodesk.Revit.DB
+{
+	public class DefinitionFile : APIObject
+	{
+		private unsafe ExternalParamDatabase* m_pExternalParamDatabase;
+
+		private DefinitionGroups m_pDefinitionGroups;
+
+		/// <summary>
+		/// Returns the raw native pointer; ownership stays with this object.
+		/// </summary>
+		internal unsafe ExternalParamDatabase* getExternalParamDatabase()
+		{
+			return m_pExternalParamDatabase;
+		}
+	}
+}

@@ -1,0 +1,91 @@
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.DB
+{
+    internal partial class DimensionTypeSetIteratorReverse : DimensionTypeSetIterator
+    {
+        /// <summary>
+        /// Null means there is no active reverse iteration. newIterator sets this pointer and
+        /// deleteIterator clears it.
+        /// </summary>
+        private unsafe Native.Layouts.SizedBlock16_12* m_pIterator;
+
+        internal unsafe DimensionTypeSetIteratorReverse(DimensionTypeSet pContainer) : base(pContainer)
+        {
+            m_pIterator = null;
+        }
+
+        private void OnDisposing()
+        {
+        }
+
+        private protected override unsafe void newIterator()
+        {
+            Native.Layouts.SizedBlock16_12* ptr;
+            Native.Layouts.SizedBlock16_12* result;
+            // Any earlier iterator is freed first, so its native block is not leaked when
+            // iteration restarts.
+            if (hasIterator())
+            {
+                deleteIterator();
+            }
+            ptr = (Native.Layouts.SizedBlock16_12*)NativeMethods.@new(16uL);
+            // This flag stays false only if DimensionTypeSetReverseBegin throws. The finally then
+            // frees the block and m_pIterator stays null.
+            bool flag = false;
+            try
+            {
+                if (ptr != null)
+                {
+                    NativeMethods.DimensionTypeSetReverseBegin((Native.Layouts.NativeSlotN*)container(), ptr);
+                    result = ptr;
+                    flag = true;
+                }
+                else
+                {
+                    // A failed allocation leaves m_pIterator null, so MoveNext returns false.
+                    result = null;
+                    flag = true;
+                }
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    NativeMethods.delete(ptr);
+                }
+            }
+            m_pIterator = result;
+        }
+
+        private protected override unsafe void deleteIterator()
+        {
+            if (hasIterator())
+            {
+                NativeMethods.delete(m_pIterator);
+                // Clearing the pointer prevents a double delete and makes hasIterator() report
+                // false.
+                m_pIterator = null;
+            }
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    OnDisposing();
+                    return;
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            base.Dispose(false);
+        }
+    }
+}

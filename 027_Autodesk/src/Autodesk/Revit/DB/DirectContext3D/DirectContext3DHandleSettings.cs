@@ -1,0 +1,131 @@
+namespace Autodesk.Revit.DB.DirectContext3D
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    using Autodesk.Revit.Proxy.DB.DirectContext3D;
+
+    /// <summary>
+    /// Public handle settings for DirectContext3D. Add-ins should dispose them to release the
+    /// native object.
+    /// </summary>
+    public class DirectContext3DHandleSettings : IDisposable
+    {
+        internal Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DHandleSettingsProxy m_proxy;
+
+        /// <summary>
+        /// A proxy of any other type leaves m_proxy null, and IsValidObject then throws
+        /// NullReferenceException.
+        /// </summary>
+        internal DirectContext3DHandleSettings(Object proxy) 
+        {
+            this.m_proxy = proxy as Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DHandleSettingsProxy;
+        }
+
+        /// <summary>
+        /// Builds a separate native object from other through Module1.buoj. Dispose each instance
+        /// on its own.
+        /// </summary>
+        public DirectContext3DHandleSettings(DirectContext3DHandleSettings other)
+        {
+            this.m_proxy = Module1.buoj(other);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Visibility and transparency go unchecked to Module1.buoj. Any range check happens there
+        /// or not at all.
+        /// </summary>
+        public DirectContext3DHandleSettings([MarshalAs(UnmanagedType.U1)] Boolean visibility, System.Int32 transparency)
+        {
+            this.m_proxy = Module1.buoj(visibility, transparency);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Uses the overload of Module1.buoj that takes no arguments.
+        /// </summary>
+        public DirectContext3DHandleSettings()
+        {
+            this.m_proxy = Module1.buoj();
+            GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// Passes false, which releases nothing. Only Dispose frees the proxy.
+        /// </summary>
+        ~DirectContext3DHandleSettings()
+        {
+            this.ReleaseUnmanagedResources(false);
+        }
+        
+        /// <summary>
+        /// Releases unmanaged resources
+        /// </summary>
+        public void Dispose()
+        {
+            // Dispose(true) has already suppressed finalization, so this call repeats it.
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// The proxy is disposed only when disposing is true and the proxy is not null.
+        /// </summary>
+        protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] Boolean disposing)
+        {
+            if (disposing)
+            {
+                Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DHandleSettingsProxy proxy = this.m_proxy;
+                if (proxy != null)
+                {
+                    proxy.Dispose();
+                }
+            }
+            GC.KeepAlive(this);
+        }
+      
+        /// <summary>
+        /// Tells whether the .NET object is still connected to a valid native object.
+        /// </summary>
+        public bool IsValidObject
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                // m_proxy is not checked for null here.
+                Boolean _retValue = m_proxy.IsValidObject;
+                GC.KeepAlive(this);
+                return _retValue;
+            }
+        }
+        
+        internal Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DHandleSettingsProxy getProxy()
+        {
+            return this.m_proxy;
+        }
+        
+        internal Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DHandleSettingsProxy getProxyAsDirectContext3DHandleSettingsProxy()
+        {
+            return this.m_proxy;
+        }
+
+        #region IDisposable Members
+        /// <summary>
+        /// A_0 marks an explicit Dispose. Only that path suppresses the finalizer.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        {
+            if (A_0)
+            {
+                this.ReleaseUnmanagedResources(true);
+                GC.SuppressFinalize(this);
+            }
+            else
+            {
+                this.ReleaseUnmanagedResources(false);
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.Electrical;
+
+namespace Autodesk.Revit.DB.Electrical {
+    /// <summary>
+    /// An element wrapper for load scenarios; the proxy is kept by Element.
+    /// </summary>
+    internal class AnalyticalLoadScenario : Element {
+
+        internal AnalyticalLoadScenario(object proxy) : base((proxy as AnalyticalLoadScenarioProxy)) {
+        }
+
+        internal AnalyticalLoadScenarioProxy getProxyAsAnalyticalLoadScenarioProxy() => (getProxy() as AnalyticalLoadScenarioProxy);
+    }
+}

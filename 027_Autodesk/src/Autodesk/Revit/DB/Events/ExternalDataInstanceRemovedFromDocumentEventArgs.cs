@@ -1,0 +1,13 @@
+namespace Autodesk.Revit.DB.Events {
+    /// <summary>
+    /// A post-document event, raised after the instance has been removed.
+    /// </summary>
+    internal class ExternalDataInstanceRemovedFromDocumentEventArgs : Autodesk.Revit.DB.Events.ValteVioPostDocEventArgs {
+        internal ExternalDataInstanceRemovedFromDocumentEventArgs(object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceRemovedFromDocumentEventArgsProxy) {
+        }
+
+        internal Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceRemovedFromDocumentEventArgsProxy getProxyAsExternalDataInstanceRemovedFromDocumentEventArgsProxy() {
+            return this.getProxy() as Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceRemovedFromDocumentEventArgsProxy;
+        }
+    }
+}

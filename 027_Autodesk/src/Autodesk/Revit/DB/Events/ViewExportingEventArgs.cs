@@ -1,0 +1,11 @@
+namespace Autodesk.Revit.DB.Events
+{
+    public class ViewExportingEventArgs : ValteVioPreDocEventArgs
+    {
+        /// <summary>
+        /// A proxy of any other type reaches the base as null.
+        /// </summary>
+        internal ViewExportingEventArgs(object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Events.ViewExportingEventArgsProxy) { }
+        internal Autodesk.Revit.Proxy.DB.Events.ViewExportingEventArgsProxy getProxyAsViewExportingEventArgsProxy() { return getProxy() as Autodesk.Revit.Proxy.DB.Events.ViewExportingEventArgsProxy; }
+    }
+}

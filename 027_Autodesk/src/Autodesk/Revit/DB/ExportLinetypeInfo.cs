@@ -1,0 +1,73 @@
+namespace Autodesk.Revit.DB
+{
+    using System;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Managed wrapper that owns one native line type info object and frees it on explicit
+    /// disposal.
+    /// </summary>
+    public class ExportLinetypeInfo : IDisposable
+    {
+        private unsafe global::ExportLinetypeInfo* m_pOwnedObject;
+
+        /// <summary>
+        /// Idempotent: the pointer is cleared once released, so repeated calls find null and do
+        /// nothing.
+        /// </summary>
+        protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            global::ExportLinetypeInfo* ptr1 = this.m_pOwnedObject;
+            if (ptr1 != null)
+            {
+                if (disposing)
+                {
+                    global::ExportLinetypeInfo* current = ptr1;
+                    // Destruct must come before delete, or the destructor would touch freed
+                    // memory.
+                    NativeMethods.DestructExportLinetypeInfo(current);
+                    NativeMethods.DeleteExportLinetypeInfo((void*) current);
+                }
+                else if (NativeMethods.GetRevitApplication() != null)
+                {
+                    RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
+                    ptr1 = this.m_pOwnedObject;
+                    // Finalizer path: the object is reported to the host, not freed, and only
+                    // while an application exists.
+                    NativeMethods.ReportUndisposedExportLinetypeInfo(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                }
+                this.m_pOwnedObject = null;
+            }
+        }
+
+        protected unsafe global::ExportLinetypeInfo* getNativeObject()
+        {
+            return this.m_pOwnedObject;
+        }
+
+        internal unsafe global::ExportLinetypeInfo* getNativeObjectAsExportLinetypeInfo()
+        {
+            return this.m_pOwnedObject;
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                this.ReleaseUnmanagedResources(true);
+            }
+            else
+            {
+                this.ReleaseUnmanagedResources(false);
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

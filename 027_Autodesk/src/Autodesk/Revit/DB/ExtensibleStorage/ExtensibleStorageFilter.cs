@@ -1,0 +1,39 @@
+using System.Runtime.ExceptionServices;
+
+namespace Autodesk.Revit.DB.ExtensibleStorage
+{
+    /// <summary>
+    /// A filter rule that filters elements based on having entities of a particular schema.
+    /// </summary>
+    public class ExtensibleStorageFilter : ElementQuickFilter
+    {
+        /// <summary>
+        /// Does the clean-up work for the object. 
+        /// This is called when the object is either disposed or finalized.
+        /// The class specific implementation is doing cleanup work in the unmanaged heap memory.
+        /// </summary>
+        /// <param name="disposing">True if managed object is managed code is being disposed else if managed code is being finalized.</param>
+        protected virtual void ReleaseUnmanagedResources(bool disposing)
+        {
+        }
+
+        /// <summary>
+        /// Overridden to method Dispose, which calls the implementation code ReleaseUnmanagedResources and overridden Dispose methods.
+        /// </summary>
+        /// <param name="disposing">True if managed object is managed code is being disposed.</param>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            // This class's cleanup runs first. The finally block makes ElementQuickFilter's
+            // cleanup run even if that step throws, so the native filter is still released.
+            try
+            {
+                ReleaseUnmanagedResources(disposing);
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+    }
+}

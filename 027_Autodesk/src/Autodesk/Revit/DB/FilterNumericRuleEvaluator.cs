@@ -1,0 +1,82 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class FilterNumericRuleEvaluator : IDisposable
+    {
+        /// <summary>
+        /// Non-owning fallback, consulted only when m_pOwnedObject is null.
+        /// </summary>
+        private readonly global::Autodesk.Revit.WeakNumericEvaluatorHandle m_wpRefObject;
+
+        unsafe private global::FilterNumericRuleEvaluator* m_pOwnedObject;
+
+        private void ReleaseOnDispose()
+        {
+            ReleaseUnmanagedResources(true);
+        }
+
+        private void ReleaseOnFinalize()
+        {
+            ReleaseUnmanagedResources(false);
+        }
+
+        /// <summary>
+        /// Gets the internal member pointer that is managed by this object.
+        /// </summary>
+        /// <returns>A pointer to the C++ <see cref="!:FilterNumericRuleEvaluator" /> object.</returns>
+        protected unsafe global::FilterNumericRuleEvaluator* getNativeObject()
+        {
+            // The owned pointer wins, and the weak handle supplies the pointer only when nothing
+            // is owned.
+            global::FilterNumericRuleEvaluator* e = m_pOwnedObject;
+            global::FilterNumericRuleEvaluator* h;
+            if (e != null)
+            {
+                h = e;
+            }
+            else
+            {
+                h = m_wpRefObject.getValidPtr();
+            }
+            return h;
+        }
+
+        internal unsafe global::FilterNumericRuleEvaluator* getNativeObjectAsFilterNumericRuleEvaluator()
+        {
+            return getNativeObject();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            // The weak handle is managed, so it is disposed only on the explicit dispose path and
+            // never from the finalizer.
+            if (disposing)
+            {
+                try
+                {
+                    ReleaseOnDispose();
+                }
+                finally
+                {
+                    m_wpRefObject.Dispose();
+                }
+            }
+            else
+            {
+                ReleaseOnFinalize();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            // Finalization is skipped after a full Dispose(true), since the resources are already
+            // released.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

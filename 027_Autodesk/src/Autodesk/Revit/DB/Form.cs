@@ -1,0 +1,21 @@
+using Autodesk.Revit.Exceptions;
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit.DB
+{
+  /// <summary>
+  /// This class represents a Form element in the Revit model.
+  /// </summary>
+  public class Form : GenericForm
+  {
+    /// <summary>
+    /// Get the internal element, Proxy object, of this class.
+    /// </summary>
+    /// <returns>The internal Proxy element.</returns>
+    internal FormProxy getProxyAsFormProxy()
+    {
+      // Returns null when the proxy is not a FormProxy.
+      return getProxy() as FormProxy;
+    }
+  }
+}

@@ -1,0 +1,17 @@
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.DB.ExternalService;
+using Autodesk.Revit.Proxy.DB.Geolocation.Services;
+
+namespace Autodesk.Revit.DB.Geolocation.Services {
+  /// <summary>
+  /// Managed view of a native geolocation loading server.
+  /// </summary>
+  internal class ILoadGeolocationServerProxy:Autodesk.Revit.DB.Geolocation.Services.IGeolocationServerProxy, ILoadGeolocationServer
+  {
+    internal ILoadGeolocationServerNativeWrapper getProxyAsILoadGeolocationServerBase()
+    {
+      // Returns null when the proxy is of another native wrapper type.
+      return getProxy() as ILoadGeolocationServerNativeWrapper;
+    }
+  } // ILoadGeolocationServerProxy
+}

@@ -1,0 +1,48 @@
+namespace Autodesk.Revit.DB
+{
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+/// <summary>
+/// Wraps a native group node; instance and link nodes build on it.
+/// </summary>
+public class GroupNode : RenderNode
+{
+  internal unsafe GroupNode(global::GroupNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+   : base((global::RenderNode*)@object, owned) {
+  }
+  internal unsafe GroupNode(global::GroupNode* @object)
+   : base((global::RenderNode*)@object) {
+  }
+  private void OnDisposing() {
+    ReleaseUnmanagedResources(true);
+  }
+  private void OnFinalizing() {
+    ReleaseUnmanagedResources(false);
+  }
+  protected virtual void ReleaseUnmanagedResources( [MarshalAs(UnmanagedType.U1)] bool disposing )
+  {
+  }
+  [HandleProcessCorruptedStateExceptions]
+  protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0 )
+  {
+    if ( A_0 ) {
+      try {
+        OnDisposing();
+      }
+      finally
+      {
+        // In finally so the render node base still releases its references if the hook throws.
+        base.Dispose(true);
+      }
+    } else {
+      try {
+        OnFinalizing();
+      }
+      finally
+      {
+        base.Dispose(false);
+      }
+    }
+  }
+}
+}

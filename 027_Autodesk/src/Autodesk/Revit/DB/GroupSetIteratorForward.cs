@@ -1,0 +1,94 @@
+using Autodesk.Revit.DB.ExtensibleStorage;
+
+using Autodesk.Revit.Exceptions;
+
+
+namespace Autodesk.Revit.DB
+{
+  /// <internal/>
+  internal partial class GroupSetIteratorForward : Autodesk.Revit.DB.GroupSetIterator
+  {
+    /// <summary>
+    /// The iterator
+    /// </summary>
+    private unsafe global::Native.Layouts.NativeGroupSetBase.iterator* m_pIterator;
+    internal unsafe GroupSetIteratorForward(Autodesk.Revit.DB.GroupSet pContainer)
+      : 
+      base(pContainer)
+    {
+      // No native iterator exists until newIterator runs.
+      m_pIterator = null;
+    }
+    /// <summary>
+    /// Creates a new iterator.
+    /// </summary>
+    private protected override unsafe void newIterator()
+    {
+      // Any existing iterator is freed first, so repeated calls do not leak the old block.
+      if (hasIterator())
+      {
+        deleteIterator();
+      }
+
+      global::Native.Layouts.NativeGroupSetBase.iterator* newIter = (global::Native.Layouts.NativeGroupSetBase.iterator*)global::Module1.@new(16UL);
+      bool constructed = false;
+      global::Native.Layouts.NativeGroupSetBase.iterator* result;
+      try
+      {
+        if ((newIter != null))
+        {
+          // The 16-byte block is filled in place by dqhc from the container.
+          global::Module1.dqhc((global::Native.Layouts.NativeGroupSetBase*)this.container(), newIter);
+          result = newIter;
+        }
+        else
+        {
+          result = null;
+        }
+
+        constructed = true;
+      }
+      finally
+      {
+        // If anything above throws, the raw block is freed here. When new returns null,
+        // m_pIterator simply becomes null.
+        if (!constructed)
+        {
+          global::Module1.delete((void*)newIter);
+        }
+      }
+
+      m_pIterator = result;
+    }
+    /// <summary>
+    /// Deletes the native iterator
+    /// </summary>
+    private protected override unsafe void deleteIterator()
+    {
+      if (hasIterator())
+      {
+        // The pointer is cleared after delete, so later calls never free it twice.
+        global::Module1.delete((void*)m_pIterator);
+        m_pIterator = null;
+      }
+    }
+    [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+    protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+    {
+      if (disposing)
+      {
+        try
+        {
+        }
+        finally
+        {
+          base.Dispose(true);
+        }
+      }
+      else
+      {
+        base.Dispose(false);
+      }
+    }
+  }
+}

@@ -1,0 +1,20 @@
+namespace Autodesk.Revit.DB
+{
+  using Autodesk.Revit.DB;
+  using Autodesk.Revit.Proxy.DB;
+
+  /// <summary>
+  /// Managed view of a native custom field server; returns null from the getter if the held proxy
+  /// is of another type.
+  /// </summary>
+  internal class ICustomFieldServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICustomFieldServer
+  {
+    internal ICustomFieldServerProxy(object pNativeWrapper)
+      : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.ICustomFieldServerNativeWrapper)
+    { }
+    
+    internal ICustomFieldServerNativeWrapper getProxyAsICustomFieldServerBase() {
+      return getProxy() as Autodesk.Revit.Proxy.DB.ICustomFieldServerNativeWrapper;
+    }
+  }
+}

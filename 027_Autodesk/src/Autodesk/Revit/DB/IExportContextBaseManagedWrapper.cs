@@ -1,0 +1,69 @@
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit.DB
+{
+	/// <summary>
+	/// Adds curve, polyline and text callbacks on top of the general export callbacks.
+	/// </summary>
+	internal class IExportContextBaseManagedWrapper : IExportContextManagedWrapper, IExportContextBaseBase
+	{
+		public virtual RenderNodeActionProxy OnCurve(CurveNodeProxy node)
+		{
+			CurveNode node2 = null;
+			ValteVio.ConvertCurveNode(node, ref node2);
+			// This cast holds because IExportContextBaseInterfaceWrapperCreator only builds this
+			// wrapper for an IExportContextBase.
+			IExportContextBase obj = m_managedInstance as IExportContextBase;
+			CurveNode node3 = node2;
+			RenderNodeAction result = obj.OnCurve(node3);
+			System.GC.KeepAlive(this);
+			return result;
+		}
+
+		public virtual RenderNodeActionProxy OnPolyline(PolylineNodeProxy node)
+		{
+			PolylineNode node2 = null;
+			ValteVio.ConvertPolylineNode(node, ref node2);
+			IExportContextBase obj = m_managedInstance as IExportContextBase;
+			PolylineNode node3 = node2;
+			RenderNodeAction result = obj.OnPolyline(node3);
+			System.GC.KeepAlive(this);
+			return result;
+		}
+
+		/// <summary>
+		/// Segment callbacks return nothing, so they cannot ask the native side to skip anything.
+		/// </summary>
+		public virtual void OnLineSegment(LineSegmentProxy segment)
+		{
+			LineSegment segment2 = null;
+			ValteVio.ConvertLineSegment(segment, ref segment2);
+			(m_managedInstance as IExportContextBase).OnLineSegment(segment2);
+			System.GC.KeepAlive(this);
+		}
+
+		public virtual void OnPolylineSegments(PolylineSegmentsProxy segments)
+		{
+			PolylineSegments segments2 = null;
+			ValteVio.ConvertPolylineSegments(segments, ref segments2);
+			(m_managedInstance as IExportContextBase).OnPolylineSegments(segments2);
+			System.GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// The native text node is converted to a managed TextNode before the call.
+		/// </summary>
+		public virtual void OnText(TextNodeProxy node)
+		{
+			TextNode node2 = null;
+			ValteVio.ConvertTextNode(node, ref node2);
+			(m_managedInstance as IExportContextBase).OnText(node2);
+			System.GC.KeepAlive(this);
+		}
+
+		internal IExportContextBase getManagedIExportContextBase()
+		{
+			return m_managedInstance as IExportContextBase;
+		}
+	}
+}

@@ -1,0 +1,210 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit.DB
+{
+	/// <summary>
+	/// Forwards export callbacks from the native side to a caller's IExportContext. Each node proxy
+	/// is converted to its managed type before the call.
+	/// </summary>
+	internal class IExportContextManagedWrapper : Autodesk.Revit.Proxy.DB.IExportContextBase
+	{
+		/// <summary>
+		/// Subclasses cast this field to derived interfaces. The creators only build a subclass
+		/// when the instance implements the matching interface, so those casts are never null.
+		/// </summary>
+		protected IExportContext m_managedInstance;
+
+		internal IExportContextManagedWrapper(IExportContext managedInstance)
+		{
+			m_managedInstance = managedInstance;
+		}
+
+		/// <summary>
+		/// Its result is passed back to the native side unchanged.
+		/// </summary>
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public virtual bool Start()
+		{
+			bool result = m_managedInstance.Start();
+			GC.KeepAlive((object)this);
+			return result;
+		}
+
+		public virtual void Finish()
+		{
+			m_managedInstance.Finish();
+			GC.KeepAlive((object)this);
+		}
+
+		/// <summary>
+		/// It is polled by the native side during export, so this wrapper runs it on every poll.
+		/// </summary>
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public virtual bool IsCanceled()
+		{
+			bool result = m_managedInstance.IsCanceled();
+			GC.KeepAlive((object)this);
+			return result;
+		}
+
+		/// <summary>
+		/// Begin callbacks return the managed RenderNodeAction, which is handed back as the proxy
+		/// action. The native side uses it to decide whether to process the node's children.
+		/// </summary>
+		public virtual RenderNodeActionProxy OnViewBegin(ViewNodeProxy node)
+		{
+			ViewNode node2 = null;
+			ValteVio.ConvertViewNode(node, ref node2);
+			IExportContext managedInstance = m_managedInstance;
+			ViewNode node3 = node2;
+			RenderNodeAction result = managedInstance.OnViewBegin(node3);
+			GC.KeepAlive((object)this);
+			return result;
+		}
+
+		/// <summary>
+		/// End callbacks only receive the converted id, so there is nothing to return.
+		/// </summary>
+		public virtual void OnViewEnd(ElementIdProxy elementId)
+		{
+			ElementId elementId2 = null;
+			ValteVio.ConvertElementId(elementId, ref elementId2);
+			m_managedInstance.OnViewEnd(elementId2);
+			GC.KeepAlive((object)this);
+		}
+
+		/// <summary>
+		/// Element begin and end are paired by element id. The id is converted again on each call,
+		/// so the two objects are separate instances.
+		/// </summary>
+		public virtual RenderNodeActionProxy OnElementBegin(ElementIdProxy elementId)
+		{
+			ElementId elementId2 = null;
+			ValteVio.ConvertElementId(elementId, ref elementId2);
+			IExportContext managedInstance = m_managedInstance;
+			ElementId elementId3 = elementId2;
+			RenderNodeAction result = managedInstance.OnElementBegin(elementId3);
+			GC.KeepAlive((object)this);
+			return result;
+		}
+
+		public virtual void OnElementEnd(ElementIdProxy elementId)
+		{
+			ElementId elementId2 = null;
+			ValteVio.ConvertElementId(elementId, ref elementId2);
+			m_managedInstance.OnElementEnd(elementId2);
+			GC.KeepAlive((object)this);
+		}
+
+		public virtual RenderNodeActionProxy OnInstanceBegin(InstanceNodeProxy node)
+		{
+			InstanceNode node2 = null;
+			ValteVio.ConvertInstanceNode(node, ref node2);
+			IExportContext managedInstance = m_managedInstance;
+			InstanceNode node3 = node2;
+			RenderNodeAction result = managedInstance.OnInstanceBegin(node3);
+			GC.KeepAlive((object)this);
+			return result;
+		}
+
+		/// <summary>
+		/// The converted node is a different managed object from the one passed to OnInstanceBegin,
+		/// so object identity cannot be used to pair the two calls.
+		/// </summary>
+		public virtual void OnInstanceEnd(InstanceNodeProxy node)
+		{
+			InstanceNode node2 = null;
+			ValteVio.ConvertInstanceNode(node, ref node2);
+			m_managedInstance.OnInstanceEnd(node2);
+			GC.KeepAlive((object)this);
+		}
+
+		public virtual RenderNodeActionProxy OnLinkBegin(LinkNodeProxy node)
+		{
+			LinkNode node2 = null;
+			ValteVio.ConvertLinkNode(node, ref node2);
+			IExportContext managedInstance = m_managedInstance;
+			LinkNode node3 = node2;
+			RenderNodeAction result = managedInstance.OnLinkBegin(node3);
+			GC.KeepAlive((object)this);
+			return result;
+		}
+
+		public virtual void OnLinkEnd(LinkNodeProxy node)
+		{
+			LinkNode node2 = null;
+			ValteVio.ConvertLinkNode(node, ref node2);
+			m_managedInstance.OnLinkEnd(node2);
+			GC.KeepAlive((object)this);
+		}
+
+		public virtual RenderNodeActionProxy OnFaceBegin(FaceNodeProxy node)
+		{
+			FaceNode node2 = null;
+			ValteVio.ConvertFaceNode(node, ref node2);
+			IExportContext managedInstance = m_managedInstance;
+			FaceNode node3 = node2;
+			RenderNodeAction result = managedInstance.OnFaceBegin(node3);
+			GC.KeepAlive((object)this);
+			return result;
+		}
+
+		public virtual void OnFaceEnd(FaceNodeProxy node)
+		{
+			FaceNode node2 = null;
+			ValteVio.ConvertFaceNode(node, ref node2);
+			m_managedInstance.OnFaceEnd(node2);
+			GC.KeepAlive((object)this);
+		}
+
+		/// <summary>
+		/// Leaf callbacks such as RPC, light, material and mesh have no begin or end pair and
+		/// return nothing.
+		/// </summary>
+		public virtual void OnRPC(RPCNodeProxy node)
+		{
+			RPCNode node2 = null;
+			ValteVio.ConvertRPCNode(node, ref node2);
+			m_managedInstance.OnRPC(node2);
+			GC.KeepAlive((object)this);
+		}
+
+		public virtual void OnLight(LightNodeProxy node)
+		{
+			LightNode node2 = null;
+			ValteVio.ConvertLightNode(node, ref node2);
+			m_managedInstance.OnLight(node2);
+			GC.KeepAlive((object)this);
+		}
+
+		public virtual void OnMaterial(MaterialNodeProxy node)
+		{
+			MaterialNode node2 = null;
+			ValteVio.ConvertMaterialNode(node, ref node2);
+			m_managedInstance.OnMaterial(node2);
+			GC.KeepAlive((object)this);
+		}
+
+		/// <summary>
+		/// The mesh topology is converted before the call. How long the managed copy stays valid is
+		/// not defined in this file.
+		/// </summary>
+		public virtual void OnPolymesh(PolymeshTopologyProxy node)
+		{
+			PolymeshTopology node2 = null;
+			ValteVio.ConvertPolymeshTopology(node, ref node2);
+			m_managedInstance.OnPolymesh(node2);
+			GC.KeepAlive((object)this);
+		}
+
+		/// <summary>
+		/// Returns the caller's original object, not a copy.
+		/// </summary>
+		internal IExportContext getManagedIExportContext()
+		{
+			return m_managedInstance;
+		}
+	}
+}

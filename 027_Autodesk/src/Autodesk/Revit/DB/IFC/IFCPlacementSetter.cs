@@ -1,0 +1,106 @@
+using System;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.Exceptions;
+
+namespace Autodesk.Revit.DB.IFC
+{
+    public partial class IFCPlacementSetter : System.IDisposable
+    {
+#region Construction / Destruction
+
+        /// <summary>
+        /// Used only when no owned setter is set, so this wrapper can borrow a native placement
+        /// setter.
+        /// </summary>
+        private readonly IFCAPIPlacementSetterWeakPtr m_wpRefObject;
+        private unsafe global::IFCAPIPlacementSetter* m_pOwnedObject;
+
+        private void _dtor()
+        {
+            ReleaseUnmanagedResources(true);
+        }
+
+        private void _finalizer()
+        {
+            ReleaseUnmanagedResources(false);
+        }
+#endregion
+        
+#region Resource Accessors
+
+        /// <summary>
+        /// The owned pointer wins, and getValidPtr is called only when nothing is owned.
+        /// </summary>
+        protected unsafe global::IFCAPIPlacementSetter* getNativeObject()
+        {
+            global::IFCAPIPlacementSetter* value;
+
+            if (m_pOwnedObject != null)
+            {
+                value = m_pOwnedObject;
+
+            }
+            else
+            {
+                value = m_wpRefObject.getValidPtr();
+
+            }
+
+            return value;
+        }
+
+        internal unsafe global::IFCAPIPlacementSetter* getNativeObjectAsIFCAPIPlacementSetter()
+        {
+            global::IFCAPIPlacementSetter* value;
+
+            if (m_pOwnedObject != null)
+            {
+                value = m_pOwnedObject;
+
+            }
+            else
+            {
+                value = m_wpRefObject.getValidPtr();
+
+            }
+
+            return value;
+        }
+
+#endregion
+
+#region IDisposable Members
+
+        /// <summary>
+        /// The weak reference is disposed in finally, so it is released even if freeing the owned
+        /// object throws.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    _dtor();
+                }
+                finally
+                {
+                    m_wpRefObject.Dispose();
+                }
+            }
+            else
+            {
+                // The finalizer path releases only the owned object and leaves the weak reference.
+                _finalizer();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+#endregion
+    }
+}

@@ -1,0 +1,2 @@
+namespace Autodesk.Revit.DB.IFC {
+}

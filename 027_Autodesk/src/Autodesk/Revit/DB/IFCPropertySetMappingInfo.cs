@@ -1,0 +1,119 @@
+namespace Autodesk.Revit.DB
+{
+  using System;
+
+  using System.Runtime.CompilerServices;
+  using System.Runtime.InteropServices;
+
+  using Autodesk.Revit;
+  using Autodesk.Revit.Attributes;
+  using Autodesk.Revit.DB;
+  using Autodesk.Revit.DB.Events;
+  using Autodesk.Revit.DB.ExtensibleStorage;
+  using Autodesk.Revit.DB.ExternalService;
+  using Autodesk.Revit.UI;
+  using Autodesk.Revit.UI.Events;
+  using Autodesk.Revit.UI.Selection;
+
+/// <summary>
+/// Has no public constructor, so instances come only from existing native proxies.
+/// </summary>
+public class IFCPropertySetMappingInfo: IDisposable
+{
+  internal Proxy.DB.IFCPropertySetMappingInfoProxy m_proxy;
+
+  internal IFCPropertySetMappingInfo(Object proxy)
+  {
+    m_proxy = proxy as Proxy.DB.IFCPropertySetMappingInfoProxy;
+  }
+  
+
+  private void ReleaseOnDispose()
+  {
+    ReleaseUnmanagedResources(true);
+    GC.SuppressFinalize(this);
+  }
+
+  private void ReleaseOnFinalize()
+  {
+    ReleaseUnmanagedResources(false);
+  }
+
+  /// <summary>
+  /// Only the disposing path releases the proxy.
+  /// </summary>
+  protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+  {
+    if (disposing == true)
+    {
+      var proxy = m_proxy;
+      if (proxy != null)
+      {
+        proxy.Dispose();
+      }
+      
+    }
+    
+    
+  
+    
+    
+      
+  
+    GC.KeepAlive(this);
+  }
+
+  public bool IsValidObject
+  {
+    [return: MarshalAs(UnmanagedType.U1)] 
+    get
+    {
+      // Throws if the proxy is null.
+      var returnSetValue = m_proxy.IsValidObject;
+  
+      GC.KeepAlive(this);
+      
+      return returnSetValue;
+    }
+  }
+
+  
+  #region "Internal API only"
+  internal Proxy.DB.IFCPropertySetMappingInfoProxy getProxy() 
+  {
+    return m_proxy; 
+  }
+  
+  internal Proxy.DB.IFCPropertySetMappingInfoProxy getProxyAsIFCPropertySetMappingInfoProxy() 
+  { 
+    return m_proxy; 
+  }
+  #endregion
+  
+  /// <summary>
+  /// True means explicit disposal; false means finalization.
+  /// </summary>
+  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+      if (A_0)
+      {
+        ReleaseUnmanagedResources(true);
+        GC.SuppressFinalize(this);
+      }
+      else
+      {
+        ReleaseUnmanagedResources(false);
+      }
+    }
+
+
+    public void Dispose()
+    {
+      Dispose(true);
+  
+   
+  GC.SuppressFinalize(this);
+  GC.KeepAlive(this);
+    }
+}
+}

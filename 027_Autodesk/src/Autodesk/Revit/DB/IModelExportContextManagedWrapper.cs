@@ -1,0 +1,28 @@
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit.DB
+{
+	/// <summary>
+	/// Adds the point callback to the export-context-base wrapper.
+	/// </summary>
+	internal class IModelExportContextManagedWrapper : IExportContextBaseManagedWrapper, IModelExportContextBase
+	{
+		public virtual RenderNodeActionProxy OnPoint(PointNodeProxy node)
+		{
+			PointNode node2 = null;
+			ValteVio.ConvertPointNode(node, ref node2);
+			// This cast holds because the creator builds this wrapper only for an
+			// IModelExportContext instance.
+			IModelExportContext obj = m_managedInstance as IModelExportContext;
+			PointNode node3 = node2;
+			RenderNodeAction result = obj.OnPoint(node3);
+			System.GC.KeepAlive(this);
+			return result;
+		}
+
+		internal IModelExportContext getManagedIModelExportContext()
+		{
+			return m_managedInstance as IModelExportContext;
+		}
+	}
+}

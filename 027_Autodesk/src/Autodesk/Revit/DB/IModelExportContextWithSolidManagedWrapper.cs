@@ -1,0 +1,43 @@
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit.DB
+{
+	/// <summary>
+	/// Adds solid begin and end callbacks to the model export wrapper.
+	/// </summary>
+	internal class IModelExportContextWithSolidManagedWrapper : IModelExportContextManagedWrapper, IModelExportContextWithSolidBase
+	{
+		/// <summary>
+		/// The returned action is passed back to the native side and applies to this solid node.
+		/// </summary>
+		public virtual RenderNodeActionProxy OnSolidBegin(SolidNodeProxy node)
+		{
+			SolidNode node2 = null;
+			ValteVio.ConvertSolidNode(node, ref node2);
+			// The cast is guaranteed only if this wrapper is created solely for
+			// IModelExportContextWithSolid instances. No creator for it appears in these files.
+			IModelExportContextWithSolid obj = m_managedInstance as IModelExportContextWithSolid;
+			SolidNode node3 = node2;
+			RenderNodeAction result = obj.OnSolidBegin(node3);
+			System.GC.KeepAlive(this);
+			return result;
+		}
+
+		/// <summary>
+		/// The node is converted again, so it is not the same managed object that OnSolidBegin
+		/// received.
+		/// </summary>
+		public virtual void OnSolidEnd(SolidNodeProxy node)
+		{
+			SolidNode node2 = null;
+			ValteVio.ConvertSolidNode(node, ref node2);
+			(m_managedInstance as IModelExportContextWithSolid).OnSolidEnd(node2);
+			System.GC.KeepAlive(this);
+		}
+
+		internal IModelExportContextWithSolid getManagedIModelExportContextWithSolid()
+		{
+			return m_managedInstance as IModelExportContextWithSolid;
+		}
+	}
+}

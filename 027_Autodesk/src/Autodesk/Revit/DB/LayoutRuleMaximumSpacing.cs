@@ -1,0 +1,45 @@
+using Autodesk.Revit;
+using ADSK = Autodesk.Revit;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.Exceptions;
+
+namespace Autodesk.Revit.DB
+{
+    /// <summary>
+    /// A MaximumSpacing type contains information to calculate the layout arrangment.
+    /// </summary>
+    public partial class LayoutRuleMaximumSpacing : LayoutRule
+    {
+        #region Class member variables
+        /// <summary>
+        ///Distance between lines, nominal.
+        /// </summary>
+        private double m_spacing;
+        #endregion
+        #region Custom functions
+        /// <summary>
+        /// The only field is a plain double spacing, so nothing native is freed here. Both paths
+        /// only pass through to LayoutRule.Dispose.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        override protected void Dispose(bool bDisposing)
+        {
+            if (bDisposing)
+            {
+                try
+                {
+                }
+                finally
+                {
+                    // 4. To call the super class framework for safety and don't change.
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.DB;
+
+/// <summary>
+/// Level association data; it owns its native proxy and frees it on Dispose.
+/// </summary>
+public class LevelAssociationData : IDisposable
+{
+  internal Autodesk.Revit.Proxy.DB.LevelAssociationDataProxy m_proxy;
+
+  internal LevelAssociationData(object proxy)
+  {
+    this.m_proxy = proxy as Autodesk.Revit.Proxy.DB.LevelAssociationDataProxy;
+  }
+
+  private void ReleaseOnDispose()
+  {
+    this.ReleaseUnmanagedResources(true);
+    GC.SuppressFinalize((object) this);
+  }
+
+  private void ReleaseOnFinalize() => this.ReleaseUnmanagedResources(false);
+
+  /// <summary>
+  /// When disposing is false, only GC.KeepAlive runs and the proxy stays untouched.
+  /// </summary>
+  protected virtual void ReleaseUnmanagedResources(
+    [MarshalAs(UnmanagedType.U1)] bool disposing)
+  {
+    if (disposing && this.m_proxy != null)
+      this.m_proxy.Dispose();
+    GC.KeepAlive((object) this);
+  }
+
+  public bool IsValidObject
+  {
+    [return: MarshalAs(UnmanagedType.U1)] get
+    {
+      // Throws if m_proxy is null.
+      int num = this.m_proxy.IsValidObject ? 1 : 0;
+      GC.KeepAlive((object) this);
+      return num != 0;
+    }
+  }
+
+  internal Autodesk.Revit.Proxy.DB.LevelAssociationDataProxy getProxy()
+  {
+    return this.m_proxy;
+  }
+
+  internal Autodesk.Revit.Proxy.DB.LevelAssociationDataProxy getProxyAsLevelAssociationDataProxy()
+  {
+    return this.m_proxy;
+  }
+
+  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+  {
+    if (disposing)
+    {
+      this.ReleaseUnmanagedResources(true);
+      GC.SuppressFinalize((object) this);
+    }
+    else
+    {
+      this.ReleaseUnmanagedResources(false);
+    }
+  }
+
+  public void Dispose()
+  {
+    this.Dispose(true);
+    GC.SuppressFinalize((object) this);
+    GC.KeepAlive((object) this);
+  }
+}

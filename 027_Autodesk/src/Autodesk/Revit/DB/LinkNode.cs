@@ -1,0 +1,42 @@
+namespace Autodesk.Revit.DB
+{
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+/// <summary>
+/// Link node wrapper over a group node; cleanup comes from the bases.
+/// </summary>
+public class LinkNode : GroupNode
+{
+  private void OnDisposing() {
+    ReleaseUnmanagedResources(true);
+  }
+  private void OnFinalizing() {
+    ReleaseUnmanagedResources(false);
+  }
+  protected virtual void ReleaseUnmanagedResources( [MarshalAs(UnmanagedType.U1)] bool disposing )
+  {
+  }
+  [HandleProcessCorruptedStateExceptions]
+  protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0 )
+  {
+    if ( A_0 ) {
+      try {
+        OnDisposing();
+      }
+      finally
+      {
+        // In finally so the group node base still runs if the hook throws.
+        base.Dispose(true);
+      }
+    } else {
+      try {
+        OnFinalizing();
+      }
+      finally
+      {
+        base.Dispose(false);
+      }
+    }
+  }
+}
+}

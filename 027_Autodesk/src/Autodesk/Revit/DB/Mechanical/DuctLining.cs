@@ -1,0 +1,53 @@
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.DB.Mechanical
+{
+    /// <summary>
+    /// Adds no native state; disposal passes through to InsulationLiningBase.
+    /// </summary>
+    public class DuctLining : InsulationLiningBase
+    {
+        private void ReleaseOnDispose()
+        {
+            ReleaseUnmanagedResources(true);
+        }
+
+        private void ReleaseOnFinalize()
+        {
+            ReleaseUnmanagedResources(false);
+        }
+
+        protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            // The finally makes the base cleanup run even when the local release throws.
+            if (disposing)
+            {
+                try
+                {
+                    ReleaseUnmanagedResources(true);
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                try
+                {
+                    ReleaseUnmanagedResources(false);
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+
+namespace Autodesk.Revit.DB.Mechanical
+{
+    /// <summary>
+    /// An element type representing a duct element.
+    /// This type contains the settings used to create duct elements.
+    /// </summary>
+    public class DuctType : CYVEVIACurveType
+    {
+        /// <summary>
+        /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
+        /// </summary>
+        /// <exclude />
+        protected override void Dispose(bool A_0)
+        {
+            // DuctType's release hook runs first. Base cleanup is in a finally, so it still runs
+            // when the hook throws.
+            if (A_0)
+                try { ReleaseUnmanagedResources(true); }
+                finally { base.Dispose(true); }
+            else
+                try { ReleaseUnmanagedResources(false); }
+                finally { base.Dispose(false); }
+        }
+
+        /// <summary>Destroys all code-accessible resources associated with this instance.  This method cannot be
+        /// used by client code to release native memory.  Instead, API developers must explicitly declare and
+        /// implement IDisposable.Dispose to release native memory when client code has finished using any
+        /// instance of this class.
+        /// See ECMA 335, 8.9.15 "Dispose() Pattern"</summary>
+        protected virtual void ReleaseUnmanagedResources(bool disposing)
+        { }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.DB.Mechanical;
+
+/// <summary>
+/// Water loop data; it owns its native proxy and frees it on Dispose.
+/// </summary>
+public class WaterLoopData : IDisposable
+{
+  internal Autodesk.Revit.Proxy.DB.Mechanical.WaterLoopDataProxy m_proxy;
+
+  internal WaterLoopData(object proxy)
+  {
+    this.m_proxy = proxy as Autodesk.Revit.Proxy.DB.Mechanical.WaterLoopDataProxy;
+  }
+
+  private void ReleaseOnDispose()
+  {
+    this.ReleaseUnmanagedResources(true);
+    GC.SuppressFinalize((object) this);
+  }
+
+  private void ReleaseOnFinalize() => this.ReleaseUnmanagedResources(false);
+
+  /// <summary>
+  /// The proxy is freed only on explicit disposal, and a null proxy is skipped.
+  /// </summary>
+  protected virtual void ReleaseUnmanagedResources(
+    [MarshalAs(UnmanagedType.U1)] bool disposing)
+  {
+    if (disposing && this.m_proxy != null)
+      this.m_proxy.Dispose();
+    GC.KeepAlive((object) this);
+  }
+
+  public bool IsValidObject
+  {
+    [return: MarshalAs(UnmanagedType.U1)] get
+    {
+      // Throws if m_proxy is null.
+      int num = this.m_proxy.IsValidObject ? 1 : 0;
+      GC.KeepAlive((object) this);
+      return num != 0;
+    }
+  }
+
+  internal Autodesk.Revit.Proxy.DB.Mechanical.WaterLoopDataProxy getProxy()
+  {
+    return this.m_proxy;
+  }
+
+  internal Autodesk.Revit.Proxy.DB.Mechanical.WaterLoopDataProxy getProxyAsWaterLoopDataProxy()
+  {
+    return this.m_proxy;
+  }
+
+  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+  {
+    if (disposing)
+    {
+      this.ReleaseOnDispose();
+    }
+    else
+    {
+      this.ReleaseOnFinalize();
+    }
+  }
+
+  public void Dispose()
+  {
+    this.Dispose(true);
+    GC.SuppressFinalize((object) this);
+    GC.KeepAlive((object) this);
+  }
+}

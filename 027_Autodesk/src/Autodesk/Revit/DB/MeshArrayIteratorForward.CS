@@ -1,0 +1,80 @@
+using System.Runtime.InteropServices;
+using Native.Std70;
+
+namespace Autodesk.Revit.DB
+{
+    internal class MeshArrayIteratorForward : MeshArrayIterator
+    {
+        unsafe internal MeshArrayIteratorForward(MeshArray pContainer)
+            : base(pContainer)
+        {
+            this.m_pIterator = null;
+        }
+
+        private protected override unsafe void newIterator()
+        {
+            if (this.hasIterator())
+            {
+                this.deleteIterator();
+            }
+            NativeForwardMeshIterator* iTPtr1 = (NativeForwardMeshIterator*)NativeMethods.@new(8UL);
+            bool flag = false;
+            NativeForwardMeshIterator* ptr3;
+            try
+            {
+                if (iTPtr1 != null)
+                {
+                    NativeHandle14* ptr1 = this.container();
+                    *((long*)iTPtr1) = *((long*)ptr1);
+                    ptr3 = iTPtr1;
+                }
+                else
+                {
+                    ptr3 = null;
+                }
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    NativeMethods.delete((void*)iTPtr1);
+                }
+            }
+            this.m_pIterator = ptr3;
+            return;
+        }
+
+        private protected override unsafe void deleteIterator()
+        {
+            if (this.hasIterator())
+            {
+                NativeMethods.delete((void*)this.m_pIterator);
+                this.m_pIterator = null;
+            }
+            return;
+        }
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (!A_0)
+            {
+                base.Dispose(false);
+            }
+            else
+            {
+                try
+                {
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            return;
+        }
+
+        private unsafe NativeForwardMeshIterator* m_pIterator;
+    }
+}

@@ -1,0 +1,80 @@
+using System.Runtime.InteropServices;
+using Native.Layouts;
+
+namespace Autodesk.Revit.DB
+{
+    internal class MeshArrayIteratorReverse : MeshArrayIterator
+    {
+        unsafe internal MeshArrayIteratorReverse(MeshArray pContainer)
+            : base(pContainer)
+        {
+            this.m_pIterator = null;
+        }
+
+        private protected override unsafe void newIterator()
+        {
+            if (this.hasIterator())
+            {
+                this.deleteIterator();
+            }
+            Block8Record41* iTPtr1 = (Block8Record41*)NativeMethods.@new(8UL);
+            bool flag = false;
+            Block8Record41* ptr4;
+            try
+            {
+                if (iTPtr1 != null)
+                {
+                    NativeHandle14* ptr1 = this.container();
+                    *((long*)iTPtr1) = NativeMethods.rbegin(*((long*)ptr1));
+                    ptr4 = iTPtr1;
+                }
+                else
+                {
+                    ptr4 = null;
+                }
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    NativeMethods.delete((void*)iTPtr1);
+                }
+            }
+            this.m_pIterator = ptr4;
+            return;
+        }
+
+        private protected override unsafe void deleteIterator()
+        {
+            if (this.hasIterator())
+            {
+                NativeMethods.delete((void*)this.m_pIterator);
+                this.m_pIterator = null;
+            }
+            return;
+        }
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (!A_0)
+            {
+                base.Dispose(false);
+            }
+            else
+            {
+                try
+                {
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            return;
+        }
+
+        private unsafe Block8Record41* m_pIterator;
+    }
+}

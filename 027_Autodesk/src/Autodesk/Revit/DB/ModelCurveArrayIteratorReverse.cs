@@ -1,0 +1,69 @@
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.DB
+{
+    partial class ModelCurveArrayIteratorReverse: ModelCurveArrayIterator
+    {
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([In, MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
+                base.Dispose(true);
+            }
+            else {
+                base.Dispose(false);
+            }
+        }
+        unsafe internal ModelCurveArrayIteratorReverse(ModelCurveArray pContainer): base(pContainer) {
+            m_pIterator = null;
+        }
+        /// <summary>
+        /// Any existing iterator is freed first, so at most one native allocation is held at a
+        /// time.
+        /// </summary>
+        private protected unsafe override void newIterator() {
+            if(hasIterator()) {
+                deleteIterator();
+            }
+            // An 8-byte native slot is allocated and seeded with Module1.evie applied to the
+            // container's first word, not the raw word as in the forward iterator.
+            Native.Layouts.NativeGkm* iteratorSaver = (Native.Layouts.NativeGkm*)Module1.@new(8uL);
+            bool flag = false;
+            Native.Layouts.NativeGkm* ptr;
+            // flag is set on both branches, so the finally block frees the allocation only if the
+            // seeding throws.
+            try {
+                {
+                    if (iteratorSaver != null) {
+                        (*(long*)iteratorSaver) = Module1.evie(*(long*)container());
+                        ptr = iteratorSaver;
+                        flag = true;
+                    }
+                    else {
+                        ptr = null;
+                        flag = true;
+                    }
+                }
+            }
+            finally {
+                {
+                    if (!flag) {
+                        Module1.delete((void*)iteratorSaver);
+                    }
+                }
+            }
+            m_pIterator = ptr;
+        }
+        /// <summary>
+        /// Does nothing when no iterator exists; nulling the field stops a second delete of the
+        /// same pointer.
+        /// </summary>
+        private protected unsafe override void deleteIterator() {
+            if(hasIterator()) {
+                Module1.delete((void*)m_pIterator);
+                m_pIterator = null;
+            }
+        }
+        unsafe private Native.Layouts.NativeGkm* m_pIterator;
+    }
+}

@@ -1,0 +1,21 @@
+using Autodesk.Revit.Exceptions;
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit.DB
+{
+  /// <summary>
+  /// This class serves as a wrapper for a NURBS spline.
+  /// </summary>
+  public class ModelNurbSpline : ModelCurve
+  {
+    /// <summary>
+    /// Get the internal element, Proxy object, of this class.
+    /// </summary>
+    /// <returns>The internal Proxy element.</returns>
+    internal ModelNurbSplineProxy getProxyAsModelNurbSplineProxy()
+    {
+      // Returns null when the proxy is of another type.
+      return getProxy() as ModelNurbSplineProxy;
+    }
+  }
+}

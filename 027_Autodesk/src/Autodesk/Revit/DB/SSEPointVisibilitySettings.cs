@@ -1,0 +1,23 @@
+using Autodesk.Revit.Attributes;
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit.DB
+{
+    /// <summary>
+    /// Element wrapper for point visibility settings.
+    /// </summary>
+    public class SSEPointVisibilitySettings : Element
+    {
+        internal SSEPointVisibilitySettings(object proxy) : base(proxy as SSEPointVisibilitySettingsProxy)
+        {
+        }
+
+        /// <summary>
+        /// Returns null if the proxy is of a different type.
+        /// </summary>
+        internal SSEPointVisibilitySettingsProxy getProxyAsSSEPointVisibilitySettingsProxy()
+        {
+            return getProxy() as SSEPointVisibilitySettingsProxy;
+        }
+    }
+}

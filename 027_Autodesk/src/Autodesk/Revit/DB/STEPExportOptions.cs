@@ -1,0 +1,13 @@
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit.DB
+{
+	public class STEPExportOptions : BIMExportOptions
+	{
+		internal STEPExportOptionsProxy getProxyAsSTEPExportOptionsProxy()
+		{
+			// Returns null if the inherited proxy is not a STEP options proxy.
+			return m_proxy as STEPExportOptionsProxy;
+		}
+	}
+}

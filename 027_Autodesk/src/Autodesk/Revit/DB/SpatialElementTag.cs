@@ -1,0 +1,43 @@
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    /// <summary>
+    /// Tag used to label a spatial element in a view.
+    /// </summary>
+    /// <remarks>
+    /// SpatialElementTag derives from Element.
+    /// </remarks>
+    public class SpatialElementTag : Element
+    {
+        /// <summary>
+        /// Wraps an element by document and id rather than by a native object pointer.
+        /// </summary>
+        internal unsafe SpatialElementTag(ControlledDocAccess* doc, global::ElementId* id)
+          : base(doc, id)
+        {
+        }
+
+        internal unsafe SpatialElementTag(RoomTag* @object, bool owned)
+          : base((global::Element*)@object, owned)
+        {
+        }
+
+        internal unsafe SpatialElementTag(RoomTag* @object)
+          : base((global::Element*)@object)
+        {
+        }
+
+        /// <summary>
+        /// Internal setter only; the message is the error text used when the type does not suit
+        /// this tag.
+        /// </summary>
+        internal ElementType SpatialElementTagType
+        {
+            set
+            {
+                this.setElementType(value, "Spatial element tag type is not valid for this spatial element tag.");
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.Structure;
+
+namespace Autodesk.Revit.DB.Structure {
+    /// <summary>
+    /// An analytical model element.
+    /// </summary>
+    public class AnalyticalMember : AnalyticalElement {
+        /// <summary>
+        /// Returns null for analytical elements that are not members.
+        /// </summary>
+        internal AnalyticalMemberProxy getProxyAsAnalyticalMemberProxy() => (getProxy() as AnalyticalMemberProxy);
+    }
+}

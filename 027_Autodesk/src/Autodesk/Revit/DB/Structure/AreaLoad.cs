@@ -1,0 +1,33 @@
+namespace Autodesk.Revit.DB.Structure
+{
+    /// <summary>
+    /// An element that represents an area load.
+    /// </summary>
+    public class AreaLoad : LoadBase
+    {
+        unsafe internal AreaLoad(global::AreaLoad* @object, bool owned)
+          : base((global::LoadBase*)@object, owned)
+        {
+        }
+
+        unsafe internal AreaLoad(global::AreaLoad* @object)
+          : base((global::LoadBase*)@object)
+        {
+        }
+
+        /// <summary>
+        /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
+        /// </summary>
+        /// <exclude />
+        protected override void Dispose(bool A_0)
+        {
+            // AreaLoad adds no cleanup. Both branches forward to LoadBase.Dispose, so the release
+            // hook still runs.
+            if (A_0)
+                try { }
+                finally { base.Dispose(true); }
+            else
+                base.Dispose(false);
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.DB.Structure
+{
+	internal partial class RebarHookTypeSetIteratorReverse : RebarHookTypeSetIterator
+	{
+		private unsafe Native.Layouts.SizedBlock16_45* m_pIterator;
+
+		internal unsafe RebarHookTypeSetIteratorReverse(RebarHookTypeSet pContainer) : base(pContainer)
+		{
+			m_pIterator = null;
+		}
+
+		private void Destruct()
+		{
+		}
+
+		private protected override unsafe void newIterator()
+		{
+			Native.Layouts.SizedBlock16_45* ptr;
+			Native.Layouts.SizedBlock16_45* ptr2;
+			// Free any earlier iterator first so its native block is not leaked.
+			if (hasIterator())
+			{
+				deleteIterator();
+			}
+			// This 16-byte native block receives the state written by HookTypeSetReverseBegin.
+			ptr = (Native.Layouts.SizedBlock16_45*)NativeModule.@new(16ul);
+			bool constructed = false;
+			try
+			{
+				if (ptr != null)
+				{
+					NativeModule.HookTypeSetReverseBegin((Native.Layouts.NativeHookTypeSet*)this.container(), ptr);
+					ptr2 = ptr;
+				}
+				else
+				{
+					ptr2 = null;
+				}
+				constructed = true;
+			}
+			finally
+			{
+				// If HookTypeSetReverseBegin throws, the block is freed here and m_pIterator stays
+				// null.
+				if (!constructed)
+				{
+					NativeModule.delete((void*)ptr);
+				}
+			}
+			this.m_pIterator = ptr2;
+		}
+
+		private protected override unsafe void deleteIterator()
+		{
+			if (hasIterator())
+			{
+				NativeModule.delete((void*)this.m_pIterator);
+				// Clearing the pointer stops a later Reset or newIterator from freeing it twice.
+				this.m_pIterator = null;
+			}
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				try
+				{
+					Destruct();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+				return;
+			}
+			base.Dispose(false);
+		}
+	}
+}

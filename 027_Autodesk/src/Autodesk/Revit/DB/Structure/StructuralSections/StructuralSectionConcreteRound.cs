@@ -1,0 +1,95 @@
+using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
+
+namespace Autodesk.Revit.DB.Structure.StructuralSections
+{
+    //
+    // Summary:
+    //     The general type for the round concrete structural section shape.
+    public class StructuralSectionConcreteRound : StructuralSectionRound
+    {
+        //
+        // Summary:
+        //     Create StructuralSectionConcreteRound from proxy.
+        internal StructuralSectionConcreteRound(object proxy) : base(proxy as StructuralSectionConcreteRoundProxy)
+        {
+        }
+        //
+        // Summary:
+        //     Constructor of Autodesk.Revit.DB.Structure.StructuralSections.StructuralSectionConcreteRound
+        //
+        // Parameters:
+        //   diameter:
+        //     Diameter of the given section shape.
+        //
+        //   centroidHorizontal:
+        //     The centroid of the given section shape, from the horizontal axis.
+        //
+        //   centroidVertical:
+        //     The centroid of the given section shape, from the vertical axis.
+        //
+        //   principalAxesAngle:
+        //     The angle defining the direction of principal axes based on the universal axes.
+        //
+        //   sectionArea:
+        //     The area of the major section of the given section shape.
+        //
+        //   perimeter:
+        //     The overall perimeter of the given section shape.
+        //
+        //   nominalWeight:
+        //     The weight of a unit length of the given section shape.
+        //
+        //   momentOfInertiaStrongAxis:
+        //     The moment of inertia about the strong axis of the given section shape.
+        //
+        //   momentOfInertiaWeakAxis:
+        //     The moment of inertia about the weak axis of the given section shape.
+        //
+        //   elasticModulusStrongAxis:
+        //     The elastic modulus of the area about the strong axis.
+        //
+        //   elasticModulusWeakAxis:
+        //     The elastic modulus of the area about the weak axis.
+        //
+        //   plasticModulusStrongAxis:
+        //     The plastic modulus of the area about the strong axis.
+        //
+        //   plasticModulusWeakAxis:
+        //     The plastic modulus of the area about the weak axis.
+        //
+        //   torsionalMomentOfInertia:
+        //     The moment of inertia of the area with respect to the shear center, the point around
+        //     which sectional twisting would be symmetrical.
+        //
+        //   torsionalModulus:
+        //     The torsional modulus of the area.
+        //
+        //   warpingConstant:
+        //     The warping constant of the area.
+        //
+        //   shearAreaStrongAxis:
+        //     Shear area of the area about the strong axis.
+        //
+        //   shearAreaWeakAxis:
+        //     Shear area of the area about the weak axis.
+        public StructuralSectionConcreteRound(double diameter, double centroidHorizontal, double centroidVertical, double principalAxesAngle, double sectionArea, double perimeter, double nominalWeight, double momentOfInertiaStrongAxis, double momentOfInertiaWeakAxis, double elasticModulusStrongAxis, double elasticModulusWeakAxis, double plasticModulusStrongAxis, double plasticModulusWeakAxis, double torsionalMomentOfInertia, double torsionalModulus, double warpingConstant, double shearAreaStrongAxis, double shearAreaWeakAxis) : base(NativeSectionFactory.CreateConcreteRoundProxy(diameter, centroidHorizontal, centroidVertical, principalAxesAngle, sectionArea, perimeter, nominalWeight, momentOfInertiaStrongAxis, momentOfInertiaWeakAxis, elasticModulusStrongAxis, elasticModulusWeakAxis, plasticModulusStrongAxis, plasticModulusWeakAxis, torsionalMomentOfInertia, torsionalModulus, warpingConstant, shearAreaStrongAxis, shearAreaWeakAxis))
+        {
+        }
+
+        //
+        // Summary:
+        //     Gets proxy type for the Revit object.
+        //
+        // Returns:
+        //     Proxy class.
+        internal StructuralSectionConcreteRoundProxy getProxyAsStructuralSectionConcreteRoundProxy()
+        {
+            // The stored proxy is read back with "as", so this returns null rather than throwing
+            // when it is null or not a StructuralSectionConcreteRoundProxy. The internal
+            // constructor also casts with "as", so an object of any other type passed there
+            // reaches the base as null instead of failing at construction. Callers therefore need
+            // to check the result for null before using it.
+            return m_proxy as StructuralSectionConcreteRoundProxy;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
+
+namespace Autodesk.Revit.DB.Structure.StructuralSections
+{
+  /// <summary>
+  /// Represents T profile section.
+  /// </summary>
+  public class StructuralSectionGeneralT : StructuralSectionHotRolled
+  { 
+    /// <summary>
+    /// Returns null when the wrapped proxy is not a StructuralSectionGeneralTProxy, so callers must
+    /// check the result before use.
+    /// </summary>
+    internal StructuralSectionGeneralTProxy getProxyAsStructuralSectionGeneralTProxy()
+    {
+      return m_proxy as StructuralSectionGeneralTProxy;
+    }
+  }
+}

@@ -1,0 +1,21 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure.StructuralSections;
+using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
+
+namespace Autodesk.Revit.DB.Structure.StructuralSections
+{
+  /// <summary>
+  /// Represents an L-profile section.
+  /// </summary>
+  public class StructuralSectionLProfile : StructuralSectionGeneralLA
+  {
+    /// <summary>
+    /// Returns null when the proxy inherited from StructuralSectionGeneralLA is not a
+    /// StructuralSectionLProfileProxy.
+    /// </summary>
+    internal StructuralSectionLProfileProxy getProxyAsStructuralSectionLProfileProxy()
+    {
+      return m_proxy as StructuralSectionLProfileProxy;
+    }
+  }
+}

@@ -1,0 +1,19 @@
+using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
+
+namespace Autodesk.Revit.DB.Structure.StructuralSections
+{
+  /// <summary>
+  /// Represents the sigma section with return lip.
+  /// </summary>
+  public class StructuralSectionSigmaProfileWithLips : StructuralSectionColdFormed
+  {
+    /// <summary>
+    /// Returns null when the proxy held by the base class is not a
+    /// StructuralSectionSigmaProfileWithLipsProxy.
+    /// </summary>
+    internal StructuralSectionSigmaProfileWithLipsProxy getProxyAsStructuralSectionSigmaProfileWithLipsProxy()
+    {
+      return m_proxy as StructuralSectionSigmaProfileWithLipsProxy;
+    }
+  }
+}

@@ -1,0 +1,74 @@
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+namespace Autodesk.Revit.DB
+{
+	public class View3D : View
+	{
+		protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		/// <summary>
+		/// Returns null when there is no element or it fails the evhv check against evzx's runtime
+		/// class; callers must handle null.
+		/// </summary>
+		internal unsafe DBView3d* getDBView3d()
+		{
+			AObject* element = (AObject*)this.getElement();
+			bool flag = element != null;
+			if (flag)
+			{
+				ARuntimeClass* runtimeClass = Module1.evzx();
+				bool flag2 = Module1.evhv(element, runtimeClass);
+				if (flag2)
+				{
+					return (DBView3d*)element;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Release runs first, then base Dispose follows in finally with the same flag.
+		/// </summary>
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			bool flag2 = disposing;
+			if (flag2)
+			{
+				try
+				{
+					this.ReleaseOnDispose();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				try
+				{
+					this.ReleaseOnFinalize();
+				}
+				finally
+				{
+					base.Dispose(false);
+				}
+			}
+		}
+
+		private void ReleaseOnDispose()
+		{
+			this.ReleaseUnmanagedResources(true);
+		}
+
+		private void ReleaseOnFinalize()
+		{
+			this.ReleaseUnmanagedResources(false);
+		}
+	}
+}

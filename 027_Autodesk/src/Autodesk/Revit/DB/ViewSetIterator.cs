@@ -1,0 +1,109 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using Native;
+using Native.Layouts;
+
+namespace Autodesk.Revit.DB
+{
+	public abstract partial class ViewSetIterator : APIObject, IEnumerator
+	{
+		private ViewSet m_pContainer;
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		private protected abstract bool hasIterator();
+
+		private protected abstract void newIterator();
+
+		private protected abstract void deleteIterator();
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		private protected abstract bool incrementIterator();
+
+		private protected abstract View fromIterator();
+
+		/// <summary>
+		/// Throws InvalidOperationException when no iterator exists, such as before the first
+		/// MoveNext or after Reset.
+		/// </summary>
+		public virtual object Current
+		{
+			get
+			{
+				bool flag = this.hasIterator();
+				object result;
+				if (flag)
+				{
+					result = this.fromIterator();
+					return result;
+				}
+				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\views\\APIViewSet.cpp", 24, "Autodesk::Revit::DB::ViewSetIterator::Current::get"), string.Empty);
+			}
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			bool flag2 = disposing;
+			if (flag2)
+			{
+				try
+				{
+					this.OnDispose();
+					return;
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			base.Dispose(false);
+		}
+
+		private void OnDispose()
+		{
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual unsafe bool MoveNext()
+		{
+			// On the first call an empty collection returns false without making an iterator;
+			// otherwise one is created and its presence is the result. Later calls advance it.
+			bool flag = !this.hasIterator();
+			if (flag)
+			{
+				bool flag2 = Module1.dxvc((NativeViewCollection*)this.container());
+				if (flag2)
+				{
+					return false;
+				}
+				this.newIterator();
+				bool result = this.hasIterator();
+				return result;
+			}
+			bool result2 = this.incrementIterator();
+			return result2;
+		}
+
+		/// <summary>
+		/// Drops the iterator, so the next MoveNext starts over from the beginning.
+		/// </summary>
+		public virtual void Reset()
+		{
+			bool flag = this.hasIterator();
+			if (flag)
+			{
+				this.deleteIterator();
+			}
+		}
+
+		private protected unsafe NativeBlock22* container()
+		{
+			return this.m_pContainer.container();
+		}
+	}
+}

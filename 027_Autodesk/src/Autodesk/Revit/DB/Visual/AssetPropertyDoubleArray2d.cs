@@ -1,0 +1,20 @@
+using Autodesk.Revit.Proxy.DB.Visual;
+
+namespace Autodesk.Revit.DB.Visual
+{
+	public class AssetPropertyDoubleArray2d : AssetProperty
+	{
+		/// <summary>
+		/// A proxy of any other type reaches the base constructor as null.
+		/// </summary>
+		internal AssetPropertyDoubleArray2d(object proxy)
+			: base(proxy as AssetPropertyDoubleArray2dProxy)
+		{
+		}
+
+		internal AssetPropertyDoubleArray2dProxy getProxyAsAssetPropertyDoubleArray2dProxy()
+		{
+			return getProxy() as AssetPropertyDoubleArray2dProxy;
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using Autodesk.Revit.Proxy.DB.Visual;
+
+namespace Autodesk.Revit.DB.Visual
+{
+	public class AssetPropertyFloatArray : AssetProperty
+	{
+		/// <summary>
+		/// A proxy of any other type reaches the base constructor as null.
+		/// </summary>
+		internal AssetPropertyFloatArray(object proxy)
+			: base(proxy as AssetPropertyFloatArrayProxy)
+		{
+		}
+
+		internal AssetPropertyFloatArrayProxy getProxyAsAssetPropertyFloatArrayProxy()
+		{
+			return getProxy() as AssetPropertyFloatArrayProxy;
+		}
+	}
+}

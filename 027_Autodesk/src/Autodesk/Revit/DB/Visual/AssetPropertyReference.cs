@@ -1,0 +1,13 @@
+using Autodesk.Revit.Proxy.DB.Visual;
+
+namespace Autodesk.Revit.DB.Visual
+{
+	public class AssetPropertyReference : AssetProperty
+	{
+		internal AssetPropertyReferenceProxy getProxyAsAssetPropertyReferenceProxy()
+		{
+			// Returns null if the base proxy is of some other type.
+			return m_proxy as AssetPropertyReferenceProxy;
+		}
+	}
+}

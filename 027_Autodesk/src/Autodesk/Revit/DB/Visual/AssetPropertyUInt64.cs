@@ -1,0 +1,20 @@
+using Autodesk.Revit.Proxy.DB.Visual;
+
+namespace Autodesk.Revit.DB.Visual
+{
+	public class AssetPropertyUInt64 : AssetProperty
+	{
+		/// <summary>
+		/// A mismatched proxy is passed to the base constructor as null.
+		/// </summary>
+		internal AssetPropertyUInt64(object proxy)
+			: base(proxy as AssetPropertyUInt64Proxy)
+		{
+		}
+
+		internal AssetPropertyUInt64Proxy getProxyAsAssetPropertyUInt64Proxy()
+		{
+			return getProxy() as AssetPropertyUInt64Proxy;
+		}
+	}
+}

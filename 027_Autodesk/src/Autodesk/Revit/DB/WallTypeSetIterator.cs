@@ -1,0 +1,75 @@
+namespace Autodesk.Revit.DB
+{
+  public abstract partial class WallTypeSetIterator : APIObject, System.Collections.IEnumerator
+  {
+    private WallTypeSet m_pContainer;
+
+    public virtual new object Current
+    {
+      get
+      {
+        if ( hasIterator() )
+          return fromIterator();
+
+        // Reached before the first MoveNext or after Reset, when no native iterator exists.
+        throw new Autodesk.Revit.Exceptions.InvalidOperationException( new Autodesk.Revit.Exceptions.FunctionId( @"d:\sundial\2015_px64\source\api\valtevio\objects\elements\APIWallTypeSet.cpp", 24, "Autodesk::Revit::DB::WallTypeSetIterator::Current::get" ), string.Empty );
+      }
+    }
+
+    public virtual new unsafe bool MoveNext()
+    {
+      // The first call on a non-empty container creates an iterator at its start and reports
+      // whether one now exists. Later calls advance it. An empty container falls through to
+      // incrementIterator.
+      if ( !hasIterator() && !Module1.NativeSlotJ_empty( ( Native.Layouts.NativeSlotJ* )m_pContainer.container() ) )
+      {
+        newIterator();
+        return hasIterator();
+      }
+
+      return incrementIterator();
+    }
+
+    public virtual new void Reset()
+    {
+      // Dropping the iterator makes the next MoveNext start again from the beginning.
+      if ( hasIterator() )
+        deleteIterator();
+    }
+
+    private protected abstract bool hasIterator();
+    private protected abstract void newIterator();
+    private protected abstract void deleteIterator();
+    private protected abstract bool incrementIterator();
+    private protected abstract WallType fromIterator();
+
+    private void finalize()
+    {
+    }
+
+    private protected unsafe Native.NativeBlock24* container()
+    {
+      return m_pContainer.container();
+    }
+
+    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+    protected override void Dispose( bool disposing )
+    {
+      if ( disposing )
+      {
+        try
+        {
+          finalize();
+        }
+        finally
+        {
+          base.Dispose( true );
+        }
+      }
+      else
+      {
+        base.Dispose( false );
+      }
+    }
+  }
+}

@@ -1,0 +1,26 @@
+using System.Runtime.CompilerServices;
+using Autodesk.Revit;
+
+namespace Autodesk.Revit.Elements
+{
+    public class Control : Element
+    {
+        private ControlShape m_ControlShape;
+        private bool m_ShapeStatusInitialized;
+
+        internal unsafe Control(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+        {
+        }
+
+        /// <summary>
+        /// Returns null unless the element is a ControlIconElem, so callers must check before use.
+        /// </summary>
+        internal unsafe ControlIconElem* getControlElem()
+        {
+            AObject *obj = (AObject*)getElement();
+            return ((obj != null) && (obj->isKindOf(ControlIconElem.GetClassRTTI()) !=0))
+                        ? (ControlIconElem*) obj
+                        : null;
+        }
+    }
+}

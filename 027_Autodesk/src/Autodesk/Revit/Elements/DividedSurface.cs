@@ -1,0 +1,31 @@
+using System.Runtime.CompilerServices;
+using Autodesk.Revit;
+using Autodesk.Revit.Geometry;
+
+namespace Autodesk.Revit.Elements
+{
+    public partial class DividedSurface : Element
+    {
+        /// <summary>
+        /// Returns null unless the element is a native DividedSurface; the cast happens only after
+        /// that check.
+        /// </summary>
+        internal unsafe global::DividedSurface *getDividedSurface()
+        {
+            AObject* obj = (AObject*)getElement();
+            global::DividedSurface* surface = ((obj != null) && (obj->isKindOf(global::DividedSurface.GetClassRTTI()) != 0))
+                                    ? (global::DividedSurface*) obj : null;
+            return surface;
+        }
+
+        internal unsafe Reference referenceFromPick(Pick *pPick)
+        {
+            // A null pick maps to a null Reference rather than an exception.
+            if (pPick == null)
+                return null;
+            // The picked object is wrapped against this document's access before the Reference is
+            // built.
+            return new Reference(pPick, getCDA(), wrapPickedObject(getPickedObject(getCDA(), pPick), false));
+        }
+    }
+}

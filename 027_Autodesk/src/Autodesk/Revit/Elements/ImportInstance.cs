@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Autodesk.Revit;
+
+namespace Autodesk.Revit.Elements
+{
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    [Guid("0E28DF87-BBB1-40b7-9B8B-93F9D054BC9A")]
+    public class ImportInstance : Element
+    {
+        /// <summary>
+        /// Wraps a native import instance; no state beyond Element.
+        /// </summary>
+        internal unsafe ImportInstance(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+        {
+        }
+    }
+}

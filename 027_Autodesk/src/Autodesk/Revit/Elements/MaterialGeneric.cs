@@ -1,0 +1,111 @@
+namespace Autodesk.Revit.Elements
+{
+    using Autodesk.Revit;
+    using Autodesk.Revit.Enums;
+    using System;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Type of material referred to as a generic material.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.AutoDual), Guid("7E29A64E-223D-4182-A2E1-5A1E17DBFBBF")]
+    public class MaterialGeneric : Autodesk.Revit.Elements.Material
+    {
+        /// <summary>
+        /// Creates a new MaterialGeneric and populates the name-map.
+        /// </summary>
+        /// <remarks>
+        /// End-users should not use this function. 
+        /// This function is used by the Create.Element handlers.
+        /// </remarks>
+        internal unsafe MaterialGeneric(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+        {
+        }
+
+        /// <summary>
+        /// Empty for now; Dispose(true) calls it before base.Dispose(true).
+        /// </summary>
+        private void releaseResources()
+        {
+        }
+
+        /// <summary>
+        /// Behavior type of the generic material.
+        /// </summary>
+        public unsafe MaterialBehaviourType Behavior
+        {
+            // Native code 0 maps to Isotropic and 1 to Orthotropic. Any other code maps to Other,
+            // so reading never throws.
+            get
+            {
+                MaterialBehaviourType behavior;
+                int nativeBehavior = Native.getMaterialBehavior(this.getMaterial());
+                if (nativeBehavior != 0)
+                {
+                    behavior = (nativeBehavior == 1) ? MaterialBehaviourType.Orthotropic : MaterialBehaviourType.Other;
+                }
+                else
+                {
+                    behavior = MaterialBehaviourType.Isotropic;
+                }
+                return behavior;
+            }
+            set
+            {
+                // The X values are captured before any write, because the Isotropic branch copies
+                // them into Y and Z.
+                double valueX1 = Native.getMaterialValueX1(this.getMaterial());
+                double valueX2 = Native.getMaterialValueX2(this.getMaterial());
+                double valueX3 = Native.getMaterialValueX3(this.getMaterial());
+                double valueX4 = Native.getMaterialValueX4(this.getMaterial());
+                switch (value)
+                {
+                    // Isotropic makes all three directions equal: Y1..Y4 and Z1..Z4 take X1..X4.
+                    // For example, X2=0.2 gives Y2=Z2=0.2.
+                    case MaterialBehaviourType.Isotropic:
+                        Native.setMaterialBehavior(this.getMaterial(), 0);
+                        Native.setMaterialValueY1(this.getMaterial(), valueX1);
+                        Native.setMaterialValueY2(this.getMaterial(), valueX2);
+                        Native.setMaterialValueY3(this.getMaterial(), valueX3);
+                        Native.setMaterialValueY4(this.getMaterial(), valueX4);
+                        Native.setMaterialValueZ1(this.getMaterial(), valueX1);
+                        Native.setMaterialValueZ2(this.getMaterial(), valueX2);
+                        Native.setMaterialValueZ3(this.getMaterial(), valueX3);
+                        Native.setMaterialValueZ4(this.getMaterial(), valueX4);
+                        break;
+                    // Switching to Orthotropic leaves the current Y and Z values as they are.
+                    case MaterialBehaviourType.Orthotropic:
+                        Native.setMaterialBehavior(this.getMaterial(), 1);
+                        break;
+                    // Other and undefined values throw. Nothing has been written yet, so the
+                    // material stays as it was.
+                    default:
+                        throw new ArgumentException();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Note: This function is an override; it may still be called independently.
+        /// </summary>
+        /// <remarks>Override of IDisposable's protected Dispose method.</remarks>
+        /// <param name="disposing">True if called by Dispose(), False if called by the finalizer.</param>
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                // The finally block runs after the return, so base.Dispose(true) always runs.
+                try
+                {
+                    releaseResources();
+                    return;
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            base.Dispose(false);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit.Elements
+{
+    [Guid("333F83F4-8765-4967-BC29-865F9FA9E25F")]
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    public class View3D : View
+    {
+        internal unsafe View3D(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id) { }
+        /// <summary>
+        /// Returns the element only when the runtime class check passes. It returns null when there
+        /// is no element or the check fails.
+        /// </summary>
+        internal unsafe DBView3d* getDBView3d()
+        {
+            AObject* aObject = (AObject*)getElement();
+            if (aObject != null) {
+                CRuntimeClass* dBView3dClass = Module1.cgxd(Module1.cknx());
+                if (Module1.cgxg((CObject*)aObject, dBView3dClass) != 0) {
+                    return (DBView3d*)aObject;
+                }
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit
+{
+	/// <summary>
+	/// Weak handle to a native light group manager, validated on each access by getValidPtr.
+	/// </summary>
+	internal unsafe class LightGroupManagerWeakRef : IDisposable
+	{
+		private NativeBlock0313* m_weakPtr;
+
+		~LightGroupManagerWeakRef()
+		{
+			Dispose(false);
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		{
+			if (A_0)
+			{
+				deleteWeakPointer();
+				return;
+			}
+			deleteWeakPointer();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		
+		internal LightGroupManager* getValidPtr()
+		{
+			// Both the handle and the resolved native pointer are checked, so a freed manager
+			// fails here instead of being returned.
+			Deps.validateManagedInstance(m_weakPtr);
+			LightGroupManager* num = (LightGroupManager*)Deps._WeakPointerGetManagedInstance((ProxyLink*)m_weakPtr);
+			Deps.validateNativeInstance(num);
+			return num;
+		}
+		
+		/// <summary>
+		/// The field is reset in finally, so a throwing removal is never repeated and a second
+		/// Dispose does nothing.
+		/// </summary>
+		private void deleteWeakPointer()
+		{
+			try
+			{
+				NativeBlock0313* num = this.m_weakPtr;
+				if (num != (NativeBlock0313*)0)
+				{
+					void* num2 = Lookup._WeakPointerListRemove(num, 1u);
+				}
+			}
+			finally
+			{
+				this.m_weakPtr = (NativeBlock0313*)0L;
+			}
+		}
+	}
+}

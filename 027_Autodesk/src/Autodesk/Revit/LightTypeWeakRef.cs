@@ -1,0 +1,66 @@
+using System;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Autodesk.Revit
+{
+	/// <summary>
+	/// Weak handle to a native light type, used when the LightType wrapper does not own the object.
+	/// </summary>
+	internal unsafe class LightTypeWeakRef : IDisposable
+	{
+		private NativeBlock0344* m_weakPtr;
+
+		~LightTypeWeakRef()
+		{
+			Dispose(false);
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		{
+			if (A_0)
+			{
+				deleteWeakPointer();
+				return;
+			}
+			deleteWeakPointer();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		
+		internal LightType* getValidPtr()
+		{
+			// Validation runs before and after the lookup, so a stale handle fails here rather
+			// than returning a dangling pointer.
+			Deps.validateManagedInstance(m_weakPtr);
+			LightType* num = (LightType*)Deps._WeakPointerGetManagedInstance((ProxyLink*)m_weakPtr);
+			Deps.validateNativeInstance(num);
+			return num;
+		}
+		
+		/// <summary>
+		/// Clearing in finally makes repeated calls safe no-ops.
+		/// </summary>
+		private void deleteWeakPointer()
+		{
+			try
+			{
+				NativeBlock0344* num = this.m_weakPtr;
+				if (num != (NativeBlock0344*)0)
+				{
+					void* num2 = Lookup._WeakPointerListRemove(num, 1u);
+				}
+			}
+			finally
+			{
+				this.m_weakPtr = (NativeBlock0344*)0L;
+			}
+		}
+	}
+}

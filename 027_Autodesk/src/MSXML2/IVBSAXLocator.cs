@@ -1,0 +1,18 @@
+using System.Runtime.InteropServices ;
+using System.Runtime.CompilerServices ;
+using Microsoft.VisualC ;
+
+namespace MSXML2
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[Microsoft.VisualC.MiscellaneousBits(65)]
+	[Microsoft.VisualC.DebugInfoInPDB]
+	[NativeCppClass]
+	unsafe internal struct IVBSAXLocator		
+	{
+		/// <summary>
+		/// The single long fills the fixed eight-byte layout.
+		/// </summary>
+		long m_nativeData;
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace vc.cppcli.attributes.bi;
+
+/// <summary>
+/// Applied at assembly level and may be repeated.
+/// </summary>
+[AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+internal class CppInlineNamespaceAttribute : Attribute
+{
+	/// <summary>
+	/// The argument is not stored.
+	/// </summary>
+	public CppInlineNamespaceAttribute(string A_0)
+	{
+	}
+}

@@ -1,0 +1,12 @@
+namespace vc.cppcli.modopts.cx
+{
+	/// <summary>
+	/// This is an empty marker type; it carries no data or behaviour.
+	/// </summary>
+	internal class IsChar32_t
+	{
+		public IsChar32_t()
+		{
+		}
+	}
+}

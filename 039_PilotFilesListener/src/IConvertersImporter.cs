@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using PilotFilesListener.Converters;
+
+namespace PilotFilesListener
+{
+    public interface IConvertersImporter
+    {
+        IEnumerable<ICadFarmConverter> GetConverters();
+    }
+}

@@ -1,0 +1,9 @@
+using Ascon.Pilot.DataClasses;
+
+namespace PilotFilesListener
+{
+    public interface IFileUploader
+    {
+        void Upload(INChangesetData changeset);
+    }
+}

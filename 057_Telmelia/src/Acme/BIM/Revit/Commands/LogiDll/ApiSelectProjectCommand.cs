@@ -1,0 +1,38 @@
+using Autodesk.Revit.UI;
+using Acme.BIM.Revit.Api.Commands;
+using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
+using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Response;
+using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Data;
+
+namespace Acme.BIM.Revit.Commands.LogiDll
+{
+	/// <summary>
+	/// Remembers the project picked in the external program for the current configuration.
+	/// </summary>
+	public sealed class ApiSelectProjectCommand
+		:
+		ApiAccessingCommand
+	{
+		protected override RevitCommandResult ExecuteApiAccessingCommand(
+			RevitCommandParameter parameter,
+			IConnectorService connectorService
+		) {
+			ProjectResponse selectProjectResponse = connectorService.SelectProject();
+
+			// A missing ProjectData counts as failure and leaves any stored project unchanged.
+			if (selectProjectResponse.ProjectData == null)
+			{
+				return new RevitCommandResult(Result.Failed);
+			}
+
+			ApiProjectSelectionStorage.Instance.SetProject(parameter.ConfigurationKey, selectProjectResponse.ProjectData.ProjectGuid);
+
+			return new RevitCommandResult(Result.Succeeded);
+		}
+
+		protected override bool IsApiAccessingCommandAvailable(RevitCommandParameter parameter)
+		{
+			return true;
+		}
+	}
+}

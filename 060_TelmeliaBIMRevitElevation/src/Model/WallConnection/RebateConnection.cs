@@ -1,0 +1,14 @@
+using System.CodeDom.Compiler;
+
+namespace Telmelia.BIM.Revit.Elevation.Model.WallConnection
+{
+    /// <summary>
+    /// 'Rebate' or 'RebateOut' value of higher angled bottom wall connections. 
+    /// </summary>
+    [GeneratedCode("WallConnectionParametersGenerator", "1.0")]
+    public enum RebateConnection
+    {
+        Inside,
+        Outside
+    }
+}

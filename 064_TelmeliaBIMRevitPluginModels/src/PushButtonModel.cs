@@ -1,0 +1,6 @@
+namespace Telmelia.BIM.Revit.PluginModels
+{
+    public sealed class PushButtonModel : ButtonModel
+    {
+    }
+}

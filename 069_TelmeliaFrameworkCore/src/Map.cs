@@ -1,0 +1,274 @@
+using System.Collections.Generic;
+
+namespace Telmelia.Framework.Core
+{
+    /// <summary>
+    /// Two-way one-to-one map; every pair is stored in both directions, so keys and values must
+    /// each be unique.
+    /// </summary>
+    public class Map<K, V>
+    {
+        #region K -> V
+
+        private readonly object _threadLock = new object();
+        private readonly IDictionary<K, V> _straight;
+
+        public Map(IEqualityComparer<K> equalityComparerForK, IEqualityComparer<V> equalityComparerForV)
+        {
+            _straight = new Dictionary<K, V>(equalityComparerForK);
+            _inversed = new Dictionary<V, K>(equalityComparerForV);
+        }
+
+        public Map()
+            : this(null, null)
+        {
+        }
+
+        public IEnumerator<KeyValuePair<K, V>> GetEnumeratorStraight()
+        {
+            return _straight.GetEnumerator();
+        }
+
+        public void Add(KeyValuePair<K, V> item)
+        {
+            lock (_threadLock)
+            {
+                // If the value already exists in the reverse map, the second Add throws after the
+                // forward entry has been stored.
+                _straight.Add(item);
+                _inversed.Add(item.Value, item.Key);
+            }
+        }
+
+        public void Add(K key, V value)
+        {
+            lock (_threadLock)
+            {
+                _straight.Add(key, value);
+                _inversed.Add(value, key);
+            }
+        }
+
+        public bool Remove(KeyValuePair<K, V> item)
+        {
+            lock (_threadLock)
+            {
+                //WARN: important order
+                return _straight.Remove(item) && _inversed.Remove(item.Value);
+            }
+        }
+
+        public bool Remove(K key)
+        {
+            lock (_threadLock)
+            {
+                //WARN: important order
+                return _inversed.Remove(_straight[key]) && _straight.Remove(key);
+            }
+        }
+
+        public bool Contains(KeyValuePair<K, V> item)
+        {
+            return _straight.Contains(item);
+        }
+
+        public void CopyTo(KeyValuePair<K, V>[] array, int arrayIndex)
+        {
+            _straight.CopyTo(array, arrayIndex);
+        }
+
+        public bool ContainsKey(K key)
+        {
+            return _straight.ContainsKey(key);
+        }
+
+        public bool TryGetValue(K key, out V value)
+        {
+            return _straight.TryGetValue(key, out value);
+        }
+
+        public ICollection<K> StraightKeys
+        {
+            get
+            {
+                return _straight.Keys;
+            }
+        }
+
+        public ICollection<V> StraightValues
+        {
+            get
+            {
+                return _straight.Values;
+            }
+        }
+
+        /// <summary>
+        /// Check and update are separate locked steps, not one atomic operation.
+        /// </summary>
+        public void AddOrSetValue(K key, V value)
+        {
+            if (ContainsKey(key))
+            {
+                this[key] = value;
+            }
+            else
+            {
+                Add(key, value);
+            }
+        }
+
+        public V this[K key]
+        {
+            get
+            {
+                return _straight[key];
+            }
+            set
+            {
+                // Removing first drops the old value's reverse entry so the old value no longer
+                // maps back.
+                Remove(key);
+                Add(key, value);
+            }
+        }
+
+        #endregion
+
+        #region V -> K
+
+        private readonly IDictionary<V, K> _inversed;
+
+        public IEnumerator<KeyValuePair<V, K>> GetEnumeratorInversed()
+        {
+            return _inversed.GetEnumerator();
+        }
+
+        /// <summary>
+        /// Same storage as the forward methods with key and value swapped; each call keeps both
+        /// dictionaries in step.
+        /// </summary>
+        public void Add(KeyValuePair<V, K> item)
+        {
+            lock (_threadLock)
+            {
+                _inversed.Add(item);
+                _straight.Add(item.Value, item.Key);
+            }
+        }
+
+        public void Add(V key, K value)
+        {
+            lock (_threadLock)
+            {
+                _inversed.Add(key, value);
+                _straight.Add(value, key);
+            }
+        }
+
+        public bool Remove(KeyValuePair<V, K> item)
+        {
+            lock (_threadLock)
+            {
+                //WARN: important order
+                return _inversed.Remove(item) && _straight.Remove(item.Value);
+            }
+        }
+
+        public bool Remove(V key)
+        {
+            lock (_threadLock)
+            {
+                //WARN: important order
+                return _straight.Remove(_inversed[key]) && _inversed.Remove(key);
+            }
+        }
+
+        public bool Contains(KeyValuePair<V, K> item)
+        {
+            return _inversed.Contains(item);
+        }
+
+        public void CopyTo(KeyValuePair<V, K>[] array, int arrayIndex)
+        {
+            _inversed.CopyTo(array, arrayIndex);
+        }
+
+        public bool ContainsKey(V key)
+        {
+            return _inversed.ContainsKey(key);
+        }
+
+        public bool TryGetValue(V key, out K value)
+        {
+            return _inversed.TryGetValue(key, out value);
+        }
+
+        public ICollection<V> InversedKeys
+        {
+            get
+            {
+                return _inversed.Keys;
+            }
+        }
+
+        public ICollection<K> InversedValues
+        {
+            get
+            {
+                return _inversed.Values;
+            }
+        }
+
+        public void AddOrSetValue(V key, K value)
+        {
+            if (ContainsKey(key))
+            {
+                this[key] = value;
+            }
+            else
+            {
+                Add(key, value);
+            }
+        }
+
+        public K this[V key]
+        {
+            get
+            {
+                return _inversed[key];
+            }
+            set
+            {
+                Remove(key);
+                Add(key, value);
+            }
+        }
+        #endregion
+
+        public int Count
+        {
+            get
+            {
+                return _straight.Count;
+            }
+        }
+
+        public bool IsReadOnly
+        {
+            get
+            {
+                return _straight.IsReadOnly;
+            }
+        }
+
+        public void Clear()
+        {
+            lock (_threadLock)
+            {
+                _straight.Clear();
+                _inversed.Clear();
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using QUAVADOR.RevitUtility;
+
+namespace QUAVADOR.ValteVio
+{
+    public static class ValteVioBaseDll
+    {
+        public static Autodesk.Revit.DB.Plane NewPlane(Autodesk.Revit.DB.XYZ norm, Autodesk.Revit.DB.XYZ origin)
+        {
+            Autodesk.Revit.DB.Plane plane = null;
+
+            // Builds the plane from its normal and a point on the plane.
+            plane = Autodesk.Revit.DB.Plane.CreateByNormalAndOrigin(norm, origin);
+
+
+            return plane;
+        }
+
+        public static Autodesk.Revit.DB.Plane NewPlane(Autodesk.Revit.DB.XYZ xVec, Autodesk.Revit.DB.XYZ yVec, Autodesk.Revit.DB.XYZ origin)
+        {
+            Autodesk.Revit.DB.Plane plane = null;
+            {
+
+                // All three arguments are passed as points the plane passes through, in this
+                // order.
+                plane = Autodesk.Revit.DB.Plane.CreateByThreePoints(xVec, yVec, origin);
+            }
+
+            return plane;
+        }
+    }
+
+
+    public class ValteVioRevitBaseDll
+    {
+        /// <summary>
+        /// Always reports Revit2020, the host version this build targets.
+        /// </summary>
+        public static RevitVersionExt ValteVioVersion
+        {
+            get
+            {
+                return RevitVersionExt.Revit2020;
+            }
+        }
+    }
+
+
+}

@@ -1,0 +1,11 @@
+namespace Brimeto.Sde
+{
+    public interface IAperturePicker
+    {
+        /// <summary>
+        /// The picker aperture size.
+        /// </summary>
+        int Size { get; set; }
+        SdePickerStrategy Strategy { get; set; }
+    }
+}

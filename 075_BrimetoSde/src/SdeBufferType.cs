@@ -1,0 +1,29 @@
+using System.Runtime.CompilerServices;
+using System;
+
+namespace Brimeto.Sde
+{
+    /// <summary>
+    /// Bits combine; each zero member is the default of its group.
+    /// </summary>
+    [Flags]
+    public enum SdeBufferType : long
+    {
+        ColorBufferRGBA = 0x0,
+        ColorBufferBGRA = 0x1,
+
+        DepthBuffer24Bit = 0x0,
+        DepthBuffer32Bit = 0x2,     // default
+
+        YUp = 0,                    // native; texture (0,0) is lower left corner
+        YDown = 0x4,
+        /// <summary>
+        /// OpenGL and DirectX both equal 2, the same bit as DepthBuffer32Bit.
+        /// </summary>
+        OpenGL = 2,
+        DirectX = 2,
+
+        NormalMatrixPositive = 0,   // native
+        NormalMatrixNegative = 8
+    }
+}

@@ -1,0 +1,11 @@
+namespace Brimeto.Sde
+{
+    public enum SdeConnectStrategy : long
+    {
+        /// <summary>
+        /// Passed to native code as a 64-bit value.
+        /// </summary>
+        None = 0,
+        PreviewOnly = 1
+    }
+}

@@ -1,0 +1,12 @@
+namespace Brimeto.Sde
+{
+    public enum SdeExportColorType : long
+    {
+        /// <summary>
+        /// Chooses where the export takes its colour from.
+        /// </summary>
+        ScanColors = 0,
+        InspectedColors = 1,
+        InspectedColorsFilteredByAlpha = 2
+    }
+}

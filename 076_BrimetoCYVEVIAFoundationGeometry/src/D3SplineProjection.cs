@@ -1,0 +1,59 @@
+namespace Brimeto.CYVEVIA.Foundation.Geometry
+{
+    using System;
+
+    /// <summary>
+    /// Projects a point on a spline using a higher resolution vectorization.
+    /// </summary>
+    internal partial class D3SplineProjection
+    {
+        private readonly ID3Spline spline;
+        private readonly D3SplineVectorize vectorizer;
+        private D3Point inputPoint;
+
+        internal D3SplineProjection(ID3Spline spline)
+        {
+            this.spline = spline ?? throw new ArgumentNullException("spline", "spline must not be null");
+            this.vectorizer = new D3SplineVectorize(spline);
+        }
+
+        internal D3Point? ProjectionPoint(in D3Point point)
+        {
+            var pr = this.ProjectionPair(in point);
+            return pr.HasValue ? pr.Value.Item1 : default(D3Point?);
+        }
+
+        /// <summary>
+        /// A root is searched only if the function changes sign on the interval; otherwise the
+        /// interval is treated as having no projection.
+        /// </summary>
+        private Pair<D3Point, double>? Projection(double u1, double u2)
+        {
+            var r = new FunctionRootCalculator(new Interval(u1, u2), this.Function);
+            if (!r.FunctionChangesSign)
+            {
+                return null;
+            }
+
+            // The root is accepted once the function is within the space tolerance.
+            r.RequiredFunctionAccuracy = Epsilon.SpaceEpsilon;
+            try
+            {
+                r.Calculate();
+            }
+            catch (InvalidOperationException)
+            {
+                // A failed calculation is treated as no projection instead of being passed to the
+                // caller.
+                return null;
+            }
+
+            if (r.Result.HasValue)
+            {
+                return new Pair<D3Point, double>(this.spline.PointFromParameter(r.Result.Value), r.Result.Value);
+            }
+
+            return null;
+        }
+    }
+}

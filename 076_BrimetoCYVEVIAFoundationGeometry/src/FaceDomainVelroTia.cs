@@ -1,0 +1,39 @@
+using System; // ArgumentNullException
+
+namespace Brimeto.CYVEVIA.Foundation.Geometry
+{
+  /// <summary>
+  /// This FaceDomain is described by a straight
+  /// </summary>
+  internal partial class FaceDomainVelroTia : IFaceDomain
+  {
+    private readonly Straight divisionStraight;
+
+    private readonly bool outerSpace;
+
+    /// <summary>
+    /// outerSpace chooses which side of the straight forms the domain.
+    /// </summary>
+    internal FaceDomainVelroTia(Straight divisionStraight, bool outerSpace) // Constructor
+    {
+      this.divisionStraight = divisionStraight ?? throw new ArgumentNullException(nameof(divisionStraight), "division straight must not be null");
+      this.outerSpace = outerSpace;
+    } // FaceDomainVelroTia(Straight, bool)
+
+    #region implementation of interface IFaceDomain
+
+    public void GetEdges(Action<ICurve> receiver)
+    {
+      if (receiver == null) { throw new ArgumentNullException(nameof(receiver), "receiver must not be null"); }
+
+      receiver(divisionStraight);
+    }// GetEdges(Action<ICurve>)
+
+    ContainState IFaceDomain.TestPoint(in Point point)
+    {
+      return this.TestPoint(point);
+    }// IFaceDomain.TestPoint(in Point)
+
+    #endregion implementation of interface IFaceDomain
+  }
+}

@@ -1,0 +1,21 @@
+using System.Runtime.CompilerServices;
+using System.ServiceModel;
+
+using Autodesk.Revit.RS.Common.ClientServer.DataContract.SessionToken;
+
+namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.TransactionalSafety
+{
+   /// <summary>
+   /// A data contract representing the inputs to a service method that takes a session token.
+   /// </summary>
+
+   [MessageContract]
+   public class SessionTokenRequestMessage
+   {
+      /// <summary>
+      /// Session token.
+      /// </summary>
+      [MessageHeader(Namespace = "http://Autodesk.Revit.RevitServer.DataContract.TransactionalSafety")]
+      public ServiceSessionToken SessionToken { get; set; }
+   }
+}
