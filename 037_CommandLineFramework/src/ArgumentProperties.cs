@@ -27,5 +27,10 @@ namespace CommandLineFramework
     /// The argument does not require a name; it is positional.
     /// </summary>
     NameNotRequired = 4,
+
+    /// <summary>
+    /// The argument may take more than one value.
+    /// </summary>
+    MultipleValue = 8,
   }
 }

@@ -144,7 +144,7 @@ XmlConvert.ToString(DataObject.DefaultDateTimeValue, XmlDateTimeSerializationMod
             Assert.AreEqual(DataObject.DefaultDateTimeValue, obj.DateTimeValue);
             Assert.AreEqual(DataObject.DefaultEnumValue, obj.EnumValue);
             Assert.AreEqual(DataObject.DefaultArrayValue, obj.ArrayValue);
-            Assert.IsInstanceOfType(typeof(List<string>), obj.GenericValue);
+            Assert.IsInstanceOf(typeof(List<string>), obj.GenericValue);
             Assert.IsNull(obj.NullValue);
 
             Assert.AreEqual(8, obj.Count);

@@ -67,7 +67,7 @@ namespace TZF.Net
             switch (aStatus)
             {
                 case TZF_TILT_MEASURED_APPLIED_ON_POINTS:
-                    return (eTiltCompensationStatus.MeasuredAppliedOnFrame);
+                    return (eTiltCompensationStatus.MeasuredAppliedOnPoints);
                 case TZF_TILT_MEASURED_BUT_NOT_APPLIED:
                     return (eTiltCompensationStatus.MeasuredButNotApplied);
                 case TZF_TILT_NOT_AVAILABLE:
