@@ -25,14 +25,17 @@ namespace IxviRio.Common.Tests
         {
             var culture = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-            var local = new DateTime(2021, 3, 4, 5, 6, 7, DateTimeKind.Utc).ToLocalTime();
-            var text = local.ToDateTimeString();
-            Assert.Equal("2021/03/04 05:06:07 +0000", text);
-            var back = text.FromDateTimeString();
-            Assert.Equal(DateTimeKind.Utc, back.Kind);
-            Assert.Equal(new DateTime(2021, 3, 4, 5, 6, 7), back);
-            Assert.Throws<ArgumentOutOfRangeException>(() => "2021/03/04 05:06:07".FromDateTimeString());
-            CultureInfo.CurrentCulture = culture;
+            try
+            {
+                var local = new DateTime(2021, 3, 4, 5, 6, 7, DateTimeKind.Utc).ToLocalTime();
+                var text = local.ToDateTimeString();
+                Assert.Equal("2021/03/04 05:06:07 +0000", text);
+                var back = text.FromDateTimeString();
+                Assert.Equal(DateTimeKind.Utc, back.Kind);
+                Assert.Equal(new DateTime(2021, 3, 4, 5, 6, 7), back);
+                Assert.Throws<ArgumentOutOfRangeException>(() => "2021/03/04 05:06:07".FromDateTimeString());
+            }
+            finally { CultureInfo.CurrentCulture = culture; }
         }
 
         [Fact]
