@@ -209,7 +209,7 @@ namespace AssemblyLoader
          if (ShowMessageOnError)
          {
             string message = string.Format(AssemblyLoaderResources.ErrorMessage, Path.GetFileName(assemblyFilename), assemblyFilename, ex.ToString());
-            MessageBox.Show(message, AssemblyLoaderResources.ErrorTitle);
+            System.Windows.Forms.MessageBox.Show(message, AssemblyLoaderResources.ErrorTitle);
          }
       }
       #endregion Error Reporting
