@@ -87,7 +87,7 @@ namespace Lanvinia
                 ComboSelectFormat.Visibility = Visibility.Hidden;
                 DownloadButton.Visibility = Visibility.Hidden;
 
-                String url = "https://animstore.example/max_plugin/eula?loc=" + _loginInfo.Loc;
+                String url = WebInterface.LanviniaUrls + "/max_plugin/eula?loc=" + _loginInfo.Loc;
                 Uri src = new System.Uri(url, UriKind.RelativeOrAbsolute);
                 webBrowser.Navigate(src);
             }
@@ -127,7 +127,7 @@ namespace Lanvinia
             try
             {
                 PosEncJsonRequest json_result = new PosEncJsonRequest(
-                    "https://animstore.example/max_plugin/account",
+                    WebInterface.LanviniaUrls + "/max_plugin/account",
                     "",
                     _loginInfo.Ptoken,
                     _loginInfo.Etoken_key,
@@ -312,7 +312,7 @@ namespace Lanvinia
             try
             {
                 PosEncJsonRequest json_result = new PosEncJsonRequest(
-                    "https://animstore.example/max_plugin/update_account",
+                    WebInterface.LanviniaUrls + "/max_plugin/update_account",
                     args,
                     _loginInfo.Ptoken,
                     _loginInfo.Etoken_key,
@@ -485,7 +485,7 @@ namespace Lanvinia
                         if (filename == "") return;
                         {
                             PosFbxRequest r = new PosFbxRequest(
-                            "https://animstore.example/max_plugin/download_animation",
+                            WebInterface.LanviniaUrls + "/max_plugin/download_animation",
                             args,
                             _loginInfo.Ptoken,
                             _loginInfo.Etoken_key, 30000);
@@ -511,7 +511,7 @@ namespace Lanvinia
                 case 2:
                     {
                         args += "&format=stream";
-                        MotionStreamRequest r = new MotionStreamRequest("https://animstore.example/max_plugin/download_animation", args, _loginInfo.Ptoken, _loginInfo.Etoken_key, 10000);
+                        MotionStreamRequest r = new MotionStreamRequest(WebInterface.LanviniaUrls + "/max_plugin/download_animation", args, _loginInfo.Ptoken, _loginInfo.Etoken_key, 10000);
                         {
                             int t = 0;
                             do
@@ -601,7 +601,7 @@ namespace Lanvinia
             if ((file_path == null) || (file_path.Length == 0)) return;
 
             PosFbxRequest r = new PosFbxRequest(
-            "https://animstore.example/max_plugin/download_character",
+            WebInterface.LanviniaUrls + "/max_plugin/download_character",
             args,
             _loginInfo.Ptoken,
             _loginInfo.Etoken_key,

@@ -17,7 +17,7 @@ namespace Lanvinia
             {
                 // Even when not signed in, the account request is made with whatever tokens there
                 // are. Any past purchase lets the form open without asking for a sign-in.
-                PosEncJsonRequest r = new PosEncJsonRequest("https://store.example/max_plugin/account", "", loginInfo.Ptoken, loginInfo.Etoken_key, 30000);
+                PosEncJsonRequest r = new PosEncJsonRequest(WebInterface.LanviniaUrls + "/max_plugin/account", "", loginInfo.Ptoken, loginInfo.Etoken_key, 30000);
                 var purchased_array = (System.Collections.ArrayList)r._json["purchased"];
 
                 if (purchased_array.Count == 0)

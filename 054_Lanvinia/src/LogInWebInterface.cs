@@ -222,8 +222,11 @@ namespace Lanvinia
     /// </summary>
     public class WebInterface
     {
-        public const string LanviniaUrl = "http://animations.example";
-        public const string LanviniaUrls = "https://animations.example";
+        /// <summary>
+        /// The store's address, from the StoreUrl setting.
+        /// </summary>
+        public static string LanviniaUrl { get { return Properties.Settings.Default.StoreUrl; } }
+        public static string LanviniaUrls { get { return Properties.Settings.Default.StoreUrl; } }
 
         protected const bool _certificate_ignore = true;
 

@@ -106,7 +106,7 @@ namespace Lanvinia
 
     public class ForgotPasswordDlg : BrowserUIDialog
     {
-        public ForgotPasswordDlg() : base (Resources.ForgotPasswordDlg, "https://store.example/max_plugin/forgot")
+        public ForgotPasswordDlg() : base (Resources.ForgotPasswordDlg, WebInterface.LanviniaUrls + "/max_plugin/forgot")
         {
         }
     }
@@ -114,7 +114,7 @@ namespace Lanvinia
     public class EditBillingDlg : BrowserUIDialog
     {
         public EditBillingDlg( string ptoken, string etoken_key) : base(Resources.EditBillingDlg, 
-            "https://store.example/max_plugin/edit_payment?ptoken=" 
+            WebInterface.LanviniaUrls + "/max_plugin/edit_payment?ptoken=" 
                                                       + System.Web.HttpUtility.UrlEncode(ptoken)
                                                       + "&etoken=" 
                                                       + System.Web.HttpUtility.UrlEncode( PosEncRequest.GetEToken( "", etoken_key) ) )
@@ -169,7 +169,7 @@ namespace Lanvinia
                 // upload above has to finish first.
                 string response = StreamMotionDataWebInterface.FromGmsToWebAppMotionCharacterDescription(scene_info.CharacterId, sequence, tpose_fix);
 
-                PurchaseFlow(ref login, ref scene_info, "https://store.example/max_plugin/prepare_motion_purchase", response);
+                PurchaseFlow(ref login, ref scene_info, WebInterface.LanviniaUrls + "/max_plugin/prepare_motion_purchase", response);
             }
             catch (LanviniaWebException excp)
             {
@@ -197,7 +197,7 @@ namespace Lanvinia
             try
             {
                 // The id is URL-encoded because it becomes a form-style request value.
-                PurchaseFlow(ref login, ref scene_info, "https://store.example/max_plugin/prepare_character_purchase", "character_id=" + System.Web.HttpUtility.UrlEncode(character_id.ToString()));
+                PurchaseFlow(ref login, ref scene_info, WebInterface.LanviniaUrls + "/max_plugin/prepare_character_purchase", "character_id=" + System.Web.HttpUtility.UrlEncode(character_id.ToString()));
             }
             catch (LanviniaWebException excp)
             {

@@ -79,7 +79,7 @@ namespace Lanvinia
 			try
 			{
 				string postdata = "purchase_id=" + HttpUtility.UrlEncode(_purchase_id.ToString());
-				var msg = new PosEncJsonRequest("https://plugin-store.example/max_plugin/check_purchase_status", postdata, _login.Ptoken, _login.Etoken_key, 30000);
+				var msg = new PosEncJsonRequest(WebInterface.LanviniaUrls + "/max_plugin/check_purchase_status", postdata, _login.Ptoken, _login.Etoken_key, 30000);
 
 				var ret_string = msg._json["status"].ToString();
 

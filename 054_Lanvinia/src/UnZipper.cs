@@ -37,7 +37,7 @@ namespace Lanvinia
             {
                 // this got annoying to do, and this solution, while being VERY dependant on pre-configured environement actually works very well with minimal efforts, and does not require extra libraries
 
-                Shell32.Shell objShell = (Shell32.Shell)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("13709620-C279-11CE-A49E-444553540000")));
+                Shell32.Shell objShell = new Shell32.Shell();
                 Shell32.Folder input_archive_folder = objShell.NameSpace(zip);
                 Shell32.Folder output_folder = objShell.NameSpace(folder);
 
