@@ -1,0 +1,18 @@
+// Starts the store stand-in on this machine: LanviniaStore [port]; it runs until Enter is pressed or
+// its input ends.
+using System;
+
+namespace LanviniaStore
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            using (StoreServer server = new StoreServer(args.Length > 0 ? int.Parse(args[0]) : 8642))
+            {
+                Console.WriteLine("store stand-in listening at " + server.Url);
+                Console.ReadLine();
+            }
+        }
+    }
+}

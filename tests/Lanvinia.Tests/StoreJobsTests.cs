@@ -1,0 +1,124 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Web;
+using LanviniaStore;
+using Xunit;
+
+namespace Lanvinia.Tests
+{
+    /// <summary>
+    /// The plug-in's sign-in, search and purchase requests against the store stand-in, which the
+    /// StoreUrl setting points at.
+    /// </summary>
+    public class StoreJobsTests : IDisposable
+    {
+        private readonly StoreServer _store = new StoreServer();
+
+        public StoreJobsTests()
+        {
+            Properties.Settings.Default.StoreUrl = _store.Url;
+        }
+
+        public void Dispose()
+        {
+            _store.Dispose();
+        }
+
+        private static LoginInfo Anonymous()
+        {
+            var login = new LoginInfo(null, null, "en", null, null, null, null, null, null, "2015", "1.0", "/tmp");
+            new LogInWebInterface().LogIn(ref login, null);
+            return login;
+        }
+
+        private static Hashtable Post(LoginInfo login, string call, string plugin_params)
+        {
+            return new PosEncJsonRequest(WebInterface.LanviniaUrls + "/max_plugin/" + call, plugin_params, login.Ptoken, login.Etoken_key)._json;
+        }
+
+        [Fact]
+        public void LogInTurnsAnAnonymousSessionIntoTheAccount()
+        {
+            LoginInfo owner = Anonymous();
+            Post(owner, "update_account", "loc=en&login=anna&email=a%40b.c&first_name=Anna&last_name=Berg&company=C&password=p%26w");
+
+            LoginInfo login = Anonymous();
+            Assert.False(login.ValidLogin);
+            login.LoginName = "anna";
+            new LogInWebInterface().LogIn(ref login, "p&w");
+
+            Assert.True(login.ValidLogin);
+            Assert.Equal("Anna", login.First_name);
+            Assert.Equal(owner.Ptoken, login.Ptoken);
+        }
+
+        [Fact]
+        public void AWrongPasswordIsTheStoresCredentialsError()
+        {
+            LoginInfo login = Anonymous();
+            login.LoginName = "nobody";
+            var e = Assert.Throws<LanviniaWebException>(() => new LogInWebInterface().LogIn(ref login, "x"));
+            Assert.Equal(40, e.ErrorCode);
+            Assert.Equal("Could Not Understand Username and Password", e.ErrorCodeMessage);
+        }
+
+        [Fact]
+        public void MotionSearchListsTheMatchingMotions()
+        {
+            _store.AddMotion("Walk cycle", "a slow walk", 4.5);
+            _store.AddMotion("Run", "a sprint", 6);
+            LoginInfo login = Anonymous();
+
+            var search = new MotionSearchWebInterface();
+            search.MotionSearch("walk", null, null, null, login.Ptoken, login.Etoken_key);
+
+            MotionWidget motion = Assert.Single(search._motions_widget._motions);
+            Assert.Equal("Walk cycle", motion.name);
+            Assert.Equal(4.5f, motion.price);
+        }
+
+        [Fact]
+        public void ARequestSignedWithAnotherKeyIsRefused()
+        {
+            LoginInfo login = Anonymous();
+            var e = Assert.Throws<LanviniaWebException>(() => new MotionSearchWebInterface().MotionSearch("walk", null, null, null, login.Ptoken, "not the key"));
+            Assert.Equal(1003, e.ErrorCode);
+        }
+
+        [Fact]
+        public void APurchaseStaysUnpaidUntilTheStoreIsPaid()
+        {
+            int model = _store.AddMotion("Jump", "", 3);
+            LoginInfo login = Anonymous();
+            int character_id;
+            bool validated;
+            new CharacterUploadWebInterface().CharacterUpload("{\"bones\":[\"hip\"]}", login.Ptoken, login.Etoken_key, out character_id, out validated);
+            Assert.True(validated);
+
+            string sequence = "{\"inplace\":false,\"model-id\":" + model + ",\"mirror\":false,\"loop\":true,\"params\":{\"speed\":1.5}}";
+            string request = StreamMotionDataWebInterface.FromGmsToWebAppMotionCharacterDescription(character_id, sequence, false);
+            string purchase_id = Post(login, "prepare_motion_purchase", request)["purchase_id"].ToString();
+            string status_request = "purchase_id=" + HttpUtility.UrlEncode(purchase_id);
+
+            Assert.Equal("waiting", Post(login, "check_purchase_status", status_request)["status"]);
+            Assert.Empty((ArrayList)Post(login, "account", "")["purchased"]);
+
+            string order = _store.SetPaid(purchase_id);
+            Assert.Equal("purchased", Post(login, "check_purchase_status", status_request)["status"]);
+            var item = new PurchasedItem((Hashtable)((ArrayList)Post(login, "account", "")["purchased"])[0], login.Ptoken);
+            Assert.Equal(order, item.get_order_id());
+            Assert.Equal(PurchasedItem.PurchaseType.motion, item.get_type());
+            Assert.Equal("Jump", item.Desc);
+        }
+
+        [Fact]
+        public void AStoreThatCannotBeReachedIsNoService()
+        {
+            string url = _store.Url;
+            _store.Dispose();
+            var e = Assert.Throws<LanviniaWebException>(() => new GetJsonRequest(url + "/max_plugin/create_user", 2000));
+            Assert.Equal(61, e.ErrorCode);
+        }
+    }
+}
