@@ -6,7 +6,6 @@ namespace Lanvinia
     public class Thumb
     {
         private readonly string _name;
-        private readonly string _description;
         private readonly float _price;
         private readonly MotionWidget _widget;
         private volatile bool _thumb_sent_to_main_ui = false;
@@ -14,15 +13,11 @@ namespace Lanvinia
         public Thumb(string name, string description, float price, MotionWidget widget)
         {
             _name = name;
-            _description = description;
             _price = price;
             _widget = widget;
         }
 
         public MotionWidget Widget { get { return _widget; } }
-        public string Name { get { return _name; } }
-        public string Description { get { return _description; } }
-        public float Price { get { return _price; } }
 
         /// <summary>
         /// Loads the motion's thumbnail; false when the motion has none or it cannot be loaded.
