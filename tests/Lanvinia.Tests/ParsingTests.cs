@@ -54,6 +54,31 @@ namespace Lanvinia.Tests
         }
 
         [Fact]
+        public void AMotionStreamSplitAcrossReadsGivesItsHeaderAndWholeFrames()
+        {
+            var bytes = new System.Collections.Generic.List<byte>(System.Text.Encoding.ASCII.GetBytes(
+                "max3d-plugin streaming\nfps = 30\nuser_context = walk-7\nSkeletonDataNodes = 0\nFrames = 2\nSTREAMING BEGINS!\n"));
+            for (int i = 0; i < 8; ++i)
+            {
+                bytes.AddRange(System.BitConverter.GetBytes(i + 0.5f));
+            }
+            var mss = new MotionStreamState(1024);
+            for (int start = 0; start < bytes.Count; start += 20)
+            {
+                int count = System.Math.Min(20, bytes.Count - start);
+                bytes.CopyTo(start, mss._BufferRead, 0, count);
+                mss.Read(count);
+            }
+            mss._motion_data_done = true;
+
+            var motion = new DownloadedMotionStream(mss, DownloadedMotionStream.InsertPosition.at_current_animation_frame);
+            Assert.Equal(30, motion.Fps);
+            Assert.Equal("walk-7", motion.Context);
+            Assert.Equal(2, motion.FrameCount);
+            Assert.Equal(new[] { 4.5f, 5.5f, 6.5f, 7.5f }, motion.GetFrame(1));
+        }
+
+        [Fact]
         public void UnZipperExtractsADownloadedZipAndLeavesOtherFilesAlone()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
