@@ -40,11 +40,11 @@ namespace Dorvara.Utilities
 				// Separator so the appended run stands apart from the earlier one in the same
 				// file.
 				listener.Writer.WriteLine("\n-------------------------------------------------------------------------------");
-				listener.Writer.WriteLine("New log begins on " + DateTime.Now);
+				listener.Writer.WriteLine("New log begins on " + System.DateTime.Now);
 			}
 			else
 			{
-				listener.Writer.WriteLine("Log begins on " + DateTime.Now);
+				listener.Writer.WriteLine("Log begins on " + System.DateTime.Now);
 			}
 			return listener;
 		}

@@ -9,7 +9,9 @@ namespace Dorvara.Utilities.Database
         None,
         Public,
         Shared,
+        Moderator,
         Private,
+        Webmaster,
         Admin,
         System
     }

@@ -98,7 +98,7 @@ namespace Dorvara.Utilities.Database {
 		}
 		#endregion
 
-		public static bool DateValid(DateTime date) {
+		public static bool DateValid(System.DateTime date) {
 			bool fRes = Functions.InRange(date.Year, 1753, 2999) && Functions.InRange(date.Day, 1, 31) && Functions.InRange(date.Month, 1, 12);
 			return fRes;
 		}
@@ -177,7 +177,8 @@ namespace Dorvara.Utilities.Database {
 	
 		internal static Parameter FindParam(ICollection<PersistentInformationDescriptor> descriptors, ParamSpecifier ps) {
 			foreach (PersistentInformationDescriptor descriptor in descriptors) {
-				Parameter param = descriptor.AllParameters[ps.FieldName];
+				Parameter param;
+				descriptor.AllParameters.TryGetValue(ps.FieldName, out param);
 				if (param != null) {
 					return param;
 				}
@@ -394,8 +395,8 @@ namespace Dorvara.Utilities.Database {
 				return pi == null ? "-1" : pi.Id.ToString();
 			}
 			
-			if (type == typeof(DateTime)) {
-				return ((DateTime) obj).ToString("MMM dd yyyy, hh:mm tt");
+			if (type == typeof(System.DateTime)) {
+				return ((System.DateTime) obj).ToString("MMM dd yyyy, hh:mm tt");
 			}
 			
 			if (type == typeof(decimal)) {
@@ -634,7 +635,7 @@ namespace Dorvara.Utilities.Database {
 			return rtnTypeParameter.Value;
 		}
 		
-		public static DateTime StoredProcResultDateTime(SqlCommand dbCommand, SqlParameter prm1) {
+		public static System.DateTime StoredProcResultDateTime(SqlCommand dbCommand, SqlParameter prm1) {
 			dbCommand.CommandType = CommandType.StoredProcedure;
 			
 			dbCommand.Parameters.Add(prm1);
@@ -643,7 +644,7 @@ namespace Dorvara.Utilities.Database {
 			SqlTransaction trans = dbCommand.Connection.BeginTransaction(IsolationLevel.ReadUncommitted);
 			dbCommand.Transaction = trans;
 
-			DateTime dtRes = DateTime.UtcNow;
+			System.DateTime dtRes = System.DateTime.UtcNow;
 			SqlDataReader reader = dbCommand.ExecuteReader();
 			while(reader.Read()) {
 				object o = reader["res"];

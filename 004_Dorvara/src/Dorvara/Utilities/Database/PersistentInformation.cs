@@ -845,7 +845,8 @@ namespace Dorvara.Utilities.Database {
 		/// </summary>
 		public void Param(string paramName, PersistentInformation value) {
 			foreach(Type t in GetTypeHierarchyList()) {
-				Field field = GetTypeDescriptor(t).Fields[paramName];
+				Field field;
+				GetTypeDescriptor(t).Fields.TryGetValue(paramName, out field);
 				if(field != null) {
 					if(!field.FieldInfo.FieldType.IsSubclassOf(typeof(PersistentInformation))) {
 						throw new ApplicationException("Parameter '" + paramName +
@@ -928,7 +929,7 @@ namespace Dorvara.Utilities.Database {
 							if(value != null)
 								field.FieldInfo.SetValue(this, (value.ToLower() == "true"));
 						}
-						else if(field.FieldInfo.FieldType == typeof(DateTime)) {
+						else if(field.FieldInfo.FieldType == typeof(System.DateTime)) {
 							field.FieldInfo.SetValue(this, Convert.ToDateTime(value));
 						}
 						else if(field.FieldInfo.FieldType == typeof(decimal)) {
@@ -993,7 +994,8 @@ namespace Dorvara.Utilities.Database {
 			}
 			ParamSpecifier ps = Functions.Decode(parameterName, culture);
 			foreach(Type t in GetTypeHierarchyList()) {
-				Parameter par = GetTypeDescriptor(t).AllParameters[ps.FieldName];
+				Parameter par;
+				GetTypeDescriptor(t).AllParameters.TryGetValue(ps.FieldName, out par);
 				if(par != null) {
 					try {
 						switch(par.Type) {
@@ -1032,7 +1034,8 @@ namespace Dorvara.Utilities.Database {
 		#region other public functions
 		public SearchResult StateArray(string name, SearchContext sc, params string[] strParams) {
 			foreach(Type t in GetTypeHierarchyList()) {
-				MethodInfo mi = GetTypeDescriptor(t).StateArrays[name];
+				MethodInfo mi;
+				GetTypeDescriptor(t).StateArrays.TryGetValue(name, out mi);
 				if(mi != (MethodInfo)null) {
 					// A state array method must take a SearchContext and a string[] and return a
 					// SearchResult.
@@ -1240,7 +1243,7 @@ namespace Dorvara.Utilities.Database {
 				if(val.NameInDatabase.StartsWith("date")) {
 					string variableName = "@" + val.NameInDatabase;
 					command.Parameters.Add(variableName, SqlDbType.SmallDateTime);
-					command.Parameters[variableName].Value = ((DateTime)pVal).ToString();
+					command.Parameters[variableName].Value = ((System.DateTime)pVal).ToString();
 				}
 				else if(val.FieldInfo.FieldType.IsSubclassOf(typeof(PersistentInformation))) {
 					var ps = (PersistentInformation)pVal;
@@ -1281,13 +1284,14 @@ namespace Dorvara.Utilities.Database {
 		/// Return true if the attribute was marked as tracking the latest update
 		/// and return the time of the last update in dateLastUpdate
 		/// </summary>
-		public bool LastUpdate(ParamSpecifier ps, ref DateTime dateLastUpdate) {
+		public bool LastUpdate(ParamSpecifier ps, ref System.DateTime dateLastUpdate) {
 			foreach(Type t in GetTypeHierarchyList()) {
-				PropertyInfo pi = GetTypeDescriptor(t).ChangeTrackers[ps.FieldName];
+				PropertyInfo pi;
+				GetTypeDescriptor(t).ChangeTrackers.TryGetValue(ps.FieldName, out pi);
 				if(pi != (PropertyInfo)null) {
 					// The first table in the hierarchy with a change tracker for the name supplies
 					// the date.
-					dateLastUpdate = (DateTime)pi.GetValue(this, null);
+					dateLastUpdate = (System.DateTime)pi.GetValue(this, null);
 					return true;
 				}
 			}
@@ -1297,11 +1301,12 @@ namespace Dorvara.Utilities.Database {
 		/// <summary>
 		/// returns the date of the last update of this database object
 		/// </summary>
-		public DateTime DateLastUpdated() {
+		public System.DateTime DateLastUpdated() {
 			// Returns default(DateTime) when no table has dateLastUpdate or no row is found.
-			DateTime res = new DateTime();
+			System.DateTime res = new System.DateTime();
 			foreach(Type t in GetTypeHierarchyList()) {
-				Field fieldLastUpdate = GetTypeDescriptor(t).Fields["dateLastUpdate"];
+				Field fieldLastUpdate;
+				GetTypeDescriptor(t).Fields.TryGetValue("dateLastUpdate", out fieldLastUpdate);
 				if(fieldLastUpdate != null) {
 					string strCmd = "SELECT dateLastUpdate AS res FROM " +
 						GetTypeDescriptor(t).DatabaseTableName + " WHERE id = @id";
@@ -1331,11 +1336,12 @@ namespace Dorvara.Utilities.Database {
 		/// <exception cref="ApplicationException">Object can't be stamped with last update</exception>
 		public void MarkUpdated(Transaction transaction) {
 			foreach(Type t in GetTypeHierarchyList()) {
-				Field fieldLastUpdate = GetTypeDescriptor(t).Fields["dateLastUpdate"];
+				Field fieldLastUpdate;
+				GetTypeDescriptor(t).Fields.TryGetValue("dateLastUpdate", out fieldLastUpdate);
 				if(fieldLastUpdate != null) {
 					// The time is stored as UTC. The write runs at System level, which bypasses
 					// field write levels.
-					fieldLastUpdate.FieldInfo.SetValue(this, DateTime.UtcNow);
+					fieldLastUpdate.FieldInfo.SetValue(this, System.DateTime.UtcNow);
 					AccessLevel tmpLevel = accessLevel;
 					accessLevel = AccessLevel.System;
 					try {

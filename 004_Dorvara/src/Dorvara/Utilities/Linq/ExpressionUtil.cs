@@ -36,7 +36,7 @@ namespace Dorvara.Utilities.Linq
 		}
 
 		[DebuggerHidden]
-		public static Func<TArg1, TArg2, TResult> CreateExpression<TArg1, TArg2, TResult>(Func<Expression, Expression, BinaryExpression> body, bool castArgsToResultOnFailure)
+		public static Func<TArg1, TArg2, TResult> CreateExpression<TArg1, TArg2, TResult>(Func<Expression, Expression, BinaryExpression> body, bool autoConvert)
 		{
 			ParameterExpression lhs = Expression.Parameter(typeof(TArg1), "lhs");
 			ParameterExpression rhs = Expression.Parameter(typeof(TArg2), "rhs");
@@ -51,7 +51,7 @@ namespace Dorvara.Utilities.Linq
 				{
 					// The retry only applies when at least one argument type differs from the
 					// result type; otherwise converting would change nothing.
-					if (castArgsToResultOnFailure && !(typeof(TArg1) == typeof(TResult) && typeof(TArg2) == typeof(TResult)))
+					if (autoConvert && !(typeof(TArg1) == typeof(TResult) && typeof(TArg2) == typeof(TResult)))
 					{
 						Expression lhsConverted = typeof(TArg1) == typeof(TResult) ? lhs : Expression.Convert(lhs, typeof(TResult));
 						Expression rhsConverted = typeof(TArg2) == typeof(TResult) ? rhs : Expression.Convert(rhs, typeof(TResult));
