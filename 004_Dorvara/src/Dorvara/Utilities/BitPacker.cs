@@ -30,7 +30,7 @@ namespace Dorvara.Utilities {
 			// The value is scaled to a ratio in [0, 1) of the range, e.g. value 5 in [0, 10) gives
 			// 0.5.
 			var ratio = (value - rangeMin) / (double)(rangeMax - rangeMin);
-			var end = 2ul << bitCount;
+			var end = 1ul << bitCount;
 			var integer = (ulong)(end * ratio);
 
 			// Byte count is bitCount / 8 rounded down, so 12 bits writes one byte and 16 bits
@@ -64,7 +64,7 @@ namespace Dorvara.Utilities {
 
 			value = (value - rangeMin) / (rangeMax - rangeMin);
 
-			ulong end = 2ul << bitCount;
+			ulong end = 1ul << bitCount;
 			var val = (ulong)(end * value);
 
 			var byteCount = bitCount / BitsPerByte;
@@ -96,7 +96,7 @@ namespace Dorvara.Utilities {
 		/// against a different end and the result scales wrong.
 		/// </summary>
 		public static int DecodeInteger(byte[] data, int startIndex, int rangeMin, int rangeMax, ushort bitCount) {
-			var end = 2ul << bitCount;
+			var end = 1ul << bitCount;
 
 			var byteCount = (ushort)(bitCount / BitsPerByte);
 			ulong val;
@@ -134,7 +134,7 @@ namespace Dorvara.Utilities {
 		}
 
 		public static double DecodeReal(byte[] data, int startIndex, double rangeMin, double rangeMax, ushort numBits) {
-			var end = 2ul << numBits;
+			var end = 1ul << numBits;
 
 			var byteCount = (ushort)(numBits / BitsPerByte);
 			ulong val;
