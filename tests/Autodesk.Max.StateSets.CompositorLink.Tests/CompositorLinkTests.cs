@@ -1,0 +1,185 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Scene = Autodesk.Max.StateSets.CompositorLink.IntermediateScene;
+
+namespace Autodesk.Max.StateSets.CompositorLink.Tests
+{
+    public class CompositorLinkTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "sof-" + Guid.NewGuid().ToString("N"));
+
+        public CompositorLinkTests() { Directory.CreateDirectory(folder); }
+
+        public void Dispose() { Directory.Delete(folder, true); }
+
+        private static Scene MakeScene()
+        {
+            return new Scene {
+                FrameRate = 25f,
+                Elements = new Scene.SceneElement[] {
+                    new Scene.Camera {
+                        Name = "Cam", Id = 1,
+                        Translation = (Scene.KeyCollection)new[] { new Scene.Key(0f, new Scene.Vector3(1.5f, 2f, -3f)), new Scene.Key(1f, new Scene.Vector3(0f, 0f, 0f)) },
+                        FocalLength = (Scene.KeyCollection)new[] { new Scene.Key(0f, 35.5f) },
+                    },
+                    new Scene.Light { Name = "Sun", Id = 2, ParentId = 1, Type = Scene.Light.LightType.Spot },
+                    new Scene.VideoSequence { Name = "Plate", FilePath = "plate.png", Blend = Scene.VideoSequence.BlendMode.Screen,
+                        Effects = new Scene.VideoSequence.Effect[] { new Scene.VideoSequence.ColorCorrection { Name = "cc" } } },
+                }
+            };
+        }
+
+        [Fact]
+        public void LinkFileReadsBackWhatWasWritten()
+        {
+            var path = Path.Combine(folder, "a.sof");
+            Dorvara.Utilities.Serialization.Extensions.SaveXml(MakeScene(), path);
+
+            var scene = Scene.LoadFromFile(path);
+            var cam = (Scene.Camera)scene.GetElement("Cam", typeof(Scene.Camera));
+            var translation = (Scene.Key[])cam.Translation;
+
+            Assert.Equal(25f, scene.FrameRate);
+            Assert.Equal(640, scene.Width);
+            Assert.Equal(-3f, ((Scene.Vector3)translation[0].Value).Z);
+            Assert.Equal(1f, translation[1].Time);
+            Assert.Equal(35.5f, ((Scene.Key[])cam.FocalLength)[0].Value);
+            Assert.Equal(1, ((Scene.Light)scene.GetSceneObject(2)).ParentId);
+            Assert.Equal(Scene.SceneObject.AbsentParentId, scene.GetSceneObject(1).ParentId);
+            var plate = (Scene.VideoSequence)scene.GetElement("Plate");
+            Assert.Equal(Scene.VideoSequence.BlendMode.Screen, plate.Blend);
+            Assert.Equal(float.MaxValue, plate.EndTime);
+            Assert.IsType<Scene.VideoSequence.ColorCorrection>(plate.Effects.Single());
+        }
+
+        [Fact]
+        public void KeysTextFollowsTheFirstKeysType()
+        {
+            var keys = new Scene.KeyCollection { KeysString = "f{0,1.5} {2,-4}" };
+            Assert.Equal(new[] { 1.5f, -4f }, keys.Keys.Select(k => (float)k.Value));
+            Assert.Equal("f{0,1.5} {2,-4}", keys.KeysString);
+
+            Assert.Null(new Scene.KeyCollection { Keys = new Scene.Key[0] }.KeysString);
+            Assert.Null(new Scene.KeyCollection { KeysString = "?{1,2}" }.Keys[0].Value);
+            Assert.Throws<FormatException>(() => new Scene.KeyCollection { KeysString = "f1,2" });
+            Assert.Throws<FormatException>(() => Scene.Vector3.Parse("[1,2]", null));
+        }
+
+        [Fact]
+        public void DialogPushesTheSceneToTheLinkAndPullsItBack()
+        {
+            var path = Path.Combine(folder, "dialog.sof");
+            var controller = new CompositorLinkSettingsController(true, true);
+            controller.UpdatingToLink += c => c.Scene = MakeScene();
+            Scene pulled = null;
+            controller.UpdatingFromLink += c => pulled = c.Scene;
+            var dialog = controller.Dialog;
+            dialog.Show();
+            try
+            {
+                Assert.Equal("Compositor Link", dialog.Text);
+                Assert.False(Get<Button>(dialog, "resetLinkButton").Enabled);
+                Assert.True(Get<CheckBox>(dialog, "footage").Top > Get<CheckBox>(dialog, "cameras").Top);
+
+                controller.LinkFilePath = path;
+                Get<Button>(dialog, "updateLinkButton").PerformClick();
+                Assert.True(File.Exists(path));
+                Assert.True(Get<Button>(dialog, "resetLinkButton").Enabled);
+                Assert.Equal("Update To Link", Get<Button>(dialog, "updateLinkButton").Text);
+
+                dialog.CurrentLinkButtonOperation = CompositorLinkSettings.LinkButtomOperation.UpdateFromLink;
+                Get<Button>(dialog, "updateLinkButton").PerformClick();
+                Assert.Equal("Cam", pulled.Elements[0].Name);
+                Assert.Equal("Update To Link", Get<Button>(dialog, "updateLinkButton").Text);
+            }
+            finally
+            {
+                dialog.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ResetClearsTheLinkAndAnnouncesIt()
+        {
+            var path = Path.Combine(folder, "reset.sof");
+            File.WriteAllText(path, "");
+            var controller = new CompositorLinkSettingsController(true, false);
+            int linkChanges = 0, scaleChanges = 0;
+            controller.LinkChanged += c => linkChanges++;
+            controller.GlobalScaleChanged += c => scaleChanges++;
+            controller.LinkFilePath = " " + path + " ";
+            Get<NumericUpDown>(controller.Dialog, "globalScaleSpinner").Value = 2.5m;
+            controller.AllowLights = false;
+
+            Assert.Equal(path, Get<TextBox>(controller.Dialog, "filePathBox").Text);
+            Assert.Equal(2.5f, controller.GlobalScale);
+            Assert.Equal(1, scaleChanges);
+            Assert.False(Get<CheckBox>(controller.Dialog, "lights").Checked);
+
+            controller.ResetLink();
+            Assert.Equal("", controller.LinkFilePath);
+            Assert.Equal(1m, Get<NumericUpDown>(controller.Dialog, "globalScaleSpinner").Value);
+            Assert.Equal("Create After Effects Link", Get<Button>(controller.Dialog, "updateLinkButton").Text);
+            Assert.False(Get<Button>(controller.Dialog, "resetLinkButton").Enabled);
+            Assert.Equal(1, linkChanges);
+            Assert.Equal(2, scaleChanges);
+
+            controller.ResetLink(false);
+            Assert.Equal(1, linkChanges);
+            controller.Dialog.Dispose();
+        }
+
+        [Fact]
+        public void WatcherOffersAPullOnlyForOutsideChanges()
+        {
+            var path = Path.Combine(folder, "watched.sof");
+            File.WriteAllText(path, "");
+            var controller = new CompositorLinkSettingsController(true, true);
+            controller.UpdatingToLink += c => c.Scene = MakeScene();
+            var linkChanges = 0;
+            controller.LinkChanged += c => linkChanges++;
+            var dialog = controller.Dialog;
+            dialog.Show();
+            try
+            {
+                controller.LinkFilePath = path;
+                Assert.Equal(1, linkChanges);
+
+                controller.UpdateToLink();
+                Pump(1500);
+                Assert.Equal(CompositorLinkSettings.LinkButtomOperation.UpdateToLink, dialog.CurrentLinkButtonOperation);
+
+                File.AppendAllText(path, "<!-- changed outside -->");
+                var watch = Stopwatch.StartNew();
+                while (dialog.CurrentLinkButtonOperation != CompositorLinkSettings.LinkButtomOperation.UpdateFromLink && watch.ElapsedMilliseconds < 10000)
+                    Pump(50);
+                Assert.Equal(CompositorLinkSettings.LinkButtomOperation.UpdateFromLink, dialog.CurrentLinkButtonOperation);
+                Assert.Equal("Update From Link", Get<Button>(dialog, "updateLinkButton").Text);
+            }
+            finally
+            {
+                controller.ResetLink(false);
+                dialog.Dispose();
+            }
+        }
+
+        private static T Get<T>(Form dialog, string name) where T : Control
+        {
+            return (T)dialog.Controls[name];
+        }
+
+        private static void Pump(int milliseconds)
+        {
+            var watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+    }
+}
