@@ -199,7 +199,8 @@ namespace Autodesk.Plugins.Adobe.AfterFX.SceneIO
         {
             get
             {
-                var mainCompositionHandle = GetMainCompositionHandle();
+                IntPtr mainCompositionHandle;
+                CheckError(suites.CompSuite7.AEGP_GetItemFromComp(GetMainCompositionHandle(), out mainCompositionHandle));
 
                 int mainCompositionWidth, mainCompositionHeigth;
 
@@ -2242,7 +2243,7 @@ textProperties.setValue( textDocument );",
         }
 
         /// <summary>
-        /// Returns the project item handle of the composition labelled LabelTag. When none exists
+        /// Returns the comp handle of the composition labelled LabelTag. When none exists
         /// and createIfDoesntExist is set, a 640 by 480, 24 fps, 100 s comp is created in the link
         /// folder. Otherwise it returns IntPtr.Zero.
         /// </summary>
@@ -2271,7 +2272,7 @@ textProperties.setValue( textDocument );",
                 CheckError(suites.CompSuite7.AEGP_GetCompFromItem(mainCompositionHandle, out composition));
             }
 
-            return mainCompositionHandle;
+            return composition;
         }
 
         /// <summary>
@@ -3034,6 +3035,7 @@ textProperties.setValue( textDocument );",
                 var currentTargetCompositionHandle = GetMainCompositionHandle(false);
                 if (currentTargetCompositionHandle != IntPtr.Zero)
                 {
+                    CheckError(suites.CompSuite7.AEGP_GetItemFromComp(currentTargetCompositionHandle, out currentTargetCompositionHandle));
                     CheckError(suites.ItemSuite8.AEGP_SetItemLabel(currentTargetCompositionHandle, 0));
                 }
 
@@ -3102,7 +3104,7 @@ textProperties.setValue( textDocument );",
 
             IntPtr projectItemHandle;
             CheckError(suites.CompSuite7.AEGP_GetItemFromComp(mainCompositionHandle, out projectItemHandle));
-            CheckError(suites.ItemSuite8.AEGP_SetItemComment(mainCompositionHandle, dataString));
+            CheckError(suites.ItemSuite8.AEGP_SetItemComment(projectItemHandle, dataString));
 
             CheckError(suites.UtilitySuite5.AEGP_EndUndoGroup());
         }
