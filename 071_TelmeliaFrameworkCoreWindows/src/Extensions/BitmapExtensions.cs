@@ -25,7 +25,7 @@ namespace Telmelia.Framework.Core.Windows.Extensions
             {
                 // The pixels are copied into the BitmapSource, so deleting the handle afterward
                 // leaves the result valid.
-                var res = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero,
+                var res = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero,
                     Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
                 return res;
             }

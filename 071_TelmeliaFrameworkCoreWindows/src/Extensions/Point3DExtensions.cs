@@ -1,5 +1,5 @@
 using Telmelia.Framework.Core.Math.Tensors;
-using MS = System.Windows.Media.Media3D;
+using Media3D = System.Windows.Media.Media3D;
 
 namespace Telmelia.Framework.Core.Windows.Extensions
 {
@@ -8,15 +8,15 @@ namespace Telmelia.Framework.Core.Windows.Extensions
         /// <summary>
         /// Copies coordinates component by component into the WPF point type.
         /// </summary>
-        public static MS.Point3D AsMSPoint3D(this Point3D value)
+        public static Media3D.Point3D AsMSPoint3D(this Point3D value)
         {
-            return new MS.Point3D(value.X, value.Y, value.Z);
+            return new Media3D.Point3D(value.X, value.Y, value.Z);
         }
 
         /// <summary>
         /// Reverse conversion back to the framework's own point type.
         /// </summary>
-        public static Point3D AsOrgaPoint3D(this MS.Point3D value)
+        public static Point3D AsOrgaPoint3D(this Media3D.Point3D value)
         {
             return new Point3D(value.X, value.Y, value.Z);
         }

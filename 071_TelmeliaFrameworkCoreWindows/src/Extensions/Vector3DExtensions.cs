@@ -1,5 +1,5 @@
 using Telmelia.Framework.Core.Math.Tensors;
-using MS = System.Windows.Media.Media3D;
+using Media3D = System.Windows.Media.Media3D;
 
 namespace Telmelia.Framework.Core.Windows.Extensions
 {
@@ -8,15 +8,15 @@ namespace Telmelia.Framework.Core.Windows.Extensions
         /// <summary>
         /// Copies components into the WPF vector type, preserving X, Y and Z order.
         /// </summary>
-        public static MS.Vector3D AsMSVector3D(this Vector3D value)
+        public static Media3D.Vector3D AsMSVector3D(this Vector3D value)
         {
-            return new MS.Vector3D(value.X, value.Y, value.Z);
+            return new Media3D.Vector3D(value.X, value.Y, value.Z);
         }
 
         /// <summary>
         /// Reverse conversion back to the framework's own vector type.
         /// </summary>
-        public static Vector3D AsOrgaVector3D(this MS.Vector3D value)
+        public static Vector3D AsOrgaVector3D(this Media3D.Vector3D value)
         {
             return new Vector3D(value.X, value.Y, value.Z);
         }

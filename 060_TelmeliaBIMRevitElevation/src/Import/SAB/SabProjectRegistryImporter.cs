@@ -262,7 +262,7 @@ namespace Telmelia.BIM.Revit.Elevation.Import.SAB
             {
                 Orientation = orientation,
                 CompleteGlazing = completeGlazing,
-                ViewPerspective = interiorPerspective ? ViewPerspective.Interior : ViewPerspective.Exterior,
+                ViewPerspective = interiorPerspective ? ViewPerspective.Inside : ViewPerspective.Outside,
                 Origin = ImportOrigin(originElement)
             };
 

@@ -180,6 +180,14 @@ namespace Telmelia.BIM.Revit.Elevation.Import.SAB.Data
         /// <summary>
         /// BottomConfiguration
         /// </summary>
-        BottomConfiguration = 43
+        BottomConfiguration = 43,
+        /// <summary>
+        /// RebateProfileInsertionSide1
+        /// </summary>
+        RebateProfileInsertionSide1 = 44,
+        /// <summary>
+        /// RebateProfileInsertionSide2
+        /// </summary>
+        RebateProfileInsertionSide2 = 45
     }
 }

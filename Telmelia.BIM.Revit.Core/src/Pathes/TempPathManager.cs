@@ -1,0 +1,25 @@
+using System;
+using System.IO;
+
+namespace Telmelia.BIM.Revit.Core.Pathes
+{
+    /// <summary>
+    /// Temporary folders of the plugin: all lie in one session folder of this process under the
+    /// user's temp folder.
+    /// </summary>
+    public static class TempPathManager
+    {
+        private static readonly string SessionDirectory = Path.Combine(Path.GetTempPath(), "Telmelia",
+            "Session-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+
+        /// <summary>
+        /// Creates a new empty folder in the session folder and returns its path.
+        /// </summary>
+        public static string CreateUniqueTempDirectory()
+        {
+            var directory = Path.Combine(SessionDirectory, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+            return directory;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Telmelia.BIM.Shared.Logging
+{
+    public enum LoggerPriority
+    {
+        Debug,
+        Normal,
+        Important,
+        Severe
+    }
+}
