@@ -506,7 +506,7 @@ namespace Telmelia.BIM.Revit.Elevation.Import.L2B
             var inner = ParseElevationSubBounds(XmlUtils.GetElementOrThrow(rootXml, "Inner"));
             var total = ParseElevationSubBounds(XmlUtils.GetElementOrThrow(rootXml, "Total"));
 
-            return new ElevationBounds(outer, inner, total);
+            return new ElevationBounds(inner, outer, total);
         }
 
         /// <summary>
