@@ -11,7 +11,7 @@ namespace Telmelia.Framework.Core.Math.Tests
     {
         private static void AssertNear(Point3D expected, Point3D actual)
         {
-            Assert.True((expected - actual).Length < 1e-9, $"{expected} expected, {actual} found");
+            Assert.True((expected.AsPositionVector() - actual.AsPositionVector()).Length < 1e-9);
         }
 
         [Fact]

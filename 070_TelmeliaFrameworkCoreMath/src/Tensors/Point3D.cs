@@ -51,11 +51,6 @@ namespace Telmelia.Framework.Core.Math.Tensors
             return unchecked((((X.GetHashCode() * 397) ^ Y.GetHashCode()) * 397) ^ Z.GetHashCode());
         }
 
-        public override string ToString()
-        {
-            return string.Format("({0}; {1}; {2})", X, Y, Z);
-        }
-
         public static bool operator ==(Point3D a, Point3D b)
         {
             return a.Equals(b);
@@ -74,14 +69,6 @@ namespace Telmelia.Framework.Core.Math.Tensors
         public static Point3D operator -(Point3D p, Vector3D v)
         {
             return new Point3D(p.X - v.X, p.Y - v.Y, p.Z - v.Z);
-        }
-
-        /// <summary>
-        /// The vector from b to a.
-        /// </summary>
-        public static Vector3D operator -(Point3D a, Point3D b)
-        {
-            return new Vector3D(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         }
 
         public static Point3D operator *(Matrix3D m, Point3D p)

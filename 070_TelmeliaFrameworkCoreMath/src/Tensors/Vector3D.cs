@@ -100,11 +100,6 @@ namespace Telmelia.Framework.Core.Math.Tensors
             return unchecked((((X.GetHashCode() * 397) ^ Y.GetHashCode()) * 397) ^ Z.GetHashCode());
         }
 
-        public override string ToString()
-        {
-            return string.Format("({0}; {1}; {2})", X, Y, Z);
-        }
-
         public static bool operator ==(Vector3D a, Vector3D b)
         {
             return a.Equals(b);
@@ -125,24 +120,9 @@ namespace Telmelia.Framework.Core.Math.Tensors
             return new Vector3D(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         }
 
-        public static Vector3D operator -(Vector3D a)
-        {
-            return a.Negated;
-        }
-
         public static Vector3D operator *(Vector3D a, double factor)
         {
             return new Vector3D(a.X * factor, a.Y * factor, a.Z * factor);
-        }
-
-        public static Vector3D operator *(double factor, Vector3D a)
-        {
-            return a * factor;
-        }
-
-        public static Vector3D operator /(Vector3D a, double divisor)
-        {
-            return new Vector3D(a.X / divisor, a.Y / divisor, a.Z / divisor);
         }
 
         /// <summary>
