@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using Telmelia.Framework.Core.Com;
 using Telmelia.Framework.Core.Imaging;
 using Telmelia.Framework.Core.Observable;
 using Xunit;
@@ -80,6 +82,23 @@ namespace Telmelia.Framework.Core.Tests
 
             Assert.True(cache.ContainsKey("a"));
             Assert.False(cache.ContainsKey("b"));
+        }
+    
+        [Fact]
+        public void ComStreams_CarryBytesBothWays()
+        {
+            var backing = new MemoryStream();
+            using (var wrapper = new StreamWrapper(new ManagedStream(backing), false))
+            {
+                wrapper.Write(new byte[] { 9, 1, 2, 3 }, 1, 3);
+                Assert.Equal(3, wrapper.Length);
+
+                wrapper.Position = 1;
+                var copy = new MemoryStream();
+                wrapper.CopyTo(copy);
+                Assert.Equal(new byte[] { 2, 3 }, copy.ToArray());
+            }
+            Assert.Equal(new byte[] { 1, 2, 3 }, backing.ToArray());
         }
     }
 }
