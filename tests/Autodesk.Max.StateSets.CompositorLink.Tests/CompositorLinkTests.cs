@@ -155,7 +155,7 @@ namespace Autodesk.Max.StateSets.CompositorLink.Tests
 
                 File.AppendAllText(path, "<!-- changed outside -->");
                 var watch = Stopwatch.StartNew();
-                while (dialog.CurrentLinkButtonOperation != CompositorLinkSettings.LinkButtomOperation.UpdateFromLink && watch.ElapsedMilliseconds < 10000)
+                while (Get<Button>(dialog, "updateLinkButton").Text != "Update From Link" && watch.ElapsedMilliseconds < 10000)
                     Pump(50);
                 Assert.Equal(CompositorLinkSettings.LinkButtomOperation.UpdateFromLink, dialog.CurrentLinkButtonOperation);
                 Assert.Equal("Update From Link", Get<Button>(dialog, "updateLinkButton").Text);
