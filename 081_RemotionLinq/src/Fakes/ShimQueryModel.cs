@@ -57,7 +57,7 @@ namespace Remotion.Linq.Fakes {
         /// 获取或设置在筛选实例上实现 Accept(IQueryModelVisitor) 的委托
         /// </summary>
         /// <param name="visitor">一个 IQueryModelVisitor。</param>
-        public global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::Remotion.Linq.Clauses.IQueryModelVisitor> AcceptIQueryModelVisitor {
+        public global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::Remotion.Linq.IQueryModelVisitor> AcceptIQueryModelVisitor {
             // Like every setter in this class, this takes effect only inside an open ShimsContext,
             // and the detour ends when that context is disposed.
             [global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethodAttribute("Accept", 20)]
@@ -66,8 +66,8 @@ namespace Remotion.Linq.Fakes {
                 // QueryModel first and discards it, because the runtime passes the receiver ahead
                 // of the real arguments. Passing this.Instance limits the detour to that one
                 // object, and this call does not change other QueryModel instances.
-                global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(((global::System.Delegate)(global::Microsoft.QualityTools.Testing.Fakes.FakesExtensions.Uncurrify<global::Remotion.Linq.QueryModel, global::Remotion.Linq.Clauses.IQueryModelVisitor>(value))), typeof(global::Remotion.Linq.QueryModel), this.Instance, "Accept", typeof(void), new System.Type[] {
-                            typeof(global::Remotion.Linq.Clauses.IQueryModelVisitor)});
+                global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(((global::System.Delegate)(global::Microsoft.QualityTools.Testing.Fakes.FakesExtensions.Uncurrify<global::Remotion.Linq.QueryModel, global::Remotion.Linq.IQueryModelVisitor>(value))), typeof(global::Remotion.Linq.QueryModel), this.Instance, "Accept", typeof(void), new System.Type[] {
+                            typeof(global::Remotion.Linq.IQueryModelVisitor)});
             }
         }
         
@@ -77,12 +77,12 @@ namespace Remotion.Linq.Fakes {
         /// <returns>
         /// 存储筛选版本的操作。
         /// </returns>
-        public global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Clauses.Expressions.UniqueIdentifierGenerator> GetUniqueIdentfierGenerator {
+        public global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.UniqueIdentifierGenerator> GetUniqueIdentfierGenerator {
             [global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethodAttribute("GetUniqueIdentfierGenerator", 20)]
             set {
                 // The method name is matched exactly as spelled in this string, so it must stay
                 // identical to the name on QueryModel or the detour will not attach.
-                global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(((global::System.Delegate)(global::Microsoft.QualityTools.Testing.Fakes.FakesExtensions.Uncurrify<global::Remotion.Linq.QueryModel, global::Remotion.Linq.Clauses.Expressions.UniqueIdentifierGenerator>(value))), typeof(global::Remotion.Linq.QueryModel), this.Instance, "GetUniqueIdentfierGenerator", typeof(global::Remotion.Linq.Clauses.Expressions.UniqueIdentifierGenerator), new System.Type[0]);
+                global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(((global::System.Delegate)(global::Microsoft.QualityTools.Testing.Fakes.FakesExtensions.Uncurrify<global::Remotion.Linq.QueryModel, global::Remotion.Linq.UniqueIdentifierGenerator>(value))), typeof(global::Remotion.Linq.QueryModel), this.Instance, "GetUniqueIdentfierGenerator", typeof(global::Remotion.Linq.UniqueIdentifierGenerator), new System.Type[0]);
             }
         }
         
@@ -501,7 +501,7 @@ namespace Remotion.Linq.Fakes {
             /// 获取或设置在 Accept(IQueryModelVisitor) 所有实例上实现的委托
             /// </summary>
             /// <param name="visitor">一个 IQueryModelVisitor。</param>
-            public static global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::Remotion.Linq.QueryModel, global::Remotion.Linq.Clauses.IQueryModelVisitor> AcceptIQueryModelVisitor {
+            public static global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::Remotion.Linq.QueryModel, global::Remotion.Linq.IQueryModelVisitor> AcceptIQueryModelVisitor {
                 // Every member of this nested class is a static, write-only setter. One delegate
                 // serves every QueryModel, and its first parameter is always the object the call
                 // was made on.
@@ -511,18 +511,18 @@ namespace Remotion.Linq.Fakes {
                     // QueryModel as an explicit first delegate parameter, so no Uncurrify is
                     // needed. The delegate can see which object the call was made on.
                     global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(((global::System.Delegate)(value)), typeof(global::Remotion.Linq.QueryModel), null, "Accept", typeof(void), new System.Type[] {
-                                typeof(global::Remotion.Linq.Clauses.IQueryModelVisitor)});
+                                typeof(global::Remotion.Linq.IQueryModelVisitor)});
                 }
             }
             
             /// <summary>
             /// 获取或设置在 GetUniqueIdentfierGenerator() 所有实例上实现的委托
             /// </summary>
-            public static global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.QueryModel, global::Remotion.Linq.Clauses.Expressions.UniqueIdentifierGenerator> GetUniqueIdentfierGenerator {
+            public static global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.QueryModel, global::Remotion.Linq.UniqueIdentifierGenerator> GetUniqueIdentfierGenerator {
                 [global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethodAttribute("GetUniqueIdentfierGenerator", 20)]
                 set {
                     // The name is matched exactly as spelled, here as in the per-instance member.
-                    global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(((global::System.Delegate)(value)), typeof(global::Remotion.Linq.QueryModel), null, "GetUniqueIdentfierGenerator", typeof(global::Remotion.Linq.Clauses.Expressions.UniqueIdentifierGenerator), new System.Type[0]);
+                    global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(((global::System.Delegate)(value)), typeof(global::Remotion.Linq.QueryModel), null, "GetUniqueIdentfierGenerator", typeof(global::Remotion.Linq.UniqueIdentifierGenerator), new System.Type[0]);
                 }
             }
             

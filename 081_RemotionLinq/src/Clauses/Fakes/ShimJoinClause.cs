@@ -103,12 +103,12 @@ namespace Remotion.Linq.Clauses.Fakes
         }
         
         /// <summary>将填充程序绑定到当前的 JoinClause 实例。</summary>
-        public ShimJoinClause Bind(global::Remotion.Linq.IQuerySource target)
+        public ShimJoinClause Bind(global::Remotion.Linq.Clauses.IQuerySource target)
         {
             if (target == null)
                 throw new System.ArgumentNullException("target");
             // Covers only IQuerySource members.
-            Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<global::Remotion.Linq.Clauses.JoinClause, ShimJoinClause, global::Remotion.Linq.IQuerySource>(this, target);
+            Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<global::Remotion.Linq.Clauses.JoinClause, ShimJoinClause, global::Remotion.Linq.Clauses.IQuerySource>(this, target);
             return this;
         }
 

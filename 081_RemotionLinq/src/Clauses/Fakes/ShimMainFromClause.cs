@@ -86,11 +86,11 @@ namespace Remotion.Linq.Clauses.Fakes
         }
         
         /// <summary>将填充程序绑定到当前的 MainFromClause 实例。</summary>
-        public ShimMainFromClause Bind(global::Remotion.Linq.IQuerySource target)
+        public ShimMainFromClause Bind(global::Remotion.Linq.Clauses.IQuerySource target)
         {
             if (target == null)
                 throw new System.ArgumentNullException("target");
-            Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<global::Remotion.Linq.Clauses.MainFromClause, ShimMainFromClause, global::Remotion.Linq.IQuerySource>(this, target);
+            Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<global::Remotion.Linq.Clauses.MainFromClause, ShimMainFromClause, global::Remotion.Linq.Clauses.IQuerySource>(this, target);
             return this;
         }
 

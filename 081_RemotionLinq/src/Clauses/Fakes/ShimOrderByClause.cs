@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Linq.Expressions;
 using Microsoft.QualityTools.Testing.Fakes;
 using Microsoft.QualityTools.Testing.Fakes.Stubs;
-using Microsoft.QualityTools.Testing.Fakes.Instances;
 using Microsoft.QualityTools.Testing.Fakes.Shims;
 
 namespace Remotion.Linq.Clauses.Fakes

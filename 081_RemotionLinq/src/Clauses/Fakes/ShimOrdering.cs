@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Linq.Expressions;
 using Microsoft.QualityTools.Testing.Fakes;
 using Microsoft.QualityTools.Testing.Fakes.Stubs;
-using Microsoft.QualityTools.Testing.Fakes.Instances;
 using Microsoft.QualityTools.Testing.Fakes.Shims;
 
 namespace Remotion.Linq.Clauses.Fakes

@@ -915,5 +915,21 @@ namespace Remotion.Linq.Parsing.Fakes
             // yields replaces the rejection the base would have produced.
             return ((IStub)this).InstanceBehavior.Result<StubThrowingExpressionVisitor, Expression>(this, "VisitUnknownStandardExpression");
         }
+
+        protected override global::System.Exception CreateUnhandledItemException<T>(T unhandledItem, string visitMethod)
+        {
+            IStubObserver observer = ((IStubObservable)this).InstanceObserver;
+            if ((observer != null))
+            {
+                Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<T, string, global::System.Exception> call = new Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<T, string, global::System.Exception>(this.CreateUnhandledItemException<T>);
+                observer.Enter(typeof(global::Remotion.Linq.Parsing.ThrowingExpressionVisitor), call, unhandledItem, visitMethod);
+            }
+            Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<T, string, global::System.Exception> stub;
+            if ((this.___createUnhandledItemExceptionOf1M0Strings != null) && this.___createUnhandledItemExceptionOf1M0Strings.TryGetValue<Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<T, string, global::System.Exception>>(out stub))
+            {
+                return stub(unhandledItem, visitMethod);
+            }
+            return ((IStub)this).InstanceBehavior.Result<StubThrowingExpressionVisitor, global::System.Exception>(this, "CreateUnhandledItemException");
+        }
     }
 }

@@ -6,7 +6,6 @@ namespace Remotion.Linq.Clauses.ResultOperators.Fakes
     using System.Reflection;
     using System;
     using System.Diagnostics;
-    using Microsoft.QualityTools.Testing.Fakes.ExceptionExtensions;
     using System.Diagnostics.CodeAnalysis;
     
     
@@ -364,7 +363,6 @@ namespace Remotion.Linq.Clauses.ResultOperators.Fakes
     using System.Reflection;
     using System;
     using System.Diagnostics;
-    using Microsoft.QualityTools.Testing.Fakes.ExceptionExtensions;
     using System.Diagnostics.CodeAnalysis;
     
     

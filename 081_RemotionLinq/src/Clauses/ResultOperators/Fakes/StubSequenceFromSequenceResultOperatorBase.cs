@@ -114,5 +114,70 @@ namespace Remotion.Linq.Clauses.ResultOperators.Fakes
                 @___instanceObserver = value;
             }
         }
+
+        public override global::Remotion.Linq.Clauses.ResultOperatorBase Clone(global::Remotion.Linq.Clauses.CloneContext cloneContext)
+        {
+            global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver instanceObserver = ((global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)this).InstanceObserver;
+            if ((instanceObserver != null))
+            {
+                global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Clauses.CloneContext, global::Remotion.Linq.Clauses.ResultOperatorBase> callDelegate = new global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Clauses.CloneContext, global::Remotion.Linq.Clauses.ResultOperatorBase>(this.Clone);
+                instanceObserver.Enter(typeof(global::Remotion.Linq.Clauses.ResultOperatorBase), callDelegate, cloneContext);
+            }
+            global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Clauses.CloneContext, global::Remotion.Linq.Clauses.ResultOperatorBase> hookDelegate = this.CloneCloneContext;
+            if ((hookDelegate != null))
+            {
+                return hookDelegate(cloneContext);
+            }
+            return ((global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior.Result<StubSequenceFromSequenceResultOperatorBase, global::Remotion.Linq.Clauses.ResultOperatorBase>(this, "Clone");
+        }
+
+        public override global::Remotion.Linq.Clauses.StreamedData.IStreamedDataInfo GetOutputDataInfo(global::Remotion.Linq.Clauses.StreamedData.IStreamedDataInfo inputInfo)
+        {
+            global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver instanceObserver = ((global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)this).InstanceObserver;
+            if ((instanceObserver != null))
+            {
+                global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Clauses.StreamedData.IStreamedDataInfo, global::Remotion.Linq.Clauses.StreamedData.IStreamedDataInfo> callDelegate = new global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Clauses.StreamedData.IStreamedDataInfo, global::Remotion.Linq.Clauses.StreamedData.IStreamedDataInfo>(this.GetOutputDataInfo);
+                instanceObserver.Enter(typeof(global::Remotion.Linq.Clauses.ResultOperatorBase), callDelegate, inputInfo);
+            }
+            global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Clauses.StreamedData.IStreamedDataInfo, global::Remotion.Linq.Clauses.StreamedData.IStreamedDataInfo> hookDelegate = this.GetOutputDataInfoIStreamedDataInfo;
+            if ((hookDelegate != null))
+            {
+                return hookDelegate(inputInfo);
+            }
+            return ((global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior.Result<StubSequenceFromSequenceResultOperatorBase, global::Remotion.Linq.Clauses.StreamedData.IStreamedDataInfo>(this, "GetOutputDataInfo");
+        }
+
+        public override void TransformExpressions(global::System.Func<global::System.Linq.Expressions.Expression, global::System.Linq.Expressions.Expression> transformation)
+        {
+            global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver instanceObserver = ((global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)this).InstanceObserver;
+            if ((instanceObserver != null))
+            {
+                global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::System.Func<global::System.Linq.Expressions.Expression, global::System.Linq.Expressions.Expression>> callDelegate = new global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::System.Func<global::System.Linq.Expressions.Expression, global::System.Linq.Expressions.Expression>>(this.TransformExpressions);
+                instanceObserver.Enter(typeof(global::Remotion.Linq.Clauses.ResultOperatorBase), callDelegate, transformation);
+            }
+            global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::System.Func<global::System.Linq.Expressions.Expression, global::System.Linq.Expressions.Expression>> hookDelegate = this.TransformExpressionsFuncOfExpressionExpression;
+            if ((hookDelegate != null))
+            {
+                hookDelegate(transformation);
+                return;
+            }
+            ((global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior.VoidResult<StubSequenceFromSequenceResultOperatorBase>(this, "TransformExpressions");
+        }
+
+        public override global::Remotion.Linq.Clauses.StreamedData.StreamedSequence ExecuteInMemory<T>(global::Remotion.Linq.Clauses.StreamedData.StreamedSequence input)
+        {
+            global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver instanceObserver = ((global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)this).InstanceObserver;
+            if ((instanceObserver != null))
+            {
+                global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Clauses.StreamedData.StreamedSequence, global::Remotion.Linq.Clauses.StreamedData.StreamedSequence> callDelegate = new global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Clauses.StreamedData.StreamedSequence, global::Remotion.Linq.Clauses.StreamedData.StreamedSequence>(this.ExecuteInMemory<T>);
+                instanceObserver.Enter(typeof(global::Remotion.Linq.Clauses.ResultOperators.SequenceFromSequenceResultOperatorBase), callDelegate, input);
+            }
+            global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Clauses.StreamedData.StreamedSequence, global::Remotion.Linq.Clauses.StreamedData.StreamedSequence> hookDelegate;
+            if ((this.___executeInMemoryOf1StreamedSequences != null) && this.___executeInMemoryOf1StreamedSequences.TryGetValue<global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Clauses.StreamedData.StreamedSequence, global::Remotion.Linq.Clauses.StreamedData.StreamedSequence>>(out hookDelegate))
+            {
+                return hookDelegate(input);
+            }
+            return ((global::Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior.Result<StubSequenceFromSequenceResultOperatorBase, global::Remotion.Linq.Clauses.StreamedData.StreamedSequence>(this, "ExecuteInMemory");
+        }
     }
 }

@@ -149,12 +149,12 @@ namespace Remotion.Linq.Parsing.Structure.Fakes
         }
 
         /// <summary>Sets the implementation of get_Processor() in all instances.</summary>
-        public global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Parsing.Structure.ExpressionTreeProcessors.IExpressionTreeProcessor> ProcessorGet
+        public global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Parsing.Structure.IExpressionTreeProcessor> ProcessorGet
         {
             [global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethodAttribute("get_Processor", 20)]
             set
             {
-                global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value.Uncurrify(), typeof(global::Remotion.Linq.Parsing.Structure.QueryParser), this.Instance, "get_Processor", typeof(global::Remotion.Linq.Parsing.Structure.ExpressionTreeProcessors.IExpressionTreeProcessor), new Type[0]);
+                global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value.Uncurrify(), typeof(global::Remotion.Linq.Parsing.Structure.QueryParser), this.Instance, "get_Processor", typeof(global::Remotion.Linq.Parsing.Structure.IExpressionTreeProcessor), new Type[0]);
             }
         }
         
@@ -211,12 +211,12 @@ namespace Remotion.Linq.Parsing.Structure.Fakes
             }
 
             /// <summary>Sets the implementation of get_Processor() in all instances.</summary>
-            public static global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Parsing.Structure.QueryParser, global::Remotion.Linq.Parsing.Structure.ExpressionTreeProcessors.IExpressionTreeProcessor> ProcessorGet
+            public static global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::Remotion.Linq.Parsing.Structure.QueryParser, global::Remotion.Linq.Parsing.Structure.IExpressionTreeProcessor> ProcessorGet
             {
                 [global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethodAttribute("get_Processor", 20)]
                 set
                 {
-                    global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value, typeof(global::Remotion.Linq.Parsing.Structure.QueryParser), default(object), "get_Processor", typeof(global::Remotion.Linq.Parsing.Structure.ExpressionTreeProcessors.IExpressionTreeProcessor), new Type[0]);
+                    global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value, typeof(global::Remotion.Linq.Parsing.Structure.QueryParser), default(object), "get_Processor", typeof(global::Remotion.Linq.Parsing.Structure.IExpressionTreeProcessor), new Type[0]);
                 }
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.QualityTools.Testing.Fakes.Instances;
 using Microsoft.QualityTools.Testing.Fakes.Stubs;
 using System.Linq.Expressions;
 using System.Reflection;

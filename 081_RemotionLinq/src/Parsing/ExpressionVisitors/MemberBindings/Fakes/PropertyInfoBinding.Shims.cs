@@ -1,6 +1,5 @@
 using System;
 using Microsoft.QualityTools.Testing.Fakes;
-using Microsoft.QualityTools.Testing.Fakes.Instances;
 using Microsoft.QualityTools.Testing.Fakes.Shims;
 using System.Linq.Expressions;
 using System.Reflection;

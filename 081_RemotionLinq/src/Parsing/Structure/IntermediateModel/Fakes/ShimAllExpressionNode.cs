@@ -84,7 +84,7 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
                // The Type array must list the constructor's parameters exactly and in order, since
                // it selects which overload is detoured.
                ShimRuntime.SetShimPublicInstance(value, typeof(AllExpressionNode), null, ".ctor", typeof(void), new Type[] {
-                            typeof(Remotion.Linq.Parsing.Structure.ExpressionTreeProcessors.MethodCallExpressionParseInfo),
+                            typeof(Remotion.Linq.Parsing.Structure.IntermediateModel.MethodCallExpressionParseInfo),
                             typeof(System.Linq.Expressions.LambdaExpression)});
             }
         }

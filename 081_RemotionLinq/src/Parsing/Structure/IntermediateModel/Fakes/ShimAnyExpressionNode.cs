@@ -79,7 +79,7 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
             set
             {
                ShimRuntime.SetShimPublicInstance(value, typeof(AnyExpressionNode), null, ".ctor", typeof(void), new Type[] {
-                            typeof(Remotion.Linq.Parsing.Structure.ExpressionTreeProcessors.MethodCallExpressionParseInfo),
+                            typeof(Remotion.Linq.Parsing.Structure.IntermediateModel.MethodCallExpressionParseInfo),
                             typeof(System.Linq.Expressions.LambdaExpression)});
             }
         }

@@ -84,7 +84,7 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
                // A single entry in the Type array selects the one-argument constructor. Adding a
                // type here would point at a different overload.
                ShimRuntime.SetShimPublicInstance(value, typeof(AsQueryableExpressionNode), null, ".ctor", typeof(void), new Type[] {
-                            typeof(Remotion.Linq.Parsing.Structure.ExpressionTreeProcessors.MethodCallExpressionParseInfo)});
+                            typeof(Remotion.Linq.Parsing.Structure.IntermediateModel.MethodCallExpressionParseInfo)});
             }
         }
         /// <summary>指定填充码 <see cref="AsQueryableExpressionNode"/> 类中的 <c>protected</c> 方法的内联行为。</summary>

@@ -84,7 +84,7 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
                // The Type array lists the constructor's parameters in order and selects the
                // overload to detour, so it must match exactly.
                ShimRuntime.SetShimPublicInstance(value, typeof(AverageExpressionNode), null, ".ctor", typeof(void), new Type[] {
-                            typeof(Remotion.Linq.Parsing.Structure.ExpressionTreeProcessors.MethodCallExpressionParseInfo),
+                            typeof(Remotion.Linq.Parsing.Structure.IntermediateModel.MethodCallExpressionParseInfo),
                             typeof(System.Linq.Expressions.LambdaExpression)});
             }
         }

@@ -69,25 +69,25 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
         }
         /// <summary>Binds this shim to an instance.</summary>
         /// <returns>Returns this instance.</returns>
-        public ShimGroupJoinExpressionNode Bind(global::Remotion.Linq.Parsing.Structure.IExpressionNode target)
+        public ShimGroupJoinExpressionNode Bind(global::Remotion.Linq.Parsing.Structure.IntermediateModel.IExpressionNode target)
         {
             // A null target is rejected up front, so the exception names the argument instead of
             // coming from inside the runtime binding.
             if (target == null) { throw new ArgumentNullException("target"); }
             // The third type argument selects which interface's members are bound to this shim's
             // instance.
-            ShimRuntime.Bind<global::Remotion.Linq.Parsing.Structure.IntermediateModel.GroupJoinExpressionNode, ShimGroupJoinExpressionNode, global::Remotion.Linq.Parsing.Structure.IExpressionNode>(this, target);
+            ShimRuntime.Bind<global::Remotion.Linq.Parsing.Structure.IntermediateModel.GroupJoinExpressionNode, ShimGroupJoinExpressionNode, global::Remotion.Linq.Parsing.Structure.IntermediateModel.IExpressionNode>(this, target);
             // Returning the shim lets both Bind overloads be chained on one shim.
             return this;
         }
         /// <summary>Binds this shim to an instance.</summary>
         /// <returns>Returns this instance.</returns>
-        public ShimGroupJoinExpressionNode Bind(global::Remotion.Linq.Parsing.Structure.IQuerySourceExpressionNode target)
+        public ShimGroupJoinExpressionNode Bind(global::Remotion.Linq.Parsing.Structure.IntermediateModel.IQuerySourceExpressionNode target)
         {
             if (target == null) { throw new ArgumentNullException("target"); }
             // This does the same binding for the query-source interface. Call both overloads if a
             // test needs both interfaces routed.
-            ShimRuntime.Bind<global::Remotion.Linq.Parsing.Structure.IntermediateModel.GroupJoinExpressionNode, ShimGroupJoinExpressionNode, global::Remotion.Linq.Parsing.Structure.IQuerySourceExpressionNode>(this, target);
+            ShimRuntime.Bind<global::Remotion.Linq.Parsing.Structure.IntermediateModel.GroupJoinExpressionNode, ShimGroupJoinExpressionNode, global::Remotion.Linq.Parsing.Structure.IntermediateModel.IQuerySourceExpressionNode>(this, target);
             return this;
         }
         #region GroupJoinExpressionNode Constructor (MethodCallExpressionParseInfo parseInfo, Expression innerSequence, LambdaExpression innerKeySelector, LambdaExpression outerKeySelector, LambdaExpression resultSelector)

@@ -44,12 +44,12 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
         }
         /// <summary>Binds this shim to an instance.</summary>
         /// <returns>Returns this instance.</returns>
-        public ShimIntersectExpressionNode Bind(global::Remotion.Linq.Parsing.Structure.IExpressionNode target)
+        public ShimIntersectExpressionNode Bind(global::Remotion.Linq.Parsing.Structure.IntermediateModel.IExpressionNode target)
         {
             // A null target is rejected before binding, so the exception names the argument.
             if (target == null) { throw new ArgumentNullException("target"); }
             // Only IExpressionNode is bound here. This shim offers no query-source overload.
-            ShimRuntime.Bind<global::Remotion.Linq.Parsing.Structure.IntermediateModel.IntersectExpressionNode, ShimIntersectExpressionNode, global::Remotion.Linq.Parsing.Structure.IExpressionNode>(this, target);
+            ShimRuntime.Bind<global::Remotion.Linq.Parsing.Structure.IntermediateModel.IntersectExpressionNode, ShimIntersectExpressionNode, global::Remotion.Linq.Parsing.Structure.IntermediateModel.IExpressionNode>(this, target);
             // Returning the shim allows chaining.
             return this;
         }

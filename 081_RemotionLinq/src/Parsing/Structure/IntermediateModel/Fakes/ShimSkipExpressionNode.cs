@@ -61,7 +61,7 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
         }
         
         /// <summary>将实例绑定到填充程序。</summary>
-        public ShimSkipExpressionNode Bind(global::Remotion.Linq.Parsing.IExpressionNode target)
+        public ShimSkipExpressionNode Bind(global::Remotion.Linq.Parsing.Structure.IntermediateModel.IExpressionNode target)
         {
             // The cast to object forces a reference comparison, so an overloaded == on the
             // target's type cannot change the null check.
@@ -72,14 +72,14 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
             }
             // The type arguments must agree with this class's ShimBase type and with this method's
             // parameter type.
-            Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<global::Remotion.Linq.Parsing.Structure.IntermediateModel.SkipExpressionNode, ShimSkipExpressionNode, global::Remotion.Linq.Parsing.IExpressionNode>(this, target);
+            Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<global::Remotion.Linq.Parsing.Structure.IntermediateModel.SkipExpressionNode, ShimSkipExpressionNode, global::Remotion.Linq.Parsing.Structure.IntermediateModel.IExpressionNode>(this, target);
             // This returns the shim so calls can be chained, as in new
             // ShimSkipExpressionNode().Bind(node).
             return this;
         }
         
         /// <summary>将构造函数的实现设置为 <c>委托</c>。</summary>
-        public static global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::Remotion.Linq.Parsing.Structure.IntermediateModel.SkipExpressionNode, global::Remotion.Linq.Parsing.MethodCallExpressionParseInfo, global::System.Linq.Expressions.Expression> ConstructorMethodCallExpressionParseInfoExpression
+        public static global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::Remotion.Linq.Parsing.Structure.IntermediateModel.SkipExpressionNode, global::Remotion.Linq.Parsing.Structure.IntermediateModel.MethodCallExpressionParseInfo, global::System.Linq.Expressions.Expression> ConstructorMethodCallExpressionParseInfoExpression
         {
             [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethodAttribute(@".ctor", 20)]
             set
@@ -89,7 +89,7 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
                 // MethodCallExpressionParseInfo and the Expression argument. The Type array must
                 // list the constructor's parameters in that order.
                 Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value, typeof(global::Remotion.Linq.Parsing.Structure.IntermediateModel.SkipExpressionNode), null, ".ctor", typeof(void), new System.Type[] {
-                        typeof(global::Remotion.Linq.Parsing.MethodCallExpressionParseInfo),
+                        typeof(global::Remotion.Linq.Parsing.Structure.IntermediateModel.MethodCallExpressionParseInfo),
                         typeof(global::System.Linq.Expressions.Expression)});
             }
         }

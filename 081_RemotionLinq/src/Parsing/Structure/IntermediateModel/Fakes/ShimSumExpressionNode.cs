@@ -60,7 +60,7 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
         }
         
         /// <summary>将实例绑定到填充程序。</summary>
-        public ShimSumExpressionNode Bind(global::Remotion.Linq.Parsing.IExpressionNode target)
+        public ShimSumExpressionNode Bind(global::Remotion.Linq.Parsing.Structure.IntermediateModel.IExpressionNode target)
         {
             // The object cast makes this a reference check that no == overload can alter.
             if ((object)target == null)
@@ -70,14 +70,14 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
             }
             // The type arguments must agree with this class's ShimBase type and this method's
             // parameter type.
-            Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<global::Remotion.Linq.Parsing.Structure.IntermediateModel.SumExpressionNode, ShimSumExpressionNode, global::Remotion.Linq.Parsing.IExpressionNode>(this, target);
+            Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<global::Remotion.Linq.Parsing.Structure.IntermediateModel.SumExpressionNode, ShimSumExpressionNode, global::Remotion.Linq.Parsing.Structure.IntermediateModel.IExpressionNode>(this, target);
             // This returns the shim so a call such as new ShimSumExpressionNode().Bind(node) can
             // be chained.
             return this;
         }
         
         /// <summary>将构造函数的实现设置为 <c>委托</c>。</summary>
-        public static global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::Remotion.Linq.Parsing.Structure.IntermediateModel.SumExpressionNode, global::Remotion.Linq.Parsing.MethodCallExpressionParseInfo, global::System.Linq.Expressions.LambdaExpression> ConstructorMethodCallExpressionParseInfoLambdaExpression
+        public static global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::Remotion.Linq.Parsing.Structure.IntermediateModel.SumExpressionNode, global::Remotion.Linq.Parsing.Structure.IntermediateModel.MethodCallExpressionParseInfo, global::System.Linq.Expressions.LambdaExpression> ConstructorMethodCallExpressionParseInfoLambdaExpression
         {
             [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethodAttribute(@".ctor", 20)]
             set
@@ -87,7 +87,7 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
                 // Expression. The Type array must list it that way for the constructor to be
                 // matched.
                 Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value, typeof(global::Remotion.Linq.Parsing.Structure.IntermediateModel.SumExpressionNode), null, ".ctor", typeof(void), new System.Type[] {
-                        typeof(global::Remotion.Linq.Parsing.MethodCallExpressionParseInfo),
+                        typeof(global::Remotion.Linq.Parsing.Structure.IntermediateModel.MethodCallExpressionParseInfo),
                         typeof(global::System.Linq.Expressions.LambdaExpression)});
             }
         }

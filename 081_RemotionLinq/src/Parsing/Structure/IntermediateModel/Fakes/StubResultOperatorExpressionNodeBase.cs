@@ -90,6 +90,19 @@ namespace Remotion.Linq.Parsing.Structure.IntermediateModel.Fakes
             // default operator (null) or throws.
             return ((IStub)(this)).InstanceBehavior.Result<StubResultOperatorExpressionNodeBase, global::Remotion.Linq.Clauses.ResultOperatorBase>(this, "CreateResultOperator");
         }
+        public override global::System.Linq.Expressions.Expression Resolve(global::System.Linq.Expressions.ParameterExpression inputParameter, global::System.Linq.Expressions.Expression expressionToBeResolved, global::Remotion.Linq.Parsing.Structure.IntermediateModel.ClauseGenerationContext clauseGenerationContext) {
+            IStubObserver observer = ((IStubObservable)this).InstanceObserver;
+            if ((observer != null)) {
+                Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::System.Linq.Expressions.ParameterExpression, global::System.Linq.Expressions.Expression, global::Remotion.Linq.Parsing.Structure.IntermediateModel.ClauseGenerationContext, global::System.Linq.Expressions.Expression> d1 = new Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::System.Linq.Expressions.ParameterExpression, global::System.Linq.Expressions.Expression, global::Remotion.Linq.Parsing.Structure.IntermediateModel.ClauseGenerationContext, global::System.Linq.Expressions.Expression>(this.Resolve);
+                observer.Enter(typeof(global::Remotion.Linq.Parsing.Structure.IntermediateModel.MethodCallExpressionNodeBase), d1, inputParameter, expressionToBeResolved, clauseGenerationContext);
+            }
+            Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<global::System.Linq.Expressions.ParameterExpression, global::System.Linq.Expressions.Expression, global::Remotion.Linq.Parsing.Structure.IntermediateModel.ClauseGenerationContext, global::System.Linq.Expressions.Expression> wrapped;
+            wrapped = ResolveParameterExpressionExpressionClauseGenerationContext;
+            if ((wrapped != null)) {
+                return wrapped(inputParameter, expressionToBeResolved, clauseGenerationContext);
+            }
+            return ((IStub)(this)).InstanceBehavior.Result<StubResultOperatorExpressionNodeBase, global::System.Linq.Expressions.Expression>(this, "Resolve");
+        }
         private void InitializeStub() {
         }
     }
