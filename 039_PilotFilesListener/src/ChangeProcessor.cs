@@ -83,7 +83,7 @@ namespace PilotFilesListener
                             // The status is read back from the manager because an interrupt is set
                             // from outside while the conversion runs; a result that arrives after
                             // that is dropped.
-                            if (_operationManager.GetOperation(logOperation.GetOperationId()).Status == ServerOperationStatus.Interrupted)
+                            if (_operationManager.IsOperationCancellationRequested(logOperation.GetOperationId()))
                             {
                                 logOperation.ChangeStatus(ServerOperationStatus.Cancelled);
                                 _changeAcceptingAction(changesetDataIdentity, rule.Id);

@@ -1,4 +1,4 @@
-using Welletec.Pilot.BimConverters.Core.ServerOperations;
+using Ascon.Pilot.BimConverters.Core;
 
 namespace PilotFilesListener.Operations
 {

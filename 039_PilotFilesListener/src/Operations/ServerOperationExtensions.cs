@@ -1,4 +1,4 @@
-using Welletec.Pilot.BimConverters.Core.ServerOperations;
+using Ascon.Pilot.BimConverters.Core;
 
 namespace PilotFilesListener.Operations
 {
@@ -6,9 +6,10 @@ namespace PilotFilesListener.Operations
     {
         public static bool IsCompleteStatus(this ServerOperationStatus status)
         {
-            // Failed, Completed and Warning are final states; any other status means the operation
-            // is still in progress.
-            return status == ServerOperationStatus.Failed || status == ServerOperationStatus.Completed || status == ServerOperationStatus.Warning;
+            // Done, Completed, CompletedWithError, Cancelled and ServerDownCancelled are final
+            // states; any other status means the operation is still in progress.
+            return status == ServerOperationStatus.Done || status == ServerOperationStatus.Completed || status == ServerOperationStatus.CompletedWithError
+                || status == ServerOperationStatus.Cancelled || status == ServerOperationStatus.ServerDownCancelled;
         }
     }
 }

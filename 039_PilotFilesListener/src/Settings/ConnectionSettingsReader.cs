@@ -16,17 +16,18 @@ namespace PilotFilesListener.Settings
         }
 
         /// <summary>
-        /// Returns null when no settings file exists.
+        /// Returns null when no settings file exists. The connection is the one kept in the
+        /// listener's settings (SettingsReader), which share this file.
         /// </summary>
         public static ConnectionParams Read()
         {
-            var ser = new XmlSerializer(typeof(ConnectionParams));
+            var ser = new XmlSerializer(typeof(ListenerSettings));
 
             var path = GetSettingsPath();
             if (File.Exists(path))
             {
                 var reader = new StreamReader(path);
-                var conn = (ConnectionParams)ser.Deserialize(reader);
+                var conn = ((ListenerSettings)ser.Deserialize(reader)).ConnectionParams;
                 reader.Close();
                 return conn;
             }
@@ -34,17 +35,13 @@ namespace PilotFilesListener.Settings
         }
 
         /// <summary>
-        /// Overwrites any existing file. GetCadFarmDirectory creates the directory first.
+        /// Replaces the connection in the listener's settings and keeps their other values.
         /// </summary>
         public static void Save(ConnectionParams settings)
         {
-            var ser = new XmlSerializer(typeof(ConnectionParams));
-
-            using (var fs = File.Create(GetSettingsPath()))
-            {
-                ser.Serialize(fs, settings);
-                fs.Close();
-            }
+            var listenerSettings = SettingsReader.Read() ?? new ListenerSettings();
+            listenerSettings.ConnectionParams = settings;
+            SettingsReader.Save(listenerSettings);
         }
 
         /// <summary>

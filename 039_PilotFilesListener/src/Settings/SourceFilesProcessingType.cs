@@ -1,19 +1,19 @@
 namespace PilotFilesListener.Settings
 {
     /// <summary>
-    /// Automatic is the first member, so an unset value means automatic processing.
+    /// Marked is the first member, so an unset value means only marked files are processed.
     /// </summary>
     public enum SourceFilesProcessingType
     {
         /// <summary>
-        /// Получаем изменения в реальном времени с сервера, обрабатываем бим файлы
+        /// Only files that carry the pilot_bim_file_auto_processing attribute are processed.
         /// </summary>
-        Automatic,
+        Marked,
 
         /// <summary>
-        /// Подключаемся к конкретному серверу и пишем все изменения сервиса listener
+        /// Every file that matches a converter's rules is processed.
         /// </summary>
-        Manual
+        All
     }
 
 }
