@@ -220,6 +220,16 @@ namespace Ascon.Pilot.Server.StandIn
                 return GetFileChunk(fileId, pos, (int)_archiveIndex[fileId].Item2);
         }
 
+        /// <summary>Whether some subscribed rule still holds a change that no client has accepted.</summary>
+        public bool HasWaitingChanges
+        {
+            get
+            {
+                lock (_lock)
+                    return _waiting.Values.Any(w => w.Count > 0);
+            }
+        }
+
         /// <summary>Sends a command to a command processor that a client has registered.</summary>
         public object InvokeCommand(string processorName, string interfaceName, string methodName, params object[] args)
         {
