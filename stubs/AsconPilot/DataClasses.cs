@@ -243,7 +243,6 @@ namespace Ascon.Pilot.DataClasses
     public class DDatabaseInfo
     {
         public Guid DatabaseId { get; set; }
-        public string DatabaseName { get; set; }
         public DPerson Person { get; set; }
     }
 

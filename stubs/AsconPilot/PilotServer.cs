@@ -90,7 +90,7 @@ namespace Ascon.Pilot.Server.StandIn
             foreach (var session in sessions)
             {
                 session.Close();
-                session.ConnectionLost();
+                System.Threading.ThreadPool.QueueUserWorkItem(_ => session.ConnectionLost());
             }
         }
     }
@@ -127,7 +127,7 @@ namespace Ascon.Pilot.Server.StandIn
         {
             if (Database == null)
                 throw new UnauthorizedAccessException("Not signed in");
-            return new DDatabaseInfo { DatabaseId = Database.Id, DatabaseName = Database.Name, Person = _person };
+            return new DDatabaseInfo { DatabaseId = Database.Id, Person = _person };
         }
 
         public void Close()
@@ -354,7 +354,8 @@ namespace Ascon.Pilot.Server.StandIn
                 foreach (var bodyId in data.NewFileBodies)
                 {
                     var file = data.Changes.SelectMany(c => c.New.ActualFileSnapshot.Files).FirstOrDefault(f => f.Id == bodyId);
-                    if (!_uploads.TryGetValue(bodyId, out var upload) || file == null || upload.Length != file.Size)
+                    var uploaded = _uploads.TryGetValue(bodyId, out var upload) ? upload.Length : 0;
+                    if (file == null || uploaded != file.Size)
                         throw new InvalidOperationException("The body of file " + bodyId + " was not uploaded whole");
                 }
                 foreach (var change in data.Changes)
@@ -372,7 +373,7 @@ namespace Ascon.Pilot.Server.StandIn
                 }
                 foreach (var bodyId in data.NewFileBodies)
                 {
-                    var body = _uploads[bodyId].ToArray();
+                    var body = _uploads.TryGetValue(bodyId, out var upload) ? upload.ToArray() : new byte[0];
                     _uploads.Remove(bodyId);
                     _archive.Position = _archive.Length;
                     _archiveIndex[bodyId] = Tuple.Create(_archive.Position, (long)body.Length);
