@@ -67,13 +67,13 @@ namespace PilotFilesListener.Tests
             return Database.AddFile(User, Project, name, Encoding.UTF8.GetBytes(content), attributes);
         }
 
-        /// <summary>Waits until every change handed to the listener is accepted and no journalled operation is in progress.</summary>
-        public IReadOnlyList<ServerOperation> WaitForJournal()
+        /// <summary>Waits until every change handed to the listener is accepted and the journal holds at least the given number of operations, none in progress.</summary>
+        public IReadOnlyList<ServerOperation> WaitForJournal(int operations = 0)
         {
             for (var i = 0; i < 200; i++)
             {
                 var journal = Journal();
-                if (!Database.HasWaitingChanges && journal.All(o => o.Status.IsCompleteStatus()))
+                if (!Database.HasWaitingChanges && journal.Count >= operations && journal.All(o => o.Status.IsCompleteStatus()))
                     return journal;
                 Thread.Sleep(100);
             }

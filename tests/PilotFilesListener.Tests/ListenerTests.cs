@@ -33,6 +33,23 @@ namespace PilotFilesListener.Tests
         }
 
         [Fact]
+        public void RepeatCommandConvertsTheFileAgainIntoANewVersionOfItsIfc()
+        {
+            using (var farm = new Farm())
+            {
+                farm.Listen();
+                farm.Add("house.rnp", "model");
+                var first = Assert.Single(farm.WaitForJournal());
+
+                farm.Database.InvokeCommand("CAD Farm", nameof(ICadFarmOperationManager), nameof(ICadFarmOperationManager.RequestRepeatProcessing), first.Id);
+
+                Assert.All(farm.WaitForJournal(2), o => Assert.Equal(ServerOperationStatus.Done, o.Status));
+                Assert.Single(farm.Child("house.ifc").PreviousFileSnapshots);
+                Assert.Equal(2, farm.Database.GetObject(farm.Project).Children.Count);
+            }
+        }
+
+        [Fact]
         public void InMarkedModeOnlyMarkedFilesAreConverted()
         {
             using (var farm = new Farm(SourceFilesProcessingType.Marked))

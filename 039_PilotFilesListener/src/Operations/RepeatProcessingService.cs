@@ -29,10 +29,12 @@ namespace PilotFilesListener.Operations
             // The change has no previous state and the current object as its new state.
             var ifcObjectChange = new Ascon.Pilot.DataClasses.DChange(null, ifcObject.Dto);
             // A rule must match both the extension (including the leading dot, compared
-            // case-sensitively) and the change type. With no match, a null rule is passed on.
+            // case-sensitively) and the change type: Add or Edit, or MainFile for converters whose
+            // rules name the file's role. With no match, a null rule is passed on.
+            var changeType = GetChangeType(ifcObject);
             var rule = _supportedConverters.SelectMany(c => c.Rules)
                 .FirstOrDefault(r => r.FileExtension == Path.GetExtension(ifcObject.Attributes["Title 4C281306-E329-423A-AF45-7B39EC30273F"].StrValue)
-                && r.ChangeType == GetChangeType(ifcObject));
+                && (r.ChangeType == changeType || r.ChangeType == Ascon.Pilot.DataClasses.ChangeType.MainFile));
 
             // Each repeat gets a fresh Guid.
             _changeProcess.Process(ifcObjectChange, rule, Guid.NewGuid());
