@@ -19,47 +19,29 @@ namespace Microsoft.QualityTools.Testing.Fakes
 
         public static FakesDelegates.Func<TThis, TResult> Uncurrify<TThis, TResult>(this FakesDelegates.Func<TResult> func)
             => func == null ? null : new FakesDelegates.Func<TThis, TResult>((self) => func());
-        public static FakesDelegates.Action<TThis> Uncurrify<TThis>(this FakesDelegates.Action action)
-            => action == null ? null : new FakesDelegates.Action<TThis>((self) => action());
         public static FakesDelegates.Func<TThis, T1, TResult> Uncurrify<TThis, T1, TResult>(this FakesDelegates.Func<T1, TResult> func)
             => func == null ? null : new FakesDelegates.Func<TThis, T1, TResult>((self, a1) => func(a1));
-        public static FakesDelegates.Action<TThis, T1> Uncurrify<TThis, T1>(this FakesDelegates.Action<T1> action)
-            => action == null ? null : new FakesDelegates.Action<TThis, T1>((self, a1) => action(a1));
         public static FakesDelegates.Func<TThis, T1, T2, TResult> Uncurrify<TThis, T1, T2, TResult>(this FakesDelegates.Func<T1, T2, TResult> func)
             => func == null ? null : new FakesDelegates.Func<TThis, T1, T2, TResult>((self, a1, a2) => func(a1, a2));
-        public static FakesDelegates.Action<TThis, T1, T2> Uncurrify<TThis, T1, T2>(this FakesDelegates.Action<T1, T2> action)
-            => action == null ? null : new FakesDelegates.Action<TThis, T1, T2>((self, a1, a2) => action(a1, a2));
         public static FakesDelegates.Func<TThis, T1, T2, T3, TResult> Uncurrify<TThis, T1, T2, T3, TResult>(this FakesDelegates.Func<T1, T2, T3, TResult> func)
             => func == null ? null : new FakesDelegates.Func<TThis, T1, T2, T3, TResult>((self, a1, a2, a3) => func(a1, a2, a3));
-        public static FakesDelegates.Action<TThis, T1, T2, T3> Uncurrify<TThis, T1, T2, T3>(this FakesDelegates.Action<T1, T2, T3> action)
-            => action == null ? null : new FakesDelegates.Action<TThis, T1, T2, T3>((self, a1, a2, a3) => action(a1, a2, a3));
         public static FakesDelegates.Func<TThis, T1, T2, T3, T4, TResult> Uncurrify<TThis, T1, T2, T3, T4, TResult>(this FakesDelegates.Func<T1, T2, T3, T4, TResult> func)
             => func == null ? null : new FakesDelegates.Func<TThis, T1, T2, T3, T4, TResult>((self, a1, a2, a3, a4) => func(a1, a2, a3, a4));
-        public static FakesDelegates.Action<TThis, T1, T2, T3, T4> Uncurrify<TThis, T1, T2, T3, T4>(this FakesDelegates.Action<T1, T2, T3, T4> action)
-            => action == null ? null : new FakesDelegates.Action<TThis, T1, T2, T3, T4>((self, a1, a2, a3, a4) => action(a1, a2, a3, a4));
         public static FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, TResult> Uncurrify<TThis, T1, T2, T3, T4, T5, TResult>(this FakesDelegates.Func<T1, T2, T3, T4, T5, TResult> func)
             => func == null ? null : new FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, TResult>((self, a1, a2, a3, a4, a5) => func(a1, a2, a3, a4, a5));
+        public static FakesDelegates.Action<TThis> Uncurrify<TThis>(this FakesDelegates.Action action)
+            => action == null ? null : new FakesDelegates.Action<TThis>((self) => action());
+        public static FakesDelegates.Action<TThis, T1> Uncurrify<TThis, T1>(this FakesDelegates.Action<T1> action)
+            => action == null ? null : new FakesDelegates.Action<TThis, T1>((self, a1) => action(a1));
+        public static FakesDelegates.Action<TThis, T1, T2> Uncurrify<TThis, T1, T2>(this FakesDelegates.Action<T1, T2> action)
+            => action == null ? null : new FakesDelegates.Action<TThis, T1, T2>((self, a1, a2) => action(a1, a2));
+        public static FakesDelegates.Action<TThis, T1, T2, T3> Uncurrify<TThis, T1, T2, T3>(this FakesDelegates.Action<T1, T2, T3> action)
+            => action == null ? null : new FakesDelegates.Action<TThis, T1, T2, T3>((self, a1, a2, a3) => action(a1, a2, a3));
+        public static FakesDelegates.Action<TThis, T1, T2, T3, T4> Uncurrify<TThis, T1, T2, T3, T4>(this FakesDelegates.Action<T1, T2, T3, T4> action)
+            => action == null ? null : new FakesDelegates.Action<TThis, T1, T2, T3, T4>((self, a1, a2, a3, a4) => action(a1, a2, a3, a4));
         public static FakesDelegates.Action<TThis, T1, T2, T3, T4, T5> Uncurrify<TThis, T1, T2, T3, T4, T5>(this FakesDelegates.Action<T1, T2, T3, T4, T5> action)
             => action == null ? null : new FakesDelegates.Action<TThis, T1, T2, T3, T4, T5>((self, a1, a2, a3, a4, a5) => action(a1, a2, a3, a4, a5));
-        public static FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, T6, TResult> Uncurrify<TThis, T1, T2, T3, T4, T5, T6, TResult>(this FakesDelegates.Func<T1, T2, T3, T4, T5, T6, TResult> func)
-            => func == null ? null : new FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, T6, TResult>((self, a1, a2, a3, a4, a5, a6) => func(a1, a2, a3, a4, a5, a6));
         public static FakesDelegates.Action<TThis, T1, T2, T3, T4, T5, T6> Uncurrify<TThis, T1, T2, T3, T4, T5, T6>(this FakesDelegates.Action<T1, T2, T3, T4, T5, T6> action)
             => action == null ? null : new FakesDelegates.Action<TThis, T1, T2, T3, T4, T5, T6>((self, a1, a2, a3, a4, a5, a6) => action(a1, a2, a3, a4, a5, a6));
-        public static FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, T6, T7, TResult> Uncurrify<TThis, T1, T2, T3, T4, T5, T6, T7, TResult>(this FakesDelegates.Func<T1, T2, T3, T4, T5, T6, T7, TResult> func)
-            => func == null ? null : new FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, T6, T7, TResult>((self, a1, a2, a3, a4, a5, a6, a7) => func(a1, a2, a3, a4, a5, a6, a7));
-        public static FakesDelegates.Action<TThis, T1, T2, T3, T4, T5, T6, T7> Uncurrify<TThis, T1, T2, T3, T4, T5, T6, T7>(this FakesDelegates.Action<T1, T2, T3, T4, T5, T6, T7> action)
-            => action == null ? null : new FakesDelegates.Action<TThis, T1, T2, T3, T4, T5, T6, T7>((self, a1, a2, a3, a4, a5, a6, a7) => action(a1, a2, a3, a4, a5, a6, a7));
-        public static FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, T6, T7, T8, TResult> Uncurrify<TThis, T1, T2, T3, T4, T5, T6, T7, T8, TResult>(this FakesDelegates.Func<T1, T2, T3, T4, T5, T6, T7, T8, TResult> func)
-            => func == null ? null : new FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, T6, T7, T8, TResult>((self, a1, a2, a3, a4, a5, a6, a7, a8) => func(a1, a2, a3, a4, a5, a6, a7, a8));
-        public static FakesDelegates.Action<TThis, T1, T2, T3, T4, T5, T6, T7, T8> Uncurrify<TThis, T1, T2, T3, T4, T5, T6, T7, T8>(this FakesDelegates.Action<T1, T2, T3, T4, T5, T6, T7, T8> action)
-            => action == null ? null : new FakesDelegates.Action<TThis, T1, T2, T3, T4, T5, T6, T7, T8>((self, a1, a2, a3, a4, a5, a6, a7, a8) => action(a1, a2, a3, a4, a5, a6, a7, a8));
-        public static FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9, TResult> Uncurrify<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9, TResult>(this FakesDelegates.Func<T1, T2, T3, T4, T5, T6, T7, T8, T9, TResult> func)
-            => func == null ? null : new FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9, TResult>((self, a1, a2, a3, a4, a5, a6, a7, a8, a9) => func(a1, a2, a3, a4, a5, a6, a7, a8, a9));
-        public static FakesDelegates.Action<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9> Uncurrify<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9>(this FakesDelegates.Action<T1, T2, T3, T4, T5, T6, T7, T8, T9> action)
-            => action == null ? null : new FakesDelegates.Action<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9>((self, a1, a2, a3, a4, a5, a6, a7, a8, a9) => action(a1, a2, a3, a4, a5, a6, a7, a8, a9));
-        public static FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, TResult> Uncurrify<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, TResult>(this FakesDelegates.Func<T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, TResult> func)
-            => func == null ? null : new FakesDelegates.Func<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, TResult>((self, a1, a2, a3, a4, a5, a6, a7, a8, a9, a10) => func(a1, a2, a3, a4, a5, a6, a7, a8, a9, a10));
-        public static FakesDelegates.Action<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> Uncurrify<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10>(this FakesDelegates.Action<T1, T2, T3, T4, T5, T6, T7, T8, T9, T10> action)
-            => action == null ? null : new FakesDelegates.Action<TThis, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10>((self, a1, a2, a3, a4, a5, a6, a7, a8, a9, a10) => action(a1, a2, a3, a4, a5, a6, a7, a8, a9, a10));
     }
 }
