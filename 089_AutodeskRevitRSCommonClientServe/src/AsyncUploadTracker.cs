@@ -7,6 +7,7 @@ using System.ServiceModel;
 using Autodesk.Revit.RS.Common.ClientServer.DataContract.Locks;
 using Autodesk.Revit.RS.Common.ClientServer.Helper.Exceptions;
 using Autodesk.Revit.RS.Common.ClientServer.Helper.Utils;
+using Autodesk.Revit.RS.Common.ClientServer.Helper.Logging;
 
 namespace Autodesk.Revit.RS.Common.ClientServer.Helper
 {

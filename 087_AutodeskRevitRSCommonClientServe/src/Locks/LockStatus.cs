@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Locks
 {
-	using System.Runtime.Serialization;
+	using global::System.Runtime.Serialization;
 
     #region LockStatus
 
@@ -46,12 +46,17 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Locks
         /// WasNotLocked
         /// </summary>
         [EnumMember] WasNotLocked,
+
+        /// <summary>
+        /// Contention: another lock request was in the way
+        /// </summary>
+        [EnumMember] Contention,
     }
 
     /// <summary>
     /// Bit flags; values combine, e.g. LockRead | LockWrite is 3, and 128 may be added to either.
     /// </summary>
-    [System.Flags]
+    [global::System.Flags]
     public enum ModelLockOption
     {
         /// <summary>

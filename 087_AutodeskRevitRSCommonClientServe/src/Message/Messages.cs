@@ -1,11 +1,11 @@
 namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Message
 {
-	using System;
-	using System;
-	using System.IO;
-	using System.Runtime.Serialization;
-	using System.ServiceModel;
-	using System.Security.Cryptography;
+	using global::System;
+	using global::System;
+	using global::System.IO;
+	using global::System.Runtime.Serialization;
+	using global::System.ServiceModel;
+	using global::System.Security.Cryptography;
 	
     using Autodesk.Revit.RS.Common.ClientServer.DataContract.Model;
     using Autodesk.Revit.RS.Common.ClientServer.DataContract.SessionToken;

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
 {
-    using System.IO;
+    using global::System.IO;
 
     /// <summary>
     /// Implemented by messages that can name the file path of the model they target.

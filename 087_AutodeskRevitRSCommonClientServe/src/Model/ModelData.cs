@@ -1,9 +1,9 @@
 namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
 {
-	using System.Collections.Generic;
-	using System.IO;
-	using System;
-    using System.Runtime.Serialization;
+	using global::System.Collections.Generic;
+	using global::System.IO;
+	using global::System;
+    using global::System.Runtime.Serialization;
 	
     /// <summary>
     /// Permission entry for one workset; ordering uses only the permission record, while equality

@@ -1,10 +1,10 @@
 namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
 {
-    using Flags = System.FlagsAttribute;
-    using System.Runtime.Serialization;
-    using System;
-    using System.Linq;
-    using System.IO;
+    using Flags = global::System.FlagsAttribute;
+    using global::System.Runtime.Serialization;
+    using global::System;
+    using global::System.Linq;
+    using global::System.IO;
 
     #region Product Version
 
@@ -27,6 +27,18 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         /// Add new items before this.
         /// </summary>
         Latest = 3,
+
+        // Names of the format steps by release, as the helpers and clients call them.
+        DFV2012 = First,
+        DFV2013 = HaveContentDocumentsStream,
+        DFV2013R2 = HaveTransmissionDataStream,
+        DFV2013R3 = HaveProjectInformationStream,
+
+        /// <summary>Models stored before the identification file had versions; read only.</summary>
+        [EnumMember] DataFormatVersion2011ReadOnly = -1,
+
+        /// <summary>Not known yet.</summary>
+        [EnumMember] Undefined = -2,
     }
 
     #endregion
@@ -146,6 +158,9 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         /// Alias of the newest release value, not a separate member.
         /// </summary>
         Latest = Version2014,
+
+        Release2011 = VersionPre2014,
+        Release2014 = Version2014,
     }
 
     [DataContract(Name = "PermissionsFormatVersion", Namespace = "http://Autodesk.Revit.RevitServer.DataContract.Model")]
@@ -174,6 +189,13 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         /// Points at the highest format step; move it when a step is added.
         /// </summary>
         Latest = AddPermissionsData,
+
+        // Names of the format steps by release, as the permission sources call them.
+        Base = First,
+        Revit2011 = First,
+        PermissionsFormatVersion2011 = First,
+        Permission20121Format = AddModifierField,
+        PermissionsDatabase2014 = AddPermissionsData,
     }
 
     #endregion
@@ -235,6 +257,12 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         /// <summary>
         /// Model operation success
         /// </summary>
+        /// <summary>
+        /// No answer yet, or the answer could not be had
+        /// </summary>
+        [EnumMember]
+        Invalid = -1,
+
         [EnumMember]
         Success,
 

@@ -1,15 +1,15 @@
 namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
 {
-    using System;
+    using global::System;
 
-    using System.Runtime.Serialization;
-    using System.ServiceModel;
-    using System.ServiceModel.Description;
-    using System.Runtime.Serialization;
-    using System.ServiceModel;
-    using System.Security.Cryptography;
-    using System.Runtime.Serialization;
-    using System.ServiceModel;
+    using global::System.Runtime.Serialization;
+    using global::System.ServiceModel;
+    using global::System.ServiceModel.Description;
+    using global::System.Runtime.Serialization;
+    using global::System.ServiceModel;
+    using global::System.Security.Cryptography;
+    using global::System.Runtime.Serialization;
+    using global::System.ServiceModel;
 
     #region ModelVersion
 

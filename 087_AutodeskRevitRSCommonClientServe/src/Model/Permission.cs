@@ -5,7 +5,7 @@ using System.IO;
 namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
 {
     /******************* PermissionElementId ***********************/
-    [System.Runtime.Serialization.DataContractAttribute(Name = "PermissionElementId", Namespace = "http://Autodesk.Revit.RevitServer.DataContract.Model")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name = "PermissionElementId", Namespace = "http://Autodesk.Revit.RevitServer.DataContract.Model")]
     public abstract class PermissionElementId : Autodesk.Revit.RS.Common.ClientServer.DataContract.Model.ISerializableData, IComparable<PermissionElementId>, ICloneable
     {
         /// <summary>
@@ -85,7 +85,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         /// Equality uses only the GUID and ignores the runtime type here; WorksetElementId narrows
         /// this to its own type.
         /// </summary>
-        public override Boolean Equals(System.Object obj)
+        public override Boolean Equals(global::System.Object obj)
         {
             PermissionElementId guid = obj as PermissionElementId;
             if (Object.ReferenceEquals(guid, null))
@@ -107,7 +107,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
     /******************* PermissionElementId ***********************/
 
     /******************* WorksetElementId ***********************/
-    [System.Runtime.Serialization.DataContractAttribute(Name = "WorksetElementId", Namespace = "http://Autodesk.Revit.RevitServer.DataContract.Model")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name = "WorksetElementId", Namespace = "http://Autodesk.Revit.RevitServer.DataContract.Model")]
     public class WorksetElementId : PermissionElementId, IComparable<WorksetElementId>
     {
         public WorksetElementId(GUIDValue guid)
@@ -167,7 +167,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         /// Only another WorksetElementId can be equal, even if a different derived id has the same
         /// GUID.
         /// </summary>
-        public override Boolean Equals(System.Object obj)
+        public override Boolean Equals(global::System.Object obj)
         {
             WorksetElementId guid = obj as WorksetElementId;
             if (Object.ReferenceEquals(guid, null))

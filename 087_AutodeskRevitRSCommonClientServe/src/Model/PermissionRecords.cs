@@ -116,6 +116,9 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
     {
         public const int GUIDBufferLength = 16;
 
+        [DataMemberAttribute(Name = "Guid")]
+        private Guid mGuid;
+
         #region Constructors
 
         public GUIDValue(Guid GUID)
@@ -130,7 +133,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         // is valid
         public bool isValid()
         {
-            return mGuid != System.Guid.Empty;
+            return mGuid != global::System.Guid.Empty;
         }
 
         // invalid value
@@ -145,7 +148,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         // new value
         public static GUIDValue NewGUIDValue()
         {
-            return new GUIDValue(System.Guid.NewGuid());
+            return new GUIDValue(global::System.Guid.NewGuid());
         }
 
         public override string ToString()

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
     /// One batch of permission changes; every collection may be left null, since the constructor
     /// sets nothing.
     /// </summary>
-    [System.Runtime.Serialization.DataContractAttribute(Name = "PermissionsChanges", Namespace = "http://Autodesk.Revit.RevitServer.DataContract.Model")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name = "PermissionsChanges", Namespace = "http://Autodesk.Revit.RevitServer.DataContract.Model")]
     public class PermissionsChanges
     {
         /// <summary>

@@ -101,13 +101,13 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         }
 
         // ISerializableData methods
-        public void serialize(System.IO.BinaryWriter writer)
+        public void serialize(global::System.IO.BinaryWriter writer)
         {
             // Writes exactly two bytes, which the Int16 read in deserialize relies on.
             writer.Write(mId);
         }
 
-        public void deserialize(System.IO.BinaryReader reader)
+        public void deserialize(global::System.IO.BinaryReader reader)
         {
             mId = reader.ReadInt16();
         }

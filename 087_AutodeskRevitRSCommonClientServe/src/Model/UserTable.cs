@@ -78,10 +78,10 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         /// <param name="userId">User id.</param>
         public bool has(UserId userId)
         {
-            if (ReferenceEquals(userId, null)) throw new System.ArgumentNullException("userId");
+            if (ReferenceEquals(userId, null)) throw new global::System.ArgumentNullException("userId");
             // An invalid id throws ArithmeticException here, whereas getName throws
             // ArgumentException for the same case.
-            if (!userId.isValid()) throw new System.ArithmeticException();
+            if (!userId.isValid()) throw new global::System.ArithmeticException();
             // A valid id is known exactly when its index is below Count, because ids are list
             // positions.
             return userId.asShort() < mIdToNameList.Count;
@@ -93,8 +93,8 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         /// <param name="userName">The user name.</param>
         public bool has(UserName userName)
         {
-            if (ReferenceEquals(userName, null)) throw new System.ArgumentNullException("userName");
-            if (userName.isNoOne()) throw new System.ArgumentException("userName is null or empty");
+            if (ReferenceEquals(userName, null)) throw new global::System.ArgumentNullException("userName");
+            if (userName.isNoOne()) throw new global::System.ArgumentException("userName is null or empty");
             return mIdToNameList.Contains(userName);
         }
 
@@ -105,8 +105,8 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         /// <param name="userName">A user name output.</param>
         public bool getName(UserId userId, out UserName userName)
         {
-            if (ReferenceEquals(userId, null)) throw new System.ArgumentNullException("userId");
-            if (!userId.isValid()) throw new System.ArgumentException("userId is not valid");
+            if (ReferenceEquals(userId, null)) throw new global::System.ArgumentNullException("userId");
+            if (!userId.isValid()) throw new global::System.ArgumentException("userId is not valid");
             userName = null;
             if (userId.asShort() >= mIdToNameList.Count)
                 return false;
@@ -123,8 +123,8 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         /// <param name="userId">The user id output.</param>
         public bool getId(UserName userName, out UserId userId)
         {
-            if (ReferenceEquals(userName, null)) throw new System.ArgumentNullException("userName");
-            if (userName.isNoOne()) throw new System.ArgumentException("userName is null or empty");
+            if (ReferenceEquals(userName, null)) throw new global::System.ArgumentNullException("userName");
+            if (userName.isNoOne()) throw new global::System.ArgumentException("userName is null or empty");
             // The linear search relies on UserName.Equals; at most one match exists because
             // addName rejects duplicates.
             int index = mIdToNameList.IndexOf(userName);
@@ -145,8 +145,8 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         /// <param name="userName">The user name.</param>
         public UserId addName(UserName userName)
         {
-            if (ReferenceEquals(userName, null)) throw new System.ArgumentNullException("userName");
-            if (userName.isNoOne()) throw new System.ArgumentException("userName is null or empty");
+            if (ReferenceEquals(userName, null)) throw new global::System.ArgumentNullException("userName");
+            if (userName.isNoOne()) throw new global::System.ArgumentException("userName is null or empty");
 
             UserId id = UserId.Unassigned;
             // A duplicate name keeps its existing id instead of being added a second time.

@@ -131,6 +131,24 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.SessionToken
 
         #endregion
 
+        /// <summary>
+        /// The user name held in a token's content string (the form that ToString writes); empty
+        /// when the string holds none.
+        /// </summary>
+        public static string UserNameFromContentString(string strContent)
+        {
+            const string sUserNameLabel = "User Name: ";
+            int start = strContent == null ? -1 : strContent.IndexOf(sUserNameLabel, StringComparison.Ordinal);
+            if (start < 0)
+            {
+                return string.Empty;
+            }
+
+            start += sUserNameLabel.Length;
+            int end = strContent.IndexOf(", SSO_UserName: ", start, StringComparison.Ordinal);
+            return end < 0 ? strContent.Substring(start) : strContent.Substring(start, end - start);
+        }
+
         #region Useful override method
         public override string ToString()
         {

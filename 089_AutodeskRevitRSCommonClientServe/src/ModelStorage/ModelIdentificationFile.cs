@@ -7,8 +7,6 @@ using System.Xml;
 using System.Diagnostics.CodeAnalysis;
 
 using Autodesk.Revit.RS.Common.ClientServer.DataContract.Model;
-using Autodesk.Revit.RS.Common.ClientServer.DataSource;
-using Autodesk.Revit.RS.Common.ClientServer.Exceptions;
 using Autodesk.Revit.RS.Common.ClientServer.Helper.Exceptions;
 using Autodesk.Revit.RS.Common.ClientServer.Helper.Utils;
 using Autodesk.Social.Core.InversionOfControl;

@@ -265,7 +265,14 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.OleFile
 
             if (mCOMStorage != null)
             {
-                Marshal.ReleaseComObject(mCOMStorage);
+                if (Marshal.IsComObject(mCOMStorage))
+                {
+                    Marshal.ReleaseComObject(mCOMStorage);
+                }
+                else
+                {
+                    (mCOMStorage as IDisposable)?.Dispose();
+                }
                 mCOMStorage = null;
             }
 

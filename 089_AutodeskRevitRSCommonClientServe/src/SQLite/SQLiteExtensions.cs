@@ -158,7 +158,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.SQLite
                         if (internalEx is SQLiteException)
                         {
                             SQLiteException sqliteEx = internalEx as SQLiteException;
-                            if (sqliteEx.ErrorCode == SQLiteErrorCode.Busy)
+                            if (sqliteEx.ResultCode == SQLiteErrorCode.Busy)
                             {
                                 // retries is compared before it is incremented, so the loop gives
                                 // up only once the count has already passed maxTries.

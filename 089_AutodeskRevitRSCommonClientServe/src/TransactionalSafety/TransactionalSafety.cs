@@ -10,6 +10,7 @@ using Autodesk.Revit.RS.Common.ClientServer.DataContract.TransactionalSafety;
 using Autodesk.Revit.RS.Common.ClientServer.DataContract.SessionToken;
 using Autodesk.Revit.RS.Common.ClientServer.Helper;
 using Autodesk.Revit.RS.Common.ClientServer.Helper.Utils;
+using Autodesk.Revit.RS.Common.ClientServer.Helper.Logging;
 
 namespace Autodesk.Revit.RS.Common.ClientServer.Helper.TransactionalSafety
 {
@@ -20,6 +21,8 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.TransactionalSafety
     /// </summary>
     public static class TransactionalSafety
     {
+        private static IModelPathUtils ModelPathUtils => Autodesk.Social.Core.InversionOfControl.CastleClassFactory.Instance.Resolve<IModelPathUtils>();
+
 
         /// <summary>
         /// Abort flags are empty files named "abortedBy_&lt;user&gt;.saf" in the aborted user's

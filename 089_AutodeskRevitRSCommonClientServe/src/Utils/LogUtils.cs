@@ -4,8 +4,9 @@ using Castle.Core.Logging;
 using Castle.Services.Logging.Log4netIntegration;
 using System.Diagnostics;
 using System.IO;
+using Autodesk.Revit.RS.Common.ClientServer.Helper.Utils;
 
-namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Utils
+namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Logging
 {
     public static class LogUtils
     {
@@ -82,6 +83,17 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Utils
             if (sDebugEnabled)
             {
                 sLogger.InfoFormat("Comment: {0}", msg);
+            }
+        }
+
+        /// <summary>
+        /// Logs the start (true) or the end (false) of a timed block.
+        /// </summary>
+        public static void LogBockTimer(string msg, bool isStart)
+        {
+            if (sDebugEnabled)
+            {
+                sLogger.InfoFormat("{0}: {1}", isStart ? "Begin" : "End", msg);
             }
         }
 
