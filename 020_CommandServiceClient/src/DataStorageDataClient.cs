@@ -5,20 +5,14 @@ namespace CommandServiceClient
    using System;
    using System.Collections;
    using Autodesk.Revit.RS.Common.ClientServer.ServiceContract.Model;
-   using Autodesk.Revit.RS.Common.ClientServer.DataContract.Common;
    using System.ServiceModel;
-   using Autodesk.Revit.RS.Common.ClientServer.Helper.WCFFactory;
    using Autodesk.Revit.RS.Common.ClientServer.ServiceContract.Local;
    using Autodesk.Revit.RS.Common.ClientServer.DataContract.SessionToken;
-   using Autodesk.Revit.RS.Common.ClientServer.ServiceContract.UpdateNotification;
    using Autodesk.Revit.RS.Common.ClientServer.DataContract.Authorization;
-   using RSProxy;
    using System.ServiceModel.Description;
    using Autodesk.Revit.RS.Common.ClientServer.DataContract.Message;
    using Autodesk.Revit.RS.Common.ClientServer.DataContract.Model;
-   using Autodesk.Revit.RS.Common.ClientServer.Helper.WCFFactory.Configuration;
    using Autodesk.Revit.RS.Common.ClientServer.Proxy;
-   using Autodesk.Revit.RS.Common.ClientServer.Helper.WCFFactory.AcceleratorConfiguration;
 
    /// <summary>
    /// Provides wrapper for data storage WCF service operations

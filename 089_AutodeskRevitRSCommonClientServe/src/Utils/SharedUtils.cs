@@ -112,25 +112,12 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Utils
         }
 
         /// <summary>
-        /// True when the host is an IPv6 address or a name whose first address is IPv6.
+        /// True when the host is written as an IPv6 address (it then needs brackets in a URI).
         /// </summary>
         public static bool isPrimaryIPv6Address(string host)
         {
             IPAddress address;
-            if (IPAddress.TryParse(host.Trim('[', ']'), out address))
-            {
-                return address.AddressFamily == AddressFamily.InterNetworkV6;
-            }
-
-            try
-            {
-                IPAddress[] addresses = Dns.GetHostAddresses(host);
-                return addresses.Length > 0 && addresses[0].AddressFamily == AddressFamily.InterNetworkV6;
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
+            return IPAddress.TryParse(host.Trim('[', ']'), out address) && address.AddressFamily == AddressFamily.InterNetworkV6;
         }
 
         /// <summary>
