@@ -267,21 +267,20 @@ namespace RevitServerToolCommand
         /// <exception cref="ArgumentException">if the input destination path is invalid</exception>
         private void SetPaths()
         {
-            // Forward slashes are turned into backslashes so Path methods split the server path
-            // correctly.
+            // Forward slashes are turned into backslashes so the server path has one separator.
             FinalSourcePath = ModelPath.Replace('/', '\\');
             FinalDestinationPath = Destination;
 
             // build the source/destination paths with the correct file name extensions
-            string sourceFileName = System.IO.Path.GetFileName(FinalSourcePath);
+            string sourceFileName = FinalSourcePath.Substring(FinalSourcePath.LastIndexOf('\\') + 1);
 
             // Adds .rvt when the name has no extension and throws for any other extension; for
             // example "model" becomes "model.rvt".
             checkModelFileExtension(ref sourceFileName);
 
-            // GetDirectoryName returns null for a bare root; Combine then throws
-            // ArgumentNullException.
-            FinalSourcePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(FinalSourcePath), sourceFileName);
+            // The server path is split at its last backslash (on any platform); a bare name has
+            // no folder part.
+            FinalSourcePath = FinalSourcePath.Substring(0, FinalSourcePath.LastIndexOf('\\') + 1) + sourceFileName;
 
             if (string.IsNullOrEmpty(FinalDestinationPath))
             {

@@ -10,7 +10,6 @@ namespace RevitServerToolCommand
     using CommandLineFramework;
     using CommandServiceClient;
     using Resources;
-    using TraceTool;
 
     public static class Program
     {
@@ -48,7 +47,7 @@ namespace RevitServerToolCommand
             try
             {
                 sCtrlDelegate = new ConsoleCtrlDelegate(ConsoleCtrHandler);
-                SetConsoleCtrlHandler(sCtrlDelegate, true);
+                SetCtrlHandler(true);
                 
                 // Command stays null if parsing throws, so later handlers that use it must not
                 // rely on it.
@@ -88,7 +87,23 @@ namespace RevitServerToolCommand
             finally
             {
                 // Unregisters the handler on every exit path.
-                SetConsoleCtrlHandler(sCtrlDelegate, false);
+                SetCtrlHandler(false);
+            }
+        }
+
+        /// <summary>
+        /// Kernel32 is only on Windows; elsewhere Ctrl-C reaches the handler through the console's
+        /// CancelKeyPress.
+        /// </summary>
+        private static void SetCtrlHandler(bool add)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                SetConsoleCtrlHandler(sCtrlDelegate, add);
+            }
+            else if (add)
+            {
+                Console.CancelKeyPress += (sender, e) => sCtrlDelegate(ConsoleEvents.Ctrl_C);
             }
         }
 

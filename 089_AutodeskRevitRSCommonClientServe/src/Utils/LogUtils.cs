@@ -14,7 +14,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Logging
         private const string sLoggerName = "LogUtility";
 
         // the logger's configuration file
-        private static string sConfigFileName = @"log4Net.config";
+        private static string sConfigFileName = @"log4net.config";
 
         // logger mechanism
         private static IExtendedLogger sLogger;
