@@ -4,7 +4,6 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.FileSource
     using System;
     using System.Collections.Generic;
     using System.IO;
-    using Autodesk.Revit.RS.Common.ClientServer.DataContract.DataAccess;
     using Autodesk.Revit.RS.Common.ClientServer.DataContract.Model;
     using Autodesk.Revit.RS.Common.ClientServer.PermissionSource.Exceptions;
 

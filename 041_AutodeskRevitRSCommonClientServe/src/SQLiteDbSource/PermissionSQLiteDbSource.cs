@@ -6,7 +6,6 @@ using System.Transactions;
 using Autodesk.Revit.RS.Common.ClientServer.Helper.Logging;
 using Autodesk.Revit.RS.Common.ClientServer.Helper.Configuration;
 using Autodesk.Revit.RS.Common.ClientServer.Helper.SQLite;
-using Autodesk.Revit.RS.Common.ClientServer.Helper.Lang;
 using Autodesk.Revit.RS.Common.ClientServer.DataContract.Model;
 using Autodesk.Revit.RS.Common.ClientServer.PermissionSource.Exceptions;
 

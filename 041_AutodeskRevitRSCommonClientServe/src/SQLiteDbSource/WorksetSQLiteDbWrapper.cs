@@ -515,7 +515,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
             // Any read or conversion failure on a row is turned into a corruption exception.
             try
             {
-                WorksetElementId wid = new WorksetElementId(new GUIDValue(reader.GetGuid((int)Columns.WorksetGuid)));
+                WorksetPermissionId wid = new WorksetPermissionId(new GUIDValue(reader.GetGuid((int)Columns.WorksetGuid)));
                 WorksetPermissionInfo wpi = new WorksetPermissionInfo(new UserId(reader.GetInt16((int)Columns.UserId)));
                 return new PermissionRecord(wid, wpi);
             }

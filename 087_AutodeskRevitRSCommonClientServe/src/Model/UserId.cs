@@ -118,6 +118,9 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         private const short idUnassigned = -2;
         public const short firstId = 0;
 
+        /// <summary>Lower than every id, valid or not.</summary>
+        public const short MIN = short.MinValue;
+
         private static UserId sUnassigned = new UserId(idUnassigned);
         private static UserId sNoOne = new UserId(idNoOne);
     }
