@@ -12,9 +12,9 @@ using Autodesk.Revit.RS.Common.ClientServer.ServiceContract.Model;
 namespace CommandServiceClient
 {
     /// <summary>
-    /// The calls to the model service of a host, or to the local service of an accelerator. Quick
-    /// questions go over the fast binding, the others over the buffered one and file downloads
-    /// over the long-running buffered one.
+    /// The calls to the model service of a host, or to the local service of an accelerator, all
+    /// over the buffered net.tcp binding (a server under Mono listens with one binding per port,
+    /// and streamed net.tcp does not work there).
     /// </summary>
     public static class DataStorageDataClientImplementation
     {
@@ -27,8 +27,8 @@ namespace CommandServiceClient
         {
             FileDownloadRequestMessage request = new FileDownloadRequestMessage(token, creationDate, sourceFile);
             ReadDataResponseMessage response = string.IsNullOrEmpty(acceleratorNode)
-                ? ProxyProvider.Instance.GetLongRunningBufferedProxy<IModelService>(hostNode).Proxy.DownloadFile(request)
-                : ProxyProvider.Instance.GetLongRunningBufferedProxy<ILocalService>(acceleratorNode).Proxy.DownloadFile(request);
+                ? ProxyProvider.Instance.GetBufferedProxy<IModelService>(hostNode).Proxy.DownloadFile(request)
+                : ProxyProvider.Instance.GetBufferedProxy<ILocalService>(acceleratorNode).Proxy.DownloadFile(request);
 
             using (Stream source = response.Stream)
             using (FileStream dest = File.Create(destFile))
@@ -96,8 +96,8 @@ namespace CommandServiceClient
         public static bool IsServiceAlive(ServiceSessionToken sessionToken, String acceleratorNode, String hostNode)
         {
             return string.IsNullOrEmpty(acceleratorNode)
-                ? ProxyProvider.Instance.GetFastProxy<IModelService>(hostNode).Proxy.IsServiceAlive(sessionToken)
-                : ProxyProvider.Instance.GetFastProxy<ILocalService>(acceleratorNode).Proxy.IsServiceAlive(sessionToken, hostNode);
+                ? ProxyProvider.Instance.GetBufferedProxy<IModelService>(hostNode).Proxy.IsServiceAlive(sessionToken)
+                : ProxyProvider.Instance.GetBufferedProxy<ILocalService>(acceleratorNode).Proxy.IsServiceAlive(sessionToken, hostNode);
         }
 
         public static int GetMaxModelPathLength(ServiceSessionToken sessionToken, String hostNode)

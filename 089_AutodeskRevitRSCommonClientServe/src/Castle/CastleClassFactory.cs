@@ -54,9 +54,31 @@ namespace Autodesk.Social.Core.InversionOfControl
             return mContainer.Resolve<T>(new Arguments().AddNamed(arguments));
         }
 
+        /// <summary>
+        /// Releases a resolved instance. The container disposes what it releases, and a component
+        /// that releases itself in Dispose comes back here: that inner call is skipped.
+        /// </summary>
         public void Release(object instance)
         {
-            mContainer.Release(instance);
+            if (sReleasing == null)
+            {
+                sReleasing = new HashSet<object>();
+            }
+            if (!sReleasing.Add(instance))
+            {
+                return;
+            }
+            try
+            {
+                mContainer.Release(instance);
+            }
+            finally
+            {
+                sReleasing.Remove(instance);
+            }
         }
+
+        [ThreadStatic]
+        private static HashSet<object> sReleasing;
     }
 }

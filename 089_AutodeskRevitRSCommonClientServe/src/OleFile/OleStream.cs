@@ -98,6 +98,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.OleFile
                     }
                 }
             }
+            mStream.Commit(0);
         }
 
         public void Dispose()
