@@ -72,6 +72,22 @@ namespace RevitServerTool.Tests
         }
 
         [Fact]
+        public void UsageAndAMissingRequiredArgumentArePrinted()
+        {
+            var output = new StringWriter();
+            Console.SetOut(output);
+
+            RevitServerToolCommand.Program.Main(new string[0]);
+            Assert.Contains("createLocalRvt | l", output.ToString());
+
+            output.GetStringBuilder().Clear();
+            // The framework keeps argument values for the process; -lang is given by no other test.
+            RevitServerToolCommand.Program.Main(new[] { "l", "-lang", "en" });
+            Assert.Contains("missing the required argument", output.ToString());
+            Assert.Contains("Usage:", output.ToString());
+        }
+
+        [Fact]
         public void AMissingModelOrAnExistingDestinationIsRefused()
         {
             string destination = Path.Combine(mFolder, "Tower.rvt");
