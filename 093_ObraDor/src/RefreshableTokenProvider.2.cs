@@ -17,6 +17,7 @@ using IxviRio.Common.Core;
 using ZensaRix;
 using ZensaRix.src.model;
 using ObraDor.Utilities;
+using ObraDor.TokenStorage;
 
 namespace ObraDor
 {
@@ -178,6 +179,11 @@ namespace ObraDor
             // it.
             _isOnline = Task.Run(CheckIsOnline).GetAwaiter().GetResult();
             return (T)this;
+        }
+
+        internal T WithTokenResponse(TokenResponse tokenResponse)
+        {
+            return WithTokenResponse(tokenResponse, null);
         }
 
         internal T WithTokenResponse(TokenResponse tokenResponse, string codeVerifier)
