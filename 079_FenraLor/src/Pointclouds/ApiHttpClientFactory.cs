@@ -7,6 +7,7 @@ using Newtonsoft.Json.Serialization;
 using FenraLor.ScandataServices.Sdk;
 using ObraDor;
 using Polly;
+using Microsoft.Extensions.Http;
 
 namespace Pointclouds
 {
@@ -126,7 +127,7 @@ namespace Pointclouds
     /// An HTTP message handler that sends through the Polly policy and throws a
     /// <see cref="StatusCodeException"/> when the final response is not successful.
     /// </summary>
-    class RetryHandler : AsyncPolicyHttpMessageHandler
+    class RetryHandler : PolicyHttpMessageHandler
     {
         public RetryHandler(IAsyncPolicy<HttpResponseMessage> policy) : base(policy) { }
 

@@ -2,8 +2,6 @@ using System;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
-using Azure.Storage.DataMovement;
-using Azure.Storage.DataMovement.Blobs;
 using Microsoft.Extensions.Options;
 using Newtonsoft.Json;
 using Polly;

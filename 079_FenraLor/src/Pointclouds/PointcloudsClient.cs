@@ -6,8 +6,9 @@ using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using AppSupport;
-using Azure.Storage.DataMovement;
-using Azure.Storage.DataMovement.Blobs;
+using Azure.Storage;
+using Azure.Storage.Blobs;
+using Azure.Storage.Blobs.Models;
 using FenraLor.ScandataServices.Sdk;
 using FenraLor.ScandataServices.Sdk.Model;
 
@@ -219,111 +220,81 @@ namespace Pointclouds
 
         public async Task UploadFilesAsync((string path, string link, long length)[] files, IProgress<UploadStatus> progress, CancellationToken cancellationToken)
         {
-            var resourceProvider = new BlobsStorageResourceProvider();
+            // Totals come from the lengths passed in, not from the disk, so they match what
+            // was registered with the service.
+            var progressTracker = new UploadProgressTracker(progress, files.Sum(f => f.length), files.Length);
 
-            // A fresh checkpoint directory per call keeps concurrent uploads from sharing resume
-            // state; it is deleted in the finally block.
-            var tempCheckpointStoreDirectory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(tempCheckpointStoreDirectory);
-            var transferClientOptions = new TransferManagerOptions
+            foreach (var fileUpload in files)
             {
-                ErrorMode = TransferErrorMode.StopOnAnyFailure,
-                MaximumConcurrency = GetMaximumConcurrency(),
-                ProvidersForResuming = new List<StorageResourceProvider>(1) { resourceProvider },
-                CheckpointStoreOptions = TransferCheckpointStoreOptions.CreateLocalStore(tempCheckpointStoreDirectory)
-            };
-            var client = new TransferManager(transferClientOptions);
-            try
-            {
-                // Totals come from the lengths passed in, not from the disk, so they match what
-                // was registered with the service.
-                var progressTracker = new UploadProgressTracker(progress, files.Sum(f => f.length), files.Length);
+                var localPath = fileUpload.path;
+                var uploadLink = fileUpload.link;
+                var fileLength = fileUpload.length;
 
-                foreach (var fileUpload in files)
+                var name = Path.GetFileName(localPath);
+
+                // attributes for progress reporting
+                var uploadOptions = new BlobUploadOptions
                 {
-                    var localPath = fileUpload.path;
-                    var uploadLink = fileUpload.link;
-                    var fileLength = fileUpload.length;
-
-                    var name = Path.GetFileName(localPath);
-                    
-                    // attributes for progress reporting
-                    var progressHandler = new Progress<TransferProgress>(t => progressTracker.ReportBytesTransferred(t.BytesTransferred.GetValueOrDefault()));
-
-                    var transferOptions = new TransferOptions
+                    ProgressHandler = new Progress<long>(bytesTransferred => progressTracker.ReportBytesTransferred(bytesTransferred)),
+                    TransferOptions = new StorageTransferOptions
                     {
-                        CreationMode = StorageResourceCreationMode.OverwriteIfExists,
-                        ProgressHandlerOptions = new TransferProgressHandlerOptions
-                        {
-                            ProgressHandler = progressHandler,
-                            TrackBytesTransferred = true
-                        },
-                        MaximumTransferChunkSize = OptimalMaximumTransferChunkSize(fileLength)
-                    };
-                    // Status changes are subscribed but ignored.
-                    transferOptions.TransferStatusChanged += (TransferStatusEventArgs eventArgs) => { DropEventArgs(nameof(transferOptions.TransferStatusChanged), eventArgs); return Task.CompletedTask; };
-                    transferOptions.ItemTransferFailed += (TransferItemFailedEventArgs eventArgs) => {
-                        // This handler can run on every attempt, so a file that fails and is
-                        // retried still reports a failure reason to progress.
-                        var failureReason = EmbeddedStringTable.GetText47() + name + ": " + eventArgs.Exception.Message;
-                        progressTracker.ReportFailure(failureReason);
+                        MaximumConcurrency = GetMaximumConcurrency(),
+                        MaximumTransferSize = OptimalMaximumTransferChunkSize(fileLength)
+                    }
+                };
+                // The upload link carries its own shared access signature, so the blob client
+                // needs no other credential.
+                var blobClient = new BlobClient(new Uri(uploadLink));
 
-                        DropEventArgs(nameof(transferOptions.ItemTransferFailed), eventArgs);
+                var transferStartTime = DateTimeOffset.UtcNow;
+                int transferAttempt = 0;
 
-                        return Task.CompletedTask;
-                    };
+                // Called once per file before the retry loop, so retries do not advance the
+                // file count.
+                progressTracker.StartFile(name, fileLength);
 
-                    var transferStartTime = DateTimeOffset.UtcNow;
-                    int transferAttempt = 0;
-
-                    // Called once per file before the retry loop, so retries do not advance the
-                    // file count.
-                    progressTracker.StartFile(name, fileLength);
-
-                    TransferOperation uploadOperation;
-                    while (true)
+                bool hasFailed;
+                while (true)
+                {
+                    hasFailed = false;
+                    try
                     {
-                        // Each attempt starts a new transfer that overwrites the blob, so a
+                        // Each attempt uploads the whole file and overwrites the blob, so a
                         // partial earlier attempt is replaced rather than resumed.
-                        uploadOperation = await client.StartTransferAsync(LocalFilesStorageResourceProvider.FromFile(localPath), await resourceProvider.FromBlobAsync(new Uri(uploadLink)), transferOptions, cancellationToken);
-                        await uploadOperation.WaitForCompletionAsync(cancellationToken);
-
-                        // Cancellation leaves the loop without throwing here; a failed status is
-                        // still checked below.
-                        if (cancellationToken.IsCancellationRequested)
-                            break;
-
-                        // Retries until an attempt succeeds or cancellation is requested; the
-                        // attempt-and-time check stops only when both maxAttempts is reached and
-                        // maxDuration has passed, so a failing file keeps retrying past three
-                        // attempts until an hour has elapsed.
-                        if (++transferAttempt >= maxAttempts && (DateTimeOffset.UtcNow.Subtract(transferStartTime) >= maxDuration))
-                            break;
-
-                        if (!(uploadOperation.Status.HasFailedItems))
-                            break;
+                        await blobClient.UploadAsync(localPath, uploadOptions, cancellationToken);
                     }
-
-                    // Reports the failure and then throws, so any remaining files in the list are
-                    // not uploaded.
-                    if (uploadOperation.Status.HasFailedItems)
+                    catch (Exception exception) when (!(exception is OperationCanceledException))
                     {
-                        var failureMessage = String.Format(EmbeddedStringTable.GetText53(), name, transferAttempt);
-                        progressTracker.ReportFailure(failureMessage);
-                        throw new FileUploadFailedException(failureMessage);
+                        // Every failed attempt reports its reason to progress, so a file that
+                        // fails and is retried still shows why.
+                        hasFailed = true;
+                        var failureReason = EmbeddedStringTable.GetText47() + name + ": " + exception.Message;
+                        progressTracker.ReportFailure(failureReason);
                     }
+
+                    // Cancellation leaves the loop without throwing here; a failed attempt is
+                    // still checked below.
+                    if (cancellationToken.IsCancellationRequested)
+                        break;
+
+                    // Retries until an attempt succeeds or cancellation is requested; the
+                    // attempt-and-time check stops only when both maxAttempts is reached and
+                    // maxDuration has passed, so a failing file keeps retrying past three
+                    // attempts until an hour has elapsed.
+                    if (++transferAttempt >= maxAttempts && (DateTimeOffset.UtcNow.Subtract(transferStartTime) >= maxDuration))
+                        break;
+
+                    if (!hasFailed)
+                        break;
                 }
-            }
-            finally
-            {
-                try
+
+                // Reports the failure and then throws, so any remaining files in the list are
+                // not uploaded.
+                if (hasFailed)
                 {
-                    // Cleanup errors are swallowed so they cannot hide the upload result or
-                    // exception.
-                    Directory.Delete(tempCheckpointStoreDirectory, true);
-                }
-                catch
-                {
+                    var failureMessage = String.Format(EmbeddedStringTable.GetText53(), name, transferAttempt);
+                    progressTracker.ReportFailure(failureMessage);
+                    throw new FileUploadFailedException(failureMessage);
                 }
             }
         }

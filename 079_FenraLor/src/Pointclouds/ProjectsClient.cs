@@ -109,7 +109,7 @@ namespace Pointclouds
                         return UserValidity.ValidationFailed;
 
                     if (!returned.IngestionAllowed)
-                        return returned.UserValidity;
+                        return returned.UserValidity.Value;
 
                     return UserValidity.Valid;
                 }

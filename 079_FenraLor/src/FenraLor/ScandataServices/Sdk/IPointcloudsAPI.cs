@@ -95,6 +95,6 @@ namespace FenraLor.ScandataServices.Sdk
         /// </summary>
         /// <param name="files">List of tuples describing the files to upload and their expected size</param>
         /// <param name="progress">The instance of IProgress</param>
-        Task UploadFilesAsync((string, string, long)[] files, IProgress<UploadStatus> progress, CancellationToken cancellationToken);
+        Task UploadFilesAsync((string path, string link, long length)[] files, IProgress<UploadStatus> progress, CancellationToken cancellationToken);
     }
 }

@@ -1,0 +1,22 @@
+using System.Net.Http;
+using Polly;
+using Polly.Extensions.Http;
+
+namespace Pointclouds
+{
+    /// <summary>
+    /// The transient HTTP errors that the clients retry: network failures, 5xx and 408 responses.
+    /// </summary>
+    internal static class RetryPolicies
+    {
+        internal static PolicyBuilder<HttpResponseMessage> HandleTransientHttpError()
+        {
+            return HttpPolicyExtensions.HandleTransientHttpError();
+        }
+
+        internal static PolicyBuilder<HttpResponseMessage> GetTransientHttpErrorPolicy()
+        {
+            return HttpPolicyExtensions.HandleTransientHttpError();
+        }
+    }
+}
