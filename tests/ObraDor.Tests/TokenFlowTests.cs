@@ -103,18 +103,23 @@ namespace ObraDor.Tests
         }
 
         [Fact]
-        public async Task StoredSignInIsFoundByTheNextProvider()
+        public async Task StoredSignInIsRefreshedByTheNextProvider()
         {
+            // The stored token is near expiry, so the next provider refreshes it, under the lock
+            // file, with the refresh token and verifier read back from storage.
+            signIn.TokenLifetimeSeconds = 60;
             var storage = new IsolatedFileStorage("tokens-" + Guid.NewGuid().ToString("N") + ".json");
-            var signedIn = new AuthorizationCodeGrantTokenProvider(endpoints, "desktop", Redirect).WithPersistentStorage(storage);
+            var signedIn = new AuthorizationCodeGrantTokenProvider(endpoints, "desktop", Redirect)
+                .WithProofKeyForCodeExchange(RefreshableTokenProvider.GenerateCodeVerifier())
+                .WithPersistentStorage(storage);
             using (var browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }))
             using (var answer = await browser.GetAsync(await signedIn.GetOAuthRedirect()))
                 await signedIn.ValidateQuery(answer.Headers.Location.Query);
 
             var later = new RefreshableTokenProvider(endpoints, "desktop").WithPersistentStorage(storage);
 
-            Assert.Equal(await signedIn.RetrieveToken(), await later.RetrieveToken());
-            Assert.Equal(1, signIn.TokenRequests);
+            Assert.True(signIn.Verify(await later.RetrieveToken()));
+            Assert.Equal(2, signIn.TokenRequests);
         }
 
         [Fact]
