@@ -134,6 +134,8 @@ namespace FenraLor.ScandataServices.Sdk.Tests
             Assert.Equal("quay.e57", Assert.Single((await client.Pointclouds.ListFilesAsync("p1", added.Id)).Items).Name);
             Assert.True(await client.Pointclouds.RemoveAsync("p1", added.Id));
             Assert.Equal(0, (await client.Pointclouds.ListAsync("p1")).TotalItems);
+            // A project whose region the service does not know gives no point cloud.
+            Assert.Null(await client.Pointclouds.GetAsync("elsewhere", added.Id));
         }
 
         [Fact]
