@@ -374,5 +374,217 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return Projection(point2D);
 		}
+
+
+		/// <summary>
+		/// Creates an arc. The end point is expected on the circle through the begin point.
+		/// </summary>
+		private Arc(in Point center, in Point begin, in Point end, bool isClockwise)
+		{
+			this.center = center;
+			this.begin = begin;
+			this.end = end;
+			this.isClockwise = isClockwise;
+		}
+
+		/// <summary>
+		/// Vector from the center to the begin point.
+		/// </summary>
+		public Vector BeginVector => begin - center;
+
+		/// <summary>
+		/// Vector from the center to the end point.
+		/// </summary>
+		public Vector EndVector => end - center;
+
+		/// <summary>
+		/// True if begin and end point coincide: the arc is a full circle.
+		/// </summary>
+		public bool IsFullCircle => begin.IsEpsilonEqual(end);
+
+		/// <summary>
+		/// True for a full circle.
+		/// </summary>
+		public bool IsClosed => IsFullCircle;
+
+		/// <summary>
+		/// The point in the middle of the arc.
+		/// </summary>
+		public Point Midpoint
+		{
+			get
+			{
+				double half = 0.5 * Angle * (isClockwise ? -1.0 : 1.0);
+				return center + Vector.FromAngle(BeginVector.Angle + half) * Radius;
+			}
+		}
+
+		/// <summary>
+		/// The bounding box: the end points and the quadrant points of the circle that lie on the arc.
+		/// </summary>
+		public Box Box
+		{
+			get
+			{
+				double r = Radius;
+				var points = new List<Point> { begin, end };
+				foreach (Vector axis in new[] { Vector.XAxis, Vector.YAxis, -Vector.XAxis, -Vector.YAxis })
+				{
+					Point p = center + axis * r;
+					if (ProjectionPointIsOn(p))
+						points.Add(p);
+				}
+				return Box.CreateBox(points);
+			}
+		}
+
+		/// <summary>
+		/// Creates an arc around center from begin to the end point projected onto the circle through
+		/// begin. Equal begin and end give a full circle. Returns null for a zero radius or an end
+		/// point at the center.
+		/// </summary>
+		public static Arc CreateArc(in Point center, in Point begin, in Point end, bool clockwise)
+		{
+			Vector beginVector = begin - center;
+			Vector endVector = end - center;
+			if (beginVector.IsNull || endVector.IsNull)
+				return null;
+			Point endOnCircle = center + endVector.LengthenedTo(beginVector.Length);
+			return new Arc(center, begin, endOnCircle, clockwise);
+		}
+
+		/// <summary>
+		/// Creates the arc from point1 to point2 that sweeps the given angle (radians, 0 &lt; angle &lt; 2 pi)
+		/// in the given direction. Returns null for coinciding points or an angle out of range.
+		/// </summary>
+		public static Arc CreateArcBetween2Points(in Point point1, in Point point2, double angle, bool clockwise)
+		{
+			Vector chord = point2 - point1;
+			if (chord.IsNull || angle <= Epsilon.AngleRadianEpsilon || angle >= MathTools.TwoPi - Epsilon.AngleRadianEpsilon)
+				return null;
+			// The center lies on the chord's perpendicular bisector, on the left for a counterclockwise
+			// arc, at distance h / tan(angle / 2) (negative beyond a half circle).
+			Vector normal = clockwise ? chord.Normalized.OrthogonalOnTheRight : chord.Normalized.OrthogonalOnTheLeft;
+			double offset = 0.5 * chord.Length / Math.Tan(0.5 * angle);
+			Point center = Point.Midpoint(point1, point2) + normal * offset;
+			return new Arc(center, point1, point2, clockwise);
+		}
+
+		/// <summary>
+		/// Creates the arc that starts at point1, passes point2 and ends at point3. Returns null for
+		/// collinear or coinciding points.
+		/// </summary>
+		public static Arc CreateArcThroughPoints(in Point point1, in Point point2, in Point point3)
+		{
+			Vector a = point2 - point1;
+			Vector b = point3 - point2;
+			double cross = a.CrossProduct(b);
+			if (Math.Abs(cross) < Epsilon.NumericEpsilon || a.IsNull || b.IsNull)
+				return null;
+			// Circumcenter of the triangle point1, point2, point3.
+			Vector c = point3 - point1;
+			double d = 2.0 * a.CrossProduct(c);
+			double aa = a.DotProduct(a);
+			double cc = c.DotProduct(c);
+			Point center = point1 + new Vector((c.Y * aa - a.Y * cc) / d, (a.X * cc - c.X * aa) / d);
+			return new Arc(center, point1, point3, cross < 0.0);
+		}
+
+		/// <summary>
+		/// Transforms the arc. Only a uniform (similarity) transformation keeps an arc; others give null.
+		/// A reflecting transformation reverses the direction.
+		/// </summary>
+		public Arc Transform(Trans trans)
+		{
+			if (trans == null)
+				throw new ArgumentNullException("trans", "trans must not be null");
+			if (!trans.IsUniform)
+				return null;
+			return new Arc(trans.Transform(center), trans.Transform(begin), trans.Transform(end), isClockwise != trans.IsReflecting);
+		}
+
+		/// <summary>
+		/// Creates a transformed copy, see <see cref="Transform"/>.
+		/// </summary>
+		public IReproducible CreateTransformed(Trans trans)
+		{
+			return Transform(trans);
+		}
+
+		/// <summary>
+		/// Creates the arc moved by a vector.
+		/// </summary>
+		public Arc Move(in Vector vector2D)
+		{
+			return new Arc(center + vector2D, begin + vector2D, end + vector2D, isClockwise);
+		}
+
+		/// <summary>
+		/// Cuts the part between the projections of the two points onto the circle, in the arc's direction.
+		/// </summary>
+		public Arc CutPart(in Point startPoint, in Point stopPoint)
+		{
+			Point? start = Projection(startPoint);
+			Point? stop = Projection(stopPoint);
+			if (!start.HasValue || !stop.HasValue)
+				return null;
+			return new Arc(center, start.Value, stop.Value, isClockwise);
+		}
+
+		/// <summary>
+		/// Distance from the point to the arc.
+		/// </summary>
+		public double Distance(in Point point2D)
+		{
+			return NearestPoint(point2D).Distance(point2D);
+		}
+
+		/// <summary>
+		/// Nearest point of the arc: the projection onto the circle if it lies on the arc, otherwise the
+		/// nearer end point.
+		/// </summary>
+		public Point NearestPoint(in Point point2D)
+		{
+			Point? projection = Projection(point2D);
+			if (projection.HasValue && ProjectionPointIsOn(projection.Value))
+				return projection.Value;
+			return begin.Distance(point2D) <= end.Distance(point2D) ? begin : end;
+		}
+
+		/// <summary>
+		/// Tangent in the arc's direction at the projection of the point.
+		/// </summary>
+		public Vector TangentDirection(in Point point2D)
+		{
+			Vector radius = point2D - center;
+			return isClockwise ? radius.OrthogonalOnTheRight : radius.OrthogonalOnTheLeft;
+		}
+
+		/// <summary>
+		/// True if the direction from the center to the point lies within the arc's sweep.
+		/// </summary>
+		public bool ProjectionPointIsOn(in Point point2D)
+		{
+			if (IsFullCircle)
+				return true;
+			Vector v = point2D - center;
+			if (v.IsNull)
+				return false;
+			double angle = isClockwise ? v.GetAngleCounterclockwise(BeginVector) : BeginVector.GetAngleCounterclockwise(v);
+			return angle <= Angle + Epsilon.AngleRadianEpsilon || angle >= MathTools.TwoPi - Epsilon.AngleRadianEpsilon;
+		}
+
+		private int CompareAlongDirection(Point point1, Point point2, double radius, Vector beginVector)
+		{
+			return GetSweptAngle(point1, beginVector).CompareTo(GetSweptAngle(point2, beginVector));
+		}
+
+		private double GetSweptAngle(in Point point, in Vector beginVector)
+		{
+			Vector v = point - center;
+			double angle = isClockwise ? v.GetAngleCounterclockwise(beginVector) : beginVector.GetAngleCounterclockwise(v);
+			// The begin point itself may come out just below a full turn.
+			return angle >= MathTools.TwoPi - Epsilon.AngleRadianEpsilon ? 0.0 : angle;
+		}
 	}
 }

@@ -242,6 +242,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return false;
 		}
 
+		/// <summary>
+		/// Inequality operator, the negation of ==.
+		/// </summary>
+		public static bool operator !=(in Box value1, in Box value2) => !(value1 == value2);
+
+		/// <summary>
+		/// Tests equality within the tolerance of ==.
+		/// </summary>
+		public bool Equals(Box other) => this == other;
+
+		/// <inheritdoc/>
+		public override bool Equals(object obj) => obj is Box other && Equals(other);
+
 		public static Box operator +(in Box rect1, in Box rect2)
 		{
 			return rect1.Add(rect2);

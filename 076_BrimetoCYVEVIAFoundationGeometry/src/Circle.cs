@@ -320,5 +320,34 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return true;//Look for singularities
 		}
 		#endregion
+
+
+		/// <summary>
+		/// Projection of a point onto the circle with the given center and radius, along the ray from
+		/// the center. Null for the center itself, which has no unique projection.
+		/// </summary>
+		public static Point? Projection( in Point center, double radius, in Point point )
+		{
+			Vector v = point - center;
+			if( v.IsNull )
+				return null;
+			return center + v.LengthenedTo( radius );
+		}
+
+		/// <summary>
+		/// Projection of a point onto this circle; null for the center.
+		/// </summary>
+		public Point? Projection( in Point point2D )
+		{
+			return Projection( center, radius, point2D );
+		}
+
+		/// <summary>
+		/// Creates the circle moved by the given vector.
+		/// </summary>
+		public Circle Move( in Vector vector2D )
+		{
+			return new Circle( center + vector2D, radius );
+		}
 	}
 }

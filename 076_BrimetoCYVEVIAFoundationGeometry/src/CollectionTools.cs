@@ -849,7 +849,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// </summary>
         /// <param name="list"> the D3 point list to convert </param>
         /// <returns> a single string representation </returns>
-        public static string ListToString(IList<D3Point> list)
+        public static string ListToString(this IList<D3Point> list)
         { return BasicListToString(list, ValueListSeparator, p => p.ToString()); }
 
         /// <summary>
@@ -857,7 +857,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// </summary>
         /// <param name="value"> the point list string </param>
         /// <returns> a new point list or null if parsing of the list failed </returns>
-        public static List<D3Point> TryParseD3PointList(string value)
+        public static List<D3Point> TryParseD3PointList(this string value)
         { return TryParseBasicList<D3Point>(value, ValueListSeparator, D3Point.TryParse); }
 
         /// <summary>
@@ -960,6 +960,56 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 // null items.
                 return t != null;
             });
+        }
+
+
+        /// <summary>
+        /// Removes all successive duplicates within <see cref="Epsilon.SpaceEpsilon"/>.
+        /// </summary>
+        /// <param name="points"> must not be null </param>
+        public static void RemoveEqual(this IList<Point> points) => RemoveEqual(points, Epsilon.SpaceEpsilon);
+
+        /// <summary>
+        /// Removes all successive duplicates within <see cref="Epsilon.SpaceEpsilon"/>.
+        /// </summary>
+        /// <param name="points"> must not be null </param>
+        public static void RemoveEqual(this IList<D3Point> points) => RemoveEqual(points, Epsilon.SpaceEpsilon);
+
+        /// <summary>
+        /// Creates a copy of the points moved by the vector.
+        /// </summary>
+        /// <param name="points"> must not be null </param>
+        /// <param name="vector"> the move vector </param>
+        public static List<Point> CreateMoved(this IList<Point> points, in Vector vector)
+        {
+            if (points == null) throw new ArgumentNullException(nameof(points), "points must not be null");
+            List<Point> result = new List<Point>(points.Count);
+            foreach (Point p in points) result.Add(p + vector);
+            return result;
+        }
+
+        /// <summary>
+        /// Creates a copy of the points moved by the vector.
+        /// </summary>
+        /// <param name="points"> must not be null </param>
+        /// <param name="vector"> the move vector </param>
+        public static List<D3Point> CreateMoved(this IList<D3Point> points, in D3Vector vector)
+        {
+            if (points == null) throw new ArgumentNullException(nameof(points), "points must not be null");
+            List<D3Point> result = new List<D3Point>(points.Count);
+            foreach (D3Point p in points) result.Add(p + vector);
+            return result;
+        }
+
+        /// <summary>
+        /// Moves the points in place by the vector.
+        /// </summary>
+        /// <param name="points"> must not be null </param>
+        /// <param name="vector"> the move vector </param>
+        public static void Move(this IList<D3Point> points, in D3Vector vector)
+        {
+            if (points == null) throw new ArgumentNullException(nameof(points), "points must not be null");
+            for (int i = 0; i < points.Count; i++) points[i] = points[i] + vector;
         }
     }
 }

@@ -60,6 +60,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		}
 
 		/// <summary>
+		/// Inequality operator, the negation of ==.
+		/// </summary>
+		public static bool operator !=(in ColorItem value1, in ColorItem value2) => !(value1 == value2);
+
+		/// <summary>
 		/// equality operator
 		/// </summary>
 		/// <param name="other">instance to compare</param>

@@ -288,6 +288,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		}
 
 		/// <summary>
+		/// Inequality operator, the negation of ==.
+		/// </summary>
+		public static bool operator !=(in D3Box value1, in D3Box value2) => !(value1 == value2);
+
+		/// <summary>
+		/// Tests equality within the tolerance of ==.
+		/// </summary>
+		public bool Equals(D3Box other) => this == other;
+
+		/// <inheritdoc/>
+		public override bool Equals(object obj) => obj is D3Box other && Equals(other);
+
+		/// <summary>
 		/// Creates a box based on two base line points.
 		/// </summary>
 		/// <param name="x1">The x coordinate of the first base line point.</param>

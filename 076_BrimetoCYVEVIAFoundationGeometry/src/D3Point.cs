@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using JetBrains.Annotations;
 
 namespace Brimeto.CYVEVIA.Foundation.Geometry
 {
@@ -118,6 +119,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             // hash differently.
             return point1.Distance(in point2) < Epsilon.SpaceEpsilon;
         }
+
+        /// <summary>
+        /// Inequality operator, the negation of ==.
+        /// </summary>
+        public static bool operator !=(in D3Point value1, in D3Point value2) => !(value1 == value2);
+
+        /// <summary>
+        /// Tests equality within the tolerance of ==.
+        /// </summary>
+        public bool Equals(D3Point other) => this == other;
+
+        /// <inheritdoc/>
+        public override bool Equals(object obj) => obj is D3Point other && Equals(other);
 
 
         /// <summary>

@@ -725,7 +725,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     /// <summary>
     /// A spline cutout from a base spline.
     /// </summary>
-    public sealed class D3SplineCut : ID3CurveBounded, ID3Curve, ID3Reproducible, ID3Vectorizeable, ID3BoxBounded, ID3Reversible, ID3Spline, ID3ParametricCurve
+    public sealed partial class D3SplineCut : ID3CurveBounded, ID3Curve, ID3Reproducible, ID3Vectorizeable, ID3BoxBounded, ID3Reversible, ID3Spline, ID3ParametricCurve
     {
         private readonly D3Spline spline;
         private readonly double startParameter;

@@ -786,4 +786,111 @@ public sealed partial class D3Trans : ID3Trans
     D3Point ID3Trans.Transform(in D3Point point) => Transform(point);
 
     #endregion
+
+
+    /// <summary>
+    /// Creates a coordinate system at the origin: X along vectorX, Z orthogonal to vectorX and
+    /// vectorY, Y completing a right-handed orthonormal system in the plane of both vectors.
+    /// </summary>
+    public D3Trans(in D3Point origin, in D3Vector vectorX, in D3Vector vectorY)
+    {
+        D3Vector x = vectorX.Normalized;
+        D3Vector z = x.CrossProduct(vectorY).Normalized;
+        D3Vector y = z.CrossProduct(x);
+        translation = origin.ToD3Vector();
+        matrix.M00 = x.X;
+        matrix.M10 = x.Y;
+        matrix.M20 = x.Z;
+        matrix.M01 = y.X;
+        matrix.M11 = y.Y;
+        matrix.M21 = y.Z;
+        matrix.M02 = z.X;
+        matrix.M12 = z.Y;
+        matrix.M22 = z.Z;
+    }
+
+    /// <summary>
+    /// Like <see cref="CreateFromCoordinateSystem"/>, but returns null instead of throwing for
+    /// null vectors.
+    /// </summary>
+    public static D3Trans? SafeCreateCoordinateSystem(in D3Point origin, in D3Vector vectorX, in D3Vector vectorY)
+    {
+        if (vectorX.IsNull || vectorY.IsNull || vectorX.IsParallelTo(vectorY))
+            return null;
+        return new D3Trans(origin, vectorX, vectorY);
+    }
+
+    /// <summary>
+    /// Creates a rotation by rotAngle (radians, counterclockwise seen against the axis direction)
+    /// around the axis through point along vector.
+    /// </summary>
+    public static D3Trans CreateRotation(in D3Point point, in D3Vector vector, double rotAngle)
+    {
+        if (vector.IsNull)
+            throw new ArgumentException("rotation axis must not be a null vector", nameof(vector));
+        D3Vector u = vector.Normalized;
+        double c = Math.Cos(rotAngle);
+        double s = Math.Sin(rotAngle);
+        double t = 1.0 - c;
+        var result = new D3Trans();
+        result.matrix.M00 = t * u.X * u.X + c;
+        result.matrix.M01 = t * u.X * u.Y - s * u.Z;
+        result.matrix.M02 = t * u.X * u.Z + s * u.Y;
+        result.matrix.M10 = t * u.X * u.Y + s * u.Z;
+        result.matrix.M11 = t * u.Y * u.Y + c;
+        result.matrix.M12 = t * u.Y * u.Z - s * u.X;
+        result.matrix.M20 = t * u.X * u.Z - s * u.Y;
+        result.matrix.M21 = t * u.Y * u.Z + s * u.X;
+        result.matrix.M22 = t * u.Z * u.Z + c;
+        // The point on the axis stays where it is.
+        result.translation = point - result.Transform(point);
+        return result;
+    }
+
+    /// <summary>
+    /// Creates a reflection in the plane through point with the given normal.
+    /// </summary>
+    public static D3Trans CreateReflecting(in D3Point point, in D3Vector planeNormal)
+    {
+        if (planeNormal.IsNull)
+            throw new ArgumentException("plane normal must not be a null vector", nameof(planeNormal));
+        D3Vector n = planeNormal.Normalized;
+        var result = new D3Trans();
+        result.matrix.M00 = 1.0 - 2.0 * n.X * n.X;
+        result.matrix.M01 = -2.0 * n.X * n.Y;
+        result.matrix.M02 = -2.0 * n.X * n.Z;
+        result.matrix.M10 = -2.0 * n.Y * n.X;
+        result.matrix.M11 = 1.0 - 2.0 * n.Y * n.Y;
+        result.matrix.M12 = -2.0 * n.Y * n.Z;
+        result.matrix.M20 = -2.0 * n.Z * n.X;
+        result.matrix.M21 = -2.0 * n.Z * n.Y;
+        result.matrix.M22 = 1.0 - 2.0 * n.Z * n.Z;
+        result.translation = point - result.Transform(point);
+        return result;
+    }
+
+    /// <summary>
+    /// True if the transformation changes the orientation (negative determinant).
+    /// </summary>
+    public bool IsReflecting => VectorX.CrossProduct(VectorY).DotProduct(VectorZ) < 0.0;
+
+    /// <summary>
+    /// Adds a translation after this transformation.
+    /// </summary>
+    public D3Trans Add(in D3Vector vector)
+    {
+        var result = CreateClone();
+        result.translation = translation + vector;
+        return result;
+    }
+
+    /// <summary>
+    /// Subtracts a translation after this transformation.
+    /// </summary>
+    public D3Trans Subtract(in D3Vector vector)
+    {
+        var result = CreateClone();
+        result.translation = translation - vector;
+        return result;
+    }
 }

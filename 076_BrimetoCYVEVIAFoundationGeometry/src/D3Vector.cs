@@ -173,6 +173,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		}
 
 		/// <summary>
+		/// Inequality operator, the negation of ==.
+		/// </summary>
+		public static bool operator !=(in D3Vector value1, in D3Vector value2) => !(value1 == value2);
+
+		/// <summary>
+		/// Tests equality within the tolerance of ==.
+		/// </summary>
+		public bool Equals(D3Vector other) => this == other;
+
+		/// <inheritdoc/>
+		public override bool Equals(object obj) => obj is D3Vector other && Equals(other);
+
+		/// <summary>
 		/// Sums two vectors.
 		/// </summary>
 		/// <param name="vector1">First addend</param>
@@ -487,5 +500,48 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		public float[] ToFloatArray() =>
 			new[] { (float)x, (float)y, (float)z };
 #endregion
+
+
+		/// <summary>
+		/// A vector orthogonal to this one, of the same length: in the XY plane where possible,
+		/// otherwise orthogonal within the XZ plane.
+		/// </summary>
+		public D3Vector Orthogonal
+		{
+		    get
+		    {
+		        D3Vector result = Math.Abs(x) > Math.Abs(z) || Math.Abs(y) > Math.Abs(z)
+		            ? new D3Vector(-y, x, 0.0)
+		            : new D3Vector(z, 0.0, -x);
+		        return result.IsNull ? result : result.LengthenedTo(Length);
+		    }
+		}
+
+		/// <summary>
+		/// Angle between this and the given vector in radians, in the range [0, pi].
+		/// </summary>
+		public double AngleTo(in D3Vector vector) => Math.Atan2(CrossProduct(vector).Length, DotProduct(vector));
+
+		/// <summary>
+		/// True if this and the given vector are parallel or antiparallel, within the angle epsilon.
+		/// Null vectors are parallel to every vector.
+		/// </summary>
+		public bool IsParallelTo(in D3Vector vector)
+		{
+		    if (IsNull || vector.IsNull)
+		        return true;
+		    return Normalized.CrossProduct(vector.Normalized).Length < Epsilon.AngleRadianEpsilon;
+		}
+
+		/// <summary>
+		/// True if this and the given vector are orthogonal, within the angle epsilon.
+		/// Null vectors are orthogonal to no vector.
+		/// </summary>
+		public bool IsOrthogonalTo(in D3Vector vector)
+		{
+		    if (IsNull || vector.IsNull)
+		        return false;
+		    return Math.Abs(Normalized.DotProduct(vector.Normalized)) < Epsilon.AngleRadianEpsilon;
+		}
 	}
 }

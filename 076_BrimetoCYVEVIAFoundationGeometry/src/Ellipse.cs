@@ -468,5 +468,115 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return true; //Look for singularities
 		}
 		#endregion
+
+		/// <summary>
+		/// The transform that maps the unit circle onto this ellipse.
+		/// </summary>
+		private readonly Trans worldTrans;
+
+		/// <summary>
+		/// Creates a circle as an <see cref="Ellipse"/>. Returns <b>null</b> for a radius not greater than epsilon.
+		/// </summary>
+		/// <param name="center">Circle center</param>
+		/// <param name="radius">Circle radius</param>
+		public static Ellipse CreateCircle( in Point center, double radius )
+		{
+			if( radius <= Epsilon.SpaceEpsilon )
+				return null;
+			return new Ellipse( new Trans( center, new Vector( radius, 0.0 ), new Vector( 0.0, radius ) ) );
+		}
+
+		/// <summary>
+		/// Tests whether two ellipses describe the same point set, whatever their parameterization:
+		/// same center, same semi-axis lengths and the same axis lines.
+		/// </summary>
+		public static bool AreCongruent( Ellipse ellipse1, Ellipse ellipse2 )
+		{
+			if( ReferenceEquals( ellipse1, ellipse2 ) )
+				return true;
+			if( ellipse1 == null || ellipse2 == null )
+				return false;
+			if( !ellipse1.Center.IsEpsilonEqual( ellipse2.Center ) )
+				return false;
+			if( ellipse1.IsCircle && ellipse2.IsCircle )
+				return ellipse1.Axis1.Length.IsEpsilonEqual( ellipse2.Axis1.Length );
+			Vector a1 = ellipse1.Axis1, b1 = ellipse1.Axis2, a2 = ellipse2.Axis1, b2 = ellipse2.Axis2;
+			bool same = a1.Length.IsEpsilonEqual( a2.Length ) && b1.Length.IsEpsilonEqual( b2.Length ) && a1.IsParallelTo( a2 );
+			bool swapped = a1.Length.IsEpsilonEqual( b2.Length ) && b1.Length.IsEpsilonEqual( a2.Length ) && a1.IsParallelTo( b2 );
+			return same || swapped;
+		}
+
+		/// <summary>
+		/// Nearest point of the ellipse to the given point: the parameter is searched on a coarse grid
+		/// and refined by Newton steps on the squared distance.
+		/// </summary>
+		public Point NearestPoint( in Point point2D )
+		{
+			Point c = Center;
+			Vector a = Axis1, b = Axis2;
+			Vector d = point2D - c;
+			const int samples = 64;
+			double best = 0.0, bestDist = double.MaxValue;
+			for( int i = 0; i < samples; i++ )
+			{
+				double t = MathTools.TwoPi * i / samples;
+				Vector e = a * Math.Cos( t ) + b * Math.Sin( t ) - d;
+				double dist = e.DotProduct( e );
+				if( dist < bestDist )
+				{
+					bestDist = dist;
+					best = t;
+				}
+			}
+			for( int i = 0; i < 30; i++ )
+			{
+				double cos = Math.Cos( best ), sin = Math.Sin( best );
+				Vector e = a * cos + b * sin - d;
+				Vector de = b * cos - a * sin;
+				Vector dde = -( a * cos + b * sin );
+				double f1 = e.DotProduct( de );
+				double f2 = de.DotProduct( de ) + e.DotProduct( dde );
+				if( Math.Abs( f2 ) < Epsilon.NumericEpsilon )
+					break;
+				double step = f1 / f2;
+				best -= step;
+				if( Math.Abs( step ) < 1e-12 )
+					break;
+			}
+			return PointFromParameter( best );
+		}
+
+		/// <summary>
+		/// Projection of a point onto the ellipse: its nearest point. Null for a degenerate ellipse.
+		/// </summary>
+		public Point? Projection( in Point point2D )
+		{
+			if( Axis1.IsNull || Axis2.IsNull )
+				return null;
+			return NearestPoint( point2D );
+		}
+
+		/// <summary>
+		/// Creates the ellipse moved by the given vector.
+		/// </summary>
+		public Ellipse Move( in Vector vector2D )
+		{
+			return new Ellipse( worldTrans + vector2D );
+		}
+
+		/// <summary>
+		/// Offers the center and the four axis end points.
+		/// </summary>
+		public void ProcessSearchablePoints( Action<Point, PointSnapTypes> receiver )
+		{
+			if( receiver == null )
+				throw new ArgumentNullException( nameof( receiver ), "receiver must not be null" );
+			Point c = Center;
+			receiver( c, PointSnapTypes.CenterPoint );
+			receiver( c + Axis1, PointSnapTypes.AxisPoint );
+			receiver( c + Axis2, PointSnapTypes.AxisPoint );
+			receiver( c - Axis1, PointSnapTypes.AxisPoint );
+			receiver( c - Axis2, PointSnapTypes.AxisPoint );
+		}
 	}
 }

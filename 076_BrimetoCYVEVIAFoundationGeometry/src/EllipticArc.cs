@@ -823,5 +823,66 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
 
         #endregion
+
+
+        /// <summary>
+        /// Returns true if the point lies on the arc.
+        /// </summary>
+        public bool PointIsOnCurve(in Point point2D)
+        {
+            return Distance(in point2D) < Epsilon.SpaceEpsilon;
+        }
+
+        /// <summary>
+        /// Returns true if the projection of the point onto the base ellipse lies within the arc.
+        /// </summary>
+        public bool ProjectionPointIsOn(in Point point2D)
+        {
+            Point? projection = this.baseEllipse.Projection(point2D);
+            return projection.HasValue && PointIsInRange(projection.Value);
+        }
+
+        /// <summary>
+        /// Cuts the part of the base ellipse between the parameters of the two points, in the
+        /// arc's direction.
+        /// </summary>
+        public EllipticArc CutPart(in Point startPoint, in Point stopPoint)
+        {
+            double? start = this.baseEllipse.ParameterFromPoint(startPoint);
+            double? stop = this.baseEllipse.ParameterFromPoint(stopPoint);
+            if (!start.HasValue || !stop.HasValue)
+                return null;
+            return new EllipticArc(this.baseEllipse, start.Value, stop.Value);
+        }
+
+        /// <summary>
+        /// Sorts the points by their parameter, measured from the start parameter forward.
+        /// </summary>
+        public void SortAlongDirection(List<Point> points)
+        {
+            if (points == null)
+                throw new ArgumentNullException("points", "points must not be null");
+            if (points.Count < 2)
+                return;
+            points.Sort((p1, p2) => GetRelativeParameter(p1).CompareTo(GetRelativeParameter(p2)));
+        }
+
+        private double GetRelativeParameter(in Point point)
+        {
+            double range = (this.baseEllipse.ParameterFromPoint(point) ?? this.startParameter) - this.startParameter;
+            if (range < 0)
+                range += MathTools.TwoPi;
+            return range;
+        }
+
+
+        /// <summary>
+        /// True if the point lies within the parameter range of the arc; the end points are given for
+        /// the snap filter and count as inside.
+        /// </summary>
+        private bool arcContainsPoint(in Point beginPoint, in Point endPoint, in Point point)
+        {
+            return point.IsEpsilonEqual(beginPoint) || point.IsEpsilonEqual(endPoint) || PointIsInRange(point);
+        }
     }
 }

@@ -72,5 +72,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             var result = PolygonTools.GetGoodInnerPoint(polygon.OuterBoundary.Points, holes);
             return result;
         }
+
+
+        /// <summary>
+        /// Tests equality of two points within <see cref="Epsilon.SpaceEpsilon" />.
+        /// </summary>
+        public static bool IsEpsilonEqual(this in Point point1, in Point point2)
+        {
+            return point1 == point2;
+        }
     }
 }

@@ -469,5 +469,93 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
 
         #endregion
+
+
+        /// <summary>
+        /// The vector from the begin to the end point.
+        /// </summary>
+        public Vector Vector { get { return this.end - this.begin; } }
+
+        /// <summary>
+        /// True if begin and end point coincide.
+        /// </summary>
+        public bool IsNull { get { return this.Vector.IsNull; } }
+
+        /// <summary>
+        /// Direction at the begin point (the line vector).
+        /// </summary>
+        public Vector TangentBegin { get { return this.Vector; } }
+
+        /// <summary>
+        /// Direction at the end point (the line vector).
+        /// </summary>
+        public Vector TangentEnd { get { return this.Vector; } }
+
+        /// <summary>
+        /// Nearest point on the segment from begin to end to the given point.
+        /// </summary>
+        public static Point NearestPoint(in Point begin, in Point end, in Point point)
+        {
+            Vector v = end - begin;
+            double length2 = v.DotProduct(v);
+            if (length2 < Epsilon.NumericEpsilon)
+                return begin;
+            double t = (point - begin).DotProduct(v) / length2;
+            if (t <= 0.0)
+                return begin;
+            if (t >= 1.0)
+                return end;
+            return begin + v * t;
+        }
+
+        /// <summary>
+        /// Checks if the projection of the point onto the straight through begin and end lies between
+        /// them, within epsilon.
+        /// </summary>
+        public static bool ProjectionPointIsOn(in Point begin, in Point end, in Point point, double epsilon)
+        {
+            Vector v = end - begin;
+            double length = v.Length;
+            if (length < epsilon)
+                return begin.Distance(in point) < epsilon;
+            double position = (point - begin).DotProduct(v) / length;
+            return position > -epsilon && position < length + epsilon;
+        }
+
+        /// <summary>
+        /// Create a new line moved by a vector.
+        /// </summary>
+        public Line Move(in Vector vector2D)
+        {
+            return new Line(this.begin + vector2D, this.end + vector2D);
+        }
+
+        /// <summary>
+        /// Gets a value indicating whether a point is on the segment.
+        /// </summary>
+        public bool PointIsOnCurve(in Point point2D)
+        {
+            return this.Distance(in point2D) < Epsilon.SpaceEpsilon;
+        }
+
+        /// <summary>
+        /// The direction of the line, the same at every point.
+        /// </summary>
+        public Vector TangentDirection(in Point point2D)
+        {
+            return this.Vector;
+        }
+
+        /// <summary>
+        /// Cuts the part between the projections of the two points onto the line.
+        /// </summary>
+        public Line CutPart(in Point startPoint, in Point stopPoint)
+        {
+            Point? start = this.Projection(in startPoint);
+            Point? stop = this.Projection(in stopPoint);
+            if (!start.HasValue || !stop.HasValue)
+                return null;
+            return new Line(start.Value, stop.Value);
+        }
     }
 }

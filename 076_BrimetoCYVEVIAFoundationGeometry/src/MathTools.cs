@@ -456,5 +456,26 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       double normalizedAngle = angle % (2.0 * Math.PI);
       return ((normalizedAngle > MinUnreadableAngle) && (normalizedAngle <= MaxUnreadableAngle));
     }
+
+
+    /// <summary>
+    /// The number pi.
+    /// </summary>
+    public const double Pi = Math.PI;
+
+    /// <summary>
+    /// Two times pi, a full turn in radians.
+    /// </summary>
+    public const double TwoPi = 2.0 * Math.PI;
+
+    /// <summary>
+    /// Two times pi, a full turn in radians.
+    /// </summary>
+    public const double C_2PI = TwoPi;
+
+    /// <summary>
+    /// Half of pi, a right angle in radians.
+    /// </summary>
+    public const double C_HALF_PI = 0.5 * Math.PI;
   }
 }

@@ -129,5 +129,16 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			else
 				return System.Math.Min(number2, number3);
 		}
+
+
+		/// <summary>
+		/// Converts the number to its invariant text form, see <see cref="ParseStringTools.DoubleToString"/>.
+		/// </summary>
+		public static string DoubleToString(this double number) => ParseStringTools.DoubleToString(number);
+
+		/// <summary>
+		/// Parses a number written by <see cref="DoubleToString"/>.
+		/// </summary>
+		public static bool TryParseDouble(this string value, out double result) => ParseStringTools.TryParseDouble(value, out result);
 	}
 }

@@ -56,6 +56,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     }
 
     /// <summary>
+    /// Inequality operator, the negation of ==.
+    /// </summary>
+    public static bool operator !=(in Pair<T1, T2> value1, in Pair<T1, T2> value2) => !(value1 == value2);
+
+    /// <summary>
+    /// Tests equality of both items.
+    /// </summary>
+    public bool Equals(Pair<T1, T2> other) => this == other;
+
+    /// <inheritdoc/>
+    public override bool Equals(object obj) => obj is Pair<T1, T2> other && Equals(other);
+
+    /// <summary>
 		/// Creates a text representation of the present pair.
 		/// </summary>
 		/// <returns>The text representation of the pair.</returns>

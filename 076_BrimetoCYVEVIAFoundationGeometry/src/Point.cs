@@ -63,6 +63,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
             // still return different hash codes.
             return point1.Distance(in point2) < Epsilon.SpaceEpsilon;
         }
+
+        /// <summary>
+        /// Inequality operator, the negation of ==.
+        /// </summary>
+        public static bool operator !=(in Point value1, in Point value2) => !(value1 == value2);
+
+        /// <summary>
+        /// Tests exact equality of the coordinates; == tests within <see cref="Epsilon.SpaceEpsilon" />.
+        /// </summary>
+        public bool Equals(Point other) => X == other.X && Y == other.Y;
+
+        /// <inheritdoc/>
+        public override bool Equals(object obj) => obj is Point other && Equals(other);
         
         /// <summary>
         /// Subtract operator.

@@ -1128,5 +1128,298 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             }
             return PolygonArea(points);
         }
+
+
+        /// <summary>Removes redundant successive points of a polygon within <see cref="Epsilon.SpaceEpsilon"/>.</summary>
+        /// <param name="points">The points of the polygon.</param>
+        public static void PolygonRemoveEqualPoints(IList<Point> points) => PolygonRemoveEqualPoints(points, Epsilon.SpaceEpsilon);
+
+        /// <summary>Removes redundant successive points of a polygon within <see cref="Epsilon.SpaceEpsilon"/>.</summary>
+        /// <param name="points">The points of the polygon.</param>
+        public static void PolygonRemoveEqualPoints(IList<D3Point> points) => PolygonRemoveEqualPoints(points, Epsilon.SpaceEpsilon);
+
+
+        /// <summary>Returns a copy of the polygon without redundant successive points.</summary>
+        /// <param name="points">The points of the polygon.</param>
+        public static List<Point> PolygonClearEqualPoints(IList<Point> points)
+        {
+            if (points == null) {
+                throw new ArgumentNullException(nameof(points), "points must not be null");
+            }
+            var result = CollectionTools.CreateCopy(points);
+            PolygonRemoveEqualPoints(result);
+            return result;
+        }
+
+        /// <summary>Returns a copy of the polygon without redundant successive points.</summary>
+        /// <param name="points">The points of the polygon.</param>
+        public static List<D3Point> PolygonClearEqualPoints(IList<D3Point> points)
+        {
+            if (points == null) {
+                throw new ArgumentNullException(nameof(points), "points must not be null");
+            }
+            var result = CollectionTools.CreateCopy(points);
+            PolygonRemoveEqualPoints(result);
+            return result;
+        }
+
+        /// <summary>Returns whether the polygon has equal successive points, the closing edge included.</summary>
+        /// <param name="points">The points of the polygon.</param>
+        public static bool PolygonHasEqualPoints(IList<Point> points)
+        {
+            if (points == null) {
+                throw new ArgumentNullException(nameof(points), "points must not be null");
+            }
+            for (var i = 0; i < points.Count; i++) {
+                if (points.Count > 1 && points[i].Distance(points[(i + 1) % points.Count]) < Epsilon.SpaceEpsilon) {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Removes equal successive points and the middle points of collinear successive edges of a
+        /// polygon, the closing edge included.
+        /// </summary>
+        /// <param name="points">The points of the polygon.</param>
+        public static void Compress(List<Point> points)
+        {
+            if (points == null) {
+                throw new ArgumentNullException(nameof(points), "points must not be null");
+            }
+            PolygonRemoveEqualPoints(points);
+            var removed = true;
+            while (removed && points.Count > 3) {
+                removed = false;
+                for (var i = 0; i < points.Count && points.Count > 3; i++) {
+                    var previous = points[(i + points.Count - 1) % points.Count];
+                    var next = points[(i + 1) % points.Count];
+                    if (Line.Distance(previous, next, points[i]) < Epsilon.SpaceEpsilon) {
+                        points.RemoveAt(i);
+                        removed = true;
+                        i--;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fast point-in-polygon test by ray crossing (even-odd rule). Points on an edge may be
+        /// reported either way.
+        /// </summary>
+        public static bool TestPointInPolygonInstable(IList<Point> polygon, in Point point)
+        {
+            if (polygon == null) {
+                throw new ArgumentNullException(nameof(polygon), "polygon must not be null");
+            }
+            var inside = false;
+            for (int i = 0, j = polygon.Count - 1; i < polygon.Count; j = i++) {
+                var pi = polygon[i];
+                var pj = polygon[j];
+                if ((pi.Y > point.Y) != (pj.Y > point.Y)
+                    && point.X < (pj.X - pi.X) * (point.Y - pi.Y) / (pj.Y - pi.Y) + pi.X) {
+                    inside = !inside;
+                }
+            }
+            return inside;
+        }
+
+        /// <summary>
+        /// Tests on which side of the straight the polygon lies. True if all points lie on the given
+        /// side, false if all lie on the other side, null if the straight crosses the polygon. A point
+        /// counts as on a side if its signed distance is greater than epsilon.
+        /// </summary>
+        public static bool? TestPolygonSide(IList<Point> points, Straight straight, bool leftSide, double epsilon)
+        {
+            bool onSide = true, onOtherSide = true;
+            foreach (var point in points) {
+                var distance = straight.Direction.CrossProduct(point - straight.Point);
+                if (!leftSide) {
+                    distance = -distance;
+                }
+                onSide &= distance > epsilon;
+                onOtherSide &= distance < -epsilon;
+            }
+            if (onSide) {
+                return true;
+            }
+            if (onOtherSide) {
+                return false;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Cuts a convex polygon by a straight and keeps the part on the given side. Returns null if
+        /// nothing is left.
+        /// </summary>
+        public static IList<Point> CutConvex(IList<Point> polygon, Straight straight, bool keepLeftSide)
+        {
+            var result = new List<Point>();
+            for (var i = 0; i < polygon.Count; i++) {
+                var current = polygon[i];
+                var next = polygon[(i + 1) % polygon.Count];
+                var d1 = straight.Direction.CrossProduct(current - straight.Point);
+                var d2 = straight.Direction.CrossProduct(next - straight.Point);
+                if (!keepLeftSide) {
+                    d1 = -d1;
+                    d2 = -d2;
+                }
+                if (d1 >= -Epsilon.SpaceEpsilon) {
+                    result.Add(current);
+                }
+                if ((d1 > Epsilon.SpaceEpsilon && d2 < -Epsilon.SpaceEpsilon) || (d1 < -Epsilon.SpaceEpsilon && d2 > Epsilon.SpaceEpsilon)) {
+                    result.Add(current + (next - current) * (d1 / (d1 - d2)));
+                }
+            }
+            PolygonRemoveEqualPoints(result);
+            return result.Count < 3 ? null : result;
+        }
+
+        /// <summary>
+        /// Tests the containment of a polyline (or of a polygon, with its closing edge) in a polygon:
+        /// Outside if any point is outside or an edge crosses the boundary, StrongInside if all points are
+        /// strongly inside, otherwise Inside.
+        /// </summary>
+        public static ContainState TestPolylineInPolygon(IList<Point> refPolygon, IList<Point> polyline, bool asPolygon)
+        {
+            var result = ContainState.StrongInside;
+            foreach (var point in polyline) {
+                var state = TestPointInPolygon(refPolygon, point);
+                if (state == ContainState.Outside) {
+                    return ContainState.Outside;
+                }
+                if (state == ContainState.Inside) {
+                    result = ContainState.Inside;
+                }
+            }
+            var count = asPolygon ? polyline.Count : polyline.Count - 1;
+            for (var i = 0; i < count; i++) {
+                var midpoint = Point.Midpoint(polyline[i], polyline[(i + 1) % polyline.Count]);
+                var state = TestPointInPolygon(refPolygon, midpoint);
+                if (state == ContainState.Outside) {
+                    return ContainState.Outside;
+                }
+                if (state == ContainState.Inside) {
+                    result = ContainState.Inside;
+                }
+            }
+            return result;
+        }
+
+        private static bool InternalIsClockwise(QuickValidatedPolygon polygon)
+        {
+            // The shoelace sum is negative for a clockwise polygon.
+            var points = polygon.Points;
+            var sum = 0.0;
+            for (var i = 0; i < points.Count; i++) {
+                var p = points[i];
+                var q = points[(i + 1) % points.Count];
+                sum += p.X * q.Y - q.X * p.Y;
+            }
+            return sum < 0.0;
+        }
+
+        /// <summary>
+        /// Builds a coordinate system in the plane of the polygon: origin at the first point, X along the
+        /// first edge longer than epsilon, Z the normal of the first following point out of that line by
+        /// more than epsilon. Null if no such points exist.
+        /// </summary>
+        private static D3Trans GetTransformationFrom2D(IList<D3Point> points, double epsilon)
+        {
+            var origin = points[0];
+            for (var i = 1; i < points.Count; i++) {
+                var vectorX = points[i] - origin;
+                if (vectorX.Length <= epsilon) {
+                    continue;
+                }
+                for (var j = i + 1; j < points.Count; j++) {
+                    var vectorY = points[j] - origin;
+                    if (vectorX.Normalized.CrossProduct(vectorY).Length > epsilon) {
+                        return new D3Trans(origin, vectorX, vectorY);
+                    }
+                }
+                return null;
+            }
+            return null;
+        }
+
+        /// <summary>Creates the vertices of a triangle in the requested orientation; null for collinear points.</summary>
+        public static List<Point> CreateTriangle(in Point point1, in Point point2, in Point point3, bool clockwise)
+        {
+            var cross = (point2 - point1).CrossProduct(point3 - point1);
+            if (Math.Abs(cross) < Epsilon.NumericEpsilon) {
+                return null;
+            }
+            return (cross < 0.0) == clockwise
+                       ? new List<Point> { point1, point2, point3 }
+                       : new List<Point> { point1, point3, point2 };
+        }
+
+        /// <summary>
+        /// Creates the vertices of a rectangle at nullPoint, width along axis and height along its left
+        /// orthogonal (both may be negative), in the requested orientation. Null if degenerate.
+        /// </summary>
+        public static List<Point> CreateRectangle(in Point nullPoint, in Vector axis, double width, double height, bool clockwise)
+        {
+            if (axis.IsNull || Math.Abs(width) <= Epsilon.SpaceEpsilon || Math.Abs(height) <= Epsilon.SpaceEpsilon) {
+                return null;
+            }
+            var x = axis.Normalized * width;
+            var y = axis.Normalized.OrthogonalOnTheLeft * height;
+            var result = new List<Point> { nullPoint, nullPoint + x, nullPoint + x + y, nullPoint + y };
+            if (IsClockwise(result) != clockwise) {
+                result.Reverse();
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Creates the vertices of a rectangle like <see cref="CreateRectangle"/> whose corners are cut by
+        /// chamfers of the given length along each edge. Null if degenerate or the chamfers do not fit.
+        /// </summary>
+        public static List<Point> CreateChamferedRectangle(in Point nullPoint, in Vector axis, double width, double height, double length, bool clockwise)
+        {
+            if (axis.IsNull || Math.Abs(width) <= Epsilon.SpaceEpsilon || Math.Abs(height) <= Epsilon.SpaceEpsilon
+                || 2.0 * length > Math.Min(Math.Abs(width), Math.Abs(height)) + Epsilon.SpaceEpsilon) {
+                return null;
+            }
+            var ux = axis.Normalized * Math.Sign(width);
+            var uy = axis.Normalized.OrthogonalOnTheLeft * Math.Sign(height);
+            var x = ux * Math.Abs(width);
+            var y = uy * Math.Abs(height);
+            var corners = new[] { nullPoint, nullPoint + x, nullPoint + x + y, nullPoint + y };
+            var along = new[] { ux, uy, -ux, -uy };
+            var result = new List<Point> { Capacity = 8 };
+            for (var i = 0; i < 4; i++) {
+                // Each corner becomes two points: one back along the incoming edge, one along the outgoing edge.
+                result.Add(corners[i] - along[(i + 3) % 4] * length);
+                result.Add(corners[i] + along[i] * length);
+            }
+            PolygonRemoveEqualPoints(result);
+            if (IsClockwise(result) != clockwise) {
+                result.Reverse();
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Creates the vertices of a star: numberSides outer vertices at outerRadius alternating with
+        /// inner vertices at innerRadius, the first outer vertex on the positive X axis.
+        /// </summary>
+        public static List<Point> CreateAsterisk(in Point center, int numberSides, double outerRadius, double innerRadius, bool clockwise)
+        {
+            if (numberSides < 3 || outerRadius <= Epsilon.SpaceEpsilon || innerRadius <= Epsilon.SpaceEpsilon) {
+                return null;
+            }
+            var step = Math.PI / numberSides * (clockwise ? -1.0 : 1.0);
+            var result = new List<Point> { Capacity = 2 * numberSides };
+            for (var i = 0; i < 2 * numberSides; i++) {
+                var radius = (i % 2 == 0) ? outerRadius : innerRadius;
+                result.Add(center + Vector.FromAngle(i * step) * radius);
+            }
+            return result;
+        }
     }
 }

@@ -450,5 +450,181 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		#endregion
 
 		#endregion
+
+
+		/// <summary>
+		/// Tests whether a point lies on an edge of the polyline (with the closing edge if asPolygon).
+		/// </summary>
+		/// <returns>OutsideBox if the point is outside the box of the points, OnEdge if it is on an
+		/// edge, otherwise NotOnEdge.</returns>
+		public static OnEdgeState PointIsOnEdge(IList<Point> points, in Point point, bool asPolygon)
+		{
+			if (points is null)
+			{
+				throw new ArgumentNullException(nameof(points), $@"{nameof(points)} must not be null");
+			}
+			Box box = GetBox(points).Enlarge(Epsilon.SpaceEpsilon, Epsilon.SpaceEpsilon);
+			if (!box.IsValid || !box.ContainsPointInstable(point))
+			{
+				return OnEdgeState.OutsideBox;
+			}
+			int count = asPolygon ? points.Count : points.Count - 1;
+			for (int i = 0; i < count; i++)
+			{
+				if (Line.Distance(points[i], points[(i + 1) % points.Count], point) < Epsilon.SpaceEpsilon)
+				{
+					return OnEdgeState.OnEdge;
+				}
+			}
+			return points.Count == 1 && points[0].Distance(point) < Epsilon.SpaceEpsilon ? OnEdgeState.OnEdge : OnEdgeState.NotOnEdge;
+		}
+
+		/// <summary>
+		/// Tests whether a point lies on an edge of the 3D polyline (with the closing edge if asPolygon).
+		/// </summary>
+		public static bool PointIsOnEdge(IList<D3Point> points, in D3Point point, bool asPolygon)
+		{
+			return points.Count > 0 && Distance(points, point, asPolygon) < Epsilon.SpaceEpsilon;
+		}
+
+		/// <summary>
+		/// Distance of a point from the 3D polyline (with the closing edge if asPolygon).
+		/// </summary>
+		public static double Distance(IList<D3Point> points, in D3Point point, bool asPolygon)
+		{
+			if (points is null)
+			{
+				throw new ArgumentNullException(nameof(points), $@"{nameof(points)} must not be null");
+			}
+			double result = points[0].Distance(point);
+			int count = asPolygon ? points.Count : points.Count - 1;
+			for (int i = 0; i < count; i++)
+			{
+				D3Point begin = points[i];
+				D3Vector v = points[(i + 1) % points.Count] - begin;
+				double length2 = v.DotProduct(v);
+				double t = length2 < Epsilon.NumericEpsilon ? 0.0 : Math.Max(0.0, Math.Min(1.0, (point - begin).DotProduct(v) / length2));
+				result = Math.Min(result, (begin + v * t).Distance(point));
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Nearest point of the polyline (with the closing edge if asPolygon) and its distance.
+		/// </summary>
+		public static Tuple<Point, double> NearestPoint(IList<Point> points, in Point point, bool asPolygon)
+		{
+			if (points is null)
+			{
+				throw new ArgumentNullException(nameof(points), $@"{nameof(points)} must not be null");
+			}
+			Point best = points[0];
+			double bestDistance = best.Distance(point);
+			int count = asPolygon ? points.Count : points.Count - 1;
+			for (int i = 0; i < count; i++)
+			{
+				Point candidate = Line.NearestPoint(points[i], points[(i + 1) % points.Count], point);
+				double distance = candidate.Distance(point);
+				if (distance < bestDistance)
+				{
+					best = candidate;
+					bestDistance = distance;
+				}
+			}
+			return Tuple.Create(best, bestDistance);
+		}
+
+		/// <summary>
+		/// The point that lies farthest in the given direction; the first one on a tie.
+		/// </summary>
+		private static Point FarthermostPoint(IEnumerable<Point> points, in Vector direction)
+		{
+			Point result = default;
+			double max = double.NegativeInfinity;
+			foreach (Point p in points)
+			{
+				double d = p.ToVector().DotProduct(direction);
+				if (d > max)
+				{
+					max = d;
+					result = p;
+				}
+			}
+			if (double.IsNegativeInfinity(max))
+			{
+				throw new ArgumentException("points must not be empty", nameof(points));
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Removes equal successive points and the middle points of collinear successive segments of an
+		/// open polyline; the end points stay.
+		/// </summary>
+		public static void CompressPolyline(List<Point> points)
+		{
+			if (points is null)
+			{
+				throw new ArgumentNullException(nameof(points), $@"{nameof(points)} must not be null");
+			}
+			CollectionTools.RemoveEqual(points);
+			for (int i = points.Count - 2; i > 0; i--)
+			{
+				if (i + 1 < points.Count && Line.Distance(points[i - 1], points[i + 1], points[i]) < Epsilon.SpaceEpsilon)
+				{
+					points.RemoveAt(i);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Removes equal successive points and the middle points of collinear successive segments of an
+		/// open 3D polyline; the end points stay.
+		/// </summary>
+		public static void CompressPolyline(List<D3Point> points)
+		{
+			if (points is null)
+			{
+				throw new ArgumentNullException(nameof(points), $@"{nameof(points)} must not be null");
+			}
+			CollectionTools.RemoveEqual(points);
+			for (int i = points.Count - 2; i > 0; i--)
+			{
+				if (i + 1 < points.Count && Distance(new[] { points[i - 1], points[i + 1] }, points[i], false) < Epsilon.SpaceEpsilon)
+				{
+					points.RemoveAt(i);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Inserts the point into the open polyline on its nearest segment, unless it equals a vertex.
+		/// </summary>
+		public static void InsertPoint(List<Point> points, in Point point)
+		{
+			if (points is null)
+			{
+				throw new ArgumentNullException(nameof(points), $@"{nameof(points)} must not be null");
+			}
+			int bestIndex = -1;
+			double bestDistance = double.MaxValue;
+			for (int i = 0; i + 1 < points.Count; i++)
+			{
+				if (points[i].Distance(point) < Epsilon.SpaceEpsilon || points[i + 1].Distance(point) < Epsilon.SpaceEpsilon)
+				{
+					return;
+				}
+				double distance = Line.Distance(points[i], points[i + 1], point);
+				if (distance < bestDistance)
+				{
+					bestDistance = distance;
+					bestIndex = i;
+				}
+			}
+			if (bestIndex >= 0)
+			{
+				points.Insert(bestIndex + 1, point);
+			}
+		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Brimeto.CYVEVIA.Foundation.Geometry.Validation;
 
 namespace Brimeto.CYVEVIA.Foundation.Geometry
 {

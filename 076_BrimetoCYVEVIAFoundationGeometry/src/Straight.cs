@@ -305,5 +305,63 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       // Every projection lies on an infinite straight, so this is always true.
       return true;
     }
+
+
+    /// <summary>
+    /// Creates the straight through two points, directed from the first to the second.
+    /// Returns null if the points coincide.
+    /// </summary>
+    public static Straight CreateStraight(in Point point1, in Point point2)
+    {
+      Vector vector = point2 - point1;
+      return vector.IsNull ? null : new Straight(point1, vector.Normalized);
+    }
+
+    /// <summary>
+    /// Orthogonal projection of a point onto the straight through linePoint along lineVector.
+    /// Null if lineVector is a null vector.
+    /// </summary>
+    public static Point? Projection(in Point linePoint, in Vector lineVector, in Point point2D)
+    {
+      double length2 = lineVector.DotProduct(lineVector);
+      if (length2 < Epsilon.NumericEpsilon)
+      {
+        return null;
+      }
+      double t = (point2D - linePoint).DotProduct(lineVector) / length2;
+      return linePoint + lineVector * t;
+    }
+
+    /// <summary>
+    /// The perpendicular foot of the given point on the straight.
+    /// </summary>
+    public Point ProjectionPoint(in Point point2D)
+    {
+      // The direction is normalized, so the dot product is the position along the straight.
+      return point + direction * (point2D - point).DotProduct(direction);
+    }
+
+    /// <summary>
+    /// Distance of the given point from the straight.
+    /// </summary>
+    public double Distance(in Point point2D)
+    {
+      return Math.Abs(direction.CrossProduct(point2D - point));
+    }
+
+    /// <summary>
+    /// Creates the straight moved by the given vector.
+    /// </summary>
+    public Straight Move(in Vector vector2D)
+    {
+      return new Straight(point + vector2D, direction);
+    }
+
+    private int SortAlongStraight(Point first, Point second)
+    {
+      double d1 = (first - point).DotProduct(direction);
+      double d2 = (second - point).DotProduct(direction);
+      return d1.CompareTo(d2);
+    }
   }
 }

@@ -729,5 +729,40 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				newMatrix11, newMatrix12, newMatrix21, newMatrix22, origin.X, origin.Y);
 		}
 		#endregion
+
+
+        /// <summary>
+        /// Transforms a point: the linear part and then the translation.
+        /// </summary>
+        /// <param name="point">The point.</param>
+        /// <returns>The transformed point.</returns>
+        public Point Transform(in Point point)
+        {
+            return new Point(matrix11 * point.X + matrix12 * point.Y + translation.X, matrix21 * point.X + matrix22 * point.Y + translation.Y);
+        }
+
+        /// <summary>
+        /// Adds a translation: the result moves by the vector after this transformation.
+        /// </summary>
+        /// <param name="vector">The translation vector.</param>
+        /// <returns>New instance of Trans.</returns>
+        public Trans Add(in Vector vector)
+        {
+            var clone = this.CreateClone();
+            clone.translation = translation + vector;
+            return clone;
+        }
+
+        /// <summary>
+        /// Subtracts a translation: the result moves back by the vector after this transformation.
+        /// </summary>
+        /// <param name="vector">The translation vector.</param>
+        /// <returns>New instance of Trans.</returns>
+        public Trans Subtract(in Vector vector)
+        {
+            var clone = this.CreateClone();
+            clone.translation = translation - vector;
+            return clone;
+        }
 	}
 }

@@ -149,6 +149,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
 
 		/// <summary>
+		/// Inequality operator, the negation of ==.
+		/// </summary>
+		public static bool operator !=(in Vector value1, in Vector value2) => !(value1 == value2);
+
+		/// <summary>
+		/// Tests equality within the tolerance of ==.
+		/// </summary>
+		public bool Equals(Vector other) => this == other;
+
+		/// <inheritdoc/>
+		public override bool Equals(object obj) => obj is Vector other && Equals(other);
+
+		/// <summary>
 		/// Inverter operator. Creates a reversed vector.
 		/// </summary>
 		/// <param name="vector">The vector.</param>
@@ -492,5 +505,52 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return new Point(x, y);
 		}
 		#endregion
+
+
+        /// <summary>
+        /// Creates the vector from the origin to the given point.
+        /// </summary>
+        /// <param name="point">The end point of the vector.</param>
+        public Vector(in Point point)
+            : this(point.X, point.Y)
+        {
+        }
+
+        /// <summary>
+        /// Dot product with the given vector.
+        /// </summary>
+        public double Dot(in Vector vector) => x * vector.x + y * vector.y;
+
+        /// <summary>
+        /// Angle between this and the given vector in radians, in the range [0, pi].
+        /// </summary>
+        public double AngleTo(in Vector vector)
+        {
+            double cross = CrossProduct(vector);
+            double dot = DotProduct(vector);
+            return Math.Abs(Math.Atan2(cross, dot));
+        }
+
+        /// <summary>
+        /// True if this and the given vector are parallel or antiparallel, within the angle epsilon.
+        /// Null vectors are parallel to every vector.
+        /// </summary>
+        public bool IsParallelTo(in Vector vector)
+        {
+            if (IsNull || vector.IsNull)
+                return true;
+            return Math.Abs(Normalized.CrossProduct(vector.Normalized)) < Epsilon.AngleRadianEpsilon;
+        }
+
+        /// <summary>
+        /// True if this and the given vector are orthogonal, within the angle epsilon.
+        /// Null vectors are orthogonal to no vector.
+        /// </summary>
+        public bool IsOrthogonalTo(in Vector vector)
+        {
+            if (IsNull || vector.IsNull)
+                return false;
+            return Math.Abs(Normalized.DotProduct(vector.Normalized)) < Epsilon.AngleRadianEpsilon;
+        }
 	}
 }

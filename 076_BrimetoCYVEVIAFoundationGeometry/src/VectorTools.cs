@@ -1,3 +1,5 @@
+using System;
+
 namespace Brimeto.CYVEVIA.Foundation.Geometry
 {
 	/// <summary>
@@ -51,5 +53,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
 			return 0.0;
 		}		
+
+
+		/// <summary>
+		/// Counterclockwise angle from the normalized vector to toVector, in the range [0, 2 pi).
+		/// </summary>
+		private static double InternalGetAngleCCS(in Vector normalizedVector, in Vector toVector)
+		{
+			double angle = Math.Atan2(normalizedVector.CrossProduct(toVector), normalizedVector.DotProduct(toVector));
+			if (angle < 0.0)
+			{
+				angle += MathTools.TwoPi;
+			}
+			return angle;
+		}
 	}
 }
