@@ -720,6 +720,110 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             return this.ParameterFromPoint(point);
         }
+
+
+        /// <summary>
+        /// The spline is closed if begin and end point coincide.
+        /// </summary>
+        public bool IsClosed => this.BeginPoint == this.EndPoint;
+
+        /// <summary>
+        /// Tangent at the begin point.
+        /// </summary>
+        public D3Vector TangentBegin => this.TangentFromParameter(0.0);
+
+        /// <summary>
+        /// Tangent at the end point.
+        /// </summary>
+        public D3Vector TangentEnd => this.TangentFromParameter(1.0);
+
+        /// <summary>
+        /// Point and first derivative at the parameter; the derivative is taken by central differences
+        /// (one-sided at the ends of the parameter range).
+        /// </summary>
+        public void TangentFromParameter(double parameterValue, out D3Vector tangent, out D3Point point)
+        {
+            const double h = 1e-6;
+            var u = Math.Max(0.0, Math.Min(1.0, parameterValue));
+            point = this.PointFromParameter(u);
+            var u1 = Math.Max(0.0, u - h);
+            var u2 = Math.Min(1.0, u + h);
+            tangent = (this.PointFromParameter(u2) - this.PointFromParameter(u1)) / (u2 - u1);
+        }
+
+        /// <summary>
+        /// Parameter of the nearest point of the spline to the given point.
+        /// </summary>
+        public double ParameterFromPoint(in D3Point point)
+        {
+            var ds = point.Distance(this.BeginPoint);
+            var de = point.Distance(this.EndPoint);
+            var pair = new D3SplineProjection(this).ProjectionPair(in point);
+            if (pair.HasValue && point.Distance(pair.Value.Item1) < Math.Min(ds, de))
+            {
+                return pair.Value.Item2;
+            }
+
+            return ds <= de ? 0.0 : 1.0;
+        }
+
+        /// <summary>
+        /// Tests whether two splines describe the same curve in either direction.
+        /// </summary>
+        public static bool AreCongruent(D3Spline spline1, D3Spline spline2)
+        {
+            return AreEqual(spline1, spline2) || (!(spline2 is null) && AreEqual(spline1, spline2.Reverse()));
+        }
+
+        /// <summary>
+        /// Tests whether two splines have the same degree, control points, knots and weights.
+        /// </summary>
+        public static bool AreEqual(D3Spline spline1, D3Spline spline2)
+        {
+            if (ReferenceEquals(spline1, spline2))
+            {
+                return true;
+            }
+
+            if (spline1 is null || spline2 is null || spline1.degree != spline2.degree
+                || spline1.controlPoints.Count != spline2.controlPoints.Count || spline1.knots.Count != spline2.knots.Count)
+            {
+                return false;
+            }
+
+            for (var i = 0; i < spline1.controlPoints.Count; i++)
+            {
+                if (spline1.controlPoints[i] != spline2.controlPoints[i])
+                {
+                    return false;
+                }
+            }
+
+            for (var i = 0; i < spline1.knots.Count; i++)
+            {
+                if (!spline1.knots[i].IsEpsilonEqual(spline2.knots[i], Epsilon.NumericEpsilon))
+                {
+                    return false;
+                }
+            }
+
+            var w1 = spline1.weights != null && spline1.weights.Count > 0 ? spline1.weights : null;
+            var w2 = spline2.weights != null && spline2.weights.Count > 0 ? spline2.weights : null;
+            if (w1 == null || w2 == null)
+            {
+                return w1 == w2;
+            }
+
+            for (var i = 0; i < w1.Count; i++)
+            {
+                if (!w1[i].IsEpsilonEqual(w2[i], Epsilon.NumericEpsilon))
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
     }
 
     /// <summary>
@@ -1138,6 +1242,45 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         double ID3ParametricCurve.ParameterFromPoint(in D3Point point)
         {
             return this.ParameterFromPoint(point);
+        }
+
+
+        /// <summary>
+        /// The cut is closed if begin and end point coincide.
+        /// </summary>
+        public bool IsClosed => this.BeginPoint == this.EndPoint;
+
+        /// <summary>
+        /// Tests whether two cuts describe the same curve piece in either direction.
+        /// </summary>
+        public static bool AreCongruent(D3SplineCut cut1, D3SplineCut cut2)
+        {
+            return AreEqual(cut1, cut2) || (!(cut2 is null) && AreEqual(cut1, cut2.Reverse()));
+        }
+
+        /// <summary>
+        /// Tests whether two cuts have equal base splines and equal parameter ranges.
+        /// </summary>
+        public static bool AreEqual(D3SplineCut cut1, D3SplineCut cut2)
+        {
+            if (ReferenceEquals(cut1, cut2))
+            {
+                return true;
+            }
+
+            return !(cut1 is null) && !(cut2 is null)
+                && D3Spline.AreEqual(cut1.spline, cut2.spline)
+                && cut1.startParameter.IsEpsilonEqual(cut2.startParameter, Epsilon.NumericEpsilon)
+                && cut1.stopParameter.IsEpsilonEqual(cut2.stopParameter, Epsilon.NumericEpsilon);
+        }
+
+        /// <summary>
+        /// Point and first derivative at the parameter, clamped to the cut.
+        /// </summary>
+        public void TangentFromParameter(double parameterValue, out D3Vector tangent, out D3Point point)
+        {
+            var u = Math.Max(this.startParameter, Math.Min(this.stopParameter, parameterValue));
+            this.spline.TangentFromParameter(u, out tangent, out point);
         }
     }
 }

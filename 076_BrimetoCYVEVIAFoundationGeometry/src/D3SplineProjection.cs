@@ -55,5 +55,49 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
             return null;
         }
+
+
+        /// <summary>
+        /// Nearest point of the spline with its parameter: the spline is sampled, and on every sample
+        /// interval where the distance function changes sign the root is searched; the nearest root
+        /// wins. Null if no interval contains a root.
+        /// </summary>
+        internal Pair<D3Point, double>? ProjectionPair(in D3Point point)
+        {
+            this.inputPoint = point;
+            if (!this.vectorizer.Create(MathTools.DefaultAngleStep))
+            {
+                return null;
+            }
+
+            var samples = this.vectorizer.ToD3PointParameterList();
+            Pair<D3Point, double>? best = null;
+            var bestDistance = double.MaxValue;
+            for (var i = 1; i < samples.Count; i++)
+            {
+                var candidate = this.Projection(samples[i - 1].Item2, samples[i].Item2);
+                if (candidate.HasValue)
+                {
+                    var distance = candidate.Value.Item1.Distance(point);
+                    if (distance < bestDistance)
+                    {
+                        bestDistance = distance;
+                        best = candidate;
+                    }
+                }
+            }
+
+            return best;
+        }
+
+        /// <summary>
+        /// Half the derivative of the squared distance from the input point at parameter u; zero where
+        /// the connecting vector is orthogonal to the tangent.
+        /// </summary>
+        private double Function(double u)
+        {
+            this.spline.TangentFromParameter(u, out var tangent, out var curvePoint);
+            return (curvePoint - this.inputPoint).DotProduct(tangent);
+        }
     }
 }

@@ -260,5 +260,110 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 get; set;
             }
         }
+
+
+        /// <summary>
+        /// Samples every non-empty span (clamped to the parameter range of a cut) at the given number of
+        /// evenly spaced parameters, followed by the end of the range.
+        /// </summary>
+        private void CreateVectorizePointsInfo(int beginSpan, int endSpan, int minimumPointsPerSpan)
+        {
+            var range = this.spline as ID3ParametricCurve;
+            var start = range?.StartParameter ?? this.knots[beginSpan];
+            var stop = range?.StopParameter ?? this.knots[Math.Min(endSpan + 1, this.knots.Count - 1)];
+            var list = new List<VectorizePointInfo>();
+            var lastSpan = beginSpan;
+            for (var span = beginSpan; span <= endSpan && span + 1 < this.knots.Count; span++)
+            {
+                var u0 = Math.Max(this.knots[span], start);
+                var u1 = Math.Min(this.knots[span + 1], stop);
+                if (u1 - u0 < Epsilon.NumericEpsilon)
+                {
+                    continue;
+                }
+
+                lastSpan = span;
+                for (var k = 0; k < minimumPointsPerSpan; k++)
+                {
+                    var u = u0 + k * (u1 - u0) / minimumPointsPerSpan;
+                    list.Add(new VectorizePointInfo { Span = span, Parameter = u, Point = this.spline.PointFromParameter(span, u) });
+                }
+            }
+
+            if (list.Count > 0)
+            {
+                list.Add(new VectorizePointInfo { Span = lastSpan, Parameter = stop, Point = this.spline.PointFromParameter(lastSpan, stop) });
+            }
+
+            this.points = list.ToArray();
+            this.pointCount = this.points.Length;
+            this.additionalPointCount = 0;
+        }
+
+        private void CalculateToNextVectors()
+        {
+            for (var i = 0; i + 1 < this.pointCount; i++)
+            {
+                this.points[i].ToNextVector = this.points[i + 1].Point - this.points[i].Point;
+            }
+        }
+
+        /// <summary>
+        /// Where the direction turns by more than the angle step at a base point, both neighbouring
+        /// intervals get additional points (at most <see cref="MaxAdditionalPoints"/>).
+        /// </summary>
+        private void CheckAngleViolationPoints(double angleStep)
+        {
+            for (var i = 1; i + 1 < this.pointCount; i++)
+            {
+                var before = this.points[i - 1].ToNextVector;
+                var after = this.points[i].ToNextVector;
+                if (before.IsNull || after.IsNull)
+                {
+                    continue;
+                }
+
+                var angle = before.AngleTo(after);
+                if (angle <= angleStep)
+                {
+                    continue;
+                }
+
+                var count = Math.Min(MaxAdditionalPoints, (int)Math.Ceiling(angle / angleStep));
+                foreach (var j in new[] { i - 1, i })
+                {
+                    if (this.points[j].AdditionalPointsCount < count)
+                    {
+                        this.additionalPointCount += count - this.points[j].AdditionalPointsCount;
+                        this.points[j].AdditionalPointsCount = count;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Projects the point onto the XY projection of the segment between two samples; true with the
+        /// interpolated parameter if the projection falls within the segment.
+        /// </summary>
+        private static bool PointOnSegment(Pair<D3Point, double> begin, Pair<D3Point, double> end, in Point point, out double parameter)
+        {
+            var b = begin.Item1.ToPoint();
+            var v = end.Item1.ToPoint() - b;
+            var length2 = v.DotProduct(v);
+            parameter = begin.Item2;
+            if (length2 < Epsilon.NumericEpsilon)
+            {
+                return false;
+            }
+
+            var t = (point - b).DotProduct(v) / length2;
+            if (t < 0.0 || t > 1.0)
+            {
+                return false;
+            }
+
+            parameter = begin.Item2 + t * (end.Item2 - begin.Item2);
+            return true;
+        }
     }
 }

@@ -418,6 +418,24 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       }
 
       internal IEnumerable<Point> Points => points;
+
+
+      /// <summary>
+      /// Removes the trailing points of this segment that coincide with the first point of the next
+      /// segment, so that the joined ring has no doubled corner point.
+      /// </summary>
+      internal void ResolveCorner(SegmentVectorized next)
+      {
+        if (next.points.Count == 0)
+        {
+          return;
+        }
+        Point corner = next.points[0];
+        while (points.Count > 1 && points[points.Count - 1].IsEpsilonEqual(corner))
+        {
+          points.RemoveAt(points.Count - 1);
+        }
+      }
     }
 
     private static void RefineCorners(IList<SegmentVectorized> segments)
@@ -580,6 +598,43 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       #endregion Parse points on path
 
       return null;
+    }
+
+
+    /// <summary>
+    /// Stores the vertices and the curves; a curve list without any curve is stored as null.
+    /// The box covers the vertices and all curves.
+    /// </summary>
+    protected FlexPolyBase(IList<Point> vertices, IList<ICurveBounded> curves)
+    {
+      if (vertices == null)
+      {
+        throw new ArgumentNullException(nameof(vertices), "vertices must not be null");
+      }
+      this.vertices = new ReadOnlyCollection<Point>(CollectionTools.CreateCopy(vertices));
+      if (curves != null)
+      {
+        foreach (var curve in curves)
+        {
+          if (curve != null)
+          {
+            this.curves = new ReadOnlyCollection<ICurveBounded>(CollectionTools.CreateCopy(curves));
+            break;
+          }
+        }
+      }
+      Box vertexBox = vertices.Count > 0 ? Box.CreateBox(vertices) : new Box();
+      this.box = this.curves == null ? vertexBox : vertexBox.Expand(Box.CreateBox(this.curves));
+    }
+
+    /// <summary>
+    /// Point test for outlines with curved sides: the outline is flattened finely and the point
+    /// is tested against the flattened ring.
+    /// </summary>
+    private ContainState CurvedPolygonTestPoint(Point point)
+    {
+      List<Point> ring = this.VectorizeAsPolygon(0.05235987755982989, null);
+      return ring == null ? ContainState.Outside : PolygonTools.TestPointInPolygon(ring, point);
     }
   }// class FlexPolyBase
 }

@@ -218,5 +218,31 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
             return false;
         }
+
+
+        /// <summary>
+        /// Tests whether two flex polygons or polylines have equal vertices (within epsilon) and equal
+        /// curves (by their text form) at the same places.
+        /// </summary>
+        public static bool AreEqual(FlexPolyBase flexPoly1, FlexPolyBase flexPoly2)
+        {
+            if (ReferenceEquals(flexPoly1, flexPoly2))
+                return true;
+            if (flexPoly1 == null || flexPoly2 == null || flexPoly1.GetType() != flexPoly2.GetType()
+                || flexPoly1.VertexCount != flexPoly2.VertexCount)
+                return false;
+            for (int i = 0; i < flexPoly1.VertexCount; i++)
+            {
+                if (!flexPoly1.GetVertex(i).IsEpsilonEqual(flexPoly2.GetVertex(i)))
+                    return false;
+                var curve1 = flexPoly1.GetCurve(i);
+                var curve2 = flexPoly2.GetCurve(i);
+                if ((curve1 == null) != (curve2 == null))
+                    return false;
+                if (curve1 != null && ParseStringTools.TypedToString(curve1) != ParseStringTools.TypedToString(curve2))
+                    return false;
+            }
+            return true;
+        }
     }
 }

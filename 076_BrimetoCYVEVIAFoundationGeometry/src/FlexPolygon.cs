@@ -133,8 +133,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			List<ICurveBounded> curves =
 				new List<ICurveBounded>(curvesPath.Count) {Capacity = curvesPath.Count};
 
-			// The return value counts the curved entries; when every entry is curved the linear
-			// factory is chosen, otherwise the curved one.
+			// The return value counts the straight entries; when every entry is straight the
+			// linear factory is chosen, otherwise the curved one.
 			int curvedCount = GetDataFromCurvesPath(curvesPath, vertices, curves);
 			return curvedCount != curves.Count
 				? CreateCurved(vertices, curves)
@@ -825,5 +825,124 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		}
 
 		#endregion
+
+
+		/// <summary>
+		/// Creates a polygon with straight sides only. Returns null for fewer than three distinct vertices.
+		/// </summary>
+		/// <param name="vertices">The vertices; equal successive vertices are dropped.</param>
+		public static FlexPolygon CreateLinear(ICollection<Point> vertices)
+		{
+			if(vertices == null)
+			{
+				throw new ArgumentNullException(nameof(vertices), "vertices must not be null");
+			}
+
+			List<Point> cleared = PolygonTools.PolygonClearEqualPoints(new List<Point>(vertices));
+			return cleared.Count < 3 ? null : new FlexPolygon(cleared, null);
+		}
+
+		/// <summary>
+		/// Creates a polygon whose side i runs from vertex i to vertex i + 1 (the last to the first) and
+		/// is the curve i, or straight where the curve is null. Returns null if the counts differ or
+		/// there are fewer than two vertices.
+		/// </summary>
+		public static FlexPolygon CreateCurved(IList<Point> vertices, IList<ICurveBounded> curves)
+		{
+			if(vertices == null)
+			{
+				throw new ArgumentNullException(nameof(vertices), "vertices must not be null");
+			}
+
+			if(curves == null)
+			{
+				return CreateLinear(vertices);
+			}
+
+			if(vertices.Count < 2 || curves.Count != vertices.Count)
+			{
+				return null;
+			}
+
+			return new FlexPolygon(vertices, curves);
+		}
+
+		/// <summary>
+		/// Creates an oval (two half circles joined by straight sides) centred at center, width along
+		/// axis and height along its left orthogonal. Equal width and height give a circle.
+		/// </summary>
+		public static FlexPolygon CreateOval(in Point center, in Vector axis, double width, double height, bool clockwise)
+		{
+			if(axis.IsNull || width <= Epsilon.SpaceEpsilon || height <= Epsilon.SpaceEpsilon)
+			{
+				return null;
+			}
+
+			// The long direction carries the straight sides; the half circles close the short ends.
+			Vector along = width >= height ? axis.Normalized : axis.Normalized.OrthogonalOnTheLeft;
+			Vector across = along.OrthogonalOnTheLeft;
+			double radius = 0.5 * Math.Min(width, height);
+			double halfStraight = 0.5 * Math.Abs(width - height);
+			if(halfStraight <= Epsilon.SpaceEpsilon)
+			{
+				return CreateCircle(in center, radius, clockwise);
+			}
+
+			Point rightCenter = center + along * halfStraight;
+			Point leftCenter = center - along * halfStraight;
+			var vertices = new List<Point>
+			{
+				rightCenter - across * radius, rightCenter + across * radius,
+				leftCenter + across * radius, leftCenter - across * radius
+			};
+			var curves = new List<ICurveBounded>
+			{
+				Arc.CreateArcBetween2Points(vertices[0], vertices[1], Math.PI, false), null,
+				Arc.CreateArcBetween2Points(vertices[2], vertices[3], Math.PI, false), null
+			};
+			FlexPolygon oval = new FlexPolygon(vertices, curves);
+			return clockwise ? oval.Reverse() : oval;
+		}
+
+		/// <summary>
+		/// Splits a closed path of curves into vertices (the begin points) and curves, where lines are
+		/// stored as null.
+		/// </summary>
+		/// <returns>The number of straight entries.</returns>
+		private static int GetDataFromCurvesPath(IList<ICurveBounded> curvesPath, List<Point> vertices, List<ICurveBounded> curves)
+		{
+			int straightCount = 0;
+			foreach(ICurveBounded curve in curvesPath)
+			{
+				vertices.Add(curve.BeginPoint);
+				if(curve is Line)
+				{
+					curves.Add(null);
+					straightCount++;
+				}
+				else
+				{
+					curves.Add(curve);
+				}
+			}
+
+			return straightCount;
+		}
+
+		/// <summary>
+		/// Vectorizes the closed outline, see <see cref="VectorizeAsPolygon(double)"/>.
+		/// </summary>
+		public override List<Point> Vectorize(double angleStep) => VectorizeAsPolygon(angleStep, null);
+
+		/// <summary>
+		/// Vectorizes the closed outline, see <see cref="VectorizeAsPolygon(CurveTolerance)"/>.
+		/// </summary>
+		public override List<Point> Vectorize(CurveTolerance tolerance) => VectorizeAsPolygon(tolerance);
+
+
+		/// <summary>
+		/// Creates a counterclockwise circle, see <see cref="CreateCircle(in Point, double, bool)"/>.
+		/// </summary>
+		public static FlexPolygon CreateCircle(in Point center, double radius) => CreateCircle(in center, radius, false);
 	}
 }

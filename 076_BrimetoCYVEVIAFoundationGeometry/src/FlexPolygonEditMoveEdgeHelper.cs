@@ -360,5 +360,26 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			internal bool IsEdgeOrNeighbour(int index)
 				=> index == edgeIndex || index == prevIndex || index == nextIndex;
 		}
+
+
+		/// <summary>
+		/// The neighbour edges may only shorten down to their far vertices: if moving the edge to newY
+		/// passes the far vertex of the previous or next edge, the move is limited to that vertex's Y.
+		/// Returns null if no limitation applies.
+		/// </summary>
+		private double? CheckIntersectionLimitationY(in Point prevIntersection, in Point nextIntersection, double newY)
+		{
+			double? limitedY = null;
+			foreach(double farY in new[] { edgeContext.PrevLine.BeginPoint.Y, edgeContext.NextLine.EndPoint.Y })
+			{
+				bool passed = newY > 0 ? farY > Epsilon.SpaceEpsilon && newY > farY : farY < -Epsilon.SpaceEpsilon && newY < farY;
+				if(passed && (limitedY == null || Math.Abs(farY) < Math.Abs(limitedY.Value)))
+				{
+					limitedY = farY;
+				}
+			}
+
+			return limitedY;
+		}
 	}
 }

@@ -186,5 +186,32 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			AppendCurves(vertexIndexBegin, vertexIndexEnd, curves);
 			return FlexPolygon.CreateFromCurvesPath(curves);
 		}
+
+
+		/// <summary>
+		/// True if the point lies on the segment and differs from both of its end points.
+		/// </summary>
+		private static bool PointSeparatesSegment(ICurveBounded segment, in Point point)
+		{
+			return segment.PointIsOnCurve(point)
+				&& !segment.BeginPoint.IsEpsilonEqual(point)
+				&& !segment.EndPoint.IsEpsilonEqual(point);
+		}
+
+		/// <summary>
+		/// Index of the polygon segment that begins at the point, or -1.
+		/// </summary>
+		private int FindEqualVertex(in Point point)
+		{
+			for(int i = 0; i < polygonSegments.Count; i++)
+			{
+				if(polygonSegments[i].BeginPoint.IsEpsilonEqual(point))
+				{
+					return i;
+				}
+			}
+
+			return -1;
+		}
 	}
 }

@@ -243,5 +243,39 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             // A null segment list means every segment is straight.
             return segments == null ? CreateLinear(vertices) : CreateCurved(vertices, segments);
         }
+
+
+        /// <summary>
+        /// Creates a polyline with straight segments only. Returns null for fewer than two distinct vertices.
+        /// </summary>
+        /// <param name="vertices">The vertices; equal successive vertices are dropped.</param>
+        public static FlexPolyline CreateLinear(IList<Point> vertices)
+        {
+            if (vertices == null)
+                throw new ArgumentNullException(nameof(vertices), "vertices must not be null");
+
+            List<Point> cleared = CollectionTools.CreateCopy(vertices);
+            CollectionTools.RemoveEqual(cleared);
+            return cleared.Count < 2 ? null : new FlexPolyline(cleared, null);
+        }
+
+        /// <summary>
+        /// Creates a polyline whose segment i runs from vertex i to vertex i + 1 and is the curve i, or
+        /// straight where the curve is null. Returns null if there is not exactly one curve entry per
+        /// segment or fewer than two vertices.
+        /// </summary>
+        public static FlexPolyline CreateCurved(IList<Point> vertices, IList<ICurveBounded> curves)
+        {
+            if (vertices == null)
+                throw new ArgumentNullException(nameof(vertices), "vertices must not be null");
+
+            if (curves == null)
+                return CreateLinear(vertices);
+
+            if (vertices.Count < 2 || curves.Count != vertices.Count - 1)
+                return null;
+
+            return new FlexPolyline(vertices, curves);
+        }
     }
 }

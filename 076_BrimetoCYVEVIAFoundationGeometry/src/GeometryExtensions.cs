@@ -81,5 +81,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             return point1 == point2;
         }
+
+
+        /// <summary>
+        /// Tests equality of two points within <see cref="Epsilon.SpaceEpsilon" />.
+        /// </summary>
+        public static bool AreEqual(this in Point point1, in Point point2)
+        {
+            return Point.AreEqual(point1, point2, Epsilon.SpaceEpsilon);
+        }
     }
 }

@@ -170,6 +170,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         int StartSpan { get; }
         int StopSpan { get; }
         D3Point PointFromParameter(int span, double parameterValue);
+        D3Point PointFromParameter(double parameterValue);
+        double ParameterFromPoint(in D3Point point);
         void TangentFromParameter(double parameterValue, out D3Vector tangent, out D3Point point);
     }
 

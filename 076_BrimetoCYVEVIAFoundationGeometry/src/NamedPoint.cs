@@ -166,6 +166,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
             return CreateMoved(in vector2D);
         }
         
+
+
+        /// <summary>
+        /// Creates the named point moved by the vector.
+        /// </summary>
+        public NamedPoint Move(in Vector vector2D) {
+            return new NamedPoint(point + vector2D, name);
+        }
     }
     
 }

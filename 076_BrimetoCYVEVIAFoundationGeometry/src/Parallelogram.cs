@@ -337,6 +337,28 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
             return TestPoint(in point);
         }
         
+
+
+        /// <summary>
+        /// The four corners counterclockwise from the origin in the order origin, origin + width,
+        /// origin + width + height, origin + height; closed repeats the origin at the end.
+        /// </summary>
+        private List<Point> Vectorize(bool closed) {
+            var result = new List<Point> {
+                origin, origin + widthVector, origin + widthVector + heightVector, origin + heightVector
+            };
+            if (closed) {
+                result.Add(origin);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Creates the parallelogram moved by the vector.
+        /// </summary>
+        public Parallelogram Move(in Vector vector2D) {
+            return new Parallelogram(origin + vector2D, widthVector, heightVector);
+        }
     }
     
 }

@@ -472,5 +472,30 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     }
 
     #endregion
+
+
+    /// <summary>
+    /// Creates a polygon from a copy of the points, without equal successive points.
+    /// Returns null for fewer than three distinct points.
+    /// </summary>
+    /// <param name="points">The points; the point of closure should not be repeated.</param>
+    public static Polygon CreateFromPoints(IList<Point> points)
+    {
+      if (points == null)
+        throw new ArgumentNullException(nameof(points), @"points must not be null");
+      var cleared = PolygonTools.PolygonClearEqualPoints(points);
+      return cleared.Count < 3 ? null : new Polygon(cleared);
+    }
+
+    /// <summary>
+    /// Vectorizes the polygon: its points with the first point repeated at the end. The angle step
+    /// is ignored, because the outline is exact.
+    /// </summary>
+    public List<Point> Vectorize(double angleStep)
+    {
+      var result = new List<Point>(this.points) { Capacity = this.points.Count + 1 };
+      result.Add(this.points[0]);
+      return result;
+    }
   }
 }

@@ -319,5 +319,21 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
 
         #endregion
+
+
+        /// <summary>
+        /// Creates a polyline from a copy of the points, without equal successive points.
+        /// Returns null for fewer than two distinct points.
+        /// </summary>
+        public static Polyline CreateFromPoints(IList<Point> points)
+        {
+            if (points == null)
+            {
+                throw new ArgumentNullException("points", "points must not be null");
+            }
+            var copy = CollectionTools.CreateCopy(points);
+            CollectionTools.RemoveEqual(copy);
+            return copy.Count < 2 ? null : new Polyline(copy);
+        }
     }
 }

@@ -177,7 +177,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             {
                 // A hole is kept only if it is not fully outside the main polygon and its box
                 // overlaps the main box; holes that fail either test are dropped silently.
-                if (mainPolygon.Contains(hole) != SetRelation.Outside)
+                if (mainPolygon.Contains(hole) != ContainState.Outside)
                 {
                     var holeBox = hole.Box;
 

@@ -769,5 +769,32 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
 
         #endregion
+
+
+        /// <summary>
+        /// Cuts the part between the parameters of the nearest spline points to the two points. For a
+        /// start point after the stop point the part of the reversed spline is returned; for a closed
+        /// spline this would trim across the seam, and null is returned.
+        /// </summary>
+        public ICurveBounded CutPart(in Point startPoint, in Point stopPoint)
+        {
+            double u1 = baseSpline.ParameterFromPoint(new D3Point(startPoint));
+            double u2 = baseSpline.ParameterFromPoint(new D3Point(stopPoint));
+            ID3CurveBounded cut;
+            if (u1 <= u2)
+            {
+                cut = D3SplineCut.Create(baseSpline, u1, u2);
+            }
+            else
+            {
+                if (baseSpline.IsClosed)
+                    return null;
+                cut = D3SplineCut.Create(baseSpline.Reverse(), 1.0 - u1, 1.0 - u2);
+            }
+
+            if (cut is D3SplineCut splineCut)
+                return splineCut.ToSplineCut();
+            return cut is D3Spline spline ? CreateUnchecked(spline) : null;
+        }
     }
 }

@@ -225,5 +225,56 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     } // TangentialFunctionCalculator
 
     #endregion private structs and classes
+
+
+    /// <summary>
+    /// Searches the intersections between the samples: a sample on the curve is taken as it is,
+    /// and every interval where the signed distance to the curve changes sign holds a root.
+    /// </summary>
+    private void Calculate(SplinePoint[] splinePoints)
+    {
+      double previous = 0.0;
+      for (int i = 0; i < splinePoints.Length; i++)
+      {
+        double current = SignedDistance(splinePoints[i].Parameter);
+        if (splinePoints[i].Distance < Epsilon.SpaceEpsilon)
+        {
+          AddIntersectionPoint(splinePoints[i].Point);
+        }
+        else if (i > 0 && splinePoints[i - 1].Distance >= Epsilon.SpaceEpsilon && Math.Sign(previous) != Math.Sign(current))
+        {
+          var u = CalculateFunctionRoot(new Interval(splinePoints[i - 1].Parameter, splinePoints[i].Parameter), SignedDistance);
+          if (u.HasValue)
+          {
+            Calculate(u.Value, 0);
+          }
+        }
+        previous = current;
+      }
+    } // Calculate(SplinePoint[])
+
+    /// <summary>
+    /// Adds the spline point at the parameter if it lies on the curve.
+    /// </summary>
+    private void Calculate(double u, int depth)
+    {
+      var point = spline.PointFromParameter(u).ToPoint();
+      if (curve.Distance(point) < 10.0 * Epsilon.SpaceEpsilon)
+      {
+        AddIntersectionPoint(point);
+      }
+    } // Calculate(double, int)
+
+    /// <summary>
+    /// Distance of the spline point at u from the curve, signed by the side of the curve's tangent.
+    /// </summary>
+    private double SignedDistance(double u)
+    {
+      var point = spline.PointFromParameter(u).ToPoint();
+      var nearest = curve.NearestPoint(point);
+      var tangent = curve.TangentDirection(nearest);
+      var offset = point - nearest;
+      return tangent.IsNull ? offset.Length : tangent.Normalized.CrossProduct(offset);
+    } // SignedDistance(double)
   }
 }

@@ -319,14 +319,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
     /// <summary>
     /// Orthogonal projection of a point onto the straight through linePoint along lineVector.
-    /// Null if lineVector is a null vector.
+    /// A null lineVector gives linePoint.
     /// </summary>
-    public static Point? Projection(in Point linePoint, in Vector lineVector, in Point point2D)
+    public static Point Projection(in Point linePoint, in Vector lineVector, in Point point2D)
     {
       double length2 = lineVector.DotProduct(lineVector);
       if (length2 < Epsilon.NumericEpsilon)
       {
-        return null;
+        return linePoint;
       }
       double t = (point2D - linePoint).DotProduct(lineVector) / length2;
       return linePoint + lineVector * t;

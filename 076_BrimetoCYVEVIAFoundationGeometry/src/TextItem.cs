@@ -113,5 +113,20 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             return this.CreateMoved(in vector2D);
         }
+
+
+        /// <summary>
+        /// Creates the text item moved by the vector.
+        /// </summary>
+        public TextItem Move(in Vector vector2D)
+        {
+            return new TextItem(this.transformation + vector2D, this.properties, this.text);
+        }
+
+        /// <summary>
+        /// The box of the insertion point. The extents of the text depend on its font and are measured
+        /// by <see cref="TextHelper"/>.
+        /// </summary>
+        public Box Box => Box.CreateBox(this.transformation.Origin);
     }
 }

@@ -85,5 +85,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return this.CreateMoved(vector);
         }
         #endregion
+
+
+        /// <summary>
+        /// Creates the text set moved by the vector.
+        /// </summary>
+        public TextSet Move(in D3Vector vector)
+        {
+            return new TextSet(this.textItems, this.alignment, this.transformation + vector);
+        }
     }
 }

@@ -4,11 +4,6 @@ partial struct Box { public void ProcessSearchablePoints(Action<Point, PointSnap
 partial class D3Line { public D3Vector TangentBegin => throw null; public D3Vector TangentEnd => throw null; }
 partial class D3Parallelogram { public D3Box Box => throw null; }
 partial class D3RotationFace { public bool HasOpenShell => throw null; }
-partial class D3Spline { public bool IsClosed => throw null; public D3Vector TangentBegin => throw null; public D3Vector TangentEnd => throw null; }
-partial class D3SplineCut { public bool IsClosed => throw null; }
-partial class Polygon { public List<Point> Vectorize(double a) => throw null; }
-partial class TextItem { public Box Box => throw null; }
-partial class FlexPolygon { public override List<Point> Vectorize(double a) => throw null; public override List<Point> Vectorize(CurveTolerance a) => throw null; }
 partial class D3OrthographicCamera { public override bool IsFacingEye(in D3Vector v, in D3Point l) => throw null; public override D3Point ViewpointToWorld(in Point v, in Box b) => throw null; public override Point? WorldPointToView(in D3Point w, in Box b) => throw null; public override D3Camera ZoomAll(IList<ID3BoxBounded> e, double h, double b) => throw null; }
 partial class D3PerspectiveCamera { public override bool IsFacingEye(in D3Vector v, in D3Point l) => throw null; public override D3Point ViewpointToWorld(in Point v, in Box b) => throw null; public override Point? WorldPointToView(in D3Point w, in Box b) => throw null; public override D3Camera ZoomAll(IList<ID3BoxBounded> e, double h, double b) => throw null; public override D3Vector GetPointToEyeDirection(in D3Point w) => throw null; public override D3Straight RayFromViewpoint(in Point v, in Box b) => throw null; }
 public class ViewportVisibleSpace { public static ViewportVisibleSpace CreateFromBox(D3Box b, bool z) => throw null; public static ViewportVisibleSpace CreateOrthographic(D3OrthographicCamera c, double w, double h, Interval d) => throw null; public static ViewportVisibleSpace CreatePerspective(D3PerspectiveCamera c, double h, Interval d) => throw null; }

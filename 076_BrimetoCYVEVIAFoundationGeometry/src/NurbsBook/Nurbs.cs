@@ -331,5 +331,159 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.NurbsBook {
                 ctlPts[ctlPts.Count - 1] = fitPts[fitPts.Count - 1];
             }
         }
+
+
+        /// <summary>
+        /// Global cubic interpolation through the points with chord-length parameters (The NURBS Book,
+        /// 9.2.1). If an end tangent is given, the tangents at both ends are prescribed (9.2.2); a
+        /// missing one is taken from the first or last chord. The tangent directions are scaled to the
+        /// total chord length.
+        /// </summary>
+        internal static void CalcGlobalInterpolationCubic(IList<D3Point> points, out List<double> knots, out List<D3Point> controlPoints,
+                D3Vector? tangentBegin, D3Vector? tangentEnd) {
+            const int degree = 3;
+            int n = points.Count - 1;
+            var parameters = new double[n + 1];
+            double total = 0.0;
+            for (int i = 1; i <= n; i++) {
+                total += points[i].Distance(points[i - 1]);
+                parameters[i] = total;
+            }
+            for (int i = 1; i <= n; i++) {
+                parameters[i] = total > 0.0 ? parameters[i] / total : (double)i / n;
+            }
+            parameters[n] = 1.0;
+
+            bool withTangents = tangentBegin.HasValue || tangentEnd.HasValue;
+            knots = new List<double>();
+            if (withTangents) {
+                // n + 3 control points: clamped ends and the inner parameters as inner knots.
+                for (int i = 0; i <= degree; i++) knots.Add(0.0);
+                for (int i = 1; i < n; i++) knots.Add(parameters[i]);
+                for (int i = 0; i <= degree; i++) knots.Add(1.0);
+            }
+            else {
+                if (n < degree) {
+                    // Too few points for a cubic: the data cannot form a valid spline.
+                    controlPoints = new List<D3Point>(points);
+                    knots = new List<double>();
+                    return;
+                }
+                for (int i = 0; i <= degree; i++) knots.Add(0.0);
+                for (int j = 1; j <= n - degree; j++) {
+                    double sum = 0.0;
+                    for (int i = j; i < j + degree; i++) sum += parameters[i];
+                    knots.Add(sum / degree);
+                }
+                for (int i = 0; i <= degree; i++) knots.Add(1.0);
+            }
+
+            int count = knots.Count - degree - 1;
+            var matrix = new double[count, count];
+            var rhs = new double[count, 3];
+            int row = 0;
+            void AddRow(double[] coefficients, D3Vector value) {
+                for (int c = 0; c < count; c++) matrix[row, c] = coefficients[c];
+                rhs[row, 0] = value.X;
+                rhs[row, 1] = value.Y;
+                rhs[row, 2] = value.Z;
+                row++;
+            }
+            AddRow(Basis(degree, parameters[0], knots, count, false), points[0].ToD3Vector());
+            if (withTangents) {
+                D3Vector d0 = tangentBegin ?? (points[1] - points[0]);
+                AddRow(Basis(degree, 0.0, knots, count, true), d0.IsNull ? d0 : d0.Normalized * total);
+            }
+            for (int k = 1; k < n; k++) {
+                AddRow(Basis(degree, parameters[k], knots, count, false), points[k].ToD3Vector());
+            }
+            if (withTangents) {
+                D3Vector dn = tangentEnd ?? (points[n] - points[n - 1]);
+                AddRow(Basis(degree, 1.0, knots, count, true), dn.IsNull ? dn : dn.Normalized * total);
+            }
+            AddRow(Basis(degree, parameters[n], knots, count, false), points[n].ToD3Vector());
+
+            double[,] solution = Solve(matrix, rhs, count);
+            controlPoints = new List<D3Point>(count);
+            for (int i = 0; i < count; i++) {
+                controlPoints.Add(new D3Point(solution[i, 0], solution[i, 1], solution[i, 2]));
+            }
+        }
+
+        /// <summary>
+        /// All basis functions N(i, degree) at u (or their first derivatives), by the Cox-de Boor
+        /// recursion; at the end of the knot range the last non-empty interval is used.
+        /// </summary>
+        private static double[] Basis(int degree, double u, IList<double> knots, int count, bool derivative) {
+            int m = knots.Count - 1;
+            var n0 = new double[m];
+            int span = -1;
+            for (int i = 0; i < m; i++) {
+                if (knots[i] < knots[i + 1] && u >= knots[i] && (u < knots[i + 1] || span < 0 && u >= knots[m])) {
+                    span = i;
+                }
+            }
+            if (span < 0) {
+                for (int i = m - 1; i >= 0; i--) {
+                    if (knots[i] < knots[i + 1]) { span = i; break; }
+                }
+            }
+            n0[span] = 1.0;
+            double[] previous = n0;
+            double[] current = n0;
+            for (int p = 1; p <= degree; p++) {
+                current = new double[m - p];
+                for (int i = 0; i < m - p; i++) {
+                    double left = knots[i + p] - knots[i];
+                    double right = knots[i + p + 1] - knots[i + 1];
+                    if (derivative && p == degree) {
+                        current[i] = (left > 0.0 ? p / left * previous[i] : 0.0) - (right > 0.0 ? p / right * previous[i + 1] : 0.0);
+                    }
+                    else {
+                        current[i] = (left > 0.0 ? (u - knots[i]) / left * previous[i] : 0.0)
+                                     + (right > 0.0 ? (knots[i + p + 1] - u) / right * previous[i + 1] : 0.0);
+                    }
+                }
+                previous = current;
+            }
+            var result = new double[count];
+            Array.Copy(current, result, Math.Min(count, current.Length));
+            return result;
+        }
+
+        /// <summary>
+        /// Solves the linear system by Gaussian elimination with partial pivoting.
+        /// </summary>
+        private static double[,] Solve(double[,] matrix, double[,] rhs, int size) {
+            int columns = rhs.GetLength(1);
+            for (int k = 0; k < size; k++) {
+                int pivot = k;
+                for (int i = k + 1; i < size; i++) {
+                    if (Math.Abs(matrix[i, k]) > Math.Abs(matrix[pivot, k])) pivot = i;
+                }
+                if (Math.Abs(matrix[pivot, k]) < 1e-14) {
+                    throw new InvalidOperationException("interpolation system is singular");
+                }
+                if (pivot != k) {
+                    for (int c = 0; c < size; c++) { double t = matrix[k, c]; matrix[k, c] = matrix[pivot, c]; matrix[pivot, c] = t; }
+                    for (int c = 0; c < columns; c++) { double t = rhs[k, c]; rhs[k, c] = rhs[pivot, c]; rhs[pivot, c] = t; }
+                }
+                for (int i = k + 1; i < size; i++) {
+                    double f = matrix[i, k] / matrix[k, k];
+                    if (f == 0.0) continue;
+                    for (int c = k; c < size; c++) matrix[i, c] -= f * matrix[k, c];
+                    for (int c = 0; c < columns; c++) rhs[i, c] -= f * rhs[k, c];
+                }
+            }
+            var x = new double[size, columns];
+            for (int i = size - 1; i >= 0; i--) {
+                for (int c = 0; c < columns; c++) {
+                    double sum = rhs[i, c];
+                    for (int j = i + 1; j < size; j++) sum -= matrix[i, j] * x[j, c];
+                    x[i, c] = sum / matrix[i, i];
+                }
+            }
+            return x;
+        }
     }//Nurbs
 }
