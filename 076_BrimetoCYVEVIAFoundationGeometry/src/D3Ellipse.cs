@@ -554,5 +554,119 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return this.Projection(point3D);
 		}
+
+
+		/// <summary>
+		/// Creates a circle around center in the plane with the given normal. Returns null for a null
+		/// normal or a radius not greater than epsilon.
+		/// </summary>
+		public static D3Ellipse CreateCircle(in D3Point center, in D3Vector normal, double radius)
+		{
+			if (normal.IsNull || radius <= Epsilon.SpaceEpsilon)
+				return null;
+			D3Vector z = normal.Normalized;
+			D3Vector x = z.Orthogonal.Normalized;
+			D3Vector y = z.CrossProduct(x).Normalized;
+			return new D3Ellipse(new D3Trans(center, x * radius, y * radius, z));
+		}
+
+		/// <summary>
+		/// Creates a circle around center in a plane parallel to XY, its first axis along X.
+		/// </summary>
+		public static D3Ellipse CreateCircleXY(in D3Point center, double radius)
+		{
+			if (radius <= Epsilon.SpaceEpsilon)
+				return null;
+			return new D3Ellipse(new D3Trans(center, D3Vector.XAxis * radius, D3Vector.YAxis * radius, D3Vector.ZAxis));
+		}
+
+		/// <summary>
+		/// Creates an ellipse from its center and its semi axes. Returns null if an axis is null or the
+		/// axes are not orthogonal.
+		/// </summary>
+		public static D3Ellipse CreateEllipse(in D3Point center, in D3Vector axis1, in D3Vector axis2)
+		{
+			if (axis1.IsNull || axis2.IsNull || !axis1.IsOrthogonalTo(axis2))
+				return null;
+			return new D3Ellipse(new D3Trans(center, axis1, axis2, axis1.CrossProduct(axis2).Normalized));
+		}
+
+		/// <summary>
+		/// Nearest point of the ellipse: the parameter is searched on a coarse grid and refined by
+		/// Newton steps on the squared distance.
+		/// </summary>
+		public D3Point NearestPoint(in D3Point point3D)
+		{
+			D3Vector a = Axis1, b = Axis2;
+			D3Vector d = point3D - Center;
+			const int samples = 64;
+			double best = 0.0, bestDist = double.MaxValue;
+			for (int i = 0; i < samples; i++)
+			{
+				double t = MathTools.TwoPi * i / samples;
+				D3Vector e = a * Math.Cos(t) + b * Math.Sin(t) - d;
+				double dist = e.DotProduct(e);
+				if (dist < bestDist)
+				{
+					bestDist = dist;
+					best = t;
+				}
+			}
+			for (int i = 0; i < 30; i++)
+			{
+				double cos = Math.Cos(best), sin = Math.Sin(best);
+				D3Vector e = a * cos + b * sin - d;
+				D3Vector de = b * cos - a * sin;
+				D3Vector dde = -(a * cos + b * sin);
+				double f2 = de.DotProduct(de) + e.DotProduct(dde);
+				if (Math.Abs(f2) < Epsilon.NumericEpsilon)
+					break;
+				double step = e.DotProduct(de) / f2;
+				best -= step;
+				if (Math.Abs(step) < 1e-12)
+					break;
+			}
+			return PointFromParameter(best);
+		}
+
+		/// <summary>
+		/// Projection of the point onto the ellipse: its nearest point. Null for a degenerate ellipse.
+		/// </summary>
+		public D3Point? Projection(in D3Point point3D)
+		{
+			if (Axis1.IsNull || Axis2.IsNull)
+				return null;
+			return NearestPoint(point3D);
+		}
+
+		/// <summary>
+		/// True if the point lies on the ellipse.
+		/// </summary>
+		public bool PointIsOnCurve(in D3Point point3D)
+		{
+			return Distance(point3D) < Epsilon.SpaceEpsilon;
+		}
+
+		/// <summary>
+		/// Transforms the ellipse; null if the transformation makes it degenerate.
+		/// </summary>
+		public D3Ellipse Transform(D3Trans trans)
+		{
+			if (trans == null) throw new ArgumentNullException("trans", "trans must not be null");
+			D3Vector a = trans.Transform(Axis1);
+			D3Vector b = trans.Transform(Axis2);
+			D3Vector normal = a.CrossProduct(b);
+			if (a.IsNull || b.IsNull || normal.IsNull)
+				return null;
+			return new D3Ellipse(new D3Trans(trans.Transform(Center), a, b, normal.Normalized));
+		}
+
+		/// <summary>
+		/// Creates the ellipse moved by the vector.
+		/// </summary>
+		public D3Ellipse Move(in D3Vector vector)
+		{
+			return new D3Ellipse(worldTrans + vector);
+		}
 	}
 }

@@ -419,5 +419,81 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return this.ProjectionPointIsOn(point3D);
 		}
+
+
+		/// <summary>
+		/// The vector from the begin to the end point.
+		/// </summary>
+		public D3Vector Vector => end - begin;
+
+		/// <summary>
+		/// True if begin and end point coincide.
+		/// </summary>
+		public bool IsNull => this.Vector.IsNull;
+
+		/// <summary>
+		/// Direction at the begin point (the line vector).
+		/// </summary>
+		public D3Vector TangentBegin => this.Vector;
+
+		/// <summary>
+		/// Direction at the end point (the line vector).
+		/// </summary>
+		public D3Vector TangentEnd => this.Vector;
+
+		/// <summary>
+		/// Nearest point on the segment from begin to end to the given point.
+		/// </summary>
+		public static D3Point NearestPoint(in D3Point begin, in D3Point end, in D3Point point)
+		{
+			D3Vector v = end - begin;
+			double length2 = v.DotProduct(v);
+			if (length2 < Epsilon.NumericEpsilon)
+				return begin;
+			double t = (point - begin).DotProduct(v) / length2;
+			if (t <= 0.0)
+				return begin;
+			if (t >= 1.0)
+				return end;
+			return begin + v * t;
+		}
+
+		/// <summary>
+		/// Indicates if the projection of the point onto the straight lies between the end points,
+		/// within epsilon.
+		/// </summary>
+		public bool ProjectionPointIsOn(in D3Point point3D, double epsilon)
+		{
+			D3Vector v = this.Vector;
+			double length = v.Length;
+			if (length < epsilon)
+				return begin.Distance(point3D) < epsilon;
+			double position = (point3D - begin).DotProduct(v) / length;
+			return position > -epsilon && position < length + epsilon;
+		}
+
+		/// <summary>
+		/// Creates the line moved by the vector.
+		/// </summary>
+		public D3Line Move(in D3Vector vector)
+		{
+			return new D3Line(begin + vector, end + vector);
+		}
+
+		/// <summary>
+		/// Indicates if the point lies on the segment.
+		/// </summary>
+		public bool PointIsOnCurve(in D3Point point3D)
+		{
+			return this.Distance(point3D) < Epsilon.SpaceEpsilon;
+		}
+
+		/// <summary>
+		/// The direction of the line, the same at every point.
+		/// </summary>
+		public D3Vector TangentDirection(in D3Point point3D)
+		{
+			return this.Vector;
+		}
 	}
 }

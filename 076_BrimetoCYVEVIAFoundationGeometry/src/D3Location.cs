@@ -128,5 +128,27 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 			return new D3Trans(origin, axisX, axisY);
 		}
 		#endregion
+
+
+		/// <summary>
+		/// Creates the location from origin and axes: X normalized, Z orthogonal to both axes and Y
+		/// completing a right-handed orthonormal system.
+		/// </summary>
+		private D3Location(in D3Point origin, in D3Vector axisX, in D3Vector axisY) {
+			this.origin = origin;
+			this.axisX = axisX.Normalized;
+			this.axisZ = this.axisX.CrossProduct(axisY).Normalized;
+			this.axisY = this.axisZ.CrossProduct(this.axisX);
+		}
+
+		/// <summary>
+		/// Creates a location from origin and axes; null if an axis is null or the axes are parallel.
+		/// </summary>
+		public static D3Location CreateLocation(in D3Point origin, in D3Vector axisX, in D3Vector axisY) {
+			if (axisX.IsNull || axisY.IsNull || axisX.IsParallelTo(axisY)) {
+				return null;
+			}
+			return new D3Location(origin, axisX, axisY);
+		}
 	}
 }

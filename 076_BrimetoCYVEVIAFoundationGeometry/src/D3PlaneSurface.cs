@@ -111,5 +111,63 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         D3Point ID3Surface.Projection(in D3Point point3D) => Projection(point3D);
         ID3Reproducible ID3Reproducible.CreateMoved(in D3Vector vector) => CreateMoved(vector);
         Tuple ID3RayHitAble.RayHit(in D3Point rayPoint, in D3Vector rayDirection) => RayHit(rayPoint, rayDirection);
+
+
+        /// <summary>
+        /// Distance of the point from the plane.
+        /// </summary>
+        public double Distance(in D3Point point3D) => Math.Abs((point3D - this.point).DotProduct(this.normal));
+
+        /// <summary>
+        /// Side of the plane the point lies on: Inside on the side the normal points to, Outside on the
+        /// opposite side, StrongInside on the plane itself (it belongs to both sides).
+        /// </summary>
+        public ContainState TestPoint(in D3Point point3D)
+        {
+            double distance = (point3D - this.point).DotProduct(this.normal);
+            if (distance > Epsilon.SpaceEpsilon) return ContainState.Inside;
+            if (distance < -Epsilon.SpaceEpsilon) return ContainState.Outside;
+            return ContainState.StrongInside;
+        }
+
+        /// <summary>
+        /// Orthogonal projection of a point onto the plane through planePoint with the unit normal.
+        /// </summary>
+        public static D3Point Projection(in D3Point planePoint, in D3Vector planeNormal, in D3Point point3D)
+            => point3D - planeNormal * (point3D - planePoint).DotProduct(planeNormal);
+
+        /// <summary>
+        /// Orthogonal projection of a vector onto a plane with the unit normal.
+        /// </summary>
+        public static D3Vector Projection(in D3Vector planeNormal, in D3Vector vector3D)
+            => vector3D - planeNormal * vector3D.DotProduct(planeNormal);
+
+        /// <summary>
+        /// The point of the plane above or below (x, y); null for a vertical plane.
+        /// </summary>
+        public D3Point? ProjectionAlongAxisZ(double x, double y)
+        {
+            if (Math.Abs(this.normal.Z) < Epsilon.NumericEpsilon) return null;
+            double z = this.point.Z - (this.normal.X * (x - this.point.X) + this.normal.Y * (y - this.point.Y)) / this.normal.Z;
+            return new D3Point(x, y, z);
+        }
+
+        /// <summary>
+        /// Hit of a ray with the plane: the point and the plane normal, or null if the ray is parallel
+        /// to the plane or points away from it.
+        /// </summary>
+        public Tuple RayHit(in D3Point rayPoint, in D3Vector rayDirection)
+        {
+            double denominator = rayDirection.DotProduct(this.normal);
+            if (Math.Abs(denominator) < Epsilon.NumericEpsilon) return null;
+            double t = (this.point - rayPoint).DotProduct(this.normal) / denominator;
+            if (t < -Epsilon.SpaceEpsilon) return null;
+            return new Tuple(rayPoint + rayDirection * t, this.normal);
+        }
+
+        /// <summary>
+        /// Creates the plane moved by the vector.
+        /// </summary>
+        public D3PlaneSurface Move(in D3Vector vector) => new D3PlaneSurface(this.point + vector, this.normal);
     }
 }

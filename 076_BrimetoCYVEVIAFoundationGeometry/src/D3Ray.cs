@@ -340,5 +340,44 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return this.ProjectionPointIsOn(point3D);
 		}
+
+
+		/// <summary>
+		/// Nearest point of the ray: the projection if it lies ahead of the base point, else the base point.
+		/// </summary>
+		public D3Point NearestPoint(in D3Point point3D)
+		{
+			double position = (point3D - point).DotProduct(direction);
+			return position <= 0.0 ? point : point + direction * position;
+		}
+
+		/// <summary>
+		/// Distance of the point from the ray.
+		/// </summary>
+		public double Distance(in D3Point point3D)
+		{
+			return this.NearestPoint(point3D).Distance(point3D);
+		}
+
+		/// <summary>
+		/// True if the projection of the point lies on the ray (not behind its base point).
+		/// </summary>
+		public bool ProjectionPointIsOn(in D3Point point3D)
+		{
+			return (point3D - point).DotProduct(direction) > -Epsilon.SpaceEpsilon;
+		}
+
+		/// <summary>
+		/// Creates the ray moved by the vector.
+		/// </summary>
+		public D3Ray Move(in D3Vector vector)
+		{
+			return new D3Ray(point + vector, direction);
+		}
+
+		private int CompareAlongDirection(D3Point point1, D3Point point2)
+		{
+			return (point1 - point).DotProduct(direction).CompareTo((point2 - point).DotProduct(direction));
+		}
 	}
 }

@@ -364,5 +364,62 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return this.Projection(in point3D);
 		}
+
+
+		/// <summary>
+		/// Creates the straight through two points, directed from the first to the second. Returns
+		/// null if the points coincide.
+		/// </summary>
+		public static D3Straight CreateStraight(in D3Point point1, in D3Point point2)
+		{
+			var vector = point2 - point1;
+			return vector.IsNull ? null : new D3Straight(point1, vector);
+		}
+
+		/// <summary>
+		/// Orthogonal projection of a point onto the straight through linePoint along lineVector.
+		/// A null lineVector gives linePoint.
+		/// </summary>
+		public static D3Point Projection(in D3Point linePoint, in D3Vector lineVector, in D3Point point3D)
+		{
+			var length2 = lineVector.DotProduct(lineVector);
+			if (length2 < Epsilon.NumericEpsilon)
+			{
+				return linePoint;
+			}
+			return linePoint + lineVector * ((point3D - linePoint).DotProduct(lineVector) / length2);
+		}
+
+		/// <summary>
+		/// The perpendicular foot of the point on the straight.
+		/// </summary>
+		public D3Point ProjectionPoint(in D3Point point3D)
+		{
+			return this.point + this.direction * this.ProjectionPosition(point3D);
+		}
+
+		/// <summary>
+		/// Signed position of the point's projection along the direction, measured from the anchor point.
+		/// </summary>
+		public double ProjectionPosition(in D3Point point3D)
+		{
+			return (point3D - this.point).DotProduct(this.direction);
+		}
+
+		/// <summary>
+		/// Distance of the point from the straight.
+		/// </summary>
+		public double Distance(in D3Point point3D)
+		{
+			return this.direction.CrossProduct(point3D - this.point).Length;
+		}
+
+		/// <summary>
+		/// Creates the straight moved by the vector.
+		/// </summary>
+		public D3Straight Move(in D3Vector vector)
+		{
+			return new D3Straight(this.point + vector, this.direction);
+		}
 	}
 }

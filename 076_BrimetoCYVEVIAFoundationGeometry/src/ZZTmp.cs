@@ -1,7 +1,6 @@
 using System; using System.Collections.Generic;
 namespace Brimeto.CYVEVIA.Foundation.Geometry {
 partial struct Box { public void ProcessSearchablePoints(Action<Point, PointSnapTypes> r) => throw null; }
-partial class D3Line { public D3Vector TangentBegin => throw null; public D3Vector TangentEnd => throw null; }
 partial class D3Parallelogram { public D3Box Box => throw null; }
 partial class D3RotationFace { public bool HasOpenShell => throw null; }
 partial class D3OrthographicCamera { public override bool IsFacingEye(in D3Vector v, in D3Point l) => throw null; public override D3Point ViewpointToWorld(in Point v, in Box b) => throw null; public override Point? WorldPointToView(in D3Point w, in Box b) => throw null; public override D3Camera ZoomAll(IList<ID3BoxBounded> e, double h, double b) => throw null; }
