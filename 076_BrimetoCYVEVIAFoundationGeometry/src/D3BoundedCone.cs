@@ -305,5 +305,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     }
 
     #endregion
+
+
+    /// <summary>
+    /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+    /// </summary>
+    public D3BoundedCone Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
   }
 }

@@ -180,5 +180,43 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		/// <param name="viewportRect">Viewport rectangle to project to. Must not be null.</param>
 		/// <returns>3d ray.</returns>
 		public abstract D3Straight RayFromViewpoint(in Point viewpoint, in Box viewportRect);
+
+
+		/// <summary>
+		/// The upward vector for a view direction: world Z made orthogonal to the view direction, or
+		/// world Y when looking along Z.
+		/// </summary>
+		public static D3Vector CalculateUpwardVector(in D3Vector viewDirection) {
+			D3Vector view = viewDirection.Normalized;
+			D3Vector reference = view.IsParallelTo(D3Vector.ZAxis) ? D3Vector.YAxis : D3Vector.ZAxis;
+			return (reference - view * reference.DotProduct(view)).Normalized;
+		}
+
+		/// <summary>
+		/// The unit vector pointing right in the view: upward cross view direction.
+		/// </summary>
+		public D3Vector RightDirection => this.upwardDirection.CrossProduct(this.viewDirection).Normalized;
+
+		/// <summary>
+		/// Transformation from world to view coordinates of a parallel projection: the camera position
+		/// goes to the view center, right to X, upward to Y and the view direction (towards the eye) to
+		/// Z, scaled by the view scale and turned by the view rotation around Z.
+		/// </summary>
+		public D3Trans GetOrthogonalViewingTrans(in Point viewCenter, double viewScale, double viewRotation) {
+			D3Trans cameraToWorld = new D3Trans(this.position, RightDirection, this.upwardDirection.Normalized, this.viewDirection.Normalized);
+			D3Trans worldToCamera = cameraToWorld.Inverse;
+			return worldToCamera
+				.Multiply(D3Trans.CreateScaling(viewScale))
+				.Multiply(D3Trans.CreateRotationAroundZ(viewRotation))
+				.Multiply(D3Trans.CreateTranslation(new D3Point(viewCenter, 0.0)));
+		}
+
+		/// <summary>
+		/// Like <see cref="GetOrthogonalViewingTrans(in Point, double, double)"/> without rotation.
+		/// </summary>
+		public D3Trans GetOrthogonalViewingTrans(in Point viewCenter, double viewScale) {
+			return GetOrthogonalViewingTrans(viewCenter, viewScale, 0.0);
+		}
+
 	}
 }

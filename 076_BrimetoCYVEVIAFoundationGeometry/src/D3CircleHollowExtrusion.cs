@@ -371,5 +371,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         ID3Reproducible ID3Reproducible.CreateMoved(in D3Vector vector) => CreateMoved(in vector);
 
         #endregion
+
+
+        /// <summary>
+        /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+        /// </summary>
+        public D3CircleHollowExtrusion Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
     }
 }

@@ -146,5 +146,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             return Move(vector);
         }
+
+
+        /// <summary>
+        /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+        /// </summary>
+        public D3ConnectorPoint Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
     }
 }

@@ -507,5 +507,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         private readonly D3FaceCaps capsSettings;	// caps
 
         #endregion
+
+
+        /// <summary>
+        /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+        /// </summary>
+        public D3HalfRoundY Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
     }
 }

@@ -322,5 +322,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         public bool HasOpenShell => true;
 
         #endregion /////////////////////////////////////////////////////////////////////////////
+
+
+        /// <summary>
+        /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+        /// </summary>
+        public D3Mesh Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
     }
 }

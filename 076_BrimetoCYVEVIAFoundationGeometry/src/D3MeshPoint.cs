@@ -144,5 +144,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
 
         #endregion /////////////////////////////////////////////////////////////////////////////
+
+
+        /// <summary>
+        /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+        /// </summary>
+        public D3MeshPoint Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
     }
 }

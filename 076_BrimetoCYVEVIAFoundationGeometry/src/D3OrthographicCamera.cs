@@ -408,5 +408,69 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 			// projection width is dropped.
 			return D3PerspectiveCamera.Create(Position, ViewDirection, UpwardDirection, focalLength);
 		}
+
+
+		/// <summary>
+		/// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+		/// </summary>
+		public D3OrthographicCamera Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+		/// <summary>
+		/// A vector faces the eye if it points towards the camera, whatever its location.
+		/// </summary>
+		public override bool IsFacingEye(in D3Vector vector, in D3Point location) {
+			return vector.DotProduct(ViewDirection) > 0.0;
+		}
+
+		/// <summary>
+		/// The world point in the plane through the camera position that appears at the viewpoint; the
+		/// viewport's width shows the projection width.
+		/// </summary>
+		public override D3Point ViewpointToWorld(in Point viewpoint, in Box viewportRect) {
+			double scale = viewportRect.Width > Epsilon.SpaceEpsilon ? this.projectionWidth / viewportRect.Width : 0.0;
+			Vector offset = viewpoint - viewportRect.Center;
+			return Position + RightDirection * (offset.X * scale) + UpwardDirection * (offset.Y * scale);
+		}
+
+		/// <summary>
+		/// The viewpoint where the world point appears; null if the camera has no projection width or
+		/// the viewport no width.
+		/// </summary>
+		public override Point? WorldPointToView(in D3Point worldPoint, in Box viewportRect) {
+			if (this.projectionWidth < Epsilon.SpaceEpsilon || viewportRect.Width < Epsilon.SpaceEpsilon) {
+				return null;
+			}
+			double scale = viewportRect.Width / this.projectionWidth;
+			D3Vector v = worldPoint - Position;
+			return viewportRect.Center + new Vector(v.DotProduct(RightDirection) * scale, v.DotProduct(UpwardDirection) * scale);
+		}
+
+		/// <summary>
+		/// A camera with the same directions whose projection covers all elements: centered on their
+		/// boxes, in front of all of them, with the width enlarged by the border factor.
+		/// </summary>
+		public override D3Camera ZoomAll(IList<ID3BoxBounded> elements, double heightToWidthRatio, double borderFactor) {
+			var corners = CollectionTools.GetCornerPoints(elements);
+			if (corners.Count == 0) {
+				return this;
+			}
+			D3Vector right = RightDirection;
+			D3Vector up = UpwardDirection.Normalized;
+			D3Vector view = ViewDirection.Normalized;
+			double minX = double.MaxValue, maxX = double.MinValue, minY = double.MaxValue, maxY = double.MinValue, maxZ = double.MinValue;
+			foreach (var corner in corners) {
+				D3Vector v = corner.ToD3Vector();
+				minX = Math.Min(minX, v.DotProduct(right));
+				maxX = Math.Max(maxX, v.DotProduct(right));
+				minY = Math.Min(minY, v.DotProduct(up));
+				maxY = Math.Max(maxY, v.DotProduct(up));
+				maxZ = Math.Max(maxZ, v.DotProduct(view));
+			}
+			double width = Math.Max(maxX - minX, heightToWidthRatio > Epsilon.NumericEpsilon ? (maxY - minY) / heightToWidthRatio : 0.0);
+			width *= 1.0 + Math.Abs(borderFactor);
+			D3Point position = (D3Point)(right * (0.5 * (minX + maxX)) + up * (0.5 * (minY + maxY)) + view * (maxZ + Math.Max(width, 1.0)));
+			return new D3OrthographicCamera(position, ViewDirection, UpwardDirection, width);
+		}
 	}
 }

@@ -358,5 +358,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         public bool HasOpenShell => ((capsSettings & D3FaceCaps.Caps) != D3FaceCaps.Caps);
 
         #endregion /////////////////////////////////////////////////////////////////////////////
+
+
+        /// <summary>
+        /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+        /// </summary>
+        public D3OvalBend Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
     }
 }

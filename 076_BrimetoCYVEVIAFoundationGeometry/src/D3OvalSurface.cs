@@ -213,4 +213,10 @@ public sealed partial class D3OvalSurface : ID3Surface, ID3Reproducible, ID3RayH
     D3Point ID3Surface.Projection(in D3Point point3D) => this.Projection(point3D);
     ID3Reproducible ID3Reproducible.CreateMoved(in D3Vector vector) => this.CreateMoved(vector);
     Tuple ID3RayHitAble.RayHit(in D3Point rayPoint, in D3Vector rayDirection) => RayHit(rayPoint, rayDirection);
+
+
+    /// <summary>
+    /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+    /// </summary>
+    public D3OvalSurface Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
 }

@@ -189,6 +189,82 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             return D3OrthographicCamera.Create(Position, ViewDirection, UpwardDirection, projectionWidth);
         }
+
+
+        /// <summary>
+        /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+        /// </summary>
+        public D3PerspectiveCamera Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+        /// <summary>
+        /// Unit direction from the world point to the eye.
+        /// </summary>
+        public override D3Vector GetPointToEyeDirection(in D3Point worldPoint)
+        {
+            return (Position - worldPoint).Normalized;
+        }
+
+        /// <summary>
+        /// A vector at a location faces the eye if it points towards the eye from there.
+        /// </summary>
+        public override bool IsFacingEye(in D3Vector vector, in D3Point location)
+        {
+            return vector.DotProduct(Position - location) > 0.0;
+        }
+
+        /// <summary>
+        /// The point on the picture plane (at the focal length in front of the eye, in the units of the
+        /// picture size) that appears at the viewpoint; the viewport height shows the picture height.
+        /// </summary>
+        public override D3Point ViewpointToWorld(in Point viewpoint, in Box viewportRect)
+        {
+            double scale = viewportRect.Height > Epsilon.SpaceEpsilon ? DefaultPictureSizeHeight / viewportRect.Height : 0.0;
+            Vector offset = viewpoint - viewportRect.Center;
+            return Position + LookDirection.Normalized * focalLength + RightDirection * (offset.X * scale) + UpwardDirection * (offset.Y * scale);
+        }
+
+        /// <summary>
+        /// The viewpoint where the world point appears; null for points at or behind the eye.
+        /// </summary>
+        public override Point? WorldPointToView(in D3Point worldPoint, in Box viewportRect)
+        {
+            D3Vector v = worldPoint - Position;
+            double depth = v.DotProduct(LookDirection.Normalized);
+            if (depth < Epsilon.SpaceEpsilon || viewportRect.Height < Epsilon.SpaceEpsilon)
+                return null;
+            double scale = focalLength / depth * viewportRect.Height / DefaultPictureSizeHeight;
+            return viewportRect.Center + new Vector(v.DotProduct(RightDirection) * scale, v.DotProduct(UpwardDirection) * scale);
+        }
+
+        /// <summary>
+        /// The ray from the eye through the viewpoint.
+        /// </summary>
+        public override D3Straight RayFromViewpoint(in Point viewpoint, in Box viewportRect)
+        {
+            return D3Straight.CreateStraight(Position, ViewpointToWorld(viewpoint, viewportRect) - Position);
+        }
+
+        /// <summary>
+        /// A camera with the same directions and focal length that sees all elements: the eye moves back
+        /// from the center of their boxes until the bounding sphere fits the narrower field of view,
+        /// enlarged by the border factor.
+        /// </summary>
+        public override D3Camera ZoomAll(IList<ID3BoxBounded> elements, double heightToWidthRatio, double borderFactor)
+        {
+            var corners = CollectionTools.GetCornerPoints(elements);
+            if (corners.Count == 0)
+                return this;
+            D3Box box = D3Box.CreateBox(corners);
+            D3Point center = box.Center;
+            double radius = 0.0;
+            foreach (var corner in corners)
+                radius = Math.Max(radius, corner.Distance(center));
+            double horizontal = 0.5 * FieldOfView;
+            double vertical = Math.Atan(Math.Tan(horizontal) * Math.Max(heightToWidthRatio, Epsilon.NumericEpsilon));
+            double distance = radius / Math.Sin(Math.Min(horizontal, vertical)) * (1.0 + Math.Abs(borderFactor));
+            return new D3PerspectiveCamera(center + ViewDirection.Normalized * Math.Max(distance, Epsilon.SpaceEpsilon), ViewDirection, UpwardDirection, focalLength);
+        }
     }
 
     /// <summary>
@@ -339,5 +415,15 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         D3Point? ID3ViewingTrans.ViewToWorld(in D3Point point) => ViewToWorld(point);
 
         #endregion
+
+
+        public D3Vector? WorldToView(in D3Vector vector, in D3Point location)
+        {
+            // The image of a vector depends on its location: it is the difference of the images of its
+            // end points.
+            D3Point? begin = WorldToView(location);
+            D3Point? end = WorldToView(location + vector);
+            return begin.HasValue && end.HasValue ? end.Value - begin.Value : (D3Vector?)null;
+        }
     }
 }

@@ -204,5 +204,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             return CreateMoved(vector);
         }
+
+
+        /// <summary>
+        /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+        /// </summary>
+        public D3Slice Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
     }
 }

@@ -393,5 +393,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         public bool HasOpenShell => bottomToTopRatio == 0.0
             ? (capsSettings & D3FaceCaps.BottomCap) != D3FaceCaps.BottomCap
             : (capsSettings & D3FaceCaps.Caps) != D3FaceCaps.Caps;
+
+
+        /// <summary>
+        /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+        /// </summary>
+        public D3SweepPolygon? Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
     }
 }
