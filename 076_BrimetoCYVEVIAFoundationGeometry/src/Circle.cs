@@ -349,5 +349,15 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return new Circle( center + vector2D, radius );
 		}
+
+
+		/// <summary>
+		/// Counterclockwise tangent at the projection of the point; the null vector at the center.
+		/// </summary>
+		public Vector TangentDirection( in Point point2D )
+		{
+			Vector radial = point2D - center;
+			return radial.IsNull ? Vector.Null : radial.Normalized.OrthogonalOnTheLeft;
+		}
 	}
 }

@@ -578,5 +578,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			receiver( c - Axis1, PointSnapTypes.AxisPoint );
 			receiver( c - Axis2, PointSnapTypes.AxisPoint );
 		}
+
+
+		/// <summary>
+		/// True if the point lies on the ellipse.
+		/// </summary>
+		public bool PointIsOnCurve( in Point point2D )
+		{
+			return Distance( point2D ) < Epsilon.SpaceEpsilon;
+		}
 	}
 }

@@ -74,7 +74,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     }
 
     /// <summary>An unbounded 2D curve path: circle, ellipse or straight.</summary>
-    public interface ICurvePath : ICurvePathBased, IReproducible
+    public interface ICurvePath : ICurve, ICurvePathBased, IReproducible
     {
     }
 
@@ -151,7 +151,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     }
 
     /// <summary>An unbounded 3D curve path: ellipse or straight.</summary>
-    public interface ID3CurvePath : ID3CurvePathBased, ID3Reproducible
+    public interface ID3CurvePath : ID3Curve, ID3CurvePathBased, ID3Reproducible
     {
     }
 

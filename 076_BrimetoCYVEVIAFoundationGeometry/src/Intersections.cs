@@ -1609,6 +1609,26 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				// only once.
 				CollectionTools.AddUnique(result, point, (point1, point2) => point1.Distance(point2).IsEpsilonEqual(0));
 			}
+
+
+			/// <summary>
+			/// Prepares the search for points of ellipse1 on ellipse2: ellipse2 is described by its foci,
+			/// since the sum of the distances to the foci equals its major diameter exactly on it.
+			/// </summary>
+			internal EllipseEllipseIntersectionCalculator(Ellipse ellipse1, Ellipse ellipse2)
+			{
+				this.ellipse1 = ellipse1;
+				Vector axis1 = ellipse2.Axis1;
+				Vector axis2 = ellipse2.Axis2;
+				bool firstIsMajor = axis1.Length >= axis2.Length;
+				majorAxis2 = firstIsMajor ? axis1 : axis2;
+				majorLength2 = majorAxis2.Length;
+				minorLength2 = firstIsMajor ? axis2.Length : axis1.Length;
+				double focalDistance = Math.Sqrt(Math.Max(0.0, majorLength2 * majorLength2 - minorLength2 * minorLength2));
+				focus1 = ellipse2.Center + majorAxis2.Normalized * focalDistance;
+				focus2 = ellipse2.Center - majorAxis2.Normalized * focalDistance;
+				function = new FunctionCalculator(ellipse1, focus1, focus2, 2.0 * majorLength2);
+			}
 		}
 
 		/// <summary>
@@ -2741,5 +2761,125 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return new Point(resultX, resultY);
 		}
 		#endregion
+
+
+		/// <summary>
+		/// Calculates the intersection of a straight and a line.
+		/// </summary>
+		/// <returns>A Point or null if there is no intersection point.</returns>
+		public static Point? Intersection(this Straight straight, Line line)
+		{
+			if (straight == null)
+			{
+				throw new ArgumentNullException(nameof(straight), $"{nameof(straight)} must not be null");
+			}
+
+			if (line == null)
+			{
+				throw new ArgumentNullException(nameof(line), $"{nameof(line)} must not be null");
+			}
+
+			Point? point = IntersectionStraightStraight(straight.Point, straight.Direction, line.BeginPoint, line.Vector);
+			return point.HasValue && line.ProjectionPointIsOn(point.Value) ? point : null;
+		}
+
+		/// <summary>
+		/// Intersection point of two line segments; null if they are parallel or do not meet.
+		/// </summary>
+		private static Point? IntersectionLineLine(in Point begin1, in Point end1, in Point begin2, in Point end2)
+		{
+			Point? point = IntersectionStraightStraight(begin1, end1 - begin1, begin2, end2 - begin2);
+			if (!point.HasValue)
+			{
+				return null;
+			}
+
+			return Line.ProjectionPointIsOn(begin1, end1, point.Value, Epsilon.SpaceEpsilon)
+				&& Line.ProjectionPointIsOn(begin2, end2, point.Value, Epsilon.SpaceEpsilon) ? point : null;
+		}
+
+		/// <summary>
+		/// Intersection points of two circles: null for the same circle, an empty list if they do not
+		/// meet, one point where they touch.
+		/// </summary>
+		private static List<Point> IntersectionCircleCircle(in Point center1, double radius1, in Point center2, double radius2)
+		{
+			Vector v = center2 - center1;
+			double d = v.Length;
+			if (d < Epsilon.SpaceEpsilon)
+			{
+				return radius1.IsEpsilonEqual(radius2) ? null : new List<Point>();
+			}
+
+			if (d > radius1 + radius2 + Epsilon.SpaceEpsilon || d < Math.Abs(radius1 - radius2) - Epsilon.SpaceEpsilon)
+			{
+				return new List<Point>();
+			}
+
+			// a is the distance from center1 to the chord through the intersection points.
+			double a = (radius1 * radius1 - radius2 * radius2 + d * d) / (2.0 * d);
+			double h2 = radius1 * radius1 - a * a;
+			Vector u = v / d;
+			Point foot = center1 + u * a;
+			if (h2 <= Epsilon.SpaceEpsilon * Epsilon.SpaceEpsilon)
+			{
+				return new List<Point> { foot };
+			}
+
+			Vector offset = u.OrthogonalOnTheLeft * Math.Sqrt(h2);
+			return new List<Point> { foot + offset, foot - offset };
+		}
+
+		/// <summary>
+		/// Intersection points of a straight and a circle: null if they do not meet, one point where
+		/// the straight touches the circle.
+		/// </summary>
+		private static List<Point> IntersectionStraightCircle(in Point point, in Vector direction, in Point center, double radius)
+		{
+			Vector u = direction.Normalized;
+			Point foot = point + u * (center - point).DotProduct(u);
+			double distance = foot.Distance(center);
+			if (distance > radius + Epsilon.SpaceEpsilon)
+			{
+				return null;
+			}
+
+			double h2 = radius * radius - distance * distance;
+			if (h2 <= Epsilon.SpaceEpsilon * Epsilon.SpaceEpsilon)
+			{
+				return new List<Point> { foot };
+			}
+
+			Vector offset = u * Math.Sqrt(h2);
+			return new List<Point> { foot - offset, foot + offset };
+		}
+
+		/// <summary>
+		/// For two arcs on the same circle: the end points of each arc that lie on the other arc, that
+		/// is the limits of their overlap; null if they do not overlap.
+		/// </summary>
+		private static List<Point> IntersectionOnSameBaseCircle(Arc arc1, Arc arc2)
+		{
+			List<Point> result = null;
+			foreach (Point point in new[] { arc1.BeginPoint, arc1.EndPoint })
+			{
+				if (arc2.ProjectionPointIsOn(point))
+				{
+					result = result ?? new List<Point>();
+					CollectionTools.AddUnique(result, point, (p1, p2) => p1.IsEpsilonEqual(p2));
+				}
+			}
+
+			foreach (Point point in new[] { arc2.BeginPoint, arc2.EndPoint })
+			{
+				if (arc1.ProjectionPointIsOn(point))
+				{
+					result = result ?? new List<Point>();
+					CollectionTools.AddUnique(result, point, (p1, p2) => p1.IsEpsilonEqual(p2));
+				}
+			}
+
+			return result;
+		}
 	}
 }
