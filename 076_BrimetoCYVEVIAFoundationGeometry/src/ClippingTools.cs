@@ -216,5 +216,26 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
         throw new ArgumentNullException(nameof(straight), "straight must not be null");
       return box.ClipStraight(straight.Point, straight.Direction);
     }
+
+
+    /// <summary>
+    /// Calculates the part of a straight inside a box. Returns null if there is no intersection.
+    /// </summary>
+    public static D3Line ClipStraight(this D3Box box, D3Straight straight) {
+      if (straight == null)
+        throw new ArgumentNullException(nameof(straight), "straight must not be null");
+      if (!box.IsValid)
+        return null;
+      // A segment of the straight reaching beyond the box on both sides is clipped like a line.
+      double min = double.MaxValue, max = double.MinValue;
+      box.ProcessCorners(corner => {
+        double position = straight.ProjectionPosition(corner);
+        min = Math.Min(min, position);
+        max = Math.Max(max, position);
+      });
+      D3Point begin = straight.Point + straight.Direction * (min - 1.0);
+      D3Point end = straight.Point + straight.Direction * (max + 1.0);
+      return box.ClipLine(begin, end);
+    }
   }
 }

@@ -2786,7 +2786,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		/// <summary>
 		/// Intersection point of two line segments; null if they are parallel or do not meet.
 		/// </summary>
-		private static Point? IntersectionLineLine(in Point begin1, in Point end1, in Point begin2, in Point end2)
+		internal static Point? IntersectionLineLine(in Point begin1, in Point end1, in Point begin2, in Point end2)
 		{
 			Point? point = IntersectionStraightStraight(begin1, end1 - begin1, begin2, end2 - begin2);
 			if (!point.HasValue)

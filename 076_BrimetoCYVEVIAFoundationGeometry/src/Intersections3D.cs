@@ -1250,9 +1250,199 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 // line.
                 return new D3IntersectionTrianglePlaneResult(null, h1, h2, h3);
             }
+
+
+            internal D3TrianglePlaneIntersector(
+                D3PlaneSurface plane,
+                in D3Point point1,
+                in D3Point point2,
+                in D3Point point3)
+            {
+                this.plane = plane;
+                this.point1 = point1;
+                this.point2 = point2;
+                this.point3 = point3;
+                epsilon = Epsilon.SpaceEpsilon;
+                // Heights are signed distances, positive on the side the normal points to.
+                h1 = (point1 - plane.Point).DotProduct(plane.Normal);
+                h2 = (point2 - plane.Point).DotProduct(plane.Normal);
+                h3 = (point3 - plane.Point).DotProduct(plane.Normal);
+                inPlane1 = Math.Abs(h1) <= epsilon;
+                inPlane2 = Math.Abs(h2) <= epsilon;
+                inPlane3 = Math.Abs(h3) <= epsilon;
+            }
+
+            /// <summary>
+            /// Exactly one corner on the plane: the line runs from it to the crossing of the opposite
+            /// edge, or is that corner alone if the opposite edge does not cross.
+            /// </summary>
+            private D3IntersectionTrianglePlaneResult Case1PointInPlane()
+            {
+                if (inPlane1)
+                {
+                    return Case1Result(point1, point2, point3, h2, h3);
+                }
+                if (inPlane2)
+                {
+                    return Case1Result(point2, point3, point1, h3, h1);
+                }
+                if (inPlane3)
+                {
+                    return Case1Result(point3, point1, point2, h1, h2);
+                }
+                return null;
+            }
+
+            private D3IntersectionTrianglePlaneResult Case1Result(
+                in D3Point corner, in D3Point other1, in D3Point other2, double height1, double height2)
+            {
+                var crossing = height1 * height2 < 0
+                    ? plane.Intersection(new D3Line(other1, other2))
+                    : null;
+                var line = crossing.HasValue ? new D3Line(corner, crossing.Value) : new D3Line(corner);
+                return new D3IntersectionTrianglePlaneResult(line, h1, h2, h3);
+            }
+
+            /// <summary>
+            /// The part of the triangle on the kept side (the normal side, or the opposite one), corners
+            /// on the plane included. Null if nothing is cut off or less than a triangle is left.
+            /// </summary>
+            internal D3TriangleCutByPlaneResult CreateCutResult(
+                bool oppositeSide, double distanceEpsilon, D3Line line)
+            {
+                var corners = new[] { point1, point2, point3 };
+                var sign = oppositeSide ? -1.0 : 1.0;
+                var heights = new[] { sign * h1, sign * h2, sign * h3 };
+                var polygon = new List<D3Point>(4);
+                var allKept = true;
+                for (var k = 0; k < 3; ++k)
+                {
+                    var next = (k + 1) % 3;
+                    if (heights[k] >= -distanceEpsilon)
+                    {
+                        polygon.Add(corners[k]);
+                    }
+                    else
+                    {
+                        allKept = false;
+                    }
+                    if ((heights[k] > distanceEpsilon && heights[next] < -distanceEpsilon) ||
+                        (heights[k] < -distanceEpsilon && heights[next] > distanceEpsilon))
+                    {
+                        var t = heights[k] / (heights[k] - heights[next]);
+                        polygon.Add(corners[k] + (corners[next] - corners[k]) * t);
+                    }
+                }
+                PolygonTools.PolygonRemoveEqualPoints(polygon, distanceEpsilon);
+                if (allKept || polygon.Count < 3 || polygon.Count > 4)
+                {
+                    return null;
+                }
+                return new D3TriangleCutByPlaneResult(CutByPlaneState.Cut, polygon);
+            }
         }
 
         #endregion
         #endregion
+
+
+        /// <summary>
+        /// Intersects a straight with a plane; null if the straight is parallel to the plane.
+        /// </summary>
+        public static D3Point? Intersection(
+            this D3Straight straight, D3PlaneSurface plane)
+        {
+            if (straight == null)
+            {
+                throw new ArgumentNullException(nameof(straight), @"straight must not be null");
+            }
+            if (plane == null)
+            {
+                throw new ArgumentNullException(nameof(plane), @"plane must not be null");
+            }
+            var denominator = straight.Direction.DotProduct(plane.Normal);
+            if (Math.Abs(denominator) < Epsilon.NumericEpsilon)
+            {
+                return null;
+            }
+            var t = (plane.Point - straight.Point).DotProduct(plane.Normal) / denominator;
+            return straight.Point + straight.Direction * t;
+        }
+
+        /// <summary>
+        /// Intersects a sphere with a straight: two points, one where the straight touches the
+        /// sphere, null if it misses.
+        /// </summary>
+        public static List<D3Point> Intersection(
+            this D3Sphere sphere, D3Straight straight)
+        {
+            if (sphere == null)
+            {
+                throw new ArgumentNullException(nameof(sphere), @"sphere must not be null");
+            }
+            if (straight == null)
+            {
+                throw new ArgumentNullException(nameof(straight), @"straight must not be null");
+            }
+            var foot = straight.ProjectionPoint(sphere.Center);
+            var distance = foot.Distance(sphere.Center);
+            if (distance > sphere.Radius + Epsilon.SpaceEpsilon)
+            {
+                return null;
+            }
+            var h2 = sphere.Radius * sphere.Radius - distance * distance;
+            if (h2 <= Epsilon.SpaceEpsilon * Epsilon.SpaceEpsilon)
+            {
+                return new List<D3Point> { foot };
+            }
+            var offset = straight.Direction * Math.Sqrt(h2);
+            return new List<D3Point> { foot - offset, foot + offset };
+        }
+
+        /// <summary>
+        /// The line where the plane meets the x-y plane, as a 2D straight; null if the plane is
+        /// parallel to the x-y plane.
+        /// </summary>
+        private static Straight IntersectionXY(D3PlaneSurface plane)
+        {
+            if (plane == null)
+            {
+                return null;
+            }
+            var n = plane.Normal;
+            var length2 = n.X * n.X + n.Y * n.Y;
+            if (length2 < Epsilon.NumericEpsilon)
+            {
+                return null;
+            }
+            // The point of the line nearest to the origin lies along the normal's XY part.
+            var c = n.DotProduct(plane.Point.ToD3Vector()) / length2;
+            return Straight.CreateStraight(new Point(c * n.X, c * n.Y), new Vector(-n.Y, n.X));
+        }
+
+        /// <summary>
+        /// The polyline vertices with their states, and where an edge crosses from one state to the
+        /// other, the crossing point on the plane, which belongs to the qualifying side.
+        /// </summary>
+        private static List<Pair<D3Point, bool>> InsertIntersectionPoints(
+            D3PlaneSurface plane,
+            IList<D3Point> polyline,
+            IList<bool> states)
+        {
+            var result = new List<Pair<D3Point, bool>>(2 * polyline.Count);
+            for (var k = 0; k < polyline.Count; ++k)
+            {
+                if (k > 0 && states[k] != states[k - 1])
+                {
+                    var crossing = Intersection(new D3Line(polyline[k - 1], polyline[k]), plane);
+                    if (crossing.HasValue)
+                    {
+                        result.Add(new Pair<D3Point, bool>(crossing.Value, true));
+                    }
+                }
+                result.Add(new Pair<D3Point, bool>(polyline[k], states[k]));
+            }
+            return result;
+        }
     }
 }

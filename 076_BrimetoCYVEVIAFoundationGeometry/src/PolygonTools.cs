@@ -921,7 +921,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// <param name="point">The point.</param>
         /// <returns>The containment.</returns>
         /// <exception cref="ArgumentNullException">polygon is null.</exception>
-        public static ContainState TestPointInPolygon(IList<Point> polygon, in Point point)
+        public static ContainState TestPointInPolygon(this IList<Point> polygon, in Point point)
         {
             if (polygon == null) {
                 throw new ArgumentNullException(nameof(polygon), "polygon must not be null");
