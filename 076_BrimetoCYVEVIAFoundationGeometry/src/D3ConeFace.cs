@@ -401,5 +401,106 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
 		System.Tuple<D3Point, D3Vector> ID3RayHitAble.RayHit(in D3Point rayPoint, in D3Vector rayDirection)
 			=> RayHit(in rayPoint, in rayDirection);
+
+
+		/// <summary>
+		/// End point of the axis: the apex of a full cone or the center of the top section.
+		/// </summary>
+		public D3Point AxisEndPoint
+		{
+			get { return this.bottom.Center + this.axisVector; }
+		}
+
+		/// <summary>
+		/// The top section: the bottom scaled by the ratio at the axis end; null for a full cone.
+		/// </summary>
+		public D3Ellipse Top
+		{
+			get
+			{
+				return this.bottomToTopRatio > 0
+					? D3Ellipse.CreateEllipse(this.AxisEndPoint, this.bottom.Axis1 * this.bottomToTopRatio, this.bottom.Axis2 * this.bottomToTopRatio)
+					: null;
+			}
+		}
+
+		/// <summary>
+		/// The lateral area, summed over narrow quadrilateral strips between bottom and top.
+		/// </summary>
+		public double Area
+		{
+			get
+			{
+				const int strips = 720;
+				double area = 0.0;
+				for (int i = 0; i < strips; i++)
+				{
+					double t0 = MathTools.TwoPi * i / strips;
+					double t1 = MathTools.TwoPi * (i + 1) / strips;
+					D3Point b0 = this.bottom.PointFromParameter(t0);
+					D3Point b1 = this.bottom.PointFromParameter(t1);
+					D3Point u0 = GetTopPoint(b0);
+					D3Point u1 = GetTopPoint(b1);
+					area += 0.5 * (b1 - b0).CrossProduct(u0 - b0).Length + 0.5 * (u1 - u0).CrossProduct(b1 - u0).Length;
+				}
+				return area;
+			}
+		}
+
+		/// <summary>
+		/// The point of the top (or the apex) on the generatrix through the bottom point.
+		/// </summary>
+		private D3Point GetTopPoint(in D3Point bottomPoint)
+		{
+			return this.AxisEndPoint + (bottomPoint - this.bottom.Center) * this.bottomToTopRatio;
+		}
+
+		/// <summary>
+		/// A cone is asymmetric (oblique) if its axis is not parallel to the normal of its bottom.
+		/// </summary>
+		private static bool CheckAsymmetric(D3Ellipse bottom, in D3Vector axisVector)
+		{
+			return !axisVector.IsParallelTo(bottom.Normal);
+		}
+
+		/// <summary>
+		/// First hit of the ray with the lateral face and the outward normal there; null if it misses.
+		/// </summary>
+		public System.Tuple<D3Point, D3Vector> RayHit(in D3Point rayPoint, in D3Vector rayDirection)
+		{
+			D3Straight ray = D3Straight.CreateStraight(rayPoint, rayDirection);
+			if (ray == null)
+			{
+				return null;
+			}
+			var hits = Intersections3D.Intersection(ray, this);
+			if (hits == null)
+			{
+				return null;
+			}
+			D3Point? best = null;
+			double bestT = double.MaxValue;
+			foreach (var hit in hits)
+			{
+				double t = (hit - rayPoint).DotProduct(rayDirection);
+				if (t >= -Epsilon.SpaceEpsilon && t < bestT)
+				{
+					bestT = t;
+					best = hit;
+				}
+			}
+			if (!best.HasValue)
+			{
+				return null;
+			}
+			// In local coordinates the face lies on x² + y² = z² (apex at the origin), or on
+			// x² + y² = 1 without an apex; the gradient there is the normal, carried back to world
+			// coordinates by the transpose of the world-to-local matrix.
+			D3Trans toLocal = GetToLocalCoordinatesTransformation(true);
+			D3Point local = toLocal.Transform(best.Value);
+			D3Vector localNormal = FullConeAxisLength.HasValue ? new D3Vector(local.X, local.Y, -local.Z) : new D3Vector(local.X, local.Y, 0.0);
+			D3Vector normal = new D3Vector(toLocal.VectorX.DotProduct(localNormal), toLocal.VectorY.DotProduct(localNormal), toLocal.VectorZ.DotProduct(localNormal));
+			return System.Tuple.Create(best.Value, normal.Normalized);
+		}
 	}
 }

@@ -275,5 +275,92 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
 		System.Tuple<D3Point, D3Vector> ID3RayHitAble.RayHit(in D3Point rayPoint, in D3Vector rayDirection)
 			=> RayHit(in rayPoint, in rayDirection);
+
+
+		/// <summary>
+		/// End point of the axis, the center of the top section.
+		/// </summary>
+		public D3Point AxisEndPoint
+		{
+			get { return this.bottom.Center + this.axisVector; }
+		}
+
+		/// <summary>
+		/// Outward normal of the bottom section: the bottom plane's normal pointing away from the axis.
+		/// </summary>
+		public D3Vector BottomNormal
+		{
+			get
+			{
+				D3Vector normal = this.bottom.Normal;
+				return normal.DotProduct(this.axisVector) > 0 ? normal.Reversed : normal;
+			}
+		}
+
+		/// <summary>
+		/// Outward normal of the top section, opposite to the bottom one.
+		/// </summary>
+		public D3Vector TopNormal
+		{
+			get { return this.BottomNormal.Reversed; }
+		}
+
+		/// <summary>
+		/// The lateral area, summed over narrow parallelogram strips along the axis.
+		/// </summary>
+		public double Area
+		{
+			get
+			{
+				const int strips = 720;
+				double area = 0.0;
+				for (int i = 0; i < strips; i++)
+				{
+					D3Point b0 = this.bottom.PointFromParameter(MathTools.TwoPi * i / strips);
+					D3Point b1 = this.bottom.PointFromParameter(MathTools.TwoPi * (i + 1) / strips);
+					area += (b1 - b0).CrossProduct(this.axisVector).Length;
+				}
+				return area;
+			}
+		}
+
+		/// <summary>
+		/// First hit of the ray with the lateral face and the outward normal there; null if it misses.
+		/// </summary>
+		public System.Tuple<D3Point, D3Vector> RayHit(in D3Point rayPoint, in D3Vector rayDirection)
+		{
+			D3Straight ray = D3Straight.CreateStraight(rayPoint, rayDirection);
+			if (ray == null)
+			{
+				return null;
+			}
+			var hits = Intersections3D.Intersection(ray, this);
+			if (hits == null)
+			{
+				return null;
+			}
+			D3Point? best = null;
+			double bestT = double.MaxValue;
+			foreach (var hit in hits)
+			{
+				double t = (hit - rayPoint).DotProduct(rayDirection);
+				if (t >= -Epsilon.SpaceEpsilon && t < bestT)
+				{
+					bestT = t;
+					best = hit;
+				}
+			}
+			if (!best.HasValue)
+			{
+				return null;
+			}
+			// Locally the face lies on x² + y² = 1; the gradient (x, y, 0) is carried back by the
+			// transpose of the world-to-local matrix.
+			D3Trans toLocal = this.ToLocalCoordinatesTransformation;
+			D3Point local = toLocal.Transform(best.Value);
+			D3Vector localNormal = new D3Vector(local.X, local.Y, 0.0);
+			D3Vector normal = new D3Vector(toLocal.VectorX.DotProduct(localNormal), toLocal.VectorY.DotProduct(localNormal), toLocal.VectorZ.DotProduct(localNormal));
+			return System.Tuple.Create(best.Value, normal.Normalized);
+		}
 	}
 }

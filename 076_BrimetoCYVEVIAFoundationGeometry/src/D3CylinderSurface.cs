@@ -133,5 +133,42 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3CylinderSurface Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+        /// <summary>
+        /// Orthogonal projection of the point onto the surface; a point on the axis goes to an arbitrary
+        /// point of its circle.
+        /// </summary>
+        public D3Point Projection(in D3Point point3D)
+        {
+            var foot = D3Straight.Projection(this.axisPoint, this.axisDirection, point3D);
+            var radial = point3D - foot;
+            if (radial.IsNull) radial = this.axisDirection.Orthogonal;
+            return foot + radial.LengthenedTo(this.radius);
+        }
+
+        /// <summary>
+        /// First hit of the ray with the surface and the outward surface normal there; null if the ray
+        /// runs parallel to the axis or misses.
+        /// </summary>
+        public Tuple RayHit(in D3Point rayPoint, in D3Vector rayDirection)
+        {
+            // Only the parts orthogonal to the axis matter: |w + t d|^2 = r^2.
+            var d = D3PlaneSurface.Projection(this.axisDirection, rayDirection);
+            var w = D3PlaneSurface.Projection(this.axisDirection, rayPoint - this.axisPoint);
+            var a = d.DotProduct(d);
+            if (a < Epsilon.NumericEpsilon) return null;
+            var b = 2.0 * w.DotProduct(d);
+            var c = w.DotProduct(w) - this.radius * this.radius;
+            var discriminant = b * b - 4.0 * a * c;
+            if (discriminant < 0.0) return null;
+            var root = Math.Sqrt(discriminant);
+            var t = (-b - root) / (2.0 * a);
+            if (t < -Epsilon.SpaceEpsilon) t = (-b + root) / (2.0 * a);
+            if (t < -Epsilon.SpaceEpsilon) return null;
+            var hit = rayPoint + rayDirection * t;
+            var normal = (hit - D3Straight.Projection(this.axisPoint, this.axisDirection, hit)).Normalized;
+            return new Tuple(hit, normal);
+        }
     }
 }

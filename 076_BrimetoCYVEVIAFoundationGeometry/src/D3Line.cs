@@ -495,5 +495,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return this.Vector;
 		}
+
+
+		/// <summary>
+		/// Creates the line from the begin point along the vector.
+		/// </summary>
+		public static D3Line CreateLine(in D3Point begin, in D3Vector vector)
+		{
+			return new D3Line(begin, begin + vector);
+		}
 	}
 }

@@ -219,4 +219,52 @@ public sealed partial class D3OvalSurface : ID3Surface, ID3Reproducible, ID3RayH
     /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
     /// </summary>
     public D3OvalSurface Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+    D3OvalSurface(in D3Point axisPoint, in D3Vector axisDirection, in D3Vector widthDirection, double width, double height)
+    {
+        this.axisPoint = axisPoint;
+        this.axisDirection = axisDirection;
+        this.widthDirection = widthDirection;
+        this.width = width;
+        this.height = height;
+    }
+
+    /// <summary>
+    /// Ray hit for a true oval: in the local frame (X width, Y height, Z axis) the ray's XY part is
+    /// intersected with the oval outline; the nearest hit ahead of the ray point wins, with the
+    /// outline's outward normal.
+    /// </summary>
+    Tuple OvalRayHit(in D3Point rayPoint, in D3Vector rayDirection)
+    {
+        var toWorld = new D3Trans(this.AxisPoint, this.WidthDirection, this.HeightDirection, this.AxisDirection);
+        var toLocal = toWorld.Inverse;
+        if (toLocal == null) return null;
+        var localPoint = toLocal.Transform(rayPoint);
+        var localDirection = toLocal.Transform(rayDirection);
+        var direction2D = localDirection.ToVector();
+        if (direction2D.IsNull) return null;
+        var straight = Straight.CreateStraight(localPoint.ToPoint(), direction2D);
+        double bestT = double.MaxValue;
+        Vector bestNormal = Vector.Null;
+        foreach (var curve in GetLocalCurvesCounterclockwise())
+        {
+            var points = Intersections.Intersection(straight, curve);
+            if (points == null) continue;
+            foreach (var p in points)
+            {
+                var t = (p - localPoint.ToPoint()).DotProduct(direction2D) / direction2D.DotProduct(direction2D);
+                if (t >= -Epsilon.SpaceEpsilon && t < bestT)
+                {
+                    bestT = t;
+                    // The outline runs counterclockwise, so outward is right of its tangent.
+                    bestNormal = curve.TangentDirection(p).Normalized.OrthogonalOnTheRight;
+                }
+            }
+        }
+        if (bestT == double.MaxValue) return null;
+        var hit = rayPoint + rayDirection * bestT;
+        var normal = (this.WidthDirection * bestNormal.X + this.HeightDirection * bestNormal.Y).Normalized;
+        return new Tuple(hit, normal);
+    }
 }

@@ -421,5 +421,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return new D3Straight(this.point + vector, this.direction);
 		}
+
+
+		/// <summary>
+		/// Distance of a point from the straight through linePoint along lineVector.
+		/// </summary>
+		public static double Distance(in D3Point linePoint, in D3Vector lineVector, in D3Point point3D)
+		{
+			return Projection(linePoint, lineVector, point3D).Distance(point3D);
+		}
 	}
 }
