@@ -5,6 +5,4 @@ partial class D3Parallelogram { public D3Box Box => throw null; }
 partial class D3RotationFace { public bool HasOpenShell => throw null; }
 }
 namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles {
-partial class LineStyleSegmentGenerator2D { public void AxisLine(int s, double? b, double? e) => throw null; }
-partial class LineStyleSegmentGenerator3D { public void AxisLine(int s, double? b, double? e) => throw null; }
 }

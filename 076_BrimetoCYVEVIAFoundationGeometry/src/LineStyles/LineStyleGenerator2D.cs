@@ -124,5 +124,42 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles {
                 LineStylePatternSymbol symbol, LineStyleSymbolGeometry geometry) {
             Symbol(segmentIndex, in placePoint, targetScale, symbol, geometry);
         }
+
+
+        /// <summary>
+        /// Draws the polyline itself on the segment between the pattern positions beginX and endX; a
+        /// missing position stands for the segment's own end.
+        /// </summary>
+        public void AxisLine(int segmentIndex, double? beginX, double? endX) {
+            Point begin = new Point(beginX ?? polyline.DistanceToBegin(segmentIndex), 0);
+            Point end = new Point(endX ?? polyline.DistanceToBegin(segmentIndex + 1), 0);
+            Line(segmentIndex, segmentIndex, in begin, in end);
+        }
+
+        /// <summary>
+        /// Maps a pattern point (X = distance from the polyline begin, Y = offset to the left) onto
+        /// the segment.
+        /// </summary>
+        private Point GetOutputPoint(in Point point, int segmentIndex) {
+            Vector direction = polyline.SegmentDirection2D(segmentIndex).Normalized;
+            double along = point.X - polyline.DistanceToBegin(segmentIndex);
+            return polyline.Vertex2D(segmentIndex) + direction * along + direction.OrthogonalOnTheLeft * point.Y;
+        }
+
+        /// <summary>
+        /// The placement of a symbol or text at the pattern point: moved there, scaled, and turned by
+        /// the rotation relative to the segment, absolutely, or relative but kept readable (never
+        /// upside down).
+        /// </summary>
+        private Trans GetOutputTrans(in Point placePoint, int segmentIndex, double scale, double rotation,
+                LineStyleTextRotation rotationMode) {
+            Vector direction = polyline.SegmentDirection2D(segmentIndex).Normalized;
+            double angle = rotationMode == LineStyleTextRotation.Absolute ? rotation : direction.Angle + rotation;
+            if (rotationMode == LineStyleTextRotation.AlwaysReadable && MathTools.IsUnreadableAngle(angle)) {
+                angle += Math.PI;
+            }
+            Vector axisX = Vector.FromAngle(angle) * scale;
+            return new Trans(GetOutputPoint(in placePoint, segmentIndex), axisX, axisX.OrthogonalOnTheLeft);
+        }
     }//LineStyleSegmentGenerator2D
 }

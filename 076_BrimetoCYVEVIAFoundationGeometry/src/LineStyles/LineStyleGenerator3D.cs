@@ -192,5 +192,65 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles {
                 LineStylePatternSymbol symbol, LineStyleSymbolGeometry geometry) {
             Symbol(segmentIndex, in placePoint, targetScale, symbol, geometry);
         }
+
+
+        /// <summary>
+        /// Draws the polyline itself on the segment between the pattern positions beginX and endX; a
+        /// missing position stands for the segment's own end.
+        /// </summary>
+        public void AxisLine(int segmentIndex, double? beginX, double? endX) {
+            Point begin = new Point(beginX ?? polyline.DistanceToBegin(segmentIndex), 0);
+            Point end = new Point(endX ?? polyline.DistanceToBegin(segmentIndex + 1), 0);
+            Line(segmentIndex, segmentIndex, in begin, in end);
+        }
+
+        /// <summary>
+        /// The normal of the plane the polyline lies in; null for a straight polyline.
+        /// </summary>
+        private D3Vector? GetNormal() {
+            D3Trans trans = PolygonTools.GetTransformationFrom2D(polyline.Vertices);
+            return trans?.VectorZ;
+        }
+
+        /// <summary>
+        /// The pattern's Y axis for a segment: orthogonal to the segment and to the view direction.
+        /// </summary>
+        private D3Vector GetAxisY(in D3Vector directionX) {
+            D3Vector axisY = viewDirection.CrossProduct(directionX);
+            return axisY.IsNull ? directionX.Orthogonal.Normalized : axisY.Normalized;
+        }
+
+        /// <summary>
+        /// Maps a pattern point (X = distance from the polyline begin, Y = offset along the pattern's
+        /// Y axis) onto the segment.
+        /// </summary>
+        private D3Point GetOutputPoint(in Point point, int segmentIndex) {
+            AxesPair axes = GetAxes(segmentIndex);
+            double along = point.X - polyline.DistanceToBegin(segmentIndex);
+            return polyline.Vertex(segmentIndex) + axes.AxisX.Normalized * along + axes.AxisY * point.Y;
+        }
+
+        /// <summary>
+        /// The placement of a symbol or text at the pattern point in the plane orthogonal to the view
+        /// direction: turned by the rotation relative to the segment, absolutely (from the X axis of
+        /// that plane), or relative but kept readable, and scaled.
+        /// </summary>
+        private D3Trans GetOutputTrans(in Point placePoint, int segmentIndex, double scale, double rotation,
+                LineStyleTextRotation rotationMode) {
+            AxesPair axes = GetAxes(segmentIndex);
+            // The absolute frame of the view plane: world X (or world Y) projected into it.
+            D3Vector worldX = D3PlaneSurface.Projection(viewDirection, D3Vector.XAxis);
+            D3Vector absoluteX = (worldX.IsNull ? D3PlaneSurface.Projection(viewDirection, D3Vector.YAxis) : worldX).Normalized;
+            D3Vector absoluteY = viewDirection.CrossProduct(absoluteX).Normalized;
+            D3Vector baseX = rotationMode == LineStyleTextRotation.Absolute ? absoluteX : axes.AxisX.Normalized;
+            D3Vector baseY = viewDirection.CrossProduct(baseX).Normalized;
+            D3Vector axisX = baseX * Math.Cos(rotation) + baseY * Math.Sin(rotation);
+            double angle = Math.Atan2(axisX.DotProduct(absoluteY), axisX.DotProduct(absoluteX));
+            if (rotationMode == LineStyleTextRotation.AlwaysReadable && MathTools.IsUnreadableAngle(angle < 0.0 ? angle + MathTools.TwoPi : angle)) {
+                axisX = axisX.Reversed;
+            }
+            D3Vector axisY = viewDirection.CrossProduct(axisX).Normalized;
+            return new D3Trans(GetOutputPoint(in placePoint, segmentIndex), axisX * scale, axisY * scale, viewDirection);
+        }
     }//LineStyleSegmentGenerator3D
 }

@@ -387,5 +387,17 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 		private List<LineStylePatternSymbol> symbols;
 		private List<LineStylePatternText> texts;
 		private List<LineStyleSymbolGeometry> symbolGeometries;
+
+
+		/// <summary>
+		/// The symbol placed so that its centred geometry lands where the old geometry did: the X shift
+		/// taken out of the shape is added to the position, scaled and turned like the symbol.
+		/// </summary>
+		private static LineStylePatternSymbol GetCentralAlignedSymbol(LineStylePatternSymbol symbol, LineStyleSymbolGeometry oldGeometry)
+		{
+			double shift = oldGeometry.Box.Center.X * symbol.Scale;
+			Vector offset = Vector.FromAngle(symbol.Rotation) * shift;
+			return new LineStylePatternSymbol(symbol.Index, symbol.Position + offset, symbol.Scale, symbol.Rotation, symbol.RotationMode);
+		}
 	}
 }

@@ -113,5 +113,18 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 		private readonly Point beginPosition;
 		private readonly Point endPosition;
 		private readonly bool isDot;
+
+
+		/// <summary>
+		/// Creates a new instance from two positions; equal positions (within epsilon) make a dot.
+		/// </summary>
+		/// <param name="beginPosition">Position of begining of line.</param>
+		/// <param name="endPosition">Position of end of line.</param>
+		public LineStylePatternLine(in Point beginPosition, in Point endPosition)
+		{
+			this.beginPosition = beginPosition;
+			this.endPosition = endPosition;
+			isDot = beginPosition.IsEpsilonEqual(endPosition);
+		}
 	}
 }

@@ -108,8 +108,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				return 0;
 			}
-			int num = polyline.SearchSegmentByDistanceToBegin(0.0, useEpsilon: true, 0);
-			int num2 = polyline.SearchSegmentByDistanceToBegin(globalTargetMin, useEpsilon: false, num);
+			int num = polyline.SearchSegmentByDistanceToBegin(0.0, preferUpper: true, 0);
+			int num2 = polyline.SearchSegmentByDistanceToBegin(globalTargetMin, preferUpper: false, num);
 			for (int i = num; i <= num2; i++)
 			{
 				GenerateLineOnAxisPerPolylineSegment(0.0, globalTargetMin, i);
@@ -127,8 +127,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			}
 			else if (alignScaleInfo.AlignsEnds && globalTargetMin > Epsilon.SpaceEpsilon)
 			{
-				int num = polyline.SearchSegmentByDistanceToBegin(globalTargetMax, useEpsilon: true, startIndex);
-				int num2 = polyline.SearchSegmentByDistanceToBegin(polyline.Length, useEpsilon: false, num);
+				int num = polyline.SearchSegmentByDistanceToBegin(globalTargetMax, preferUpper: true, startIndex);
+				int num2 = polyline.SearchSegmentByDistanceToBegin(polyline.Length, preferUpper: false, num);
 				for (int i = num; i <= num2; i++)
 				{
 					GenerateLineOnAxisPerPolylineSegment(globalTargetMax, polyline.Length, i);
@@ -179,8 +179,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			// Lines on the axis follow the polyline through every segment; lines off the axis are
 			// passed as one straight piece across segments.
 			bool flag2 = Math.Abs(p2.Y) < Epsilon.SpaceEpsilon && Math.Abs(p3.Y) < Epsilon.SpaceEpsilon;
-			int num = polyline.SearchSegmentByDistanceToBegin(x, useEpsilon: true, lastIndex);
-			int num2 = Math.Max(num, polyline.SearchSegmentByDistanceToBegin(x2, useEpsilon: false, num));
+			int num = polyline.SearchSegmentByDistanceToBegin(x, preferUpper: true, lastIndex);
+			int num2 = Math.Max(num, polyline.SearchSegmentByDistanceToBegin(x2, preferUpper: false, num));
 			if (flag2)
 			{
 				for (int i = num; i <= num2; i++)
@@ -290,7 +290,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				return lastIndex;
 			}
-			int num = polyline.SearchSegmentByDistanceToBegin(point.X, useEpsilon: true, lastIndex);
+			int num = polyline.SearchSegmentByDistanceToBegin(point.X, preferUpper: true, lastIndex);
 			if (num < 0)
 			{
 				return lastIndex;
@@ -317,7 +317,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				return lastIndex;
 			}
-			int num = polyline.SearchSegmentByDistanceToBegin(point.X, useEpsilon: true, lastIndex);
+			int num = polyline.SearchSegmentByDistanceToBegin(point.X, preferUpper: true, lastIndex);
 			if (num < 0)
 			{
 				return lastIndex;
