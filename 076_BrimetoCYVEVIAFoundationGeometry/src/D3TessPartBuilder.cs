@@ -366,5 +366,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
 
         #endregion
+
+
+        /// <summary>
+        /// A part without presentation does not change the mode.
+        /// </summary>
+        private static D3FaceDisplay MergePresentationMode(D3FaceDisplay mode1, D3FaceDisplay? mode2)
+        {
+            return mode2.HasValue ? MergePresentationMode(mode1, mode2.Value) : mode1;
+        }
     }
 }

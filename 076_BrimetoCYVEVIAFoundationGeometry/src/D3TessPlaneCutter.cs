@@ -165,5 +165,99 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
 
         #endregion
+
+
+        /// <summary>
+        /// Where the points of the part lie: all on the removed side (Left), all kept (Right), all on
+        /// the plane (Center), or on both sides (Both).
+        /// </summary>
+        private enum Alignment1
+        {
+            Left,
+            Right,
+            Center,
+            Both,
+        }
+
+        /// <summary>
+        /// The signed distance of a point from the plane; the side the normal points to is kept.
+        /// </summary>
+        private double Height(in D3Point point) => (point - plane.Point).DotProduct(plane.Normal);
+
+        /// <summary>
+        /// Maps every kept point (on the kept side or on the plane) to its index among the new points
+        /// and tells where the points lie.
+        /// </summary>
+        private Alignment1 CollectPoints()
+        {
+            int kept = 0, onPlane = 0;
+            for (int i = 0; i < tessPart.Points.Count; i++)
+            {
+                double height = Height(tessPart.Points[i].Point);
+                if (height >= -epsilon)
+                {
+                    kept++;
+                    if (height <= epsilon)
+                        onPlane++;
+                    indexMap[i] = GetTessPoint(tessPart.Points[i]);
+                }
+            }
+
+            if (kept == 0)
+                return Alignment1.Left;
+            if (onPlane == tessPart.Points.Count)
+                return Alignment1.Center;
+            return kept == tessPart.Points.Count ? Alignment1.Right : Alignment1.Both;
+        }
+
+        /// <summary>
+        /// Two corners kept, the third removed: the kept quadrilateral is added as two triangles.
+        /// </summary>
+        private void PerformCut1(int keptIndex1, int keptIndex2, ID3TessPoint removed)
+        {
+            ID3TessPoint kept1 = newPoints[keptIndex1];
+            ID3TessPoint kept2 = newPoints[keptIndex2];
+            int cut2 = AddIntersectionPoint(CutPoint(kept2.Point, removed.Point), kept2, removed, keptIndex1, keptIndex2);
+            AddIntersectionPoint(CutPoint(kept1.Point, removed.Point), kept1, removed, keptIndex1, cut2);
+        }
+
+        /// <summary>
+        /// One corner kept, two removed: the kept tip is added as one triangle.
+        /// </summary>
+        private void PerformCut2(int keptIndex, ID3TessPoint removed1, ID3TessPoint removed2)
+        {
+            ID3TessPoint kept = newPoints[keptIndex];
+            int cut1 = GetTessPoint(InterpolationPoint(CutPoint(kept.Point, removed1.Point), kept, removed1));
+            AddIntersectionPoint(CutPoint(kept.Point, removed2.Point), kept, removed2, keptIndex, cut1);
+        }
+
+        /// <summary>
+        /// The point where the edge from a kept to a removed point crosses the plane.
+        /// </summary>
+        private D3Point CutPoint(in D3Point keptPoint, in D3Point removedPoint)
+        {
+            double h1 = Height(keptPoint);
+            double h2 = Height(removedPoint);
+            double t = Math.Abs(h1 - h2) < Epsilon.NumericEpsilon ? 0.0 : h1 / (h1 - h2);
+            return keptPoint + (removedPoint - keptPoint) * t;
+        }
+
+        /// <summary>
+        /// A tess point at the intersection with normal and texture point interpolated between the
+        /// two edge points.
+        /// </summary>
+        private static ID3TessPoint InterpolationPoint(in D3Point intersectionPoint, ID3TessPoint point1, ID3TessPoint point2)
+        {
+            double length = point1.Point.Distance(point2.Point);
+            double t = length < Epsilon.NumericEpsilon ? 0.0 : point1.Point.Distance(intersectionPoint) / length;
+            D3Vector normal = (point1.Normal * (1.0 - t) + point2.Normal * t).Normalized;
+            Point? texPoint = null;
+            if (point1.TexPoint.HasValue && point2.TexPoint.HasValue)
+            {
+                Point tex1 = point1.TexPoint.Value;
+                texPoint = tex1 + (point2.TexPoint.Value - tex1) * t;
+            }
+            return new D3TessPoint { Point = intersectionPoint, Normal = normal, TexPoint = texPoint };
+        }
     }
 }

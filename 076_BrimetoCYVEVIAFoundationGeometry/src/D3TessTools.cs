@@ -317,5 +317,41 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
+
+
+        /// <summary>
+        /// Creates a copy of the tess part with every point mapped by the function; normals are mapped
+        /// as the difference of the images of the point and the point plus its normal.
+        /// </summary>
+        /// <param name="tessPart">tess part, must not be null</param>
+        /// <param name="pointMapping">the mapping of the points, must not be null</param>
+        public static ID3TessPart GetTransformedCopy(this ID3TessPart tessPart, Func<D3Point, D3Point> pointMapping)
+        {
+            if (tessPart == null)
+                throw new ArgumentNullException(nameof(tessPart), "tess part must not be null");
+            if (pointMapping == null)
+                throw new ArgumentNullException(nameof(pointMapping), "point mapping must not be null");
+
+            List<ID3TessPoint> points = new List<ID3TessPoint> { Capacity = tessPart.Points.Count };
+            foreach (ID3TessPoint p in tessPart.Points)
+            {
+                D3Point point = pointMapping(p.Point);
+                D3Vector normal = (pointMapping(p.Point + p.Normal) - point).Normalized;
+                points.Add(new D3TessPoint { Point = point, Normal = normal, TexPoint = p.TexPoint });
+            }
+            return new D3TessPart(points, tessPart.TriangleList, tessPart.TriangleStrips, tessPart.TriangleFans, tessPart.Presentation);
+        }
+
+        /// <summary>
+        /// True if the triangle's corners run counterclockwise seen against the mean of their normals.
+        /// </summary>
+        private static bool OrientationCCW(ID3TessPart tessPart, int index1, int index2, int index3)
+        {
+            ID3TessPoint p1 = tessPart.Points[index1];
+            ID3TessPoint p2 = tessPart.Points[index2];
+            ID3TessPoint p3 = tessPart.Points[index3];
+            D3Vector faceNormal = (p2.Point - p1.Point).CrossProduct(p3.Point - p1.Point);
+            return faceNormal.DotProduct(p1.Normal + p2.Normal + p3.Normal) >= 0.0;
+        }
     }
 }
