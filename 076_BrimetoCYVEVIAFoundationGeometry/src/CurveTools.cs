@@ -433,5 +433,142 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			
 			return MergeLines(line1.BeginPoint, line1.EndPoint, line2.BeginPoint, line2.EndPoint);
 		}
+
+
+		static void PartitionLineByCount(Line line, int count, Action<Point, Point> receiver)
+		{
+			// count equal pieces; the last one ends exactly at the end point
+			Point previous = line.BeginPoint;
+			Vector step = line.Vector / count;
+			for (int i = 1; i <= count; i++)
+			{
+				Point next = i == count ? line.EndPoint : line.BeginPoint + step * i;
+				receiver(previous, next);
+				previous = next;
+			}
+		}
+
+		/// <summary>
+		/// Outer tangent touching both circles on the same side of the line from circle1 to circle2.
+		/// </summary>
+		static Line SameSideConnection(Circle circle1, Circle circle2, bool onTheLeftSide)
+		{
+			Vector d = circle2.Center - circle1.Center;
+			double distance = d.Length;
+			double dr = circle1.Radius - circle2.Radius;
+			if (distance <= Math.Abs(dr) + Epsilon.SpaceEpsilon)
+				return null;
+			// The common normal n satisfies n·d = dr · distance / distance, with the tangent points c + r·n.
+			Vector u = d / distance;
+			double cos = dr / distance;
+			double sin = Math.Sqrt(1.0 - cos * cos);
+			Vector normal = u * cos + (onTheLeftSide ? u.OrthogonalOnTheLeft : u.OrthogonalOnTheRight) * sin;
+			return new Line(circle1.Center + normal * circle1.Radius, circle2.Center + normal * circle2.Radius);
+		}
+
+		/// <summary>
+		/// Inner tangent touching circle1 on the given side and circle2 on the other one.
+		/// </summary>
+		static Line CrossSideConnection(Circle circle1, Circle circle2, bool onTheLeftSide1)
+		{
+			Vector d = circle2.Center - circle1.Center;
+			double distance = d.Length;
+			double sr = circle1.Radius + circle2.Radius;
+			if (distance <= sr + Epsilon.SpaceEpsilon)
+				return null;
+			Vector u = d / distance;
+			double cos = sr / distance;
+			double sin = Math.Sqrt(1.0 - cos * cos);
+			Vector normal = u * cos + (onTheLeftSide1 ? u.OrthogonalOnTheLeft : u.OrthogonalOnTheRight) * sin;
+			return new Line(circle1.Center + normal * circle1.Radius, circle2.Center - normal * circle2.Radius);
+		}
+
+		/// <summary>
+		/// Cuts the line at its intersections with the cut curves and passes the pieces in order.
+		/// </summary>
+		static void CutLine(Line line, ICollection<ICurveBounded> cuts, Action<ICurveBounded> remaining)
+		{
+			var points = new List<Point>();
+			foreach (ICurveBounded cut in cuts)
+			{
+				List<Point> intersections = cut == null ? null : Intersections.Intersection(line, cut);
+				if (intersections != null)
+					points.AddRange(intersections);
+			}
+			line.SortAlongDirection(points);
+			AddEndpointsToSortedInnerPointList(line, points);
+			CollectionTools.RemoveEqual(points);
+			for (int i = 1; i < points.Count; i++)
+				remaining(new Line(points[i - 1], points[i]));
+		}
+
+		/// <summary>
+		/// Puts the curve's begin point in front of and its end point after the sorted inner points,
+		/// unless they are there already.
+		/// </summary>
+		static void AddEndpointsToSortedInnerPointList(ICurveBounded curve, List<Point> points)
+		{
+			if (points.Count == 0 || !points[0].IsEpsilonEqual(curve.BeginPoint))
+				points.Insert(0, curve.BeginPoint);
+			if (!points[points.Count - 1].IsEpsilonEqual(curve.EndPoint))
+				points.Add(curve.EndPoint);
+		}
+
+		/// <summary>
+		/// Passes the pieces between neighbouring points to the inner or outer receiver, as decided by
+		/// their midpoints; the result is Outside or StrongInside if all pieces agree, else Inside.
+		/// </summary>
+		static ContainState CutFlush(List<Point> points, ICurveBounded curve, IFaceDomain face, Action<ICurveBounded> inner, Action<ICurveBounded> outer)
+		{
+			bool anyInside = false, anyOutside = false;
+			for (int i = 1; i < points.Count; i++)
+			{
+				if (points[i - 1].IsEpsilonEqual(points[i]))
+					continue;
+				ICurveBounded piece = curve.CutPart(points[i - 1], points[i]);
+				if (piece == null)
+					continue;
+				if (face.TestPoint(piece.Midpoint) == ContainState.Outside)
+				{
+					anyOutside = true;
+					outer?.Invoke(piece);
+				}
+				else
+				{
+					anyInside = true;
+					inner?.Invoke(piece);
+				}
+			}
+			if (anyInside && anyOutside)
+				return ContainState.Inside;
+			return anyOutside ? ContainState.Outside : ContainState.StrongInside;
+		}
+
+		/// <summary>
+		/// Unites two collinear lines that overlap or touch: the result spans both, measured along the
+		/// first line, with the containment state. Null if they are not collinear or are apart.
+		/// </summary>
+		internal static MergeLinesResult MergeLines(in Point begin1, in Point end1, in Point begin2, in Point end2)
+		{
+			Vector direction = end1 - begin1;
+			if (direction.IsNull)
+				return null;
+			if (Straight.Projection(begin1, direction, begin2).Distance(begin2) > Epsilon.SpaceEpsilon
+				|| Straight.Projection(begin1, direction, end2).Distance(end2) > Epsilon.SpaceEpsilon)
+				return null;
+			Vector unit = direction.Normalized;
+			double a0 = 0.0, a1 = direction.Length;
+			double p0 = (begin2 - begin1).DotProduct(unit), p1 = (end2 - begin1).DotProduct(unit);
+			double b0 = Math.Min(p0, p1), b1 = Math.Max(p0, p1);
+			double eps = Epsilon.SpaceEpsilon;
+			if (b0 > a1 + eps || b1 < a0 - eps)
+				return null;
+			RelativeLocationStates state = RelativeLocationStates.Intersecting;
+			if (b0 >= a0 - eps && b1 <= a1 + eps)
+				state = RelativeLocationStates.FirstContainsSecond;
+			else if (a0 >= b0 - eps && a1 <= b1 + eps)
+				state = RelativeLocationStates.SecondContainsFirst;
+			return new MergeLinesResult(begin1 + unit * Math.Min(a0, b0), begin1 + unit * Math.Max(a1, b1), state);
+		}
 	}
 }

@@ -734,5 +734,21 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		bool ID3CurvePathBased.ProjectionPointIsOn(in D3Point point3D) {
 			return ProjectionPointIsOn(point3D);
 		}
+
+
+		/// <summary>
+		/// Checks if the point lies on this arc.
+		/// </summary>
+		public bool PointIsOnCurve(in D3Point point3D) {
+			return Distance(point3D) < Epsilon.SpaceEpsilon;
+		}
+
+		/// <summary>
+		/// Checks if the projection of the point onto the base ellipse lies within this arc.
+		/// </summary>
+		public bool ProjectionPointIsOn(in D3Point point3D) {
+			D3Point? projection = baseEllipse.Projection(point3D);
+			return projection.HasValue && PointIsInRange(projection.Value);
+		}
 	}
 }

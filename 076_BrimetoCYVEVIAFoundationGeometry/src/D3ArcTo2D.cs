@@ -137,6 +137,46 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 				point = trans.Origin;
 				rootFinder = new FunctionRootCalculator(startInterval, Function);
 			}
+
+
+			// zero where the radius vector at parameter t is orthogonal to the given vector
+			private double Function(double t) {
+				Point ptOnEllipse = trans.Transform(new Point(Math.Cos(t), Math.Sin(t)));
+				return (ptOnEllipse - point).DotProduct(orthogonal);
+			}
+		}
+
+
+		//degenerate arc without a plane: vectorize it
+		private IVectorizeable ProjectNoNormal() {
+			return ProjectVectorized();
+		}
+
+		//the arc plane is vertical: in plan the arc covers a piece of the plane's trace
+		private IVectorizeable ProjectVerticalToXY() {
+			Polyline vectorized = ProjectVectorized();
+			if (vectorized == null) {
+				return null;
+			}
+			Vector trace = new Vector(-normal.Y, normal.X);
+			return PolylineTools.ProjectionOnStraight(vectorized.Points, center.ToPoint(), trace);
+		}
+
+		//general plane: the projected axes are conjugate but not orthogonal; the principal axes start at
+		//the parameter of the largest radius, and the arc parameters shift by that parameter
+		private IVectorizeable ProjectTwisted() {
+			Point center2D = center.ToPoint();
+			Trans trans = new Trans(center2D, axis1.ToVector(), axis2.ToVector());
+			MaxDistanceFinder finder = new MaxDistanceFinder(trans, 12);
+			finder.Calculate();
+			if (finder.MaxParameter == null) {
+				return ProjectVectorized();
+			}
+			double t0 = finder.MaxParameter.Value;
+			Vector major = trans.Transform(new Point(Math.Cos(t0), Math.Sin(t0))) - center2D;
+			Vector minor = trans.Transform(new Point(-Math.Sin(t0), Math.Cos(t0))) - center2D;
+			EllipticArc elliptic = EllipticArc.CreateArc(center2D, major, minor, arc.StartParameter - t0, arc.StopParameter - t0);
+			return (IVectorizeable)elliptic ?? ProjectVectorized();
 		}
 	}
 }

@@ -466,5 +466,29 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 				return new D3Line(ptEndBSG, line.EndPoint);
 			}
 		}
+
+
+		/// <summary>
+		/// The shortest connection between two straights, from the first to the second, and whether it
+		/// is unique. For parallel straights the flag is false and the connection runs from the first
+		/// straight's point to its projection on the second, which still gives their distance.
+		/// </summary>
+		private static Pair<D3Line, bool> StraightShortestConnection(D3Straight straight1, D3Straight straight2) {
+			D3Vector d1 = straight1.Direction;
+			D3Vector d2 = straight2.Direction;
+			D3Vector w = straight1.Point - straight2.Point;
+			double b = d1.DotProduct(d2);
+			double denominator = 1.0 - b * b;
+			if (denominator < Epsilon.NumericEpsilon) {
+				return new Pair<D3Line, bool>(new D3Line(straight1.Point, straight2.ProjectionPoint(straight1.Point)), false);
+			}
+			// Both directions are unit vectors, so the closest parameters follow from the 2x2 system of
+			// the orthogonality conditions.
+			double d = d1.DotProduct(w);
+			double e = d2.DotProduct(w);
+			double t1 = (b * e - d) / denominator;
+			double t2 = (e - b * d) / denominator;
+			return new Pair<D3Line, bool>(new D3Line(straight1.Point + d1 * t1, straight2.Point + d2 * t2), true);
+		}
 	}
 }

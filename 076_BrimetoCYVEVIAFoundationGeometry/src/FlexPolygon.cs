@@ -844,8 +844,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
 		/// <summary>
 		/// Creates a polygon whose side i runs from vertex i to vertex i + 1 (the last to the first) and
-		/// is the curve i, or straight where the curve is null. Returns null if the counts differ or
-		/// there are fewer than two vertices.
+		/// is the curve i, or straight where the curve is null or missing. Returns null for more curves
+		/// than vertices or fewer than two vertices.
 		/// </summary>
 		public static FlexPolygon CreateCurved(IList<Point> vertices, IList<ICurveBounded> curves)
 		{
@@ -859,12 +859,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				return CreateLinear(vertices);
 			}
 
-			if(vertices.Count < 2 || curves.Count != vertices.Count)
+			if(vertices.Count < 2 || curves.Count > vertices.Count)
 			{
 				return null;
 			}
 
-			return new FlexPolygon(vertices, curves);
+			// Missing trailing curves are straight sides.
+			List<ICurveBounded> allCurves = new List<ICurveBounded>(curves);
+			while(allCurves.Count < vertices.Count)
+			{
+				allCurves.Add(null);
+			}
+
+			return new FlexPolygon(vertices, allCurves);
 		}
 
 		/// <summary>
