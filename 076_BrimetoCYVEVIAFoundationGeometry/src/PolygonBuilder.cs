@@ -556,5 +556,39 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
 
         #endregion
+
+
+        /// <summary>
+        /// Adds a curve: the first one as it is, every further one at the open end it is nearest to.
+        /// </summary>
+        private void AddCurve(ICurveBounded curve)
+        {
+            if (curves.Count == 0)
+            {
+                curves.Add(curve);
+                return;
+            }
+
+            AppendToExisting(curve);
+        }
+
+        /// <summary>
+        /// Arcs that turn by less than the arc angle epsilon are nearly straight and are replaced by
+        /// lines between their end points.
+        /// </summary>
+        private void ReplaceLinearWithLines()
+        {
+            for (var i = 0; i < curves.Count; i++)
+            {
+                var curve = curves[i];
+                var arc = curve as Arc;
+                var ellipticArc = curve as EllipticArc;
+                if ((arc != null && !arc.IsFullCircle && arc.Angle < arcAngleEpsilon)
+                    || (ellipticArc != null && !ellipticArc.IsClosed && ellipticArc.ParameterRange < arcAngleEpsilon))
+                {
+                    curves[i] = new Line(curve.BeginPoint, curve.EndPoint);
+                }
+            }
+        }
     }
 }

@@ -41,6 +41,34 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 					next.intersectionBegin = intersection ?? next.beginPoint;
 				}
 			}
+
+
+			private bool isValid = true;
+
+			/// <summary>
+			/// The edge from point1 to point2 shifted by the displacement to its left, which is the inside
+			/// of a counterclockwise polygon.
+			/// </summary>
+			internal MovedSegment(in Point point1, in Point point2, double displacement)
+			{
+				vector = point2 - point1;
+				var shift = vector.IsNull ? Vector.Null : vector.Normalized.OrthogonalOnTheLeft * displacement;
+				beginPoint = point1 + shift;
+				endPoint = point2 + shift;
+				intersectionBegin = beginPoint;
+				intersectionEnd = endPoint;
+			}
+
+			/// <summary>
+			/// False if the joins turned the shifted edge around, so that it no longer runs in the
+			/// direction of the original edge.
+			/// </summary>
+			internal bool IsValid => isValid;
+
+			internal void ValidateIntersection()
+			{
+				isValid = (intersectionEnd - intersectionBegin).DotProduct(vector) >= 0.0;
+			}
 		}
 		#endregion Private members
 
@@ -160,6 +188,25 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			{
 				segments[i].ValidateIntersection();
 			}
+		}
+
+
+		/// <summary>
+		/// The joined points: the begin of every valid segment, and for an open polyline the end of the
+		/// last segment before the closing one.
+		/// </summary>
+		private List<Point> SegmentsToPolygon(IList<MovedSegment> segments)
+		{
+			var count = isOpen ? segments.Count - 1 : segments.Count;
+			var result = new List<Point>() { Capacity = count + 1 };
+			for (Int32 i = 0; i < count; i++)
+			{
+				if (segments[i].IsValid)
+					result.Add(segments[i].IntersectionBegin);
+			}
+			if (isOpen && count > 0)
+				result.Add(segments[count - 1].IntersectionEnd);
+			return result;
 		}
 	}
 }

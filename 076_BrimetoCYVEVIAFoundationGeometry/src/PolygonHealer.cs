@@ -25,5 +25,25 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			// argument still works as a tolerance.
 			this.areaEpsilon = Math.Max(areaEpsilon, Epsilon.NumericEpsilon);
 		}
+
+
+		/// <summary>
+		/// Converts the polygon into valid loops: equal successive points are removed, crossings are
+		/// split into simple loops, and loops whose area is below the area epsilon are dropped.
+		/// </summary>
+		/// <returns>The valid loops; empty if nothing valid is left.</returns>
+		public List<IList<Point>> ConvertToValid()
+		{
+			var cleared = PolygonTools.PolygonClearEqualPoints(polygon);
+			var result = new List<IList<Point>>();
+			if (cleared.Count < 3)
+				return result;
+			foreach (var loop in PolygonTools.SimplifyPolygon(cleared))
+			{
+				if (loop.Count >= 3 && Math.Abs(PolygonTools.PolygonArea(loop)) >= areaEpsilon)
+					result.Add(loop);
+			}
+			return result;
+		}
 	}
 }

@@ -65,5 +65,53 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			CollectionTools.RemoveEqual((IList<Point>)intersection);
 			return intersection;
 		}
+
+
+		/// <summary>
+		/// Scans horizontal lines across the box (middle first) and returns the middle of the widest
+		/// span that lies inside the outline and outside the holes; the centroid if no span is found.
+		/// </summary>
+		private Point CalculateInnerPointFromPolygon()
+		{
+			var box = PolygonTools.GetBox(outerBoundary);
+			var fractions = new[] { 0.5, 0.25, 0.75, 0.125, 0.375, 0.625, 0.875 };
+			foreach (var fraction in fractions)
+			{
+				var y = box.BottomY + fraction * box.SizeY;
+				var straight = Straight.CreateStraight(new Point(box.LeftX, y), Vector.XAxis);
+				var intersection = GetIntersection(straight);
+				if (intersection == null || intersection.Count < 2)
+					continue;
+				var best = default(Point?);
+				var bestWidth = 0.0;
+				for (var i = 1; i < intersection.Count; i++)
+				{
+					var width = intersection[i].Distance(intersection[i - 1]);
+					var middle = Point.Midpoint(intersection[i - 1], intersection[i]);
+					if (width > bestWidth && IsInside(middle))
+					{
+						bestWidth = width;
+						best = middle;
+					}
+				}
+				if (best.HasValue)
+					return best.Value;
+			}
+			return PolygonTools.Centroid(outerBoundary);
+		}
+
+		private bool IsInside(in Point point)
+		{
+			if (PolygonTools.TestPointInPolygon(outerBoundary, point) != ContainState.StrongInside)
+				return false;
+			if (holes == null)
+				return true;
+			foreach (var hole in holes)
+			{
+				if (PolygonTools.TestPointInPolygon(hole, point) != ContainState.Outside)
+					return false;
+			}
+			return true;
+		}
 	}
 }

@@ -197,5 +197,73 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 					result.RemoveAt(i);
 			}
 		}
+
+
+		/// <summary>
+		/// Splits the polygon into loops without crossings: first at a vertex it visits twice, else at
+		/// the first crossing of two edges, which is inserted into both edges; loops without either
+		/// are final.
+		/// </summary>
+		private void RecursiveMakeSimple(IList<Point> polygon, List<IList<Point>> loops)
+		{
+			var count = polygon.Count;
+			for (var i = 0; i < count; i++)
+			{
+				if (protectedPoints.Exists(p => p == polygon[i]))
+					continue;
+				for (var j = i + 1; j < count; j++)
+				{
+					if (polygon[i] != polygon[j])
+						continue;
+					var first = GetPartialLoop(i, j, polygon);
+					var second = GetPartialLoop(j, i, polygon);
+					if (first != null)
+						RecursiveMakeSimple(first, loops);
+					if (second != null)
+						RecursiveMakeSimple(second, loops);
+					return;
+				}
+			}
+
+			var closed = new List<Point>(polygon) { polygon[0] };
+			if (InsertFirstBestIntersection(closed))
+			{
+				closed.RemoveAt(closed.Count - 1);
+				RecursiveMakeSimple(closed, loops);
+				return;
+			}
+			loops.Add(polygon);
+		}
+
+		/// <summary>
+		/// A point of the other edge that lies inside the line (not on its ends) is inserted into the
+		/// line, before the line's end index.
+		/// </summary>
+		private static Boolean HandlePointOnLine(Line line, in Point point, Int32 insertIndex, IList<Point> polygon)
+		{
+			if (point == line.BeginPoint || point == line.EndPoint || !line.PointIsOnCurve(point))
+				return false;
+			polygon.Insert(insertIndex, point);
+			return true;
+		}
+
+		/// <summary>
+		/// A vertex visited twice anchors a closed notch if the part between the two visits encloses no
+		/// area (the outline goes out and back along the same path); such points are not split.
+		/// </summary>
+		private static Boolean IsClosedNotchAnker(Int32 index1, Int32 index2, IList<Point> polygon)
+		{
+			var part = GetPart(index1, index2, polygon);
+			return part.Count < 3 || Math.Abs(PolygonTools.PolygonArea(part)) < Epsilon.SpaceEpsilon * Epsilon.SpaceEpsilon;
+		}
+
+		/// <summary>
+		/// Removes equal successive points of a result loop; false if the loop then encloses no area.
+		/// </summary>
+		private static Boolean CleanupResultLoop(IList<Point> loop)
+		{
+			PolygonTools.PolygonRemoveEqualPoints(loop);
+			return loop.Count >= 3 && Math.Abs(PolygonTools.PolygonArea(loop)) > Epsilon.SpaceEpsilon * Epsilon.SpaceEpsilon;
+		}
 	}
 }
