@@ -6,7 +6,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 	/// <summary>
 	/// This class represents a <b>Circle</b> as defined in Euclidean 2D Geometry
 	/// </summary>
-	public sealed partial class Circle: ICurvePath
+	public sealed partial class Circle: ICurvePath, IVectorizeable
 	{
 		#region Constructor
 		/// <summary>
@@ -359,5 +359,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			Vector radial = point2D - center;
 			return radial.IsNull ? Vector.Null : radial.Normalized.OrthogonalOnTheLeft;
 		}
+
+
+		/// <summary>
+		/// The box of the circle.
+		/// </summary>
+		public Box Box => Box.CreateBox( center, 2.0 * radius, 2.0 * radius );
 	}
 }

@@ -7,7 +7,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 	/// <summary>
 	/// The class <c>D3FlexPolygon</c> is a planar 3D polygon.
 	/// </summary>
-	public sealed partial class D3FlexPolygon : ID3PlanarFace {
+	public sealed partial class D3FlexPolygon : ID3PlanarFace, ID3Vectorizeable {
 
 		#region Private Fields
 		private readonly FlexPolygon polygon;

@@ -152,5 +152,20 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// <summary>True if the smooth sweep shell is open.</summary>
         public bool HasOpenShell => !profile.IsClosed
             || (!axis.IsClosed && (capsSettings & D3FaceCaps.Caps) != D3FaceCaps.Caps);
+
+
+        /// <summary>
+        /// A box enclosing the sweep: the axis box enlarged by the farthest reach of the profile from
+        /// the origin of its plane.
+        /// </summary>
+        public D3Box Box
+        {
+            get
+            {
+                double reach = 0.0;
+                profile.Box.ProcessCorners(corner => reach = Math.Max(reach, corner.ToD3Vector().Length));
+                return axis.Box.Enlarge(reach);
+            }
+        }
     }
 }

@@ -80,5 +80,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3Sphere? Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+        /// <summary>
+        /// The box of the sphere.
+        /// </summary>
+        public D3Box Box => D3Box.CreateBox(center).Enlarge(radius);
     }
 }

@@ -6,7 +6,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 	/// <summary>
 	/// This class represents an <b>Ellipse</b> as defined in Euclidean 2D Geometry
 	/// </summary>
-	public sealed partial class Ellipse: ICurvePath
+	public sealed partial class Ellipse: ICurvePath, IVectorizeable
 	{
 		#region Constructor
 		private Ellipse( Trans worldTrans )
@@ -586,6 +586,22 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		public bool PointIsOnCurve( in Point point2D )
 		{
 			return Distance( point2D ) < Epsilon.SpaceEpsilon;
+		}
+
+
+		/// <summary>
+		/// The box of the ellipse: for center + cos t · a + sin t · b the extent along X is
+		/// sqrt(a.X² + b.X²), along Y sqrt(a.Y² + b.Y²).
+		/// </summary>
+		public Box Box
+		{
+			get
+			{
+				Vector a = Axis1, b = Axis2;
+				double halfX = Math.Sqrt( a.X * a.X + b.X * b.X );
+				double halfY = Math.Sqrt( a.Y * a.Y + b.Y * b.Y );
+				return Box.CreateBox( Center, 2.0 * halfX, 2.0 * halfY );
+			}
 		}
 	}
 }

@@ -109,5 +109,37 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             return pointSet.Points[indexes[index]].ToPoint();
         }
+
+
+        /// <summary>
+        /// The unit normal of the triangle, turned towards the viewer (positive Z).
+        /// </summary>
+        public D3Vector Normal
+        {
+            get
+            {
+                D3Point p0 = PointAt(0);
+                D3Vector normal = (PointAt(1) - p0).CrossProduct(PointAt(2) - p0).Normalized;
+                return normal.Z < 0.0 ? normal.Reversed : normal;
+            }
+        }
+
+        /// <summary>
+        /// The face of a triangle of the point set; null if the triangle has no area in the view plane.
+        /// </summary>
+        public static HiddenLineFace Create(D3PointList pointSet, int index1, int index2, int index3)
+        {
+            if (pointSet == null)
+            {
+                throw new System.ArgumentNullException(nameof(pointSet), "point set must not be null");
+            }
+            IList<D3Point> points = pointSet.Points;
+            double projectedArea = PolygonTools.TriangleArea(points[index1].ToPoint(), points[index2].ToPoint(), points[index3].ToPoint());
+            if (System.Math.Abs(projectedArea) < Epsilon.SpaceEpsilon * Epsilon.SpaceEpsilon)
+            {
+                return null;
+            }
+            return new HiddenLineFace(pointSet, index1, index2, index3);
+        }
     }
 }

@@ -298,5 +298,60 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 return !pointOnPlane.HasValue || point.Z > pointOnPlane.Value.Z - Epsilon;
             }
         }
+
+
+        /// <summary>
+        /// The segment from polyline point index - 1 to index with its hidden intervals from all faces
+        /// that may cover it; null for a zero-length segment.
+        /// </summary>
+        private HiddenLineSegment CreateAndCalculateSegment(IList<D3Point> polyline, int index)
+        {
+            HiddenLineSegment segment = HiddenLineSegment.Create(polyline[index - 1], polyline[index], epsilon);
+            if (segment == null)
+            {
+                return null;
+            }
+            var cancel = new Signal();
+            faces.Process(segment.BoxXY, cancel, face =>
+            {
+                // Without depth counting a completely hidden segment needs no further faces.
+                if (AddCalculateFace(segment, face) && segment.IsCompletelyHidden && filterMode != HiddenLineFilterMode.PassInvisibleWithDepth)
+                {
+                    cancel.Trigger();
+                }
+            });
+            return segment;
+        }
+
+        /// <summary>
+        /// Distances along the segment where its view projection crosses an edge of the face's
+        /// projection, strictly inside the segment; null if there are none.
+        /// </summary>
+        private List<double> CalcIntersection(HiddenLineSegment segment, HiddenLineFace face)
+        {
+            List<double> result = null;
+            var segmentLine = new Line(segment.BeginPointXY, segment.EndPointXY);
+            if (segmentLine.IsNull)
+            {
+                return null;
+            }
+            IList<Point> polygon = face.ProjectionPolygon;
+            for (int i = 0; i < polygon.Count; i++)
+            {
+                var edge = new Line(polygon[i], polygon[(i + 1) % polygon.Count]);
+                Point? crossing = Intersections.Intersection(segmentLine, edge);
+                if (!crossing.HasValue)
+                {
+                    continue;
+                }
+                double distance = segment.GetSegmentBeginDistance(crossing.Value);
+                if (distance > epsilon && distance < segment.Length - epsilon)
+                {
+                    result = result ?? new List<double>();
+                    CollectionTools.AddUnique(result, distance, (a, b) => a.IsEpsilonEqual(b));
+                }
+            }
+            return result;
+        }
     }
 }

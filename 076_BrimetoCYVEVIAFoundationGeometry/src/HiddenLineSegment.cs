@@ -228,5 +228,40 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 }
             }
         }
+
+
+        internal HiddenLineSegment(D3Straight axis, in D3Point endPoint, double epsilon)
+        {
+            this.axis = axis ?? throw new ArgumentNullException(nameof(axis), "axis must not be null");
+            this.endPoint = endPoint;
+            this.epsilon = epsilon;
+            D3Point beginPoint = axis.Point;
+            length = beginPoint.Distance(endPoint);
+            projectionLength = beginPoint.ToPoint().Distance(endPoint.ToPoint());
+            box = D3Box.CreateBox(beginPoint, endPoint);
+            boxXY = Box.CreateBox(beginPoint.ToPoint(), endPoint.ToPoint());
+        }
+
+        /// <summary>
+        /// The segment between two points; null if they coincide.
+        /// </summary>
+        internal static HiddenLineSegment Create(in D3Point beginPoint, in D3Point endPoint, double epsilon)
+        {
+            D3Straight axis = D3Straight.CreateStraight(beginPoint, endPoint);
+            return axis == null ? null : new HiddenLineSegment(axis, endPoint, epsilon);
+        }
+
+        internal D3Point MidPoint
+        {
+            get { return GetPoint(0.5 * length); }
+        }
+
+        /// <summary>
+        /// The point at the given 3D distance from the begin point.
+        /// </summary>
+        internal D3Point GetPoint(double distanceFromBegin)
+        {
+            return axis.Point + axis.Direction * distanceFromBegin;
+        }
     }
 }

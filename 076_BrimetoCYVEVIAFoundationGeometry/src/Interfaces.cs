@@ -221,13 +221,13 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     }
 
     /// <summary>A 3D body.</summary>
-    public interface ID3Body : ID3Reproducible, ID3Outputable
+    public interface ID3Body : ID3Reproducible, ID3BoxBounded, ID3Outputable
     {
         bool HasOpenShell { get; }
     }
 
     /// <summary>A surface in 3D.</summary>
-    public interface ID3Surface
+    public interface ID3Surface : ID3RayHitAble
     {
         double Distance(in D3Point point3D);
         bool PointIsOn(in D3Point point3D);

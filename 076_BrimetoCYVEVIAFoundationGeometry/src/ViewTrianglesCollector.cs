@@ -80,5 +80,22 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             }
             return viewPoints;
         }
+
+
+        /// <summary>
+        /// Adds the triangle in view coordinates if it faces the viewer (counterclockwise in the view
+        /// plane) or back faces are included.
+        /// </summary>
+        internal void ProcessTriangle(int index1, int index2, int index3)
+        {
+            D3Point p1 = viewPoints[index1];
+            D3Point p2 = viewPoints[index2];
+            D3Point p3 = viewPoints[index3];
+            double orientation = (p2.ToPoint() - p1.ToPoint()).CrossProduct(p3.ToPoint() - p1.ToPoint());
+            if (orientation > 0.0 || includeBackFaces)
+            {
+                AddViewTriangle(index1, index2, index3);
+            }
+        }
     }
 }
