@@ -750,5 +750,21 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 			D3Point? projection = baseEllipse.Projection(point3D);
 			return projection.HasValue && PointIsInRange(projection.Value);
 		}
+
+
+		/// <summary>
+		/// Creates a circular arc around center in the plane with the given normal, beginning at
+		/// center + beginVector (scaled to the radius) and turning by angle (counterclockwise seen
+		/// against the normal). Returns null for a degenerate radius, normal or begin vector.
+		/// </summary>
+		public static D3Arc CreateCircleArc(in D3Point center, double radius, in D3Vector normal, in D3Vector beginVector, double angle) {
+			if (radius <= Epsilon.SpaceEpsilon || normal.IsNull || beginVector.IsNull || beginVector.IsParallelTo(normal)) {
+				return null;
+			}
+			D3Vector axis1 = D3PlaneSurface.Projection(normal.Normalized, beginVector).LengthenedTo(radius);
+			D3Vector axis2 = normal.Normalized.CrossProduct(axis1);
+			D3Ellipse baseEllipse = D3Ellipse.CreateEllipse(center, axis1, axis2);
+			return baseEllipse == null ? null : new D3Arc(baseEllipse, 0.0, angle);
+		}
 	}
 }

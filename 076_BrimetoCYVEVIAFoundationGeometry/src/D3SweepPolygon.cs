@@ -399,5 +399,58 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3SweepPolygon? Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+        /// <summary>
+        /// Outward normal of the bottom section: the normal of the bottom polygon turned against the
+        /// axis begin tangent.
+        /// </summary>
+        public D3Vector BottomNormal
+        {
+            get
+            {
+                var normal = PolygonTools.GetNormalFromOrientation(Bottom);
+                if (normal.IsNull)
+                    return normal;
+                return normal.DotProduct(axis.TangentBegin) > 0.0 ? normal.Reversed : normal.Normalized;
+            }
+        }
+
+        /// <summary>
+        /// The transformation that carries the bottom section along the axis to the given axis point:
+        /// a rotation around an arc axis or a translation along a line axis, then an optional scaling
+        /// around the point. Null for other axis types.
+        /// </summary>
+        private D3Trans? GetTransFromBottomToPoint(in D3Point point, double? scaling = null)
+        {
+            D3Trans trans;
+            if (axis is D3Arc arc)
+            {
+                var center = arc.BaseEllipse.Center;
+                var normal = arc.Normal.Normalized;
+                var v1 = axis.BeginPoint - center;
+                var v2 = point - center;
+                var angle = Math.Atan2(v1.CrossProduct(v2).DotProduct(normal), v1.DotProduct(v2));
+                trans = D3Trans.CreateRotation(center, normal, angle);
+            }
+            else if (axis is D3Line)
+            {
+                trans = D3Trans.CreateTranslation(point - axis.BeginPoint);
+            }
+            else
+            {
+                return null;
+            }
+
+            if (scaling.HasValue)
+            {
+                trans = trans
+                    .Multiply(D3Trans.CreateTranslation(D3Point.Null - point))
+                    .Multiply(D3Trans.CreateScaling(scaling.Value))
+                    .Multiply(D3Trans.CreateTranslation(point));
+            }
+
+            return trans;
+        }
     }
 }

@@ -495,5 +495,68 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
 
         #endregion
+
+
+        private static void SetLoopAt(IntPtr polygonElementHandle, int loopIndex, bool hole, IList<Point> loop)
+        {
+            // The native side copies the points, so the unmanaged buffer only lives for the call.
+            double[] coordinates = CollectionTools.ToDoubleArray(loop);
+            IntPtr buffer = Marshal.AllocHGlobal(sizeof(double) * coordinates.Length);
+            try
+            {
+                Marshal.Copy(coordinates, 0, buffer, coordinates.Length);
+                NativeMethods.GpcSetLoopAt(polygonElementHandle, loopIndex, hole, loop.Count, buffer);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(buffer);
+            }
+        }
+
+        /// <summary>
+        /// The part of the element on the left of the straight: the element is intersected with a
+        /// rectangle that covers the element's box on that side.
+        /// </summary>
+        public static IntPtr CreateCut(IntPtr elementHandle, in Point straightPoint, in Vector straightDirection)
+        {
+            if (elementHandle == IntPtr.Zero)
+            {
+                throw new ArgumentNullException(nameof(elementHandle), "element handle must not be null");
+            }
+
+            Box box = GetElementBox(elementHandle);
+            if (!box.IsValid)
+            {
+                return IntPtr.Zero;
+            }
+
+            // The rectangle reaches beyond the box in every direction along and across the straight.
+            Vector along = straightDirection.Normalized;
+            Vector left = along.OrthogonalOnTheLeft;
+            double reach = box.Diagonal + box.Center.Distance(straightPoint) + 1.0;
+            Point foot = Straight.Projection(straightPoint, along, box.Center);
+            var halfPlane = new List<Point>
+            {
+                foot - along * reach,
+                foot + along * reach,
+                foot + along * reach + left * reach,
+                foot - along * reach + left * reach,
+            };
+
+            IntPtr cutter = CreatePolygon(halfPlane);
+            if (cutter == IntPtr.Zero)
+            {
+                return IntPtr.Zero;
+            }
+
+            try
+            {
+                return Intersection(elementHandle, cutter);
+            }
+            finally
+            {
+                DeleteObject(cutter);
+            }
+        }
     }
 }

@@ -694,11 +694,37 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         private sealed partial class EdgeLoopReceiver
         {
             public Action<ICurveBounded> receiver;
+
+
+            /// <summary>
+            /// Passes every edge of the loop, the closing edge included, as a line.
+            /// </summary>
+            public void ReceiveLoop(bool isHole, double[] points)
+            {
+                List<Point> loop = CollectionTools.ToPointList(points);
+                for (int i = 0; i < loop.Count; i++)
+                {
+                    Line edge = new Line(loop[i], loop[(i + 1) % loop.Count]);
+                    if (!edge.IsNull)
+                    {
+                        receiver(edge);
+                    }
+                }
+            }
         }
 
         private sealed partial class BoundaryLoopReceiver
         {
             public PolygonReceiver receiver;
+
+
+            /// <summary>
+            /// Passes the loop as a polygon.
+            /// </summary>
+            public void ReceiveLoop(bool isHole, double[] points)
+            {
+                receiver(isHole, CollectionTools.ToPointList(points));
+            }
         }
     }
 }
