@@ -839,5 +839,26 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return LocationCodeX(point.X) | LocationCodeY(point.Y);
 		}
+
+
+		/// <summary>
+		/// Offers the four corners as end points and the center.
+		/// </summary>
+		public void ProcessSearchablePoints(Action<Point, PointSnapTypes> receiver)
+		{
+			if (receiver == null)
+			{
+				throw new ArgumentNullException(nameof(receiver), "receiver must not be null");
+			}
+			if (!isValid)
+			{
+				return;
+			}
+			receiver(LeftBottom, PointSnapTypes.Endpoint);
+			receiver(RightBottom, PointSnapTypes.Endpoint);
+			receiver(RightTop, PointSnapTypes.Endpoint);
+			receiver(LeftTop, PointSnapTypes.Endpoint);
+			receiver(Center, PointSnapTypes.CenterPoint);
+		}
 	}
 }

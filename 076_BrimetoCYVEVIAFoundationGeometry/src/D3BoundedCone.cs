@@ -311,5 +311,40 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
     /// </summary>
     public D3BoundedCone Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+    /// <summary>
+    /// The bottom of the generatrix from the apex through the base point (x, y, 0): its hit with the
+    /// bottom boundary, else the point at the bottom of the default height range (or the base point).
+    /// </summary>
+    private Tuple<D3Point, D3Vector> GetBottomPointLocal(in Point basePoint)
+    {
+      return GetGeneratrixPoint(bottomBoundary, basePoint, defaultHeightRange?.Bottom ?? 0.0);
+    }
+
+    /// <summary>
+    /// The top of the generatrix: its hit with the top boundary, else the point at the top of the
+    /// default height range (or the apex).
+    /// </summary>
+    private Tuple<D3Point, D3Vector> GetTopPointLocal(in Point basePoint)
+    {
+      return GetGeneratrixPoint(topBoundary, basePoint, defaultHeightRange?.Top ?? apex.Z);
+    }
+
+    private Tuple<D3Point, D3Vector> GetGeneratrixPoint(ID3RayHitAble boundary, in Point basePoint, double defaultZ)
+    {
+      D3Vector direction = new D3Point(basePoint) - apex;
+      if (boundary != null)
+      {
+        var hit = boundary.RayHit(apex, direction);
+        if (hit != null)
+        {
+          return hit;
+        }
+      }
+      // Along the generatrix z falls linearly from the apex (factor 0) to the base point (factor 1).
+      double factor = (apex.Z - defaultZ) / apex.Z;
+      return Tuple.Create(apex + direction * factor, direction.Normalized);
+    }
   }
 }

@@ -460,5 +460,41 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3BoundedExtrusion Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+        /// <summary>
+        /// The bottom of the extrusion line through the local profile point, with the outward normal:
+        /// the hit with the bottom boundary nearest to the profile plane, or the profile point itself.
+        /// </summary>
+        private Tuple<D3Point, D3Vector> GetBottomPointLocal(in Point localPoint)
+        {
+            var start = new D3Point(localPoint);
+            return GetBoundaryHit(bottomBoundary, start) ?? Tuple.Create(start, extrusion.Normalized.Reversed);
+        }
+
+        /// <summary>
+        /// The top of the extrusion line through the local profile point, with the outward normal:
+        /// the hit with the top boundary nearest to the extruded point, or the extruded point itself.
+        /// </summary>
+        private Tuple<D3Point, D3Vector> GetTopPointLocal(in Point localPoint)
+        {
+            var start = new D3Point(localPoint) + extrusion;
+            return GetBoundaryHit(topBoundary, start) ?? Tuple.Create(start, extrusion.Normalized);
+        }
+
+        private Tuple<D3Point, D3Vector> GetBoundaryHit(ID3RayHitAble boundary, in D3Point start)
+        {
+            if (boundary == null)
+                return null;
+            // The boundary may lie on either side of the start point, so both directions are tried
+            // and the nearer hit wins.
+            var forward = boundary.RayHit(start, extrusion);
+            var backward = boundary.RayHit(start, extrusion.Reversed);
+            if (forward == null)
+                return backward;
+            if (backward == null)
+                return forward;
+            return forward.Item1.Distance(start) <= backward.Item1.Distance(start) ? forward : backward;
+        }
     }
 }

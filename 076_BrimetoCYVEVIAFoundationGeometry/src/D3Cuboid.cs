@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Brimeto.CYVEVIA.Foundation.Geometry
@@ -345,5 +346,25 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
 
         #endregion
+
+
+		/// <summary>
+		/// The eight corners: the four section corners at the axis begin, then those at the axis end.
+		/// </summary>
+		public IList<D3Point> Corners
+		{
+			get
+			{
+				var corners = new List<D3Point>(8);
+				foreach (D3Point center in new[] { this.axis.BeginPoint, this.axis.EndPoint })
+				{
+					corners.Add(center - this.widthVector - this.heightVector);
+					corners.Add(center + this.widthVector - this.heightVector);
+					corners.Add(center + this.widthVector + this.heightVector);
+					corners.Add(center - this.widthVector + this.heightVector);
+				}
+				return corners;
+			}
+		}
     }
 }

@@ -513,5 +513,20 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3HalfRoundY Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+        /// <summary>
+        /// Parameters in range can still give a broken shape: the tilted top plane of the frustum must
+        /// stay above its bottom plane across the whole top radius, and the arms must be longer than
+        /// their radius.
+        /// </summary>
+        private static bool AreValidCreationParameters(Double bottomRadius, Double topRadius,
+            Double crotchHeight, Double axisLength, Double axisAngle, Double topPlaneAngle)
+        {
+            Double tilt = axisAngle + topPlaneAngle - (System.Math.PI / 2);
+            if (crotchHeight - topRadius * System.Math.Abs(System.Math.Tan(tilt)) <= Epsilon.ComponentEpsilon)
+                return false;
+            return axisLength > topRadius + Epsilon.ComponentEpsilon;
+        }
     }
 }

@@ -148,5 +148,42 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		#endregion
 
 		D3Point ID3InputPlane.TransformedInputPoint(in D3Point inputPoint) => TransformedInputPoint(inputPoint);
+
+
+		/// <summary>
+		/// Creates an input plane through the starting point spanned by the two axes, snapping to both
+		/// axes and to the two diagonals between them. Returns null for parallel axes.
+		/// </summary>
+		public static D3InputPlaneAuto CreateAutoAxisSnap(in D3Point startingPoint, in D3Vector axisX, in D3Vector axisY) {
+			D3InputPlaneAuto rect = CreateRectAxisSnap(startingPoint, axisX, axisY);
+			if (rect == null) {
+				return null;
+			}
+			D3Vector x = rect.snapAxes[0].Direction;
+			D3Vector y = rect.snapAxes[1].Direction;
+			D3Straight[] sn = new D3Straight[] {
+				rect.snapAxes[0],
+				rect.snapAxes[1],
+				D3Straight.CreateStraight(startingPoint, x + y),
+				D3Straight.CreateStraight(startingPoint, x - y),
+			};
+			return new D3InputPlaneAuto(rect.inputPlane, sn);
+		}
+
+		/// <summary>
+		/// Creates an input plane through the starting point with the given normal, snapping to one
+		/// axis: the axis direction laid into the plane. Returns null if the axis is orthogonal to the plane.
+		/// </summary>
+		public static D3InputPlaneAuto CreateSingleAxisSnap(in D3Point startingPoint, in D3Vector axisDirection, in D3Vector planeNormal) {
+			D3PlaneSurface pn = D3PlaneSurface.CreatePlane(startingPoint, planeNormal);
+			if (pn == null) {
+				return null;
+			}
+			D3Vector axis = pn.Projection(axisDirection);
+			if (axis.IsNull) {
+				return null;
+			}
+			return new D3InputPlaneAuto(pn, new[] { D3Straight.CreateStraight(startingPoint, axis) });
+		}
 	}
 }

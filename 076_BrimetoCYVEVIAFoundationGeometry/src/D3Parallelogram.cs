@@ -319,5 +319,20 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		/// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
 		/// </summary>
 		public D3Parallelogram Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+		/// <summary>
+		/// The box of the four corners.
+		/// </summary>
+		public D3Box Box => D3Box.CreateBox(GetBoundaries());
+
+		/// <summary>
+		/// The four corners counterclockwise around the normal: origin, origin + width,
+		/// origin + width + height, origin + height.
+		/// </summary>
+		public List<D3Point> GetBoundaries()
+		{
+			return new List<D3Point> { origin, origin + widthVector, origin + widthVector + heightVector, origin + heightVector };
+		}
 	}
 }

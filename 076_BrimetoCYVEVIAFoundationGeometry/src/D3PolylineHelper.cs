@@ -184,5 +184,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
             return result;
         }
+
+
+        /// <summary>
+        /// The unit direction of every segment (null for a zero-length one).
+        /// </summary>
+        private static List<D3Vector> CreateSegmentDirections(IList<D3Point> vertices)
+        {
+            var result = new List<D3Vector>(Math.Max(0, vertices.Count - 1));
+            for (int i = 1; i < vertices.Count; i++)
+            {
+                result.Add((vertices[i] - vertices[i - 1]).Normalized);
+            }
+            return result;
+        }
     }
 }

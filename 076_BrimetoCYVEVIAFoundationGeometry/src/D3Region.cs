@@ -356,5 +356,42 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		/// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
 		/// </summary>
 		public D3Region Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+		/// <summary>
+		/// Creates a region from a plane polygon given in 3D and the normal of its plane: the points are
+		/// taken into a frame in that plane (origin at the first point, X along the first edge).
+		/// </summary>
+		/// <returns>the new region or <c>null</c> for a degenerate polygon or normal.</returns>
+		public static D3Region CreateFromPolygon(IList<D3Point> points, in D3Vector normal, bool isDoubleSided)
+		{
+			if (points == null)
+			{
+				throw new ArgumentNullException("points", "points must not be null");
+			}
+			if (points.Count < 3 || normal.IsNull)
+			{
+				return null;
+			}
+			D3Vector axisX = D3Vector.Null;
+			for (int i = 1; i < points.Count && axisX.IsNull; i++)
+			{
+				axisX = D3PlaneSurface.Projection(normal.Normalized, points[i] - points[0]);
+			}
+			if (axisX.IsNull)
+			{
+				return null;
+			}
+			D3Vector z = normal.Normalized;
+			D3Vector x = axisX.Normalized;
+			D3Trans worldTrans = new D3Trans(points[0], x, z.CrossProduct(x), z);
+			D3Trans toLocal = worldTrans.Inverse;
+			List<Point> localPoints = new List<Point>(points.Count);
+			foreach (D3Point point in points)
+			{
+				localPoints.Add(toLocal.Transform(point).ToPoint());
+			}
+			return Create(localPoints, worldTrans, isDoubleSided);
+		}
 	}
 }

@@ -379,5 +379,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3RotationFace Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+        /// <summary>
+        /// The shell is open for an open profile, or for a partial rotation without both caps.
+        /// </summary>
+        public bool HasOpenShell => profile is FlexPolyline || (!FullRotation && (capsSettings & D3FaceCaps.Caps) != D3FaceCaps.Caps);
     }
 }

@@ -35,5 +35,21 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     }// IFaceDomain.TestPoint(in Point)
 
     #endregion implementation of interface IFaceDomain
+
+
+    /// <summary>
+    /// The domain is the half plane on the left of the division straight, or on its right for the
+    /// outer space; points on the straight are Inside.
+    /// </summary>
+    public ContainState TestPoint(in Point point)
+    {
+      double side = this.divisionStraight.Direction.CrossProduct(point - this.divisionStraight.Point);
+      if (Math.Abs(side) < Epsilon.SpaceEpsilon)
+      {
+        return ContainState.Inside;
+      }
+
+      return (side > 0.0) != this.outerSpace ? ContainState.StrongInside : ContainState.Outside;
+    }// TestPoint(in Point)
   }
 }

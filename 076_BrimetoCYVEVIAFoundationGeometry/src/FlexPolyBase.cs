@@ -636,5 +636,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       List<Point> ring = this.VectorizeAsPolygon(0.05235987755982989, null);
       return ring == null ? ContainState.Outside : PolygonTools.TestPointInPolygon(ring, point);
     }
+
+
+    /// <summary>
+    /// Vectorizes with the default angle step, see <see cref="MathTools.DefaultAngleStep"/>.
+    /// </summary>
+    public List<Point> Vectorize() => Vectorize(MathTools.DefaultAngleStep);
   }// class FlexPolyBase
 }

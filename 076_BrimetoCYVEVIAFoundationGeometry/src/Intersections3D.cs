@@ -1403,7 +1403,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// The line where the plane meets the x-y plane, as a 2D straight; null if the plane is
         /// parallel to the x-y plane.
         /// </summary>
-        private static Straight IntersectionXY(D3PlaneSurface plane)
+        internal static Straight IntersectionXY(D3PlaneSurface plane)
         {
             if (plane == null)
             {
