@@ -46,7 +46,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         double radius = circle.Radius;
         // Reversed caps make each hole's wall face into the bore. A cylinder that could not be
         // built is skipped without notice.
-        D3Cylinder cylinder = D3Cylinder.CreateCircular(radius, new D3Point(location), new D3Point(location, extrusionHeight), D3FaceCaps.Reversed);
+        D3Cylinder cylinder = D3Cylinder.CreateCircular(radius, new D3Point(location), new D3Vector(0.0, 0.0, extrusionHeight), D3FaceCaps.Reversed);
 
         if (cylinder != null)
           outputs.Add(cylinder);

@@ -260,5 +260,17 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
       return D3ProfileTransition.Create(beginCurves, endCurves, axisVector, caps, trans);
     }
+
+
+    /// <summary>
+    /// The Z where a branch cut plane crosses the header axis: at the axis length, moved by the
+    /// branch's overhang over the profile turned into a distance along Z for the branch angle (as in
+    /// <see cref="GetTopPlanes"/>).
+    /// </summary>
+    private static double JunctionBranchPlaneZ(double branchAngle, double axisLength, double profileWidth, double widthFactor)
+    {
+      double overhang = 0.5 * (profileWidth * widthFactor - profileWidth);
+      return axisLength + overhang / Math.Sin(branchAngle);
+    }
   }
 }

@@ -570,5 +570,24 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				state = RelativeLocationStates.SecondContainsFirst;
 			return new MergeLinesResult(begin1 + unit * Math.Min(a0, b0), begin1 + unit * Math.Max(a1, b1), state);
 		}
+
+
+		/// <summary>
+		/// A curve path is valid if it is not empty, holds no null curve and each curve begins where
+		/// the previous one ends (within epsilon).
+		/// </summary>
+		public static bool IsValidCurvePath(IList<ICurveBounded> path, double epsilon = 1E-06)
+		{
+			if (path == null || path.Count == 0)
+				return false;
+			for (int i = 0; i < path.Count; i++)
+			{
+				if (path[i] == null)
+					return false;
+				if (i > 0 && path[i - 1].EndPoint.Distance(path[i].BeginPoint) > epsilon)
+					return false;
+			}
+			return true;
+		}
 	}
 }

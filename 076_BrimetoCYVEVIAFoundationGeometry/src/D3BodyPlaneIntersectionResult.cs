@@ -326,7 +326,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				IList<Point> hole = holes[i];
 				// Every relation other than Outside counts, so a hole that touches or crosses the
 				// polygon is still assigned to it.
-				if (PolygonTools.TestPolygonInPolygon(mainPolygon, hole) != PolygonInPolygonRelation.Outside) {
+				if (PolygonTools.TestPolygonInPolygon(mainPolygon, hole) != ContainState.Outside) {
 					holesInMain.Add(hole);
 					usedHoles[i] = true;
 				}
@@ -335,5 +335,22 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return holesInMain;
 		}
 #endregion
+
+
+		/// <summary>
+		/// Passes every stored polygon as a closed polyline (its first point repeated at the end).
+		/// </summary>
+		private void ProcessIntersectionPolygons(Action<FlexPolyline> receiver) {
+			foreach (IList<Point> polygon in polygons) {
+				if (polygon.Count < 2) {
+					continue;
+				}
+				var closed = new List<Point>(polygon) { polygon[0] };
+				FlexPolyline polyline = FlexPolyline.CreateLinear(closed);
+				if (polyline != null) {
+					receiver(polyline);
+				}
+			}
+		}
 	}
 }

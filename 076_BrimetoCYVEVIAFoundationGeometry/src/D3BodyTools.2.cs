@@ -34,5 +34,16 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       // Any other body type gives null.
       return null;
     }
+
+
+    /// <summary>
+    /// The cuboid that fills the box; null for a box without volume.
+    /// </summary>
+    public static ID3Outputable ToBody(this D3Box box)
+    {
+      if (!box.IsValid) throw new ArgumentException("box must be valid");
+      D3Cuboid cuboid = D3Cuboid.CreateAlongX(box.MaxX - box.MinX, box.MaxY - box.MinY, box.MaxZ - box.MinZ, D3FaceCaps.Caps);
+      return cuboid?.Move(new D3Vector(box.MinX, 0.5 * (box.MinY + box.MaxY), 0.5 * (box.MinZ + box.MaxZ)));
+    }
   }
 }

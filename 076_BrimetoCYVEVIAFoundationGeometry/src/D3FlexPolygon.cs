@@ -263,5 +263,13 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		/// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
 		/// </summary>
 		public D3FlexPolygon Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+		/// <summary>
+		/// The closed outline (without repeated first point) in world coordinates.
+		/// </summary>
+		private List<D3Point> VectorizeAsPolygon(CurveTolerance tolerance) {
+			return CollectionTools.ToD3PointList(polygon.VectorizeAsPolygon(tolerance), worldTrans);
+		}
 	}
 }

@@ -625,7 +625,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
             // Holes are passed to D2Polygon unfiltered, so any cleanup of degenerate holes is left
             // to it.
-            var holes = polygon.Holes.Select (h => CollectionTools.ToPointList (h.Points, transTo2D)).ToList ();
+            var holes = polygon.Holes.Select (h => (IList<Point>)CollectionTools.ToPointList (h.Points, transTo2D)).ToList ();
 
             return D2Polygon.CreateWithHoles (boundary, holes);
         }
@@ -652,7 +652,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 return D2Polygon.Create (boundary);
 
             // Unlike the boundary, holes are neither cleaned of equal points nor checked for area.
-            var holes = polygon.Holes.Select (h => CollectionTools.ToPointList (h.Points)).ToList();
+            var holes = polygon.Holes.Select (h => (IList<Point>)CollectionTools.ToPointList (h.Points)).ToList();
 
             return D2Polygon.CreateWithHoles (boundary, holes);
         }

@@ -85,5 +85,33 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 				: new D3PolygonCutByPlaneResult(top ? CutByPlaneState.Bottom : CutByPlaneState.Top, null);
 		}
 #endregion
+
+
+		/// <summary>
+		/// The cut in the polygon's plane: the side of the cut straight the kept-side normal points to
+		/// is kept. A polygon wholly on the kept side is InNormal, wholly on the other side InOpposite;
+		/// otherwise the kept pieces are returned in 3D.
+		/// </summary>
+		private D3PolygonCutByPlaneResult CasePolygonIsNotParallelToPlane(List<Point> polyPoints, Straight cutStraight, in Vector keptSideNormal) {
+			bool keepLeftSide = keptSideNormal.DotProduct(cutStraight.Direction.OrthogonalOnTheLeft) > 0d;
+			bool? side = PolygonTools.TestPolygonSide(polyPoints, cutStraight, keepLeftSide, -Epsilon.SpaceEpsilon);
+			if (side == true) {
+				return new D3PolygonCutByPlaneResult(CutByPlaneState.InNormal, null);
+			}
+			if (side == false) {
+				return new D3PolygonCutByPlaneResult(CutByPlaneState.InOpposite, null);
+			}
+
+			IList<IList<Point>> pieces = PolygonTools.Cut(polyPoints, cutStraight, keepLeftSide, keepOrientation);
+			if (pieces == null || pieces.Count == 0) {
+				return new D3PolygonCutByPlaneResult(CutByPlaneState.InOpposite, null);
+			}
+
+			var polygons = new List<IList<D3Point>>(pieces.Count);
+			foreach (IList<Point> piece in pieces) {
+				polygons.Add(CollectionTools.ToD3PointList(piece, fromXyTrans));
+			}
+			return new D3PolygonCutByPlaneResult(CutByPlaneState.Cut, polygons);
+		}
 	}
 }

@@ -82,5 +82,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             var polyPoints = PolygonTools.PolygonClearEqualPoints (polygon.Points);
             return polyPoints.Count >= 3 ? polyPoints : null;
         }
+
+
+        /// <summary>
+        /// The normal of the polygon plane, the Z axis of its frame; the null vector without a frame.
+        /// </summary>
+        private static D3Vector GetNormal (D3Trans to2d)
+        {
+            return to2d == null ? D3Vector.Null : to2d.VectorZ.Normalized;
+        }
     }
 }

@@ -308,5 +308,29 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
     /// </summary>
     public D3ProfileTransition? Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+    /// <summary>
+    /// Both profiles end where they begin.
+    /// </summary>
+    private bool ProfilesAreClosed =>
+      beginProfile[beginProfile.Count - 1].EndPoint.IsEpsilonEqual(beginProfile[0].BeginPoint) &&
+      endProfile[endProfile.Count - 1].EndPoint.IsEpsilonEqual(endProfile[0].BeginPoint);
+
+    /// <summary>
+    /// The box of the vectorized begin profile in the XY plane and the end profile moved by the axis
+    /// vector, both transformed.
+    /// </summary>
+    private D3Box CalculateBox()
+    {
+      var points = new List<D3Point>();
+      foreach (var curve in beginProfile)
+        foreach (var p in curve.Vectorize(MathTools.DefaultAngleStep))
+          points.Add(transformation.Transform(new D3Point(p)));
+      foreach (var curve in endProfile)
+        foreach (var p in curve.Vectorize(MathTools.DefaultAngleStep))
+          points.Add(transformation.Transform(new D3Point(p) + axisVector));
+      return D3Box.CreateBox(points);
+    }
   }
 }

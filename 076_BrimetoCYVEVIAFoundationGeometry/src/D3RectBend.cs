@@ -295,5 +295,40 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     }
 
     #endregion
+
+
+    /// <summary>
+    /// Creates the bend of a width x height rectangle along the arc: the width lies in the arc
+    /// plane (across the arc), the height along the arc normal.
+    /// </summary>
+    private static D3RectBend? CreateAlongArc(D3Arc axisArc, double width, double height, D3FaceCaps capsValue)
+    {
+      if (width <= Epsilon.SpaceEpsilon || height <= Epsilon.SpaceEpsilon)
+        return null;
+      var normal = axisArc.Normal.Normalized;
+      var tangent = axisArc.TangentBegin.Normalized;
+      var widthVector = normal.CrossProduct(tangent).Normalized * (0.5 * width);
+      var heightVector = normal * (0.5 * height);
+      return new D3RectBend(axisArc, widthVector, heightVector, capsValue);
+    }
+
+    /// <summary>
+    /// The four corners of the section at a point of the axis arc: the begin section turned around
+    /// the arc center to that point.
+    /// </summary>
+    private IList<D3Point> GetSectionAt(in D3Point axisPoint)
+    {
+      var center = axis.BaseEllipse.Center;
+      var normal = axis.Normal.Normalized;
+      var v1 = axis.BeginPoint - center;
+      var v2 = axisPoint - center;
+      if (v1.IsNull || v2.IsNull)
+        return null;
+      var angle = Math.Atan2(v1.CrossProduct(v2).DotProduct(normal), v1.DotProduct(v2));
+      var rotation = D3Trans.CreateRotation(D3Point.Null, normal, angle);
+      var w = rotation.Transform(widthVector);
+      var h = rotation.Transform(heightVector);
+      return new List<D3Point> { axisPoint - w - h, axisPoint + w - h, axisPoint + w + h, axisPoint - w + h };
+    }
   }
 }

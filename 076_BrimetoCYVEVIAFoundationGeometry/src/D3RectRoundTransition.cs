@@ -327,5 +327,20 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3RectRoundTransition Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+
+        /// <summary>
+        /// Rectangular edge in the begin of the shape: width along Y and height along Z, centred on the
+        /// origin in the plane parallel to YZ, before the transformation.
+        /// </summary>
+        public D3Parallelogram RectangleEdge
+        {
+            get
+            {
+                D3Parallelogram rectangle = D3Parallelogram.Create(
+                    new D3Point(0, -0.5 * width, -0.5 * height), new D3Vector(0, width, 0), new D3Vector(0, 0, height));
+                return rectangle?.Transform(transformation);
+            }
+        }
     }
 }

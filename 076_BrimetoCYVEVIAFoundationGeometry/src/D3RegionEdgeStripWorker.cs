@@ -80,5 +80,16 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		}
 		#endregion
 
+
+
+		/// <summary>
+		/// Adds the strip between a boundary ring and the ring moved into the face by the edge thickness.
+		/// </summary>
+		private void AddPolygon(bool isHole, IList<Point> boundary) {
+			List<Point> inner = PolygonTools.GetEquidistant(boundary, edgeThickness);
+			if (inner != null && inner.Count >= 3) {
+				AddPolygon(boundary, inner);
+			}
+		}
 	}
 }

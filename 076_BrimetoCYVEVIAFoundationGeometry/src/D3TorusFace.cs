@@ -213,5 +213,23 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 			return new D3TorusFace(arc, pipeRadius);
 		}
 		#endregion
+
+
+		/// <summary>
+		/// The section at the begin of the axis arc; null for a closed torus.
+		/// </summary>
+		public D3Ellipse Bottom => IsClosed ? null : D3Ellipse.CreateCircle(axisArc.BeginPoint, axisArc.TangentBegin, pipeRadius);
+
+		/// <summary>
+		/// The section at the end of the axis arc; null for a closed torus.
+		/// </summary>
+		public D3Ellipse Top => IsClosed ? null : D3Ellipse.CreateCircle(axisArc.EndPoint, axisArc.TangentEnd, pipeRadius);
+
+		/// <summary>
+		/// A box enclosing a pipe of the given radius along the arc: the arc's box enlarged by the radius.
+		/// </summary>
+		internal static D3Box CalculateBendBox(D3Arc axisArc, double pipeRadius) {
+			return axisArc.Box.Enlarge(pipeRadius);
+		}
 	}
 }

@@ -143,5 +143,42 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             }
             return result;
         }
+
+
+        /// <summary>
+        /// Passes the line from x1 to x2 on the ray row to the receiver in world coordinates; with
+        /// dashes only the pen-down parts. The dash pattern of a row is shifted by the row number times
+        /// the ray's X delta.
+        /// </summary>
+        private void OnGeneratedLine(int rayNumber, double x1, double x2, double rayY)
+        {
+            if (dashes == null)
+            {
+                PassLine(x1, x2, rayY);
+                return;
+            }
+            double offset = rayNumber * ray.Delta.X;
+            // The first pattern repetition that may reach x1.
+            double start = offset + Math.Floor((x1 - offset) / dashPatternLength) * dashPatternLength;
+            for (double patternBegin = start; patternBegin < x2; patternBegin += dashPatternLength)
+            {
+                foreach (Interval dash in dashes)
+                {
+                    double begin = Math.Max(x1, patternBegin + dash.Bottom);
+                    double end = Math.Min(x2, patternBegin + dash.Top);
+                    if (end >= begin)
+                    {
+                        PassLine(begin, end, rayY);
+                    }
+                }
+            }
+        }
+
+        private void PassLine(double x1, double x2, double rayY)
+        {
+            Point begin = origin + axisX * x1 + axisY * rayY;
+            Point end = origin + axisX * x2 + axisY * rayY;
+            receiver(begin, end);
+        }
     }
 }

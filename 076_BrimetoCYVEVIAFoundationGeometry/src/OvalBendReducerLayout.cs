@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Brimeto.CYVEVIA.Foundation.Geometry
 {
     /// <summary>
@@ -117,6 +119,34 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 return true;
 
             }
+        }
+
+
+        /// <summary>
+        /// Lays out the bend in its plane: the begin section runs along the X axis from the inner
+        /// radius outwards (the flow heads along +Y), the inner side turns by the angle on a circle of
+        /// the inner radius around the origin, the end section runs radially outwards from there with
+        /// the end width, and the outer arc joins the outer section ends with the outer radius (or,
+        /// if that radius cannot span them, concentrically with the inner arc).
+        /// </summary>
+        public OvalBendReducerLayout(double angle, double beginWidth, double endWidth, double outerRadius, double innerRadius)
+        {
+            this.angle = angle;
+            this.beginWidth = beginWidth;
+            this.endWidth = endWidth;
+            this.outerRadius = outerRadius;
+            this.innerRadius = innerRadius;
+            Vector endDirection = Vector.FromAngle(angle);
+            beginPointLeft = new Point(innerRadius, 0.0);
+            beginPointRight = new Point(innerRadius + beginWidth, 0.0);
+            endPointLeft = Point.Null + endDirection * innerRadius;
+            endPointRight = Point.Null + endDirection * (innerRadius + endWidth);
+            innerArc = innerRadius > Epsilon.SpaceEpsilon ? Arc.CreateArc(Point.Null, beginPointLeft, endPointLeft, false) : null;
+            List<Arc> outerArcs = Arc.CreateArcsBetween2PointsByRadius(beginPointRight, endPointRight, outerRadius, false);
+            outerArc = outerArcs != null && outerArcs.Count > 0
+                ? outerArcs[0]
+                : Arc.CreateArc(Point.Null, beginPointRight, endPointRight, false);
+            outerCircleCenter = outerArc.Center;
         }
     }
 }

@@ -355,6 +355,20 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
                 return allCurves;
             }
             
+
+
+            /// <summary>
+            /// The closed path as a polygon: the last vertex repeats the first and is dropped. Null for an
+            /// open path.
+            /// </summary>
+            internal FlexPolygon ToFlexPolygon() {
+                if (!IsClosed) {
+                    return null;
+                }
+                List<Point> vertices = CreateVertices();
+                vertices.RemoveAt(vertices.Count - 1);
+                return ContainsCurves ? FlexPolygon.CreateCurved(vertices, CreateCurves()) : FlexPolygon.CreateLinear(vertices);
+            }
         }
 
         /////////////////////////////////////////////
