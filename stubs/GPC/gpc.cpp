@@ -162,21 +162,6 @@ namespace
         return result;
     }
 
-    // Emits a convex polygon as one triangle strip, zigzagging from both ends.
-    void EmitConvexStrip(const ClipperLib::Path& path, PointsReceiver receiver)
-    {
-        std::vector<double> strip;
-        size_t low = 0, high = path.size() - 1;
-        bool fromLow = true;
-        while (strip.size() / 2 < path.size())
-        {
-            const ClipperLib::IntPoint& p = fromLow ? path[low++] : path[high--];
-            strip.push_back(p.X / Scale);
-            strip.push_back(p.Y / Scale);
-            fromLow = !fromLow;
-        }
-        receiver((int)(strip.size() / 2), strip.data());
-    }
 }
 
 extern "C"
@@ -270,48 +255,49 @@ extern "C"
             receiver(loop.hole ? 1 : 0, (int)(loop.xy.size() / 2), loop.xy.data());
     }
 
-    // Triangle strips: the area is cut into horizontal slabs between successive vertex heights;
-    // inside a slab no vertex lies, so every piece is convex and becomes one strip.
+    // Triangle strips: the area is cut into horizontal slabs between successive vertex heights.
+    // No vertex lies inside a slab, so the edges crossing it, sorted by their middle x and paired
+    // by the even-odd rule, bound trapezoids; each trapezoid becomes one strip.
     void GpcGetTriangleStrips(void* polygon, PointsReceiver receiver)
     {
+        struct Edge { double x1, y1, x2, y2; double XAt(double y) const { return x1 + (x2 - x1) * (y - y1) / (y2 - y1); } };
         const PolygonSet* set = static_cast<const PolygonSet*>(polygon);
-        ClipperLib::Paths paths = ToPaths(*set);
-        std::vector<ClipperLib::cInt> ys;
-        ClipperLib::cInt minX = 0, maxX = 0;
-        bool first = true;
-        for (const ClipperLib::Path& path : paths)
+        std::vector<Edge> edges;
+        std::vector<double> ys;
+        for (const Loop& loop : set->loops)
         {
-            for (const ClipperLib::IntPoint& p : path)
+            size_t n = loop.xy.size() / 2;
+            if (n < 3)
+                continue;
+            for (size_t k = 0; k < n; ++k)
             {
-                ys.push_back(p.Y);
-                if (first) { minX = maxX = p.X; first = false; }
-                minX = std::min(minX, p.X);
-                maxX = std::max(maxX, p.X);
+                double xa = loop.xy[2 * k], ya = loop.xy[2 * k + 1];
+                double xb = loop.xy[2 * ((k + 1) % n)], yb = loop.xy[2 * ((k + 1) % n) + 1];
+                ys.push_back(ya);
+                if (ya == yb)
+                    continue; // horizontal edges bound no slab
+                edges.push_back(ya < yb ? Edge{ xa, ya, xb, yb } : Edge{ xb, yb, xa, ya });
             }
         }
         std::sort(ys.begin(), ys.end());
         ys.erase(std::unique(ys.begin(), ys.end()), ys.end());
         for (size_t i = 0; i + 1 < ys.size(); ++i)
         {
-            ClipperLib::Path slab;
-            slab.push_back(ClipperLib::IntPoint(minX - 1, ys[i]));
-            slab.push_back(ClipperLib::IntPoint(maxX + 1, ys[i]));
-            slab.push_back(ClipperLib::IntPoint(maxX + 1, ys[i + 1]));
-            slab.push_back(ClipperLib::IntPoint(minX - 1, ys[i + 1]));
-            ClipperLib::Clipper clipper;
-            clipper.AddPaths(paths, ClipperLib::ptSubject, true);
-            clipper.AddPath(slab, ClipperLib::ptClip, true);
-            ClipperLib::Paths pieces;
-            clipper.Execute(ClipperLib::ctIntersection, pieces, ClipperLib::pftEvenOdd, ClipperLib::pftNonZero);
-            for (ClipperLib::Path& piece : pieces)
+            double bottom = ys[i], top = ys[i + 1], middle = 0.5 * (bottom + top);
+            std::vector<const Edge*> crossing;
+            for (const Edge& e : edges)
+                if (e.y1 <= bottom && e.y2 >= top)
+                    crossing.push_back(&e);
+            std::sort(crossing.begin(), crossing.end(),
+                      [middle](const Edge* a, const Edge* b) { return a->XAt(middle) < b->XAt(middle); });
+            for (size_t k = 0; k + 1 < crossing.size(); k += 2)
             {
-                ClipperLib::CleanPolygon(piece, 1.0);
-                if (piece.size() >= 3)
-                {
-                    if (!ClipperLib::Orientation(piece))
-                        std::reverse(piece.begin(), piece.end());
-                    EmitConvexStrip(piece, receiver);
-                }
+                const Edge* left = crossing[k];
+                const Edge* right = crossing[k + 1];
+                // bottom left, bottom right, top left, top right: two triangles of the trapezoid
+                double strip[8] = { left->XAt(bottom), bottom, right->XAt(bottom), bottom,
+                                    left->XAt(top), top, right->XAt(top), top };
+                receiver(4, strip);
             }
         }
     }

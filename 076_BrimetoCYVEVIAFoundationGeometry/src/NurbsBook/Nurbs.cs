@@ -418,14 +418,21 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.NurbsBook {
             int m = knots.Count - 1;
             var n0 = new double[m];
             int span = -1;
-            for (int i = 0; i < m; i++) {
-                if (knots[i] < knots[i + 1] && u >= knots[i] && (u < knots[i + 1] || span < 0 && u >= knots[m])) {
-                    span = i;
+            if (u >= knots[m]) {
+                // At the end of the range the last non-empty interval holds the point.
+                for (int i = m - 1; i >= 0 && span < 0; i--) {
+                    if (knots[i] < knots[i + 1]) span = i;
+                }
+            }
+            else {
+                for (int i = 0; i < m && span < 0; i++) {
+                    if (knots[i] <= u && u < knots[i + 1]) span = i;
                 }
             }
             if (span < 0) {
-                for (int i = m - 1; i >= 0; i--) {
-                    if (knots[i] < knots[i + 1]) { span = i; break; }
+                // Before the range the first non-empty interval is used.
+                for (int i = 0; i < m && span < 0; i++) {
+                    if (knots[i] < knots[i + 1]) span = i;
                 }
             }
             n0[span] = 1.0;
