@@ -261,7 +261,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       return D3ProfileTransition.Create(beginCurves, endCurves, axisVector, caps, trans);
     }
 
-
     /// <summary>
     /// The Z where a branch cut plane crosses the header axis: at the axis length, moved by the
     /// branch's overhang over the profile turned into a distance along Z for the branch angle (as in

@@ -375,7 +375,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return Projection(point2D);
 		}
 
-
 		/// <summary>
 		/// Creates an arc. The end point is expected on the circle through the begin point.
 		/// </summary>

@@ -840,7 +840,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return LocationCodeX(point.X) | LocationCodeY(point.Y);
 		}
 
-
 		/// <summary>
 		/// Offers the four corners as end points and the center.
 		/// </summary>

@@ -321,7 +321,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		}
 		#endregion
 
-
 		/// <summary>
 		/// Projection of a point onto the circle with the given center and radius, along the ray from
 		/// the center. Null for the center itself, which has no unique projection.
@@ -350,7 +349,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return new Circle( center + vector2D, radius );
 		}
 
-
 		/// <summary>
 		/// Counterclockwise tangent at the projection of the point; the null vector at the center.
 		/// </summary>
@@ -359,7 +357,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			Vector radial = point2D - center;
 			return radial.IsNull ? Vector.Null : radial.Normalized.OrthogonalOnTheLeft;
 		}
-
 
 		/// <summary>
 		/// The box of the circle.

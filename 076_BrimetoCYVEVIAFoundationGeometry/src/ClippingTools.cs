@@ -217,7 +217,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
       return box.ClipStraight(straight.Point, straight.Direction);
     }
 
-
     /// <summary>
     /// Calculates the part of a straight inside a box. Returns null if there is no intersection.
     /// </summary>

@@ -962,7 +962,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             });
         }
 
-
         /// <summary>
         /// Removes all successive duplicates within <see cref="Epsilon.SpaceEpsilon"/>.
         /// </summary>

@@ -434,7 +434,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return MergeLines(line1.BeginPoint, line1.EndPoint, line2.BeginPoint, line2.EndPoint);
 		}
 
-
 		static void PartitionLineByCount(Line line, int count, Action<Point, Point> receiver)
 		{
 			// count equal pieces; the last one ends exactly at the end point
@@ -570,7 +569,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				state = RelativeLocationStates.SecondContainsFirst;
 			return new MergeLinesResult(begin1 + unit * Math.Min(a0, b0), begin1 + unit * Math.Max(a1, b1), state);
 		}
-
 
 		/// <summary>
 		/// A curve path is valid if it is not empty, holds no null curve and each curve begins where

@@ -735,7 +735,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 			return ProjectionPointIsOn(point3D);
 		}
 
-
 		/// <summary>
 		/// Checks if the point lies on this arc.
 		/// </summary>
@@ -750,7 +749,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 			D3Point? projection = baseEllipse.Projection(point3D);
 			return projection.HasValue && PointIsInRange(projection.Value);
 		}
-
 
 		/// <summary>
 		/// Creates a circular arc around center in the plane with the given normal, beginning at

@@ -138,14 +138,12 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 				rootFinder = new FunctionRootCalculator(startInterval, Function);
 			}
 
-
 			// zero where the radius vector at parameter t is orthogonal to the given vector
 			private double Function(double t) {
 				Point ptOnEllipse = trans.Transform(new Point(Math.Cos(t), Math.Sin(t)));
 				return (ptOnEllipse - point).DotProduct(orthogonal);
 			}
 		}
-
 
 		//degenerate arc without a plane: vectorize it
 		private IVectorizeable ProjectNoNormal() {

@@ -336,7 +336,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		}
 #endregion
 
-
 		/// <summary>
 		/// Passes every stored polygon as a closed polyline (its first point repeated at the end).
 		/// </summary>

@@ -35,7 +35,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       return null;
     }
 
-
     /// <summary>
     /// The cuboid that fills the box; null for a box without volume.
     /// </summary>

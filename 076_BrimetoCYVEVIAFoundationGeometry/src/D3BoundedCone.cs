@@ -306,12 +306,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
     #endregion
 
-
     /// <summary>
     /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
     /// </summary>
     public D3BoundedCone Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
     /// <summary>
     /// The bottom of the generatrix from the apex through the base point (x, y, 0): its hit with the

@@ -455,12 +455,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3BoundedExtrusion Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
         /// <summary>
         /// The bottom of the extrusion line through the local profile point, with the outward normal:

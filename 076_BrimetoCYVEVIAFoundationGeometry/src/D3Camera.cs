@@ -181,7 +181,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		/// <returns>3d ray.</returns>
 		public abstract D3Straight RayFromViewpoint(in Point viewpoint, in Box viewportRect);
 
-
 		/// <summary>
 		/// The upward vector for a view direction: world Z made orthogonal to the view direction, or
 		/// world Y when looking along Z.

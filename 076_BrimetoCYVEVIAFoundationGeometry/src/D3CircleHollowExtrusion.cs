@@ -372,12 +372,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3CircleHollowExtrusion Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
         /// <summary>
         /// Gets the top outer ellipse: the top circle at the end of the extrusion, transformed like the

@@ -147,7 +147,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return Move(vector);
         }
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>

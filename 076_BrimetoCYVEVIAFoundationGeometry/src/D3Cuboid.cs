@@ -347,7 +347,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
 		/// <summary>
 		/// The eight corners: the four section corners at the axis begin, then those at the axis end.
 		/// </summary>

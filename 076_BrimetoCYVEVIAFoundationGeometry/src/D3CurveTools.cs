@@ -467,7 +467,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 			}
 		}
 
-
 		/// <summary>
 		/// The shortest connection between two straights, from the first to the second, and whether it
 		/// is unique. For parallel straights the flag is false and the connection runs from the first

@@ -276,7 +276,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		System.Tuple<D3Point, D3Vector> ID3RayHitAble.RayHit(in D3Point rayPoint, in D3Vector rayDirection)
 			=> RayHit(in rayPoint, in rayDirection);
 
-
 		/// <summary>
 		/// End point of the axis, the center of the top section.
 		/// </summary>

@@ -128,12 +128,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         ID3Reproducible ID3Reproducible.CreateMoved(in D3Vector vector) => this.CreateMoved(vector);
         Tuple ID3RayHitAble.RayHit(in D3Point rayPoint, in D3Vector rayDirection) => RayHit(rayPoint, rayDirection);
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3CylinderSurface Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
         /// <summary>
         /// Orthogonal projection of the point onto the surface; a point on the axis goes to an arbitrary

@@ -555,7 +555,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return this.Projection(point3D);
 		}
 
-
 		/// <summary>
 		/// Creates a circle around center in the plane with the given normal. Returns null for a null
 		/// normal or a radius not greater than epsilon.

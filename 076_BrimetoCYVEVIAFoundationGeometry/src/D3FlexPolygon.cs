@@ -258,12 +258,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		ID3Reproducible ID3Reproducible.CreateMoved(in D3Vector vector) => CreateMoved(vector);
 		#endregion
 
-
 		/// <summary>
 		/// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
 		/// </summary>
 		public D3FlexPolygon Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
 		/// <summary>
 		/// The closed outline (without repeated first point) in world coordinates.

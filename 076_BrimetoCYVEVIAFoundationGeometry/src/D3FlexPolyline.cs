@@ -214,7 +214,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		ID3Reproducible ID3Reproducible.CreateMoved(in D3Vector vector) => CreateMoved(vector);
 		#endregion
 
-
 		/// <summary>
 		/// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
 		/// </summary>

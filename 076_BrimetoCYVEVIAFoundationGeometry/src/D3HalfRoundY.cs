@@ -508,12 +508,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3HalfRoundY Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
         /// <summary>
         /// Parameters in range can still give a broken shape: the tilted top plane of the frustum must

@@ -149,7 +149,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 
 		D3Point ID3InputPlane.TransformedInputPoint(in D3Point inputPoint) => TransformedInputPoint(inputPoint);
 
-
 		/// <summary>
 		/// Creates an input plane through the starting point spanned by the two axes, snapping to both
 		/// axes and to the two diagonals between them. Returns null for parallel axes.

@@ -420,7 +420,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return this.ProjectionPointIsOn(point3D);
 		}
 
-
 		/// <summary>
 		/// The vector from the begin to the end point.
 		/// </summary>
@@ -495,7 +494,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return this.Vector;
 		}
-
 
 		/// <summary>
 		/// Creates the line from the begin point along the vector.

@@ -129,7 +129,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		}
 		#endregion
 
-
 		/// <summary>
 		/// Creates the location from origin and axes: X normalized, Z orthogonal to both axes and Y
 		/// completing a right-handed orthonormal system.

@@ -323,7 +323,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion /////////////////////////////////////////////////////////////////////////////
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>

@@ -409,12 +409,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 			return D3PerspectiveCamera.Create(Position, ViewDirection, UpwardDirection, focalLength);
 		}
 
-
 		/// <summary>
 		/// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
 		/// </summary>
 		public D3OrthographicCamera Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
 		/// <summary>
 		/// A vector faces the eye if it points towards the camera, whatever its location.

@@ -214,12 +214,10 @@ public sealed partial class D3OvalSurface : ID3Surface, ID3Reproducible, ID3RayH
     ID3Reproducible ID3Reproducible.CreateMoved(in D3Vector vector) => this.CreateMoved(vector);
     Tuple ID3RayHitAble.RayHit(in D3Point rayPoint, in D3Vector rayDirection) => RayHit(rayPoint, rayDirection);
 
-
     /// <summary>
     /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
     /// </summary>
     public D3OvalSurface Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
     D3OvalSurface(in D3Point axisPoint, in D3Vector axisDirection, in D3Vector widthDirection, double width, double height)
     {

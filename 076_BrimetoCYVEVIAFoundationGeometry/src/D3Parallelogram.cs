@@ -314,12 +314,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		ID3Reproducible ID3Reproducible.CreateMoved(in D3Vector vector)
 			=> this.CreateMoved(in vector);
 
-
 		/// <summary>
 		/// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
 		/// </summary>
 		public D3Parallelogram Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
 		/// <summary>
 		/// The box of the four corners.

@@ -190,12 +190,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return D3OrthographicCamera.Create(Position, ViewDirection, UpwardDirection, projectionWidth);
         }
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3PerspectiveCamera Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
         /// <summary>
         /// Unit direction from the world point to the eye.
@@ -415,7 +413,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         D3Point? ID3ViewingTrans.ViewToWorld(in D3Point point) => ViewToWorld(point);
 
         #endregion
-
 
         public D3Vector? WorldToView(in D3Vector vector, in D3Point location)
         {

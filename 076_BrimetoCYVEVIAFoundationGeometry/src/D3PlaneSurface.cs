@@ -112,7 +112,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         ID3Reproducible ID3Reproducible.CreateMoved(in D3Vector vector) => CreateMoved(vector);
         Tuple ID3RayHitAble.RayHit(in D3Point rayPoint, in D3Vector rayDirection) => RayHit(rayPoint, rayDirection);
 
-
         /// <summary>
         /// Distance of the point from the plane.
         /// </summary>

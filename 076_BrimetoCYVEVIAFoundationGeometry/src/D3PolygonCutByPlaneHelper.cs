@@ -86,7 +86,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		}
 #endregion
 
-
 		/// <summary>
 		/// The cut in the polygon's plane: the side of the cut straight the kept-side normal points to
 		/// is kept. A polygon wholly on the kept side is InNormal, wholly on the other side InOpposite;

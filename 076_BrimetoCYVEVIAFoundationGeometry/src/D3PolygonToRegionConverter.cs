@@ -83,7 +83,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return polyPoints.Count >= 3 ? polyPoints : null;
         }
 
-
         /// <summary>
         /// The normal of the polygon plane, the Z axis of its frame; the null vector without a frame.
         /// </summary>

@@ -185,7 +185,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return result;
         }
 
-
         /// <summary>
         /// The unit direction of every segment (null for a zero-length one).
         /// </summary>

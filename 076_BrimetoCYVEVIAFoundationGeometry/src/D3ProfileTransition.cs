@@ -303,12 +303,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     #endregion
     #endregion
 
-
     /// <summary>
     /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
     /// </summary>
     public D3ProfileTransition? Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
     /// <summary>
     /// Both profiles end where they begin.

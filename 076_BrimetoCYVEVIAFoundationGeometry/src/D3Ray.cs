@@ -341,7 +341,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return this.ProjectionPointIsOn(point3D);
 		}
 
-
 		/// <summary>
 		/// Nearest point of the ray: the projection if it lies ahead of the base point, else the base point.
 		/// </summary>

@@ -296,7 +296,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
     #endregion
 
-
     /// <summary>
     /// Creates the bend of a width x height rectangle along the arc: the width lies in the arc
     /// plane (across the arc), the height along the arc normal.

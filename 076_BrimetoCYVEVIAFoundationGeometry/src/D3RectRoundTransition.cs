@@ -322,12 +322,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return CreateMoved(vector);
         }
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3RectRoundTransition Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
         /// <summary>
         /// Rectangular edge in the begin of the shape: width along Y and height along Z, centred on the

@@ -351,12 +351,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		ID3Reproducible ID3Reproducible.CreateMoved(in D3Vector vector)
 			=> this.CreateMoved(in vector);
 
-
 		/// <summary>
 		/// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
 		/// </summary>
 		public D3Region Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
 		/// <summary>
 		/// Creates a region from a plane polygon given in 3D and the normal of its plane: the points are

@@ -80,8 +80,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		}
 		#endregion
 
-
-
 		/// <summary>
 		/// Adds the strip between a boundary ring and the ring moved into the face by the edge thickness.
 		/// </summary>

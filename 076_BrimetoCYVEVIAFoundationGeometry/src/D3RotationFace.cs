@@ -374,12 +374,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return CreateMoved(vector);
         }
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3RotationFace Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
         /// <summary>
         /// The shell is open for an open profile, or for a partial rotation without both caps.

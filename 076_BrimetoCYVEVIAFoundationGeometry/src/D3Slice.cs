@@ -205,7 +205,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return CreateMoved(vector);
         }
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>

@@ -153,7 +153,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         public bool HasOpenShell => !profile.IsClosed
             || (!axis.IsClosed && (capsSettings & D3FaceCaps.Caps) != D3FaceCaps.Caps);
 
-
         /// <summary>
         /// A box enclosing the sweep: the axis box enlarged by the farthest reach of the profile from
         /// the origin of its plane.

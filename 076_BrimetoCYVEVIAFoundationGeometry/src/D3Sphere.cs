@@ -75,12 +75,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// <summary>True if the shell is open.</summary>
         public bool HasOpenShell => false;
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3Sphere? Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
         /// <summary>
         /// The box of the sphere.

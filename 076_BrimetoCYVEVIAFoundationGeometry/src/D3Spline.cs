@@ -721,7 +721,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return this.ParameterFromPoint(point);
         }
 
-
         /// <summary>
         /// The spline is closed if begin and end point coincide.
         /// </summary>
@@ -1243,7 +1242,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             return this.ParameterFromPoint(point);
         }
-
 
         /// <summary>
         /// The cut is closed if begin and end point coincide.

@@ -165,7 +165,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// <summary>True if the shell is open.</summary>
         public bool HasOpenShell => (capsSettings & D3FaceCaps.Caps) != D3FaceCaps.Caps;
 
-
         /// <summary>
         /// The box of the axis spline enlarged by the pipe radius.
         /// </summary>

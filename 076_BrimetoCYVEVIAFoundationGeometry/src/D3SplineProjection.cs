@@ -56,7 +56,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return null;
         }
 
-
         /// <summary>
         /// Nearest point of the spline with its parameter: the spline is sampled, and on every sample
         /// interval where the distance function changes sign the root is searched; the nearest root

@@ -261,7 +261,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             }
         }
 
-
         /// <summary>
         /// Samples every non-empty span (clamped to the parameter range of a cut) at the given number of
         /// evenly spaced parameters, followed by the end of the range.

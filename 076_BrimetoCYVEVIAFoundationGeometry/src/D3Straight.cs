@@ -365,7 +365,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return this.Projection(in point3D);
 		}
 
-
 		/// <summary>
 		/// Creates the straight through two points, directed from the first to the second. Returns
 		/// null if the points coincide.
@@ -421,7 +420,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return new D3Straight(this.point + vector, this.direction);
 		}
-
 
 		/// <summary>
 		/// Distance of a point from the straight through linePoint along lineVector.

@@ -394,12 +394,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             ? (capsSettings & D3FaceCaps.BottomCap) != D3FaceCaps.BottomCap
             : (capsSettings & D3FaceCaps.Caps) != D3FaceCaps.Caps;
 
-
         /// <summary>
         /// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
         /// </summary>
         public D3SweepPolygon? Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
-
 
         /// <summary>
         /// Outward normal of the bottom section: the normal of the bottom polygon turned against the

@@ -367,7 +367,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
         /// <summary>
         /// A part without presentation does not change the mode.
         /// </summary>

@@ -166,7 +166,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
         /// <summary>
         /// Where the points of the part lie: all on the removed side (Left), all kept (Right), all on
         /// the plane (Center), or on both sides (Both).

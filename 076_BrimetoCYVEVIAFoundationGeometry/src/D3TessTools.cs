@@ -317,8 +317,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
-
         /// <summary>
         /// Creates a copy of the tess part with every point mapped by the function; normals are mapped
         /// as the difference of the images of the point and the point plus its normal.

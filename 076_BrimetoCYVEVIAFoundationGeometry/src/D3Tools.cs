@@ -115,7 +115,6 @@ public static partial class D3Tools
         return D3Region.CreateFromPolygon(ToD3PointArray(parallelogram), normal, true);
     }
 
-
-        private static D3Point[] ToD3PointArray(D3Parallelogram parallelogram)
-            => parallelogram.GetBoundaries().ToArray();
+    private static D3Point[] ToD3PointArray(D3Parallelogram parallelogram)
+        => parallelogram.GetBoundaries().ToArray();
 }

@@ -214,7 +214,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 		}
 		#endregion
 
-
 		/// <summary>
 		/// The section at the begin of the axis arc; null for a closed torus.
 		/// </summary>

@@ -787,7 +787,6 @@ public sealed partial class D3Trans : ID3Trans
 
     #endregion
 
-
     /// <summary>
     /// Creates a coordinate system at the origin: X along vectorX, Z orthogonal to vectorX and
     /// vectorY, Y completing a right-handed orthonormal system in the plane of both vectors.

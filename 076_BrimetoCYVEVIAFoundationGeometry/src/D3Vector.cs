@@ -501,7 +501,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 			new[] { (float)x, (float)y, (float)z };
 #endregion
 
-
 		/// <summary>
 		/// A vector orthogonal to this one, of the same length: in the XY plane where possible,
 		/// otherwise orthogonal within the XZ plane.

@@ -579,7 +579,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			receiver( c - Axis2, PointSnapTypes.AxisPoint );
 		}
 
-
 		/// <summary>
 		/// True if the point lies on the ellipse.
 		/// </summary>
@@ -587,7 +586,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			return Distance( point2D ) < Epsilon.SpaceEpsilon;
 		}
-
 
 		/// <summary>
 		/// The box of the ellipse: for center + cos t · a + sin t · b the extent along X is

@@ -824,7 +824,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
         /// <summary>
         /// Returns true if the point lies on the arc.
         /// </summary>
@@ -874,7 +873,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 range += MathTools.TwoPi;
             return range;
         }
-
 
         /// <summary>
         /// True if the point lies within the parameter range of the arc; the end points are given for

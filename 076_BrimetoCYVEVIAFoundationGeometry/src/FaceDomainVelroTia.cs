@@ -36,7 +36,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
     #endregion implementation of interface IFaceDomain
 
-
     /// <summary>
     /// The domain is the half plane on the left of the division straight, or on its right for the
     /// outer space; points on the straight are Inside.

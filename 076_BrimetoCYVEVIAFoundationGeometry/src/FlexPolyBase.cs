@@ -419,7 +419,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
       internal IEnumerable<Point> Points => points;
 
-
       /// <summary>
       /// Removes the trailing points of this segment that coincide with the first point of the next
       /// segment, so that the joined ring has no doubled corner point.
@@ -600,7 +599,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       return null;
     }
 
-
     /// <summary>
     /// Stores the vertices and the curves; a curve list without any curve is stored as null.
     /// The box covers the vertices and all curves.
@@ -636,7 +634,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       List<Point> ring = this.VectorizeAsPolygon(0.05235987755982989, null);
       return ring == null ? ContainState.Outside : PolygonTools.TestPointInPolygon(ring, point);
     }
-
 
     /// <summary>
     /// Vectorizes with the default angle step, see <see cref="MathTools.DefaultAngleStep"/>.

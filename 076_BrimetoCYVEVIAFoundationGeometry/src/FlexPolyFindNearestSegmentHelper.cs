@@ -61,7 +61,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       return this.BuildResult(nearestSegment, nearestPoint, nearestIndex, minDistance);
     }
 
-
     /// <summary>
     /// The nearest segment, and when its nearest point is a vertex, the other segment at that
     /// vertex as a second candidate.

@@ -219,7 +219,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return false;
         }
 
-
         /// <summary>
         /// Tests whether two flex polygons or polylines have equal vertices (within epsilon) and equal
         /// curves (by their text form) at the same places.

@@ -826,7 +826,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
 		#endregion
 
-
 		/// <summary>
 		/// Creates a polygon with straight sides only. Returns null for fewer than three distinct vertices.
 		/// </summary>
@@ -945,7 +944,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		/// Vectorizes the closed outline, see <see cref="VectorizeAsPolygon(CurveTolerance)"/>.
 		/// </summary>
 		public override List<Point> Vectorize(CurveTolerance tolerance) => VectorizeAsPolygon(tolerance);
-
 
 		/// <summary>
 		/// Creates a counterclockwise circle, see <see cref="CreateCircle(in Point, double, bool)"/>.

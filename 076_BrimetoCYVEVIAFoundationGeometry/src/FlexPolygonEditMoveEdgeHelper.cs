@@ -361,7 +361,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				=> index == edgeIndex || index == prevIndex || index == nextIndex;
 		}
 
-
 		/// <summary>
 		/// The neighbour edges may only shorten down to their far vertices: if moving the edge to newY
 		/// passes the far vertex of the previous or next edge, the move is limited to that vertex's Y.

@@ -187,7 +187,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return FlexPolygon.CreateFromCurvesPath(curves);
 		}
 
-
 		/// <summary>
 		/// True if the point lies on the segment and differs from both of its end points.
 		/// </summary>

@@ -244,7 +244,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return segments == null ? CreateLinear(vertices) : CreateCurved(vertices, segments);
         }
 
-
         /// <summary>
         /// Creates a polyline with straight segments only. Returns null for fewer than two distinct vertices.
         /// </summary>

@@ -73,7 +73,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return result;
         }
 
-
         /// <summary>
         /// Tests equality of two points within <see cref="Epsilon.SpaceEpsilon" />.
         /// </summary>
@@ -81,7 +80,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             return point1 == point2;
         }
-
 
         /// <summary>
         /// Tests equality of two points within <see cref="Epsilon.SpaceEpsilon" />.

@@ -496,7 +496,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
         private static void SetLoopAt(IntPtr polygonElementHandle, int loopIndex, bool hole, IList<Point> loop)
         {
             // The native side copies the points, so the unmanaged buffer only lives for the call.

@@ -695,7 +695,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             public Action<ICurveBounded> receiver;
 
-
             /// <summary>
             /// Passes every edge of the loop, the closing edge included, as a line.
             /// </summary>
@@ -716,7 +715,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         private sealed partial class BoundaryLoopReceiver
         {
             public PolygonReceiver receiver;
-
 
             /// <summary>
             /// Passes the loop as a polygon.

@@ -144,7 +144,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return result;
         }
 
-
         /// <summary>
         /// Passes the line from x1 to x2 on the ray row to the receiver in world coordinates; with
         /// dashes only the pen-down parts. The dash pattern of a row is shifted by the row number times

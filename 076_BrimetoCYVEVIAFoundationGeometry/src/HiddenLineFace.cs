@@ -110,7 +110,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return pointSet.Points[indexes[index]].ToPoint();
         }
 
-
         /// <summary>
         /// The unit normal of the triangle, turned towards the viewer (positive Z).
         /// </summary>

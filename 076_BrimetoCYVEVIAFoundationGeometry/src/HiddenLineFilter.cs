@@ -299,7 +299,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             }
         }
 
-
         /// <summary>
         /// The segment from polyline point index - 1 to index with its hidden intervals from all faces
         /// that may cover it; null for a zero-length segment.

@@ -229,7 +229,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             }
         }
 
-
         internal HiddenLineSegment(D3Straight axis, in D3Point endPoint, double epsilon)
         {
             this.axis = axis ?? throw new ArgumentNullException(nameof(axis), "axis must not be null");

@@ -1610,7 +1610,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				CollectionTools.AddUnique(result, point, (point1, point2) => point1.Distance(point2).IsEpsilonEqual(0));
 			}
 
-
 			/// <summary>
 			/// Prepares the search for points of ellipse1 on ellipse2: ellipse2 is described by its foci,
 			/// since the sum of the distances to the foci equals its major diameter exactly on it.
@@ -2761,7 +2760,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return new Point(resultX, resultY);
 		}
 		#endregion
-
 
 		/// <summary>
 		/// Calculates the intersection of a straight and a line.

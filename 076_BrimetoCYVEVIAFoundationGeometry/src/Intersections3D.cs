@@ -1251,7 +1251,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 return new D3IntersectionTrianglePlaneResult(null, h1, h2, h3);
             }
 
-
             internal D3TrianglePlaneIntersector(
                 D3PlaneSurface plane,
                 in D3Point point1,
@@ -1344,7 +1343,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
         #endregion
-
 
         /// <summary>
         /// Intersects a straight with a plane; null if the straight is parallel to the plane.

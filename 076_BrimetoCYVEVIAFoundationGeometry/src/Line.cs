@@ -470,7 +470,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
         /// <summary>
         /// The vector from the begin to the end point.
         /// </summary>

@@ -457,7 +457,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       return ((normalizedAngle > MinUnreadableAngle) && (normalizedAngle <= MaxUnreadableAngle));
     }
 
-
     /// <summary>
     /// The number pi.
     /// </summary>

@@ -166,8 +166,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
             return CreateMoved(in vector2D);
         }
         
-
-
         /// <summary>
         /// Creates the named point moved by the vector.
         /// </summary>

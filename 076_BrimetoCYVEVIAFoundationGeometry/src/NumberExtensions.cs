@@ -130,7 +130,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				return System.Math.Min(number2, number3);
 		}
 
-
 		/// <summary>
 		/// Converts the number to its invariant text form, see <see cref="ParseStringTools.DoubleToString"/>.
 		/// </summary>

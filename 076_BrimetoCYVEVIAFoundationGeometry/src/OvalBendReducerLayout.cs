@@ -121,7 +121,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             }
         }
 
-
         /// <summary>
         /// Lays out the bend in its plane: the begin section runs along the X axis from the inner
         /// radius outwards (the flow heads along +Y), the inner side turns by the angle on a circle of

@@ -337,8 +337,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
             return TestPoint(in point);
         }
         
-
-
         /// <summary>
         /// The four corners counterclockwise from the origin in the order origin, origin + width,
         /// origin + width + height, origin + height; closed repeats the origin at the end.

@@ -355,8 +355,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
                 return allCurves;
             }
             
-
-
             /// <summary>
             /// The closed path as a polygon: the last vertex repeats the first and is dropped. Null for an
             /// open path.

@@ -473,7 +473,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
     #endregion
 
-
     /// <summary>
     /// Creates a polygon from a copy of the points, without equal successive points.
     /// Returns null for fewer than three distinct points.

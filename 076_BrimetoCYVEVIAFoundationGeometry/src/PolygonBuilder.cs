@@ -557,7 +557,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
         /// <summary>
         /// Adds a curve: the first one as it is, every further one at the open end it is nearest to.
         /// </summary>

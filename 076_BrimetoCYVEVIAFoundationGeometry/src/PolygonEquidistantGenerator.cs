@@ -42,7 +42,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				}
 			}
 
-
 			private bool isValid = true;
 
 			/// <summary>
@@ -189,7 +188,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				segments[i].ValidateIntersection();
 			}
 		}
-
 
 		/// <summary>
 		/// The joined points: the begin of every valid segment, and for an open polyline the end of the

@@ -26,7 +26,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			this.areaEpsilon = Math.Max(areaEpsilon, Epsilon.NumericEpsilon);
 		}
 
-
 		/// <summary>
 		/// Converts the polygon into valid loops: equal successive points are removed, crossings are
 		/// split into simple loops, and loops whose area is below the area epsilon are dropped.

@@ -66,7 +66,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return intersection;
 		}
 
-
 		/// <summary>
 		/// Scans horizontal lines across the box (middle first) and returns the middle of the widest
 		/// span that lies inside the outline and outside the holes; the centroid if no span is found.

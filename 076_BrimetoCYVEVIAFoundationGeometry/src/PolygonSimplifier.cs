@@ -198,7 +198,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			}
 		}
 
-
 		/// <summary>
 		/// Splits the polygon into loops without crossings: first at a vertex it visits twice, else at
 		/// the first crossing of two edges, which is inserted into both edges; loops without either

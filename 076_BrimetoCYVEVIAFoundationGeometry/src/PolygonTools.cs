@@ -1129,7 +1129,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return PolygonArea(points);
         }
 
-
         /// <summary>Removes redundant successive points of a polygon within <see cref="Epsilon.SpaceEpsilon"/>.</summary>
         /// <param name="points">The points of the polygon.</param>
         public static void PolygonRemoveEqualPoints(IList<Point> points) => PolygonRemoveEqualPoints(points, Epsilon.SpaceEpsilon);
@@ -1137,7 +1136,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// <summary>Removes redundant successive points of a polygon within <see cref="Epsilon.SpaceEpsilon"/>.</summary>
         /// <param name="points">The points of the polygon.</param>
         public static void PolygonRemoveEqualPoints(IList<D3Point> points) => PolygonRemoveEqualPoints(points, Epsilon.SpaceEpsilon);
-
 
         /// <summary>Returns a copy of the polygon without redundant successive points.</summary>
         /// <param name="points">The points of the polygon.</param>

@@ -320,7 +320,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
         /// <summary>
         /// Creates a polyline from a copy of the points, without equal successive points.
         /// Returns null for fewer than two distinct points.

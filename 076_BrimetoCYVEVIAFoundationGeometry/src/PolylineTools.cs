@@ -451,7 +451,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
 		#endregion
 
-
 		/// <summary>
 		/// Tests whether a point lies on an edge of the polyline (with the closing edge if asPolygon).
 		/// </summary>

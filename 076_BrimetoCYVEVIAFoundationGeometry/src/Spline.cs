@@ -770,7 +770,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         #endregion
 
-
         /// <summary>
         /// Cuts the part between the parameters of the nearest spline points to the two points. For a
         /// start point after the stop point the part of the reversed spline is returned; for a closed

@@ -226,7 +226,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
     #endregion private structs and classes
 
-
     /// <summary>
     /// Searches the intersections between the samples: a sample on the curve is taken as it is,
     /// and every interval where the signed distance to the curve changes sign holds a root.

@@ -306,7 +306,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       return true;
     }
 
-
     /// <summary>
     /// Creates the straight through two points, directed from the first to the second.
     /// Returns null if the points coincide.

@@ -114,7 +114,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return this.CreateMoved(in vector2D);
         }
 
-
         /// <summary>
         /// Creates the text item moved by the vector.
         /// </summary>

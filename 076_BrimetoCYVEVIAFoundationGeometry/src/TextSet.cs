@@ -86,7 +86,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         }
         #endregion
 
-
         /// <summary>
         /// Creates the text set moved by the vector.
         /// </summary>

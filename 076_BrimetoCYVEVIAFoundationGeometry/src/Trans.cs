@@ -730,7 +730,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		}
 		#endregion
 
-
         /// <summary>
         /// Transforms a point: the linear part and then the translation.
         /// </summary>

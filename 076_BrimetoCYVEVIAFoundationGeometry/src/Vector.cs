@@ -506,7 +506,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		}
 		#endregion
 
-
         /// <summary>
         /// Creates the vector from the origin to the given point.
         /// </summary>

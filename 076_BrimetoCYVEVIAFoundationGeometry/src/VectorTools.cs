@@ -54,7 +54,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return 0.0;
 		}		
 
-
 		/// <summary>
 		/// Counterclockwise angle from the normalized vector to toVector, in the range [0, 2 pi).
 		/// </summary>

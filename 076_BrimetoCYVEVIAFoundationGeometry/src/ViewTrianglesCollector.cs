@@ -81,7 +81,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             return viewPoints;
         }
 
-
         /// <summary>
         /// Adds the triangle in view coordinates if it faces the viewer (counterclockwise in the view
         /// plane) or back faces are included.

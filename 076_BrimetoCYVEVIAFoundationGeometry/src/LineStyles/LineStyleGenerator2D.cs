@@ -125,7 +125,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles {
             Symbol(segmentIndex, in placePoint, targetScale, symbol, geometry);
         }
 
-
         /// <summary>
         /// Draws the polyline itself on the segment between the pattern positions beginX and endX; a
         /// missing position stands for the segment's own end.

@@ -388,7 +388,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 		private List<LineStylePatternText> texts;
 		private List<LineStyleSymbolGeometry> symbolGeometries;
 
-
 		/// <summary>
 		/// The symbol placed so that its centred geometry lands where the old geometry did: the X shift
 		/// taken out of the shape is added to the position, scaled and turned like the symbol.

@@ -114,7 +114,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 		private readonly Point endPosition;
 		private readonly bool isDot;
 
-
 		/// <summary>
 		/// Creates a new instance from two positions; equal positions (within epsilon) make a dot.
 		/// </summary>

@@ -332,7 +332,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.NurbsBook {
             }
         }
 
-
         /// <summary>
         /// Global cubic interpolation through the points with chord-length parameters (The NURBS Book,
         /// 9.2.1). If an end tangent is given, the tangents at both ends are prescribed (9.2.2); a
