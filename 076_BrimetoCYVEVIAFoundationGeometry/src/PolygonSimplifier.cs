@@ -224,11 +224,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				}
 			}
 
-			var closed = new List<Point>(polygon) { polygon[0] };
-			if (InsertFirstBestIntersection(closed))
+			var work = new List<Point>(polygon);
+			if (InsertFirstBestIntersection(work))
 			{
-				closed.RemoveAt(closed.Count - 1);
-				RecursiveMakeSimple(closed, loops);
+				RecursiveMakeSimple(work, loops);
 				return;
 			}
 			loops.Add(polygon);

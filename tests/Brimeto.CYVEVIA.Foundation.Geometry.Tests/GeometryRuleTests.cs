@@ -42,6 +42,18 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.Tests
         }
 
         [Fact]
+        public void SelfCrossingPolygonSplitsIntoSimpleLoopsAtTheCrossing()
+        {
+            var bowTie = new List<Point> { new Point(0, 0), new Point(2, 2), new Point(2, 0), new Point(0, 2) };
+
+            List<IList<Point>> loops = PolygonTools.SimplifyPolygon(bowTie);
+
+            Assert.Equal(2, loops.Count);
+            Assert.All(loops, l => Assert.Equal(1.0, Math.Abs(PolygonTools.PolygonArea(l)), 6));
+            Assert.All(loops, l => Assert.Contains(l, p => p == new Point(1, 1)));
+        }
+
+        [Fact]
         public void ArcsThroughPointsTurnTheWayThePointsRun()
         {
             var counterclockwise = Arc.CreateArcThroughPoints(new Point(1, 0), new Point(0, 1), new Point(-1, 0));
