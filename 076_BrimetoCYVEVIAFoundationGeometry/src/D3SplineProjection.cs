@@ -72,6 +72,18 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             var samples = this.vectorizer.ToD3PointParameterList();
             Pair<D3Point, double>? best = null;
             var bestDistance = double.MaxValue;
+            // A root on a sample itself shows no sign change in either neighbouring interval, so a
+            // sample with a vanishing function value is a candidate of its own.
+            foreach (var sample in samples)
+            {
+                var distance = sample.Item1.Distance(point);
+                if (Math.Abs(this.Function(sample.Item2)) < Epsilon.SpaceEpsilon && distance < bestDistance)
+                {
+                    bestDistance = distance;
+                    best = sample;
+                }
+            }
+
             for (var i = 1; i < samples.Count; i++)
             {
                 var candidate = this.Projection(samples[i - 1].Item2, samples[i].Item2);

@@ -79,13 +79,15 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.Tests
         }
 
         [Fact]
-        public void InterpolatedSplinePassesThroughItsFitPoints()
+        public void InterpolatedSplinePassesThroughItsFitPointsAndCutsThere()
         {
             var fitPoints = new List<D3Point> { new D3Point(0, 0, 0), new D3Point(1, 2, 0), new D3Point(3, 3, 1), new D3Point(5, 1, 1), new D3Point(6, 0, 0) };
 
             D3Spline spline = D3Spline.CreateFromFitPoints(fitPoints, null, null);
 
             Assert.All(fitPoints, p => Assert.True(spline.Distance(p) < 1e-5));
+            ICurveBounded cut = spline.ToSpline().CutPart(new Point(1, 2), new Point(3, 3));
+            Assert.True(cut.BeginPoint == new Point(1, 2) && cut.EndPoint == new Point(3, 3));
         }
 
         [Fact]
