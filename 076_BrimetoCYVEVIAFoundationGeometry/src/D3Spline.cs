@@ -737,17 +737,27 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         public D3Vector TangentEnd => this.TangentFromParameter(1.0);
 
         /// <summary>
-        /// Point and first derivative at the parameter; the derivative is taken by central differences
-        /// (one-sided at the ends of the parameter range).
+        /// Point and first derivative at the parameter; the derivative is taken by second-order differences
+        /// (central, one-sided at the ends of the parameter range).
         /// </summary>
         public void TangentFromParameter(double parameterValue, out D3Vector tangent, out D3Point point)
         {
-            const double h = 1e-6;
+            const double h = 1e-5;
             var u = Math.Max(0.0, Math.Min(1.0, parameterValue));
             point = this.PointFromParameter(u);
-            var u1 = Math.Max(0.0, u - h);
-            var u2 = Math.Min(1.0, u + h);
-            tangent = (this.PointFromParameter(u2) - this.PointFromParameter(u1)) / (u2 - u1);
+            // Second-order differences: central inside the range, one-sided at its ends.
+            if (u - h < 0.0)
+            {
+                tangent = (this.PointFromParameter(u + h).ToD3Vector() * 4.0 - point.ToD3Vector() * 3.0 - this.PointFromParameter(u + 2.0 * h).ToD3Vector()) / (2.0 * h);
+            }
+            else if (u + h > 1.0)
+            {
+                tangent = (point.ToD3Vector() * 3.0 - this.PointFromParameter(u - h).ToD3Vector() * 4.0 + this.PointFromParameter(u - 2.0 * h).ToD3Vector()) / (2.0 * h);
+            }
+            else
+            {
+                tangent = (this.PointFromParameter(u + h) - this.PointFromParameter(u - h)) / (2.0 * h);
+            }
         }
 
         /// <summary>

@@ -81,12 +81,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.Tests
         [Fact]
         public void InterpolatedSplinePassesThroughItsFitPointsAndCutsThere()
         {
-            var fitPoints = new List<D3Point> { new D3Point(0, 0, 0), new D3Point(1, 2, 0), new D3Point(3, 3, 1), new D3Point(5, 1, 1), new D3Point(6, 0, 0) };
+            var fitPoints = new List<D3Point> { new D3Point(0, 0, 0), new D3Point(1, 2, 0), new D3Point(3, 3, 0), new D3Point(5, 1, 0) };
 
-            D3Spline spline = D3Spline.CreateFromFitPoints(fitPoints, null, null);
+            D3Spline free = D3Spline.CreateFromFitPoints(fitPoints, null, null);
+            D3Spline tangent = D3Spline.CreateFromFitPoints(fitPoints, D3Vector.XAxis, D3Vector.XAxis);
+            ICurveBounded cut = tangent.ToSpline().CutPart(new Point(1, 2), new Point(3, 3));
 
-            Assert.All(fitPoints, p => Assert.True(spline.Distance(p) < 1e-5));
-            ICurveBounded cut = spline.ToSpline().CutPart(new Point(1, 2), new Point(3, 3));
+            Assert.All(fitPoints, p => Assert.True(free.Distance(p) < 1e-5 && tangent.Distance(p) < 1e-5));
+            Assert.True(tangent.TangentBegin.IsParallelTo(D3Vector.XAxis));
             Assert.True(cut.BeginPoint == new Point(1, 2) && cut.EndPoint == new Point(3, 3));
         }
 
