@@ -242,6 +242,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return false;
 		}
 
+		/// <summary>
+		/// Inequality operator, the negation of ==.
+		/// </summary>
+		public static bool operator !=(in Box value1, in Box value2) => !(value1 == value2);
+
+		/// <summary>
+		/// Tests equality within the tolerance of ==.
+		/// </summary>
+		public bool Equals(Box other) => this == other;
+
+		/// <inheritdoc/>
+		public override bool Equals(object obj) => obj is Box other && Equals(other);
+
 		public static Box operator +(in Box rect1, in Box rect2)
 		{
 			return rect1.Add(rect2);
@@ -825,6 +838,26 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		public ClipCodes LocationCode(in Point point)
 		{
 			return LocationCodeX(point.X) | LocationCodeY(point.Y);
+		}
+
+		/// <summary>
+		/// Offers the four corners as end points and the center.
+		/// </summary>
+		public void ProcessSearchablePoints(Action<Point, PointSnapTypes> receiver)
+		{
+			if (receiver == null)
+			{
+				throw new ArgumentNullException(nameof(receiver), "receiver must not be null");
+			}
+			if (!isValid)
+			{
+				return;
+			}
+			receiver(LeftBottom, PointSnapTypes.Endpoint);
+			receiver(RightBottom, PointSnapTypes.Endpoint);
+			receiver(RightTop, PointSnapTypes.Endpoint);
+			receiver(LeftTop, PointSnapTypes.Endpoint);
+			receiver(Center, PointSnapTypes.CenterPoint);
 		}
 	}
 }

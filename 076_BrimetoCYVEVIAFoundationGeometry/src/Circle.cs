@@ -6,7 +6,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 	/// <summary>
 	/// This class represents a <b>Circle</b> as defined in Euclidean 2D Geometry
 	/// </summary>
-	public sealed partial class Circle: ICurvePath
+	public sealed partial class Circle: ICurvePath, IVectorizeable
 	{
 		#region Constructor
 		/// <summary>
@@ -320,5 +320,47 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			return true;//Look for singularities
 		}
 		#endregion
+
+		/// <summary>
+		/// Projection of a point onto the circle with the given center and radius, along the ray from
+		/// the center. Null for the center itself, which has no unique projection.
+		/// </summary>
+		public static Point? Projection( in Point center, double radius, in Point point )
+		{
+			Vector v = point - center;
+			if( v.IsNull )
+				return null;
+			return center + v.LengthenedTo( radius );
+		}
+
+		/// <summary>
+		/// Projection of a point onto this circle; null for the center.
+		/// </summary>
+		public Point? Projection( in Point point2D )
+		{
+			return Projection( center, radius, point2D );
+		}
+
+		/// <summary>
+		/// Creates the circle moved by the given vector.
+		/// </summary>
+		public Circle Move( in Vector vector2D )
+		{
+			return new Circle( center + vector2D, radius );
+		}
+
+		/// <summary>
+		/// Counterclockwise tangent at the projection of the point; the null vector at the center.
+		/// </summary>
+		public Vector TangentDirection( in Point point2D )
+		{
+			Vector radial = point2D - center;
+			return radial.IsNull ? Vector.Null : radial.Normalized.OrthogonalOnTheLeft;
+		}
+
+		/// <summary>
+		/// The box of the circle.
+		/// </summary>
+		public Box Box => Box.CreateBox( center, 2.0 * radius, 2.0 * radius );
 	}
 }

@@ -7,7 +7,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 	/// <summary>
 	/// The class <c>D3FlexPolygon</c> is a planar 3D polygon.
 	/// </summary>
-	public sealed partial class D3FlexPolygon : ID3PlanarFace {
+	public sealed partial class D3FlexPolygon : ID3PlanarFace, ID3Vectorizeable {
 
 		#region Private Fields
 		private readonly FlexPolygon polygon;
@@ -257,5 +257,17 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 
 		ID3Reproducible ID3Reproducible.CreateMoved(in D3Vector vector) => CreateMoved(vector);
 		#endregion
+
+		/// <summary>
+		/// Creates a copy moved by the vector: the translation applied through <see cref="Transform"/>.
+		/// </summary>
+		public D3FlexPolygon Move(in D3Vector vector) => Transform(D3Trans.CreateTranslation(vector));
+
+		/// <summary>
+		/// The closed outline (without repeated first point) in world coordinates.
+		/// </summary>
+		private List<D3Point> VectorizeAsPolygon(CurveTolerance tolerance) {
+			return CollectionTools.ToD3PointList(polygon.VectorizeAsPolygon(tolerance), worldTrans);
+		}
 	}
 }
