@@ -16,21 +16,21 @@ internal class APITypeMapAPIOnlyElements
     s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.AnnotationSymbol), typeof(Autodesk.Revit.DB.FamilyInstance));
 
     // Rooms, areas and spaces have no own .NET type and are represented as SpatialElement.
-    s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.Area), typeof(Autodesk.Revit.DB.SpatialElement));
+    s_elementTypeExceptions.Add(typeof(global::Autodesk.Revit.Elements.Area), typeof(Autodesk.Revit.DB.SpatialElement));
     s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.Architecture.Room), typeof(Autodesk.Revit.DB.SpatialElement));
-    s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.Mechanical.Space), typeof(Autodesk.Revit.DB.SpatialElement));
+    s_elementTypeExceptions.Add(typeof(global::Autodesk.Revit.Elements.Space), typeof(Autodesk.Revit.DB.SpatialElement));
 
     // The tags of those spatial kinds map to SpatialElementTag, not to the base of the element
     // they tag.
     s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.AreaTag), typeof(Autodesk.Revit.DB.SpatialElementTag));
-    s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.Architecture.RoomTag), typeof(Autodesk.Revit.DB.SpatialElementTag));
-    s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.Mechanical.SpaceTag), typeof(Autodesk.Revit.DB.SpatialElementTag));
+    s_elementTypeExceptions.Add(typeof(global::Autodesk.Revit.Elements.RoomTag), typeof(Autodesk.Revit.DB.SpatialElementTag));
+    s_elementTypeExceptions.Add(typeof(global::Autodesk.Revit.Elements.SpaceTag), typeof(Autodesk.Revit.DB.SpatialElementTag));
 
     // These element types are all represented as FamilySymbol.
     s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.AnnotationSymbolType), typeof(Autodesk.Revit.DB.FamilySymbol));
-    s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.Architecture.RoomTagType), typeof(Autodesk.Revit.DB.FamilySymbol));
-    s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.Mechanical.SpaceTagType), typeof(Autodesk.Revit.DB.FamilySymbol));
-    s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.Structure.TrussType), typeof(Autodesk.Revit.DB.FamilySymbol));
+    s_elementTypeExceptions.Add(typeof(global::Autodesk.Revit.Symbols.RoomTagType), typeof(Autodesk.Revit.DB.FamilySymbol));
+    s_elementTypeExceptions.Add(typeof(global::Autodesk.Revit.Symbols.SpaceTagType), typeof(Autodesk.Revit.DB.FamilySymbol));
+    s_elementTypeExceptions.Add(typeof(global::Autodesk.Revit.Symbols.TrussType), typeof(Autodesk.Revit.DB.FamilySymbol));
     s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.AreaTagType), typeof(Autodesk.Revit.DB.FamilySymbol));
 
     // Edge sweeps attached to a host share HostedSweep.
@@ -51,7 +51,7 @@ internal class APITypeMapAPIOnlyElements
     s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.ModelEllipse), typeof(Autodesk.Revit.DB.CurveElement));
     s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.ModelNurbSpline), typeof(Autodesk.Revit.DB.CurveElement));
     s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.ModelHermiteSpline), typeof(Autodesk.Revit.DB.CurveElement));
-    s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.SymbolicCurve), typeof(Autodesk.Revit.DB.CurveElement));
+    s_elementTypeExceptions.Add(typeof(global::Autodesk.Revit.Elements.SymbolicCurve), typeof(Autodesk.Revit.DB.CurveElement));
     s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.CurveByPoints), typeof(Autodesk.Revit.DB.CurveElement));
     s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.Structure.AreaReinforcementCurve), typeof(Autodesk.Revit.DB.CurveElement));
   }

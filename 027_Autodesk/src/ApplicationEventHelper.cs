@@ -1,5 +1,33 @@
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.Proxy.DB.Events;
+using ApplicationInitializedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.ApplicationInitializedEventArgsProxy;
+using DocumentCreatingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentCreatingEventArgsProxy;
+using DocumentCreatedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentCreatedEventArgsProxy;
+using FileImportingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.FileImportingEventArgsProxy;
+using FileImportedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.FileImportedEventArgsProxy;
+using FileExportingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.FileExportingEventArgsProxy;
+using FileExportedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.FileExportedEventArgsProxy;
+using ViewExportingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.ViewExportingEventArgsProxy;
+using ViewExportedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.ViewExportedEventArgsProxy;
+using ViewsExportingByContextEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.ViewsExportingByContextEventArgsProxy;
+using ViewsExportedByContextEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.ViewsExportedByContextEventArgsProxy;
+using DocumentOpeningEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentOpeningEventArgsProxy;
+using DocumentOpenedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentOpenedEventArgsProxy;
+using DocumentSynchronizingWithCentralEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSynchronizingWithCentralEventArgsProxy;
+using ExtendedApiToConfigureEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.ExtendedApiToConfigureEventArgsProxy;
+using DocumentChangedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentChangedEventArgsProxy;
+using LoadLinkExceptionEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.LoadLinkExceptionEventArgsProxy;
+using FailuresProcessingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.FailuresProcessingEventArgsProxy;
+using DocumentSavingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSavingEventArgsProxy;
+using DocumentSavedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSavedEventArgsProxy;
+using DocumentSavingAsEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSavingAsEventArgsProxy;
+using DocumentSavedAsEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSavedAsEventArgsProxy;
+using DocumentPrintingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentPrintingEventArgsProxy;
+using DocumentPrintedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentPrintedEventArgsProxy;
+using ViewPrintingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.ViewPrintingEventArgsProxy;
+using ViewPrintedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.ViewPrintedEventArgsProxy;
+using DocumentClosingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentClosingEventArgsProxy;
+using DocumentClosedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentClosedEventArgsProxy;
 
  /// <summary>
  /// Relays the application-initialized notification from the internal event layer to add-in

@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
+using DocumentPrintedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentPrintedEventArgsProxy;
 
 internal class DocumentDocumentPrintedEventHelper
 {

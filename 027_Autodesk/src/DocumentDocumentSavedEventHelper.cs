@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
+using DocumentSavedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSavedEventArgsProxy;
 
 internal class DocumentDocumentSavedEventHelper
 {

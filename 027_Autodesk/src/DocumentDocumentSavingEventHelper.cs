@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
+using DocumentSavingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSavingEventArgsProxy;
 
 internal class DocumentDocumentSavingEventHelper
 {

@@ -1,3 +1,4 @@
+using PositionAlongCurve = global::Autodesk.Revit.DB.PositionAlongCurve;
 internal partial class Module1 {
 /// <summary>
 /// Null handling shared by these converters: a null input is returned as a null native pointer only

@@ -6,7 +6,7 @@ using Autodesk.Revit.Exceptions;
 /// Records which argument of which function was checked, so a null-argument failure can report its
 /// origin.
 /// </summary>
-internal class ManagedToNativeParameter
+internal partial class ManagedToNativeParameter
 {
     private ManagedToNativeOption m_option;
     private FunctionId            m_funcInfo;

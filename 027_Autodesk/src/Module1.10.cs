@@ -6,7 +6,7 @@ using Native.Layouts;
 /// Thin helpers over native memory. Most of them treat the first 8 bytes of self as the only state:
 /// a handle, a table pointer or a cursor.
 /// </summary>
-internal class Module1
+internal partial class Module1
 {
 /// <summary>
 /// This returns its argument unchanged, null included, so the pointer keeps its address and type.

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Native;
 using Native.Layouts;
+using AppInfoType = global::Autodesk.Revit.DB.AppInfoType;
 
 internal partial class Module1
 {
@@ -519,7 +520,7 @@ internal partial class Module1
 	/// no range check is made, so an undefined value passes through unchanged. convParam is not
 	/// read.
 	/// </summary>
-	internal static unsafe void ConvertUnitTypeToNative(ref Autodesk.Revit.DB.UnitType managedObj, UnitType.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static unsafe void ConvertUnitTypeToNative(ref global::Autodesk.Revit.Enums.UnitType managedObj, UnitType.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -544,12 +545,12 @@ internal partial class Module1
 	/// <summary>
 	/// The returned Element is cast back to ParamElemExternal without a runtime class check.
 	/// </summary>
-	internal static unsafe ParamElemExternal* CreateParamElemExternal(ADocument* self, ParamElemExternal* pElement, ElementId forcedId)
+	internal static unsafe ParamElemExternal* CreateParamElemExternal(ADocument* self, ParamElemExternal* pElement, global::Autodesk.Revit.DB.ElementId forcedId)
 	{
 		return (ParamElemExternal*)ewbj(self, (Element*)pElement, forcedId);
 	}
 
-	internal static unsafe ParamBinding* CreateParamBinding(ADocument* self, ParamBinding* pElement, ElementId forcedId)
+	internal static unsafe ParamBinding* CreateParamBinding(ADocument* self, ParamBinding* pElement, global::Autodesk.Revit.DB.ElementId forcedId)
 	{
 		return (ParamBinding*)ewbj(self, (Element*)pElement, forcedId);
 	}
@@ -557,9 +558,9 @@ internal partial class Module1
 	/// <summary>
 	/// Same value-for-value copy in the other direction, again with no range check.
 	/// </summary>
-	internal static unsafe void ConvertUnitTypeToManaged(UnitType.Enum* nativeObj, ref Autodesk.Revit.DB.UnitType managedObj)
+	internal static unsafe void ConvertUnitTypeToManaged(UnitType.Enum* nativeObj, ref global::Autodesk.Revit.Enums.UnitType managedObj)
 	{
-		managedObj = (Autodesk.Revit.DB.UnitType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.Enums.UnitType)(*(int*)nativeObj);
 	}
 
 	internal static unsafe void ReleaseGpb(NativeGpbContainer* _Ptr)
@@ -933,7 +934,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same copy as ConvertUnitTypeToNative. tag and convParam only select the overload.
 	/// </summary>
-	internal static unsafe void ConvertUnitTypeToNativeTagged(ref Autodesk.Revit.DB.UnitType managedObj, UnitType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+	internal static unsafe void ConvertUnitTypeToNativeTagged(ref global::Autodesk.Revit.Enums.UnitType managedObj, UnitType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -953,9 +954,9 @@ internal partial class Module1
 		return ewzq();
 	}
 
-	internal static unsafe void ConvertUnitTypeToManagedTagged(UnitType.Enum* nativeObj, ref Autodesk.Revit.DB.UnitType managedObj, _api_type_tag_enum tag)
+	internal static unsafe void ConvertUnitTypeToManagedTagged(UnitType.Enum* nativeObj, ref global::Autodesk.Revit.Enums.UnitType managedObj, _api_type_tag_enum tag)
 	{
-		managedObj = (Autodesk.Revit.DB.UnitType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.Enums.UnitType)(*(int*)nativeObj);
 	}
 
 	internal static unsafe NativeBlock352* PassThroughGqf(NativeBlock352* _Arg)

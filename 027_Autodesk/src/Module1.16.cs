@@ -449,9 +449,9 @@ internal unsafe partial class Module1
     /// must share their numbering. A value outside the native range is passed on without any check,
     /// and convParam is not used.
     /// </summary>
-    internal static void WriteTrussChordLocation(ref Autodesk.Revit.DB.Structure.TrussChordLocation managedObj, TrussChordLocation.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal static void WriteTrussChordLocation(ref Autodesk.Revit.DB.Structure.TrussChordLocation managedObj, global::TrussChordLocation.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
-        *nativeObj = ((TrussChordLocation.Enum)(managedObj));
+        *nativeObj = ((global::TrussChordLocation.Enum)(managedObj));
     }
 
     /// <summary>

@@ -6,7 +6,7 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* p0, void* p1);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("RevitAPI", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* p0);
@@ -204,7 +204,7 @@ internal partial class Module1
     {
         // Casting zero to GCHandle throws InvalidOperationException. A slot that was already freed
         // and zeroed therefore fails loudly here instead of being freed twice.
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -218,7 +218,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.AnnotationSymbolType GetAnnotationSymbolType(DataCellA* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.AnnotationSymbolType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -246,7 +246,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe DataCellJ* CopyBoundarySegmentHandle(DataCellJ* e, DataCellJ* r)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(r));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(r));
         
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)h;
         
@@ -264,7 +264,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeBoundarySegmentHandle(DataCellJ* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -281,7 +281,7 @@ internal partial class Module1
 
         Autodesk.Revit.DB.BoundarySegment t = GetBoundarySegmentFromHandle(r);
         
-        h = new System.IntPtr(*(System.UInt64*)(e));
+        h = new System.IntPtr((long)*(System.UInt64*)(e));
 
         // GCHandle is a struct, so n is a copy. Setting Target still writes the shared
         // handle-table entry, so the value in slot e stays the same and every reader of e sees the
@@ -313,7 +313,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe DataCellK* CopyBoundarySegmentArrayHandle(DataCellK* e, DataCellK* r)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(r));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(r));
         
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)h;
         
@@ -328,7 +328,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeBoundarySegmentArrayHandle(DataCellK* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -344,7 +344,7 @@ internal partial class Module1
 
         Autodesk.Revit.DB.BoundarySegmentArray t = GetBoundarySegmentArrayFromHandle(r);
         
-        h = new System.IntPtr(*(System.UInt64*)(e));
+        h = new System.IntPtr((long)*(System.UInt64*)(e));
 
         System.Runtime.InteropServices.GCHandle n = (System.Runtime.InteropServices.GCHandle)h;
 
@@ -357,7 +357,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeAreaTagTypeHandle(DataCellG* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -367,7 +367,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.AreaTagType GetAreaTagType(DataCellG* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.AreaTagType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -389,7 +389,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeBeamSystemTypeHandle(DataCellH* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -399,7 +399,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.BeamSystemType GetBeamSystemType(DataCellH* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.BeamSystemType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -421,7 +421,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeCategoryHandle(DataCellL* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -437,7 +437,7 @@ internal partial class Module1
 
         Autodesk.Revit.DB.Category t = GetCategory2(r);
         
-        h = new System.IntPtr(*(System.UInt64*)(e));
+        h = new System.IntPtr((long)*(System.UInt64*)(e));
 
         System.Runtime.InteropServices.GCHandle n = (System.Runtime.InteropServices.GCHandle)h;
 
@@ -453,7 +453,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Category GetCategory(DataCellL* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.Category)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -462,7 +462,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeCombinableElementHandle(CombinableElementHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -478,7 +478,7 @@ internal partial class Module1
 
         Autodesk.Revit.DB.CombinableElement t = GetCombinableElement(r);
         
-        h = new System.IntPtr(*(System.UInt64*)(e));
+        h = new System.IntPtr((long)*(System.UInt64*)(e));
 
         System.Runtime.InteropServices.GCHandle n = (System.Runtime.InteropServices.GCHandle)h;
 
@@ -491,7 +491,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeContFootingTypeHandle(DataCellM* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -501,7 +501,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.ContFootingType GetContFootingType(DataCellM* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.ContFootingType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -510,7 +510,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeCurtainGridHandle(CurtainGridHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -520,7 +520,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.CurtainGrid GetCurtainGrid(CurtainGridHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.CurtainGrid)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -529,7 +529,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeCurtainSystemTypeHandle(DataCellN* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -539,7 +539,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.CurtainSystemType GetCurtainSystemType(DataCellN* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.CurtainSystemType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -564,7 +564,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe CurveByPointsHandle* CopyCurveByPointsHandle(CurveByPointsHandle* e, CurveByPointsHandle* r)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(r));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(r));
         
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)h;
         
@@ -579,7 +579,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeCurveByPointsHandle(CurveByPointsHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -595,7 +595,7 @@ internal partial class Module1
 
         Autodesk.Revit.DB.CurveByPoints t = GetCurveByPoints(r);
         
-        h = new System.IntPtr(*(System.UInt64*)(e));
+        h = new System.IntPtr((long)*(System.UInt64*)(e));
 
         System.Runtime.InteropServices.GCHandle n = (System.Runtime.InteropServices.GCHandle)h;
 
@@ -608,7 +608,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeDetailCurveHandle(DetailCurveHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -624,7 +624,7 @@ internal partial class Module1
 
         Autodesk.Revit.DB.DetailCurve t = GetDetailCurve(r);
         
-        h = new System.IntPtr(*(System.UInt64*)(e));
+        h = new System.IntPtr((long)*(System.UInt64*)(e));
 
         System.Runtime.InteropServices.GCHandle n = (System.Runtime.InteropServices.GCHandle)h;
 
@@ -637,7 +637,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeDimensionTypeHandle(DataCellR* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -647,7 +647,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.DimensionType GetDimensionType(DataCellR* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.DimensionType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -656,7 +656,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeElementHandle(ElementHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -672,7 +672,7 @@ internal partial class Module1
 
         Autodesk.Revit.DB.Element t = GetElement2(r);
         
-        h = new System.IntPtr(*(System.UInt64*)(e));
+        h = new System.IntPtr((long)*(System.UInt64*)(e));
 
         System.Runtime.InteropServices.GCHandle n = (System.Runtime.InteropServices.GCHandle)h;
 
@@ -688,7 +688,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Element GetElement(ElementHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.Element)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -697,7 +697,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeFamilySymbolHandle(NativeBlock012* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -707,7 +707,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.FamilySymbol GetFamilySymbol(NativeBlock012* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.FamilySymbol)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -716,7 +716,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeFasciaTypeHandle(DataCellD* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -726,7 +726,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Architecture.FasciaType GetFasciaType(DataCellD* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.Architecture.FasciaType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -747,7 +747,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeFloorTypeHandle(NativeBlock0210* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -757,7 +757,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.FloorType GetFloorType(NativeBlock0210* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.FloorType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -766,7 +766,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeFormHandle(FormHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -782,7 +782,7 @@ internal partial class Module1
 
         Autodesk.Revit.DB.Form t = GetForm(r);
         
-        h = new System.IntPtr(*(System.UInt64*)(e));
+        h = new System.IntPtr((long)*(System.UInt64*)(e));
 
         System.Runtime.InteropServices.GCHandle n = (System.Runtime.InteropServices.GCHandle)h;
 
@@ -795,7 +795,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeGenericFormHandle(NativeBlock033* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -805,7 +805,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.GenericForm GetGenericForm(NativeBlock033* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.GenericForm)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -814,7 +814,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeGeomCombinationHandle(GeomCombinationHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -824,7 +824,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.GeomCombination GetGeomCombination(GeomCombinationHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.GeomCombination)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -833,7 +833,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeGridTypeHandle(NativeBlock068* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -843,7 +843,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.GridType GetGridType(NativeBlock068* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.GridType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -852,7 +852,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeGroupHandle(GroupHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -862,7 +862,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Group GetGroup(GroupHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.Group)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -871,7 +871,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeGutterTypeHandle(DataCellE* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -881,7 +881,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Architecture.GutterType GetGutterType(DataCellE* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.Architecture.GutterType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -890,7 +890,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeLevelTypeHandle(NativeBlock08* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -900,7 +900,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.LevelType GetLevelType(NativeBlock08* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.LevelType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -909,7 +909,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeMaterialHandle(NativeBlock092* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -919,7 +919,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Material GetMaterial(NativeBlock092* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.Material)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -944,7 +944,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe ModelCurveArrayHandle* CopyModelCurveArrayHandle(ModelCurveArrayHandle* e, ModelCurveArrayHandle* r)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(r));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(r));
         
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)h;
         
@@ -959,7 +959,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeModelCurveArrayHandle(ModelCurveArrayHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -975,7 +975,7 @@ internal partial class Module1
 
         Autodesk.Revit.DB.ModelCurveArray t = GetModelCurveArray(r);
         
-        h = new System.IntPtr(*(System.UInt64*)(e));
+        h = new System.IntPtr((long)*(System.UInt64*)(e));
 
         System.Runtime.InteropServices.GCHandle n = (System.Runtime.InteropServices.GCHandle)h;
 
@@ -988,7 +988,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeModelCurveHandle(ModelCurveHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -1004,7 +1004,7 @@ internal partial class Module1
 
         Autodesk.Revit.DB.ModelCurve t = GetModelCurve(r);
         
-        h = new System.IntPtr(*(System.UInt64*)(e));
+        h = new System.IntPtr((long)*(System.UInt64*)(e));
 
         System.Runtime.InteropServices.GCHandle n = (System.Runtime.InteropServices.GCHandle)h;
 
@@ -1017,7 +1017,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeMullionTypeHandle(MullionTypeHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -1027,7 +1027,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.MullionType GetMullionType(MullionTypeHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.MullionType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -1036,7 +1036,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreePanelTypeHandle(PanelTypeHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -1046,7 +1046,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.PanelType GetPanelType(PanelTypeHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.PanelType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -1055,7 +1055,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreePhaseHandle(PhaseHandle* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -1071,7 +1071,7 @@ internal partial class Module1
 
         Autodesk.Revit.DB.Phase t = GetPhase(r);
         
-        h = new System.IntPtr(*(System.UInt64*)(e));
+        h = new System.IntPtr((long)*(System.UInt64*)(e));
 
         System.Runtime.InteropServices.GCHandle n = (System.Runtime.InteropServices.GCHandle)h;
 
@@ -1084,7 +1084,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeRebarBarTypeHandle(NativeBlock252* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -1094,7 +1094,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Structure.RebarBarType GetRebarBarType(NativeBlock252* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.Structure.RebarBarType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -1103,7 +1103,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeRebarHookTypeHandle(NativeBlock27* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -1113,7 +1113,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Structure.RebarHookType GetRebarHookType(NativeBlock27* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.Structure.RebarHookType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -1122,7 +1122,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeRebarCoverTypeHandle(NativeBlock26* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -1132,7 +1132,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Structure.RebarCoverType GetRebarCoverType(NativeBlock26* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.Structure.RebarCoverType)((System.Runtime.InteropServices.GCHandle)h).Target;
     }
@@ -1141,7 +1141,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeRebarShapeHandle(NativeBlock28* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         ((System.Runtime.InteropServices.GCHandle)h).Free();
         
@@ -1151,7 +1151,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Structure.RebarShape GetRebarShape(NativeBlock28* e)
     {
-        System.IntPtr h = new System.IntPtr(*(System.UInt64*)(e));
+        System.IntPtr h = new System.IntPtr((long)*(System.UInt64*)(e));
         
         return (Autodesk.Revit.DB.Structure.RebarShape)((System.Runtime.InteropServices.GCHandle)h).Target;
     }

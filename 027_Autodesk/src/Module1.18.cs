@@ -87,7 +87,7 @@ internal partial class Module1
 	/// Allocates a normal, unpinned handle that keeps t alive until the matching Free. Any handle
 	/// already in e is overwritten without being freed, so e must be new or already freed.
 	/// </summary>
-	internal unsafe static DataCellB* CreateBoundarySegmentHandle(DataCellB* e, Autodesk.Revit.DB.Architecture.BoundarySegment t)
+	internal unsafe static DataCellB* CreateBoundarySegmentHandle(DataCellB* e, global::Autodesk.Revit.DB.BoundarySegment t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(t);
 		*(long*)e = (long)value.ToPointer();
@@ -116,7 +116,7 @@ internal partial class Module1
 
 	internal unsafe static DataCellB* AssignBoundarySegmentHandle(DataCellB* e, DataCellB* r)
 	{
-		Autodesk.Revit.DB.Architecture.BoundarySegment t = Module1.GetBoundarySegment(r);
+		global::Autodesk.Revit.DB.BoundarySegment t = Module1.GetBoundarySegment(r);
 		IntPtr value = new IntPtr(*(long*)e);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = t;
@@ -170,11 +170,11 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static Autodesk.Revit.DB.Architecture.RoomTagType GetRoomTagType(DataCellF* e)
+	internal unsafe static global::Autodesk.Revit.Symbols.RoomTagType GetRoomTagType(DataCellF* e)
 	{
 		IntPtr value = new IntPtr(*(long*)e);
 		GCHandle gCHandle = (GCHandle)value;
-		return (Autodesk.Revit.DB.Architecture.RoomTagType)gCHandle.Target;
+		return (global::Autodesk.Revit.Symbols.RoomTagType)gCHandle.Target;
 	}
 
 	[SecurityCritical]
@@ -225,7 +225,7 @@ internal partial class Module1
 
 	internal unsafe static SymbolicCurvePtr* AssignSymbolicCurveHandle(SymbolicCurvePtr* e, SymbolicCurvePtr* r)
 	{
-		Autodesk.Revit.DB.SymbolicCurve t = Module1.GetSymbolicCurve(r);
+		global::Autodesk.Revit.Elements.SymbolicCurve t = Module1.GetSymbolicCurve(r);
 		IntPtr value = new IntPtr(*(long*)e);
 		GCHandle gCHandle = (GCHandle)value;
 		gCHandle.Target = t;
@@ -261,11 +261,11 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static Autodesk.Revit.DB.Structure.TrussType GetTrussType(NativeBlock29* e)
+	internal unsafe static global::Autodesk.Revit.Symbols.TrussType GetTrussType(NativeBlock29* e)
 	{
 		IntPtr value = new IntPtr(*(long*)e);
 		GCHandle gCHandle = (GCHandle)value;
-		return (Autodesk.Revit.DB.Structure.TrussType)gCHandle.Target;
+		return (global::Autodesk.Revit.Symbols.TrussType)gCHandle.Target;
 	}
 
 	[DebuggerStepThrough]
@@ -419,11 +419,11 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static Autodesk.Revit.DB.Architecture.BoundarySegment GetBoundarySegment(DataCellB* e)
+	internal unsafe static global::Autodesk.Revit.DB.BoundarySegment GetBoundarySegment(DataCellB* e)
 	{
 		IntPtr value = new IntPtr(*(long*)e);
 		GCHandle gCHandle = (GCHandle)value;
-		return (Autodesk.Revit.DB.Architecture.BoundarySegment)gCHandle.Target;
+		return (global::Autodesk.Revit.DB.BoundarySegment)gCHandle.Target;
 	}
 
 	[SecuritySafeCritical]
@@ -435,11 +435,11 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static Autodesk.Revit.DB.SymbolicCurve GetSymbolicCurve(SymbolicCurvePtr* e)
+	internal unsafe static global::Autodesk.Revit.Elements.SymbolicCurve GetSymbolicCurve(SymbolicCurvePtr* e)
 	{
 		IntPtr value = new IntPtr(*(long*)e);
 		GCHandle gCHandle = (GCHandle)value;
-		return (Autodesk.Revit.DB.SymbolicCurve)gCHandle.Target;
+		return (global::Autodesk.Revit.Elements.SymbolicCurve)gCHandle.Target;
 	}
 
 	/// <summary>

@@ -822,7 +822,7 @@ internal partial class Module1
         // again.
         if (*cqoy == null)
             *cqoy = evhz();
-        return *cqoy;
+        return (global::Limits.Extrema*)(*cqoy);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

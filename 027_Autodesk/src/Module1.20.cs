@@ -3,14 +3,11 @@ using System.Runtime.InteropServices;
 using Native.Layouts;
 using Native.Std70;
 using RebarCoverType = Autodesk.Revit.DB.Structure.RebarCoverType;
-using RebarShape = Autodesk.Revit.DB.Structure.RebarShape;
 using TrussType = Autodesk.Revit.DB.Structure.TrussType;
 using RoofType = Autodesk.Revit.DB.RoofType;
 using SlabEdgeType = Autodesk.Revit.DB.SlabEdgeType;
 using SpotDimensionType = Autodesk.Revit.DB.SpotDimensionType;
 using TextNoteType = Autodesk.Revit.DB.TextNoteType;
-using ViewSheetSet = Autodesk.Revit.DB.ViewSheetSet;
-using WallType = Autodesk.Revit.DB.WallType;
 using RoomTagType = Autodesk.Revit.DB.Architecture.RoomTagType;
 
 internal static partial class Module1
@@ -48,7 +45,7 @@ internal static partial class Module1
 	/// Uses the same handle scheme as the cover-type pair: one GCHandle per block, and copies
 	/// allocate their own handle.
 	/// </summary>
-	internal unsafe static NativeBlock28* AllocRebarShapeHandle(NativeBlock28* handle, RebarShape value)
+	internal unsafe static NativeBlock28* AllocRebarShapeHandle(NativeBlock28* handle, Autodesk.Revit.DB.Structure.RebarShape value)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)handle = (long)intPtr.ToPointer();
@@ -181,7 +178,7 @@ internal static partial class Module1
 	/// Uses the same handle scheme: one GCHandle per block, and CopyViewSheetSetHandle allocates a
 	/// new one.
 	/// </summary>
-	internal unsafe static NativeBlock322* AllocViewSheetSetHandle(NativeBlock322* handle, ViewSheetSet value)
+	internal unsafe static NativeBlock322* AllocViewSheetSetHandle(NativeBlock322* handle, Autodesk.Revit.DB.ViewSheetSet value)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)handle = (long)intPtr.ToPointer();
@@ -200,7 +197,7 @@ internal static partial class Module1
 	/// Uses the same handle scheme: one GCHandle per block, and CopyWallTypeHandle allocates a new
 	/// one.
 	/// </summary>
-	internal unsafe static NativeBlock332* AllocWallTypeHandle(NativeBlock332* handle, WallType value)
+	internal unsafe static NativeBlock332* AllocWallTypeHandle(NativeBlock332* handle, Autodesk.Revit.DB.WallType value)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(value);
 		*(long*)handle = (long)intPtr.ToPointer();

@@ -26,9 +26,9 @@ internal partial class Module1 {
     /// left by Free. The cast throws InvalidCastException if the handle holds another type.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe PointLoadType GetPointLoadType(NativeBlock24* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.PointLoadType GetPointLoadType(NativeBlock24* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (PointLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.PointLoadType)handle.Target;
     }
     [DebuggerStepThrough]
     [SecurityCritical]
@@ -38,9 +38,9 @@ internal partial class Module1 {
         *(long*)self = 0L;
     }
     [SecuritySafeCritical]
-    internal static unsafe LineLoadType GetLineLoadType(NativeBlock192* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.LineLoadType GetLineLoadType(NativeBlock192* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (LineLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.LineLoadType)handle.Target;
     }
     [DebuggerStepThrough]
     [SecurityCritical]
@@ -200,19 +200,19 @@ internal partial class Module1 {
         return result;
     }
     [SecuritySafeCritical]
-    internal static unsafe LoadTypeBase GetLoadTypeBase(NativeBlock22* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.LoadTypeBase GetLoadTypeBase(NativeBlock22* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (LoadTypeBase)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.LoadTypeBase)handle.Target;
     }
     [SecuritySafeCritical]
-    internal static unsafe PointLoadType ReadPointLoadType(NativeBlock24* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.PointLoadType ReadPointLoadType(NativeBlock24* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (PointLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.PointLoadType)handle.Target;
     }
     [SecuritySafeCritical]
-    internal static unsafe LineLoadType ReadLineLoadType(NativeBlock192* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.LineLoadType ReadLineLoadType(NativeBlock192* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (LineLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.LineLoadType)handle.Target;
     }
     [SecuritySafeCritical]
     internal static unsafe AreaLoadType ReadAreaLoadType(NativeBlock18* self) {
@@ -223,7 +223,7 @@ internal partial class Module1 {
     /// Allocates a normal, unpinned GCHandle, which keeps t reachable until the matching Free. The
     /// handle's integer value goes into the first 8 bytes.
     /// </summary>
-    internal static unsafe NativeBlock22* InitLoadTypeBaseHandle(NativeBlock22* self, LoadTypeBase t) {
+    internal static unsafe NativeBlock22* InitLoadTypeBaseHandle(NativeBlock22* self, global::Autodesk.Revit.DB.Structure.LoadTypeBase t) {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(t);
         *(long*)self = (long)pointer;
         return self;
@@ -240,7 +240,7 @@ internal partial class Module1 {
         *(long*)self = (long)pointer;
         return self;
     }
-    internal static unsafe NativeBlock24* InitPointLoadTypeHandle(NativeBlock24* self, PointLoadType t) {
+    internal static unsafe NativeBlock24* InitPointLoadTypeHandle(NativeBlock24* self, global::Autodesk.Revit.DB.Structure.PointLoadType t) {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(t);
         *(long*)self = (long)pointer;
         return self;
@@ -253,7 +253,7 @@ internal partial class Module1 {
         *(long*)self = (long)pointer;
         return self;
     }
-    internal static unsafe NativeBlock192* InitLineLoadTypeHandle(NativeBlock192* self, LineLoadType t) {
+    internal static unsafe NativeBlock192* InitLineLoadTypeHandle(NativeBlock192* self, global::Autodesk.Revit.DB.Structure.LineLoadType t) {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(t);
         *(long*)self = (long)pointer;
         return self;

@@ -9,6 +9,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Autodesk.Revit.DB.Visual;
 using Autodesk.Revit.DB.Analysis;
+using BaseLoadOn = global::Autodesk.Revit.DB.Electrical.BaseLoadOn;
 
 internal partial class Module1
 {
@@ -428,7 +429,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static GeoLocation* CreateGeoLocation(ADocument* e, GeoLocation* pElement, ElementId forcedId)
+    internal unsafe static GeoLocation* CreateGeoLocation(ADocument* e, GeoLocation* pElement, global::Autodesk.Revit.DB.ElementId forcedId)
     {
         return (GeoLocation*)ewbj((ADocument*)(void*)e, (Element*)(void*)pElement, forcedId);
     }

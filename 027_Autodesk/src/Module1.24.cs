@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
+using AppInfoType = global::Autodesk.Revit.DB.AppInfoType;
 
 internal partial class Module1
 {
@@ -73,7 +74,7 @@ internal partial class Module1
         return ((Autodesk.Revit.DB.Mechanical.CYVEVIABuildingConstruction)handle.Target);
     }
 
-    internal static unsafe NativeBlock109* CreateBoundarySegmentHandle(NativeBlock109* self, Autodesk.Revit.DB.Mechanical.BoundarySegment segment)
+    internal static unsafe NativeBlock109* CreateBoundarySegmentHandle(NativeBlock109* self, global::Autodesk.Revit.DB.BoundarySegment segment)
     {
         // GCHandle.Alloc with no type argument gives a normal, unpinned handle. It keeps the
         // segment alive but does not fix its address, so the stored integer is a handle, never a
@@ -112,7 +113,7 @@ internal partial class Module1
     internal static unsafe NativeBlock109* AssignBoundarySegment(NativeBlock109* self, NativeBlock109* other)
     {
         IntPtr ptr = default(IntPtr);
-        Autodesk.Revit.DB.Mechanical.BoundarySegment value = global::Module1.GetBoundarySegment(other);
+        global::Autodesk.Revit.DB.BoundarySegment value = global::Module1.GetBoundarySegment(other);
         ptr = new IntPtr(*(long*)self);
         GCHandle handle = default(GCHandle);
         handle = (GCHandle)ptr;
@@ -175,12 +176,12 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical()]
-    internal static unsafe Autodesk.Revit.DB.Mechanical.Space GetSpace(SpaceHandle* self)
+    internal static unsafe global::Autodesk.Revit.Elements.Space GetSpace(SpaceHandle* self)
     {
         IntPtr ptr = new IntPtr(*(long*)self);
         GCHandle handle = default(GCHandle);
         handle = (GCHandle)ptr;
-        return ((Autodesk.Revit.DB.Mechanical.Space)handle.Target);
+        return ((global::Autodesk.Revit.Elements.Space)handle.Target);
     }
 
     [SecurityCritical(), DebuggerStepThrough()]
@@ -194,12 +195,12 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical()]
-    internal static unsafe Autodesk.Revit.DB.Mechanical.SpaceTagType GetSpaceTagType(NativeBlock122* self)
+    internal static unsafe global::Autodesk.Revit.Symbols.SpaceTagType GetSpaceTagType(NativeBlock122* self)
     {
         IntPtr ptr = new IntPtr(*(long*)self);
         GCHandle handle = default(GCHandle);
         handle = (GCHandle)ptr;
-        return ((Autodesk.Revit.DB.Mechanical.SpaceTagType)handle.Target);
+        return ((global::Autodesk.Revit.Symbols.SpaceTagType)handle.Target);
     }
 
     [SecurityCritical(), DebuggerStepThrough()]
@@ -473,12 +474,12 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical()]
-    internal static unsafe Autodesk.Revit.DB.Mechanical.BoundarySegment GetBoundarySegment(NativeBlock109* self)
+    internal static unsafe global::Autodesk.Revit.DB.BoundarySegment GetBoundarySegment(NativeBlock109* self)
     {
         IntPtr ptr = new IntPtr(*(long*)self);
         GCHandle handle = default(GCHandle);
         handle = (GCHandle)ptr;
-        return ((Autodesk.Revit.DB.Mechanical.BoundarySegment)handle.Target);
+        return ((global::Autodesk.Revit.DB.BoundarySegment)handle.Target);
     }
 
     [SecuritySafeCritical()]
@@ -664,7 +665,7 @@ internal partial class Module1
     /// The managed enum's integer value is written as-is into 4 bytes, so the managed and native
     /// enums must use the same numbering. convParam and tag are not read.
     /// </summary>
-    internal static unsafe void ConvertConstructionTypeToNative(ref Autodesk.Revit.DB.Analysis.ConstructionType managedObj, ConstructionType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+    internal static unsafe void ConvertConstructionTypeToNative(ref global::Autodesk.Revit.DB.ConstructionType managedObj, ConstructionType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
     {
         *(int*)nativeObj = ((int)managedObj);
     }

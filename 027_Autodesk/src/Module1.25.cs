@@ -8,13 +8,13 @@ internal partial class Module1
 {
    #region Asset handles
    [SecuritySafeCritical]
-   internal unsafe static Autodesk.Revit.Utility.Asset AssetFromHandle(NativeBlock34* e)
+   internal unsafe static global::Autodesk.Revit.DB.Visual.Asset AssetFromHandle(NativeBlock34* e)
    {
       // The first 8 bytes of the block hold a GCHandle stored as a 64-bit integer. Converting zero
       // back to a GCHandle throws InvalidOperationException, and a target that is not an Asset
       // throws InvalidCastException.
       GCHandle h = (GCHandle)new IntPtr(*(long*)e);
-      return (Autodesk.Revit.Utility.Asset)(h.Target);
+      return (global::Autodesk.Revit.DB.Visual.Asset)(h.Target);
    }
 
    /// <summary>
@@ -30,7 +30,7 @@ internal partial class Module1
    /// Allocates a normal, unpinned GCHandle that keeps the asset reachable until the handle is
    /// freed. The block then owns that handle, and it must be freed exactly once.
    /// </summary>
-   internal unsafe static NativeBlock34* AllocateAssetHandle(NativeBlock34* e, Autodesk.Revit.Utility.Asset t)
+   internal unsafe static NativeBlock34* AllocateAssetHandle(NativeBlock34* e, global::Autodesk.Revit.DB.Visual.Asset t)
    {
       IntPtr h = (IntPtr)GCHandle.Alloc(t);
       *(void**)e = h.ToPointer();
@@ -50,10 +50,10 @@ internal partial class Module1
    }
 
    [SecuritySafeCritical]
-   internal unsafe static Autodesk.Revit.Utility.Asset ReadAssetHandle(NativeBlock34* e)
+   internal unsafe static global::Autodesk.Revit.DB.Visual.Asset ReadAssetHandle(NativeBlock34* e)
    {
       GCHandle h = (GCHandle)new IntPtr(*(long*)e);
-      return (Autodesk.Revit.Utility.Asset)(h.Target);
+      return (global::Autodesk.Revit.DB.Visual.Asset)(h.Target);
    }
    #endregion
 
@@ -682,32 +682,32 @@ internal partial class Module1
    /// </summary>
    internal unsafe static ARuntimeClass* GetDataTypeRuntimeClass7()
    {
-      return ewxb((ADataType)7);
+      return ewxb((global::Autodesk.Revit.DB.ADataType)7);
    }
 
    internal unsafe static ARuntimeClass* GetDataTypeRuntimeClass6()
    {
-      return ewxb((ADataType)6);
+      return ewxb((global::Autodesk.Revit.DB.ADataType)6);
    }
 
    internal unsafe static ARuntimeClass* GetDataTypeRuntimeClass4()
    {
-      return ewxb((ADataType)4);
+      return ewxb((global::Autodesk.Revit.DB.ADataType)4);
    }
 
    internal unsafe static ARuntimeClass* GetDataTypeRuntimeClass3()
    {
-      return ewxb((ADataType)3);
+      return ewxb((global::Autodesk.Revit.DB.ADataType)3);
    }
 
    internal unsafe static ARuntimeClass* GetDataTypeRuntimeClass2()
    {
-      return ewxb((ADataType)2);
+      return ewxb((global::Autodesk.Revit.DB.ADataType)2);
    }
 
    internal unsafe static ARuntimeClass* GetDataTypeRuntimeClass1()
    {
-      return ewxb((ADataType)1);
+      return ewxb((global::Autodesk.Revit.DB.ADataType)1);
    }
 
    /// <summary>
@@ -746,7 +746,7 @@ internal partial class Module1
 
    internal unsafe static object AssetProperty_AProperty_Creator(AProperty* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
    {
-      return new Autodesk.Revit.Utility.AssetProperty(pNativeObj, owned);
+      return new global::Autodesk.Revit.DB.Visual.AssetProperty(pNativeObj, owned);
    }
    #endregion
 
@@ -797,7 +797,7 @@ internal partial class Module1
    /// zero pointer is written. Any other option throws. A non-null source writes the pointer
    /// returned by getNativeObjectAsFormatOptions.
    /// </summary>
-   internal unsafe static void FormatOptionsToNative(Autodesk.Revit.DB.FormatOptions managedObj, FormatOptions** nativeObj, ManagedToNativeParameter convParam)
+   internal unsafe static void FormatOptionsToNative(global::Autodesk.Revit.FormatOptions managedObj, FormatOptions** nativeObj, ManagedToNativeParameter convParam)
    {
       if (managedObj == null)
       {

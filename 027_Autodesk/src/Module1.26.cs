@@ -504,7 +504,7 @@ internal partial class Module1 : System.Object
   /// <summary>
   /// Same null rules as ConvertMarkersAndTextSettingsToNative.
   /// </summary>
-  internal static unsafe void ConvertAssetToNative(Autodesk.Revit.Utility.Asset managedObj, RenderingAsset** nativeObj, ManagedToNativeParameter convParam)
+  internal static unsafe void ConvertAssetToNative(global::Autodesk.Revit.DB.Visual.Asset managedObj, RenderingAsset** nativeObj, ManagedToNativeParameter convParam)
   {
     if (managedObj == null)
     {

@@ -1,6 +1,7 @@
+using ObserverId = global::Autodesk.Revit.DB.ObserverId;
 internal partial class Module1
 {
-    internal static unsafe void ReadAnalyticalCurveSelectorEnum(AnalyticalCurveSelector.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalCurveSelector managedObj)
+    internal static unsafe void ReadAnalyticalCurveSelectorEnum(global::AnalyticalCurveSelector.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalCurveSelector managedObj)
     {
         // This reinterprets the native enum storage as a 32-bit int and casts it directly to the
         // managed enum. The value is not checked against the defined members, so an integer with
@@ -10,14 +11,14 @@ internal partial class Module1
         managedObj = (Autodesk.Revit.DB.Structure.AnalyticalCurveSelector)(*(int*)nativeObj);
     }
 
-    internal static unsafe void ReadStickElementProjectionYEnum(StickElementProjectionY.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.StickElementProjectionY managedObj)
+    internal static unsafe void ReadStickElementProjectionYEnum(global::StickElementProjectionY.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.StickElementProjectionY managedObj)
     {
         // This is the same direct 32-bit reinterpretation as the other enum reads, with no range
         // check on the value.
         managedObj = (Autodesk.Revit.DB.Structure.StickElementProjectionY)(*(int*)nativeObj);
     }
 
-    internal static unsafe void ReadStickElementProjectionZEnum(StickElementProjectionZ.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.StickElementProjectionZ managedObj)
+    internal static unsafe void ReadStickElementProjectionZEnum(global::StickElementProjectionZ.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.StickElementProjectionZ managedObj)
     {
         managedObj = (Autodesk.Revit.DB.Structure.StickElementProjectionZ)(*(int*)nativeObj);
     }
@@ -26,12 +27,12 @@ internal partial class Module1
     /// This stores the managed enum's underlying int into the native four-byte slot. convParam is
     /// never read by the enum writers.
     /// </summary>
-    internal static unsafe void WriteStickElementProjectionYEnum(ref Autodesk.Revit.DB.Structure.StickElementProjectionY managedObj, StickElementProjectionY.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void WriteStickElementProjectionYEnum(ref Autodesk.Revit.DB.Structure.StickElementProjectionY managedObj, global::StickElementProjectionY.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
 
-    internal static unsafe void WriteStickElementProjectionZEnum(ref Autodesk.Revit.DB.Structure.StickElementProjectionZ managedObj, StickElementProjectionZ.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void WriteStickElementProjectionZEnum(ref Autodesk.Revit.DB.Structure.StickElementProjectionZ managedObj, global::StickElementProjectionZ.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -46,12 +47,12 @@ internal partial class Module1
         return *(long*)holder == 0L;
     }
 
-    internal static unsafe void ReadAnalyticalSupportTypeEnum(AnalyticalSupportType.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalSupportType managedObj)
+    internal static unsafe void ReadAnalyticalSupportTypeEnum(global::AnalyticalSupportType.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.AnalyticalSupportType managedObj)
     {
-        managedObj = (Autodesk.Revit.DB.Structure.AnalyticalSupportType)(*(int*)nativeObj);
+        managedObj = (global::Autodesk.Revit.Structural.Enums.AnalyticalSupportType)(*(int*)nativeObj);
     }
 
-    internal static unsafe void ReadAnalyticalSupportPriorityEnum(AnalyticalSupportPriority.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalSupportPriority managedObj)
+    internal static unsafe void ReadAnalyticalSupportPriorityEnum(global::AnalyticalSupportPriority.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalSupportPriority managedObj)
     {
         managedObj = (Autodesk.Revit.DB.Structure.AnalyticalSupportPriority)(*(int*)nativeObj);
     }
@@ -72,27 +73,27 @@ internal partial class Module1
         return *(long*)holder == 0L;
     }
 
-    internal static unsafe void ReadSurfaceElementProjectionZEnum(SurfaceElementProjectionZ.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.SurfaceElementProjectionZ managedObj)
+    internal static unsafe void ReadSurfaceElementProjectionZEnum(global::SurfaceElementProjectionZ.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.SurfaceElementProjectionZ managedObj)
     {
         managedObj = (Autodesk.Revit.DB.Structure.SurfaceElementProjectionZ)(*(int*)nativeObj);
     }
 
-    internal static unsafe void WriteSurfaceElementProjectionZEnum(ref Autodesk.Revit.DB.Structure.SurfaceElementProjectionZ managedObj, SurfaceElementProjectionZ.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void WriteSurfaceElementProjectionZEnum(ref Autodesk.Revit.DB.Structure.SurfaceElementProjectionZ managedObj, global::SurfaceElementProjectionZ.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
 
-    internal static unsafe void ReadSurfaceElementExtensionEnum(SurfaceElementExtension.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.SurfaceElementExtension managedObj)
+    internal static unsafe void ReadSurfaceElementExtensionEnum(global::SurfaceElementExtension.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.SurfaceElementExtension managedObj)
     {
         managedObj = (Autodesk.Revit.DB.Structure.SurfaceElementExtension)(*(int*)nativeObj);
     }
 
-    internal static unsafe void WriteSurfaceElementExtensionEnum(ref Autodesk.Revit.DB.Structure.SurfaceElementExtension managedObj, SurfaceElementExtension.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void WriteSurfaceElementExtensionEnum(ref Autodesk.Revit.DB.Structure.SurfaceElementExtension managedObj, global::SurfaceElementExtension.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
 
-    internal static unsafe void WriteAnalyticalLoopTypeEnum(ref Autodesk.Revit.DB.Structure.AnalyticalLoopType managedObj, AnalyticalLoopType.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void WriteAnalyticalLoopTypeEnum(ref Autodesk.Revit.DB.Structure.AnalyticalLoopType managedObj, global::AnalyticalLoopType.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -105,26 +106,26 @@ internal partial class Module1
         return *(long*)holder == 0L;
     }
 
-    internal static unsafe void WriteAsset(ref Autodesk.Revit.Utility.Asset managedObj, RenderingAsset** nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void WriteAsset(ref global::Autodesk.Revit.DB.Visual.Asset managedObj, RenderingAsset** nativeObj, ManagedToNativeParameter convParam)
     {
         // The pointer-to-pointer parameter lets the converter place a native pointer into the
         // caller's slot. convParam is passed on unchanged.
         ConvertAssetToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ReadAsset(RenderingAsset* nativeObj, ref Autodesk.Revit.Utility.Asset managedObj)
+    internal static unsafe void ReadAsset(RenderingAsset* nativeObj, ref global::Autodesk.Revit.DB.Visual.Asset managedObj)
     {
         // The converter is given the native pointer and assigns managedObj through the ref
         // parameter.
         ConvertAssetFromNative(nativeObj, ref managedObj);
     }
 
-    internal static unsafe void ReadViewDisciplineEnum(ViewDiscipline.Enum* nativeObj, ref Autodesk.Revit.DB.ViewDiscipline managedObj)
+    internal static unsafe void ReadViewDisciplineEnum(global::ViewDiscipline.Enum* nativeObj, ref Autodesk.Revit.DB.ViewDiscipline managedObj)
     {
         managedObj = (Autodesk.Revit.DB.ViewDiscipline)(*(int*)nativeObj);
     }
 
-    internal static unsafe void WriteViewDisciplineEnum(ref Autodesk.Revit.DB.ViewDiscipline managedObj, ViewDiscipline.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void WriteViewDisciplineEnum(ref Autodesk.Revit.DB.ViewDiscipline managedObj, global::ViewDiscipline.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -225,12 +226,12 @@ internal partial class Module1
         ConvertAssemblyInstanceToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void WriteAssemblyDetailViewOrientationEnum(ref Autodesk.Revit.DB.AssemblyDetailViewOrientation managedObj, AssemblyDetailViewOrientation.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void WriteAssemblyDetailViewOrientationEnum(ref Autodesk.Revit.DB.AssemblyDetailViewOrientation managedObj, global::AssemblyDetailViewOrientation.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
 
-    internal static unsafe void ReadAssetProperty(AProperty* nativeObj, ref Autodesk.Revit.Utility.AssetProperty managedObj)
+    internal static unsafe void ReadAssetProperty(AProperty* nativeObj, ref global::Autodesk.Revit.DB.Visual.AssetProperty managedObj)
     {
         ConvertAssetPropertyFromNative(nativeObj, ref managedObj);
     }
@@ -741,7 +742,7 @@ internal partial class Module1
     /// The refclass tag is unused. Conversion, including how managedObj is assigned, is left to
     /// ConvertFormatOptionsFromNative.
     /// </summary>
-    internal static unsafe void ReadFormatOptions(FormatOptions* nativeObj, ref Autodesk.Revit.DB.FormatOptions managedObj, _api_type_tag_refclass tag)
+    internal static unsafe void ReadFormatOptions(FormatOptions* nativeObj, ref global::Autodesk.Revit.FormatOptions managedObj, _api_type_tag_refclass tag)
     {
         ConvertFormatOptionsFromNative(nativeObj, ref managedObj);
     }
@@ -750,14 +751,14 @@ internal partial class Module1
     /// The native side is a pointer to a pointer, so FormatOptionsToNative can write the resulting
     /// native pointer into the caller's slot. The tag is unused.
     /// </summary>
-    internal static unsafe void WriteFormatOptions(ref Autodesk.Revit.DB.FormatOptions managedObj, FormatOptions** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_refclass tag)
+    internal static unsafe void WriteFormatOptions(ref global::Autodesk.Revit.FormatOptions managedObj, FormatOptions** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_refclass tag)
     {
         FormatOptionsToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ReadDisplayUnitTypeEnum(DisplayUnitType.Enum* nativeObj, ref Autodesk.Revit.DB.DisplayUnitType managedObj, _api_type_tag_enum tag)
+    internal static unsafe void ReadDisplayUnitTypeEnum(DisplayUnitType.Enum* nativeObj, ref global::Autodesk.Revit.Enums.DisplayUnitType managedObj, _api_type_tag_enum tag)
     {
-        managedObj = (Autodesk.Revit.DB.DisplayUnitType)(*(int*)nativeObj);
+        managedObj = (global::Autodesk.Revit.Enums.DisplayUnitType)(*(int*)nativeObj);
     }
 
     internal static unsafe void WriteFamily(ref Autodesk.Revit.DB.Family managedObj, Family** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_refclass tag)
@@ -912,7 +913,7 @@ internal partial class Module1
         ConvertVectorSettingsToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ReadAnalysisDisplayStyleVectorTextTypeEnum(AnalysisDisplayStyleVectorTextType.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorTextType managedObj, _api_type_tag_enum tag)
+    internal static unsafe void ReadAnalysisDisplayStyleVectorTextTypeEnum(global::AnalysisDisplayStyleVectorTextType.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorTextType managedObj, _api_type_tag_enum tag)
     {
         // This is a plain 32-bit cast with an unused tag. There is no matching writer for the
         // vector text type among these methods.

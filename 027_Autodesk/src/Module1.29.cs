@@ -4,18 +4,20 @@ internal partial class Module1
 	/// The Cdecl convention must match the native export, otherwise the stack is unbalanced on
 	/// return. SuppressUnmanagedCodeSecurity skips the per-call security stack walk.
 	/// </summary>
-	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+	[global::System.Runtime.InteropServices.DllImport("RevitAPI", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurityAttribute]
 	internal static extern unsafe void evgc(sbyte** p0, int p1, int p2, int p3);
+#if REPEAT_DECLARATION
 	/// <summary>
 	/// This has the same calling convention and security settings as evgc. The returned pointer is
 	/// stored as a 64-bit value by ReadHandleToKwb.
 	/// </summary>
-	[global::System.Runtime.InteropServices.DllImport("", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+	[global::System.Runtime.InteropServices.DllImport("RevitAPI", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
 	[global::System.Security.SuppressUnmanagedCodeSecurityAttribute]
 	internal static extern unsafe void* evie(sbyte* p0);
+#endif
 	internal static unsafe void VectorTextTypeToNative(ref global::Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorTextType managedObj, global::AnalysisDisplayStyleVectorTextType.Enum* nativeObj, global::ManagedToNativeParameter convParam, global::_api_type_tag_enum typeTag)
 	{
 		*(int*)(nativeObj) = ((int)(managedObj));
@@ -175,7 +177,7 @@ internal partial class Module1
 	{
 		*(int*)(nativeObj) = ((int)(managedObj));
 	}
-	internal static unsafe void CurveHandleToNative(ref global::Autodesk.Revit.DB.Curve managedObj, global::GCurve** nativeObj, global::ManagedToNativeParameter convParam, global::_api_type_tag_refclass typeTag)
+	internal static unsafe void CurveHandleToNative(ref global::Curve managedObj, global::GCurve** nativeObj, global::ManagedToNativeParameter convParam, global::_api_type_tag_refclass typeTag)
 	{
 		global::Module1.ConvertCurveToNative(managedObj, nativeObj, convParam);
 	}
@@ -199,9 +201,9 @@ internal partial class Module1
 	{
 		*(int*)(nativeObj) = ((int)(managedObj));
 	}
-	internal static unsafe void SupportTypeFromNative(global::AnalyticalSupportType.Enum* nativeObj, ref global::Autodesk.Revit.DB.Structure.AnalyticalSupportType managedObj, global::_api_type_tag_enum typeTag)
+	internal static unsafe void SupportTypeFromNative(global::AnalyticalSupportType.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.AnalyticalSupportType managedObj, global::_api_type_tag_enum typeTag)
 	{
-		managedObj = ((global::Autodesk.Revit.DB.Structure.AnalyticalSupportType)(*(int*)(nativeObj)));
+		managedObj = ((global::Autodesk.Revit.Structural.Enums.AnalyticalSupportType)(*(int*)(nativeObj)));
 	}
 	internal static unsafe void SupportPriorityFromNative(global::AnalyticalSupportPriority.Enum* nativeObj, ref global::Autodesk.Revit.DB.Structure.AnalyticalSupportPriority managedObj, global::_api_type_tag_enum typeTag)
 	{
@@ -227,11 +229,11 @@ internal partial class Module1
 	{
 		*(int*)(nativeObj) = ((int)(managedObj));
 	}
-	internal static unsafe void AssetHandleToNative(ref global::Autodesk.Revit.Utility.Asset managedObj, global::RenderingAsset** nativeObj, global::ManagedToNativeParameter convParam, global::_api_type_tag_refclass typeTag)
+	internal static unsafe void AssetHandleToNative(ref global::Asset managedObj, global::RenderingAsset** nativeObj, global::ManagedToNativeParameter convParam, global::_api_type_tag_refclass typeTag)
 	{
 		global::Module1.ConvertAssetToNative(managedObj, nativeObj, convParam);
 	}
-	internal static unsafe void RenderingAssetFromNative(global::RenderingAsset* nativeObj, ref global::Autodesk.Revit.Utility.Asset managedObj, global::_api_type_tag_refclass typeTag)
+	internal static unsafe void RenderingAssetFromNative(global::RenderingAsset* nativeObj, ref global::Asset managedObj, global::_api_type_tag_refclass typeTag)
 	{
 		// This forwards directly to ggnj with no null check here, unlike
 		// FailureRegistryFromNative.
@@ -311,7 +313,7 @@ internal partial class Module1
 	{
 		*(int*)(nativeObj) = ((int)(managedObj));
 	}
-	internal static unsafe void AssetPropertyFromNative(global::AProperty* nativeObj, ref global::Autodesk.Revit.Utility.AssetProperty managedObj, global::_api_type_tag_refclass typeTag)
+	internal static unsafe void AssetPropertyFromNative(global::AProperty* nativeObj, ref global::AssetProperty managedObj, global::_api_type_tag_refclass typeTag)
 	{
 		// This forwards directly to ggnf with no null check here.
 		global::Module1.ggnf(nativeObj, ref managedObj);
@@ -476,7 +478,7 @@ internal partial class Module1
 	{
 		return value;
 	}
-	internal static unsafe void TransformFromNative(global::AmgHandle* nativeObj, ref global::Autodesk.Revit.DB.Transform managedObj, global::_api_type_tag_owner typeTag)
+	internal static unsafe void TransformFromNative(global::AmgHandle* nativeObj, ref global::Transform managedObj, global::_api_type_tag_owner typeTag)
 	{
 		ulong handle = (ulong)(*(long*)(nativeObj));
 		// A zero handle yields null and the slot is left as it was, so callers must accept a null
@@ -493,7 +495,7 @@ internal partial class Module1
 			// would leave two owners of one handle.
 			global::NativeTransform* h = (global::NativeTransform*)(handle);
 			*(long*)(nativeObj) = 0;
-			managedObj = new global::Autodesk.Revit.DB.Transform(h, true);
+			managedObj = new global::Transform(h, true);
 		}
 	}
 	internal static unsafe global::PlinthBlock* PassThroughGzw(global::PlinthBlock* value)
@@ -631,7 +633,7 @@ internal partial class Module1
 			global::Module1.ecwi(nativeObj, ref managedObj);
 		}
 	}
-	internal static unsafe void FailuresProcessorHandleToNative(ref global::Autodesk.Revit.DB.IFailuresProcessor managedObj, global::IFailuresProcessor** nativeObj, global::ManagedToNativeParameter convParam, global::_api_type_tag_interface typeTag)
+	internal static unsafe void FailuresProcessorHandleToNative(ref global::IFailuresProcessor managedObj, global::IFailuresProcessor** nativeObj, global::ManagedToNativeParameter convParam, global::_api_type_tag_interface typeTag)
 	{
 		global::Module1.ecwz(managedObj, nativeObj, convParam);
 	}

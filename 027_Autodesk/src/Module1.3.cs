@@ -5,6 +5,9 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 using digInt = System.UInt64;
+using ElementColorFillType = global::Autodesk.Revit.DB.ElementColorFillType;
+using ElementColorFillStencilType = global::Autodesk.Revit.DB.ElementColorFillStencilType;
+using ElementTypeKey = global::Autodesk.Revit.DB.ElementTypeKey;
 
 internal partial class Module1
 {
@@ -374,7 +377,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsRevitFamilyLoadOptions(Autodesk.Revit.DB.IFamilyLoadOptions options) => options is Autodesk.Revit.DB.RevitUIFamilyLoadOptions;
+    internal static bool IsRevitFamilyLoadOptions(global::Autodesk.Revit.IFamilyLoadOptions options) => options is Autodesk.Revit.DB.RevitUIFamilyLoadOptions;
     
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsValidFileName(string name) => (!string.IsNullOrEmpty(name) && (name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) == -1));
@@ -599,7 +602,7 @@ internal partial class Module1
     internal static unsafe void FreeWithFillSet5(void* p, WithFill* fill) => evcl(p);
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ElementSystemHasNoId(ElementSystemBase* self, ElementId id) => false;
+    internal static unsafe bool ElementSystemHasNoId(ElementSystemBase* self, global::Autodesk.Revit.DB.ElementId id) => false;
     
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsElementSystemEmpty(ElementSystemBase* self) => false;

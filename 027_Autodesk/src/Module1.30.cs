@@ -17,19 +17,19 @@ internal unsafe partial class Module1
 /// The value is passed through evie before it is stored. The plain CopyIdTo* variants copy the 8
 /// bytes unchanged, so the two kinds are not interchangeable.
 /// </summary>
-internal static Native.Std70.Block8Record50* CopyConvertedIdToAhzCursor(AhzVectorHandle* source, Native.Std70.Block8Record50* cursor) { *(sbyte**)cursor= evie(*(sbyte**)source); return cursor; }
+internal static Native.Std70.Block8Record50* CopyConvertedIdToAhzCursor(AhzVectorHandle* source, Native.Std70.Block8Record50* cursor) { *(sbyte**)cursor= (sbyte*)(evie(*(sbyte**)source)); return cursor; }
 /// <summary>
 /// Copies the raw 8-byte value from source into the cursor and returns the cursor so calls can be
 /// chained.
 /// </summary>
 internal static Native.Std70.Block8Record04* CopyIdToColorEntryCursor(HandleSlot2* source, Native.Std70.Block8Record04* cursor) { *(long*)cursor= *(long*)source; return cursor; }
-internal static Native.Std70.Block8Record04* CopyConvertedIdToColorEntryCursor(HandleSlot2* source, Native.Std70.Block8Record04* cursor) { *(sbyte**)cursor= evie(*(sbyte**)source); return cursor; }
+internal static Native.Std70.Block8Record04* CopyConvertedIdToColorEntryCursor(HandleSlot2* source, Native.Std70.Block8Record04* cursor) { *(sbyte**)cursor= (sbyte*)(evie(*(sbyte**)source)); return cursor; }
 internal static Native.Std70.NativeRecord04* CopyIdToKmCursor(NativePointSpanSet* source, Native.Std70.NativeRecord04* cursor) { *(long*)cursor= *(long*)source; return cursor; }
-internal static Native.Std70.NativeRecord04* CopyConvertedIdToKmCursor(NativePointSpanSet* source, Native.Std70.NativeRecord04* cursor) { *(sbyte**)cursor= evie(*(sbyte**)source); return cursor; }
+internal static Native.Std70.NativeRecord04* CopyConvertedIdToKmCursor(NativePointSpanSet* source, Native.Std70.NativeRecord04* cursor) { *(sbyte**)cursor= (sbyte*)(evie(*(sbyte**)source)); return cursor; }
 internal static Native.Std70.Block8Record47* CopyIdToEhoCursor(EhoVectorHandle* source, Native.Std70.Block8Record47* cursor) { *(long*)cursor= *(long*)source; return cursor; }
-internal static Native.Std70.Block8Record47* CopyConvertedIdToEhoCursor(EhoVectorHandle* source, Native.Std70.Block8Record47* cursor) { *(sbyte**)cursor= evie(*(sbyte**)source); return cursor; }
+internal static Native.Std70.Block8Record47* CopyConvertedIdToEhoCursor(EhoVectorHandle* source, Native.Std70.Block8Record47* cursor) { *(sbyte**)cursor= (sbyte*)(evie(*(sbyte**)source)); return cursor; }
 internal static Native.Std70.Block8Record48* CopyIdToKjrCursor(NativeBlock372* source, Native.Std70.Block8Record48* cursor) { *(long*)cursor= *(long*)source; return cursor; }
-internal static Native.Std70.Block8Record48* CopyConvertedIdToKjrCursor(NativeBlock372* source, Native.Std70.Block8Record48* cursor) { *(sbyte**)cursor= evie(*(sbyte**)source); return cursor; }
+internal static Native.Std70.Block8Record48* CopyConvertedIdToKjrCursor(NativeBlock372* source, Native.Std70.Block8Record48* cursor) { *(sbyte**)cursor= (sbyte*)(evie(*(sbyte**)source)); return cursor; }
 /// <summary>
 /// Hands the pointer to the caller and zeroes the slot. From then on, whatever disposes the slot no
 /// longer frees the object, and the caller must.
@@ -38,9 +38,9 @@ internal static GFace* ReleaseGFace(OpaqueRecord132* slot) { var ptr= *(GFace**)
 internal static GPolyCurve* ReleaseGPolyCurve(OpaqueRecord138* slot) { var ptr= *(GPolyCurve**)slot; *(long*)slot = 0; return ptr; }
 internal static AssemblyDifference* ReleaseAssemblyDifference(OpaqueRecord050* slot) { var ptr= *(AssemblyDifference**)slot; *(long*)slot = 0; return ptr; }
 internal static Native.Std70.Block8Record02* CopyIdToPropertyCursor(NativeHandle20* source, Native.Std70.Block8Record02* cursor) { *(long*)cursor= *(long*)source; return cursor; }
-internal static Native.Std70.Block8Record02* CopyConvertedIdToPropertyCursor(NativeHandle20* source, Native.Std70.Block8Record02* cursor) { *(sbyte**)cursor= evie(*(sbyte**)source); return cursor; }
+internal static Native.Std70.Block8Record02* CopyConvertedIdToPropertyCursor(NativeHandle20* source, Native.Std70.Block8Record02* cursor) { *(sbyte**)cursor= (sbyte*)(evie(*(sbyte**)source)); return cursor; }
 internal static Native.Std70.Block8Record01* CopyIdToPropertyICursor(NativeHandle19* source, Native.Std70.Block8Record01* cursor) { *(long*)cursor= *(long*)source; return cursor; }
-internal static Native.Std70.Block8Record01* CopyConvertedIdToPropertyICursor(NativeHandle19* source, Native.Std70.Block8Record01* cursor) { *(sbyte**)cursor= evie(*(sbyte**)source); return cursor; }
+internal static Native.Std70.Block8Record01* CopyConvertedIdToPropertyICursor(NativeHandle19* source, Native.Std70.Block8Record01* cursor) { *(sbyte**)cursor= (sbyte*)(evie(*(sbyte**)source)); return cursor; }
 internal static UnitType.Enum* ReadEnumValue(Native.Std70.NativeRecord50* cursor) { return *(UnitType.Enum**)cursor; }
 /// <summary>
 /// Advances by 4 bytes, not 8 as the other cursors do, because each element here is a
@@ -467,7 +467,7 @@ internal static void MarshalBuildingEnvelopeAnalyzerOptions(Autodesk.Revit.DB.An
         }
         throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId(@"D:\Sundial\2015_px64\Source\API\ValteVio\inc\APIBuildingEnvelopeAnalyzerOptionsTypeConverter.h", 85, "APIBuildingEnvelopeAnalyzerOptionsTypeConverter::ManagedToNative"), convParam.ArgName,  convParam.ToString() );
     }
-    *(long*)(nativeObj) = managedObj.getNativeObjectAsBuildingEnvelopeAnalyzerOptions();
+    *(long*)(nativeObj) = (long)(managedObj.getNativeObjectAsBuildingEnvelopeAnalyzerOptions());
 }
 /// <summary>
 /// Nonzero slots transfer to the managed wrapper and the slot is cleared. Zero slots yield null.
@@ -516,7 +516,7 @@ internal static void MarshalFilterRule(Autodesk.Revit.DB.FilterRule managedObj, 
         }
         throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId(@"D:\Sundial\2015_px64\Source\API\ValteVio\inc\APIFilterRuleTypeConverter.h", 81, "APIFilterRuleTypeConverter::ManagedToNative"), convParam.ArgName,  convParam.ToString() );
     }
-    *(long*)(nativeObj) = managedObj.getNativeObjectAsFilterRule();
+    *(long*)(nativeObj) = (long)(managedObj.getNativeObjectAsFilterRule());
 }
 internal static void MarshalOutline(NativeOutlineHandle* nativeObj, ref Autodesk.Revit.DB.Outline managedObj)
 {
@@ -545,7 +545,7 @@ internal static void MarshalOutlineToNative(Autodesk.Revit.DB.Outline managedObj
         }
         throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId(@"D:\Sundial\2015_px64\Source\API\ValteVio\inc\APIOutlineTypeConverter.h", 72, "APIOutlineTypeConverter::ManagedToNative"), convParam.ArgName,  convParam.ToString() );
     }
-    *(long*)(nativeObj) = managedObj.getNativeObjectAsOutline();
+    *(long*)(nativeObj) = (long)(managedObj.getNativeObjectAsOutline());
 }
 internal static void DisposePartMakerKyl(Native.NativeBlock34* slot)
 {

@@ -337,9 +337,9 @@ internal partial class Module1
 	/// the managed enum's members arrives as an unnamed value rather than an error. The same holds
 	/// for every enum copy in this file, in both directions.
 	/// </summary>
-	internal unsafe static void efnx(LanguageType.Enum* nativeObj, ref Autodesk.Revit.ApplicationServices.LanguageType managedObj)
+	internal unsafe static void efnx(LanguageType.Enum* nativeObj, ref global::Autodesk.Revit.Enums.LanguageType managedObj)
 	{
-		managedObj = (Autodesk.Revit.ApplicationServices.LanguageType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.Enums.LanguageType)(*(int*)nativeObj);
 	}
 
 	internal unsafe static void efny(DocumentVersion* nativeObj, ref Autodesk.Revit.DB.DocumentVersion managedObj)
@@ -481,14 +481,14 @@ internal partial class Module1
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal unsafe static void efpv(ref Autodesk.Revit.DB.Structure.StructuralType managedObj, StructuralType.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal unsafe static void efpv(ref global::Autodesk.Revit.Structural.Enums.StructuralType managedObj, StructuralType.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal unsafe static void efpw(StructuralType.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.StructuralType managedObj)
+	internal unsafe static void efpw(StructuralType.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.StructuralType managedObj)
 	{
-		managedObj = (Autodesk.Revit.DB.Structure.StructuralType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.Structural.Enums.StructuralType)(*(int*)nativeObj);
 	}
 
 	internal unsafe static void efpx(ref Autodesk.Revit.DB.Structure.StructuralInstanceUsage managedObj, StructuralInstanceUsage.Enum* nativeObj, ManagedToNativeParameter convParam)
@@ -618,9 +618,9 @@ internal partial class Module1
 	/// <summary>
 	/// The _T tag only selects this overload. Its value is never read, and the body matches efnx.
 	/// </summary>
-	internal unsafe static void efsl(LanguageType.Enum* nativeObj, ref Autodesk.Revit.ApplicationServices.LanguageType managedObj, _api_type_tag_enum _T)
+	internal unsafe static void efsl(LanguageType.Enum* nativeObj, ref global::Autodesk.Revit.Enums.LanguageType managedObj, _api_type_tag_enum _T)
 	{
-		managedObj = (Autodesk.Revit.ApplicationServices.LanguageType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.Enums.LanguageType)(*(int*)nativeObj);
 	}
 
 	/// <summary>
@@ -706,14 +706,14 @@ internal partial class Module1
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal unsafe static void eftj(ref Autodesk.Revit.DB.Structure.StructuralType managedObj, StructuralType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum _T)
+	internal unsafe static void eftj(ref global::Autodesk.Revit.Structural.Enums.StructuralType managedObj, StructuralType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum _T)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal unsafe static void eftk(StructuralType.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.StructuralType managedObj, _api_type_tag_enum _T)
+	internal unsafe static void eftk(StructuralType.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.StructuralType managedObj, _api_type_tag_enum _T)
 	{
-		managedObj = (Autodesk.Revit.DB.Structure.StructuralType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.Structural.Enums.StructuralType)(*(int*)nativeObj);
 	}
 
 	internal unsafe static void eftl(ref Autodesk.Revit.DB.Structure.StructuralInstanceUsage managedObj, StructuralInstanceUsage.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum _T)

@@ -23,7 +23,7 @@ unsafe internal partial class Module1
                 {
                     FunctionId id = new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APICurveElemTypeConverter.h", 81, "APICurveElemTypeConverter::ManagedToNative");
                     // The exception reports the caller's argument name taken from convParam.
-                    throw new ArgumentNullException(id, convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Exceptions.ArgumentNullException(id, convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -48,7 +48,7 @@ unsafe internal partial class Module1
                 else
                 {
                     FunctionId id = new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIReferencePointTypeConverter.h", 81, "APIReferencePointTypeConverter::ManagedToNative");
-                    throw new ArgumentNullException(id, convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Exceptions.ArgumentNullException(id, convParam.ArgName, convParam.ToString());
                 }
             }
         }

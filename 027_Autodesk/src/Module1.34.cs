@@ -1,9 +1,13 @@
+using ElementColorFillType = global::Autodesk.Revit.DB.ElementColorFillType;
+using ElementColorFillStencilType = global::Autodesk.Revit.DB.ElementColorFillStencilType;
 internal partial class Module1
 {
-  [System.Runtime.InteropServices.DllImport("", EntryPoint="?g_fnDlgt@Support@ValteVio@Autodesk@@0PAUFP_UpdateClipEntry@ClipTool@RevitUI@3@TClipToolInternal@ValteVioUI@3@PAVClipTool@53@PAVViewFrame@53@@ZEA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true), 
+#if REPEAT_DECLARATION
+  [System.Runtime.InteropServices.DllImport("RevitAPI", EntryPoint="?g_fnDlgt@Support@ValteVio@Autodesk@@0PAUFP_UpdateClipEntry@ClipTool@RevitUI@3@TClipToolInternal@ValteVioUI@3@PAVClipTool@53@PAVViewFrame@53@@ZEA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true), 
    System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), 
    System.Security.SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void* evie(sbyte* p0);
+#endif
   /// <summary>
   /// Copies the 8-byte pointer exactly as it is. Unlike CopyResolvedPointer, the value is not
   /// passed through evie.
@@ -655,7 +659,7 @@ internal partial class Module1
   internal static unsafe object ViewSection_DBViewSection_Creator (DBViewSection* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
   {
     object m;
-    m = new Autodesk.Revit.DB.ViewSection(pNativeObj, owned);
+    m = new global::Autodesk.Revit.Elements.ViewSection(pNativeObj, owned);
     return m;
   }
   internal static unsafe object View_DBView_Creator (DBView* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)

@@ -7,7 +7,7 @@ internal partial class @Module1
     /// outcomes: a null convParam leaves *nativeObj unwritten, NullAllowed writes null, and any
     /// other option throws.
     /// </summary>
-    internal static unsafe void SatExportOptionsToNative(global::Autodesk.Revit.DB.SATExportOptions managedObj, SATExportOptions** nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void SatExportOptionsToNative(global::SATExportOptions managedObj, SATExportOptions** nativeObj, ManagedToNativeParameter convParam)
     {
         if (managedObj == null)
         {
@@ -23,7 +23,7 @@ internal partial class @Module1
             // the converter that raised it.
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISATExportOptionsTypeConverter.h", 77, "APISATExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISATExportOptionsTypeConverter.h", 77, "APISATExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -186,7 +186,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIPickTypeConverter.h", 96, "APIPickTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIPickTypeConverter.h", 96, "APIPickTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -232,7 +232,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIAUnitsTypeConverter.h", 75, "APIAUnitsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIAUnitsTypeConverter.h", 75, "APIAUnitsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -252,7 +252,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIFailureMessageKeyTypeConverter.h", 72, "APIFailureMessageKeyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIFailureMessageKeyTypeConverter.h", 72, "APIFailureMessageKeyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -270,7 +270,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIFailureMessageTypeConverter.h", 77, "APIFailureMessageTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIFailureMessageTypeConverter.h", 77, "APIFailureMessageTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -288,7 +288,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIGBXMLExportOptionsTypeConverter.h", 85, "APIGBXMLExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIGBXMLExportOptionsTypeConverter.h", 85, "APIGBXMLExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -306,7 +306,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIIFCExportOptionsTypeConverter.h", 85, "APIIFCExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIIFCExportOptionsTypeConverter.h", 85, "APIIFCExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -324,7 +324,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIImageExportOptionsTypeConverter.h", 77, "APIImageExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIImageExportOptionsTypeConverter.h", 77, "APIImageExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -342,7 +342,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIMassGBXMLExportOptionsTypeConverter.h", 85, "APIMassGBXMLExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIMassGBXMLExportOptionsTypeConverter.h", 85, "APIMassGBXMLExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -360,7 +360,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APINavisworksExportOptionsTypeConverter.h", 85, "APINavisworksExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APINavisworksExportOptionsTypeConverter.h", 85, "APINavisworksExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -378,7 +378,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIReloadLatestOptionsTypeConverter.h", 77, "APIReloadLatestOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIReloadLatestOptionsTypeConverter.h", 77, "APIReloadLatestOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -396,7 +396,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISaveAsOptionsTypeConverter.h", 85, "APISaveAsOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISaveAsOptionsTypeConverter.h", 85, "APISaveAsOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -414,7 +414,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISaveOptionsTypeConverter.h", 72, "APISaveOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISaveOptionsTypeConverter.h", 72, "APISaveOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -432,7 +432,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISynchronizeWithCentralOptionsTypeConverter.h", 77, "APISynchronizeWithCentralOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISynchronizeWithCentralOptionsTypeConverter.h", 77, "APISynchronizeWithCentralOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -450,7 +450,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APITransactWithCentralOptionsTypeConverter.h", 81, "APITransactWithCentralOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APITransactWithCentralOptionsTypeConverter.h", 81, "APITransactWithCentralOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -487,7 +487,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIElementFilterTypeConverter.h", 81, "APIElementFilterTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIElementFilterTypeConverter.h", 81, "APIElementFilterTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -506,7 +506,7 @@ internal partial class @Module1
 
     internal static unsafe object DocumentClosedEventArgs_DocumentClosedEventArgs_Creator(DocumentClosedEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::Autodesk.Revit.DB.Events.DocumentClosedEventArgs(pNativeObj, @owned);
+        return new global::DocumentClosedEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentClosingEventArgs_DocumentClosingEventArgs_Creator(DocumentClosingEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
@@ -516,22 +516,22 @@ internal partial class @Module1
 
     internal static unsafe object DocumentCreatedEventArgs_DocumentCreatedEventArgs_Creator(DocumentCreatedEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::Autodesk.Revit.DB.Events.DocumentCreatedEventArgs(pNativeObj, @owned);
+        return new global::DocumentCreatedEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentCreatingEventArgs_DocumentCreatingEventArgs_Creator(DocumentCreatingEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::Autodesk.Revit.DB.Events.DocumentCreatingEventArgs(pNativeObj, @owned);
+        return new global::DocumentCreatingEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentOpenedEventArgs_DocumentOpenedEventArgs_Creator(DocumentOpenedEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::Autodesk.Revit.DB.Events.DocumentOpenedEventArgs(pNativeObj, @owned);
+        return new global::DocumentOpenedEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentOpeningEventArgs_DocumentOpeningEventArgs_Creator(DocumentOpeningEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::Autodesk.Revit.DB.Events.DocumentOpeningEventArgs(pNativeObj, @owned);
+        return new global::DocumentOpeningEventArgs(pNativeObj, @owned);
     }
 
     /// <summary>
@@ -558,12 +558,12 @@ internal partial class @Module1
 
     internal static unsafe object DocumentPrintedEventArgs_DocumentPrintedEventArgs_Creator(DocumentPrintedEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::Autodesk.Revit.DB.Events.DocumentPrintedEventArgs(pNativeObj, @owned);
+        return new global::DocumentPrintedEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentPrintingEventArgs_DocumentPrintingEventArgs_Creator(DocumentPrintingEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::Autodesk.Revit.DB.Events.DocumentPrintingEventArgs(pNativeObj, @owned);
+        return new global::DocumentPrintingEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentSavedAsEventArgs_DocumentSavedAsEventArgs_Creator(DocumentSavedAsEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
@@ -573,17 +573,17 @@ internal partial class @Module1
 
     internal static unsafe object DocumentSavedEventArgs_DocumentSavedEventArgs_Creator(DocumentSavedEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::Autodesk.Revit.DB.Events.DocumentSavedEventArgs(pNativeObj, @owned);
+        return new global::DocumentSavedEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentSavingAsEventArgs_DocumentSavingAsEventArgs_Creator(DocumentSavingAsEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::Autodesk.Revit.DB.Events.DocumentSavingAsEventArgs(pNativeObj, @owned);
+        return new global::DocumentSavingAsEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentSavingEventArgs_DocumentSavingEventArgs_Creator(DocumentSavingEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::Autodesk.Revit.DB.Events.DocumentSavingEventArgs(pNativeObj, @owned);
+        return new global::DocumentSavingEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentSynchronizedWithCentralEventArgs_DocumentSynchronizedWithCentralEventArgs_Creator(DocumentSynchronizedWithCentralEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
@@ -598,7 +598,7 @@ internal partial class @Module1
 
     internal static unsafe object DocumentWorksharingEnabledEventArgs_DocumentWorksharingEnabledEventArgs_Creator(DocumentWorksharingEnabledEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::Autodesk.Revit.DB.Events.DocumentWorksharingEnabledEventArgs(pNativeObj, @owned);
+        return new global::DocumentWorksharingEnabledEventArgs(pNativeObj, @owned);
     }
 
     /// <summary>

@@ -13,7 +13,7 @@ internal partial class Module1
     /// drops the per-call permission stack walk, so any rule about who may call this has to live in
     /// the managed callers.
     /// </summary>
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("RevitAPI", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void evci( AString* p0);
@@ -363,12 +363,12 @@ internal partial class Module1
         ConvertExportFontTableToNative(managedObj, nativeObj, convParam);
     }
 
-    internal unsafe static void ConvertLineScalingFromNative( LineScaling.Enum* nativeObj, ref Autodesk.Revit.DB.LineScaling managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertLineScalingFromNative( LineScaling.Enum* nativeObj, ref global::Autodesk.Revit.Enums.LineScaling managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.LineScaling)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.LineScaling)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertLineScalingToNative(ref Autodesk.Revit.DB.LineScaling managedObj, LineScaling.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertLineScalingToNative(ref global::Autodesk.Revit.Enums.LineScaling managedObj, LineScaling.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }
@@ -403,22 +403,22 @@ internal partial class Module1
         *((int*)nativeObj) = (int)managedObj;
     }
 
-    internal unsafe static void ConvertExportUnitFromNative( ExportUnit.Enum* nativeObj, ref Autodesk.Revit.DB.ExportUnit managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertExportUnitFromNative( ExportUnit.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ExportUnit managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.ExportUnit)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.ExportUnit)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertExportUnitToNative(ref Autodesk.Revit.DB.ExportUnit managedObj, ExportUnit.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertExportUnitToNative(ref global::Autodesk.Revit.Enums.ExportUnit managedObj, ExportUnit.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }
 
-    internal unsafe static void ConvertACADVersionFromNative( ACADVersion.Enum* nativeObj, ref Autodesk.Revit.DB.ACADVersion managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertACADVersionFromNative( ACADVersion.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ACADVersion managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.ACADVersion)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.ACADVersion)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertACADVersionToNative(ref Autodesk.Revit.DB.ACADVersion managedObj, ACADVersion.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertACADVersionToNative(ref global::Autodesk.Revit.Enums.ACADVersion managedObj, ACADVersion.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }
@@ -462,32 +462,32 @@ internal partial class Module1
         ConvertExportLineweightTableToNative(managedObj, nativeObj, convParam);
     }
 
-    internal unsafe static void ConvertImportUnitFromNative( ImportUnit.Enum* nativeObj, ref Autodesk.Revit.DB.ImportUnit managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertImportUnitFromNative( ImportUnit.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ImportUnit managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.ImportUnit)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.ImportUnit)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertImportUnitToNative(ref Autodesk.Revit.DB.ImportUnit managedObj, ImportUnit.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
-    {
-        *((int*)nativeObj) = (int)managedObj;
-    }
-
-    internal unsafe static void ConvertImportColorModeFromNative( ImportColorMode.Enum* nativeObj, ref Autodesk.Revit.DB.ImportColorMode managedObj,  _api_type_tag_enum __unnamed002)
-    {
-        managedObj = (Autodesk.Revit.DB.ImportColorMode)(*((int*)nativeObj));
-    }
-
-    internal unsafe static void ConvertImportColorModeToNative(ref Autodesk.Revit.DB.ImportColorMode managedObj, ImportColorMode.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertImportUnitToNative(ref global::Autodesk.Revit.Enums.ImportUnit managedObj, ImportUnit.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }
 
-    internal unsafe static void ConvertImportPlacementFromNative( ImportPlacement.Enum* nativeObj, ref Autodesk.Revit.DB.ImportPlacement managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertImportColorModeFromNative( ImportColorMode.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ImportColorMode managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.ImportPlacement)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.ImportColorMode)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertImportPlacementToNative(ref Autodesk.Revit.DB.ImportPlacement managedObj, ImportPlacement.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertImportColorModeToNative(ref global::Autodesk.Revit.Enums.ImportColorMode managedObj, ImportColorMode.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    {
+        *((int*)nativeObj) = (int)managedObj;
+    }
+
+    internal unsafe static void ConvertImportPlacementFromNative( ImportPlacement.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ImportPlacement managedObj,  _api_type_tag_enum __unnamed002)
+    {
+        managedObj = (global::Autodesk.Revit.Enums.ImportPlacement)(*((int*)nativeObj));
+    }
+
+    internal unsafe static void ConvertImportPlacementToNative(ref global::Autodesk.Revit.Enums.ImportPlacement managedObj, ImportPlacement.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }
@@ -527,12 +527,12 @@ internal partial class Module1
         ConvertSkpImportOptionsToNative(managedObj, nativeObj, convParam);
     }
 
-    internal unsafe static void ConvertSpacingRuleLayoutFromNative( SpacingRuleLayout.Enum* nativeObj, ref Autodesk.Revit.DB.SpacingRuleLayout managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertSpacingRuleLayoutFromNative( SpacingRuleLayout.Enum* nativeObj, ref global::Autodesk.Revit.Enums.SpacingRuleLayout managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.SpacingRuleLayout)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.SpacingRuleLayout)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertSpacingRuleLayoutToNative(ref Autodesk.Revit.DB.SpacingRuleLayout managedObj, SpacingRuleLayout.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertSpacingRuleLayoutToNative(ref global::Autodesk.Revit.Enums.SpacingRuleLayout managedObj, SpacingRuleLayout.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }

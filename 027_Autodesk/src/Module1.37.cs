@@ -40,24 +40,24 @@ internal partial class Module1
 	/// <summary>
 	/// Same unchecked int cast as FromNativeUndoOperation.
 	/// </summary>
-	internal static unsafe void FromNativeDocumentType (DocumentType.Enum* nativeObj, ref Autodesk.Revit.DB.DocumentType managedObj, _api_type_tag_enum __unnamed002)
+	internal static unsafe void FromNativeDocumentType (global::DocumentType.Enum* nativeObj, ref Autodesk.Revit.DB.DocumentType managedObj, _api_type_tag_enum __unnamed002)
 	{
 		managedObj = (Autodesk.Revit.DB.DocumentType)(*(int*)nativeObj);
 		return;
 	}
-	internal static unsafe void FromNativeFlowDirectionType (FlowDirectionType.Enum* nativeObj, ref Autodesk.Revit.DB.FlowDirectionType managedObj, _api_type_tag_enum __unnamed002)
+	internal static unsafe void FromNativeFlowDirectionType (FlowDirectionType.Enum* nativeObj, ref global::Autodesk.Revit.CYVEVIA.Enums.FlowDirectionType managedObj, _api_type_tag_enum __unnamed002)
 	{
-		managedObj = (Autodesk.Revit.DB.FlowDirectionType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.CYVEVIA.Enums.FlowDirectionType)(*(int*)nativeObj);
 		return;
 	}
-	internal static unsafe void FromNativeConnectorProfileType (ConnectorProfileType.Enum* nativeObj, ref Autodesk.Revit.DB.ConnectorProfileType managedObj, _api_type_tag_enum __unnamed002)
+	internal static unsafe void FromNativeConnectorProfileType (global::ConnectorProfileType.Enum* nativeObj, ref Autodesk.Revit.DB.ConnectorProfileType managedObj, _api_type_tag_enum __unnamed002)
 	{
 		managedObj = (Autodesk.Revit.DB.ConnectorProfileType)(*(int*)nativeObj);
 		return;
 	}
-	internal static unsafe void FromNativePartType (PartType.Enum* nativeObj, ref Autodesk.Revit.DB.PartType managedObj, _api_type_tag_enum __unnamed002)
+	internal static unsafe void FromNativePartType (PartType.Enum* nativeObj, ref global::Autodesk.Revit.CYVEVIA.Enums.PartType managedObj, _api_type_tag_enum __unnamed002)
 	{
-		managedObj = (Autodesk.Revit.DB.PartType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.CYVEVIA.Enums.PartType)(*(int*)nativeObj);
 		return;
 	}
 	internal static unsafe void FromNativeExtensibleStorageEntity (ESEntity* nativeObj, ref Autodesk.Revit.DB.ExtensibleStorage.Entity managedObj, _api_type_tag_refclass __unnamed002)
@@ -87,7 +87,7 @@ internal partial class Module1
 	/// Writes the managed value as a 32-bit int without validation, the reverse of
 	/// FromNativeDuplicateTypeAction.
 	/// </summary>
-	internal static unsafe void ToNativeDuplicateTypeAction (ref Autodesk.Revit.DB.DuplicateTypeAction managedObj, DuplicateTypeAction.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003)
+	internal static unsafe void ToNativeDuplicateTypeAction (ref Autodesk.Revit.DB.DuplicateTypeAction managedObj, global::DuplicateTypeAction.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003)
 	{
 		*(int*)nativeObj = (int)managedObj;
 		return;
@@ -97,7 +97,7 @@ internal partial class Module1
 		ehgt (managedObj, nativeObj, convParam);
 		return;
 	}
-	internal static unsafe void FromNativeDuplicateTypeAction (DuplicateTypeAction.Enum* nativeObj, ref Autodesk.Revit.DB.DuplicateTypeAction managedObj, _api_type_tag_enum __unnamed002)
+	internal static unsafe void FromNativeDuplicateTypeAction (global::DuplicateTypeAction.Enum* nativeObj, ref Autodesk.Revit.DB.DuplicateTypeAction managedObj, _api_type_tag_enum __unnamed002)
 	{
 		managedObj = (Autodesk.Revit.DB.DuplicateTypeAction)(*(int*)nativeObj);
 		return;
@@ -925,9 +925,9 @@ internal partial class Module1
 		*((long*)h) = (long)evie ((sbyte*)(*((long*)e)));
 		return h;
 	}
-	internal static unsafe PlanViewRangeError.Enum* GetPlanViewRangeErrorCurrent (Native.Std70.NativeRecord48* e)
+	internal static unsafe global::PlanViewRangeError.Enum* GetPlanViewRangeErrorCurrent (Native.Std70.NativeRecord48* e)
 	{
-		return (PlanViewRangeError.Enum*)(*((long*)e));
+		return (global::PlanViewRangeError.Enum*)(*((long*)e));
 	}
 	/// <summary>
 	/// Steps by 4 because PlanViewRangeError values are read as 32-bit ints, as in
@@ -1026,7 +1026,7 @@ internal partial class Module1
 	{
 		return ((byte)(((*((long*)e)) != (*((long*)_Right))) ? 1 : 0) != 0);
 	}
-	internal static unsafe Native.Std70.NativeRecord48* AssignPlanViewRangeErrorPointer (Native.Std70.NativeRecord48* e, PlanViewRangeError.Enum* _Ptr)
+	internal static unsafe Native.Std70.NativeRecord48* AssignPlanViewRangeErrorPointer (Native.Std70.NativeRecord48* e, global::PlanViewRangeError.Enum* _Ptr)
 	{
 		*((long*)e) = (long)_Ptr;
 		return e;
@@ -1137,7 +1137,7 @@ internal partial class Module1
 	/// Same unchecked int cast as FromNativeUndoOperation; pairs with the 4-byte stride of
 	/// AdvanceStdIteratorBy4.
 	/// </summary>
-	internal static unsafe void FromNativePlanViewRangeError (PlanViewRangeError.Enum* nativeObj, ref Autodesk.Revit.DB.PlanViewRangeError managedObj, _api_type_tag_enum __unnamed002)
+	internal static unsafe void FromNativePlanViewRangeError (global::PlanViewRangeError.Enum* nativeObj, ref Autodesk.Revit.DB.PlanViewRangeError managedObj, _api_type_tag_enum __unnamed002)
 	{
 		managedObj = (Autodesk.Revit.DB.PlanViewRangeError)(*(int*)nativeObj);
 		return;

@@ -974,7 +974,7 @@ internal partial class Module1
 	/// convParam is never used. The managed value's int is written directly into the native enum
 	/// slot, and the other ToNative enum conversions work the same way.
 	/// </summary>
-	internal unsafe static void MarshalDisplayUnitTypeToNative(ref Autodesk.Revit.DB.DisplayUnitType managedObj, DisplayUnitType.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal unsafe static void MarshalDisplayUnitTypeToNative(ref global::Autodesk.Revit.Enums.DisplayUnitType managedObj, DisplayUnitType.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}

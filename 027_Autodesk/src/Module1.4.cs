@@ -9,21 +9,21 @@ internal partial class Module1
 	/// Native call that reads the target currently held by a proxy link. GetTopology casts its
 	/// result back to PlanTopology.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+	[DllImport("RevitAPI", SetLastError=true, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ReferenceableClass* GetProxyTarget(ProxyLink* p0);
 
 	/// <summary>
 	/// SetTopology calls this only with a non-null pointer. The proxy then stores the pointer this
 	/// call returns, not the one passed in.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+	[DllImport("RevitAPI", SetLastError=true, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ReferenceableClass* AddReference(ReferenceableClass* p0);
 
 	/// <summary>
 	/// Native call that stores a target in a proxy link. SetTopology passes null here to detach the
 	/// proxy.
 	/// </summary>
-	[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+	[DllImport("RevitAPI", SetLastError=true, CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ProxyLink* SetProxyTarget(ProxyLink* p0, ReferenceableClass* p1);
 
 	/// <summary>

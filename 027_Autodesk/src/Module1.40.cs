@@ -6,25 +6,29 @@ internal partial class Module1
     /// walk for unmanaged-code permission on every call. SetLastError makes the runtime capture the
     /// thread's last error as soon as the call returns.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("RevitAPI", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void evbt(TreeNodeAllocator.AllocationInfo* p0);
+#if REPEAT_DECLARATION
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* p0, void* p1);
+#endif
+#if REPEAT_DECLARATION
     /// <summary>
     /// Single-argument delete frees a list object's storage after DeleteLvs, DeleteLwa or DeleteLwk
     /// has cleared it. It is reached from them only when bit 0 of their flags is set.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("RevitAPI", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* p0);
+#endif
     /// <summary>
     /// FreeLvsHandle forwards each element it is given to this routine.
     /// </summary>
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+    [System.Runtime.InteropServices.DllImport("RevitAPI", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void FreeElectricalDemandFactorValue(ElectricalDemandFactorValue* p0);
@@ -296,13 +300,13 @@ internal partial class Module1
     {
         NativeToExportPatternTableIterator(nativeObj, ref managedObj);
     }
-    internal static unsafe void WriteParameterType(ref Autodesk.Revit.DB.ParameterType managedObj, ParameterType.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void WriteParameterType(ref global::Autodesk.Revit.Parameters.ParameterType managedObj, ParameterType.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
-    internal static unsafe void ReadParameterType(ParameterType.Enum* nativeObj, ref Autodesk.Revit.DB.ParameterType managedObj)
+    internal static unsafe void ReadParameterType(ParameterType.Enum* nativeObj, ref global::Autodesk.Revit.Parameters.ParameterType managedObj)
     {
-        managedObj = (Autodesk.Revit.DB.ParameterType)(*(int*)nativeObj);
+        managedObj = (global::Autodesk.Revit.Parameters.ParameterType)(*(int*)nativeObj);
     }
     internal static unsafe void WriteExternalResourceMatchOptions(ref Autodesk.Revit.DB.ExternalResourceMatchOptions managedObj, ExternalResourceMatchOptions** nativeObj, ManagedToNativeParameter convParam)
     {
@@ -814,7 +818,7 @@ internal partial class Module1
     /// The display unit is stored as its raw int, with the same numbering rule as the other enum
     /// writes.
     /// </summary>
-    internal static unsafe void WriteDisplayUnitType(ref Autodesk.Revit.DB.DisplayUnitType managedObj, DisplayUnitType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+    internal static unsafe void WriteDisplayUnitType(ref global::Autodesk.Revit.Enums.DisplayUnitType managedObj, DisplayUnitType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
     {
         *(int*)nativeObj = (int)managedObj;
     }

@@ -13,20 +13,22 @@ internal partial class Module1
 	/// SetLastError keeps the native error code for Marshal.GetLastWin32Error. Cdecl means the
 	/// caller clears the arguments.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("RevitAPI", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static unsafe TreeNodeAllocator.AllocationInfo* evbr(TreeNodeAllocator.AllocationInfo* p0, TreeNodeAllocator.AllocationInfo* p1);
+#if REPEAT_DECLARATION
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("RevitAPI", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static unsafe void* evie(sbyte* p0);
+#endif
 
 	/// <summary>
 	/// This overload of evbr takes a single argument and differs from the one above only in arity.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("RevitAPI", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal extern static unsafe TreeNodeAllocator.AllocationInfo* evbr(TreeNodeAllocator.AllocationInfo* p0);

@@ -15,6 +15,7 @@ using System.Security.Permissions;
 using Native.Layouts;
 internal partial class Module1
 {
+#if REPEAT_DECLARATION
     /// <summary>
     /// SetLastError lets the native error code be read through Marshal.GetLastWin32Error
     /// immediately after the call returns.
@@ -23,9 +24,13 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void evbt(TreeNodeAllocator.AllocationInfo * _Addr);
+#endif
+#if REPEAT_DECLARATION
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     internal static extern unsafe void delete(void * _Ptr, void * _Where);
+#endif
+#if REPEAT_DECLARATION
     /// <summary>
     /// This single-argument overload is the one the Release...AndFree methods use to free list and
     /// map storage.
@@ -34,6 +39,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void delete(void * _Ptr);
+#endif
     /// <summary>
     /// The handle counts as null when its first 8 bytes read as zero. The second parameter is never
     /// read. The U1 attribute marshals the result as a single byte.
@@ -49,15 +55,15 @@ internal partial class Module1
     /// Copies the managed value's underlying int unchanged. No range check is made, so an undefined
     /// value such as (FamilySource)99 reaches native code as 99.
     /// </summary>
-    internal static unsafe void MarshalFamilySourceToNative(ref Autodesk.Revit.DB.FamilySource managedObj, FamilySource.Enum * nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void MarshalFamilySourceToNative(ref global::Autodesk.Revit.FamilySource managedObj, global::FamilySource.Enum * nativeObj, ManagedToNativeParameter convParam)
     {
         *(int *)nativeObj = (int)managedObj;
     }
-    internal static unsafe void MarshalFamilySourceFromNative(FamilySource.Enum * nativeObj, ref Autodesk.Revit.DB.FamilySource managedObj)
+    internal static unsafe void MarshalFamilySourceFromNative(global::FamilySource.Enum * nativeObj, ref global::Autodesk.Revit.FamilySource managedObj)
     {
         // The raw native int becomes the managed enum with no validation. If the native side holds
         // 7 and no member has that value, the result is still (FamilySource)7.
-        managedObj = (Autodesk.Revit.DB.FamilySource)(*(int *)nativeObj);
+        managedObj = (global::Autodesk.Revit.FamilySource)(*(int *)nativeObj);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsFamilySizeTableColumnHandleNull(LayoutBlock70 * x, void * unused)
@@ -96,7 +102,7 @@ internal partial class Module1
     {
         Module1.StructuralSectionToNative(managedObj, nativeObj, convParam);
     }
-    internal static unsafe void MarshalProfileFamilyUsageToNative(ref Autodesk.Revit.DB.ProfileFamilyUsage managedObj, ProfileFamilyUsage.Enum * nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void MarshalProfileFamilyUsageToNative(ref Autodesk.Revit.DB.ProfileFamilyUsage managedObj, global::ProfileFamilyUsage.Enum * nativeObj, ManagedToNativeParameter convParam)
     {
         *(int *)nativeObj = (int)managedObj;
     }
@@ -686,7 +692,7 @@ internal partial class Module1
     {
         Module1.FailureHandlingOptionsToNative(managedObj, nativeObj, convParam);
     }
-    internal static unsafe void MarshalTransactionStatusFromNative(TransactionStatus.Enum * nativeObj, ref Autodesk.Revit.DB.TransactionStatus managedObj, _api_type_tag_enum tag)
+    internal static unsafe void MarshalTransactionStatusFromNative(global::TransactionStatus.Enum * nativeObj, ref Autodesk.Revit.DB.TransactionStatus managedObj, _api_type_tag_enum tag)
     {
         managedObj = (Autodesk.Revit.DB.TransactionStatus)(*(int *)nativeObj);
     }
@@ -729,7 +735,7 @@ internal partial class Module1
     /// Duplicates the untagged MarshalFamilySourceToNative. Both overloads must stay the same, or
     /// the result will depend on which overload a caller binds to.
     /// </summary>
-    internal static unsafe void MarshalFamilySourceToNative(ref Autodesk.Revit.DB.FamilySource managedObj, FamilySource.Enum * nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+    internal static unsafe void MarshalFamilySourceToNative(ref global::Autodesk.Revit.FamilySource managedObj, global::FamilySource.Enum * nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
     {
         *(int *)nativeObj = (int)managedObj;
     }
@@ -737,9 +743,9 @@ internal partial class Module1
     /// Must match the untagged MarshalFamilySourceFromNative, so that both read paths produce the
     /// same value.
     /// </summary>
-    internal static unsafe void MarshalFamilySourceFromNative(FamilySource.Enum * nativeObj, ref Autodesk.Revit.DB.FamilySource managedObj, _api_type_tag_enum tag)
+    internal static unsafe void MarshalFamilySourceFromNative(global::FamilySource.Enum * nativeObj, ref global::Autodesk.Revit.FamilySource managedObj, _api_type_tag_enum tag)
     {
-        managedObj = (Autodesk.Revit.DB.FamilySource)(*(int *)nativeObj);
+        managedObj = (global::Autodesk.Revit.FamilySource)(*(int *)nativeObj);
     }
     internal static unsafe void MarshalFamilySizeTableErrorTypeFromNative(FamilySizeTableErrorType.Enum * nativeObj, ref Autodesk.Revit.DB.FamilySizeTableErrorType managedObj, _api_type_tag_enum tag)
     {
@@ -765,7 +771,7 @@ internal partial class Module1
     {
         Module1.StructuralSectionToNative(managedObj, nativeObj, convParam);
     }
-    internal static unsafe void MarshalProfileFamilyUsageToNative(ref Autodesk.Revit.DB.ProfileFamilyUsage managedObj, ProfileFamilyUsage.Enum * nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+    internal static unsafe void MarshalProfileFamilyUsageToNative(ref Autodesk.Revit.DB.ProfileFamilyUsage managedObj, global::ProfileFamilyUsage.Enum * nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
     {
         *(int *)nativeObj = (int)managedObj;
     }

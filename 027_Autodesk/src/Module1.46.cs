@@ -616,7 +616,7 @@ internal static unsafe void* ReleaseNativeResource(Native.NativeHandleF* naitive
     /// Reinterprets the native 32-bit value as the managed enum with no range check. A native value
     /// with no matching member, say 7, arrives as an undefined enum value rather than failing.
     /// </summary>
-    internal static unsafe void FromNativeExportEnergyModelType(ExportEnergyModelType.Enum* nativeObj, ref global::Autodesk.Revit.DB.ExportEnergyModelType managedObj) {
+    internal static unsafe void FromNativeExportEnergyModelType(global::ExportEnergyModelType.Enum* nativeObj, ref global::Autodesk.Revit.DB.ExportEnergyModelType managedObj) {
         managedObj = ((global::Autodesk.Revit.DB.ExportEnergyModelType)((*(int*)nativeObj)));
     }
     
@@ -624,7 +624,7 @@ internal static unsafe void* ReleaseNativeResource(Native.NativeHandleF* naitive
     /// Writes the enum's integer value unchanged. convParam is never read, so null is accepted
     /// here.
     /// </summary>
-    internal static unsafe void ToNativeExportEnergyModelType(ref global::Autodesk.Revit.DB.ExportEnergyModelType managedObj, ExportEnergyModelType.Enum* nativeObj, ManagedToNativeParameter convParam) {
+    internal static unsafe void ToNativeExportEnergyModelType(ref global::Autodesk.Revit.DB.ExportEnergyModelType managedObj, global::ExportEnergyModelType.Enum* nativeObj, ManagedToNativeParameter convParam) {
         *(int*)nativeObj = ((int)(managedObj));
     }
     
@@ -647,19 +647,19 @@ internal static unsafe void* ReleaseNativeResource(Native.NativeHandleF* naitive
         *(int*)nativeObj = ((int)(managedObj));
     }
     
-    internal static unsafe void FromNativeBackgroundImageFit(BackgroundImageFit.Enum* nativeObj, ref global::Autodesk.Revit.DB.BackgroundImageFit managedObj) {
+    internal static unsafe void FromNativeBackgroundImageFit(global::BackgroundImageFit.Enum* nativeObj, ref global::Autodesk.Revit.DB.BackgroundImageFit managedObj) {
         managedObj = ((global::Autodesk.Revit.DB.BackgroundImageFit)((*(int*)nativeObj)));
     }
     
-    internal static unsafe void ToNativeBackgroundImageFit(ref global::Autodesk.Revit.DB.BackgroundImageFit managedObj, BackgroundImageFit.Enum* nativeObj, ManagedToNativeParameter convParam) {
+    internal static unsafe void ToNativeBackgroundImageFit(ref global::Autodesk.Revit.DB.BackgroundImageFit managedObj, global::BackgroundImageFit.Enum* nativeObj, ManagedToNativeParameter convParam) {
         *(int*)nativeObj = ((int)(managedObj));
     }
     
-    internal static unsafe void FromNativeBackgroundStyle(BackgroundStyle.Enum* nativeObj, ref global::Autodesk.Revit.DB.BackgroundStyle managedObj) {
+    internal static unsafe void FromNativeBackgroundStyle(global::BackgroundStyle.Enum* nativeObj, ref global::Autodesk.Revit.DB.BackgroundStyle managedObj) {
         managedObj = ((global::Autodesk.Revit.DB.BackgroundStyle)((*(int*)nativeObj)));
     }
     
-    internal static unsafe void ToNativeBackgroundStyle(ref global::Autodesk.Revit.DB.BackgroundStyle managedObj, BackgroundStyle.Enum* nativeObj, ManagedToNativeParameter convParam) {
+    internal static unsafe void ToNativeBackgroundStyle(ref global::Autodesk.Revit.DB.BackgroundStyle managedObj, global::BackgroundStyle.Enum* nativeObj, ManagedToNativeParameter convParam) {
         *(int*)nativeObj = ((int)(managedObj));
     }
     
@@ -679,11 +679,11 @@ internal static unsafe void* ReleaseNativeResource(Native.NativeHandleF* naitive
         *(int*)nativeObj = ((int)(managedObj));
     }
     
-    internal static unsafe void FromNativeLightingSource(Lighting.Enum* nativeObj, ref global::Autodesk.Revit.DB.LightingSource managedObj) {
-        managedObj = ((global::Autodesk.Revit.DB.LightingSource)((*(int*)nativeObj)));
+    internal static unsafe void FromNativeLightingSource(Lighting.Enum* nativeObj, ref global::LightingSource managedObj) {
+        managedObj = ((global::LightingSource)((*(int*)nativeObj)));
     }
     
-    internal static unsafe void ToNativeLightingSource(ref global::Autodesk.Revit.DB.LightingSource managedObj, Lighting.Enum* nativeObj, ManagedToNativeParameter convParam) {
+    internal static unsafe void ToNativeLightingSource(ref global::LightingSource managedObj, Lighting.Enum* nativeObj, ManagedToNativeParameter convParam) {
         *(int*)nativeObj = ((int)(managedObj));
     }
     
@@ -757,7 +757,7 @@ internal static unsafe BackgroundSettings* PeekNativeBackgroundSettingsPointer(N
     /// Tagged overload: the tag only selects this signature and is never read. The body matches the
     /// untagged version, with no range check.
     /// </summary>
-    internal static unsafe void FromNativeExportEnergyModelTypeWithTag(ExportEnergyModelType.Enum* nativeObj, ref global::Autodesk.Revit.DB.ExportEnergyModelType managedObj, _api_type_tag_enum __unnamed002) {
+    internal static unsafe void FromNativeExportEnergyModelTypeWithTag(global::ExportEnergyModelType.Enum* nativeObj, ref global::Autodesk.Revit.DB.ExportEnergyModelType managedObj, _api_type_tag_enum __unnamed002) {
         managedObj = ((global::Autodesk.Revit.DB.ExportEnergyModelType)((*(int*)nativeObj)));
     }
     
@@ -765,7 +765,7 @@ internal static unsafe BackgroundSettings* PeekNativeBackgroundSettingsPointer(N
     /// Tagged overload with the same unchecked integer write. Neither convParam nor the tag is
     /// read.
     /// </summary>
-    internal static unsafe void ToNativeExportEnergyModelTypeWithTag(ref global::Autodesk.Revit.DB.ExportEnergyModelType managedObj, ExportEnergyModelType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003) {
+    internal static unsafe void ToNativeExportEnergyModelTypeWithTag(ref global::Autodesk.Revit.DB.ExportEnergyModelType managedObj, global::ExportEnergyModelType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003) {
         *(int*)nativeObj = ((int)(managedObj));
     }
     
@@ -777,19 +777,19 @@ internal static unsafe BackgroundSettings* PeekNativeBackgroundSettingsPointer(N
         *(int*)nativeObj = ((int)(managedObj));
     }
     
-    internal static unsafe void FromNativeBackgroundImageFitWithTag(BackgroundImageFit.Enum* nativeObj, ref global::Autodesk.Revit.DB.BackgroundImageFit managedObj, _api_type_tag_enum __unnamed002) {
+    internal static unsafe void FromNativeBackgroundImageFitWithTag(global::BackgroundImageFit.Enum* nativeObj, ref global::Autodesk.Revit.DB.BackgroundImageFit managedObj, _api_type_tag_enum __unnamed002) {
         managedObj = ((global::Autodesk.Revit.DB.BackgroundImageFit)((*(int*)nativeObj)));
     }
     
-    internal static unsafe void ToNativeBackgroundImageFitWithTag(ref global::Autodesk.Revit.DB.BackgroundImageFit managedObj, BackgroundImageFit.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003) {
+    internal static unsafe void ToNativeBackgroundImageFitWithTag(ref global::Autodesk.Revit.DB.BackgroundImageFit managedObj, global::BackgroundImageFit.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003) {
         *(int*)nativeObj = ((int)(managedObj));
     }
     
-    internal static unsafe void FromNativeBackgroundStyleWithTag(BackgroundStyle.Enum* nativeObj, ref global::Autodesk.Revit.DB.BackgroundStyle managedObj, _api_type_tag_enum __unnamed002) {
+    internal static unsafe void FromNativeBackgroundStyleWithTag(global::BackgroundStyle.Enum* nativeObj, ref global::Autodesk.Revit.DB.BackgroundStyle managedObj, _api_type_tag_enum __unnamed002) {
         managedObj = ((global::Autodesk.Revit.DB.BackgroundStyle)((*(int*)nativeObj)));
     }
     
-    internal static unsafe void ToNativeBackgroundStyleWithTag(ref global::Autodesk.Revit.DB.BackgroundStyle managedObj, BackgroundStyle.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003) {
+    internal static unsafe void ToNativeBackgroundStyleWithTag(ref global::Autodesk.Revit.DB.BackgroundStyle managedObj, global::BackgroundStyle.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003) {
         *(int*)nativeObj = ((int)(managedObj));
     }
     
@@ -809,11 +809,11 @@ internal static unsafe BackgroundSettings* PeekNativeBackgroundSettingsPointer(N
         *(int*)nativeObj = ((int)(managedObj));
     }
     
-    internal static unsafe void FromNativeLightingSourceWithTag(Lighting.Enum* nativeObj, ref global::Autodesk.Revit.DB.LightingSource managedObj, _api_type_tag_enum __unnamed002) {
-        managedObj = ((global::Autodesk.Revit.DB.LightingSource)((*(int*)nativeObj)));
+    internal static unsafe void FromNativeLightingSourceWithTag(Lighting.Enum* nativeObj, ref global::LightingSource managedObj, _api_type_tag_enum __unnamed002) {
+        managedObj = ((global::LightingSource)((*(int*)nativeObj)));
     }
     
-    internal static unsafe void ToNativeLightingSourceWithTag(ref global::Autodesk.Revit.DB.LightingSource managedObj, Lighting.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003) {
+    internal static unsafe void ToNativeLightingSourceWithTag(ref global::LightingSource managedObj, Lighting.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003) {
         *(int*)nativeObj = ((int)(managedObj));
     }
     

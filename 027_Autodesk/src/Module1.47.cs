@@ -371,10 +371,10 @@ internal partial class Module1
       // ArgumentNullException.
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
+      global::ManagedToNativeOption option = convParam.Option;
       // The slot is written as a 64-bit value here and in the else branch, so the layout assumes
       // 8-byte pointers.
-      if (option == ManagedToNativeOption.NullAllowed)
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -422,8 +422,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -468,8 +468,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -503,8 +503,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -524,8 +524,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -545,8 +545,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -566,8 +566,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -587,8 +587,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -608,8 +608,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -646,8 +646,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -667,8 +667,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -688,8 +688,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -752,8 +752,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -773,8 +773,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -794,8 +794,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -825,8 +825,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;
@@ -1016,8 +1016,8 @@ internal partial class Module1
     {
       if (convParam == null)
         return;
-      ManagedToNativeOption option = convParam.Option;
-      if (option == ManagedToNativeOption.NullAllowed)
+      global::ManagedToNativeOption option = convParam.Option;
+      if (option == global::ManagedToNativeOption.NullAllowed)
       {
         *(long*) nativeObj = 0L;
         return;

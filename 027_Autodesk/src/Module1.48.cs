@@ -337,7 +337,7 @@ internal unsafe partial class Module1
 
   internal static object ImportInstance_ImportInstance_Creator( ImportInstance* pNativeObj, [MarshalAs( UnmanagedType.U1 )] bool owned)
   {
-    return new Autodesk.Revit.DB.ImportInstance(pNativeObj, owned);
+    return new global::Autodesk.Revit.Elements.ImportInstance(pNativeObj, owned);
   }
 
   internal static object IndependentTag_IndependentTag_Creator( IndependentTag* pNativeObj, [MarshalAs( UnmanagedType.U1 )] bool owned)

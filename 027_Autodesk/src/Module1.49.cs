@@ -459,9 +459,9 @@ internal partial class Module1
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static unsafe void ImportExportFileFormatFromNative(ImportExportFileFormat.Enum* nativeObj, ref Autodesk.Revit.DB.ImportExportFileFormat managedObj)
+	internal static unsafe void ImportExportFileFormatFromNative(ImportExportFileFormat.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ImportExportFileFormat managedObj)
 	{
-		managedObj = (Autodesk.Revit.DB.ImportExportFileFormat)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.Enums.ImportExportFileFormat)(*(int*)nativeObj);
 	}
 
 	internal static unsafe void PathTypeFromNative(PathType.Enum* nativeObj, ref Autodesk.Revit.DB.PathType managedObj)
@@ -497,12 +497,12 @@ internal partial class Module1
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static unsafe void LeaderEndConditionFromNative(LeaderEndCondition.Enum* nativeObj, ref Autodesk.Revit.DB.LeaderEndCondition managedObj)
+	internal static unsafe void LeaderEndConditionFromNative(LeaderEndCondition.Enum* nativeObj, ref global::Autodesk.Revit.Enums.LeaderEndCondition managedObj)
 	{
-		managedObj = (Autodesk.Revit.DB.LeaderEndCondition)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.Enums.LeaderEndCondition)(*(int*)nativeObj);
 	}
 
-	internal static unsafe void LeaderEndConditionToNative(ref Autodesk.Revit.DB.LeaderEndCondition managedObj, LeaderEndCondition.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static unsafe void LeaderEndConditionToNative(ref global::Autodesk.Revit.Enums.LeaderEndCondition managedObj, LeaderEndCondition.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}

@@ -2,6 +2,8 @@
 using System;
 using System.Runtime.InteropServices;
 using Native.Layouts;
+using AppInfoType = global::Autodesk.Revit.DB.AppInfoType;
+using Err = global::Autodesk.Revit.DB.Err;
 
 internal partial class Module1
 {
@@ -63,6 +65,7 @@ internal partial class Module1
       *(long*) pAppInfo = (long) allProjectPhasesInfo;
     return allProjectPhasesInfo;
   }
+#if REPEAT_DECLARATION
 
   /// <summary>
   /// Returns pObject retyped when its runtime class matches, else null. A null input gives null
@@ -79,6 +82,7 @@ internal partial class Module1
     }
     return null;
   }
+#endif
 
   internal static unsafe LoadNatureElem* CastToLoadNatureElem(AObject* pObject, LoadNatureElem* typeTag)
   {
@@ -111,7 +115,7 @@ internal partial class Module1
   /// ewbj returns the base Element pointer, and it is retyped as the type that was passed in.
   /// forcedId is forwarded unchanged.
   /// </summary>
-  internal static unsafe LoadCaseElem* AddLoadCaseElem(ADocument* e, LoadCaseElem* pElement, ElementId forcedId) => (LoadCaseElem*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe LoadCaseElem* AddLoadCaseElem(ADocument* e, LoadCaseElem* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (LoadCaseElem*) ewbj(e, (Element*) pElement, forcedId);
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsLoadCaseElem(AObject* pObject, LoadCaseElem* typeTag)
@@ -153,13 +157,13 @@ internal partial class Module1
   /// This follows the same pattern as AddLoadCaseElem. The retype back to LoadCombinationElem
   /// depends on ewbj returning the element it was given.
   /// </summary>
-  internal static unsafe LoadCombinationElem* AddLoadCombinationElem(ADocument* e, LoadCombinationElem* pElement, ElementId forcedId) => (LoadCombinationElem*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe LoadCombinationElem* AddLoadCombinationElem(ADocument* e, LoadCombinationElem* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (LoadCombinationElem*) ewbj(e, (Element*) pElement, forcedId);
 
   /// <summary>
   /// The handle's first 8 bytes hold the ParameterValue pointer. It is unwrapped here and passed on
   /// together with the element and parameter id.
   /// </summary>
-  internal static unsafe Err PassParameterValue(Element* e, ElementId parameterId, ParameterValueHandle* oValue)
+  internal static unsafe Err PassParameterValue(Element* e, global::Autodesk.Revit.DB.ElementId parameterId, ParameterValueHandle* oValue)
   {
     ParameterValue* parameterValue = (ParameterValue*) *(long*) oValue;
     return ewxx(e, parameterId, parameterValue);
@@ -202,11 +206,11 @@ internal partial class Module1
     return null;
   }
 
-  internal static unsafe Grid* AddGrid(ADocument* e, Grid* pElement, ElementId forcedId) => (Grid*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe Grid* AddGrid(ADocument* e, Grid* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (Grid*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe RoomElem* AddRoomElem(ADocument* e, RoomElem* pElement, ElementId forcedId) => (RoomElem*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe RoomElem* AddRoomElem(ADocument* e, RoomElem* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (RoomElem*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe RoomTag* AddRoomTag(ADocument* e, RoomTag* pElement, ElementId forcedId) => (RoomTag*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe RoomTag* AddRoomTag(ADocument* e, RoomTag* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (RoomTag*) ewbj(e, (Element*) pElement, forcedId);
 
   /// <summary>
   /// Thin forwarder; managedObj is passed on by value even though it arrives by ref.
@@ -270,11 +274,11 @@ internal partial class Module1
     return null;
   }
 
-  internal static unsafe IndependentTag* AddIndependentTag(ADocument* e, IndependentTag* pElement, ElementId forcedId) => (IndependentTag*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe IndependentTag* AddIndependentTag(ADocument* e, IndependentTag* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (IndependentTag*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe CurveElem* AddCurveElem(ADocument* e, CurveElem* pElement, ElementId forcedId) => (CurveElem*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe CurveElem* AddCurveElem(ADocument* e, CurveElem* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (CurveElem*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe ContFooting* AddContFooting(ADocument* e, ContFooting* pElement, ElementId forcedId) => (ContFooting*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe ContFooting* AddContFooting(ADocument* e, ContFooting* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (ContFooting*) ewbj(e, (Element*) pElement, forcedId);
 
   internal static unsafe DBViewPlan* CastToDBViewPlan(AObject* pObject, DBViewPlan* typeTag)
   {
@@ -286,6 +290,7 @@ internal partial class Module1
     }
     return null;
   }
+#if REPEAT_DECLARATION
 
   internal static unsafe Level* CastToLevel(AObject* pObject, Level* typeTag)
   {
@@ -297,6 +302,7 @@ internal partial class Module1
     }
     return null;
   }
+#endif
 
   internal static unsafe RoofAttributes* CastToRoofAttributes(AObject* pObject, RoofAttributes* typeTag)
   {
@@ -309,7 +315,7 @@ internal partial class Module1
     return null;
   }
 
-  internal static unsafe ProfileRoof* AddProfileRoof(ADocument* e, ProfileRoof* pElement, ElementId forcedId) => (ProfileRoof*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe ProfileRoof* AddProfileRoof(ADocument* e, ProfileRoof* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (ProfileRoof*) ewbj(e, (Element*) pElement, forcedId);
 
   internal static unsafe DatumPlane* CastToDatumPlane(AObject* pObject, DatumPlane* typeTag)
   {
@@ -322,9 +328,9 @@ internal partial class Module1
     return null;
   }
 
-  internal static unsafe SketchPlane* AddSketchPlane(ADocument* e, SketchPlane* pElement, ElementId forcedId) => (SketchPlane*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe SketchPlane* AddSketchPlane(ADocument* e, SketchPlane* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (SketchPlane*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe Roof* AddRoof(ADocument* e, Roof* pElement, ElementId forcedId) => (Roof*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe Roof* AddRoof(ADocument* e, Roof* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (Roof*) ewbj(e, (Element*) pElement, forcedId);
 
   internal static unsafe RbsSystem* CastToRbsSystem(AObject* pObject, RbsSystem* typeTag)
   {
@@ -337,9 +343,9 @@ internal partial class Module1
     return null;
   }
 
-  internal static unsafe ZoneElement* AddZoneElement(ADocument* e, ZoneElement* pElement, ElementId forcedId) => (ZoneElement*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe ZoneElement* AddZoneElement(ADocument* e, ZoneElement* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (ZoneElement*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe RbsWireCurve* AddRbsWireCurve(ADocument* e, RbsWireCurve* pElement, ElementId forcedId) => (RbsWireCurve*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe RbsWireCurve* AddRbsWireCurve(ADocument* e, RbsWireCurve* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (RbsWireCurve*) ewbj(e, (Element*) pElement, forcedId);
 
   internal static unsafe CurtaSystem* CastToCurtaSystem(AObject* pObject, CurtaSystem* typeTag)
   {
@@ -352,11 +358,11 @@ internal partial class Module1
     return null;
   }
 
-  internal static unsafe SweepHost* AddSweepHost(ADocument* e, SweepHost* pElement, ElementId forcedId) => (SweepHost*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe SweepHost* AddSweepHost(ADocument* e, SweepHost* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (SweepHost*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe RbsCurve* AddRbsCurve(ADocument* e, RbsCurve* pElement, ElementId forcedId) => (RbsCurve*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe RbsCurve* AddRbsCurve(ADocument* e, RbsCurve* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (RbsCurve*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe RbsFlexCurve* AddRbsFlexCurve(ADocument* e, RbsFlexCurve* pElement, ElementId forcedId) => (RbsFlexCurve*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe RbsFlexCurve* AddRbsFlexCurve(ADocument* e, RbsFlexCurve* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (RbsFlexCurve*) ewbj(e, (Element*) pElement, forcedId);
 
   internal static unsafe ShaftOpening* CastToShaftOpening(AObject* pObject, ShaftOpening* typeTag)
   {
@@ -369,9 +375,9 @@ internal partial class Module1
     return null;
   }
 
-  internal static unsafe Opening* AddOpening(ADocument* e, Opening* pElement, ElementId forcedId) => (Opening*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe Opening* AddOpening(ADocument* e, Opening* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (Opening*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe OpeningBase* AddOpeningBase(ADocument* e, OpeningBase* pElement, ElementId forcedId) => (OpeningBase*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe OpeningBase* AddOpeningBase(ADocument* e, OpeningBase* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (OpeningBase*) ewbj(e, (Element*) pElement, forcedId);
 
   internal static unsafe Floor* CastToFloor(AObject* pObject, Floor* typeTag)
   {
@@ -746,9 +752,9 @@ internal partial class Module1
     return false;
   }
 
-  internal static unsafe FamilyInstance* AddFamilyInstance(ADocument* e, FamilyInstance* pElement, ElementId forcedId) => (FamilyInstance*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe FamilyInstance* AddFamilyInstance(ADocument* e, FamilyInstance* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (FamilyInstance*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe Dimension* AddDimension(ADocument* e, Dimension* pElement, ElementId forcedId) => (Dimension*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe Dimension* AddDimension(ADocument* e, Dimension* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (Dimension*) ewbj(e, (Element*) pElement, forcedId);
 
   internal static unsafe ElementGroup* CastToElementGroup(AObject* pObject, ElementGroup* typeTag)
   {
@@ -761,11 +767,11 @@ internal partial class Module1
     return null;
   }
 
-  internal static unsafe Level* AddLevel(ADocument* e, Level* pElement, ElementId forcedId) => (Level*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe Level* AddLevel(ADocument* e, Level* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (Level*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe RefPlane* AddRefPlane(ADocument* e, RefPlane* pElement, ElementId forcedId) => (RefPlane*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe RefPlane* AddRefPlane(ADocument* e, RefPlane* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (RefPlane*) ewbj(e, (Element*) pElement, forcedId);
 
-  internal static unsafe TextNote* AddTextNote(ADocument* e, TextNote* pElement, ElementId forcedId) => (TextNote*) ewbj(e, (Element*) pElement, forcedId);
+  internal static unsafe TextNote* AddTextNote(ADocument* e, TextNote* pElement, global::Autodesk.Revit.DB.ElementId forcedId) => (TextNote*) ewbj(e, (Element*) pElement, forcedId);
 
   /// <summary>
   /// The iterators are equal when their first 64-bit words match, so position is judged by that

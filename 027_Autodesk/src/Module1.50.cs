@@ -17,7 +17,7 @@ using Autodesk.Revit.DB.Electrical;
 unsafe internal partial class Module1
         {
                 // Routines below responsible for type conversions.
-                internal static unsafe void ReadIfcImportActionFromNative(IFCImportAction.Enum* nativeObj, ref Autodesk.Revit.DB.IFC.IFCImportAction managedObj, _api_type_tag_enum __unnamed002)
+                internal static unsafe void ReadIfcImportActionFromNative(global::IFCImportAction.Enum* nativeObj, ref Autodesk.Revit.DB.IFC.IFCImportAction managedObj, _api_type_tag_enum __unnamed002)
 				{
 					 // Reinterprets the native enum's 32 bits as the managed enum. There is no
 					 // range check: a native value the managed enum does not name passes through
@@ -30,7 +30,7 @@ unsafe internal partial class Module1
 				/// Reverse of the read above. Any int value of the managed enum is written
 				/// unchecked.
 				/// </summary>
-				internal static unsafe void WriteIfcImportActionToNative(ref Autodesk.Revit.DB.IFC.IFCImportAction managedObj, IFCImportAction.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003)
+				internal static unsafe void WriteIfcImportActionToNative(ref Autodesk.Revit.DB.IFC.IFCImportAction managedObj, global::IFCImportAction.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003)
 				{
 					 *(int*)nativeObj = (int)managedObj ;
 				}
@@ -131,7 +131,7 @@ unsafe internal partial class Module1
 						ToManagedPointCloudAccess((NativeBlock164*)result, ref managedObj);
 				}
 				
-				internal static unsafe void WriteSaveModifiedLinksOptions(ref Autodesk.Revit.DB.SaveModifiedLinksOptions managedObj, SaveModifiedLinksOptions.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003)
+				internal static unsafe void WriteSaveModifiedLinksOptions(ref Autodesk.Revit.DB.SaveModifiedLinksOptions managedObj, global::SaveModifiedLinksOptions.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003)
 				{
 					 *(int*)nativeObj = (int)managedObj ;
 				}
@@ -141,7 +141,7 @@ unsafe internal partial class Module1
 						ToNativeRevitLinkType(managedObj, nativeObj, convParam) ;
 				}
 				
-				internal static unsafe void ReadSaveModifiedLinksOptions(SaveModifiedLinksOptions.Enum* nativeObj, ref Autodesk.Revit.DB.SaveModifiedLinksOptions managedObj, _api_type_tag_enum __unnamed002)
+				internal static unsafe void ReadSaveModifiedLinksOptions(global::SaveModifiedLinksOptions.Enum* nativeObj, ref Autodesk.Revit.DB.SaveModifiedLinksOptions managedObj, _api_type_tag_enum __unnamed002)
 				{
 					 managedObj = (Autodesk.Revit.DB.SaveModifiedLinksOptions)(*((int*)nativeObj));
 				}
@@ -213,12 +213,12 @@ unsafe internal partial class Module1
 					 *(int*)nativeObj = (int)managedObj ;
 				}
 				
-				internal static unsafe void ReadImportExportFileFormat(ImportExportFileFormat.Enum* nativeObj, ref Autodesk.Revit.DB.ImportExportFileFormat managedObj, _api_type_tag_enum __unnamed002)
+				internal static unsafe void ReadImportExportFileFormat(ImportExportFileFormat.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ImportExportFileFormat managedObj, _api_type_tag_enum __unnamed002)
 				{
-					 managedObj = (Autodesk.Revit.DB.ImportExportFileFormat)(*((int*)nativeObj));
+					 managedObj = (global::Autodesk.Revit.Enums.ImportExportFileFormat)(*((int*)nativeObj));
 				}
 				
-				internal static unsafe void ReadPathType(PathType.Enum* nativeObj, ref Autodesk.Revit.DB.PathType managedObj, _api_type_tag_enum __unnamed002)
+				internal static unsafe void ReadPathType(global::PathType.Enum* nativeObj, ref Autodesk.Revit.DB.PathType managedObj, _api_type_tag_enum __unnamed002)
 				{
 					 managedObj = (Autodesk.Revit.DB.PathType)(*((int*)nativeObj));
 				}
@@ -238,22 +238,22 @@ unsafe internal partial class Module1
 						ToNativeImportFileData(managedObj, nativeObj, convParam) ;
 				}
 				
-				internal static unsafe void ReadTagOrientation(TagOrientation.Enum* nativeObj, ref Autodesk.Revit.DB.TagOrientation managedObj, _api_type_tag_enum __unnamed002)
+				internal static unsafe void ReadTagOrientation(global::TagOrientation.Enum* nativeObj, ref Autodesk.Revit.DB.TagOrientation managedObj, _api_type_tag_enum __unnamed002)
 				{
 					 managedObj = (Autodesk.Revit.DB.TagOrientation)(*((int*)nativeObj));
 				}
 				
-				internal static unsafe void WriteTagOrientation(ref Autodesk.Revit.DB.TagOrientation managedObj, TagOrientation.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003)
+				internal static unsafe void WriteTagOrientation(ref Autodesk.Revit.DB.TagOrientation managedObj, global::TagOrientation.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003)
 				{
 					 *(int*)nativeObj = (int)managedObj ;
 				}
 				
-				internal static unsafe void ReadLeaderEndCondition(LeaderEndCondition.Enum* nativeObj, ref Autodesk.Revit.DB.LeaderEndCondition managedObj, _api_type_tag_enum __unnamed002)
+				internal static unsafe void ReadLeaderEndCondition(LeaderEndCondition.Enum* nativeObj, ref global::Autodesk.Revit.Enums.LeaderEndCondition managedObj, _api_type_tag_enum __unnamed002)
 				{
-					 managedObj = (Autodesk.Revit.DB.LeaderEndCondition)(*((int*)nativeObj));
+					 managedObj = (global::Autodesk.Revit.Enums.LeaderEndCondition)(*((int*)nativeObj));
 				}
 				
-				internal static unsafe void WriteLeaderEndCondition(ref Autodesk.Revit.DB.LeaderEndCondition managedObj, LeaderEndCondition.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003)
+				internal static unsafe void WriteLeaderEndCondition(ref global::Autodesk.Revit.Enums.LeaderEndCondition managedObj, LeaderEndCondition.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003)
 				{
 					 *(int*)nativeObj = (int)managedObj ;
 				}

@@ -879,34 +879,34 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void NavisworksParametersToManaged(NavisworksParameters.Enum* nativeTag, ref Autodesk.Revit.DB.NavisworksParameters managedObj)
+    internal static unsafe void NavisworksParametersToManaged(global::NavisworksParameters.Enum* nativeTag, ref Autodesk.Revit.DB.NavisworksParameters managedObj)
     {
         // Raw int copy in both directions. Native and managed values for the Navisworks enums must
         // keep the same numbering.
         managedObj = (Autodesk.Revit.DB.NavisworksParameters)(*(int*)nativeTag);
     }
 
-    internal static unsafe void NavisworksParametersToNative(ref Autodesk.Revit.DB.NavisworksParameters managedObj, NavisworksParameters.Enum* nativeTag, ManagedToNativeParameter convParam)
+    internal static unsafe void NavisworksParametersToNative(ref Autodesk.Revit.DB.NavisworksParameters managedObj, global::NavisworksParameters.Enum* nativeTag, ManagedToNativeParameter convParam)
     {
         *(int*)nativeTag = (int)managedObj;
     }
 
-    internal static unsafe void NavisworksCoordinatesToManaged(NavisworksCoordinates.Enum* nativeTag, ref Autodesk.Revit.DB.NavisworksCoordinates managedObj)
+    internal static unsafe void NavisworksCoordinatesToManaged(global::NavisworksCoordinates.Enum* nativeTag, ref Autodesk.Revit.DB.NavisworksCoordinates managedObj)
     {
         managedObj = (Autodesk.Revit.DB.NavisworksCoordinates)(*(int*)nativeTag);
     }
 
-    internal static unsafe void NavisworksCoordinatesToNative(ref Autodesk.Revit.DB.NavisworksCoordinates managedObj, NavisworksCoordinates.Enum* nativeTag, ManagedToNativeParameter convParam)
+    internal static unsafe void NavisworksCoordinatesToNative(ref Autodesk.Revit.DB.NavisworksCoordinates managedObj, global::NavisworksCoordinates.Enum* nativeTag, ManagedToNativeParameter convParam)
     {
         *(int*)nativeTag = (int)managedObj;
     }
 
-    internal static unsafe void NavisworksExportScopeToManaged(NavisworksExportScope.Enum* nativeTag, ref Autodesk.Revit.DB.NavisworksExportScope managedObj)
+    internal static unsafe void NavisworksExportScopeToManaged(global::NavisworksExportScope.Enum* nativeTag, ref Autodesk.Revit.DB.NavisworksExportScope managedObj)
     {
         managedObj = (Autodesk.Revit.DB.NavisworksExportScope)(*(int*)nativeTag);
     }
 
-    internal static unsafe void NavisworksExportScopeToNative(ref Autodesk.Revit.DB.NavisworksExportScope managedObj, NavisworksExportScope.Enum* nativeTag, ManagedToNativeParameter convParam)
+    internal static unsafe void NavisworksExportScopeToNative(ref Autodesk.Revit.DB.NavisworksExportScope managedObj, global::NavisworksExportScope.Enum* nativeTag, ManagedToNativeParameter convParam)
     {
         *(int*)nativeTag = (int)managedObj;
     }

@@ -17,7 +17,7 @@ internal partial class Module1
 		epgl(managedObj, nativeObj, convParam);
 	}
 
-	internal static unsafe void ephn(NavisworksParameters.Enum* nativeObj, ref global::Autodesk.Revit.DB.NavisworksParameters managedObj, _api_type_tag_enum tag)
+	internal static unsafe void ephn(global::NavisworksParameters.Enum* nativeObj, ref global::Autodesk.Revit.DB.NavisworksParameters managedObj, _api_type_tag_enum tag)
 	{
 		// The four bytes are read as an int and cast with no range check. Managed and native enums
 		// must share numbering, and a native value with no matching managed member comes through
@@ -29,27 +29,27 @@ internal partial class Module1
 	/// The reverse cast writes the managed enum's int straight into the four native bytes, so the
 	/// same numbering must hold in both directions.
 	/// </summary>
-	internal static unsafe void epho(ref global::Autodesk.Revit.DB.NavisworksParameters managedObj, NavisworksParameters.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+	internal static unsafe void epho(ref global::Autodesk.Revit.DB.NavisworksParameters managedObj, global::NavisworksParameters.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static unsafe void ephp(NavisworksCoordinates.Enum* nativeObj, ref global::Autodesk.Revit.DB.NavisworksCoordinates managedObj, _api_type_tag_enum tag)
+	internal static unsafe void ephp(global::NavisworksCoordinates.Enum* nativeObj, ref global::Autodesk.Revit.DB.NavisworksCoordinates managedObj, _api_type_tag_enum tag)
 	{
 		managedObj = (global::Autodesk.Revit.DB.NavisworksCoordinates)(*(int*)nativeObj);
 	}
 
-	internal static unsafe void ephq(ref global::Autodesk.Revit.DB.NavisworksCoordinates managedObj, NavisworksCoordinates.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+	internal static unsafe void ephq(ref global::Autodesk.Revit.DB.NavisworksCoordinates managedObj, global::NavisworksCoordinates.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static unsafe void ephr(NavisworksExportScope.Enum* nativeObj, ref global::Autodesk.Revit.DB.NavisworksExportScope managedObj, _api_type_tag_enum tag)
+	internal static unsafe void ephr(global::NavisworksExportScope.Enum* nativeObj, ref global::Autodesk.Revit.DB.NavisworksExportScope managedObj, _api_type_tag_enum tag)
 	{
 		managedObj = (global::Autodesk.Revit.DB.NavisworksExportScope)(*(int*)nativeObj);
 	}
 
-	internal static unsafe void ephs(ref global::Autodesk.Revit.DB.NavisworksExportScope managedObj, NavisworksExportScope.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+	internal static unsafe void ephs(ref global::Autodesk.Revit.DB.NavisworksExportScope managedObj, global::NavisworksExportScope.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -199,7 +199,7 @@ internal partial class Module1
 		{
 			// Null was passed where it is not allowed, so the exception carries the argument name
 			// from convParam.
-			throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIWorksetConfigurationTypeConverter.h", 72, "APIWorksetConfigurationTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIWorksetConfigurationTypeConverter.h", 72, "APIWorksetConfigurationTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
 	}
 
@@ -321,17 +321,17 @@ internal partial class Module1
 		return (ElementComparerByParameter*)evbq((ProxyLink*)e);
 	}
 
-	internal static unsafe void epki(ref global::Autodesk.Revit.DB.ElementComparisonResult managedObj, ElementComparisonResult.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static unsafe void epki(ref global::Autodesk.Revit.DB.ElementComparisonResult managedObj, global::ElementComparisonResult.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static unsafe void epkk(ElementComparisonResult.Enum* nativeObj, ref global::Autodesk.Revit.DB.ElementComparisonResult managedObj)
+	internal static unsafe void epkk(global::ElementComparisonResult.Enum* nativeObj, ref global::Autodesk.Revit.DB.ElementComparisonResult managedObj)
 	{
 		managedObj = (global::Autodesk.Revit.DB.ElementComparisonResult)(*(int*)nativeObj);
 	}
 
-	internal static unsafe void epkm(ref global::Autodesk.Revit.DB.SortingOrder managedObj, SortingOrder.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static unsafe void epkm(ref global::Autodesk.Revit.DB.SortingOrder managedObj, global::SortingOrder.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -352,12 +352,12 @@ internal partial class Module1
 		return e;
 	}
 
-	internal static unsafe void epku(DetachFromCentralOption.Enum* nativeObj, ref global::Autodesk.Revit.DB.DetachFromCentralOption managedObj)
+	internal static unsafe void epku(global::DetachFromCentralOption.Enum* nativeObj, ref global::Autodesk.Revit.DB.DetachFromCentralOption managedObj)
 	{
 		managedObj = (global::Autodesk.Revit.DB.DetachFromCentralOption)(*(int*)nativeObj);
 	}
 
-	internal static unsafe void epkv(ref global::Autodesk.Revit.DB.DetachFromCentralOption managedObj, DetachFromCentralOption.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static unsafe void epkv(ref global::Autodesk.Revit.DB.DetachFromCentralOption managedObj, global::DetachFromCentralOption.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -380,17 +380,17 @@ internal partial class Module1
 		return (WorksetConfiguration*)num;
 	}
 
-	internal static unsafe void eplw(ref global::Autodesk.Revit.DB.ElementComparisonResult managedObj, ElementComparisonResult.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+	internal static unsafe void eplw(ref global::Autodesk.Revit.DB.ElementComparisonResult managedObj, global::ElementComparisonResult.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static unsafe void eplx(ElementComparisonResult.Enum* nativeObj, ref global::Autodesk.Revit.DB.ElementComparisonResult managedObj, _api_type_tag_enum tag)
+	internal static unsafe void eplx(global::ElementComparisonResult.Enum* nativeObj, ref global::Autodesk.Revit.DB.ElementComparisonResult managedObj, _api_type_tag_enum tag)
 	{
 		managedObj = (global::Autodesk.Revit.DB.ElementComparisonResult)(*(int*)nativeObj);
 	}
 
-	internal static unsafe void eply(ref global::Autodesk.Revit.DB.SortingOrder managedObj, SortingOrder.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+	internal static unsafe void eply(ref global::Autodesk.Revit.DB.SortingOrder managedObj, global::SortingOrder.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -400,12 +400,12 @@ internal partial class Module1
 		epiv(managedObj, nativeObj, convParam);
 	}
 
-	internal static unsafe void epma(DetachFromCentralOption.Enum* nativeObj, ref global::Autodesk.Revit.DB.DetachFromCentralOption managedObj, _api_type_tag_enum tag)
+	internal static unsafe void epma(global::DetachFromCentralOption.Enum* nativeObj, ref global::Autodesk.Revit.DB.DetachFromCentralOption managedObj, _api_type_tag_enum tag)
 	{
 		managedObj = (global::Autodesk.Revit.DB.DetachFromCentralOption)(*(int*)nativeObj);
 	}
 
-	internal static unsafe void epmb(ref global::Autodesk.Revit.DB.DetachFromCentralOption managedObj, DetachFromCentralOption.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+	internal static unsafe void epmb(ref global::Autodesk.Revit.DB.DetachFromCentralOption managedObj, global::DetachFromCentralOption.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -423,13 +423,13 @@ internal partial class Module1
 		epjo(managedObj, nativeObj, convParam);
 	}
 
-	internal static unsafe void cszq(PolymeshFacet* nativeObj, ref global::Autodesk.Revit.DB.PolymeshFacet managedObj, _api_type_tag_PolymeshFacet tag)
+	internal static unsafe void cszq(PolymeshFacet* nativeObj, ref global::PolymeshFacet managedObj, _api_type_tag_PolymeshFacet tag)
 	{
 		// The facet conversion is done by PolymeshFacet.ggpv; this overload only routes by tag.
 		global::Autodesk.Revit.DB.PolymeshFacet.ggpv(nativeObj, ref managedObj);
 	}
 
-	internal static unsafe void cszq(IPrintSetting* nativeObj, ref global::Autodesk.Revit.DB.IPrintSetting managedObj, _api_type_tag_iprintsetting tag)
+	internal static unsafe void cszq(IPrintSetting* nativeObj, ref global::IPrintSetting managedObj, _api_type_tag_iprintsetting tag)
 	{
 		epmm(nativeObj, ref managedObj);
 	}
@@ -456,7 +456,7 @@ internal partial class Module1
 
 	internal static unsafe object InternalDefinition_ParamDef_Creator(ParamDef* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
 	{
-		return new global::Autodesk.Revit.DB.InternalDefinition(pNativeObj, owned);
+		return new global::InternalDefinition(pNativeObj, owned);
 	}
 
 	/// <summary>
@@ -509,7 +509,7 @@ internal partial class Module1
 		{
 			// Same null rules as the workset converter, but for Part: null without NullAllowed
 			// throws with the argument name.
-			throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIDPartTypeConverter.h", 81, "APIDPartTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIDPartTypeConverter.h", 81, "APIDPartTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
 	}
 
@@ -545,7 +545,7 @@ internal partial class Module1
 
 	internal static unsafe object LinearArray_Pattern_Creator(Pattern* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
 	{
-		return new global::Autodesk.Revit.DB.LinearArray(pNativeObj, owned);
+		return new global::LinearArray(pNativeObj, owned);
 	}
 
 	internal static unsafe void epou(PerformanceAdviser* nativeObj, ref global::Autodesk.Revit.DB.PerformanceAdviser managedObj)
@@ -716,7 +716,7 @@ internal partial class Module1
 		{
 			// CYVEVIASize follows the same null rules: no convParam leaves the slot untouched, and
 			// NullAllowed writes zero.
-			throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRbsSizeTypeConverter.h", 85, "APIRbsSizeTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRbsSizeTypeConverter.h", 85, "APIRbsSizeTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
 	}
 
@@ -741,7 +741,7 @@ internal partial class Module1
 		else
 		{
 			// Null color settings are rejected here unless convParam allows null.
-			throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIPointCloudColorSettingsTypeConverter.h", 85, "APIPointCloudColorSettingsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIPointCloudColorSettingsTypeConverter.h", 85, "APIPointCloudColorSettingsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
 	}
 
@@ -753,10 +753,10 @@ internal partial class Module1
 
 	internal static unsafe object PointCloudFilter_PointCloudFilter_Creator(PointCloudFilter* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
 	{
-		return new global::Autodesk.Revit.DB.PointClouds.PointCloudFilter(pNativeObj, owned);
+		return new global::PointCloudFilter(pNativeObj, owned);
 	}
 
-	internal static unsafe void epqn(LongRecord35* nativeObj, ref global::Autodesk.Revit.DB.PointClouds.PointCollection managedObj)
+	internal static unsafe void epqn(LongRecord35* nativeObj, ref global::PointCollection managedObj)
 	{
 		PointCollection* ptr = (PointCollection*)(*(long*)nativeObj);
 		if ((byte)((PointCollection*)ptr == null ? 1 : 0) != 0)
@@ -768,7 +768,7 @@ internal partial class Module1
 		*(long*)nativeObj = 0L;
 		// The slot is cleared first, so only the PointCollection wrapper, created with owned true,
 		// holds the native pointer.
-		managedObj = new global::Autodesk.Revit.DB.PointClouds.PointCollection(owned, true);
+		managedObj = new global::PointCollection(owned, true);
 	}
 
 	internal static unsafe object PointCloudInstance_PointCloudInstance_Creator(PointCloudInstance* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
@@ -807,7 +807,7 @@ internal partial class Module1
 		else
 		{
 			// Null override settings are rejected here unless convParam allows null.
-			throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIPointCloudOverrideSettingsTypeConverter.h", 85, "APIPointCloudOverrideSettingsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIPointCloudOverrideSettingsTypeConverter.h", 85, "APIPointCloudOverrideSettingsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
 	}
 
@@ -827,7 +827,7 @@ internal partial class Module1
 		else
 		{
 			// Null overrides are rejected here unless convParam allows null.
-			throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIPointCloudOverridesTypeConverter.h", 77, "APIPointCloudOverridesTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIPointCloudOverridesTypeConverter.h", 77, "APIPointCloudOverridesTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
 	}
 

@@ -4,7 +4,7 @@ internal partial class Module1 {
   /// from self. self is left unchanged.
   /// </summary>
   internal static unsafe Native.Std70.NativeRecord22* ReadConvertedIdInto(NativeRef* self, Native.Std70.NativeRecord22* result) {
-    *(sbyte**)result = evie(*(sbyte**)self);
+    *(sbyte**)result = (sbyte*)(evie(*(sbyte**)self));
     return result;
   }
 
@@ -14,7 +14,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe Native.Std70.NativeRecord09* ConvertHandleInto(NativeLabel* self, Native.Std70.NativeRecord09* result) {
-    *(sbyte**)result = evie(*(sbyte**)self);
+    *(sbyte**)result = (sbyte*)(evie(*(sbyte**)self));
     return result;
   }
 
@@ -33,7 +33,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe Native.Std70.NativeRecord23* ConvertPressureDropInto(NativeLatch* self, Native.Std70.NativeRecord23* result) {
-    *(sbyte**)result = evie(*(sbyte**)self);
+    *(sbyte**)result = (sbyte*)(evie(*(sbyte**)self));
     return result;
   }
 
@@ -66,7 +66,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe Native.Std70.NativeRecord24* ConvertFacetInto(FacetHandle* self, Native.Std70.NativeRecord24* result) {
-    *(sbyte**)result = evie(*(sbyte**)self);
+    *(sbyte**)result = (sbyte*)(evie(*(sbyte**)self));
     return result;
   }
 
@@ -484,7 +484,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe object PipeConnectionType_RbsPipeConnectionType_Creator(RbsPipeConnectionType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) {
-    return new Autodesk.Revit.DB.Plumbing.PipeConnectionType(pNativeObj, owned);
+    return new global::Autodesk.Revit.CYVEVIA.PipeConnectionType(pNativeObj, owned);
   }
 
   internal static unsafe object Pipe_RbsPipeCurve_Creator(RbsPipeCurve* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) {
@@ -500,7 +500,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe object PipeScheduleType_RbsPipeScheduleType_Creator(RbsPipeScheduleType* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) {
-    return new Autodesk.Revit.DB.Plumbing.PipeScheduleType(pNativeObj, owned);
+    return new global::Autodesk.Revit.CYVEVIA.PipeScheduleType(pNativeObj, owned);
   }
 
   internal static unsafe object PipeSettings_RbsPipeSettingsElem_Creator(RbsPipeSettingsElem* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) {

@@ -25,7 +25,7 @@ internal unsafe partial class Module1
    }
    // convParam.ArgName names the offending argument in the exception, so the message points at the
    // caller's parameter rather than this converter.
-   throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APICoverTypeTypeConverter.h", 81, "APICoverTypeTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+   throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APICoverTypeTypeConverter.h", 81, "APICoverTypeTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
   }
   *nativeObj = managedObj.getNativeObjectAsCoverType();
  }
@@ -56,7 +56,7 @@ internal unsafe partial class Module1
 
  internal static object RebarRoundingManager_RebarRoundingManager_Creator(global::RebarRoundingManager* pNativeObj, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
  {
-  return new global::Autodesk.Revit.DB.Structure.RebarRoundingManager(pNativeObj, owned);
+  return new global::RebarRoundingManager(pNativeObj, owned);
  }
 
  internal static void MarshalRebarShapeDefinitionToNative(global::Autodesk.Revit.DB.Structure.RebarShapeDefinition managedObj, global::RebarShapeDefinition** nativeObj, ManagedToNativeParameter convParam)
@@ -69,7 +69,7 @@ internal unsafe partial class Module1
     *nativeObj = null;
     return;
    }
-   throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRebarShapeDefinitionTypeConverter.h", 75, "APIRebarShapeDefinitionTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+   throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRebarShapeDefinitionTypeConverter.h", 75, "APIRebarShapeDefinitionTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
   }
   *nativeObj = managedObj.getNativeObjectAsRebarShapeDefinition();
  }
@@ -84,7 +84,7 @@ internal unsafe partial class Module1
     *nativeObj = null;
     return;
    }
-   throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRebarShapeMultiplanarDefinitionTypeConverter.h", 81, "APIRebarShapeMultiplanarDefinitionTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+   throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRebarShapeMultiplanarDefinitionTypeConverter.h", 81, "APIRebarShapeMultiplanarDefinitionTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
   }
   *nativeObj = managedObj.getNativeObjectAsRebarShapeMultiplanarDefinition();
  }
@@ -175,7 +175,7 @@ internal unsafe partial class Module1
     *nativeObj = null;
     return;
    }
-   throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRebarShapeConstraintTypeConverter.h", 81, "APIRebarShapeConstraintTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+   throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRebarShapeConstraintTypeConverter.h", 81, "APIRebarShapeConstraintTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
   }
   *nativeObj = managedObj.getNativeObjectAsRebarShapeConstraint();
  }
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
 
  internal static object ReinforcementRoundingManager_ReinforcementRoundingManager_Creator(global::ReinforcementRoundingManager* pNativeObj, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
  {
-  return new global::Autodesk.Revit.DB.Structure.ReinforcementRoundingManager(pNativeObj, owned);
+  return new global::ReinforcementRoundingManager(pNativeObj, owned);
  }
 
  internal static object ReinforcementSettings_ReinforcementSettings_Creator(global::ReinforcementSettings* pNativeObj, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
@@ -397,7 +397,7 @@ internal unsafe partial class Module1
     *nativeObj = null;
     return;
    }
-   throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRepeaterCoordinatesTypeConverter.h", 85, "APIRepeaterCoordinatesTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+   throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRepeaterCoordinatesTypeConverter.h", 85, "APIRepeaterCoordinatesTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
   }
   *nativeObj = managedObj.getNativeObjectAsRepeaterCoordinates();
  }
@@ -490,7 +490,7 @@ internal unsafe partial class Module1
  /// </summary>
  internal static object Application_RevitApplication_Creator(global::RevitApplication* pNativeObj, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
  {
-  return new global::Autodesk.Revit.ApplicationServices.Application(pNativeObj, owned);
+  return new global::Application(pNativeObj, owned);
  }
 
  internal static void* ReleaseNativeRevitLinkOperations(global::RevitLinkOperations* nativeObj, uint flags)
@@ -511,7 +511,7 @@ internal unsafe partial class Module1
     *nativeObj = null;
     return;
    }
-   throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRevitLinkOptionsTypeConverter.h", 72, "APIRevitLinkOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+   throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRevitLinkOptionsTypeConverter.h", 72, "APIRevitLinkOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
   }
   *nativeObj = managedObj.getNativeObjectAsRevitLinkOptions();
  }
@@ -566,7 +566,7 @@ internal unsafe partial class Module1
     *nativeObj = null;
     return;
    }
-   throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRoomElemTypeConverter.h", 81, "APIRoomElemTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+   throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIRoomElemTypeConverter.h", 81, "APIRoomElemTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
   }
   *nativeObj = managedObj.getNativeObjectAsRoomElem();
  }

@@ -65,15 +65,15 @@ internal partial class Module1
     /// no managed member still passes through unchanged. The managed and native numbering must stay
     /// identical.
     /// </summary>
-    internal unsafe static void FromNativeRebarLayoutRule(RebarLayoutRule.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.RebarLayoutRule managedObj)
+    internal unsafe static void FromNativeRebarLayoutRule(RebarLayoutRule.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarLayoutRule managedObj)
     {
-        managedObj = (Autodesk.Revit.DB.Structure.RebarLayoutRule)(*(int*)nativeObj);
+        managedObj = (global::Autodesk.Revit.Structural.Enums.RebarLayoutRule)(*(int*)nativeObj);
     }
     /// <summary>
     /// Copies the int value of the managed enum into the native slot. The cast checks no range, so
     /// any int value is written as is.
     /// </summary>
-    internal unsafe static void ToNativeRebarStyle(ref Autodesk.Revit.DB.Structure.RebarStyle managedObj, RebarStyle.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal unsafe static void ToNativeRebarStyle(ref global::Autodesk.Revit.Structural.Enums.RebarStyle managedObj, RebarStyle.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -89,7 +89,7 @@ internal partial class Module1
     {
         ConvertRebarHookTypeToNative(managedObj, nativeObj, convParam);
     }
-    internal unsafe static void ToNativeRebarHookOrientation(ref Autodesk.Revit.DB.Structure.RebarHookOrientation managedObj, RebarHookOrientation.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal unsafe static void ToNativeRebarHookOrientation(ref global::Autodesk.Revit.Structural.Enums.RebarHookOrientation managedObj, RebarHookOrientation.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -116,9 +116,9 @@ internal partial class Module1
     {
         managedObj = (Autodesk.Revit.DB.Structure.RebarPresentationMode)(*(int*)nativeObj);
     }
-    internal unsafe static void FromNativeRebarHookOrientation(RebarHookOrientation.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.RebarHookOrientation managedObj)
+    internal unsafe static void FromNativeRebarHookOrientation(RebarHookOrientation.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarHookOrientation managedObj)
     {
-        managedObj = (Autodesk.Revit.DB.Structure.RebarHookOrientation)(*(int*)nativeObj);
+        managedObj = (global::Autodesk.Revit.Structural.Enums.RebarHookOrientation)(*(int*)nativeObj);
     }
     internal unsafe static void FromNativeRebarDeformationType(RebarDeformationType.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.RebarDeformationType managedObj)
     {
@@ -188,9 +188,9 @@ internal partial class Module1
     {
         ConvertRebarConstrainedHandleToNative(managedObj, nativeObj, convParam);
     }
-    internal unsafe static void FromNativeRebarStyle(RebarStyle.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.RebarStyle managedObj)
+    internal unsafe static void FromNativeRebarStyle(RebarStyle.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarStyle managedObj)
     {
-        managedObj = (Autodesk.Revit.DB.Structure.RebarStyle)(*(int*)nativeObj);
+        managedObj = (global::Autodesk.Revit.Structural.Enums.RebarStyle)(*(int*)nativeObj);
     }
     internal unsafe static void ToNativeRebarCoverType(ref Autodesk.Revit.DB.Structure.RebarCoverType managedObj, CoverType** nativeObj, ManagedToNativeParameter convParam)
     {
@@ -240,13 +240,13 @@ internal partial class Module1
     {
         *(int*)nativeObj = (int)managedObj;
     }
-    internal unsafe static void ToNativeRebarShapeArcReferenceType(ref Autodesk.Revit.DB.Structure.RebarShapeArcReferenceType managedObj, RebarShapeArcReferenceType.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal unsafe static void ToNativeRebarShapeArcReferenceType(ref global::Autodesk.Revit.Structural.Enums.RebarShapeArcReferenceType managedObj, RebarShapeArcReferenceType.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
-    internal unsafe static void FromNativeRebarShapeArcReferenceType(RebarShapeArcReferenceType.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.RebarShapeArcReferenceType managedObj)
+    internal unsafe static void FromNativeRebarShapeArcReferenceType(RebarShapeArcReferenceType.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarShapeArcReferenceType managedObj)
     {
-        managedObj = (Autodesk.Revit.DB.Structure.RebarShapeArcReferenceType)(*(int*)nativeObj);
+        managedObj = (global::Autodesk.Revit.Structural.Enums.RebarShapeArcReferenceType)(*(int*)nativeObj);
     }
     internal unsafe static void ToNativeRebarShapeSegmentEndReferenceType(ref Autodesk.Revit.DB.Structure.RebarShapeSegmentEndReferenceType managedObj, RebarShapeSegmentEndReferenceType.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
@@ -262,13 +262,13 @@ internal partial class Module1
     {
         return *(long*)x == 0;
     }
-    internal unsafe static void ToNativeRebarShapeDefinitionByArcType(ref Autodesk.Revit.DB.Structure.RebarShapeDefinitionByArcType managedObj, RebarShapeDefinitionByArcType.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal unsafe static void ToNativeRebarShapeDefinitionByArcType(ref global::Autodesk.Revit.Structural.Enums.RebarShapeDefinitionByArcType managedObj, RebarShapeDefinitionByArcType.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
-    internal unsafe static void FromNativeRebarShapeDefinitionByArcType(RebarShapeDefinitionByArcType.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.RebarShapeDefinitionByArcType managedObj)
+    internal unsafe static void FromNativeRebarShapeDefinitionByArcType(RebarShapeDefinitionByArcType.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarShapeDefinitionByArcType managedObj)
     {
-        managedObj = (Autodesk.Revit.DB.Structure.RebarShapeDefinitionByArcType)(*(int*)nativeObj);
+        managedObj = (global::Autodesk.Revit.Structural.Enums.RebarShapeDefinitionByArcType)(*(int*)nativeObj);
     }
     /// <summary>
     /// A null native pointer yields a null managed reference rather than a wrapper around a null
@@ -306,7 +306,7 @@ internal partial class Module1
     {
         *(int*)nativeObj = (int)managedObj;
     }
-    internal unsafe static void ToNativeRebarShapeBendAngle(ref Autodesk.Revit.DB.Structure.RebarShapeBendAngle managedObj, RebarShapeBendAngle.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal unsafe static void ToNativeRebarShapeBendAngle(ref global::Autodesk.Revit.Structural.Enums.RebarShapeBendAngle managedObj, RebarShapeBendAngle.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -314,9 +314,9 @@ internal partial class Module1
     {
         managedObj = (Autodesk.Revit.DB.Structure.RebarShapeVertexTurn)(*(int*)nativeObj);
     }
-    internal unsafe static void FromNativeRebarShapeBendAngle(RebarShapeBendAngle.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.RebarShapeBendAngle managedObj)
+    internal unsafe static void FromNativeRebarShapeBendAngle(RebarShapeBendAngle.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarShapeBendAngle managedObj)
     {
-        managedObj = (Autodesk.Revit.DB.Structure.RebarShapeBendAngle)(*(int*)nativeObj);
+        managedObj = (global::Autodesk.Revit.Structural.Enums.RebarShapeBendAngle)(*(int*)nativeObj);
     }
     internal unsafe static void ToNativeRectangleLightShape(ref Autodesk.Revit.DB.Lighting.RectangleLightShape managedObj, RectangleLightShape** nativeObj, ManagedToNativeParameter convParam)
     {
@@ -386,27 +386,27 @@ internal partial class Module1
     {
         return *(long*)x == 0;
     }
-    internal unsafe static void FromNativeRevisionVisibility(RevisionVisibility.Enum* nativeObj, ref Autodesk.Revit.DB.RevisionVisibility managedObj)
+    internal unsafe static void FromNativeRevisionVisibility(global::RevisionVisibility.Enum* nativeObj, ref Autodesk.Revit.DB.RevisionVisibility managedObj)
     {
         managedObj = (Autodesk.Revit.DB.RevisionVisibility)(*(int*)nativeObj);
     }
-    internal unsafe static void ToNativeRevisionVisibility(ref Autodesk.Revit.DB.RevisionVisibility managedObj, RevisionVisibility.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal unsafe static void ToNativeRevisionVisibility(ref Autodesk.Revit.DB.RevisionVisibility managedObj, global::RevisionVisibility.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
-    internal unsafe static void FromNativeRevisionNumberType(RevisionNumberType.Enum* nativeObj, ref Autodesk.Revit.DB.RevisionNumberType managedObj)
+    internal unsafe static void FromNativeRevisionNumberType(global::RevisionNumberType.Enum* nativeObj, ref Autodesk.Revit.DB.RevisionNumberType managedObj)
     {
         managedObj = (Autodesk.Revit.DB.RevisionNumberType)(*(int*)nativeObj);
     }
-    internal unsafe static void ToNativeRevisionNumberType(ref Autodesk.Revit.DB.RevisionNumberType managedObj, RevisionNumberType.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal unsafe static void ToNativeRevisionNumberType(ref Autodesk.Revit.DB.RevisionNumberType managedObj, global::RevisionNumberType.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
-    internal unsafe static void FromNativeRevisionNumbering(RevisionNumbering.Enum* nativeObj, ref Autodesk.Revit.DB.RevisionNumbering managedObj)
+    internal unsafe static void FromNativeRevisionNumbering(global::RevisionNumbering.Enum* nativeObj, ref Autodesk.Revit.DB.RevisionNumbering managedObj)
     {
         managedObj = (Autodesk.Revit.DB.RevisionNumbering)(*(int*)nativeObj);
     }
-    internal unsafe static void ToNativeRevisionNumbering(ref Autodesk.Revit.DB.RevisionNumbering managedObj, RevisionNumbering.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal unsafe static void ToNativeRevisionNumbering(ref Autodesk.Revit.DB.RevisionNumbering managedObj, global::RevisionNumbering.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -429,7 +429,7 @@ internal partial class Module1
     {
         return *(long*)x == 0;
     }
-    internal unsafe static void FromNativeSubfaceType(SubfaceType.Enum* nativeObj, ref Autodesk.Revit.DB.SubfaceType managedObj)
+    internal unsafe static void FromNativeSubfaceType(global::SubfaceType.Enum* nativeObj, ref Autodesk.Revit.DB.SubfaceType managedObj)
     {
         managedObj = (Autodesk.Revit.DB.SubfaceType)(*(int*)nativeObj);
     }
@@ -452,19 +452,19 @@ internal partial class Module1
     {
         ConvertSpatialElementBoundaryOptionsFromNative(nativeObj, ref managedObj);
     }
-    internal unsafe static void ToNativeRoutingPreferenceErrorLevel(ref Autodesk.Revit.DB.RoutingPreferenceErrorLevel managedObj, RoutingPreferenceErrorLevel.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal unsafe static void ToNativeRoutingPreferenceErrorLevel(ref Autodesk.Revit.DB.RoutingPreferenceErrorLevel managedObj, global::RoutingPreferenceErrorLevel.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
-    internal unsafe static void FromNativeRoutingPreferenceErrorLevel(RoutingPreferenceErrorLevel.Enum* nativeObj, ref Autodesk.Revit.DB.RoutingPreferenceErrorLevel managedObj)
+    internal unsafe static void FromNativeRoutingPreferenceErrorLevel(global::RoutingPreferenceErrorLevel.Enum* nativeObj, ref Autodesk.Revit.DB.RoutingPreferenceErrorLevel managedObj)
     {
         managedObj = (Autodesk.Revit.DB.RoutingPreferenceErrorLevel)(*(int*)nativeObj);
     }
-    internal unsafe static void FromNativePreferredJunctionType(PreferredJunctionType.Enum* nativeObj, ref Autodesk.Revit.DB.PreferredJunctionType managedObj)
+    internal unsafe static void FromNativePreferredJunctionType(global::PreferredJunctionType.Enum* nativeObj, ref Autodesk.Revit.DB.PreferredJunctionType managedObj)
     {
         managedObj = (Autodesk.Revit.DB.PreferredJunctionType)(*(int*)nativeObj);
     }
-    internal unsafe static void ToNativePreferredJunctionType(ref Autodesk.Revit.DB.PreferredJunctionType managedObj, PreferredJunctionType.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal unsafe static void ToNativePreferredJunctionType(ref Autodesk.Revit.DB.PreferredJunctionType managedObj, global::PreferredJunctionType.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -675,7 +675,7 @@ internal partial class Module1
     {
         ConvertDuctSizeIteratorFromNative(nativeObj, ref managedObj);
     }
-    internal unsafe static void FromNativeDuctShape(DuctShape.Enum* nativeObj, ref Autodesk.Revit.DB.Mechanical.DuctShape managedObj, _api_type_tag_enum tag)
+    internal unsafe static void FromNativeDuctShape(global::DuctShape.Enum* nativeObj, ref Autodesk.Revit.DB.Mechanical.DuctShape managedObj, _api_type_tag_enum tag)
     {
         managedObj = (Autodesk.Revit.DB.Mechanical.DuctShape)(*(int*)nativeObj);
     }
@@ -703,11 +703,11 @@ internal partial class Module1
     {
         ConvertFluidTemperatureSetIteratorFromNative(nativeObj, ref managedObj);
     }
-    internal unsafe static void FromNativeRiseDropSymbol(RiseDropSymbol.Enum* nativeObj, ref Autodesk.Revit.DB.Mechanical.RiseDropSymbol managedObj, _api_type_tag_enum tag)
+    internal unsafe static void FromNativeRiseDropSymbol(global::RiseDropSymbol.Enum* nativeObj, ref Autodesk.Revit.DB.Mechanical.RiseDropSymbol managedObj, _api_type_tag_enum tag)
     {
         managedObj = (Autodesk.Revit.DB.Mechanical.RiseDropSymbol)(*(int*)nativeObj);
     }
-    internal unsafe static void ToNativeRiseDropSymbol(ref Autodesk.Revit.DB.Mechanical.RiseDropSymbol managedObj, RiseDropSymbol.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+    internal unsafe static void ToNativeRiseDropSymbol(ref Autodesk.Revit.DB.Mechanical.RiseDropSymbol managedObj, global::RiseDropSymbol.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -719,11 +719,11 @@ internal partial class Module1
     {
         *(int*)nativeObj = (int)managedObj;
     }
-    internal unsafe static void FromNativeWiringType(WiringType.Enum* nativeObj, ref Autodesk.Revit.DB.Electrical.WiringType managedObj, _api_type_tag_enum tag)
+    internal unsafe static void FromNativeWiringType(global::WiringType.Enum* nativeObj, ref Autodesk.Revit.DB.Electrical.WiringType managedObj, _api_type_tag_enum tag)
     {
         managedObj = (Autodesk.Revit.DB.Electrical.WiringType)(*(int*)nativeObj);
     }
-    internal unsafe static void ToNativeWiringType(ref Autodesk.Revit.DB.Electrical.WiringType managedObj, WiringType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+    internal unsafe static void ToNativeWiringType(ref Autodesk.Revit.DB.Electrical.WiringType managedObj, global::WiringType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -731,14 +731,14 @@ internal partial class Module1
     /// A tagged twin of the untagged RebarLayoutRule conversion. Both bodies must stay identical,
     /// or results would depend on which overload is picked.
     /// </summary>
-    internal unsafe static void FromNativeRebarLayoutRule(RebarLayoutRule.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.RebarLayoutRule managedObj, _api_type_tag_enum tag)
+    internal unsafe static void FromNativeRebarLayoutRule(RebarLayoutRule.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarLayoutRule managedObj, _api_type_tag_enum tag)
     {
-        managedObj = (Autodesk.Revit.DB.Structure.RebarLayoutRule)(*(int*)nativeObj);
+        managedObj = (global::Autodesk.Revit.Structural.Enums.RebarLayoutRule)(*(int*)nativeObj);
     }
     /// <summary>
     /// A tagged twin of the untagged RebarStyle conversion. Keep the two in step.
     /// </summary>
-    internal unsafe static void ToNativeRebarStyle(ref Autodesk.Revit.DB.Structure.RebarStyle managedObj, RebarStyle.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+    internal unsafe static void ToNativeRebarStyle(ref global::Autodesk.Revit.Structural.Enums.RebarStyle managedObj, RebarStyle.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -753,7 +753,7 @@ internal partial class Module1
     {
         ConvertRebarHookTypeToNative(managedObj, nativeObj, convParam);
     }
-    internal unsafe static void ToNativeRebarHookOrientation(ref Autodesk.Revit.DB.Structure.RebarHookOrientation managedObj, RebarHookOrientation.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+    internal unsafe static void ToNativeRebarHookOrientation(ref global::Autodesk.Revit.Structural.Enums.RebarHookOrientation managedObj, RebarHookOrientation.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
     {
         *(int*)nativeObj = (int)managedObj;
     }

@@ -785,7 +785,7 @@ internal unsafe partial class Module1
 			}
 			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APITableCellCalculatedValueDataTypeConverter.h", 81, "APITableCellCalculatedValueDataTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsTableCellCalculatedValueData();
+		*(long*)nativeObj = (long)(managedObj.getNativeObjectAsTableCellCalculatedValueData());
 	}
 
 	/// <summary>
@@ -812,7 +812,7 @@ internal unsafe partial class Module1
 			}
 			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APITableCellCombinedParameterDataTypeConverter.h", 81, "APITableCellCombinedParameterDataTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsTableCellCombinedParameterData();
+		*(long*)nativeObj = (long)(managedObj.getNativeObjectAsTableCellCombinedParameterData());
 	}
 
 	internal unsafe static object TableCellCombinedParameterData_TableCellCombinedParameterData_Creator(TableCellCombinedParameterData* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
@@ -853,7 +853,7 @@ internal unsafe partial class Module1
 			}
 			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APITableCellStyleHelperTypeConverter.h", 77, "APITableCellStyleHelperTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsTableCellStyleHelper();
+		*(long*)nativeObj = (long)(managedObj.getNativeObjectAsTableCellStyleHelper());
 	}
 
 	internal static unsafe void TableDataToNative(Autodesk.Revit.DB.TableData managedObj, TableData** nativeObj, ManagedToNativeParameter convParam)
@@ -872,7 +872,7 @@ internal unsafe partial class Module1
 			}
 			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APITableDataTypeConverter.h", 81, "APITableDataTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsTableData();
+		*(long*)nativeObj = (long)(managedObj.getNativeObjectAsTableData());
 	}
 
 	internal static unsafe void TableMergedCellToNative(Autodesk.Revit.DB.TableMergedCell managedObj, TableMergedCell** nativeObj, ManagedToNativeParameter convParam)
@@ -891,7 +891,7 @@ internal unsafe partial class Module1
 			}
 			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APITableMergedCellTypeConverter.h", 85, "APITableMergedCellTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsTableMergedCell();
+		*(long*)nativeObj = (long)(managedObj.getNativeObjectAsTableMergedCell());
 	}
 
 	/// <summary>
@@ -988,7 +988,7 @@ internal unsafe partial class Module1
 			}
 			throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APITessellatedFaceTypeConverter.h", 81, "APITessellatedFaceTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 		}
-		*(long*)nativeObj = managedObj.getNativeObjectAsTessellatedFace();
+		*(long*)nativeObj = (long)(managedObj.getNativeObjectAsTessellatedFace());
 	}
 
 	internal unsafe static object TessellatedFace_TessellatedFace_Creator(TessellatedFace* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)

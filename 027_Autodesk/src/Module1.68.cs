@@ -428,12 +428,12 @@ internal partial class Module1
         *(int*)nativeObj = (int)managedObj;
     }
 
-    internal unsafe static void ReadShowHiddenLinesValues(ShowHiddenLinesValues.Enum* nativeObj, ref Autodesk.Revit.DB.ShowHiddenLinesValues managedObj)
+    internal unsafe static void ReadShowHiddenLinesValues(global::ShowHiddenLinesValues.Enum* nativeObj, ref Autodesk.Revit.DB.ShowHiddenLinesValues managedObj)
     {
         managedObj = (Autodesk.Revit.DB.ShowHiddenLinesValues)(*(int*)nativeObj);
     }
 
-    internal unsafe static void WriteShowHiddenLinesValues(ref Autodesk.Revit.DB.ShowHiddenLinesValues managedObj, ShowHiddenLinesValues.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal unsafe static void WriteShowHiddenLinesValues(ref Autodesk.Revit.DB.ShowHiddenLinesValues managedObj, global::ShowHiddenLinesValues.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -458,7 +458,7 @@ internal partial class Module1
         *(int*)nativeObj = (int)managedObj;
     }
 
-    internal unsafe static void ReadDirectShapeTargetViewType(DirectShapeTargetViewType.Enum* nativeObj, ref Autodesk.Revit.DB.DirectShapeTargetViewType managedObj)
+    internal unsafe static void ReadDirectShapeTargetViewType(global::DirectShapeTargetViewType.Enum* nativeObj, ref Autodesk.Revit.DB.DirectShapeTargetViewType managedObj)
     {
         managedObj = (Autodesk.Revit.DB.DirectShapeTargetViewType)(*(int*)nativeObj);
     }
@@ -525,12 +525,12 @@ internal partial class Module1
         *(int*)nativeObj = (int)managedObj;
     }
 
-    internal unsafe static void ReadShowHiddenLinesTagged(ShowHiddenLinesValues.Enum* nativeObj, ref Autodesk.Revit.DB.ShowHiddenLinesValues managedObj, _api_type_tag_enum tag)
+    internal unsafe static void ReadShowHiddenLinesTagged(global::ShowHiddenLinesValues.Enum* nativeObj, ref Autodesk.Revit.DB.ShowHiddenLinesValues managedObj, _api_type_tag_enum tag)
     {
         managedObj = (Autodesk.Revit.DB.ShowHiddenLinesValues)(*(int*)nativeObj);
     }
 
-    internal unsafe static void WriteShowHiddenLinesTagged(ref Autodesk.Revit.DB.ShowHiddenLinesValues managedObj, ShowHiddenLinesValues.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
+    internal unsafe static void WriteShowHiddenLinesTagged(ref Autodesk.Revit.DB.ShowHiddenLinesValues managedObj, global::ShowHiddenLinesValues.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
     {
         *(int*)nativeObj = (int)managedObj;
     }
@@ -555,7 +555,7 @@ internal partial class Module1
         *(int*)nativeObj = (int)managedObj;
     }
 
-    internal unsafe static void ReadDirectShapeTargetViewTypeTagged(DirectShapeTargetViewType.Enum* nativeObj, ref Autodesk.Revit.DB.DirectShapeTargetViewType managedObj, _api_type_tag_enum tag)
+    internal unsafe static void ReadDirectShapeTargetViewTypeTagged(global::DirectShapeTargetViewType.Enum* nativeObj, ref Autodesk.Revit.DB.DirectShapeTargetViewType managedObj, _api_type_tag_enum tag)
     {
         managedObj = (Autodesk.Revit.DB.DirectShapeTargetViewType)(*(int*)nativeObj);
     }
@@ -646,7 +646,7 @@ internal partial class Module1
     /// <summary>
     /// Only a non-zero holder reaches ecwq. A zero holder gives null without calling it.
     /// </summary>
-    internal unsafe static void TakeAssetOwned(KkHandle* nativeObj, ref Autodesk.Revit.Utility.Asset managedObj, _api_type_tag_owner tag)
+    internal unsafe static void TakeAssetOwned(KkHandle* nativeObj, ref global::Autodesk.Revit.DB.Visual.Asset managedObj, _api_type_tag_owner tag)
     {
         if (*(long*)nativeObj == 0L)
         {
@@ -695,7 +695,7 @@ internal partial class Module1
     /// <summary>
     /// Calls ecwq directly, without the zero check done in TakeAssetOwned.
     /// </summary>
-    internal unsafe static void TakeAssetRef(KkHandle* nativeObj, ref Autodesk.Revit.Utility.Asset managedObj, _api_type_tag_refclass tag)
+    internal unsafe static void TakeAssetRef(KkHandle* nativeObj, ref global::Autodesk.Revit.DB.Visual.Asset managedObj, _api_type_tag_refclass tag)
     {
         ecwq(nativeObj, ref managedObj);
     }

@@ -1407,6 +1407,7 @@ internal partial class Module1
 		// byte.
 		managedObj = (*(byte*)nativeObj != 0);
 	}
+#if REPEAT_DECLARATION
 
 	/// <summary>
 	/// Forwards to QueryRuntimeClass and returns its pointer unchanged. Whoever owns the native
@@ -1416,4 +1417,5 @@ internal partial class Module1
 	{
 		return Module1.QueryRuntimeClass();
 	}
+#endif
 }

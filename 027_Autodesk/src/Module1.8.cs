@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using Native.Layouts;
+using AppInfoType = global::Autodesk.Revit.DB.AppInfoType;
 
 internal partial class Module1
 {
@@ -109,6 +110,7 @@ internal partial class Module1
     {
         return QueryLoadNatureElemClass();
     }
+#if REPEAT_DECLARATION
 
     /// <summary>
     /// Same guarded cast: null input or a class mismatch gives null. The class descriptor is the
@@ -122,6 +124,7 @@ internal partial class Module1
         }
         return null;
     }
+#endif
 
     /// <summary>
     /// Same guarded cast: null input or a class mismatch gives null.
@@ -495,6 +498,7 @@ internal partial class Module1
     {
         return QueryRuntimeClassZl();
     }
+#if REPEAT_DECLARATION
 
     /// <summary>
     /// Same guarded cast: null input or a class mismatch gives null. The descriptor it tests
@@ -508,6 +512,7 @@ internal partial class Module1
         }
         return null;
     }
+#endif
 
     /// <summary>
     /// Uses the same query as CastToParamElemExternal, so the getter and the cast agree on the
@@ -672,7 +677,7 @@ internal partial class Module1
     /// A default-constructed tag is enough, because only its type is used. The non-scalar tag
     /// steers the call to the five-argument copy overload for element pointers.
     /// </summary>
-    internal static unsafe RbsSystemEdge** CopyRbsSystemEdges(NativeCcwPointer _First, NativeCcwPointer _Last, RbsSystemEdge** _Dest, NativeDkuAllocator* _Al)
+    internal static unsafe RbsSystemEdge** CopyRbsSystemEdges(global::Autodesk.Revit.DB.NativeCcwPointer _First, global::Autodesk.Revit.DB.NativeCcwPointer _Last, RbsSystemEdge** _Dest, NativeDkuAllocator* _Al)
     {
         _Nonscalar_ptr_iterator_tag category = default(_Nonscalar_ptr_iterator_tag);
         return CopyRbsSystemEdges(_First, _Last, _Dest, _Al, category);

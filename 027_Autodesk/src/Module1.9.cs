@@ -656,7 +656,7 @@ internal partial class Module1
 	/// Forwards to ctbd, which writes the native object into the slot nativeObj points at. That
 	/// slot must be writable. The tag argument only selects this overload.
 	/// </summary>
-	internal unsafe static void MarshalFamilyLoadOptionsToNative(ref Autodesk.Revit.DB.IFamilyLoadOptions managedObj, IFamilyLoadOptions** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_interface __unnamed003)
+	internal unsafe static void MarshalFamilyLoadOptionsToNative(ref global::Autodesk.Revit.IFamilyLoadOptions managedObj, IFamilyLoadOptions** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_interface __unnamed003)
 	{
 		ctbd(managedObj, nativeObj, convParam);
 	}

@@ -1,8 +1,8 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Security;
-using Layouts = Native.Layouts;
 using Std70 = Native.Std70;
+using AppInfoType = global::Autodesk.Revit.DB.AppInfoType;
 
 internal partial class Module1
 {
@@ -117,7 +117,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe Layouts.adz.iterator* ViewIterator(Layouts.adz.iterator* self)
+    internal static unsafe Native.Layouts.adz.iterator* ViewIterator(Native.Layouts.adz.iterator* self)
     {
         return self;
     }
@@ -343,13 +343,13 @@ internal partial class Module1
         ReleaseProxyLink((ProxyLink*)self);
     }
 
-    internal static unsafe Layouts.ha* ResetHandleToNull(Layouts.ha* self)
+    internal static unsafe global::Layouts.ha* ResetHandleToNull(global::Layouts.ha* self)
     {
         *(long*)self = 0L;
         return self;
     }
 
-    internal static unsafe Layouts.ajo* ResetOptionalToNull(Layouts.ajo* self)
+    internal static unsafe global::Layouts.ajo* ResetOptionalToNull(global::Layouts.ajo* self)
     {
         *(long*)self = 0L;
         return self;
@@ -359,7 +359,7 @@ internal partial class Module1
     /// Non-zero first 8 bytes means a value is held. ResetOptionalToNull writes the zero this
     /// checks for.
     /// </summary>
-    internal static unsafe bool HasOptionalValue(Layouts.ajo* self)
+    internal static unsafe bool HasOptionalValue(global::Layouts.ajo* self)
     {
         return *(long*)self != 0L;
     }
@@ -435,13 +435,13 @@ internal partial class Module1
         return *(alr**)self;
     }
 
-    internal static unsafe Layouts.als* InitFromIteratorB(Layouts.als* self, Std70.acv* _Right)
+    internal static unsafe global::Layouts.als* InitFromIteratorB(global::Layouts.als* self, Std70.acv* _Right)
     {
         *(long*)self = *(long*)_Right;
         return self;
     }
 
-    internal static unsafe Layouts.als* StepBackCursorB(Layouts.als* self)
+    internal static unsafe global::Layouts.als* StepBackCursorB(global::Layouts.als* self)
     {
         *(long*)self = *(long*)self - 16L;
         return self;
@@ -452,13 +452,13 @@ internal partial class Module1
         return *(alt**)self;
     }
 
-    internal static unsafe Layouts.alu* InitFromNodeIteratorB(Layouts.alu* self, Std70.acz* _Right)
+    internal static unsafe global::Layouts.alu* InitFromNodeIteratorB(global::Layouts.alu* self, Std70.acz* _Right)
     {
         *(long*)self = *(long*)_Right;
         return self;
     }
 
-    internal static unsafe Layouts.alu* StepBackNodeCursorB(Layouts.alu* self)
+    internal static unsafe global::Layouts.alu* StepBackNodeCursorB(global::Layouts.alu* self)
     {
         *(long*)self = *(long*)self - 16L;
         return self;
@@ -472,18 +472,18 @@ internal partial class Module1
         return *(long*)self != 0L;
     }
 
-    internal static unsafe Layouts.adz* ResetIteratorToNull(Layouts.adz* self)
+    internal static unsafe global::Layouts.adz* ResetIteratorToNull(global::Layouts.adz* self)
     {
         *(long*)self = 0L;
         return self;
     }
 
-    internal static unsafe bool HasIteratorTarget(Layouts.adz* self)
+    internal static unsafe bool HasIteratorTarget(global::Layouts.adz* self)
     {
         return *(long*)self != 0L;
     }
 
-    internal static unsafe Layouts.aed.iterator* ViewIteratorB(Layouts.aed.iterator* self)
+    internal static unsafe Native.Layouts.aed.iterator* ViewIteratorB(Native.Layouts.aed.iterator* self)
     {
         return self;
     }
@@ -576,9 +576,9 @@ internal partial class Module1
         evbt((TreeNodeAllocator.AllocationInfo*)self);
     }
 
-    internal static unsafe Layouts.dz.iterator* ClearConstIteratorA(Layouts.dz.iterator* self)
+    internal static unsafe Native.Layouts.dz.iterator* ClearConstIteratorA(Native.Layouts.dz.iterator* self)
     {
-        cryh((Layouts.dz.const_iterator*)self);
+        cryh((global::Layouts.dz.const_iterator*)self);
         return self;
     }
 
@@ -605,49 +605,49 @@ internal partial class Module1
     /// Reinterprets a node address as the address of its first field, typed as a node pointer.
     /// Dereferencing the result reads the node's first 8 bytes.
     /// </summary>
-    internal static unsafe Layouts.aeh._Node** NodePointerViewA(Layouts.aeh._Node* _P)
+    internal static unsafe global::Layouts.aeh._Node** NodePointerViewA(global::Layouts.aeh._Node* _P)
     {
-        return (Layouts.aeh._Node**)_P;
+        return (global::Layouts.aeh._Node**)_P;
     }
 
-    internal static unsafe bool IsSameIteratorA(Layouts.aeh.iterator* self, Layouts.aeh.const_iterator* _X)
+    internal static unsafe bool IsSameIteratorA(global::Layouts.aeh.iterator* self, global::Layouts.aeh.const_iterator* _X)
     {
-        return cric((Layouts.aeh.const_iterator*)self, _X);
+        return cric((global::Layouts.aeh.const_iterator*)self, _X);
     }
 
-    internal static unsafe Layouts.aej._Node** NodePointerViewB(Layouts.aej._Node* _P)
+    internal static unsafe global::Layouts.aej._Node** NodePointerViewB(global::Layouts.aej._Node* _P)
     {
-        return (Layouts.aej._Node**)_P;
+        return (global::Layouts.aej._Node**)_P;
     }
 
-    internal static unsafe bool IsSameIteratorB(Layouts.aej.iterator* self, Layouts.aej.const_iterator* _X)
+    internal static unsafe bool IsSameIteratorB(global::Layouts.aej.iterator* self, global::Layouts.aej.const_iterator* _X)
     {
-        return crif((Layouts.aej.const_iterator*)self, _X);
+        return crif((global::Layouts.aej.const_iterator*)self, _X);
     }
 
-    internal static unsafe Layouts.ael._Node** NodePointerViewC(Layouts.ael._Node* _P)
+    internal static unsafe global::Layouts.ael._Node** NodePointerViewC(global::Layouts.ael._Node* _P)
     {
-        return (Layouts.ael._Node**)_P;
+        return (global::Layouts.ael._Node**)_P;
     }
 
-    internal static unsafe bool IsSameIteratorC(Layouts.ael.iterator* self, Layouts.ael.const_iterator* _X)
+    internal static unsafe bool IsSameIteratorC(global::Layouts.ael.iterator* self, global::Layouts.ael.const_iterator* _X)
     {
-        return crii((Layouts.ael.const_iterator*)self, _X);
+        return crii((global::Layouts.ael.const_iterator*)self, _X);
     }
 
-    internal static unsafe Layouts.aen._Node** NodePointerViewD(Layouts.aen._Node* _P)
+    internal static unsafe global::Layouts.aen._Node** NodePointerViewD(global::Layouts.aen._Node* _P)
     {
-        return (Layouts.aen._Node**)_P;
+        return (global::Layouts.aen._Node**)_P;
     }
 
-    internal static unsafe bool IsSameIteratorD(Layouts.aen.iterator* self, Layouts.aen.const_iterator* _X)
+    internal static unsafe bool IsSameIteratorD(global::Layouts.aen.iterator* self, global::Layouts.aen.const_iterator* _X)
     {
-        return cril((Layouts.aen.const_iterator*)self, _X);
+        return cril((global::Layouts.aen.const_iterator*)self, _X);
     }
 
-    internal static unsafe Layouts.aep._Node** NodePointerViewE(Layouts.aep._Node* _P)
+    internal static unsafe global::Layouts.aep._Node** NodePointerViewE(global::Layouts.aep._Node* _P)
     {
-        return (Layouts.aep._Node**)_P;
+        return (global::Layouts.aep._Node**)_P;
     }
 
     internal static unsafe PewterKeel* AssignTreeNodeG(PewterKeel* self)
@@ -672,9 +672,9 @@ internal partial class Module1
         evbt((TreeNodeAllocator.AllocationInfo*)self);
     }
 
-    internal static unsafe Layouts.aed._Node** NodePointerViewF(Layouts.aed._Node* _P)
+    internal static unsafe global::Layouts.aed._Node** NodePointerViewF(global::Layouts.aed._Node* _P)
     {
-        return (Layouts.aed._Node**)_P;
+        return (global::Layouts.aed._Node**)_P;
     }
 
     internal static unsafe void InsertValueA(Layouts.aed* self, Layouts.aii* _P)
@@ -682,13 +682,13 @@ internal partial class Module1
         csim(_P);
     }
 
-    internal static unsafe Layouts.aed.iterator* ClearConstIteratorB(Layouts.aed.iterator* self)
+    internal static unsafe Native.Layouts.aed.iterator* ClearConstIteratorB(Native.Layouts.aed.iterator* self)
     {
-        csbh((Layouts.aed.const_iterator*)self);
+        csbh((global::Layouts.aed.const_iterator*)self);
         return self;
     }
 
-    internal static unsafe Layouts.aed.const_iterator* ViewConstIteratorA(Layouts.aed.const_iterator* self)
+    internal static unsafe global::Layouts.aed.const_iterator* ViewConstIteratorA(global::Layouts.aed.const_iterator* self)
     {
         return self;
     }
@@ -738,9 +738,9 @@ internal partial class Module1
         return (sbyte*)evcm(1u, n, 0L);
     }
 
-    internal static unsafe Layouts.aef._Node** NodePointerViewG(Layouts.aef._Node* _P)
+    internal static unsafe global::Layouts.aef._Node** NodePointerViewG(global::Layouts.aef._Node* _P)
     {
-        return (Layouts.aef._Node**)_P;
+        return (global::Layouts.aef._Node**)_P;
     }
 
     internal static unsafe void ReleaseTreeNodeI(NativeIsland* self)
@@ -748,20 +748,20 @@ internal partial class Module1
         evbt((TreeNodeAllocator.AllocationInfo*)self);
     }
 
-    internal static unsafe Layouts.aef.iterator* ClearConstIteratorC(Layouts.aef.iterator* self)
+    internal static unsafe Native.Layouts.aef.iterator* ClearConstIteratorC(Native.Layouts.aef.iterator* self)
     {
-        cscd((Layouts.aef.const_iterator*)self);
+        cscd((global::Layouts.aef.const_iterator*)self);
         return self;
     }
 
-    internal static unsafe bool IsSameIteratorE(Layouts.aef.iterator* self, Layouts.aef.const_iterator* _X)
+    internal static unsafe bool IsSameIteratorE(Native.Layouts.aef.iterator* self, global::Layouts.aef.const_iterator* _X)
     {
-        return cscc((Layouts.aef.const_iterator*)self, _X);
+        return cscc((global::Layouts.aef.const_iterator*)self, _X);
     }
 
-    internal static unsafe bool IsNotSameIteratorE(Layouts.aef.iterator* self, Layouts.aef.const_iterator* _X)
+    internal static unsafe bool IsNotSameIteratorE(Native.Layouts.aef.iterator* self, global::Layouts.aef.const_iterator* _X)
     {
-        return !cscc((Layouts.aef.const_iterator*)self, _X);
+        return !cscc((global::Layouts.aef.const_iterator*)self, _X);
     }
 
     /// <summary>
@@ -794,9 +794,9 @@ internal partial class Module1
     /// <summary>
     /// Always the negation of IsSameIteratorA, so the two never disagree.
     /// </summary>
-    internal static unsafe bool IsNotSameIteratorA(Layouts.aeh.iterator* self, Layouts.aeh.const_iterator* _X)
+    internal static unsafe bool IsNotSameIteratorA(global::Layouts.aeh.iterator* self, global::Layouts.aeh.const_iterator* _X)
     {
-        return !cric((Layouts.aeh.const_iterator*)self, _X);
+        return !cric((global::Layouts.aeh.const_iterator*)self, _X);
     }
 
     /// <summary>
@@ -824,9 +824,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe bool IsNotSameIteratorB(Layouts.aej.iterator* self, Layouts.aej.const_iterator* _X)
+    internal static unsafe bool IsNotSameIteratorB(global::Layouts.aej.iterator* self, global::Layouts.aej.const_iterator* _X)
     {
-        return !crif((Layouts.aej.const_iterator*)self, _X);
+        return !crif((global::Layouts.aej.const_iterator*)self, _X);
     }
 
     /// <summary>
@@ -854,9 +854,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe bool IsNotSameIteratorC(Layouts.ael.iterator* self, Layouts.ael.const_iterator* _X)
+    internal static unsafe bool IsNotSameIteratorC(global::Layouts.ael.iterator* self, global::Layouts.ael.const_iterator* _X)
     {
-        return !crii((Layouts.ael.const_iterator*)self, _X);
+        return !crii((global::Layouts.ael.const_iterator*)self, _X);
     }
 
     /// <summary>
@@ -884,9 +884,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe bool IsNotSameIteratorD(Layouts.aen.iterator* self, Layouts.aen.const_iterator* _X)
+    internal static unsafe bool IsNotSameIteratorD(global::Layouts.aen.iterator* self, global::Layouts.aen.const_iterator* _X)
     {
-        return !cril((Layouts.aen.const_iterator*)self, _X);
+        return !cril((global::Layouts.aen.const_iterator*)self, _X);
     }
 
     internal static unsafe void ReleaseTreeNodeJ(NativeChalkHandle* self)
@@ -894,9 +894,9 @@ internal partial class Module1
         evbt((TreeNodeAllocator.AllocationInfo*)self);
     }
 
-    internal static unsafe bool IsNotSameIteratorF(Layouts.aep.iterator* self, Layouts.aep.const_iterator* _X)
+    internal static unsafe bool IsNotSameIteratorF(global::Layouts.aep.iterator* self, global::Layouts.aep.const_iterator* _X)
     {
-        return !crod((Layouts.aep.const_iterator*)self, _X);
+        return !crod((global::Layouts.aep.const_iterator*)self, _X);
     }
 
     internal static unsafe void ReleaseTreeNodeK(NativeBlock106* self)
@@ -914,23 +914,23 @@ internal partial class Module1
         evbt((TreeNodeAllocator.AllocationInfo*)self);
     }
 
-    internal static unsafe int* ReturnIntPointerB(Layouts.axv* self, Layouts.aou* x)
+    internal static unsafe int* ReturnIntPointerB(Layouts.axv* self, global::Layouts.aou* x)
     {
         return (int*)x;
     }
 
-    internal static unsafe bool IsNotSameIteratorG(Layouts.aet.iterator* self, Layouts.aet.const_iterator* _X)
+    internal static unsafe bool IsNotSameIteratorG(Native.Layouts.aet.iterator* self, Native.Layouts.aet.const_iterator* _X)
     {
-        return !csdz((Layouts.aet.const_iterator*)self, _X);
+        return !csdz((Native.Layouts.aet.const_iterator*)self, _X);
     }
 
-    internal static unsafe void NoOpEraseA(Layouts.aef* self, Layouts.aou* _P)
+    internal static unsafe void NoOpEraseA(Layouts.aef* self, global::Layouts.aou* _P)
     {
     }
 
-    internal static unsafe Layouts.aef.iterator* ClearConstIteratorD(Layouts.aef.iterator* self)
+    internal static unsafe Native.Layouts.aef.iterator* ClearConstIteratorD(Native.Layouts.aef.iterator* self)
     {
-        csdp((Layouts.aef.const_iterator*)self);
+        csdp((global::Layouts.aef.const_iterator*)self);
         return self;
     }
 
@@ -939,9 +939,9 @@ internal partial class Module1
         eveq(_P);
     }
 
-    internal static unsafe Layouts.aeh.iterator* ClearConstIteratorE(Layouts.aeh.iterator* self)
+    internal static unsafe global::Layouts.aeh.iterator* ClearConstIteratorE(global::Layouts.aeh.iterator* self)
     {
-        crmx((Layouts.aeh.const_iterator*)self);
+        crmx((global::Layouts.aeh.const_iterator*)self);
         return self;
     }
 
@@ -950,9 +950,9 @@ internal partial class Module1
         evet(_P);
     }
 
-    internal static unsafe Layouts.aej.iterator* ClearConstIteratorF(Layouts.aej.iterator* self)
+    internal static unsafe global::Layouts.aej.iterator* ClearConstIteratorF(global::Layouts.aej.iterator* self)
     {
-        crne((Layouts.aej.const_iterator*)self);
+        crne((global::Layouts.aej.const_iterator*)self);
         return self;
     }
 
@@ -961,9 +961,9 @@ internal partial class Module1
         evew(_P);
     }
 
-    internal static unsafe Layouts.ael.iterator* ClearConstIteratorG(Layouts.ael.iterator* self)
+    internal static unsafe global::Layouts.ael.iterator* ClearConstIteratorG(global::Layouts.ael.iterator* self)
     {
-        crry((Layouts.ael.const_iterator*)self);
+        crry((global::Layouts.ael.const_iterator*)self);
         return self;
     }
 
@@ -972,9 +972,9 @@ internal partial class Module1
         evez(_P);
     }
 
-    internal static unsafe Layouts.aen.iterator* ClearConstIteratorH(Layouts.aen.iterator* self)
+    internal static unsafe global::Layouts.aen.iterator* ClearConstIteratorH(global::Layouts.aen.iterator* self)
     {
-        crsg((Layouts.aen.const_iterator*)self);
+        crsg((global::Layouts.aen.const_iterator*)self);
         return self;
     }
 
@@ -982,31 +982,31 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe Layouts.aep.iterator* ClearConstIteratorI(Layouts.aep.iterator* self)
+    internal static unsafe global::Layouts.aep.iterator* ClearConstIteratorI(global::Layouts.aep.iterator* self)
     {
-        croe((Layouts.aep.const_iterator*)self);
+        croe((global::Layouts.aep.const_iterator*)self);
         return self;
     }
 
-    internal static unsafe bool IsSameIteratorF(Layouts.aep.iterator* self, Layouts.aep.const_iterator* _X)
+    internal static unsafe bool IsSameIteratorF(global::Layouts.aep.iterator* self, global::Layouts.aep.const_iterator* _X)
     {
-        return crod((Layouts.aep.const_iterator*)self, _X);
+        return crod((global::Layouts.aep.const_iterator*)self, _X);
     }
 
-    internal static unsafe Layouts.aet._Node** NodePointerViewH(Layouts.aet._Node* _P)
+    internal static unsafe Native.Layouts.aet._Node** NodePointerViewH(Native.Layouts.aet._Node* _P)
     {
-        return (Layouts.aet._Node**)_P;
+        return (Native.Layouts.aet._Node**)_P;
     }
 
-    internal static unsafe Layouts.aet.iterator* ClearConstIteratorJ(Layouts.aet.iterator* self)
+    internal static unsafe Native.Layouts.aet.iterator* ClearConstIteratorJ(Native.Layouts.aet.iterator* self)
     {
-        csea((Layouts.aet.const_iterator*)self);
+        csea((Native.Layouts.aet.const_iterator*)self);
         return self;
     }
 
-    internal static unsafe bool IsSameIteratorG(Layouts.aet.iterator* self, Layouts.aet.const_iterator* _X)
+    internal static unsafe bool IsSameIteratorG(Native.Layouts.aet.iterator* self, Native.Layouts.aet.const_iterator* _X)
     {
-        return csdz((Layouts.aet.const_iterator*)self, _X);
+        return csdz((Native.Layouts.aet.const_iterator*)self, _X);
     }
 
     /// <summary>
@@ -1274,6 +1274,7 @@ internal partial class Module1
         *(ParameterValue**)self = value;
         return self;
     }
+#if REPEAT_DECLARATION
 
     /// <summary>
     /// Each GetRuntimeClass helper returns its lookup's result directly, with no null check.
@@ -1282,11 +1283,14 @@ internal partial class Module1
     {
         return evhr();
     }
+#endif
+#if REPEAT_DECLARATION
 
     internal static unsafe ARuntimeClass* GetRuntimeClassB()
     {
         return evhq();
     }
+#endif
 
     internal static unsafe ARuntimeClass* GetRuntimeClassC()
     {

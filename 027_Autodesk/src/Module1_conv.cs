@@ -34,9 +34,9 @@ internal unsafe static void RebarPresentationModeFromNative(RebarPresentationMod
   managedObj = (Autodesk.Revit.DB.Structure.RebarPresentationMode)(*(System.Int32*) nativeObj);
 }
 
-internal unsafe static void RebarHookOrientationFromNative(RebarHookOrientation.Enum * nativeObj, ref Autodesk.Revit.DB.Structure.RebarHookOrientation managedObj, _api_type_tag_enum typeTag)
+internal unsafe static void RebarHookOrientationFromNative(RebarHookOrientation.Enum * nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarHookOrientation managedObj, _api_type_tag_enum typeTag)
 {
-  managedObj = (Autodesk.Revit.DB.Structure.RebarHookOrientation)(*(System.Int32*) nativeObj);
+  managedObj = (global::Autodesk.Revit.Structural.Enums.RebarHookOrientation)(*(System.Int32*) nativeObj);
 }
 
 internal unsafe static void RebarDeformationTypeFromNative(RebarDeformationType.Enum * nativeObj, ref Autodesk.Revit.DB.Structure.RebarDeformationType managedObj, _api_type_tag_enum typeTag)
@@ -83,9 +83,9 @@ internal unsafe static void RebarConstrainedHandleToNative(ref Autodesk.Revit.DB
   MarshalConstrainedHandle(managedObj, nativeObj, convParam);
 }
 
-internal unsafe static void RebarStyleFromNative(RebarStyle.Enum * nativeObj, ref Autodesk.Revit.DB.Structure.RebarStyle managedObj, _api_type_tag_enum typeTag)
+internal unsafe static void RebarStyleFromNative(RebarStyle.Enum * nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarStyle managedObj, _api_type_tag_enum typeTag)
 {
-  managedObj = (Autodesk.Revit.DB.Structure.RebarStyle)(*(System.Int32*) nativeObj);
+  managedObj = (global::Autodesk.Revit.Structural.Enums.RebarStyle)(*(System.Int32*) nativeObj);
 }
 
 internal unsafe static void RebarCoverTypeToNative(ref Autodesk.Revit.DB.Structure.RebarCoverType managedObj, CoverType ** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_refclass typeTag)
@@ -113,14 +113,14 @@ internal unsafe static void StirrupTieAttachmentTypeToNative(ref Autodesk.Revit.
   *(System.Int32*) nativeObj = (System.Int32) managedObj;
 }
 
-internal unsafe static void RebarShapeArcReferenceTypeToNative(ref Autodesk.Revit.DB.Structure.RebarShapeArcReferenceType managedObj, RebarShapeArcReferenceType.Enum * nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum typeTag)
+internal unsafe static void RebarShapeArcReferenceTypeToNative(ref global::Autodesk.Revit.Structural.Enums.RebarShapeArcReferenceType managedObj, RebarShapeArcReferenceType.Enum * nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum typeTag)
 {
   *(System.Int32*) nativeObj = (System.Int32) managedObj;
 }
 
-internal unsafe static void RebarShapeArcReferenceTypeFromNative(RebarShapeArcReferenceType.Enum * nativeObj, ref Autodesk.Revit.DB.Structure.RebarShapeArcReferenceType managedObj, _api_type_tag_enum typeTag)
+internal unsafe static void RebarShapeArcReferenceTypeFromNative(RebarShapeArcReferenceType.Enum * nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarShapeArcReferenceType managedObj, _api_type_tag_enum typeTag)
 {
-  managedObj = (Autodesk.Revit.DB.Structure.RebarShapeArcReferenceType)(*(System.Int32*) nativeObj);
+  managedObj = (global::Autodesk.Revit.Structural.Enums.RebarShapeArcReferenceType)(*(System.Int32*) nativeObj);
 }
 
 internal unsafe static void RebarShapeSegmentEndReferenceTypeToNative(ref Autodesk.Revit.DB.Structure.RebarShapeSegmentEndReferenceType managedObj, RebarShapeSegmentEndReferenceType.Enum * nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum typeTag)
@@ -133,14 +133,14 @@ internal unsafe static void RebarShapeSegmentEndReferenceTypeFromNative(RebarSha
   managedObj = (Autodesk.Revit.DB.Structure.RebarShapeSegmentEndReferenceType)(*(System.Int32*) nativeObj);
 }
 
-internal unsafe static void RebarShapeDefinitionByArcTypeToNative(ref Autodesk.Revit.DB.Structure.RebarShapeDefinitionByArcType managedObj, RebarShapeDefinitionByArcType.Enum * nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum typeTag)
+internal unsafe static void RebarShapeDefinitionByArcTypeToNative(ref global::Autodesk.Revit.Structural.Enums.RebarShapeDefinitionByArcType managedObj, RebarShapeDefinitionByArcType.Enum * nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum typeTag)
 {
   *(System.Int32*) nativeObj = (System.Int32) managedObj;
 }
 
-internal unsafe static void RebarShapeDefinitionByArcTypeFromNative(RebarShapeDefinitionByArcType.Enum * nativeObj, ref Autodesk.Revit.DB.Structure.RebarShapeDefinitionByArcType managedObj, _api_type_tag_enum typeTag)
+internal unsafe static void RebarShapeDefinitionByArcTypeFromNative(RebarShapeDefinitionByArcType.Enum * nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarShapeDefinitionByArcType managedObj, _api_type_tag_enum typeTag)
 {
-  managedObj = (Autodesk.Revit.DB.Structure.RebarShapeDefinitionByArcType)(*(System.Int32*) nativeObj);
+  managedObj = (global::Autodesk.Revit.Structural.Enums.RebarShapeDefinitionByArcType)(*(System.Int32*) nativeObj);
 }
 
 internal unsafe static void RebarShapeSegmentFromNative(RebarShapeEdge * nativeObj, ref Autodesk.Revit.DB.Structure.RebarShapeSegment managedObj, _api_type_tag_refclass typeTag)
@@ -177,7 +177,7 @@ internal unsafe static void RebarShapeVertexTurnToNative(ref Autodesk.Revit.DB.S
   *(System.Int32*) nativeObj = (System.Int32) managedObj;
 }
 
-internal unsafe static void RebarShapeBendAngleToNative(ref Autodesk.Revit.DB.Structure.RebarShapeBendAngle managedObj, RebarShapeBendAngle.Enum * nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum typeTag)
+internal unsafe static void RebarShapeBendAngleToNative(ref global::Autodesk.Revit.Structural.Enums.RebarShapeBendAngle managedObj, RebarShapeBendAngle.Enum * nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum typeTag)
 {
   *(System.Int32*) nativeObj = (System.Int32) managedObj;
 }
@@ -187,9 +187,9 @@ internal unsafe static void RebarShapeVertexTurnFromNative(RebarShapeVertexTurn.
   managedObj = (Autodesk.Revit.DB.Structure.RebarShapeVertexTurn)(*(System.Int32*) nativeObj);
 }
 
-internal unsafe static void RebarShapeBendAngleFromNative(RebarShapeBendAngle.Enum * nativeObj, ref Autodesk.Revit.DB.Structure.RebarShapeBendAngle managedObj, _api_type_tag_enum typeTag)
+internal unsafe static void RebarShapeBendAngleFromNative(RebarShapeBendAngle.Enum * nativeObj, ref global::Autodesk.Revit.Structural.Enums.RebarShapeBendAngle managedObj, _api_type_tag_enum typeTag)
 {
-  managedObj = (Autodesk.Revit.DB.Structure.RebarShapeBendAngle)(*(System.Int32*) nativeObj);
+  managedObj = (global::Autodesk.Revit.Structural.Enums.RebarShapeBendAngle)(*(System.Int32*) nativeObj);
 }
 
 internal unsafe static void RectangleLightShapeToNative(ref Autodesk.Revit.DB.Lighting.RectangleLightShape managedObj, RectangleLightShape ** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_refclass typeTag)

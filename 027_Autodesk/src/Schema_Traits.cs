@@ -168,7 +168,7 @@ using System.Runtime.InteropServices;
 
    // The following classes are not documented since they are implementation-specific.
 
-   class EntityFieldTraits : APIESFieldTraitsBase
+   partial class EntityFieldTraits : APIESFieldTraitsBase
    {
       /// <summary>
       /// Registered under the concrete Entity type, so only Entity values resolve to this handler.
@@ -191,22 +191,22 @@ using System.Runtime.InteropServices;
       private static unsafe extern void eES_ESEntity_Set(void* basePointer, void* pField, void* val, DisplayUnitType.Enum displayUnits);
    };
 
-   class XyzFieldTraits : APIESFieldTraitsBase
+   partial class XyzFieldTraits : APIESFieldTraitsBase
    {
       public XyzFieldTraits() : base(typeof(Autodesk.Revit.DB.XYZ)) { }
    };
 
-   class UvFieldTraits : APIESFieldTraitsBase
+   partial class UvFieldTraits : APIESFieldTraitsBase
    {
       public UvFieldTraits() : base(typeof(Autodesk.Revit.DB.UV)) { }
    };
 
-   class ElementIdFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdFieldTraits() : base(typeof(Autodesk.Revit.DB.ElementId)) { }
    };
 
-   class StringFieldTraits : APIESFieldTraitsBase
+   partial class StringFieldTraits : APIESFieldTraitsBase
    {
       public StringFieldTraits() : base(typeof(System.String)) { }
    };
@@ -215,7 +215,7 @@ using System.Runtime.InteropServices;
    /// List and dictionary traits are keyed on the interface types IList&lt;T&gt; and
    /// IDictionary&lt;K,V&gt;, not on concrete collection classes.
    /// </summary>
-   class BoolListFieldTraits : APIESFieldTraitsBase
+   partial class BoolListFieldTraits : APIESFieldTraitsBase
    {
       public BoolListFieldTraits() : base(typeof(System.Collections.Generic.IList<System.Boolean>)) { }
    };
@@ -224,257 +224,257 @@ using System.Runtime.InteropServices;
    /// Dictionary traits cover key types bool, byte, short, int, Guid, ElementId and string. Float,
    /// double, XYZ, UV and Entity appear only as value types, never as keys.
    /// </summary>
-   class BoolBoolDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolBoolDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolBoolDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,System.Boolean>)) { }
    };
    
-   class BoolByteDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolByteDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolByteDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,System.Byte>)) { }
    };
    
-   class BoolShortDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolShortDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolShortDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,System.Int16>)) { }
    };
    
-   class BoolIntDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolIntDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolIntDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,System.Int32>)) { }
    };
    
-   class BoolFloatDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolFloatDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolFloatDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,System.Single>)) { }
    };
    
-   class BoolDoubleDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolDoubleDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolDoubleDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,System.Double>)) { }
    };
    
-   class BoolXyzDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolXyzDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolXyzDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,Autodesk.Revit.DB.XYZ>)) { }
    };
    
-   class BoolUvDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolUvDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolUvDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,Autodesk.Revit.DB.UV>)) { }
    };
    
-   class BoolGuidDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolGuidDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolGuidDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,System.Guid>)) { }
    };
    
-   class BoolElementIdDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolElementIdDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolElementIdDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,Autodesk.Revit.DB.ElementId>)) { }
    };
    
-   class BoolStringDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolStringDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolStringDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,System.String>)) { }
    };
    
-   class BoolEntityDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class BoolEntityDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public BoolEntityDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Boolean,Autodesk.Revit.DB.ExtensibleStorage.Entity>)) { }
    };
    
-   class ByteListFieldTraits : APIESFieldTraitsBase
+   partial class ByteListFieldTraits : APIESFieldTraitsBase
    {
       public ByteListFieldTraits() : base(typeof(System.Collections.Generic.IList<System.Byte>)) { }
    };
    
-   class ByteBoolDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteBoolDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteBoolDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,System.Boolean>)) { }
    };
    
-   class ByteByteDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteByteDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteByteDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,System.Byte>)) { }
    };
    
-   class ByteShortDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteShortDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteShortDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,System.Int16>)) { }
    };
    
-   class ByteIntDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteIntDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteIntDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,System.Int32>)) { }
    };
    
-   class ByteFloatDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteFloatDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteFloatDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,System.Single>)) { }
    };
    
-   class ByteDoubleDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteDoubleDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteDoubleDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,System.Double>)) { }
    };
    
-   class ByteXyzDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteXyzDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteXyzDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,Autodesk.Revit.DB.XYZ>)) { }
    };
    
-   class ByteUvDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteUvDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteUvDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,Autodesk.Revit.DB.UV>)) { }
    };
    
-   class ByteGuidDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteGuidDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteGuidDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,System.Guid>)) { }
    };
    
-   class ByteElementIdDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteElementIdDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteElementIdDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,Autodesk.Revit.DB.ElementId>)) { }
    };
    
-   class ByteStringDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteStringDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteStringDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,System.String>)) { }
    };
    
-   class ByteEntityDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ByteEntityDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ByteEntityDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Byte,Autodesk.Revit.DB.ExtensibleStorage.Entity>)) { }
    };
    
-   class ShortListFieldTraits : APIESFieldTraitsBase
+   partial class ShortListFieldTraits : APIESFieldTraitsBase
    {
       public ShortListFieldTraits() : base(typeof(System.Collections.Generic.IList<System.Int16>)) { }
    };
    
-   class ShortBoolDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortBoolDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortBoolDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,System.Boolean>)) { }
    };
    
-   class ShortByteDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortByteDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortByteDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,System.Byte>)) { }
    };
    
-   class ShortShortDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortShortDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortShortDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,System.Int16>)) { }
    };
    
-   class ShortIntDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortIntDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortIntDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,System.Int32>)) { }
    };
    
-   class ShortFloatDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortFloatDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortFloatDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,System.Single>)) { }
    };
    
-   class ShortDoubleDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortDoubleDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortDoubleDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,System.Double>)) { }
    };
    
-   class ShortXyzDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortXyzDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortXyzDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,Autodesk.Revit.DB.XYZ>)) { }
    };
    
-   class ShortUvDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortUvDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortUvDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,Autodesk.Revit.DB.UV>)) { }
    };
    
-   class ShortGuidDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortGuidDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortGuidDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,System.Guid>)) { }
    };
    
-   class ShortElementIdDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortElementIdDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortElementIdDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,Autodesk.Revit.DB.ElementId>)) { }
    };
    
-   class ShortStringDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortStringDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortStringDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,System.String>)) { }
    };
    
-   class ShortEntityDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ShortEntityDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ShortEntityDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int16,Autodesk.Revit.DB.ExtensibleStorage.Entity>)) { }
    };
    
-   class IntListFieldTraits : APIESFieldTraitsBase
+   partial class IntListFieldTraits : APIESFieldTraitsBase
    {
       public IntListFieldTraits() : base(typeof(System.Collections.Generic.IList<System.Int32>)) { }
    };
    
-   class IntBoolDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntBoolDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntBoolDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,System.Boolean>)) { }
    };
    
-   class IntByteDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntByteDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntByteDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,System.Byte>)) { }
    };
    
-   class IntShortDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntShortDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntShortDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,System.Int16>)) { }
    };
    
-   class IntIntDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntIntDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntIntDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,System.Int32>)) { }
    };
    
-   class IntFloatDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntFloatDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntFloatDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,System.Single>)) { }
    };
    
-   class IntDoubleDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntDoubleDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntDoubleDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,System.Double>)) { }
    };
    
-   class IntXyzDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntXyzDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntXyzDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,Autodesk.Revit.DB.XYZ>)) { }
    };
    
-   class IntUvDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntUvDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntUvDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,Autodesk.Revit.DB.UV>)) { }
    };
    
-   class IntGuidDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntGuidDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntGuidDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,System.Guid>)) { }
    };
    
-   class IntElementIdDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntElementIdDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntElementIdDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,Autodesk.Revit.DB.ElementId>)) { }
    };
    
-   class IntStringDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntStringDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntStringDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,System.String>)) { }
    };
    
-   class IntEntityDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class IntEntityDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public IntEntityDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Int32,Autodesk.Revit.DB.ExtensibleStorage.Entity>)) { }
    };
@@ -483,217 +483,217 @@ using System.Runtime.InteropServices;
    /// Float, double, XYZ and UV are registered as list element types only; none of them has a
    /// dictionary-with-that-key entry.
    /// </summary>
-   class FloatListFieldTraits : APIESFieldTraitsBase
+   partial class FloatListFieldTraits : APIESFieldTraitsBase
    {
       public FloatListFieldTraits() : base(typeof(System.Collections.Generic.IList<System.Single>)) { }
    };
 
-   class DoubleListFieldTraits : APIESFieldTraitsBase
+   partial class DoubleListFieldTraits : APIESFieldTraitsBase
    {
       public DoubleListFieldTraits() : base(typeof(System.Collections.Generic.IList<System.Double>)) { }
    };
 
-   class XyzListFieldTraits : APIESFieldTraitsBase
+   partial class XyzListFieldTraits : APIESFieldTraitsBase
    {
       public XyzListFieldTraits() : base(typeof(System.Collections.Generic.IList<Autodesk.Revit.DB.XYZ>)) { }
    };
    
-   class UvListFieldTraits : APIESFieldTraitsBase
+   partial class UvListFieldTraits : APIESFieldTraitsBase
    {
       public UvListFieldTraits() : base(typeof(System.Collections.Generic.IList<Autodesk.Revit.DB.UV>)) { }
    };
    
-   class GuidListFieldTraits : APIESFieldTraitsBase
+   partial class GuidListFieldTraits : APIESFieldTraitsBase
    {
       public GuidListFieldTraits() : base(typeof(System.Collections.Generic.IList<System.Guid>)) { }
    };
    
-   class GuidBoolDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidBoolDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidBoolDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,System.Boolean>)) { }
    };
    
-   class GuidByteDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidByteDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidByteDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,System.Byte>)) { }
    };
    
-   class GuidShortDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidShortDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidShortDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,System.Int16>)) { }
    };
    
-   class GuidIntDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidIntDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidIntDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,System.Int32>)) { }
    };
    
-   class GuidFloatDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidFloatDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidFloatDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,System.Single>)) { }
    };
    
-   class GuidDoubleDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidDoubleDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidDoubleDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,System.Double>)) { }
    };
    
-   class GuidXyzDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidXyzDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidXyzDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,Autodesk.Revit.DB.XYZ>)) { }
    };
    
-   class GuidUvDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidUvDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidUvDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,Autodesk.Revit.DB.UV>)) { }
    };
    
-   class GuidGuidDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidGuidDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidGuidDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,System.Guid>)) { }
    };
    
-   class GuidElementIdDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidElementIdDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidElementIdDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,Autodesk.Revit.DB.ElementId>)) { }
    };
    
-   class GuidStringDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidStringDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidStringDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,System.String>)) { }
    };
    
-   class GuidEntityDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class GuidEntityDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public GuidEntityDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.Guid,Autodesk.Revit.DB.ExtensibleStorage.Entity>)) { }
    };
    
-   class ElementIdListFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdListFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdListFieldTraits() : base(typeof(System.Collections.Generic.IList<Autodesk.Revit.DB.ElementId>)) { }
    };
    
-   class ElementIdBoolDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdBoolDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdBoolDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,System.Boolean>)) { }
    };
    
-   class ElementIdByteDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdByteDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdByteDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,System.Byte>)) { }
    };
    
-   class ElementIdShortDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdShortDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdShortDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,System.Int16>)) { }
    };
    
-   class ElementIdIntDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdIntDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdIntDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,System.Int32>)) { }
    };
    
-   class ElementIdFloatDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdFloatDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdFloatDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,System.Single>)) { }
    };
    
-   class ElementIdDoubleDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdDoubleDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdDoubleDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,System.Double>)) { }
    };
    
-   class ElementIdXyzDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdXyzDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdXyzDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,Autodesk.Revit.DB.XYZ>)) { }
    };
    
-   class ElementIdUvDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdUvDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdUvDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,Autodesk.Revit.DB.UV>)) { }
    };
    
-   class ElementIdGuidDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdGuidDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdGuidDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,System.Guid>)) { }
    };
    
-   class ElementIdElementIdDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdElementIdDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdElementIdDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,Autodesk.Revit.DB.ElementId>)) { }
    };
    
-   class ElementIdStringDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdStringDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdStringDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,System.String>)) { }
    };
    
-   class ElementIdEntityDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class ElementIdEntityDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public ElementIdEntityDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<Autodesk.Revit.DB.ElementId,Autodesk.Revit.DB.ExtensibleStorage.Entity>)) { }
    };
    
-   class StringListFieldTraits : APIESFieldTraitsBase
+   partial class StringListFieldTraits : APIESFieldTraitsBase
    {
       public StringListFieldTraits() : base(typeof(System.Collections.Generic.IList<System.String>)) { }
    };
    
-   class StringBoolDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringBoolDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringBoolDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,System.Boolean>)) { }
    };
    
-   class StringByteDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringByteDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringByteDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,System.Byte>)) { }
    };
    
-   class StringShortDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringShortDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringShortDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,System.Int16>)) { }
    };
    
-   class StringIntDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringIntDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringIntDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,System.Int32>)) { }
    };
    
-   class StringFloatDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringFloatDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringFloatDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,System.Single>)) { }
    };
    
-   class StringDoubleDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringDoubleDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringDoubleDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,System.Double>)) { }
    };
    
-   class StringXyzDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringXyzDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringXyzDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,Autodesk.Revit.DB.XYZ>)) { }
    };
    
-   class StringUvDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringUvDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringUvDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,Autodesk.Revit.DB.UV>)) { }
    };
    
-   class StringGuidDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringGuidDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringGuidDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,System.Guid>)) { }
    };
    
-   class StringElementIdDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringElementIdDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringElementIdDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,Autodesk.Revit.DB.ElementId>)) { }
    };
    
-   class StringStringDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringStringDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringStringDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,System.String>)) { }
    };
    
-   class StringEntityDictionaryFieldTraits : APIESFieldTraitsBase
+   partial class StringEntityDictionaryFieldTraits : APIESFieldTraitsBase
    {
       public StringEntityDictionaryFieldTraits() : base(typeof(System.Collections.Generic.IDictionary<System.String,Autodesk.Revit.DB.ExtensibleStorage.Entity>)) { }
    };
@@ -701,7 +701,7 @@ using System.Runtime.InteropServices;
    /// <summary>
    /// Entity lists are supported, and there is no Entity-keyed dictionary.
    /// </summary>
-   class EntityListFieldTraits : APIESFieldTraitsBase
+   partial class EntityListFieldTraits : APIESFieldTraitsBase
    {
       public EntityListFieldTraits() : base(typeof(System.Collections.Generic.IList<Autodesk.Revit.DB.ExtensibleStorage.Entity>)) { }
    };

@@ -19,6 +19,7 @@ using Autodesk.Revit.Attributes;
 
 unsafe internal partial class Module1
 {
+#if REPEAT_DECLARATION
 	/// <summary>
 	/// Implemented in native code. SuppressUnmanagedCodeSecurity skips the security stack walk that
 	/// each call would otherwise trigger.
@@ -26,15 +27,18 @@ unsafe internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void delete(void* p0, void* p1);
+#endif
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	internal static extern void ReleaseProxyLink(ProxyLink* p0);
+#if REPEAT_DECLARATION
 
 	/// <summary>
 	/// This single-pointer overload is the one the Delete* methods use to free the block itself.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
 	internal static extern void delete(void* p0);
+#endif
 
 	/// <summary>
 	/// Each Invoke*Handlers method hands the native and managed event arguments and the handler
@@ -287,10 +291,12 @@ unsafe internal partial class Module1
 	internal static void IgnoreBuffer1(ulong count, void* buffer)
 	{
 	}
+#if REPEAT_DECLARATION
 
 	internal static void IgnoreBuffer2(ulong count, void* buffer)
 	{
 	}
+#endif
 
 	internal static void IgnoreBuffer3(ulong count, void* buffer)
 	{
@@ -325,32 +331,32 @@ unsafe internal partial class Module1
 	/// <summary>
 	/// The ref argument is overwritten and its incoming value is ignored.
 	/// </summary>
-	internal static void DecimalSymbolFromNative(DecimalSymbol.Enum* nativeObj, ref Autodesk.Revit.DB.DecimalSymbol managedObj)
+	internal static void DecimalSymbolFromNative(global::DecimalSymbol.Enum* nativeObj, ref Autodesk.Revit.DB.DecimalSymbol managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.DecimalSymbol)(*(int*)nativeObj);
 	}
 
-	internal static void DecimalSymbolToNative(ref Autodesk.Revit.DB.DecimalSymbol managedObj, DecimalSymbol.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void DecimalSymbolToNative(ref Autodesk.Revit.DB.DecimalSymbol managedObj, global::DecimalSymbol.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static void DigitGroupingSymbolFromNative(DigitGroupingSymbol.Enum* nativeObj, ref Autodesk.Revit.DB.DigitGroupingSymbol managedObj)
+	internal static void DigitGroupingSymbolFromNative(global::DigitGroupingSymbol.Enum* nativeObj, ref Autodesk.Revit.DB.DigitGroupingSymbol managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.DigitGroupingSymbol)(*(int*)nativeObj);
 	}
 
-	internal static void DigitGroupingSymbolToNative(ref Autodesk.Revit.DB.DigitGroupingSymbol managedObj, DigitGroupingSymbol.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void DigitGroupingSymbolToNative(ref Autodesk.Revit.DB.DigitGroupingSymbol managedObj, global::DigitGroupingSymbol.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static void DigitGroupingAmountFromNative(DigitGroupingAmount.Enum* nativeObj, ref Autodesk.Revit.DB.DigitGroupingAmount managedObj)
+	internal static void DigitGroupingAmountFromNative(global::DigitGroupingAmount.Enum* nativeObj, ref Autodesk.Revit.DB.DigitGroupingAmount managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.DigitGroupingAmount)(*(int*)nativeObj);
 	}
 
-	internal static void DigitGroupingAmountToNative(ref Autodesk.Revit.DB.DigitGroupingAmount managedObj, DigitGroupingAmount.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void DigitGroupingAmountToNative(ref Autodesk.Revit.DB.DigitGroupingAmount managedObj, global::DigitGroupingAmount.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -358,7 +364,7 @@ unsafe internal partial class Module1
 	/// <summary>
 	/// Passes nativeObj on unchanged; this wrapper adds no conversion of its own.
 	/// </summary>
-	internal static void MarshalFormatOptionsFromNative(FormatOptions* nativeObj, ref Autodesk.Revit.DB.FormatOptions managedObj)
+	internal static void MarshalFormatOptionsFromNative(FormatOptions* nativeObj, ref global::Autodesk.Revit.FormatOptions managedObj)
 	{
 		ecsv(nativeObj, ref managedObj);
 	}
@@ -368,14 +374,14 @@ unsafe internal partial class Module1
 	/// converter signature. It is passed on by value and never reassigned here, and the result
 	/// lands in the slot nativeObj points to.
 	/// </summary>
-	internal static void MarshalFormatOptionsToNative(ref Autodesk.Revit.DB.FormatOptions managedObj, FormatOptions** nativeObj, ManagedToNativeParameter convParam)
+	internal static void MarshalFormatOptionsToNative(ref global::Autodesk.Revit.FormatOptions managedObj, FormatOptions** nativeObj, ManagedToNativeParameter convParam)
 	{
 		FormatOptionsToNative(managedObj, nativeObj, convParam);
 	}
 
-	internal static void DisplayUnitTypeFromNative(DisplayUnitType.Enum* nativeObj, ref Autodesk.Revit.DB.DisplayUnitType managedObj)
+	internal static void DisplayUnitTypeFromNative(DisplayUnitType.Enum* nativeObj, ref global::Autodesk.Revit.Enums.DisplayUnitType managedObj)
 	{
-		managedObj = (Autodesk.Revit.DB.DisplayUnitType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.Enums.DisplayUnitType)(*(int*)nativeObj);
 	}
 
 	internal static void MarshalFamilyToNative(ref Autodesk.Revit.DB.Family managedObj, Family** nativeObj, ManagedToNativeParameter convParam)
@@ -532,6 +538,7 @@ unsafe internal partial class Module1
 	{
 		ColorToNative(managedObj, nativeObj, convParam);
 	}
+#if REPEAT_DECLARATION
 
 	/// <summary>
 	/// The native word is read as a signed int and cast back to uint, which keeps every bit. For
@@ -541,6 +548,7 @@ unsafe internal partial class Module1
 	{
 		managedObj = new Autodesk.Revit.DB.Color((uint)(*(int*)nativeObj));
 	}
+#endif
 
 	internal static void MarshalColorEntryToNative(ref Autodesk.Revit.DB.Analysis.AnalysisDisplayColorEntry managedObj, AnalysisDisplayColorEntry** nativeObj, ManagedToNativeParameter convParam)
 	{
@@ -627,42 +635,42 @@ unsafe internal partial class Module1
 		ConvertVectorSettingsToNative(managedObj, nativeObj, convParam);
 	}
 
-	internal static void VectorTextTypeFromNative(AnalysisDisplayStyleVectorTextType.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorTextType managedObj)
+	internal static void VectorTextTypeFromNative(global::AnalysisDisplayStyleVectorTextType.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorTextType managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorTextType)(*(int*)nativeObj);
 	}
 
-	internal static void VectorTextTypeToNative(ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorTextType managedObj, AnalysisDisplayStyleVectorTextType.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void VectorTextTypeToNative(ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorTextType managedObj, global::AnalysisDisplayStyleVectorTextType.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static void VectorArrowheadScaleFromNative(AnalysisDisplayStyleVectorArrowheadScale.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorArrowheadScale managedObj)
+	internal static void VectorArrowheadScaleFromNative(global::AnalysisDisplayStyleVectorArrowheadScale.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorArrowheadScale managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorArrowheadScale)(*(int*)nativeObj);
 	}
 
-	internal static void VectorArrowheadScaleToNative(ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorArrowheadScale managedObj, AnalysisDisplayStyleVectorArrowheadScale.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void VectorArrowheadScaleToNative(ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorArrowheadScale managedObj, global::AnalysisDisplayStyleVectorArrowheadScale.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static void VectorPositionFromNative(AnalysisDisplayStyleVectorPosition.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorPosition managedObj)
+	internal static void VectorPositionFromNative(global::AnalysisDisplayStyleVectorPosition.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorPosition managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorPosition)(*(int*)nativeObj);
 	}
 
-	internal static void VectorPositionToNative(ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorPosition managedObj, AnalysisDisplayStyleVectorPosition.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void VectorPositionToNative(ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorPosition managedObj, global::AnalysisDisplayStyleVectorPosition.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static void VectorOrientationFromNative(AnalysisDisplayStyleVectorOrientation.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorOrientation managedObj)
+	internal static void VectorOrientationFromNative(global::AnalysisDisplayStyleVectorOrientation.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorOrientation managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorOrientation)(*(int*)nativeObj);
 	}
 
-	internal static void VectorOrientationToNative(ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorOrientation managedObj, AnalysisDisplayStyleVectorOrientation.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void VectorOrientationToNative(ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleVectorOrientation managedObj, global::AnalysisDisplayStyleVectorOrientation.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -672,12 +680,12 @@ unsafe internal partial class Module1
 		AnalysisDisplayDeformedShapeSettingsToNative(managedObj, nativeObj, convParam);
 	}
 
-	internal static void DeformedShapeTextLabelTypeFromNative(AnalysisDisplayStyleDeformedShapeTextLabelType.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleDeformedShapeTextLabelType managedObj)
+	internal static void DeformedShapeTextLabelTypeFromNative(global::AnalysisDisplayStyleDeformedShapeTextLabelType.Enum* nativeObj, ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleDeformedShapeTextLabelType managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleDeformedShapeTextLabelType)(*(int*)nativeObj);
 	}
 
-	internal static void DeformedShapeTextLabelTypeToNative(ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleDeformedShapeTextLabelType managedObj, AnalysisDisplayStyleDeformedShapeTextLabelType.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void DeformedShapeTextLabelTypeToNative(ref Autodesk.Revit.DB.Analysis.AnalysisDisplayStyleDeformedShapeTextLabelType managedObj, global::AnalysisDisplayStyleDeformedShapeTextLabelType.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -727,12 +735,12 @@ unsafe internal partial class Module1
 		ConvertResultSchemaToNative(managedObj, nativeObj, convParam);
 	}
 
-	internal static void FixityStateFromNative(AnalyticalFixityState.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalFixityState managedObj)
+	internal static void FixityStateFromNative(global::AnalyticalFixityState.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalFixityState managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.Structure.AnalyticalFixityState)(*(int*)nativeObj);
 	}
 
-	internal static void FixityStateToNative(ref Autodesk.Revit.DB.Structure.AnalyticalFixityState managedObj, AnalyticalFixityState.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void FixityStateToNative(ref Autodesk.Revit.DB.Structure.AnalyticalFixityState managedObj, global::AnalyticalFixityState.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -782,27 +790,27 @@ unsafe internal partial class Module1
 		return *(long*)x == 0;
 	}
 
-	internal static void RigidLinksOptionFromNative(AnalyticalRigidLinksOption.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalRigidLinksOption managedObj)
+	internal static void RigidLinksOptionFromNative(global::AnalyticalRigidLinksOption.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalRigidLinksOption managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.Structure.AnalyticalRigidLinksOption)(*(int*)nativeObj);
 	}
 
-	internal static void RigidLinksOptionToNative(ref Autodesk.Revit.DB.Structure.AnalyticalRigidLinksOption managedObj, AnalyticalRigidLinksOption.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void RigidLinksOptionToNative(ref Autodesk.Revit.DB.Structure.AnalyticalRigidLinksOption managedObj, global::AnalyticalRigidLinksOption.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static void ElementSelectorToNative(ref Autodesk.Revit.DB.Structure.AnalyticalElementSelector managedObj, AnalyticalElementSelector.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void ElementSelectorToNative(ref Autodesk.Revit.DB.Structure.AnalyticalElementSelector managedObj, global::AnalyticalElementSelector.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static void AnalyticalDirectionToNative(ref Autodesk.Revit.DB.Structure.AnalyticalDirection managedObj, AnalyticalDirection.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void AnalyticalDirectionToNative(ref Autodesk.Revit.DB.Structure.AnalyticalDirection managedObj, global::AnalyticalDirection.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static void ProjectionTypeToNative(ref Autodesk.Revit.DB.Structure.AnalyticalProjectionType managedObj, AnalyticalProjectionType.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void ProjectionTypeToNative(ref Autodesk.Revit.DB.Structure.AnalyticalProjectionType managedObj, global::AnalyticalProjectionType.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -812,37 +820,39 @@ unsafe internal partial class Module1
 		ConvertAnalyticalModelSelectorToNative(managedObj, nativeObj, convParam);
 	}
 
-	internal static void AnalyzeAsToNative(ref Autodesk.Revit.DB.Structure.AnalyzeAs managedObj, AnalyzeAs.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void AnalyzeAsToNative(ref Autodesk.Revit.DB.Structure.AnalyzeAs managedObj, global::AnalyzeAs.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static void AnalyticalCurveTypeToNative(ref Autodesk.Revit.DB.Structure.AnalyticalCurveType managedObj, AnalyticalCurveType.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void AnalyticalCurveTypeToNative(ref Autodesk.Revit.DB.Structure.AnalyticalCurveType managedObj, global::AnalyticalCurveType.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static void ProjectionTypeFromNative(AnalyticalProjectionType.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalProjectionType managedObj)
+	internal static void ProjectionTypeFromNative(global::AnalyticalProjectionType.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalProjectionType managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.Structure.AnalyticalProjectionType)(*(int*)nativeObj);
 	}
+#if REPEAT_DECLARATION
 
 	internal static void MarshalReferenceToNative(ref Autodesk.Revit.DB.Reference managedObj, Pick** nativeObj, ManagedToNativeParameter convParam)
 	{
 		ConvertReferenceToNativePick(managedObj, nativeObj, convParam);
 	}
+#endif
 
-	internal static void AnalyzeAsFromNative(AnalyzeAs.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyzeAs managedObj)
+	internal static void AnalyzeAsFromNative(global::AnalyzeAs.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyzeAs managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.Structure.AnalyzeAs)(*(int*)nativeObj);
 	}
 
-	internal static void AlignmentMethodFromNative(AnalyticalAlignmentMethod.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalAlignmentMethod managedObj)
+	internal static void AlignmentMethodFromNative(global::AnalyticalAlignmentMethod.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.AnalyticalAlignmentMethod managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.Structure.AnalyticalAlignmentMethod)(*(int*)nativeObj);
 	}
 
-	internal static void AlignmentMethodToNative(ref Autodesk.Revit.DB.Structure.AnalyticalAlignmentMethod managedObj, AnalyticalAlignmentMethod.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void AlignmentMethodToNative(ref Autodesk.Revit.DB.Structure.AnalyticalAlignmentMethod managedObj, global::AnalyticalAlignmentMethod.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
@@ -852,17 +862,17 @@ unsafe internal partial class Module1
 		ecvr(managedObj, nativeObj, convParam);
 	}
 
-	internal static void StickElementExtensionFromNative(StickElementExtension.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.StickElementExtension managedObj)
+	internal static void StickElementExtensionFromNative(global::StickElementExtension.Enum* nativeObj, ref Autodesk.Revit.DB.Structure.StickElementExtension managedObj)
 	{
 		managedObj = (Autodesk.Revit.DB.Structure.StickElementExtension)(*(int*)nativeObj);
 	}
 
-	internal static void StickElementExtensionToNative(ref Autodesk.Revit.DB.Structure.StickElementExtension managedObj, StickElementExtension.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void StickElementExtensionToNative(ref Autodesk.Revit.DB.Structure.StickElementExtension managedObj, global::StickElementExtension.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal static void CurveSelectorToNative(ref Autodesk.Revit.DB.Structure.AnalyticalCurveSelector managedObj, AnalyticalCurveSelector.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal static void CurveSelectorToNative(ref Autodesk.Revit.DB.Structure.AnalyticalCurveSelector managedObj, global::AnalyticalCurveSelector.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.ExtensibleStorage;
+using EntityProxy = global::Autodesk.Revit.Proxy.DB.EntityProxy;
+using ForgeTypeIdProxy = global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy;
+using FieldProxy = global::Autodesk.Revit.Proxy.DB.FieldProxy;
 
 /// <summary>
 /// Registry that maps a managed field type to the traits object that reads and writes entity fields

@@ -147,7 +147,7 @@ internal partial class Module1
             // 0x100 bytes hold 0x20 entries of 8-byte function pointers (256 / 8 = 32). Begin
             // equal to end marks an empty list.
             IntPtr ptr = Marshal.AllocHGlobal(0x100);
-            cqnk = (delegate*<void>*)EncodePointer(ptr.ToPointer());
+            cqnk = (int)((delegate*<void>*)EncodePointer(ptr.ToPointer()));
             cqnl = cqnk;
             // Returns 0 and allocates nothing when no lock object exists. The application domain
             // variant below returns 1 in both cases.

@@ -353,6 +353,8 @@ namespace Autodesk
     {
         namespace UI
         {
+    using InterfaceManagedWrapperCreator = global::Autodesk.Revit.DB.InterfaceManagedWrapperCreator;
+    using ProxyInterfaceBase = global::Autodesk.Revit.DB.ProxyInterfaceBase;
             /// <summary>
             /// Registers the factory for IModelessUI in the shared creator map. The rules for
             /// repeat create() calls are the same as for the framing-profile creator.

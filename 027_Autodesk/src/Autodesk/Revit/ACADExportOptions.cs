@@ -11,13 +11,13 @@ namespace Autodesk.Revit
     [Guid("7AE51DE2-276A-4a45-A751-D58A923B684D")]
     public abstract class ACADExportOptions : CADExportOptions
     {
-        ExportUnit _targetUnit;
+        global::Autodesk.Revit.Enums.ExportUnit _targetUnit;
         bool _forcedHLR;
         bool _exportingAreas;
-        ACADVersion _fileVersion;
-        LineScaling _lineScaling;
-        SolidGeometry _solidType;
-        PropOverrideMode _propOverrideMode;
+        global::Autodesk.Revit.Enums.ACADVersion _fileVersion;
+        global::Autodesk.Revit.Enums.LineScaling _lineScaling;
+        global::Autodesk.Revit.Enums.SolidGeometry _solidType;
+        global::Autodesk.Revit.Enums.PropOverrideMode _propOverrideMode;
         /// <summary>
         /// No constructor assigns these fields, so LayerMapping starts null, the flags false and
         /// the enums at their zero value.
@@ -25,7 +25,7 @@ namespace Autodesk.Revit
         string _layerMapping;
         bool _sharedCoords;
 
-        public ExportUnit TargetUnit
+        internal global::Autodesk.Revit.Enums.ExportUnit TargetUnit
         {
             get { return _targetUnit; }
             set { _targetUnit = value; }
@@ -43,25 +43,25 @@ namespace Autodesk.Revit
             set { _exportingAreas = value; }
         }
 
-        public ACADVersion FileVersion
+        internal global::Autodesk.Revit.Enums.ACADVersion FileVersion
         {
             get { return _fileVersion; }
             set { _fileVersion = value; }
         }
 
-        public LineScaling LineScaling
+        internal global::Autodesk.Revit.Enums.LineScaling LineScaling
         {
             get { return _lineScaling; }
             set { _lineScaling = value; }
         }
 
-        public SolidGeometry ExportOfSolids
+        internal global::Autodesk.Revit.Enums.SolidGeometry ExportOfSolids
         {
             get { return _solidType; }
             set { _solidType = value; }
         }
 
-        public PropOverrideMode PropOverrides
+        internal global::Autodesk.Revit.Enums.PropOverrideMode PropOverrides
         {
             get { return _propOverrideMode; }
             set { _propOverrideMode = value; }

@@ -1,3 +1,4 @@
+using InterfaceBridgeCreator = global::Autodesk.Revit.DB.InterfaceBridgeCreator;
 namespace Autodesk.Revit
 {
     using System;
@@ -117,7 +118,7 @@ namespace Autodesk.Revit.DB
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
 
-    public class RepeatingReferenceSource : IDisposable
+    public partial class RepeatingReferenceSource : IDisposable
     {
         private readonly Autodesk.Revit.RevitWeakPointer m_wpRefObject;
         private unsafe global::RepeatingReferenceSource* m_pOwnedObject;
@@ -172,7 +173,7 @@ namespace Autodesk.Revit.DB
         /// An owned pointer takes precedence. Otherwise the weak pointer is checked on every call,
         /// so a native object that has since gone away is caught before it is used.
         /// </summary>
-        protected unsafe global::RepeatingReferenceSource* getNativeObject()
+        private protected unsafe global::RepeatingReferenceSource* getNativeObject()
         {
             global::RepeatingReferenceSource* ptrPtr = this.m_pOwnedObject;
             global::RepeatingReferenceSource* ptrPtr3;
@@ -404,7 +405,7 @@ namespace Autodesk.Revit.DB
         /// Unlike the weak-handle wrappers, an iterator always owns its native object. This returns
         /// the field as is, which is null once the iterator has been disposed.
         /// </summary>
-        protected unsafe global::ComponentRepeaterIterator* getNativeObject()
+        private protected unsafe global::ComponentRepeaterIterator* getNativeObject()
         {
             return this.m_pOwnedObject;
         }
@@ -605,7 +606,7 @@ namespace Autodesk.Revit.DB
         /// An owned object is returned directly. A borrowed one is revalidated through the weak
         /// handle on each access.
         /// </summary>
-        protected unsafe global::LabelUtils* getNativeObject()
+        private protected unsafe global::LabelUtils* getNativeObject()
         {
             global::LabelUtils* ptrPtr = this.m_pOwnedObject;
             global::LabelUtils* ptrPtr3;
@@ -721,6 +722,7 @@ namespace Autodesk.Revit.Utility
 {
     using System;
     using System.Runtime.InteropServices;
+    using AssetProperty = global::Autodesk.Revit.DB.Visual.AssetProperty;
 
     public class AssetPropertyFloatArray : AssetProperty
     {

@@ -145,7 +145,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Options for cell style overriding.
 	/// </summary>
-	public class TableCellStyleOverrideOptions : IDisposable
+	public partial class TableCellStyleOverrideOptions : IDisposable
 	{
 		/// <summary>
 		/// Weak reference used when this object does not own the native helper.
@@ -208,7 +208,7 @@ namespace Autodesk.Revit.DB
 
 
 
-		protected unsafe TableCellStyleHelper* getNativeObject()
+		private protected unsafe TableCellStyleHelper* getNativeObject()
 		{
 			// An owned pointer wins; otherwise the weak proxy validates that the target still
 			// exists.

@@ -12,6 +12,10 @@ namespace Autodesk.Revit
 	using Autodesk.Revit.Enums;
 	using Autodesk.Revit.Elements;
 	using Autodesk.Revit.Symbols;
+    using SweepProfile = global::Autodesk.Revit.DB.SweepProfile;
+    using ControlledApplication = global::Autodesk.Revit.ApplicationServices.ControlledApplication;
+    using ElementSet = global::Autodesk.Revit.DB.ElementSet;
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
 	
 	/// <summary>
 	/// The Guid fixes the COM identity of this class, so changing it breaks clients bound to it.
@@ -22,7 +26,7 @@ namespace Autodesk.Revit
 	[ClassInterface(ClassInterfaceType.AutoDual)]
 	public class CurveLoopsProfile : SweepProfile
 	{
-		private Autodesk.Revit.Geometry.CurveArrArray m_profile;
+		private global::Autodesk.Revit.DB.CurveArrArray m_profile;
 	}
 
 	[Guid("610D1EDE-47B6-499b-B4B3-17E9167E0088")]
@@ -45,7 +49,7 @@ namespace Autodesk.Revit
 	[ClassInterface(ClassInterfaceType.AutoDual)]
 	public class FamilySymbolProfile : SweepProfile
 	{
-		private Autodesk.Revit.Symbols.FamilySymbol m_profile;
+		private global::Autodesk.Revit.DB.FamilySymbol m_profile;
 		private double m_xOffset;
 		private double m_yOffset;
 		private double m_angle;
@@ -54,7 +58,7 @@ namespace Autodesk.Revit
 
 	[Guid("A07FEB06-BCDF-416d-8B46-23AF07A1E1D5")]
 	[ClassInterface(ClassInterfaceType.AutoDual)]
-	public class FormatOptions : APIObject
+	public partial class FormatOptions : APIObject
 	{
 		/// <summary>
 		/// This is a raw unmanaged pointer. The garbage collector neither tracks nor pins what it
@@ -162,7 +166,7 @@ namespace Autodesk.Revit
 		bool OnFamilyFound([MarshalAs(UnmanagedType.U1)] bool familyInUse, ref bool overwriteParameterValues);
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		bool OnSharedFamilyFound(Autodesk.Revit.Elements.Family sharedFamily, [MarshalAs(UnmanagedType.U1)] bool familyInUse, ref FamilySource source, ref bool overwriteParameterValues);
+		bool OnSharedFamilyFound(global::Autodesk.Revit.DB.Family sharedFamily, [MarshalAs(UnmanagedType.U1)] bool familyInUse, ref FamilySource source, ref bool overwriteParameterValues);
 	}
 
 	[Guid("E36E9F08-7163-44cd-9E08-1535E169B491")]
@@ -189,6 +193,8 @@ namespace Autodesk.Revit
 namespace Autodesk.Revit.Elements
 {
 	using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
+    using HostObject = global::Autodesk.Revit.DB.HostObject;
 
 	/// <summary>
 	/// No member has the value 0, so default(AlignmentShape) is an unnamed value, and fields of
@@ -206,7 +212,7 @@ namespace Autodesk.Revit.Elements
 	[ClassInterface(ClassInterfaceType.AutoDual)]
 	public class Area : Element
 	{
-		private Autodesk.Revit.Elements.Room m_pRoom;
+		private global::Autodesk.Revit.DB.Architecture.Room m_pRoom;
 	}
 
 	public enum ControlShape
@@ -239,49 +245,49 @@ namespace Autodesk.Revit.Elements
 
 	[Guid("864776A8-6312-4049-95AF-F24F33E9D58F")]
 	[ClassInterface(ClassInterfaceType.AutoDual)]
-	public abstract class HostedSweep : HostObject
+	public abstract partial class HostedSweep : HostObject
 	{
-		public abstract void AddSegment(Autodesk.Revit.Geometry.Reference targetRef);
+		public abstract void AddSegment(global::Autodesk.Revit.DB.Reference targetRef);
 	}
 
 	[Guid("8986425D-3A36-4099-8313-CF5782495718")]
 	[ClassInterface(ClassInterfaceType.AutoDual)]
-	public class PointOnEdge : PointElementReference
+	public partial class PointOnEdge : PointElementReference
 	{
-		internal Autodesk.Revit.Geometry.Reference m_reference;
+		internal global::Autodesk.Revit.DB.Reference m_reference;
 		internal double m_curveParam;
 	}
 
 	[Guid("99BD4A7F-BCD6-4a43-81A9-5BB7EAA47907")]
 	[ClassInterface(ClassInterfaceType.AutoDual)]
-	public class PointOnEdgeEdgeIntersection : PointElementReference
+	public partial class PointOnEdgeEdgeIntersection : PointElementReference
 	{
-		internal Autodesk.Revit.Geometry.Reference m_edge1;
-		internal Autodesk.Revit.Geometry.Reference m_edge2;
+		internal global::Autodesk.Revit.DB.Reference m_edge1;
+		internal global::Autodesk.Revit.DB.Reference m_edge2;
 	}
 
 	[Guid("5B86DC2A-B48E-47dc-A313-F88CAA4E8365")]
 	[ClassInterface(ClassInterfaceType.AutoDual)]
-	public class PointOnEdgeFaceIntersection : PointElementReference
+	public partial class PointOnEdgeFaceIntersection : PointElementReference
 	{
-		internal Autodesk.Revit.Geometry.Reference m_edge;
-		internal Autodesk.Revit.Geometry.Reference m_face;
+		internal global::Autodesk.Revit.DB.Reference m_edge;
+		internal global::Autodesk.Revit.DB.Reference m_face;
 		internal bool m_orientWithEdge;
 	}
 
 	[Guid("951669B4-62E2-48bf-8A4F-302C09D66816")]
 	[ClassInterface(ClassInterfaceType.AutoDual)]
-	public class PointOnFace : PointElementReference
+	public partial class PointOnFace : PointElementReference
 	{
-		internal Autodesk.Revit.Geometry.Reference m_reference;
+		internal global::Autodesk.Revit.DB.Reference m_reference;
 		internal Autodesk.Revit.Geometry.UV m_uv;
 	}
 
 	[Guid("96906183-88B0-48a4-A7D9-43613582B3D7")]
 	[ClassInterface(ClassInterfaceType.AutoDual)]
-	public class PointOnPlane : PointElementReference
+	public partial class PointOnPlane : PointElementReference
 	{
-		internal Autodesk.Revit.Geometry.Reference m_planeRef;
+		internal global::Autodesk.Revit.DB.Reference m_planeRef;
 		internal Autodesk.Revit.Geometry.UV m_position;
 		internal Autodesk.Revit.Geometry.UV m_xvec;
 		internal double m_offset;
@@ -299,7 +305,7 @@ namespace Autodesk.Revit.Elements
 	[ClassInterface(ClassInterfaceType.AutoDual)]
 	public class Space : Element
 	{
-		private Autodesk.Revit.Elements.Room m_pRoom;
+		private global::Autodesk.Revit.DB.Architecture.Room m_pRoom;
 	}
 }
 

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit;
+    using AXMImporterServiceDataProxy = global::Autodesk.Revit.Proxy.AXMImporterServiceDataProxy;
 
 internal class AXMImporterServiceData : IDisposable
 {

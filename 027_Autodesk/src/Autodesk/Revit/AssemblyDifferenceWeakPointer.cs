@@ -9,7 +9,7 @@ namespace Autodesk.Revit
 	/// <summary>
 	/// Proxy for weak ptrs.
 	/// </summary>
-	internal class AssemblyDifferenceWeakPointer : IDisposable
+	internal partial class AssemblyDifferenceWeakPointer : IDisposable
 	{
 		/// <summary>
 		/// Native proxy pointer; null means nothing is held or it has already been released.

@@ -9,7 +9,7 @@ namespace Autodesk.Revit
 	/// <summary>
 	/// Proxy for weak ptrs.
 	/// </summary>
-	internal class AssemblyMemberDifferenceWeakPointer : IDisposable
+	internal partial class AssemblyMemberDifferenceWeakPointer : IDisposable
 	{
 		/// <summary>
 		/// Native proxy pointer; null means nothing is held or it has already been released.

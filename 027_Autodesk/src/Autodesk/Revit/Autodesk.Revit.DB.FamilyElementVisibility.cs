@@ -4,6 +4,7 @@ namespace Autodesk.Revit
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
 
     /// <summary>
     /// Snapshot of a family element's visibility flags, copied once from native parameters; later

@@ -5,6 +5,7 @@ namespace Autodesk.Revit
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("6B098CEE-319E-429c-B7CB-99637A65FA60")]
     public class PlanCircuit : APIObject

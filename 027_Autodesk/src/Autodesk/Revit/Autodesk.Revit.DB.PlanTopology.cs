@@ -5,6 +5,7 @@ namespace Autodesk.Revit
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("511384BD-1B3B-45ac-966E-A228F8AA94D3")]
     public class PlanTopology : APIObject

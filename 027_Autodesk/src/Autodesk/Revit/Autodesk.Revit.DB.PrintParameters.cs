@@ -6,9 +6,14 @@ namespace Autodesk.Revit
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using PaperSize = global::Autodesk.Revit.DB.PaperSize;
+    using PaperSource = global::Autodesk.Revit.DB.PaperSource;
+    using PaperSizeSet = global::Autodesk.Revit.DB.PaperSizeSet;
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
+    using PaperSourceSet = global::Autodesk.Revit.DB.PaperSourceSet;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("2A860F19-BDCF-4321-A6D3-AECFF7EC83A2")]
-    public class PrintParameters : APIObject
+    public partial class PrintParameters : APIObject
     {
         private unsafe global::PrintParameters* m_pOrigPrintParams;
         private PageOrientationType m_ePageOrientation;

@@ -2,6 +2,7 @@ namespace Autodesk.Revit
 {
     using Autodesk.Revit.DB;
     using Autodesk.Revit.Proxy;
+    using ToposolidTypeProxy = global::Autodesk.Revit.Proxy.ToposolidTypeProxy;
 
     internal class ToposolidType : HostObjAttributes
     {

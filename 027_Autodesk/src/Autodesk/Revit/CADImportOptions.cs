@@ -13,26 +13,26 @@ namespace Autodesk.Revit
     [Guid("0F998739-2A81-49b4-BC89-30EDBF4C356A")]
     public abstract class CADImportOptions : GenericImportOptions
     {
-        private ImportUnit _units;
-        private ImportColorMode _color;
-        private ImportPlacement _orient;
+        private global::Autodesk.Revit.Enums.ImportUnit _units;
+        private global::Autodesk.Revit.Enums.ImportColorMode _color;
+        private global::Autodesk.Revit.Enums.ImportPlacement _orient;
         private bool _visibleOnly;
         private bool _orientToView;
         private double _scale;
 
-        public ImportUnit Unit
+        internal global::Autodesk.Revit.Enums.ImportUnit Unit
         {
             get { return _units; }
             set { _units = value; }
         }
 
-        public ImportColorMode ColorMode
+        internal global::Autodesk.Revit.Enums.ImportColorMode ColorMode
         {
             get { return _color; }
             set { _color = value; }
         }
 
-        public ImportPlacement Placement
+        internal global::Autodesk.Revit.Enums.ImportPlacement Placement
         {
             get { return _orient; }
             set { _orient = value; }

@@ -7,7 +7,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Holds one link to a native CYVEVIA section that this wrapper does not own.
     /// </summary>
-    internal class CYVEVIASectionWeakRef : IDisposable
+    internal partial class CYVEVIASectionWeakRef : IDisposable
     {
         private unsafe CYVEVIASectionNative* m_weakPtr;
 

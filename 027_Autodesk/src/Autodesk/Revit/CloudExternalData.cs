@@ -3,18 +3,18 @@ using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit
 {
-  internal class CloudExternalData : IExternalData, IDisposable
+  internal class CloudExternalData : global::Autodesk.Revit.DB.ExternalService.IExternalData, IDisposable
   {
     #region Methods
 
-    internal global::Autodesk.Revit.Proxy.CloudExternalDataProxy m_proxy = null;
+    internal global::Proxy.CloudExternalDataProxy m_proxy = null;
 
     internal CloudExternalData(
       object proxy)
     {
       // Any object that is not a CloudExternalDataProxy leaves m_proxy null, and IsValidObject
       // then throws.
-      this.m_proxy = proxy as global::Autodesk.Revit.Proxy.CloudExternalDataProxy;
+      this.m_proxy = proxy as global::Proxy.CloudExternalDataProxy;
     }
 
     #endregion
@@ -29,14 +29,14 @@ namespace Autodesk.Revit
       get { return m_proxy.IsValidObject; }
     }
 
-    internal global::Autodesk.Revit.Proxy.CloudExternalDataProxy getProxy()
+    internal global::Proxy.CloudExternalDataProxy getProxy()
     {
       return m_proxy;
     }
 
-    internal global::Autodesk.Revit.Proxy.CloudExternalDataProxy getProxyAsCloudExternalDataProxy()
+    internal global::Proxy.CloudExternalDataProxy getProxyAsCloudExternalDataProxy()
     {
-      return (global::Autodesk.Revit.Proxy.CloudExternalDataProxy)m_proxy;
+      return (global::Proxy.CloudExternalDataProxy)m_proxy;
     }
 
     #endregion

@@ -80,7 +80,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// The data for the  ICodeCheckingParameterService service provider.
         /// </summary>
-        public class CodeCheckingParameterServiceData : IDisposable
+        public partial class CodeCheckingParameterServiceData : IDisposable
         {
             private readonly CodeCheckingParameterServiceDataHandle m_wpRefObject;
 
@@ -122,7 +122,7 @@ namespace Autodesk.Revit.DB
             /// Falls back to the weak handle when nothing is owned; getValidPtr checks that the
             /// target is still alive.
             /// </summary>
-            protected unsafe global::CodeCheckingParameterServiceData* getNativeObject()
+            private protected unsafe global::CodeCheckingParameterServiceData* getNativeObject()
             {
                 global::CodeCheckingParameterServiceData* result = m_pOwnedObject;
                 global::CodeCheckingParameterServiceData* result2;

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit
 {
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
     [Guid("D66B262E-CFF3-4d26-9FE3-4A3DF3EDFEF3")]
     [ClassInterface(ClassInterfaceType.AutoDual)]
     public class Color : APIObject

@@ -6,7 +6,7 @@ using System;
 /// Either owns a native object or refers to one through a weak handle. The owned pointer wins when
 /// it is set.
 /// </summary>
-internal class CurveAPIUtils : IDisposable {
+internal partial class CurveAPIUtils : IDisposable {
   private readonly WeakNativeHandle m_wpRefObject;
   private unsafe global::CurveAPIUtils* m_pOwnedObject;
 
@@ -39,7 +39,7 @@ internal class CurveAPIUtils : IDisposable {
     global::CurveAPIUtils* pOwnedObject = m_pOwnedObject;
     if (pOwnedObject != null)
       return pOwnedObject;
-    return m_wpRefObject.getValidPtr();
+    return (global::CurveAPIUtils*)(m_wpRefObject.getValidPtr());
   }
 
   internal unsafe global::CurveAPIUtils* getNativeObjectAsCurveAPIUtils(){

@@ -12,7 +12,7 @@ namespace Autodesk.Revit
     {
         string _templateFile;
         string _layerMapping;
-        SolidGeometry _solidType;
+        global::Autodesk.Revit.Enums.SolidGeometry _solidType;
 
         public string TemplateFile
         {
@@ -26,7 +26,7 @@ namespace Autodesk.Revit
             set { _layerMapping = value; }
         }
 
-        public SolidGeometry ExportOfSolids
+        internal global::Autodesk.Revit.Enums.SolidGeometry ExportOfSolids
         {
             get { return _solidType; }
             set { _solidType = value; }

@@ -4,6 +4,7 @@ using Autodesk.Revit.Enums;
 
 namespace Autodesk.Revit
 {
+    using DWFExportOptions = global::Autodesk.Revit.DB.DWFExportOptions;
     /// <summary>
     /// Adds paper, orientation and raster image settings. With no constructor, all four start at
     /// their type defaults, so PortraitLayout starts false.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit
 	/// <summary>
 	/// Native weak link to DocumentPreviewSettings held by a wrapper that does not own them.
 	/// </summary>
-	internal class DocumentPreviewSettingsWeakRef : IDisposable
+	internal partial class DocumentPreviewSettingsWeakRef : IDisposable
 	{
 		private unsafe NativeStruct25* m_weakPtr;
 

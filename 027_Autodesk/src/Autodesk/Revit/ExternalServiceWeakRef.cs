@@ -7,7 +7,7 @@ namespace Autodesk.Revit
 	/// <summary>
 	/// Holds a weak pointer to a native external service that this wrapper does not own.
 	/// </summary>
-	internal class ExternalServiceWeakRef : IDisposable
+	internal partial class ExternalServiceWeakRef : IDisposable
 	{
 		private unsafe NativeStruct53* m_weakPtr;
 

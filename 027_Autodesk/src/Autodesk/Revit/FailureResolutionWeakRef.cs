@@ -7,7 +7,7 @@ namespace Autodesk.Revit
 	/// <summary>
 	/// Weak link to a native failure resolution; it releases only the link block.
 	/// </summary>
-	internal class FailureResolutionWeakRef : IDisposable
+	internal partial class FailureResolutionWeakRef : IDisposable
 	{
 		private unsafe NativeStruct58* m_weakPtr;
 

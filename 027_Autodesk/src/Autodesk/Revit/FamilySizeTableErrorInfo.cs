@@ -142,7 +142,7 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// Returns the pointer value to the native object
 		/// </summary>
-		protected unsafe global::FamilySizeTableErrorInfo* getNativeObject()
+		private protected unsafe global::FamilySizeTableErrorInfo* getNativeObject()
 		{
 			global::FamilySizeTableErrorInfo* nativeObject = m_pOwnedObject;
 			if (nativeObject != null)

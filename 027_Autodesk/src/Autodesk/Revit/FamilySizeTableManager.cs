@@ -106,7 +106,7 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// Returns the pointer value to the native object
 		/// </summary>
-		protected unsafe global::FamilySizeTableManager* getNativeObject()
+		private protected unsafe global::FamilySizeTableManager* getNativeObject()
 		{
 			// An owned object takes priority; otherwise the weak reference validates its target
 			// and throws if it is gone.

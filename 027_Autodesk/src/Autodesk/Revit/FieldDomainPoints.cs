@@ -58,7 +58,7 @@ namespace Autodesk.Revit.DB.Analysis
 		/// <summary>
 		/// Prefers the owned object and otherwise goes through the validating weak reference.
 		/// </summary>
-		protected unsafe global::FieldDomainPoints* getNativeObject()
+		private protected unsafe global::FieldDomainPoints* getNativeObject()
 		{
 			global::FieldDomainPoints* nativeObject = m_pOwnedObject;
 			if (nativeObject != null)

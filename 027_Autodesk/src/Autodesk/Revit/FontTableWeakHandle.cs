@@ -7,7 +7,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Holds a native weak pointer to a font table that this wrapper does not own.
     /// </summary>
-    internal class FontTableWeakHandle : IDisposable
+    internal partial class FontTableWeakHandle : IDisposable
     {
         private unsafe NativeStruct43* m_weakPtr;
 

@@ -5,11 +5,12 @@ using Autodesk.Revit.Geometry;
 
 namespace Autodesk.Revit
 {
+    using View = global::Autodesk.Revit.DB.View;
     [Guid("C196E36D-504F-4b4e-9B17-B55B7DF6EBC8")]
     public abstract class GenericImportOptions
     {
         private View _View;
-        private XYZ _RefPoint;
+        private global::Autodesk.Revit.Geometry.XYZ _RefPoint;
 
         public View View
         {
@@ -17,7 +18,7 @@ namespace Autodesk.Revit
             set { _View = value; }
         }
 
-        public XYZ RefPoint
+        internal global::Autodesk.Revit.Geometry.XYZ RefPoint
         {
             get { return _RefPoint; }
             set { _RefPoint = value; }

@@ -7,7 +7,7 @@ namespace Autodesk.Revit
     /// Holds a native weak pointer used to check whether host data is still alive; it owns only
     /// that weak pointer block, not the host data.
     /// </summary>
-    internal class HostDataWeakRef : IDisposable
+    internal partial class HostDataWeakRef : IDisposable
     {
         private unsafe NativeBlock0613* m_weakPtr;
 

@@ -9,7 +9,7 @@ namespace Autodesk.Revit
    /// Holds one reference on a native weak pointer for exposure settings and drops it when
    /// disposed.
    /// </summary>
-   internal class ImageExposureWeakPointerHolder : IDisposable
+   internal partial class ImageExposureWeakPointerHolder : IDisposable
    {
       private unsafe NativeStruct09* m_weakPtr;
       /// <summary>

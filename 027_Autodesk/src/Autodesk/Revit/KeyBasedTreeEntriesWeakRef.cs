@@ -4,7 +4,7 @@ namespace Autodesk.Revit
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
 
-    internal class KeyBasedTreeEntriesWeakRef : IDisposable
+    internal partial class KeyBasedTreeEntriesWeakRef : IDisposable
     {
         // Fields
         private unsafe NativeKeyBasedTreeEntriesLink* m_weakPtr;

@@ -7,7 +7,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Weak link to a tree entry that this wrapper does not own; disposing it frees the link only.
     /// </summary>
-    internal class KeyBasedTreeEntryWeakRef : IDisposable
+    internal partial class KeyBasedTreeEntryWeakRef : IDisposable
     {
         // Fields
         private unsafe NativeBlock0272* m_weakPtr;

@@ -8,7 +8,7 @@ namespace Autodesk.Revit
     /// Weak link to a light shape that this wrapper does not own; disposing it never deletes the
     /// shape itself.
     /// </summary>
-    internal class LightShapeWeakRef : IDisposable
+    internal partial class LightShapeWeakRef : IDisposable
     {
         // Fields
         private unsafe NativeBlock0333* m_weakPtr;

@@ -7,7 +7,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Holds a native weak pointer to a line type table that this wrapper does not own.
     /// </summary>
-    internal class LinetypeTableWeakHandle : IDisposable
+    internal partial class LinetypeTableWeakHandle : IDisposable
     {
         private unsafe NativeStruct44* m_weakPtr;
 

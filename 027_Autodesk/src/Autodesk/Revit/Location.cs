@@ -6,6 +6,8 @@ using Autodesk.Revit.Elements;
 
 namespace Autodesk.Revit
 {
+    using Element = global::Autodesk.Revit.DB.Element;
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("62945E43-FB00-42e5-8A21-EA6F4DD9960C")]
     public class Location : APIObject

@@ -6,7 +6,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Owns only the native weak pointer block that tracks a multiplanar definition.
     /// </summary>
-    internal class MultiplanarDefinitionWeakRef : IDisposable
+    internal partial class MultiplanarDefinitionWeakRef : IDisposable
     {
         private unsafe NativeBlock0643* m_weakPtr;
 

@@ -4,7 +4,7 @@ using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit
 {
-    internal class NativeHandleGuard : IDisposable
+    internal partial class NativeHandleGuard : IDisposable
     {
         private unsafe NativeBlock0252* m_weakPtr;
 

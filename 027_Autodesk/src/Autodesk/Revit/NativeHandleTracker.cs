@@ -3,7 +3,7 @@ using System.Runtime.ExceptionServices;
 
 namespace Autodesk.Revit
 {
-    internal class NativeHandleTracker : IDisposable
+    internal partial class NativeHandleTracker : IDisposable
     {
         private unsafe NativeStruct14* m_weakPtr;
 

@@ -7,7 +7,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Holds a single native object link and frees it on dispose.
     /// </summary>
-    internal class NativeReleaseHandle : IDisposable
+    internal partial class NativeReleaseHandle : IDisposable
     {
         private unsafe NativeObjectHandle* m_weakPtr;
         [HandleProcessCorruptedStateExceptions]

@@ -4,7 +4,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Weak link holder with no accessor; it only frees its link block on dispose or finalization.
     /// </summary>
-    class NativeWeakHandle : System.IDisposable
+    partial class NativeWeakHandle : System.IDisposable
     {
         ~NativeWeakHandle()
         {

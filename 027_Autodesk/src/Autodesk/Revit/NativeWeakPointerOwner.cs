@@ -6,7 +6,7 @@ namespace Autodesk.Revit
   /// <summary>
   /// Internal use only. Not for public use.
   /// </summary>
-  internal class NativeWeakPointerOwner : IDisposable
+  internal partial class NativeWeakPointerOwner : IDisposable
   {
     private unsafe NativeBlock038* m_weakPtr;
 

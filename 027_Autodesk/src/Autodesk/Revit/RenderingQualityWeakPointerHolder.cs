@@ -9,7 +9,7 @@ namespace Autodesk.Revit
    /// Holds one reference on a native weak pointer for rendering settings and drops it when
    /// disposed.
    /// </summary>
-   internal class RenderingQualityWeakPointerHolder : IDisposable
+   internal partial class RenderingQualityWeakPointerHolder : IDisposable
    {
       private unsafe NativeStruct07* m_weakPtr;
       /// <summary>

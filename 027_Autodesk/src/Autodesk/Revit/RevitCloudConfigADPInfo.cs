@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy;
 
 namespace Autodesk.Revit
 {
+    using RevitCloudConfigADPInfoProxy = global::Autodesk.Revit.Proxy.RevitCloudConfigADPInfoProxy;
     /// <summary>
     /// Internal wrapper over a native cloud configuration proxy. It can only be built from an
     /// existing proxy.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Holds one link to a native routing criterion that this wrapper does not own.
     /// </summary>
-    internal class RoutingCriterionWeakRef : IDisposable
+    internal partial class RoutingCriterionWeakRef : IDisposable
     {
         private unsafe RoutingCriterionNative* m_weakPtr;
 

@@ -10,7 +10,7 @@ namespace Autodesk.Revit
     /// Internal weak link to a native routing preference rule. It starts empty, and releasing it is
     /// idempotent.
     /// </summary>
-    internal class RoutingPreferenceRuleWeakRef : IDisposable
+    internal partial class RoutingPreferenceRuleWeakRef : IDisposable
     {
         private unsafe NativeBlock0763* m_weakPtr;
 

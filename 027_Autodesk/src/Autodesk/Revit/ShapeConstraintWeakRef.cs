@@ -6,7 +6,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Owns only the native weak pointer block for a shape constraint, not the constraint itself.
     /// </summary>
-    internal class ShapeConstraintWeakRef : IDisposable
+    internal partial class ShapeConstraintWeakRef : IDisposable
     {
         private unsafe NativeBlock0624* m_weakPtr;
 

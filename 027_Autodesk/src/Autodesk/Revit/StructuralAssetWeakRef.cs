@@ -7,7 +7,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Holds one link to a native structural asset that this wrapper does not own.
     /// </summary>
-    internal class StructuralAssetWeakRef : IDisposable
+    internal partial class StructuralAssetWeakRef : IDisposable
     {
         private unsafe StructuralAssetNative* m_weakPtr;
 

@@ -79,7 +79,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
 		/// <summary>
 		/// Returns the pointer value to the native object
 		/// </summary>
-		protected unsafe global::StructuralSection* getNativeObject()
+		private protected unsafe global::StructuralSection* getNativeObject()
 		{
 			// Falls back to the weak reference, which validates its target, when nothing is owned.
 			global::StructuralSection* nativeObject = m_pOwnedObject;

@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 /// <summary>
 /// Holds a native weak reference and deletes it once on Dispose.
 /// </summary>
-internal class WeakRefWrapper : IDisposable
+internal partial class WeakRefWrapper : IDisposable
 {
   private unsafe NativeBlock0693* m_weakPtr;
   private unsafe void deleteWeakPointer()

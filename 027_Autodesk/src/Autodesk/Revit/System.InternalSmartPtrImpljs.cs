@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 /// <summary>
 /// Holds a native weak pointer and deletes it once on Dispose.
 /// </summary>
-internal class WeakPointerWrapper : IDisposable
+internal partial class WeakPointerWrapper : IDisposable
 {
   private unsafe NativeBlock0412* m_weakPtr;
   private unsafe void deleteWeakPointer()

@@ -8,7 +8,7 @@ namespace Autodesk.Revit
    /// <summary>
    /// Holds one reference on a native weak pointer for table data and drops it when disposed.
    /// </summary>
-   internal class TableDataWeakPointerHolder : IDisposable
+   internal partial class TableDataWeakPointerHolder : IDisposable
    {
       private unsafe NativeBlock0902* m_weakPtr;
       /// <summary>

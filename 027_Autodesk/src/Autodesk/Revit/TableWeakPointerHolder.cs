@@ -8,7 +8,7 @@ namespace Autodesk.Revit
    /// <summary>
    /// Holds one reference on a native weak pointer and drops it when disposed.
    /// </summary>
-   internal class TableWeakPointerHolder : IDisposable
+   internal partial class TableWeakPointerHolder : IDisposable
    {
       private unsafe NativeBlock0912* m_weakPtr;
       /// <summary>

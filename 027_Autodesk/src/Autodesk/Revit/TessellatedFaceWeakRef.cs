@@ -10,7 +10,7 @@ namespace Autodesk.Revit
     /// Weak proxy tracker for a native tessellated face; the constructor starts it with no tracking
     /// block.
     /// </summary>
-    unsafe internal class TessellatedFaceWeakRef : IDisposable
+    unsafe internal partial class TessellatedFaceWeakRef : IDisposable
     {
         private NativeBlock0955* m_weakPtr;
 

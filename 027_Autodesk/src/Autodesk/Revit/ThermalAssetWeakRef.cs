@@ -7,7 +7,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Holds one link to a native thermal asset that this wrapper does not own.
     /// </summary>
-    internal class ThermalAssetWeakRef : IDisposable
+    internal partial class ThermalAssetWeakRef : IDisposable
     {
         private unsafe ThermalAssetNative* m_weakPtr;
 

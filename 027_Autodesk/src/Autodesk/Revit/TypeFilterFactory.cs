@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 namespace Autodesk.Revit
 {
+    using Symbol = global::Autodesk.Revit.Symbols.Symbol;
   internal partial class TypeFilterFactory : IDisposable
   {
     /// <summary>
@@ -20,10 +21,10 @@ namespace Autodesk.Revit
       // exact types take the named-lookup path.
       m_appInfoElemIdsDict = new Dictionary<Type, GetElementIdsHandler>();
       m_appInfoElemIdsDict.Add(typeof(Autodesk.Revit.Elements.DesignOption), new GetElementIdsHandler(getDesignOptionIDs));
-      m_appInfoElemIdsDict.Add(typeof(Autodesk.Revit.Elements.Room), new GetElementIdsHandler(getRoomIDs));
+      m_appInfoElemIdsDict.Add(typeof(global::Autodesk.Revit.DB.Architecture.Room), new GetElementIdsHandler(getRoomIDs));
       m_appInfoElemIdsDict.Add(typeof(Autodesk.Revit.Elements.RoomTag), new GetElementIdsHandler(getRoomTagIDs));
-      m_appInfoElemIdsDict.Add(typeof(Autodesk.Revit.Elements.Grid), new GetElementIdsHandler(getGridIDs));
-      m_appInfoElemIdsDict.Add(typeof(Autodesk.Revit.Elements.Family), new GetElementIdsHandler(getFamilyIDs));
+      m_appInfoElemIdsDict.Add(typeof(global::Autodesk.Revit.DB.Grid), new GetElementIdsHandler(getGridIDs));
+      m_appInfoElemIdsDict.Add(typeof(global::Autodesk.Revit.DB.Family), new GetElementIdsHandler(getFamilyIDs));
       m_appInfoElemIdsDict.Add(typeof(Autodesk.Revit.Elements.Phase), new GetElementIdsHandler(getPhaseIDs));
     }
 
@@ -44,7 +45,7 @@ namespace Autodesk.Revit
       // type.
       if ( (null == pADoc) || (null ==(Object)type) )
       {
-        throw new ArgumentNullException();
+        throw new System.ArgumentNullException();
       }
       else if (isSymbol(type))
       {

@@ -2,6 +2,8 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit
 {
+    using Element = global::Autodesk.Revit.DB.Element;
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
 	[Guid("ECCB2394-583D-4b40-8D90-953AFB6AF9FF")]
 	[ClassInterface(ClassInterfaceType.AutoDual)]
 	public class ParameterStorage : APIObject

@@ -21,7 +21,7 @@ namespace Autodesk.Revit
 				NativeBlock0232 *link = m_weakPtr;
 				if (link != null)
 				{
-					Autodesk.Revit.Module1.ehmo(link, 1);
+					global::Module1.ehmo(link, 1);
 				}
 			}
 			finally
@@ -56,23 +56,23 @@ namespace Autodesk.Revit
 		internal unsafe void assign(global::ImageExportOptions *pObject)
 		{
 			deleteWeakPointer();
-			NativeBlock0232 *link = (NativeBlock0232 *)(Autodesk.Revit.Module1.@new(8));
+			NativeBlock0232 *link = (NativeBlock0232 *)(global::Module1.@new(8));
 			bool completed = false;
 			NativeBlock0232 *result;
 			try
 			{
 				if (link != null)
 				{
-					Autodesk.Revit.ReferenceableClass *referenced;
+					global::ReferenceableClass *referenced;
 					if (pObject != null)
 					{
-						referenced = (Autodesk.Revit.ReferenceableClass *)(Autodesk.Revit.Module1.evbu((Autodesk.Revit.ReferenceableClass *)(pObject)));
+						referenced = (global::ReferenceableClass *)(global::Module1.evbu((global::ReferenceableClass *)(pObject)));
 					}
 					else
 					{
-						referenced = (Autodesk.Revit.ReferenceableClass *)(null);
+						referenced = (global::ReferenceableClass *)(null);
 					}
-					Autodesk.Revit.Module1.evbv((Autodesk.Revit.ProxyLink *)(link), referenced);
+					global::Module1.evbv((global::ProxyLink *)(link), referenced);
 					result = link;
 				}
 				else
@@ -85,7 +85,7 @@ namespace Autodesk.Revit
 			{
 				if (!completed)
 				{
-					Autodesk.Revit.Module1.delete((void*)(link));
+					global::Module1.delete((void*)(link));
 				}
 			}
 			m_weakPtr = result;
@@ -93,9 +93,9 @@ namespace Autodesk.Revit
 
 		internal unsafe global::ImageExportOptions *getValidPtr()
 		{
-			Autodesk.Revit.Module1.validateManagedInstance((void*)(m_weakPtr));
-			global::ImageExportOptions *native = (global::ImageExportOptions *)(Autodesk.Revit.Module1.evbq((Autodesk.Revit.ProxyLink *)(m_weakPtr)));
-			Autodesk.Revit.Module1.validateNativeInstance((void*)(native));
+			global::Module1.validateManagedInstance((void*)(m_weakPtr));
+			global::ImageExportOptions *native = (global::ImageExportOptions *)(global::Module1.evbq((global::ProxyLink *)(m_weakPtr)));
+			global::Module1.validateNativeInstance((void*)(native));
 			return native;
 		}
 	}
@@ -125,23 +125,23 @@ namespace Autodesk.Revit
 					if (disposing)
 					{
 						global::ImageExportOptions *target = owned;
-						Autodesk.Revit.Module1.fdvn(target);
-						Autodesk.Revit.Module1.delete((void*)(target));
+						global::Module1.fdvn(target);
+						global::Module1.delete((void*)(target));
 					}
 					else
 					{
-						if (Autodesk.Revit.Module1.evni() != null)
+						if (global::Module1.evni() != null)
 						{
-							global::RevitApplication *application = Autodesk.Revit.Module1.evni();
+							global::RevitApplication *application = global::Module1.evni();
 							owned = m_pOwnedObject;
-							Autodesk.Revit.Module1.enuj(Autodesk.Revit.Module1.evrh(application), owned);
+							global::Module1.enuj(global::Module1.evrh(application), owned);
 						}
 					}
 					m_pOwnedObject = (global::ImageExportOptions *)(null);
 				}
 			}
 
-			protected unsafe global::ImageExportOptions *getNativeObject()
+			private protected unsafe global::ImageExportOptions *getNativeObject()
 			{
 				global::ImageExportOptions *owned = m_pOwnedObject;
 				global::ImageExportOptions *result;
@@ -223,23 +223,23 @@ namespace Autodesk.Revit
 						if (disposing)
 						{
 							global::MassGBXMLExportOptions *target = owned;
-							Autodesk.Revit.Module1.femc(target);
-							Autodesk.Revit.Module1.delete((void*)(target));
+							global::Module1.femc(target);
+							global::Module1.delete((void*)(target));
 						}
 						else
 						{
-							if (Autodesk.Revit.Module1.evni() != null)
+							if (global::Module1.evni() != null)
 							{
-								global::RevitApplication *application = Autodesk.Revit.Module1.evni();
+								global::RevitApplication *application = global::Module1.evni();
 								owned = m_pOwnedObject;
-								Autodesk.Revit.Module1.epdk(Autodesk.Revit.Module1.evrh(application), owned);
+								global::Module1.epdk(global::Module1.evrh(application), owned);
 							}
 						}
 						m_pOwnedObject = (global::MassGBXMLExportOptions *)(null);
 					}
 				}
 
-				protected unsafe global::MassGBXMLExportOptions *getNativeObject()
+				private protected unsafe global::MassGBXMLExportOptions *getNativeObject()
 				{
 					return m_pOwnedObject;
 				}
@@ -303,23 +303,23 @@ namespace Autodesk.Revit
 					if (disposing)
 					{
 						global::NavisworksExportOptions *target = owned;
-						Autodesk.Revit.Module1.fdvr(target);
-						Autodesk.Revit.Module1.delete((void*)(target));
+						global::Module1.fdvr(target);
+						global::Module1.delete((void*)(target));
 					}
 					else
 					{
-						if (Autodesk.Revit.Module1.evni() != null)
+						if (global::Module1.evni() != null)
 						{
-							global::RevitApplication *application = Autodesk.Revit.Module1.evni();
+							global::RevitApplication *application = global::Module1.evni();
 							owned = m_pOwnedObject;
-							Autodesk.Revit.Module1.epgx(Autodesk.Revit.Module1.evrh(application), owned);
+							global::Module1.epgx(global::Module1.evrh(application), owned);
 						}
 					}
 					m_pOwnedObject = (global::NavisworksExportOptions *)(null);
 				}
 			}
 
-			protected unsafe global::NavisworksExportOptions *getNativeObject()
+			private protected unsafe global::NavisworksExportOptions *getNativeObject()
 			{
 				return m_pOwnedObject;
 			}
@@ -349,7 +349,7 @@ namespace Autodesk.Revit
 			}
 		}
 	}
-	class WorksetTableWeakHandle : System.IDisposable
+	partial class WorksetTableWeakHandle : System.IDisposable
 	{
 		private unsafe NativeBlock0422* m_weakPtr;
 
@@ -370,7 +370,7 @@ namespace Autodesk.Revit
 				NativeBlock0422 *link = m_weakPtr;
 				if (link != null)
 				{
-					Autodesk.Revit.Module1.ehmp(link, 1);
+					global::Module1.ehmp(link, 1);
 				}
 			}
 			finally
@@ -415,7 +415,7 @@ namespace Autodesk.Revit
 				ReleaseUnmanagedResources(false);
 			}
 
-			protected unsafe global::PartitionTableInterface *getNativeObject()
+			private protected unsafe global::PartitionTableInterface *getNativeObject()
 			{
 				global::PartitionTableInterface *owned = m_pOwnedObject;
 				global::PartitionTableInterface *result;
@@ -483,7 +483,7 @@ namespace Autodesk.Revit
 				NativeBlock0683 *link = m_weakPtr;
 				if (link != null)
 				{
-					Autodesk.Revit.Module1.ehmq(link, 1);
+					global::Module1.ehmq(link, 1);
 				}
 			}
 			finally
@@ -518,23 +518,23 @@ namespace Autodesk.Revit
 		internal unsafe void assign(global::ReloadLatestOptions *pObject)
 		{
 			deleteWeakPointer();
-			NativeBlock0683 *link = (NativeBlock0683 *)(Autodesk.Revit.Module1.@new(8));
+			NativeBlock0683 *link = (NativeBlock0683 *)(global::Module1.@new(8));
 			bool completed = false;
 			NativeBlock0683 *result;
 			try
 			{
 				if (link != null)
 				{
-					Autodesk.Revit.ReferenceableClass *referenced;
+					global::ReferenceableClass *referenced;
 					if (pObject != null)
 					{
-						referenced = (Autodesk.Revit.ReferenceableClass *)(Autodesk.Revit.Module1.evbu((Autodesk.Revit.ReferenceableClass *)(pObject)));
+						referenced = (global::ReferenceableClass *)(global::Module1.evbu((global::ReferenceableClass *)(pObject)));
 					}
 					else
 					{
-						referenced = (Autodesk.Revit.ReferenceableClass *)(null);
+						referenced = (global::ReferenceableClass *)(null);
 					}
-					Autodesk.Revit.Module1.evbv((Autodesk.Revit.ProxyLink *)(link), referenced);
+					global::Module1.evbv((global::ProxyLink *)(link), referenced);
 					result = link;
 				}
 				else
@@ -547,7 +547,7 @@ namespace Autodesk.Revit
 			{
 				if (!completed)
 				{
-					Autodesk.Revit.Module1.delete((void*)(link));
+					global::Module1.delete((void*)(link));
 				}
 			}
 			m_weakPtr = result;
@@ -555,9 +555,9 @@ namespace Autodesk.Revit
 
 		internal unsafe global::ReloadLatestOptions *getValidPtr()
 		{
-			Autodesk.Revit.Module1.validateManagedInstance((void*)(m_weakPtr));
-			global::ReloadLatestOptions *native = (global::ReloadLatestOptions *)(Autodesk.Revit.Module1.evbq((Autodesk.Revit.ProxyLink *)(m_weakPtr)));
-			Autodesk.Revit.Module1.validateNativeInstance((void*)(native));
+			global::Module1.validateManagedInstance((void*)(m_weakPtr));
+			global::ReloadLatestOptions *native = (global::ReloadLatestOptions *)(global::Module1.evbq((global::ProxyLink *)(m_weakPtr)));
+			global::Module1.validateNativeInstance((void*)(native));
 			return native;
 		}
 	}
@@ -587,23 +587,23 @@ namespace Autodesk.Revit
 					if (disposing)
 					{
 						global::ReloadLatestOptions *target = owned;
-						Autodesk.Revit.Module1.ffwx(target);
-						Autodesk.Revit.Module1.delete((void*)(target));
+						global::Module1.ffwx(target);
+						global::Module1.delete((void*)(target));
 					}
 					else
 					{
-						if (Autodesk.Revit.Module1.evni() != null)
+						if (global::Module1.evni() != null)
 						{
-							global::RevitApplication *application = Autodesk.Revit.Module1.evni();
+							global::RevitApplication *application = global::Module1.evni();
 							owned = m_pOwnedObject;
-							Autodesk.Revit.Module1.erpq(Autodesk.Revit.Module1.evrh(application), owned);
+							global::Module1.erpq(global::Module1.evrh(application), owned);
 						}
 					}
 					m_pOwnedObject = (global::ReloadLatestOptions *)(null);
 				}
 			}
 
-			protected unsafe global::ReloadLatestOptions *getNativeObject()
+			private protected unsafe global::ReloadLatestOptions *getNativeObject()
 			{
 				global::ReloadLatestOptions *owned = m_pOwnedObject;
 				global::ReloadLatestOptions *result;
@@ -680,23 +680,23 @@ namespace Autodesk.Revit
 					if (disposing)
 					{
 						global::SaveAsOptions *target = owned;
-						Autodesk.Revit.Module1.fihu(target);
-						Autodesk.Revit.Module1.delete((void*)(target));
+						global::Module1.fihu(target);
+						global::Module1.delete((void*)(target));
 					}
 					else
 					{
-						if (Autodesk.Revit.Module1.evni() != null)
+						if (global::Module1.evni() != null)
 						{
-							global::RevitApplication *application = Autodesk.Revit.Module1.evni();
+							global::RevitApplication *application = global::Module1.evni();
 							owned = m_pOwnedObject;
-							Autodesk.Revit.Module1.eswu(Autodesk.Revit.Module1.evrh(application), owned);
+							global::Module1.eswu(global::Module1.evrh(application), owned);
 						}
 					}
 					m_pOwnedObject = (global::SaveAsOptions *)(null);
 				}
 			}
 
-			protected unsafe global::SaveAsOptions *getNativeObject()
+			private protected unsafe global::SaveAsOptions *getNativeObject()
 			{
 				return m_pOwnedObject;
 			}
@@ -747,22 +747,22 @@ namespace Autodesk.Revit
 					if (disposing)
 					{
 						global::SaveOptions *target = owned;
-						Autodesk.Revit.Module1.delete((void*)(target));
+						global::Module1.delete((void*)(target));
 					}
 					else
 					{
-						if (Autodesk.Revit.Module1.evni() != null)
+						if (global::Module1.evni() != null)
 						{
-							global::RevitApplication *application = Autodesk.Revit.Module1.evni();
+							global::RevitApplication *application = global::Module1.evni();
 							owned = m_pOwnedObject;
-							Autodesk.Revit.Module1.eswy(Autodesk.Revit.Module1.evrh(application), owned);
+							global::Module1.eswy(global::Module1.evrh(application), owned);
 						}
 					}
 					m_pOwnedObject = (global::SaveOptions *)(null);
 				}
 			}
 
-			protected unsafe global::SaveOptions *getNativeObject()
+			private protected unsafe global::SaveOptions *getNativeObject()
 			{
 				return m_pOwnedObject;
 			}
@@ -813,7 +813,7 @@ namespace Autodesk.Revit
 				NativeBlock0672 *link = m_weakPtr;
 				if (link != null)
 				{
-					Autodesk.Revit.Module1.ehmr(link, 1);
+					global::Module1.ehmr(link, 1);
 				}
 			}
 			finally
@@ -848,23 +848,23 @@ namespace Autodesk.Revit
 		internal unsafe void assign(global::RelinquishOptions *pObject)
 		{
 			deleteWeakPointer();
-			NativeBlock0672 *link = (NativeBlock0672 *)(Autodesk.Revit.Module1.@new(8));
+			NativeBlock0672 *link = (NativeBlock0672 *)(global::Module1.@new(8));
 			bool completed = false;
 			NativeBlock0672 *result;
 			try
 			{
 				if (link != null)
 				{
-					Autodesk.Revit.ReferenceableClass *referenced;
+					global::ReferenceableClass *referenced;
 					if (pObject != null)
 					{
-						referenced = (Autodesk.Revit.ReferenceableClass *)(Autodesk.Revit.Module1.evbu((Autodesk.Revit.ReferenceableClass *)(pObject)));
+						referenced = (global::ReferenceableClass *)(global::Module1.evbu((global::ReferenceableClass *)(pObject)));
 					}
 					else
 					{
-						referenced = (Autodesk.Revit.ReferenceableClass *)(null);
+						referenced = (global::ReferenceableClass *)(null);
 					}
-					Autodesk.Revit.Module1.evbv((Autodesk.Revit.ProxyLink *)(link), referenced);
+					global::Module1.evbv((global::ProxyLink *)(link), referenced);
 					result = link;
 				}
 				else
@@ -877,7 +877,7 @@ namespace Autodesk.Revit
 			{
 				if (!completed)
 				{
-					Autodesk.Revit.Module1.delete((void*)(link));
+					global::Module1.delete((void*)(link));
 				}
 			}
 			m_weakPtr = result;
@@ -885,15 +885,15 @@ namespace Autodesk.Revit
 
 		internal unsafe global::RelinquishOptions *getValidPtr()
 		{
-			Autodesk.Revit.Module1.validateManagedInstance((void*)(m_weakPtr));
-			global::RelinquishOptions *native = (global::RelinquishOptions *)(Autodesk.Revit.Module1.evbq((Autodesk.Revit.ProxyLink *)(m_weakPtr)));
-			Autodesk.Revit.Module1.validateNativeInstance((void*)(native));
+			global::Module1.validateManagedInstance((void*)(m_weakPtr));
+			global::RelinquishOptions *native = (global::RelinquishOptions *)(global::Module1.evbq((global::ProxyLink *)(m_weakPtr)));
+			global::Module1.validateNativeInstance((void*)(native));
 			return native;
 		}
 	}
 	namespace DB
 	{
-		public class RelinquishOptions : System.IDisposable
+		public partial class RelinquishOptions : System.IDisposable
 		{
 			readonly Autodesk.Revit.RelinquishOptionsWeakHandle m_wpRefObject;
 
@@ -917,23 +917,23 @@ namespace Autodesk.Revit
 					if (disposing)
 					{
 						global::RelinquishOptions *target = owned;
-						Autodesk.Revit.Module1.ffwv(target);
-						Autodesk.Revit.Module1.delete((void*)(target));
+						global::Module1.ffwv(target);
+						global::Module1.delete((void*)(target));
 					}
 					else
 					{
-						if (Autodesk.Revit.Module1.evni() != null)
+						if (global::Module1.evni() != null)
 						{
-							global::RevitApplication *application = Autodesk.Revit.Module1.evni();
+							global::RevitApplication *application = global::Module1.evni();
 							owned = m_pOwnedObject;
-							Autodesk.Revit.Module1.erpn(Autodesk.Revit.Module1.evrh(application), owned);
+							global::Module1.erpn(global::Module1.evrh(application), owned);
 						}
 					}
 					m_pOwnedObject = (global::RelinquishOptions *)(null);
 				}
 			}
 
-			protected unsafe global::RelinquishOptions *getNativeObject()
+			private protected unsafe global::RelinquishOptions *getNativeObject()
 			{
 				global::RelinquishOptions *owned = m_pOwnedObject;
 				global::RelinquishOptions *result;
@@ -1001,7 +1001,7 @@ namespace Autodesk.Revit
 				NativeBlock0892 *link = m_weakPtr;
 				if (link != null)
 				{
-					Autodesk.Revit.Module1.ehms(link, 1);
+					global::Module1.ehms(link, 1);
 				}
 			}
 			finally
@@ -1036,23 +1036,23 @@ namespace Autodesk.Revit
 		internal unsafe void assign(global::SynchronizeWithCentralOptions *pObject)
 		{
 			deleteWeakPointer();
-			NativeBlock0892 *link = (NativeBlock0892 *)(Autodesk.Revit.Module1.@new(8));
+			NativeBlock0892 *link = (NativeBlock0892 *)(global::Module1.@new(8));
 			bool completed = false;
 			NativeBlock0892 *result;
 			try
 			{
 				if (link != null)
 				{
-					Autodesk.Revit.ReferenceableClass *referenced;
+					global::ReferenceableClass *referenced;
 					if (pObject != null)
 					{
-						referenced = (Autodesk.Revit.ReferenceableClass *)(Autodesk.Revit.Module1.evbu((Autodesk.Revit.ReferenceableClass *)(pObject)));
+						referenced = (global::ReferenceableClass *)(global::Module1.evbu((global::ReferenceableClass *)(pObject)));
 					}
 					else
 					{
-						referenced = (Autodesk.Revit.ReferenceableClass *)(null);
+						referenced = (global::ReferenceableClass *)(null);
 					}
-					Autodesk.Revit.Module1.evbv((Autodesk.Revit.ProxyLink *)(link), referenced);
+					global::Module1.evbv((global::ProxyLink *)(link), referenced);
 					result = link;
 				}
 				else
@@ -1065,7 +1065,7 @@ namespace Autodesk.Revit
 			{
 				if (!completed)
 				{
-					Autodesk.Revit.Module1.delete((void*)(link));
+					global::Module1.delete((void*)(link));
 				}
 			}
 			m_weakPtr = result;
@@ -1073,15 +1073,15 @@ namespace Autodesk.Revit
 
 		internal unsafe global::SynchronizeWithCentralOptions *getValidPtr()
 		{
-			Autodesk.Revit.Module1.validateManagedInstance((void*)(m_weakPtr));
-			global::SynchronizeWithCentralOptions *native = (global::SynchronizeWithCentralOptions *)(Autodesk.Revit.Module1.evbq((Autodesk.Revit.ProxyLink *)(m_weakPtr)));
-			Autodesk.Revit.Module1.validateNativeInstance((void*)(native));
+			global::Module1.validateManagedInstance((void*)(m_weakPtr));
+			global::SynchronizeWithCentralOptions *native = (global::SynchronizeWithCentralOptions *)(global::Module1.evbq((global::ProxyLink *)(m_weakPtr)));
+			global::Module1.validateNativeInstance((void*)(native));
 			return native;
 		}
 	}
 	namespace DB
 	{
-		public class SynchronizeWithCentralOptions : System.IDisposable
+		public partial class SynchronizeWithCentralOptions : System.IDisposable
 		{
 			readonly Autodesk.Revit.SynchronizeWithCentralOptionsWeakHandle m_wpRefObject;
 
@@ -1105,23 +1105,23 @@ namespace Autodesk.Revit
 					if (disposing)
 					{
 						global::SynchronizeWithCentralOptions *target = owned;
-						Autodesk.Revit.Module1.fhmu(target);
-						Autodesk.Revit.Module1.delete((void*)(target));
+						global::Module1.fhmu(target);
+						global::Module1.delete((void*)(target));
 					}
 					else
 					{
-						if (Autodesk.Revit.Module1.evni() != null)
+						if (global::Module1.evni() != null)
 						{
-							global::RevitApplication *application = Autodesk.Revit.Module1.evni();
+							global::RevitApplication *application = global::Module1.evni();
 							owned = m_pOwnedObject;
-							Autodesk.Revit.Module1.etaz(Autodesk.Revit.Module1.evrh(application), owned);
+							global::Module1.etaz(global::Module1.evrh(application), owned);
 						}
 					}
 					m_pOwnedObject = (global::SynchronizeWithCentralOptions *)(null);
 				}
 			}
 
-			protected unsafe global::SynchronizeWithCentralOptions *getNativeObject()
+			private protected unsafe global::SynchronizeWithCentralOptions *getNativeObject()
 			{
 				global::SynchronizeWithCentralOptions *owned = m_pOwnedObject;
 				global::SynchronizeWithCentralOptions *result;
@@ -1168,7 +1168,7 @@ namespace Autodesk.Revit
 			}
 		}
 	}
-	class TransactWithCentralOptionsWeakHandle : System.IDisposable
+	partial class TransactWithCentralOptionsWeakHandle : System.IDisposable
 	{
 		private unsafe NativeBlock0992* m_weakPtr;
 
@@ -1189,7 +1189,7 @@ namespace Autodesk.Revit
 				NativeBlock0992 *link = m_weakPtr;
 				if (link != null)
 				{
-					Autodesk.Revit.Module1.ehmt(link, 1);
+					global::Module1.ehmt(link, 1);
 				}
 			}
 			finally
@@ -1239,7 +1239,7 @@ namespace Autodesk.Revit
 				ReleaseUnmanagedResources(false);
 			}
 
-			protected unsafe global::TransactWithCentralOptions *getNativeObject()
+			private protected unsafe global::TransactWithCentralOptions *getNativeObject()
 			{
 				global::TransactWithCentralOptions *owned = m_pOwnedObject;
 				global::TransactWithCentralOptions *result;
@@ -1302,9 +1302,9 @@ namespace Autodesk.Revit
 
 		internal unsafe global::DuctFittingAndAccessoryConnectorData *getValidPtr()
 		{
-			Autodesk.Revit.Module1.validateManagedInstance((void*)(m_weakPtr));
-			global::DuctFittingAndAccessoryConnectorData *native = (global::DuctFittingAndAccessoryConnectorData *)(Autodesk.Revit.Module1.evbq((Autodesk.Revit.ProxyLink *)(m_weakPtr)));
-			Autodesk.Revit.Module1.validateNativeInstance((void*)(native));
+			global::Module1.validateManagedInstance((void*)(m_weakPtr));
+			global::DuctFittingAndAccessoryConnectorData *native = (global::DuctFittingAndAccessoryConnectorData *)(global::Module1.evbq((global::ProxyLink *)(m_weakPtr)));
+			global::Module1.validateNativeInstance((void*)(native));
 			return native;
 		}
 
@@ -1315,7 +1315,7 @@ namespace Autodesk.Revit
 				NativeStruct26 *link = m_weakPtr;
 				if (link != null)
 				{
-					Autodesk.Revit.Module1.ehmu(link, 1);
+					global::Module1.ehmu(link, 1);
 				}
 			}
 			finally

@@ -79,7 +79,7 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// Returns the pointer value to the native object
 		/// </summary>
-		protected unsafe global::ValueAtPointBase* getNativeObject()
+		private protected unsafe global::ValueAtPointBase* getNativeObject()
 		{
 			// Owned objects come first; otherwise the weak reference validates its target and
 			// throws if it is no longer valid.

@@ -8,7 +8,7 @@ namespace Autodesk.Revit
    /// <summary>
    /// Holds one reference on a native weak pointer for a schedule view and drops it when disposed.
    /// </summary>
-   internal class ViewScheduleWeakPointerHolder : IDisposable
+   internal partial class ViewScheduleWeakPointerHolder : IDisposable
    {
       private unsafe NativeBlock0932* m_weakPtr;
       /// <summary>

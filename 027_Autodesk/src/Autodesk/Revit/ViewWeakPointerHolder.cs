@@ -8,7 +8,7 @@ namespace Autodesk.Revit
    /// <summary>
    /// Holds one reference on a native weak pointer for a view and drops it when disposed.
    /// </summary>
-   internal class ViewWeakPointerHolder : IDisposable
+   internal partial class ViewWeakPointerHolder : IDisposable
    {
       private unsafe NativeBlock0942* m_weakPtr;
       /// <summary>

@@ -8,7 +8,7 @@ namespace Autodesk.Revit
     /// Holds a weak reference to a native value provider that this object does not own. Disposing
     /// it gives up only the weak reference, never the provider itself.
     /// </summary>
-    internal class WeakFilterableProviderHandle : IDisposable
+    internal partial class WeakFilterableProviderHandle : IDisposable
     {
 
         private unsafe NativeFilterableProvider* m_weakPtr;

@@ -8,7 +8,7 @@ namespace Autodesk.Revit
     /// Weak, non-owning reference to a native numeric evaluator. Disposal drops only the reference,
     /// not the evaluator.
     /// </summary>
-    internal class WeakNumericEvaluatorHandle : IDisposable
+    internal partial class WeakNumericEvaluatorHandle : IDisposable
     {
 
         private unsafe NativeNumericEvaluator* m_weakPtr;

@@ -12,7 +12,7 @@ namespace Autodesk.Revit
     /// Same single-release rule as WeakPointerHandle, for a different native pointer type and
     /// release call.
     /// </summary>
-    internal class WeakPointerGuard : IDisposable
+    internal partial class WeakPointerGuard : IDisposable
     {
         unsafe private NativeStruct39* m_weakPtr;
 

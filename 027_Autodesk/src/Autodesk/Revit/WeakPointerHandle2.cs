@@ -3,7 +3,7 @@ namespace Autodesk.Revit
 	// **********************************************************
 	// Wrapper class owning a native weak pointer for reference
 	// counting supported objects.
-	internal class WeakPointerHandle2 : System.IDisposable
+	internal partial class WeakPointerHandle2 : System.IDisposable
 	{
 		/// <summary>
 		/// Owned native weak pointer; it is null once released.

@@ -8,7 +8,7 @@ namespace Autodesk.Revit
 	/// Owns one native weak pointer block and releases it the same way on Dispose and on
 	/// finalization.
 	/// </summary>
-	internal class WeakPointerHandleOwner : IDisposable
+	internal partial class WeakPointerHandleOwner : IDisposable
 	{
 		private unsafe NativeBlock0293* m_weakPtr;
 

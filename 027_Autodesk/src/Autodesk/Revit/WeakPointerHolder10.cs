@@ -1,6 +1,6 @@
 namespace Autodesk.Revit
 {
-  internal class WeakPointerHolder10 : System.IDisposable
+  internal partial class WeakPointerHolder10 : System.IDisposable
   {
     private unsafe NativeBlock035* m_weakPtr;
 

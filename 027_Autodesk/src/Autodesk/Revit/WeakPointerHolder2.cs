@@ -6,7 +6,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Holds a native weak pointer and releases it on disposal.
     /// </summary>
-    internal class WeakPointerHolder2 : IDisposable
+    internal partial class WeakPointerHolder2 : IDisposable
     {
         internal unsafe WeakPointerHolder2()
         {

@@ -5,7 +5,7 @@ namespace Autodesk.Revit
 
 #pragma warning disable 1591
 
-    internal class WeakPointerHolder3 : IDisposable
+    internal partial class WeakPointerHolder3 : IDisposable
     {
         /// <summary>
         /// Starts null from the constructor; deleteWeakPointer treats null as nothing to release.

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit
 {
-	internal unsafe class WeakPointerHolder7 : IDisposable
+	internal unsafe partial class WeakPointerHolder7 : IDisposable
 	{
 		private NativeBlock0262* m_weakPtr;
 

@@ -7,7 +7,7 @@ namespace Autodesk.Revit
     /// <summary>
     /// Holds a native weak pointer and releases it when disposed.
     /// </summary>
-    internal class WeakPointerHolder9 : IDisposable
+    internal partial class WeakPointerHolder9 : IDisposable
     {
         #region Class member variables
         /// <summary>

@@ -5,7 +5,7 @@ namespace Autodesk.Revit
 
 #pragma warning disable 1591
 
-    internal class WeakPointerOwner : IDisposable
+    internal partial class WeakPointerOwner : IDisposable
     {
         /// <summary>
         /// Null from the constructor until set; null means nothing to release.

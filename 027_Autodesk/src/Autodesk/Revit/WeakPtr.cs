@@ -163,7 +163,7 @@ namespace Autodesk.Revit.DB
         /// Non-owning wrappers go through the weak handle, which checks that the target still
         /// exists.
         /// </summary>
-        protected unsafe global::CopyPasteOptions* getNativeObject()
+        private protected unsafe global::CopyPasteOptions* getNativeObject()
         {
             global::CopyPasteOptions* result = m_pOwnedObject;
             global::CopyPasteOptions* result2;

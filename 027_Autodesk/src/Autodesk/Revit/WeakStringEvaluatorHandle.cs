@@ -8,7 +8,7 @@ namespace Autodesk.Revit
     /// Weak, non-owning reference to a native string evaluator. Disposal drops only the reference,
     /// not the evaluator.
     /// </summary>
-    internal class WeakStringEvaluatorHandle : IDisposable
+    internal partial class WeakStringEvaluatorHandle : IDisposable
     {
 
         private unsafe NativeStringEvaluator* m_weakPtr;

@@ -4,7 +4,7 @@ using System.Runtime.ExceptionServices;
 namespace Autodesk.Revit
 {
   /// <exclude/>
-  class WorksetReferenceHandle : IDisposable
+  partial class WorksetReferenceHandle : IDisposable
   {
     /// <summary>
     /// This is the native handle behind a workset reference. It is null once released.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit
   /// Holds one native weak pointer and releases it at most once; Dispose and finalization take the
   /// same path.
   /// </summary>
-  internal class WeakPointerHolder5 : IDisposable
+  internal partial class WeakPointerHolder5 : IDisposable
   {
     #region Private Methods
 

@@ -7,7 +7,7 @@ namespace Autodesk.Revit
   /// Holds one native weak pointer and releases it at most once; Dispose and finalization take the
   /// same path.
   /// </summary>
-  internal class WeakPointerGuard2 : IDisposable
+  internal partial class WeakPointerGuard2 : IDisposable
   {
     #region Private Methods
 

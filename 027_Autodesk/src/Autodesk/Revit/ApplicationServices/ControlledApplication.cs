@@ -7,6 +7,7 @@ using Autodesk.Revit.Creation;
 
 namespace Autodesk.Revit.ApplicationServices
 {
+    using ProductType = global::Autodesk.Revit.Enums.ProductType;
   /// <summary>
   /// Represents a controlled application plug-in. A controlled application is able to 
   /// open/close/create documents without user intervention.
@@ -48,7 +49,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// Internal only, so add-ins cannot subscribe. Like the public events below, the handler is
     /// stored on the wrapped application, not on this wrapper.
     /// </summary>
-    internal event EventHandler<CloudSharedLocalIncompatibleEventArgs> CloudSharedLocalIncompatibleHandler
+    internal event EventHandler<global::Autodesk.Revit.DB.Events.CloudSharedLocalIncompatibleEventArgs> CloudSharedLocalIncompatibleHandler
     {
       add
       {
@@ -76,7 +77,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// Gets the currently active FailureDefinitionRegistry.
     /// </summary>
     /// <returns>The currently active FailureDefinitionRegistry.</returns>
-    public static FailureDefinitionRegistry GetFailureDefinitionRegistry()
+    internal static global::Autodesk.Revit.DB.FailureDefinitionRegistry GetFailureDefinitionRegistry()
     {
       // This is static and does not use m_application, so it works before any instance exists.
       return Application.GetFailureDefinitionRegistry();
@@ -86,7 +87,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// Registers a processor which is able to handle failures during validation of a Document.
     /// </summary>
     /// <param name="processor">The processor which will be used to handle failures.</param>
-    public static void RegisterFailuresProcessor(IFailuresProcessor processor)
+    internal static void RegisterFailuresProcessor(global::Autodesk.Revit.DB.IFailuresProcessor processor)
     {
       // This is static and is registered on the wrapped Application type as a whole, not on the
       // instance held by this wrapper.
@@ -698,7 +699,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// <summary>
     /// The add-in id of the currently running add-in.
     /// </summary>
-    public AddInId ActiveAddInId
+    internal global::Autodesk.Revit.DB.AddInId ActiveAddInId
     {
       get
       {

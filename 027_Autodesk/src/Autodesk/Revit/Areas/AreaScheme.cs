@@ -4,6 +4,7 @@ using Autodesk.Revit.Elements;
 
 namespace Autodesk.Revit.Areas
 {
+    using Element = global::Autodesk.Revit.DB.Element;
     public class AreaScheme : Element
     {
         /// <summary>

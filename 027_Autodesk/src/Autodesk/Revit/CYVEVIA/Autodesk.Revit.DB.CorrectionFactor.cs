@@ -5,6 +5,7 @@ namespace Autodesk.Revit.CYVEVIA
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("586B020A-E1BD-4e4b-B8AD-35D540F8C853")]
     public class CorrectionFactor : APIObject

@@ -4,6 +4,7 @@ namespace Autodesk.Revit.CYVEVIA
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Symbol = global::Autodesk.Revit.Symbols.Symbol;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("5A8D81EE-BE77-4a53-9A17-845F6417FC59")]
     public class DemandFactor : Symbol

@@ -5,6 +5,7 @@ namespace Autodesk.Revit.CYVEVIA
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("1B71F025-7594-426a-AF3C-EA6FFDF72515")]
     public class GroundConductorSize : APIObject

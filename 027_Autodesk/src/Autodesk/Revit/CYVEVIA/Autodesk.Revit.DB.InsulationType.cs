@@ -4,6 +4,7 @@ namespace Autodesk.Revit.CYVEVIA
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
 
     /// <summary>
     /// Insulation type wrapper with no state beyond Element.

@@ -5,6 +5,7 @@ namespace Autodesk.Revit.CYVEVIA
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
 
     /// <summary>
     /// This constructor leaves the owning material and native rating map unset, so both start as

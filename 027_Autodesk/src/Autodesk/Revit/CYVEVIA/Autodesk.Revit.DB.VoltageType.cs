@@ -4,6 +4,7 @@ namespace Autodesk.Revit.CYVEVIA
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Symbol = global::Autodesk.Revit.Symbols.Symbol;
 
     /// <summary>
     /// Voltage type symbol; it keeps only what the base Symbol keeps.

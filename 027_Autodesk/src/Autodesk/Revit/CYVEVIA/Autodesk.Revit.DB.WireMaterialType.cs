@@ -4,6 +4,7 @@ namespace Autodesk.Revit.CYVEVIA
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("B21F609A-5889-4184-A288-1204706FE8C0")]
     public class WireMaterialType : Element

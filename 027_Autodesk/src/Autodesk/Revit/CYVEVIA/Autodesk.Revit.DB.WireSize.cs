@@ -5,6 +5,7 @@ namespace Autodesk.Revit.CYVEVIA
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("9C0C9DA1-7EA6-463d-AE7E-D3F050683029")]
     public class WireSize : APIObject

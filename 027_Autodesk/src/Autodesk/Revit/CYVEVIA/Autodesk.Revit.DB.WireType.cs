@@ -4,6 +4,7 @@ namespace Autodesk.Revit.CYVEVIA
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Symbol = global::Autodesk.Revit.Symbols.Symbol;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("3313674E-6902-4b49-9E7C-8BD1549D9FE5")]
     public class WireType : Symbol

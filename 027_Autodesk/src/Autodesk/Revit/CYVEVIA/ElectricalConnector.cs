@@ -6,9 +6,10 @@ using Autodesk.Revit.Geometry;
 
 namespace Autodesk.Revit.CYVEVIA
 {
+    using Element = global::Autodesk.Revit.DB.Element;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("F15E9269-0D36-419b-9540-C11BC6C0EA67")]
-    public class ElectricalConnector : Element, Autodesk.Revit.Geometry.IConnector
+    public partial class ElectricalConnector : Element, global::Autodesk.Revit.CYVEVIA.IConnector
     {
         /// <summary>
         /// Electrical connector element; the IConnector members come from Element or partial parts.

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.CYVEVIA
 {
+    using CYVEVIACurve = global::Autodesk.Revit.DB.CYVEVIACurve;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("BDE3FC47-FA50-4db6-A1C3-34ACD1FE3AA2")]
     public class FlexDuct : CYVEVIACurve

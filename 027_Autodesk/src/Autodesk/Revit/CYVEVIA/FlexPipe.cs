@@ -5,6 +5,7 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.CYVEVIA
 {
+    using CYVEVIACurve = global::Autodesk.Revit.DB.CYVEVIACurve;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("69C83F9E-E952-4215-BC95-0F98BDDC4F38")]
     public class FlexPipe : CYVEVIACurve

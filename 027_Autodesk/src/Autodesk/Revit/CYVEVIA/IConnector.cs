@@ -9,6 +9,7 @@ using System.Security.Permissions;
 
 namespace Autodesk.Revit.CYVEVIA
 {
+    using Transform = global::Autodesk.Revit.DB.Transform;
 	// ===========================================================================
 	// ===========================================================================
 	// ===========================================================================
@@ -33,7 +34,7 @@ namespace Autodesk.Revit.CYVEVIA
 		// 
 		// Returns the origin location point of the connector
 
-		XYZ Origin { get; }
+		global::Autodesk.Revit.Geometry.XYZ Origin { get; }
 
 		// ---------------------------------------------------------------------------
 		// Domain Accessor
@@ -47,7 +48,7 @@ namespace Autodesk.Revit.CYVEVIA
 		// 
 		// Returns the connectors base shape
 
-		ConnectorProfileType Shape { get; }
+		global::Autodesk.Revit.CYVEVIA.Enums.ConnectorProfileType Shape { get; }
 
 		// ---------------------------------------------------------------------------
 		// Width Accessor

@@ -5,6 +5,7 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.CYVEVIA
 {
+    using CYVEVIACurve = global::Autodesk.Revit.DB.CYVEVIACurve;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("B03385E0-CCAF-47fa-907F-93DB7629218E")]
     public class Pipe : CYVEVIACurve

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.CYVEVIA
 {
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("D973FE94-7AF3-4e72-91CE-A89F54F96A5C")]
-    public class PipeConnectionType : Symbol
+    public partial class PipeConnectionType : Symbol
     {
         /// <summary>
         /// Pipe connection type symbol; a thin wrapper with no state beyond Symbol.

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.CYVEVIA
 {
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("3FE1999F-0036-417a-B59D-5A69643E6591")]
-    public class PipeScheduleType : Symbol
+    public partial class PipeScheduleType : Symbol
     {
         /// <summary>
         /// Pipe schedule type symbol; a thin wrapper with no state beyond Symbol.

@@ -16,7 +16,7 @@ namespace Autodesk.Revit.Creation
     /// <summary>
     /// The area creation point.
     /// </summary>
-    internal UV m_areaPoint;
+    internal global::Autodesk.Revit.DB.UV m_areaPoint;
 
     /// <summary>
     /// have tag on area or not.
@@ -26,7 +26,7 @@ namespace Autodesk.Revit.Creation
     /// <summary>
     /// The tag point.
     /// </summary>
-    private UV m_tagPoint;
+    private global::Autodesk.Revit.DB.UV m_tagPoint;
 
     /// <summary>
     /// Create a new area with input information, and it will automatically collect all the wall enclosing to determine the boundary of the area.
@@ -35,7 +35,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="point">The XY coordinates for generating the area. The Z coordinate will be the level of the area plan view.</param>
     /// <remarks>The boundary of the area will be generated automatically from the moundling in the area plan view. 
     /// The created area is automatically get inserted into the document. No AreaScheme handling is needed for area creation in this case.</remarks>
-    public AreaCreationData(ViewPlan areaView, UV point)
+    internal AreaCreationData(ViewPlan areaView, global::Autodesk.Revit.DB.UV point)
     {
       // Neither argument is checked, so a null view or point is kept as given.
       m_areaView = areaView;
@@ -45,7 +45,7 @@ namespace Autodesk.Revit.Creation
     /// <summary>
     /// The tag point for the newly created area element; the location can not be inside area element.
     /// </summary>
-    public UV TagPoint
+    internal global::Autodesk.Revit.DB.UV TagPoint
     {
       // m_tagPoint is never set by the constructor and stays null until assigned.
       get

@@ -4,6 +4,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.Creation
 {
+    using StructuralType = global::Autodesk.Revit.Structural.Enums.StructuralType;
   /// <summary>
   /// The holder for the data that will be passed to Document.NewFamilyInstances() method to batch instance creation.
   /// </summary>
@@ -12,12 +13,12 @@ namespace Autodesk.Revit.Creation
     /// <summary>
     /// The location where the instance will be created.
     /// </summary>
-    internal XYZ m_location;
+    internal global::Autodesk.Revit.DB.XYZ m_location;
 
     /// <summary>
     /// The family symbol used to create the instance.
     /// </summary>
-    internal FamilySymbol m_symbol;
+    internal global::Autodesk.Revit.DB.FamilySymbol m_symbol;
 
     /// <summary>
     /// The structural type of the instance to be created.
@@ -32,17 +33,17 @@ namespace Autodesk.Revit.Creation
     /// <summary>
     /// The level on which the instance to be placed.
     /// </summary>
-    internal Level m_level;
+    internal global::Autodesk.Revit.DB.Level m_level;
 
     /// <summary>
     /// The host of the new instance.
     /// </summary>
-    internal Element m_host;
+    internal global::Autodesk.Revit.DB.Element m_host;
 
     /// <summary>
     /// Input reference direction.
     /// </summary>
-    internal XYZ m_referenceDirection;
+    internal global::Autodesk.Revit.DB.XYZ m_referenceDirection;
 
     /// <summary>
     /// The host face of the new instance.
@@ -73,7 +74,7 @@ namespace Autodesk.Revit.Creation
     /// <remarks>If the input face is obtained from the geometry of an existing solid or edge, 
     /// user should turn on the option "ComputeReferences" of GeometryObject to ensure the access of face reference of host element. 
     /// The face is directly used to create the new instance. After the new instance is constructed and committed, the face become invalid.</remarks>
-    public FamilyInstanceCreationData(Face face, Line position, FamilySymbol symbol)
+    internal FamilyInstanceCreationData(Face face, Line position, global::Autodesk.Revit.DB.FamilySymbol symbol)
     {
       // Every field is assigned before any argument check, so a throw below never leaves a field
       // without a value; m_ctorIndex 8 marks this face-and-line overload.
@@ -93,24 +94,24 @@ namespace Autodesk.Revit.Creation
       // first of face, position and symbol.
       if (null == face)
       {
-        throw new ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 120, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "face");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 120, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "face");
       }
 
       if (null == position)
       {
-        throw new ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 122, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "position");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 122, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "position");
       }
 
       if (null == symbol)
       {
-        throw new ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 124, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "symbol");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 124, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "symbol");
       }
 
       // A face without a Reference cannot be used as a host, so it is refused here, at
       // construction, rather than when the batch is created.
       if (face.Reference == null)
       {
-        throw new ArgumentException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 126, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "The Reference of the input face is null.  If the face was obtained from Element.Geometry, make sure to turn on the option 'ComputeReferences'.", "face");
+        throw new Autodesk.Revit.Exceptions.ArgumentException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 126, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "The Reference of the input face is null.  If the face was obtained from Element.Geometry, make sure to turn on the option 'ComputeReferences'.", "face");
       }
     }
 
@@ -125,7 +126,7 @@ namespace Autodesk.Revit.Creation
     /// <remarks>If the input face is obtained from the geometry of an existing solid or edge, 
     /// user should turn on the option "ComputeReferences" of GeometryObject to ensure the access of face reference of host element. 
     /// The face is directly used to create the new instance. After the new instance is constructed and committed, the face become invalid.</remarks>
-    public FamilyInstanceCreationData(Face face, XYZ location, XYZ referenceDirection, FamilySymbol symbol)
+    internal FamilyInstanceCreationData(Face face, global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.XYZ referenceDirection, global::Autodesk.Revit.DB.FamilySymbol symbol)
     {
       // Same pattern as the face-and-line overload, with m_ctorIndex 7 for placement by a face, a
       // point and a reference direction.
@@ -143,31 +144,31 @@ namespace Autodesk.Revit.Creation
 
       if (null == face)
       {
-        throw new ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 91, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "face");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 91, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "face");
       }
 
       if (null == location)
       {
-        throw new ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 93, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "location");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 93, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "location");
       }
 
       if (null == referenceDirection)
       {
         // The exception names "direction" rather than "referenceDirection", so callers matching on
         // ParamName must use that name.
-        throw new ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 95, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "direction");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 95, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "direction");
       }
 
       if (null == symbol)
       {
-        throw new ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 97, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "symbol");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 97, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "symbol");
       }
 
       // The Reference check comes last and is only reached once face, location, referenceDirection
       // and symbol are all non-null.
       if (face.Reference == null)
       {
-        throw new ArgumentException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 99, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "The Reference of the input face is null.  If the face was obtained from Element.Geometry, make sure to turn on the option 'ComputeReferences'.", "face");
+        throw new Autodesk.Revit.Exceptions.ArgumentException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 99, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "The Reference of the input face is null.  If the face was obtained from Element.Geometry, make sure to turn on the option 'ComputeReferences'.", "face");
       }
     }
 
@@ -180,7 +181,7 @@ namespace Autodesk.Revit.Creation
     /// doubled hosted family type (Multi-Plane).</param>
     /// <param name="host">The host element.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    public FamilyInstanceCreationData(XYZ location, FamilySymbol symbol, XYZ referenceDirection, Element host, StructuralType structuralType)
+    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.XYZ referenceDirection, global::Autodesk.Revit.DB.Element host, StructuralType structuralType)
     {
       // The point-based overloads check nothing and leave unlisted fields at their defaults, so a
       // null argument is kept as given; m_ctorIndex 6 is placement by a point, a host and a
@@ -202,7 +203,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="host">The host element.</param>
     /// <param name="level">The level on which the instance to be placed.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    public FamilyInstanceCreationData(XYZ location, FamilySymbol symbol, Element host, Level level, StructuralType structuralType)
+    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Element host, global::Autodesk.Revit.DB.Level level, StructuralType structuralType)
     {
       // m_ctorIndex 5 records placement by a point, a host and a level; m_referenceDirection,
       // m_curve and m_face stay null.
@@ -222,7 +223,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="symbol">The family symbol used to create the instance.</param>
     /// <param name="host">The host element.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    public FamilyInstanceCreationData(XYZ location, FamilySymbol symbol, Element host, StructuralType structuralType)
+    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Element host, StructuralType structuralType)
     {
       // m_ctorIndex 4 records placement by a point and a host alone, with no level.
       m_location = location;
@@ -240,7 +241,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="symbol">The family symbol used to create the instance.</param>
     /// <param name="level">The level on which the instance to be placed.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    public FamilyInstanceCreationData(XYZ location, FamilySymbol symbol, Level level, StructuralType structuralType)
+    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Level level, StructuralType structuralType)
     {
       // m_ctorIndex 3 records placement by a point on a level, with no host.
       m_location = location;
@@ -258,7 +259,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="symbol">The family symbol used to create the instance.</param>
     /// <param name="level">The level on which the instance to be placed.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    public FamilyInstanceCreationData(Curve curve, FamilySymbol symbol, Level level, StructuralType structuralType)
+    internal FamilyInstanceCreationData(Curve curve, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Level level, StructuralType structuralType)
     {
       // m_ctorIndex 2 is the only overload that sets m_curve without a face; m_location stays
       // null.
@@ -276,7 +277,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="location">The location point that defines instance.</param>
     /// <param name="symbol">The family symbol used to create the instance.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    public FamilyInstanceCreationData(XYZ location, FamilySymbol symbol, StructuralType structuralType)
+    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, StructuralType structuralType)
     {
       // m_ctorIndex 1 records placement by a point and structural type only, with level and host
       // left null.
@@ -323,7 +324,7 @@ namespace Autodesk.Revit.Creation
         // one, is accepted.
         if (double.IsNaN(value) || double.IsInfinity(value))
         {
-          throw new ArgumentException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 141, "Autodesk::Revit::Creation::FamilyInstanceCreationData::RotateAngle::set"), "Value is not a finite number.", "value");
+          throw new Autodesk.Revit.Exceptions.ArgumentException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 141, "Autodesk::Revit::Creation::FamilyInstanceCreationData::RotateAngle::set"), "Value is not a finite number.", "value");
         }
 
         m_rotateAngle = value;

@@ -15,7 +15,7 @@ namespace Autodesk.Revit.Creation
     /// <summary>
     /// The base class of item factories.
     /// </summary>
-    public class ItemFactoryBase : APIObject
+    public partial class ItemFactoryBase : APIObject
     {
         /// <summary>
         /// If the direction is perpendicular to the plane normal, then it's a valid dimension direction.

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
 	/// Dispose runs this class's release step, then base Dispose in finally, so a throwing release
 	/// never skips base cleanup.
 	/// </summary>
-	public class ACADExportOptions : BaseExportOptions
+	public partial class ACADExportOptions : BaseExportOptions
 	{
 		protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{

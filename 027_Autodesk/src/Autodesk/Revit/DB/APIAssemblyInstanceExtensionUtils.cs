@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// A table of key based tree entries.
 	/// </summary>
-	public class KeyBasedTreeEntryTable : Element
+	public partial class KeyBasedTreeEntryTable : Element
 	{
 		/// <summary>
 		/// Wraps a native table; owned tells the base whether this wrapper frees it.

@@ -45,7 +45,7 @@ namespace Autodesk.Revit.DB
 		/// Prefers the owned pointer; otherwise it goes through the weak proxy, whose getValidPtr
 		/// checks that the target still exists.
 		/// </summary>
-		protected unsafe global::AssemblyDifference* getNativeObject()
+		private protected unsafe global::AssemblyDifference* getNativeObject()
 		{
 			return ( m_pOwnedObject != null ) ? m_pOwnedObject : m_wpRefObject.getValidPtr();
 		}

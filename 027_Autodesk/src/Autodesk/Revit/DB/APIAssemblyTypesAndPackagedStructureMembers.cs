@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
       ReleaseUnmanagedResources(false);
     }
 
-		protected unsafe global::AssemblyMemberDifference* getNativeObject()
+		private protected unsafe global::AssemblyMemberDifference* getNativeObject()
 		{
 			// An owned pointer wins; otherwise the weak proxy validates that the target still
 			// exists.
@@ -578,7 +578,7 @@ namespace Autodesk.Revit.DB
 
 
 
-		protected unsafe global::TableMergedCell* getNativeObject()
+		private protected unsafe global::TableMergedCell* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
    /// Base for the forward and reverse walks over a native floor type set. Subclasses own the
    /// native iterator, and having no iterator means the walk has not started.
    /// </summary>
-   public abstract class FloorTypeSetIterator : APIObject , System.Collections.IEnumerator
+   public abstract partial class FloorTypeSetIterator : APIObject , System.Collections.IEnumerator
    {
 
     #region Class Implementation
@@ -94,7 +94,7 @@ namespace Autodesk.Revit.DB
                   return fromIterator();
                else
                {
-                  throw new Exceptions.InvalidOperationException(new Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIFloorTypeSet.cpp", 24, "Autodesk::Revit::DB::FloorTypeSetIterator::Current::get"), string.Empty);
+                  throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIFloorTypeSet.cpp", 24, "Autodesk::Revit::DB::FloorTypeSetIterator::Current::get"), string.Empty);
                }
          }
       }

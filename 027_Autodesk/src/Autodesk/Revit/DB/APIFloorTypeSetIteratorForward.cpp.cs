@@ -24,7 +24,7 @@ namespace Autodesk.Revit.DB
             // and pNew is held only by the guard's delete delegate.
             global::Native.Layouts.NativeFloorSetBase.iterator* pNew = (global::Native.Layouts.NativeFloorSetBase.iterator*)MemoryManager.AllocateMemory(16);
 
-            CleanUpUnmanagedResources.MemoryGuard deleteNewIterator = delegate
+            global::CleanUpUnmanagedResources.MemoryGuard deleteNewIterator = delegate
             {
                 MemoryManager.Delete(pNew);
             };

@@ -24,7 +24,7 @@ namespace Autodesk.Revit.DB
             // null and pNew is held only by the guard's delete delegate.
             global::Native.Layouts.SizedBlock16_23* pNew = (global::Native.Layouts.SizedBlock16_23*)MemoryManager.AllocateMemory(16);
 
-            CleanUpUnmanagedResources.MemoryGuard deleteNewIterator = delegate
+            global::CleanUpUnmanagedResources.MemoryGuard deleteNewIterator = delegate
             {
                 MemoryManager.Delete(pNew);
             };

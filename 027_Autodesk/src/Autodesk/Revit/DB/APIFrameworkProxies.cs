@@ -10,7 +10,7 @@ using Autodesk.Revit;
     /// <summary>
     /// Arguments passed to a handler of duplicate type names.
     /// </summary>
-    public class DuplicateTypeNamesHandlerArgs : IDisposable {
+    public partial class DuplicateTypeNamesHandlerArgs : IDisposable {
       private unsafe global::DuplicateTypeNamesHandlerArgs* m_pOwnedObject = null;
       private readonly Autodesk.Revit.DuplicateTypeNamesHandlerArgsHandle m_wpRefObject = null;
 
@@ -45,13 +45,13 @@ using Autodesk.Revit;
           // the pointer before delete frees it, and that order must be kept.
           if (disposing) { 
             global::DuplicateTypeNamesHandlerArgs* target = native;
-            Autodesk.Revit.Module1.faqq(target);
-            Autodesk.Revit.Module1.delete(target);
+            global::Module1.faqq(target);
+            global::Module1.delete(target);
           }
-          else if (Autodesk.Revit.Module1.evni() != null) { 
-            Autodesk.Revit.RevitApplication* application = Autodesk.Revit.Module1.evni();
+          else if (global::Module1.evni() != null) { 
+            global::RevitApplication* application = global::Module1.evni();
             native = m_pOwnedObject;
-            Autodesk.Revit.Module1.ehwy(Autodesk.Revit.Module1.evrh(application), native);
+            global::Module1.ehwy(global::Module1.evrh(application), native);
           }
           // The field is cleared on every path, so a second Dispose, or a finalizer running after
           // Dispose, does nothing.
@@ -63,7 +63,7 @@ using Autodesk.Revit;
       /// An owned pointer takes priority. Otherwise the borrowed pointer is fetched through the
       /// weak link, and getValidPtr's checks run on every call.
       /// </summary>
-      protected unsafe global::DuplicateTypeNamesHandlerArgs* getNativeObject() { 
+      private protected unsafe global::DuplicateTypeNamesHandlerArgs* getNativeObject() { 
         global::DuplicateTypeNamesHandlerArgs* @this;
         global::DuplicateTypeNamesHandlerArgs* owned = m_pOwnedObject;
         if (owned != null) { @this = owned; }
@@ -83,7 +83,7 @@ using Autodesk.Revit;
       /// Constructing one is what makes the bridge available.
       /// </summary>
       private IDuplicateTypeNamesHandlerBridgeCreator() { 
-        Autodesk.Revit.DB.MapOfBridgeCreators.add(typeof(IDuplicateTypeNamesHandler), this);
+        global::MapOfBridgeCreators.add(typeof(IDuplicateTypeNamesHandler), this);
       }
 
       private static IDuplicateTypeNamesHandlerBridgeCreator s_bridgeCreator = null;
@@ -132,7 +132,7 @@ using Autodesk.Revit;
           if (weakPtr != null) { 
             DuplicateTypeNamesHandlerWeakLink* target = weakPtr;
             // 1u is passed as-is to the release call of the link.
-            Autodesk.Revit.Module1.eggl(target, 1u);
+            global::Module1.eggl(target, 1u);
           }
         }
         finally { m_weakPtr = null; }
@@ -143,9 +143,9 @@ using Autodesk.Revit;
       /// Both checks run before the pointer is returned.
       /// </summary>
       internal unsafe IDuplicateTypeNamesHandler* getValidPtr() { 
-        Autodesk.Revit.Module1.validateManagedInstance(m_weakPtr);
-        IDuplicateTypeNamesHandler* @this = (IDuplicateTypeNamesHandler*) Autodesk.Revit.Module1.evbq((Autodesk.Revit.ProxyLink*) m_weakPtr);
-        Autodesk.Revit.Module1.validateNativeInstance(@this);
+        global::Module1.validateManagedInstance(m_weakPtr);
+        IDuplicateTypeNamesHandler* @this = (IDuplicateTypeNamesHandler*) global::Module1.evbq((global::ProxyLink*) m_weakPtr);
+        global::Module1.validateNativeInstance(@this);
         return @this;
       }
     }
@@ -226,9 +226,9 @@ using Autodesk.Revit;
       /// Validates the link and then the resolved pointer, in that order, before returning it.
       /// </summary>
       internal unsafe global::CurveByPointsUtils* getValidPtr() { 
-        Autodesk.Revit.Module1.validateManagedInstance(m_weakPtr);
-        global::CurveByPointsUtils* @this = (global::CurveByPointsUtils*) Autodesk.Revit.Module1.evbq((Autodesk.Revit.ProxyLink*) m_weakPtr);
-        Autodesk.Revit.Module1.validateNativeInstance(@this);
+        global::Module1.validateManagedInstance(m_weakPtr);
+        global::CurveByPointsUtils* @this = (global::CurveByPointsUtils*) global::Module1.evbq((global::ProxyLink*) m_weakPtr);
+        global::Module1.validateNativeInstance(@this);
         return @this;
       }
 
@@ -240,7 +240,7 @@ using Autodesk.Revit;
           CurveByPointsUtilsWeakLink* weakPtr = m_weakPtr;
           if (weakPtr != null) { 
             CurveByPointsUtilsWeakLink* target = weakPtr;
-            Autodesk.Revit.Module1.eggm(target, 1u);
+            global::Module1.eggm(target, 1u);
           }
         }
         finally { m_weakPtr = null; }
@@ -288,13 +288,13 @@ using Autodesk.Revit;
         if (native != null) { 
           if (disposing) { 
             global::CurveByPointsUtils* target = native;
-            Autodesk.Revit.Module1.ezzm(target);
-            Autodesk.Revit.Module1.delete(target);
+            global::Module1.ezzm(target);
+            global::Module1.delete(target);
           }
-          else if (Autodesk.Revit.Module1.evni() != null) { 
-            Autodesk.Revit.RevitApplication* application = Autodesk.Revit.Module1.evni();
+          else if (global::Module1.evni() != null) { 
+            global::RevitApplication* application = global::Module1.evni();
             native = m_pOwnedObject;
-            Autodesk.Revit.Module1.eglr(Autodesk.Revit.Module1.evrh(application), native);
+            global::Module1.eglr(global::Module1.evrh(application), native);
           }
           // Clearing the field makes later Dispose calls, and the finalizer, harmless.
           m_pOwnedObject = null;
@@ -304,7 +304,7 @@ using Autodesk.Revit;
       /// <summary>
       /// The owned pointer wins. Otherwise each call goes through the weak link's validation.
       /// </summary>
-      protected unsafe global::CurveByPointsUtils* getNativeObject() { 
+      private protected unsafe global::CurveByPointsUtils* getNativeObject() { 
         global::CurveByPointsUtils* @this;
         global::CurveByPointsUtils* owned = m_pOwnedObject;
         if (owned != null) { @this = owned; }
@@ -345,18 +345,18 @@ using Autodesk.Revit;
       internal unsafe void assign(global::CustomExporter* pObject) { 
         deleteWeakPointer();
         // The link lives in a fixed 8-byte native block.
-        CustomExporterWeakLink* allocated = (CustomExporterWeakLink*) Autodesk.Revit.Module1.@new(8ul);
+        CustomExporterWeakLink* allocated = (CustomExporterWeakLink*) global::Module1.@new(8ul);
         // constructed stays false only if evbv throws. In that case the finally block frees the
         // raw block so it is not leaked.
         bool constructed = false;
         CustomExporterWeakLink* link;
         try { 
           if (allocated != null) { 
-            Autodesk.Revit.ReferenceableClass* referenceable;
+            global::ReferenceableClass* referenceable;
             // A null object gives a link that refers to nothing.
-            if (pObject != null) { referenceable = Autodesk.Revit.Module1.evbu((Autodesk.Revit.ReferenceableClass*) pObject); }
+            if (pObject != null) { referenceable = global::Module1.evbu((global::ReferenceableClass*) pObject); }
             else { referenceable = null; }
-            Autodesk.Revit.Module1.evbv((Autodesk.Revit.ProxyLink*) allocated, referenceable);
+            global::Module1.evbv((global::ProxyLink*) allocated, referenceable);
             link = allocated;
             constructed = true;
           }
@@ -366,7 +366,7 @@ using Autodesk.Revit;
           }
         }
         finally { 
-          if (!constructed) { Autodesk.Revit.Module1.delete(allocated); }
+          if (!constructed) { global::Module1.delete(allocated); }
         }
         // The field is set only after construction succeeded, so it never holds a half-built link.
         m_weakPtr = link;
@@ -378,9 +378,9 @@ using Autodesk.Revit;
       /// Validates the link and the resolved pointer before handing it out.
       /// </summary>
       internal unsafe global::CustomExporter* getValidPtr() { 
-        Autodesk.Revit.Module1.validateManagedInstance(m_weakPtr);
-        global::CustomExporter* @this = (global::CustomExporter*) Autodesk.Revit.Module1.evbq((Autodesk.Revit.ProxyLink*) m_weakPtr);
-        Autodesk.Revit.Module1.validateNativeInstance(@this);
+        global::Module1.validateManagedInstance(m_weakPtr);
+        global::CustomExporter* @this = (global::CustomExporter*) global::Module1.evbq((global::ProxyLink*) m_weakPtr);
+        global::Module1.validateNativeInstance(@this);
         return @this;
       }
 
@@ -392,7 +392,7 @@ using Autodesk.Revit;
           CustomExporterWeakLink* weakPtr = m_weakPtr;
           if (weakPtr != null) { 
             CustomExporterWeakLink* target = weakPtr;
-            Autodesk.Revit.Module1.eggn(target, 1u);
+            global::Module1.eggn(target, 1u);
           }
         }
         finally { m_weakPtr = null; }
@@ -439,13 +439,13 @@ using Autodesk.Revit;
         if (native != null) { 
           if (disposing) { 
             global::CustomExporter* target = native;
-            Autodesk.Revit.Module1.faaa(target);
-            Autodesk.Revit.Module1.delete(target);
+            global::Module1.faaa(target);
+            global::Module1.delete(target);
           }
-          else if (Autodesk.Revit.Module1.evni() != null) { 
-            Autodesk.Revit.RevitApplication* application = Autodesk.Revit.Module1.evni();
+          else if (global::Module1.evni() != null) { 
+            global::RevitApplication* application = global::Module1.evni();
             native = m_pOwnedObject;
-            Autodesk.Revit.Module1.egmd(Autodesk.Revit.Module1.evrh(application), native);
+            global::Module1.egmd(global::Module1.evrh(application), native);
           }
           // The field is cleared so that any later release call does nothing.
           m_pOwnedObject = null;
@@ -456,7 +456,7 @@ using Autodesk.Revit;
       /// The owned pointer wins. Otherwise the borrowed exporter is reached through the checked
       /// weak link.
       /// </summary>
-      protected unsafe global::CustomExporter* getNativeObject() { 
+      private protected unsafe global::CustomExporter* getNativeObject() { 
         global::CustomExporter* @this;
         global::CustomExporter* owned = m_pOwnedObject;
         if (owned != null) { @this = owned; }
@@ -475,7 +475,7 @@ using Autodesk.Revit;
       /// Registers this creator for IExportContext when it is constructed.
       /// </summary>
       private IExportContextBridgeCreator() { 
-        Autodesk.Revit.DB.MapOfBridgeCreators.add(typeof(IExportContext), this);
+        global::MapOfBridgeCreators.add(typeof(IExportContext), this);
       }
 
       private static IExportContextBridgeCreator s_bridgeCreator = null;
@@ -519,7 +519,7 @@ using Autodesk.Revit;
           ExportContextWeakLink* weakPtr = m_weakPtr;
           if (weakPtr != null) { 
             ExportContextWeakLink* target = weakPtr;
-            Autodesk.Revit.Module1.eggo(target, 1u);
+            global::Module1.eggo(target, 1u);
           }
         }
         finally { m_weakPtr = null; }
@@ -529,9 +529,9 @@ using Autodesk.Revit;
       /// The link is checked before it is resolved, and the native pointer is checked after.
       /// </summary>
       internal unsafe IExportContext* getValidPtr() { 
-        Autodesk.Revit.Module1.validateManagedInstance(m_weakPtr);
-        IExportContext* @this = (IExportContext*) Autodesk.Revit.Module1.evbq((Autodesk.Revit.ProxyLink*) m_weakPtr);
-        Autodesk.Revit.Module1.validateNativeInstance(@this);
+        global::Module1.validateManagedInstance(m_weakPtr);
+        IExportContext* @this = (IExportContext*) global::Module1.evbq((global::ProxyLink*) m_weakPtr);
+        global::Module1.validateNativeInstance(@this);
         return @this;
       }
     }
@@ -603,14 +603,14 @@ using Autodesk.Revit;
       /// <summary>
       /// The copy is created natively from other and owned by the new wrapper, hence true.
       /// </summary>
-      public unsafe CustomInitialColor(Autodesk.Revit.DB.Lighting.CustomInitialColor other): base((global::InitialColor*) Autodesk.Revit.Module1.egdf(other), true)
+      public unsafe CustomInitialColor(Autodesk.Revit.DB.Lighting.CustomInitialColor other): base((global::InitialColor*) global::Module1.egdf(other), true)
       { 
       }
 
       /// <summary>
       /// The native colour is built from the temperature and owned by this wrapper.
       /// </summary>
-      public unsafe CustomInitialColor(double temperature): base((global::InitialColor*) Autodesk.Revit.Module1.egdf(temperature), true)
+      public unsafe CustomInitialColor(double temperature): base((global::InitialColor*) global::Module1.egdf(temperature), true)
       { 
       }
 
@@ -698,13 +698,13 @@ using Autodesk.Revit;
       /// whole 32-byte block.
       /// </summary>
       [SpecialName]
-      public static unsafe void CopyFrom(FaceNode* @this, FaceNode* source) { Autodesk.Revit.Module1.fdtq(@this, source); }
+      public static unsafe void CopyFrom(FaceNode* @this, FaceNode* source) { global::Module1.fdtq(@this, source); }
       /// <summary>
       /// Must be called once for each initialised block. Calling it on a released block is not
       /// guarded here.
       /// </summary>
       [SpecialName]
-      public static unsafe void Release(FaceNode* @this) { Autodesk.Revit.Module1.fdtj(@this); }
+      public static unsafe void Release(FaceNode* @this) { global::Module1.fdtj(@this); }
     }
     /// <summary>
     /// Represents the information of a single RPC object.
@@ -719,9 +719,9 @@ using Autodesk.Revit;
       /// </summary>
       private long m_storage;
       [SpecialName]
-      public static unsafe void CopyFrom(RPCNode* @this, RPCNode* source) { Autodesk.Revit.Module1.fdtr(@this, source); }
+      public static unsafe void CopyFrom(RPCNode* @this, RPCNode* source) { global::Module1.fdtr(@this, source); }
       [SpecialName]
-      public static unsafe void Release(RPCNode* @this) { Autodesk.Revit.Module1.fdtk(@this); }
+      public static unsafe void Release(RPCNode* @this) { global::Module1.fdtk(@this); }
     }
     /// <summary>
     /// Represents the information of a single daylight portal object.
@@ -736,9 +736,9 @@ using Autodesk.Revit;
       /// </summary>
       private long m_storage;
       [SpecialName]
-      public static unsafe void CopyFrom(DaylightPortalNode* @this, DaylightPortalNode* source) { Autodesk.Revit.Module1.fdtt(@this, source); }
+      public static unsafe void CopyFrom(DaylightPortalNode* @this, DaylightPortalNode* source) { global::Module1.fdtt(@this, source); }
       [SpecialName]
-      public static unsafe void Release(DaylightPortalNode* @this) { Autodesk.Revit.Module1.fdtm(@this); }
+      public static unsafe void Release(DaylightPortalNode* @this) { global::Module1.fdtm(@this); }
     }
     /// <summary>
     /// Represents the information of a single light source.
@@ -753,9 +753,9 @@ using Autodesk.Revit;
       /// </summary>
       private long m_storage;
       [SpecialName]
-      public static unsafe void CopyFrom(LightNode* @this, LightNode* source) { Autodesk.Revit.Module1.fdts(@this, source); }
+      public static unsafe void CopyFrom(LightNode* @this, LightNode* source) { global::Module1.fdts(@this, source); }
       [SpecialName]
-      public static unsafe void Release(LightNode* @this) { Autodesk.Revit.Module1.fdtl(@this); }
+      public static unsafe void Release(LightNode* @this) { global::Module1.fdtl(@this); }
     }
 
   namespace Autodesk.Revit.DB 
@@ -794,13 +794,13 @@ using Autodesk.Revit;
         if (native != null) { 
           if (disposing) { 
             global::OverrideGraphicSettings* target = native;
-            Autodesk.Revit.Module1.fbmj(target);
-            Autodesk.Revit.Module1.falp(target);
+            global::Module1.fbmj(target);
+            global::Module1.falp(target);
           }
-          else if (Autodesk.Revit.Module1.evni() != null) { 
-            Autodesk.Revit.RevitApplication* application = Autodesk.Revit.Module1.evni();
+          else if (global::Module1.evni() != null) { 
+            global::RevitApplication* application = global::Module1.evni();
             native = m_pOwnedObject;
-            Autodesk.Revit.Module1.epkz(Autodesk.Revit.Module1.evrh(application), native);
+            global::Module1.epkz(global::Module1.evrh(application), native);
           }
           // After this, getNativeObject returns null.
           m_pOwnedObject = null;
@@ -821,7 +821,7 @@ using Autodesk.Revit;
       /// <summary>
       /// Returns null once the object has been disposed.
       /// </summary>
-      protected unsafe global::OverrideGraphicSettings* getNativeObject() { return m_pOwnedObject; }
+      private protected unsafe global::OverrideGraphicSettings* getNativeObject() { return m_pOwnedObject; }
 
       internal unsafe global::OverrideGraphicSettings* getNativeObjectAsOverrideGraphicSettings() { return m_pOwnedObject; }
     }
@@ -861,13 +861,13 @@ using Autodesk.Revit;
         if (native != null) { 
           if (disposing) { 
             global::PointCloudColorSettings* target = native;
-            Autodesk.Revit.Module1.ffiq(target);
-            Autodesk.Revit.Module1.ffdu(target);
+            global::Module1.ffiq(target);
+            global::Module1.ffdu(target);
           }
-          else if (Autodesk.Revit.Module1.evni() != null) { 
-            Autodesk.Revit.RevitApplication* application = Autodesk.Revit.Module1.evni();
+          else if (global::Module1.evni() != null) { 
+            global::RevitApplication* application = global::Module1.evni();
             native = m_pOwnedObject;
-            Autodesk.Revit.Module1.eqap(Autodesk.Revit.Module1.evrh(application), native);
+            global::Module1.eqap(global::Module1.evrh(application), native);
           }
           // Clearing the field makes repeated disposal do nothing.
           m_pOwnedObject = null;
@@ -887,7 +887,7 @@ using Autodesk.Revit;
       /// <summary>
       /// Returns null after disposal.
       /// </summary>
-      protected unsafe global::PointCloudColorSettings* getNativeObject() { return m_pOwnedObject; }
+      private protected unsafe global::PointCloudColorSettings* getNativeObject() { return m_pOwnedObject; }
 
       internal unsafe global::PointCloudColorSettings* getNativeObjectAsPointCloudColorSettings() { return m_pOwnedObject; }
     }
@@ -927,13 +927,13 @@ using Autodesk.Revit;
         if (native != null) { 
           if (disposing) { 
             global::PointCloudOverrideSettings* target = native;
-            Autodesk.Revit.Module1.ffim(target);
-            Autodesk.Revit.Module1.ffdy(target);
+            global::Module1.ffim(target);
+            global::Module1.ffdy(target);
           }
-          else if (Autodesk.Revit.Module1.evni() != null) { 
-            Autodesk.Revit.RevitApplication* application = Autodesk.Revit.Module1.evni();
+          else if (global::Module1.evni() != null) { 
+            global::RevitApplication* application = global::Module1.evni();
             native = m_pOwnedObject;
-            Autodesk.Revit.Module1.eqas(Autodesk.Revit.Module1.evrh(application), native);
+            global::Module1.eqas(global::Module1.evrh(application), native);
           }
           // The field is cleared so a second release does nothing.
           m_pOwnedObject = null;
@@ -953,7 +953,7 @@ using Autodesk.Revit;
       /// <summary>
       /// Returns null once the object has been disposed.
       /// </summary>
-      protected unsafe global::PointCloudOverrideSettings* getNativeObject() { return m_pOwnedObject; }
+      private protected unsafe global::PointCloudOverrideSettings* getNativeObject() { return m_pOwnedObject; }
 
       internal unsafe global::PointCloudOverrideSettings* getNativeObjectAsPointCloudOverrideSettings() { return m_pOwnedObject; }
     }

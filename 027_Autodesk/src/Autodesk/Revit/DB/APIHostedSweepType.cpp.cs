@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB
 {
-    public class HostedSweepType : HostObjAttributes
+    public partial class HostedSweepType : HostObjAttributes
     {
         #region Getters / Setters
         internal unsafe SweepHostAttr* getSweepHostAttr()

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// An element that contains indexed attributes used by line and text elements.
     /// </summary>
-    public class LineAndTextAttrSymbol : ElementType
+    public partial class LineAndTextAttrSymbol : ElementType
     {
         #region Class Implementation
 

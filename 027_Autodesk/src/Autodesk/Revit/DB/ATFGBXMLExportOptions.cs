@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ATFGBXMLExportOptionsProxy = global::Autodesk.Revit.Proxy.DB.ATFGBXMLExportOptionsProxy;
 	internal class ATFGBXMLExportOptions : BIMExportOptions
 	{
 		internal ATFGBXMLExportOptionsProxy getProxyAsATFGBXMLExportOptionsProxy()

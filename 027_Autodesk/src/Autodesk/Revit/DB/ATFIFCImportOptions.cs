@@ -2,8 +2,9 @@ using Autodesk.Revit.Proxy.DB;
 
 #nullable disable
 namespace Autodesk.Revit.DB;
+    using ATFIFCImportOptionsProxy = global::Autodesk.Revit.Proxy.DB.ATFIFCImportOptionsProxy;
 
-internal class ATFIFCImportOptions : ATFImportOptions
+internal partial class ATFIFCImportOptions : ATFImportOptions
 {
   internal ATFIFCImportOptionsProxy getProxyAsATFIFCImportOptionsProxy()
   {

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB;
 
-internal class ATFImportOptionsWithLogging : ATFImportOptions
+internal partial class ATFImportOptionsWithLogging : ATFImportOptions
 {
     /// <summary>
     /// Returns null when m_proxy is not an ATFImportOptionsWithLoggingProxy, because "as" does not

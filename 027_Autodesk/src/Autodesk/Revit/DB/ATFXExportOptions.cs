@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ATFXExportOptionsProxy = global::Autodesk.Revit.Proxy.DB.ATFXExportOptionsProxy;
 	internal class ATFXExportOptions : BIMExportOptions
 	{
 		internal ATFXExportOptionsProxy getProxyAsATFXExportOptionsProxy()

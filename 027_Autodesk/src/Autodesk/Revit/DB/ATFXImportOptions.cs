@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit.DB;
+    using ATFXImportOptionsProxy = global::Autodesk.Revit.Proxy.DB.ATFXImportOptionsProxy;
 
 internal class ATFXImportOptions : ATFImportOptions
 {

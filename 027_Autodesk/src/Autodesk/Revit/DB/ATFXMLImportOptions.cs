@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit.DB;
+    using ATFXMLImportOptionsProxy = global::Autodesk.Revit.Proxy.DB.ATFXMLImportOptionsProxy;
 
 internal class ATFXMLImportOptions : ATFImportOptions
 {

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// Represent the importing option to be applied to an AXM file.
     /// </summary>
     [Obsolete("This class is deprecated in Revit 2027 and may be removed in a later version of Revit.")]
-    public class AXMImportOptions : BaseImportOptions
+    public partial class AXMImportOptions : BaseImportOptions
     {
 
         /// <summary>

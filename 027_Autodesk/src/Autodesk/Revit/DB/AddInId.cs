@@ -71,7 +71,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Internal use only. Not for public use.
     /// </summary>
-    protected unsafe global::AddInId* getNativeObject()
+    private protected unsafe global::AddInId* getNativeObject()
     {
       return this.m_pOwnedObject;
     }

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit.DB;
+    using AdvancedGeolocationLinkInfoProxy = global::Autodesk.Revit.Proxy.DB.AdvancedGeolocationLinkInfoProxy;
 
 internal class AdvancedGeolocationLinkInfo : IDisposable
 {

@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using AlphanumericRevisionSettingsProxy = global::Autodesk.Revit.Proxy.DB.AlphanumericRevisionSettingsProxy;
     /// <summary>
     /// Alphanumeric revision numbering settings. The sequence list gives the values used in turn,
     /// with a prefix and a suffix around each.

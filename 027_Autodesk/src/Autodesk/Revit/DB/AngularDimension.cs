@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Represents text annotation for an angular value in a drawing.
 	/// </summary>
-    public class AngularDimension : Autodesk.Revit.DB.Dimension
+    public partial class AngularDimension : Autodesk.Revit.DB.Dimension
     {
         ///  <summary>Constructor for use by proxies</summary>
         internal AngularDimension(object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.AngularDimensionProxy)

@@ -3,14 +3,14 @@ namespace Autodesk.Revit.DB
   /// <summary>
   ///  The text element that is used in projections of component families.
   /// </summary>
-  public class AnnotationLabel : TextElement
+  public partial class AnnotationLabel : TextElement
   {
     /// <summary>
     /// Goes through getProxy() rather than m_proxy, and returns null for a proxy of another type.
     /// </summary>
-    internal Proxy.DB.AnnotationLabelProxy getProxyAsAnnotationLabelProxy()
+    internal global::Autodesk.Revit.Proxy.DB.AnnotationLabelProxy getProxyAsAnnotationLabelProxy()
     {
-      return getProxy() as Proxy.DB.AnnotationLabelProxy;
+      return getProxy() as global::Autodesk.Revit.Proxy.DB.AnnotationLabelProxy;
     }
   }
 }

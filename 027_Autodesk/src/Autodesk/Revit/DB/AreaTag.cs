@@ -1,9 +1,10 @@
 namespace Autodesk.Revit.DB
 {
+    using Area = global::Autodesk.Revit.Elements.Area;
   /// <summary>
   /// A tag displaying an area.
   /// </summary>
-  public class AreaTag : SpatialElementTag
+  public partial class AreaTag : SpatialElementTag
   {
     internal AreaTag(object proxy) : base(proxy)
     {

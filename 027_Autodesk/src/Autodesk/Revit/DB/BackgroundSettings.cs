@@ -42,7 +42,7 @@ namespace Autodesk.Revit.DB
       /// <exception cref="Autodesk.Revit.Exceptions.ObjectNotFoundException">
       /// Thrown if the garbage collector has deleted the underlying native object.
       /// </exception>
-      protected unsafe global::BackgroundSettings* getNativeObject()
+      private protected unsafe global::BackgroundSettings* getNativeObject()
       {
          // An owned pointer takes priority; the weak holder is consulted only when nothing is
          // owned.

@@ -55,7 +55,7 @@ namespace Autodesk.Revit.DB
         
         unsafe private global::BaseImportOptions * m_pOwnedObject;
         
-        unsafe protected global::BaseImportOptions * getNativeObject()
+        unsafe private protected global::BaseImportOptions * getNativeObject()
         {
             // An owned pointer takes precedence. Otherwise access depends on the weak holder.
             return m_pOwnedObject != null ? m_pOwnedObject : m_wpRefObject.getValidPtr();

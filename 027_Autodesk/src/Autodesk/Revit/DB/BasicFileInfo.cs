@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// This class provides the ability to retrieve information from a Revit document.
   /// </summary>
-  public class BasicFileInfo : IDisposable
+  public partial class BasicFileInfo : IDisposable
   {
     #region Class Members
 
@@ -64,7 +64,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Get the unmanaged object.
     /// </summary>
-    protected unsafe global::BasicFileInfo* getNativeObject()
+    private protected unsafe global::BasicFileInfo* getNativeObject()
     {
       // Returns null after disposal; callers must not use the result then.
       return this.m_pOwnedObject;

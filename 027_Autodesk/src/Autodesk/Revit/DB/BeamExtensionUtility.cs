@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Beam Extension utility.
     /// </summary>
-    internal class BeamExtensionUtility : IExtension
+    internal partial class BeamExtensionUtility : IExtension
     {
         // Reference to beam family instance.
         private FamilyInstance m_pBeam;

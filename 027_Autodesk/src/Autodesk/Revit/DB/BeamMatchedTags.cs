@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using BeamMatchedTagsProxy = global::Autodesk.Revit.Proxy.DB.BeamMatchedTagsProxy;
     /// <summary>
     /// Managed wrapper around a native beam tag-matching proxy. It owns the proxy and releases it
     /// only on an explicit Dispose.

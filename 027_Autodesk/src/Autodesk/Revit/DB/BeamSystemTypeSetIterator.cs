@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// Enumerates a BeamSystemTypeSet through a native iterator that subclasses create, advance and
     /// free. No iterator exists until the first MoveNext.
     /// </summary>
-    public abstract class BeamSystemTypeSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class BeamSystemTypeSetIterator : APIObject, System.Collections.IEnumerator
     {
         private BeamSystemTypeSet m_pContainer;
 
@@ -65,7 +65,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe Native.BeamSystemTypeContainer* container()
         {
-            return m_pContainer.container();
+            return (global::Native.BeamSystemTypeContainer*)(m_pContainer.container());
         }
 
         [HandleProcessCorruptedStateExceptions]

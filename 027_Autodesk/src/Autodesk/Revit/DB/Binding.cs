@@ -4,7 +4,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.DB
 {
-	public abstract class Binding : APIObject
+	public abstract partial class Binding : APIObject
 	{
 		/// <summary>
 		/// Internal, so code outside this assembly cannot call it directly.

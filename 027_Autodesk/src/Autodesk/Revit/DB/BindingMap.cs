@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Adds only the tracking pointer; disposal is left entirely to DefinitionBindingMap.
 	/// </summary>
-	public class BindingMap : DefinitionBindingMap
+	public partial class BindingMap : DefinitionBindingMap
 	{
 		private unsafe ParamBindingTracking* m_pParamBindingTracking;
 

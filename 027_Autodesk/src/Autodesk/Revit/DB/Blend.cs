@@ -4,10 +4,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {  
+    using BlendProxy = global::Autodesk.Revit.Proxy.DB.BlendProxy;
   /// <summary>
   /// This class represents a Blend element in the Revit model
   /// </summary>
-  public class Blend : GenericForm
+  public partial class Blend : GenericForm
   {
     /// <summary>
     /// set the blend bottom offset

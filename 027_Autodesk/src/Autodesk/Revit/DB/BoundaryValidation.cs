@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using BoundaryValidationProxy = global::Autodesk.Revit.Proxy.DB.BoundaryValidationProxy;
   /// <summary>
   /// This object provides a way to pass all available options into TryValidateBoundaryLoops method.
   /// </summary>

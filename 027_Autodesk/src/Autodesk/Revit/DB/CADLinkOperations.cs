@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using CADLinkOperationsProxy = global::Autodesk.Revit.Proxy.DB.CADLinkOperationsProxy;
   /// <summary>
   /// This class contains methods to transform CAD files.
   /// </summary>

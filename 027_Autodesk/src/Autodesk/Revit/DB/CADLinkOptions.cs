@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using CADLinkOptionsProxy = global::Autodesk.Revit.Proxy.DB.CADLinkOptionsProxy;
   /// <summary>
   /// Options that can be used to modify the behavior of a CAD file link.
   /// </summary>

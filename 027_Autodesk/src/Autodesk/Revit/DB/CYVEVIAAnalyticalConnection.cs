@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB;
 
-public class CYVEVIAAnalyticalConnection : CYVEVIACurve
+public partial class CYVEVIAAnalyticalConnection : CYVEVIACurve
 {
   /// <summary>
   /// A proxy of the wrong type becomes null before it reaches the CYVEVIACurve base.

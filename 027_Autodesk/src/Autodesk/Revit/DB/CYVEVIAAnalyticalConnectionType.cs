@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB;
 /// <summary>
 /// Managed analytical connection type; the proxy is stored in ElementType.
 /// </summary>
-public class CYVEVIAAnalyticalConnectionType : ElementType
+public partial class CYVEVIAAnalyticalConnectionType : ElementType
 {
   internal CYVEVIAAnalyticalConnectionType(object proxy)
     : base(proxy as Autodesk.Revit.Proxy.DB.CYVEVIAAnalyticalConnectionTypeProxy)

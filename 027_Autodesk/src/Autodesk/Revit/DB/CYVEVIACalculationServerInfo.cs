@@ -64,7 +64,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::CYVEVIACalculationServerInfo* getNativeObject()
+		private protected unsafe global::CYVEVIACalculationServerInfo* getNativeObject()
 		{
 			global::CYVEVIACalculationServerInfo* pOwnedObject = this.m_pOwnedObject;
 			return pOwnedObject;

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Owns a native connector-info proxy, released on Dispose.
     /// </summary>
-    public class CYVEVIAConnectorInfo : IDisposable
+    public partial class CYVEVIAConnectorInfo : IDisposable
     {
         internal Autodesk.Revit.Proxy.DB.CYVEVIAConnectorInfoProxy m_proxy;
 

@@ -61,7 +61,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Gets the internal object.
         /// </summary>
-        protected unsafe RbsSize * getNativeObject()
+        private protected unsafe RbsSize * getNativeObject()
         {
             // Null after disposal; callers get null, not an exception.
             return m_pOwnedObject;

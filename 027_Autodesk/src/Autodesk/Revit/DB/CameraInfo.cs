@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// Either owns a native camera (m_pOwnedObject set) or reaches a camera owned elsewhere through
     /// a weak link.
     /// </summary>
-    public class CameraInfo : IDisposable
+    public partial class CameraInfo : IDisposable
     {
         // Fields
         private readonly CameraInfoWeakRef m_wpRefObject;
@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB
         /// The owned object comes first; only when it is null is the weak link used, and that path
         /// throws if the target is gone.
         /// </summary>
-        protected unsafe global::CameraInfo* getNativeObject()
+        private protected unsafe global::CameraInfo* getNativeObject()
         {
             global::CameraInfo* ownedObject = this.m_pOwnedObject;
             if (ownedObject != null)

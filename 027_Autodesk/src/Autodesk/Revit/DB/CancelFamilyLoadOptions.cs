@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// A FamilyLoadOptions abort family reloading .
     /// </summary>
-    internal class CancelFamilyLoadOptions : IFamilyLoadOptions
+    internal partial class CancelFamilyLoadOptions : IFamilyLoadOptions
     {
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB
         /// be overwritten.</param>
         /// <returns>True to continue load family into the document.</returns>
         [return: MarshalAs(UnmanagedType.U1)]
-        public virtual bool OnSharedFamilyFound(global::Autodesk.Revit.DB.Family sharedFamily, [MarshalAs(UnmanagedType.U1)] bool familyInUse, ref global::Autodesk.Revit.DB.FamilySource source, ref bool overwriteParameterValues)
+        public virtual bool OnSharedFamilyFound(global::Autodesk.Revit.DB.Family sharedFamily, [MarshalAs(UnmanagedType.U1)] bool familyInUse, ref global::FamilySource source, ref bool overwriteParameterValues)
         {
             // Always returns false, so the shared family load stops. source and
             // overwriteParameterValues are left as the caller passed them.

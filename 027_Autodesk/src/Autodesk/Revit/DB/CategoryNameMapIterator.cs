@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Base for all Revit iterators.  Currently iterators can only move forwards.
     /// </summary>
-    public abstract class CategoryNameMapIterator : APIObject , IEnumerator
+    public abstract partial class CategoryNameMapIterator : APIObject , IEnumerator
     {
         /// <summary>
         /// The map whose native data this iterator walks. container() reads through it, so the map
@@ -72,7 +72,7 @@ namespace Autodesk.Revit.DB
         }
         unsafe internal Native.NativePebble * container()
         {
-            return m_pContainer.container();
+            return (global::Native.NativePebble*)(m_pContainer.container());
         }
         /// <summary>
         /// Returns true if the iterator has not been moved to any custom location.  MoveNext() would 

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
 	/// Forward iterator over a category name map. It owns at most one native iterator at a time,
 	/// which newIterator allocates and deleteIterator frees.
 	/// </summary>
-	internal class CategoryNameMapIteratorForward : CategoryNameMapIterator
+	internal partial class CategoryNameMapIteratorForward : CategoryNameMapIterator
 	{
 		unsafe NativeCategoryData.iterator* m_pIterator;
 

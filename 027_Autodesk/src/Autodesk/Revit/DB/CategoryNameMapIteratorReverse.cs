@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
 	/// Reverse counterpart of CategoryNameMapIteratorForward, with the same single-iterator
 	/// ownership.
 	/// </summary>
-	internal class CategoryNameMapIteratorReverse : CategoryNameMapIterator
+	internal partial class CategoryNameMapIteratorReverse : CategoryNameMapIterator
 	{
 		unsafe Block16Record24* m_pIterator;
 		

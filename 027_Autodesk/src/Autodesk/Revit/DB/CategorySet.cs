@@ -159,7 +159,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// An iterator on the CategorySet.
     /// </summary>
-    public abstract class CategorySetIterator : APIObject, IEnumerator
+    public abstract partial class CategorySetIterator : APIObject, IEnumerator
     {
         /// <summary>
         /// Base for forward and reverse walks over a CategorySet. Subclasses hold the native

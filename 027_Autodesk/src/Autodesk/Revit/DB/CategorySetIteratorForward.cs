@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// C++ forward iterators for CategorySets.
   /// </summary>
-  internal class CategorySetIteratorForward : CategorySetIterator
+  internal partial class CategorySetIteratorForward : CategorySetIterator
   {
     /// <summary>
     /// Stays null until newIterator succeeds, and deleteIterator sets it back to null, so a freed

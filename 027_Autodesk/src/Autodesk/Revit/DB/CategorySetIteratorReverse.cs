@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// C++ reverse iterators for CategorySets.
   /// </summary>
-  internal class CategorySetIteratorReverse : CategorySetIterator
+  internal partial class CategorySetIteratorReverse : CategorySetIterator
   {
     /// <summary>
     /// Null until newIterator succeeds, and deleteIterator sets it back to null, so each iterator

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Adds no native state; CeilingAndFloor owns and releases the native object.
     /// </summary>
-    public class Ceiling : CeilingAndFloor
+    public partial class Ceiling : CeilingAndFloor
     {
         // Methods
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)

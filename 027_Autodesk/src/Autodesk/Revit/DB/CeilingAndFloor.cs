@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// <remarks>
     /// CeilingAndFloor derives from HostObject.
     /// </remarks>
-    public class CeilingAndFloor : HostObject
+    public partial class CeilingAndFloor : HostObject
     {
         internal unsafe CeilingAndFloor(global::CeilingAndFloor* @object, bool owned)
           : base((HostObj*)@object, owned)

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     private readonly WeakPointerHolder9 m_wpRefObject;
     private unsafe global::ChangeType*	m_pOwnedObject;
 
-    protected unsafe global::ChangeType* getNativeObject()
+    private protected unsafe global::ChangeType* getNativeObject()
     {
       // An owned object takes precedence. Otherwise the weakly referenced one is used.
       global::ChangeType* pObj = m_pOwnedObject != null ? m_pOwnedObject : (global::ChangeType*)m_wpRefObject.getValidPtr();

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB {
 	#nullable enable
-	public class ColorFillLegend : Element
+	public partial class ColorFillLegend : Element
 	{
 		/// <summary>
 		/// A proxy of another type becomes null before it reaches Element.

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB {
 	#nullable enable
-	public class ColorFillScheme : Element
+	public partial class ColorFillScheme : Element
 	{
 		/// <summary>
 		/// Any proxy that is not a ColorFillSchemeProxy reaches Element as null.

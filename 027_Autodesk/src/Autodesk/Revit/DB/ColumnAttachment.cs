@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
 /// Represents an attachement of a structural column to other elements
 ///</summary>
 
-public class ColumnAttachment :
+public partial class ColumnAttachment :
   IDisposable
 {
   private readonly NativeHandleTracker m_wpRefObject;
@@ -81,7 +81,7 @@ public class ColumnAttachment :
   }
 
   /// <exclude />
-  protected unsafe global::ColumnAttachment* getNativeObject() {
+  private protected unsafe global::ColumnAttachment* getNativeObject() {
     var pNewObject = m_pOwnedObject;
     if (pNewObject != null)
     {

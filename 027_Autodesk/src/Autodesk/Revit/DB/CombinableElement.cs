@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// A combinable element.
   /// </summary>
-  public class CombinableElement : Element
+  public partial class CombinableElement : Element
   {
     /// <summary>
     /// Wraps a native element; owned says whether this wrapper takes charge of the native object's

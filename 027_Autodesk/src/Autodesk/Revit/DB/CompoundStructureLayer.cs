@@ -70,7 +70,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Retrieves the unmanaged CompoundStructureLayer native handle.
     /// </summary>
-    protected unsafe global::CompoundStructureLayer* getNativeObject()
+    private protected unsafe global::CompoundStructureLayer* getNativeObject()
     {
       return m_pOwnedObject;
     }

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Represents a CYVEVIA Conduit element.
         /// </summary>
-        public class Conduit : CableTrayConduitBase
+        public partial class Conduit : CableTrayConduitBase
         {
             protected virtual void ReleaseUnmanagedResources(bool disposing)
             {

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Represents a CYVEVIA Conduit Run element.
         /// </summary>
-        public class ConduitRun : CableTrayConduitRunBase
+        public partial class ConduitRun : CableTrayConduitRunBase
         {
             protected virtual void ReleaseUnmanagedResources(bool disposing)
             {

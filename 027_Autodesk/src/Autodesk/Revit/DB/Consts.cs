@@ -592,7 +592,7 @@ Angle                       = 6,
 /// <summary>
 /// Represents a point on an edge.
 /// </summary>
-public class PointOnEdge : PointElementReference
+public partial class PointOnEdge : PointElementReference
 {
 internal Reference   m_reference;
 internal PointLocationOnCurve   m_locationOnCurve;
@@ -603,7 +603,7 @@ internal PointLocationOnCurve   m_locationOnCurve;
 /// Represents the intersection of 2 edges which the PointOnEdgeEdgeIntersection is created on, 
 /// the two edges must belong to the same element.
 /// </summary>
-public class PointOnEdgeEdgeIntersection : PointElementReference
+public partial class PointOnEdgeEdgeIntersection : PointElementReference
 {
 internal Reference   m_edge1;
 internal Reference   m_edge2;
@@ -614,7 +614,7 @@ internal Reference   m_edge2;
 /// Represents the intersection of a face and an edge which the PointOnEdgeFaceIntersection is created on, 
 /// the face and edge must belong to the same element.
 /// </summary>
-public class PointOnEdgeFaceIntersection : PointElementReference
+public partial class PointOnEdgeFaceIntersection : PointElementReference
 {
 internal Reference   m_edge;
 internal Reference   m_face;
@@ -624,7 +624,7 @@ internal bool  m_orientWithEdge;
 /// <summary>
 /// Represents a point on a face.
 /// </summary>
-public class PointOnFace : PointElementReference
+public partial class PointOnFace : PointElementReference
 {
 internal Reference   m_reference;
 internal UV   m_uv;
@@ -633,7 +633,7 @@ internal UV   m_uv;
 /// <summary>
 /// Represents a point on a plane.
 /// </summary>
-public class PointOnPlane : PointElementReference
+public partial class PointOnPlane : PointElementReference
 {
 internal Reference   m_planeRef;
 internal UV   m_position;    //location of point on the plane
@@ -644,7 +644,7 @@ internal double   m_offset;    //offset of the point from the plane
 /// <summary>
 /// Represents a point respectively to a position of another point.
 /// </summary>
-public class PointRelativeToPoint : PointElementReference
+public partial class PointRelativeToPoint : PointElementReference
 {
 internal Reference   m_hostPointReference;
 }

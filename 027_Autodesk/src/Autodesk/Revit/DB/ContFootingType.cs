@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB
 {
-    public class ContFootingType : HostObjAttributes
+    public partial class ContFootingType : HostObjAttributes
     {
         /// <summary>
         /// Returns the native element only when IsKindOf accepts the ContFootingType runtime class.

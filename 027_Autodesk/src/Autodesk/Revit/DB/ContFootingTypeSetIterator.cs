@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// Enumerates a ContFootingTypeSet through a native iterator that subclasses create, advance
     /// and free. No iterator exists until the first MoveNext.
     /// </summary>
-    public abstract class ContFootingTypeSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class ContFootingTypeSetIterator : APIObject, System.Collections.IEnumerator
     {
         private ContFootingTypeSet m_pContainer;
 
@@ -65,7 +65,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe Native.ContFootingTypeContainer* container()
         {
-            return m_pContainer.container();
+            return (global::Native.ContFootingTypeContainer*)(m_pContainer.container());
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// Base wrapper for content nodes; RPCNode, DaylightPortalNode and LightNode derive from it and
     /// share its native node handling.
     /// </summary>
-    public class ContentNode : RenderNode
+    public partial class ContentNode : RenderNode
     {
         // Methods
         internal unsafe ContentNode(global::ContentNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((global::RenderNode*) @object, owned)

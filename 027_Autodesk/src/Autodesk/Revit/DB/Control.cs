@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB
   /// Represents a Control element which holds 
   /// the information for control instances.
   /// </summary>
-  public class Control : Element
+  public partial class Control : Element
   {
     /// <summary>
     /// Member variable storing control shape.

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using CurtainSystemTypeProxy = global::Autodesk.Revit.Proxy.DB.CurtainSystemTypeProxy;
   /// <summary>
   /// This class derives from the HostObjAttributes class and represents the type of a curtain system.
   /// </summary>
-  public class CurtainSystemType : HostObjAttributes
+  public partial class CurtainSystemType : HostObjAttributes
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

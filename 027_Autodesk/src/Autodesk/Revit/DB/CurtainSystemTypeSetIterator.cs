@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// Enumerates a CurtainSystemTypeSet through a native iterator that subclasses create, advance
     /// and free. No iterator exists until the first MoveNext.
     /// </summary>
-    public abstract class CurtainSystemTypeSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class CurtainSystemTypeSetIterator : APIObject, System.Collections.IEnumerator
     {
         private CurtainSystemTypeSet m_pContainer;
 
@@ -65,7 +65,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe Native.CurtainSystemTypeContainer* container()
         {
-            return m_pContainer.container();
+            return (global::Native.CurtainSystemTypeContainer*)(m_pContainer.container());
         }
 
         [HandleProcessCorruptedStateExceptions]

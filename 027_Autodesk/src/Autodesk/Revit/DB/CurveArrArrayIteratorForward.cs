@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
   /// Forward iterator over a curve array array. It owns one 8-byte native iterator between
   /// newIterator and deleteIterator.
   /// </summary>
-  internal class CurveArrArrayIteratorForward : CurveArrArrayIterator
+  internal partial class CurveArrArrayIteratorForward : CurveArrArrayIterator
   {
     unsafe NativeCurveArrArrayIterator* m_pIterator;
 

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
   /// Reverse counterpart of CurveArrArrayIteratorForward, with the same 8-byte single-iterator
   /// ownership.
   /// </summary>
-  internal class CurveArrArrayIteratorReverse : CurveArrArrayIterator
+  internal partial class CurveArrArrayIteratorReverse : CurveArrArrayIterator
   {
     unsafe Block8Record33* m_pIterator;
 

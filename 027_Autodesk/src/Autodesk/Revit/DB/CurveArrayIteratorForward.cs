@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
   /// Forward iterator over a curve array. It owns one 8-byte native iterator between newIterator
   /// and deleteIterator.
   /// </summary>
-  internal class CurveArrayIteratorForward : CurveArrayIterator
+  internal partial class CurveArrayIteratorForward : CurveArrayIterator
   {
     unsafe NativeCurveArrayIterator* m_pIterator;
 

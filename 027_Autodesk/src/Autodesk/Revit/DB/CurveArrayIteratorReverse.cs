@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
   /// Reverse counterpart of CurveArrayIteratorForward, with the same 8-byte single-iterator
   /// ownership.
   /// </summary>
-  internal class CurveArrayIteratorReverse : CurveArrayIterator
+  internal partial class CurveArrayIteratorReverse : CurveArrayIterator
   {
     unsafe Block8Record32* m_pIterator;
 

@@ -6,10 +6,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using CurveByPointsProxy = global::Autodesk.Revit.Proxy.DB.CurveByPointsProxy;
   /// <summary>
   /// This class is a general representation of a model curve in a specified point array.
   /// </summary>
-  public class CurveByPoints : CurveElement
+  public partial class CurveByPoints : CurveElement
   {
     /// <summary>
     /// Constructor

@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
 
         #endregion
         #region Protected Method
-        unsafe protected global::CurveExtents* getNativeObject()
+        unsafe private protected global::CurveExtents* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using CurveIntersectResultProxy = global::Autodesk.Revit.Proxy.DB.CurveIntersectResultProxy;
     public class CurveIntersectResult : System.IDisposable
     {
         internal CurveIntersectResultProxy m_proxy;

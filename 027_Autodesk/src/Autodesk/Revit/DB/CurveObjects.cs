@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
     /// All properties needed for accessing the data are implemented in the base 
     /// class, and all operations on the instance are implemented in Curve class.
     /// </remarks>
-    public class Arc : Curve
+    public partial class Arc : Curve
     {
         /// <summary>
         /// Returns arc that goes from first endpoint to the second 
@@ -62,7 +62,7 @@ namespace Autodesk.Revit.DB
     /// All properties needed for accessing the data are implemented in the base 
     /// class, and all operations on the instance are implemented in Curve class.
     /// </remarks>
-    public class Ellipse : Curve
+    public partial class Ellipse : Curve
     {
         /// <summary>
         /// Returns an ellipse of the well-defined shape, and unbounded or bounded.
@@ -83,7 +83,7 @@ namespace Autodesk.Revit.DB
     /// All properties needed for accessing the data are implemented in the base 
     /// class, and all operations on the instance are implemented in Curve class.
     /// </remarks>
-    public class HermiteSpline : Curve
+    public partial class HermiteSpline : Curve
     {
         /// <summary>
         /// Returns Hermite Spline.
@@ -112,7 +112,7 @@ namespace Autodesk.Revit.DB
     /// All properties needed for accessing the data are implemented in the base 
     /// class, and all operations on the instance are implemented in Curve class.
     /// </remarks>
-    public class NurbSpline : Curve
+    public partial class NurbSpline : Curve
     {
         /// <summary>
         /// Returns Nurbs Spline that has a basis of Bezier Polynomial.

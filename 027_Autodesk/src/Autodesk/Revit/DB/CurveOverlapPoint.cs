@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using CurveOverlapPointProxy = global::Autodesk.Revit.Proxy.DB.CurveOverlapPointProxy;
     public class CurveOverlapPoint : System.IDisposable
     {
         internal CurveOverlapPointProxy m_proxy;

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using CurveUVProxy = global::Autodesk.Revit.Proxy.DB.CurveUVProxy;
 
 /// <summary>
 /// CurveUV represents a curve with points in UV space.

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Internal wrapper around native custom field graphics. Release it by calling Dispose.
     /// </summary>
-    internal class CustomFieldGraphics : IDisposable
+    internal partial class CustomFieldGraphics : IDisposable
     {
         internal Autodesk.Revit.Proxy.DB.CustomFieldGraphicsProxy m_proxy;
         

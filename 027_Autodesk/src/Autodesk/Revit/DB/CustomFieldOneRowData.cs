@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// Internal wrapper for one row of custom field data. It can only be built from an existing
     /// proxy.
     /// </summary>
-    internal class CustomFieldOneRowData : IDisposable
+    internal partial class CustomFieldOneRowData : IDisposable
     {
         internal Autodesk.Revit.Proxy.DB.CustomFieldOneRowDataProxy m_proxy;
         

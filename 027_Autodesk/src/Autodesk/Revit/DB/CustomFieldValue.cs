@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Internal wrapper around a native custom field value object. Release it by calling Dispose.
     /// </summary>
-    internal class CustomFieldValue : IDisposable
+    internal partial class CustomFieldValue : IDisposable
     {
         internal Autodesk.Revit.Proxy.DB.CustomFieldValueProxy m_proxy;
         

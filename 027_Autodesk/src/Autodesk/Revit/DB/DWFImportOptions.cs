@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Import option for dwf file.
   /// </summary>
-  public class DWFImportOptions : IDisposable
+  public partial class DWFImportOptions : IDisposable
   {
     #region Class Members
 
@@ -71,7 +71,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Get the unmanaged object.
     /// </summary>
-    protected unsafe global::DWFImportOptions* getNativeObject()
+    private protected unsafe global::DWFImportOptions* getNativeObject()
     {
       global::DWFImportOptions* pPtr;
       global::DWFImportOptions* pValidPtr = this.m_pOwnedObject;

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
 	/// Same order as the parent: own release first, then base Dispose with the same flag in
 	/// finally, even after a throw.
 	/// </summary>
-	public class DWGExportOptions : ACADExportOptions
+	public partial class DWGExportOptions : ACADExportOptions
 	{
 		protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
 	/// The disposing flag passes down unchanged; this level's release runs, then base Dispose in
 	/// finally, even after an exception.
 	/// </summary>
-	public class DXFExportOptions : ACADExportOptions
+	public partial class DXFExportOptions : ACADExportOptions
 	{
 		protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{

@@ -2,7 +2,8 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
-    public class DatumPlane : Element
+    using DatumPlaneProxy = global::Autodesk.Revit.Proxy.DB.DatumPlaneProxy;
+    public partial class DatumPlane : Element
     {
         /// <summary>
         /// A proxy of another type reaches the Element base as null.

@@ -4,11 +4,12 @@ namespace Autodesk.Revit.DB
     using System.Runtime.InteropServices;
 
     using Autodesk.Revit.Proxy.DB;
+    using DefaultOpenFromCloudCallbackProxy = global::Autodesk.Revit.Proxy.DB.DefaultOpenFromCloudCallbackProxy;
 
     /// <summary>
     /// Represents the default implementation of obtaining a model from the cloud that users can override and assigned to Document.OpenFromCloudCallback.
     /// </summary>
-    public class DefaultOpenFromCloudCallback : IOpenFromCloudCallback, IDisposable
+    public partial class DefaultOpenFromCloudCallback : IOpenFromCloudCallback, IDisposable
     {
         /// <exclude />
         internal DefaultOpenFromCloudCallbackProxy m_proxy;

@@ -1,7 +1,8 @@
 using System.Runtime.InteropServices;
 namespace Autodesk.Revit.DB
 {
-	public abstract class Definition
+    using ParameterType = global::Autodesk.Revit.Parameters.ParameterType;
+	public abstract partial class Definition
 	{
 		private Definitions m_backReference;
 		public abstract string Name

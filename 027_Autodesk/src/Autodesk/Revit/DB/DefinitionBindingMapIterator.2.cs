@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// The native position lives in a separately allocated 16-byte block that this iterator owns.
 	/// </summary>
-	internal class DefinitionBindingMapIteratorForward : DefinitionBindingMapIterator
+	internal partial class DefinitionBindingMapIteratorForward : DefinitionBindingMapIterator
 	{
 		private unsafe HandleSlot.iterator* m_pIterator;
 
@@ -95,7 +95,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Mirrors the forward iterator, but the 16-byte block is initialised with dlvq instead.
 	/// </summary>
-	internal class DefinitionBindingMapIteratorReverse : DefinitionBindingMapIterator
+	internal partial class DefinitionBindingMapIteratorReverse : DefinitionBindingMapIterator
 	{
 		private unsafe SizedBlock16_02* m_pIterator;
 

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.Exceptions;
 namespace Autodesk.Revit.DB
 {
-	public abstract class DefinitionBindingMapIterator : APIObject, IEnumerator
+	public abstract partial class DefinitionBindingMapIterator : APIObject, IEnumerator
 	{
 		private unsafe DefinitionBindingMap m_pContainer;
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB
 					Binding result = fromIterator();
 					return result;
 				}
-				throw new InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIDefinitionBindingMap.cpp", 26, "Autodesk::Revit::DB::DefinitionBindingMapIterator::Current::get"), string.Empty);
+				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIDefinitionBindingMap.cpp", 26, "Autodesk::Revit::DB::DefinitionBindingMapIterator::Current::get"), string.Empty);
 			}
 		}
 		/// <summary>
@@ -60,7 +60,7 @@ namespace Autodesk.Revit.DB
 		}
 		private protected unsafe Native.NativeOrchard* container()
 		{
-			Native.NativeOrchard* result = m_pContainer.container();
+			Native.NativeOrchard* result = (global::Native.NativeOrchard*)(m_pContainer.container());
 			return result;
 		}
 		/// <summary>
@@ -73,7 +73,7 @@ namespace Autodesk.Revit.DB
 			{
 				if (!hasIterator())
 				{
-					throw new InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIDefinitionBindingMap.cpp", 26, "Autodesk::Revit::DB::DefinitionBindingMapIterator::Key::get"), string.Empty);
+					throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIDefinitionBindingMap.cpp", 26, "Autodesk::Revit::DB::DefinitionBindingMapIterator::Key::get"), string.Empty);
 				}
 				Definition result2 = fromIteratorKey();
 				return result2;

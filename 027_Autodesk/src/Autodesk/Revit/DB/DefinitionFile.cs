@@ -2,7 +2,7 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.DB
 {
-	public class DefinitionFile : APIObject
+	public partial class DefinitionFile : APIObject
 	{
 		private unsafe ExternalParamDatabase* m_pExternalParamDatabase;
 

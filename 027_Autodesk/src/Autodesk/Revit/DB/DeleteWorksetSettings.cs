@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
+    using DeleteWorksetSettingsProxy = global::Autodesk.Revit.Proxy.DeleteWorksetSettingsProxy;
   /// <summary>
   ///   Represents the settings used when deleting a workset.
   /// </summary>

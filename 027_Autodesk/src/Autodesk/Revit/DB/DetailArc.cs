@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using DetailArcProxy = global::Autodesk.Revit.Proxy.DB.DetailArcProxy;
   /// <summary>
   /// This class represents a circular arc detail element that is in a given view.
   /// </summary>
-  public class DetailArc : DetailCurve
+  public partial class DetailArc : DetailCurve
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

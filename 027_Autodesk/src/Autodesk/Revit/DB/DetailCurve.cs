@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
 		{
 			FunctionId functionId = new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurve.cpp", 70, "Autodesk::Revit::DB::DetailCurve::chooseSketchPlaneToSet");
 			string message = "A detail curve's sketch plane cannot be modified.  Instead create a new detail curve in the target view using Document.Create.NewDetailCurve(Curve, View)";
-			throw new InvalidOperationException(functionId, message);
+			throw new Autodesk.Revit.Exceptions.InvalidOperationException(functionId, message);
 		}
 	}
 }

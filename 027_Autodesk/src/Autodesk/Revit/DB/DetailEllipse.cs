@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using DetailEllipseProxy = global::Autodesk.Revit.Proxy.DB.DetailEllipseProxy;
   /// <summary>
   /// This class represents an Ellipse detail element that is in a given view.
   /// </summary>
-  public class DetailEllipse : DetailCurve
+  public partial class DetailEllipse : DetailCurve
   {
     /// <summary> 
     /// Get the internal element, Proxy object, of this class.

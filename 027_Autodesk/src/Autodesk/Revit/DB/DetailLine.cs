@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using DetailLineProxy = global::Autodesk.Revit.Proxy.DB.DetailLineProxy;
   /// <summary>
   /// This class represents a Line detail element that is in a given view.
   /// </summary>
-  public class DetailLine : DetailCurve
+  public partial class DetailLine : DetailCurve
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using DetailNurbSplineProxy = global::Autodesk.Revit.Proxy.DB.DetailNurbSplineProxy;
   /// <summary>
   /// This class represents a NURB spline detail element that is in a given view.
   /// </summary>
-  public class DetailNurbSpline : DetailCurve
+  public partial class DetailNurbSpline : DetailCurve
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

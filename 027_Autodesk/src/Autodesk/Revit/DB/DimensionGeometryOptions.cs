@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// Base wrapper for the dimension geometry options; each subclass reads the same m_proxy
     /// through its own typed cast.
     /// </summary>
-    internal class DimensionGeometryOptions : IDisposable
+    internal partial class DimensionGeometryOptions : IDisposable
     {
         internal Autodesk.Revit.Proxy.DB.DimensionGeometryOptionsProxy m_proxy;
         internal DimensionGeometryOptions(object proxy)

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// Enumerates a DimensionTypeSet through a native iterator that subclasses create, advance and
     /// free. No iterator exists until the first MoveNext.
     /// </summary>
-    public abstract class DimensionTypeSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class DimensionTypeSetIterator : APIObject, System.Collections.IEnumerator
     {
         private DimensionTypeSet m_pContainer;
 
@@ -65,7 +65,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe Native.DimensionTypeContainer* container()
         {
-            return m_pContainer.container();
+            return (global::Native.DimensionTypeContainer*)(m_pContainer.container());
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
 	/// Element wrapper for a native DirectShape; ownership and release are handled by the Element
 	/// base.
 	/// </summary>
-	public class DirectShape : Element
+	public partial class DirectShape : Element
 	{
 		internal unsafe DirectShape(global::DirectShape* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
 			: base((global::Element*)@object, owned)

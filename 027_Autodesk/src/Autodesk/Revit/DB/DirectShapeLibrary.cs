@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
 	/// Wraps a native DirectShapeLibrary that is either owned directly or reached through a weak
 	/// link.
 	/// </summary>
-	public class DirectShapeLibrary : IDisposable
+	public partial class DirectShapeLibrary : IDisposable
 	{
 		private readonly DirectShapeLibraryWeakRef m_wpRefObject;
 
@@ -42,7 +42,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::DirectShapeLibrary* getNativeObject()
+		private protected unsafe global::DirectShapeLibrary* getNativeObject()
 		{
 			global::DirectShapeLibrary* result = m_pOwnedObject;
 			// A null owned pointer means the object is borrowed, so it is resolved through the

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Element type wrapper for a native DirectShapeType; ownership lives in the ElementType base.
 	/// </summary>
-	public class DirectShapeType : ElementType
+	public partial class DirectShapeType : ElementType
 	{
 		internal unsafe DirectShapeType(global::DirectShapeType* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
 			: base((global::ElementType*)@object, owned)

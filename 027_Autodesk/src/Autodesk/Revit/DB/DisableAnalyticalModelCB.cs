@@ -7,11 +7,12 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using DisableAnalyticalModelCBProxy = global::Autodesk.Revit.Proxy.DB.DisableAnalyticalModelCBProxy;
 
 /// <summary>
 /// Failure resolution whose base holds a DisableAnalyticalModelCBProxy.
 /// </summary>
-public class DisableAnalyticalModelCB : FailureResolution
+public partial class DisableAnalyticalModelCB : FailureResolution
 {
     internal DisableAnalyticalModelCB(object proxy)
         : base(proxy as DisableAnalyticalModelCBProxy)

@@ -8,6 +8,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using DocumentDifferenceProxy = global::Autodesk.Revit.Proxy.DocumentDifferenceProxy;
     /// <summary>
     /// An object contains the changed information which can be transferred to destination model.
     /// </summary>

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Wraps native DocumentPreviewSettings that are either owned or borrowed through a weak link.
 	/// </summary>
-	public class DocumentPreviewSettings : IDisposable
+	public partial class DocumentPreviewSettings : IDisposable
 	{
 		private readonly DocumentPreviewSettingsWeakRef m_wpRefObject;
 
@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::DocumentPreviewSettings* getNativeObject()
+		private protected unsafe global::DocumentPreviewSettings* getNativeObject()
 		{
 			global::DocumentPreviewSettings* result;
 			// Falls back to the validated weak link when nothing is owned, and throws if the

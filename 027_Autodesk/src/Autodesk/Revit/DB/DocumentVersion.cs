@@ -83,7 +83,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Get the unmanaged object.
     /// </summary>
-    protected unsafe global::DocumentVersion* getNativeObject()
+    private protected unsafe global::DocumentVersion* getNativeObject()
     {
       // Returns null after disposal.
       return this.m_pOwnedObject;

@@ -1,6 +1,7 @@
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using DoubleParameterValueProxy = global::Autodesk.Revit.Proxy.DB.DoubleParameterValueProxy;
 
 #nullable enable
 /// <summary>

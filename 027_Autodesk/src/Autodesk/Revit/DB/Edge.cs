@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// <remarks>
     /// Edge derives from GeometryObject.
     /// </remarks>
-    public class Edge : GeometryObject
+    public partial class Edge : GeometryObject
     {
         /// <summary>
         /// The edge pointer is cast to the generic geometry node pointer held by the base wrapper.

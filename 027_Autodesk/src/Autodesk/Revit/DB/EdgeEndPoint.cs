@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
+    using EdgeEndPointProxy = global::Autodesk.Revit.Proxy.DB.EdgeEndPointProxy;
 	public partial class EdgeEndPoint : IDisposable
 	{
 		/// <summary>

@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB
 		/// Enumerator over a native electrical system set; subclasses supply the direction through
 		/// the abstract iterator hooks.
 		/// </summary>
-		public abstract class ElectricalSystemSetIterator : APIObject, IEnumerator
+		public abstract partial class ElectricalSystemSetIterator : APIObject, IEnumerator
 		{
 			public virtual object Current
 			{

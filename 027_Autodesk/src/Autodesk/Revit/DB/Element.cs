@@ -58,7 +58,7 @@ namespace Autodesk.Revit.DB
         /**
          * Returns pointer to unmanaged object.
          **/
-        protected unsafe global::Element* getNativeObject()
+        private protected unsafe global::Element* getNativeObject()
         {
             // An owned pointer takes precedence; only when none is held is the pointer resolved
             // through the weak reference.

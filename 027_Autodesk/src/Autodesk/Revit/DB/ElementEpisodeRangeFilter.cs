@@ -3,11 +3,12 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using ElementEpisodeRangeFilterProxy = global::Autodesk.Revit.Proxy.DB.ElementEpisodeRangeFilterProxy;
 
 /// <summary>
 /// A filter on a range of episodes.
 /// </summary>
-internal class ElementEpisodeRangeFilter : ElementQuickFilter
+internal partial class ElementEpisodeRangeFilter : ElementQuickFilter
 {
     /// <summary>
     /// Wraps an existing proxy; a proxy of another type is stored as null.

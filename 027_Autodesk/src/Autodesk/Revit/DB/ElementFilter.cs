@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// An owned pointer wins; otherwise the guard is asked for a valid pointer.
     /// </summary>
-    unsafe protected global::ElementFilter* getNativeObject()
+    unsafe private protected global::ElementFilter* getNativeObject()
     {
       global::ElementFilter* ownedObject = this.m_pOwnedObject;
       global::ElementFilter* result;

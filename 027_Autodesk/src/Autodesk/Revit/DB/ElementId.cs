@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
   /// Uniquely identifies an element within a document 
   /// </summary>
   /// <remarks>This class can be used to uniquely identify elements inside a document</remarks>
-  public class ElementId
+  public partial class ElementId
   {
     /// <summary>
     /// Initializes a new ElementId instance with the specified ID of BuiltInParameter.

@@ -1,6 +1,7 @@
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using ElementIdParameterValueProxy = global::Autodesk.Revit.Proxy.DB.ElementIdParameterValueProxy;
 
 #nullable enable
 /// <summary>

@@ -2,12 +2,13 @@ using System.Collections.Generic;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using ElementIdSetFilterProxy = global::Autodesk.Revit.Proxy.DB.ElementIdSetFilterProxy;
 
 #nullable enable
 /// <summary>
 /// A filter based on the ids provided by a collection of <see cref="T:Autodesk.Revit.DB.ElementId" />s.
 /// </summary>
-public class ElementIdSetFilter : ElementQuickFilter
+public partial class ElementIdSetFilter : ElementQuickFilter
 {
     /// <summary>
     /// Wraps an existing proxy; a proxy of another type is stored as null.

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
    /// <summary>
    /// Implements the class ElementLogicalFilter, which defines an element filter that is the result of a logical operation between filters.
    /// </summary>
-   public class ElementLogicalFilter : ElementFilter
+   public partial class ElementLogicalFilter : ElementFilter
    {
       /// <summary>
       /// Wraps a native logical filter and passes the ownership flag on to ElementFilter, which

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
    /// <summary>
    /// A filter to determine whether an element passes its phases statuses (no passes phases statuses, new passes phases statuses, etc).
    /// </summary>
-   public class ElementPhaseStatusFilter : ElementSlowFilter
+   public partial class ElementPhaseStatusFilter : ElementSlowFilter
    {
       /// <summary>
       /// Constructs an ElementPhaseStatusFilter.

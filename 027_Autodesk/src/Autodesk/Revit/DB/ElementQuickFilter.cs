@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// An ElementQuickFilter restricts a FilteredElementCollector to a set of Elements.
     /// </summary>   
-    public class ElementQuickFilter : ElementFilter
+    public partial class ElementQuickFilter : ElementFilter
     {
         unsafe internal ElementQuickFilter(global::ElementQuickFilter* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::ElementFilter*)@object, owned)

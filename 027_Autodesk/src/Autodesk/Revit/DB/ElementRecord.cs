@@ -49,7 +49,7 @@ namespace Autodesk.Revit.DB
       /// Gets native pointer to the native object that is owned by this instance.
       /// </summary>
       /// <remarks>The derived classes need to redeclare so that it is visible to the users of the class.</remarks>
-      protected unsafe global::ElementRecord* getNativeObject()
+      private protected unsafe global::ElementRecord* getNativeObject()
       {
          return m_pOwnedObject;
       }

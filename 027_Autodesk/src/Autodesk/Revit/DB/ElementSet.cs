@@ -166,7 +166,7 @@ namespace Autodesk.Revit.DB
             return this.m_pContainer;
         }
     }
-    internal class ElementSetIteratorForward : ElementSetIterator
+    internal partial class ElementSetIteratorForward : ElementSetIterator
     {
         /// <summary>
         /// Pointer to the unmanaged object.
@@ -276,7 +276,7 @@ namespace Autodesk.Revit.DB
             }
         }
     }
-    internal class ElementSetIteratorReverse : ElementSetIterator
+    internal partial class ElementSetIteratorReverse : ElementSetIterator
     {
         /// <summary>
         /// Pointer to the unmanaged object.

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
+    using EmbodiedCarbonAssetProxy = global::Autodesk.Revit.Proxy.EmbodiedCarbonAssetProxy;
   /// <summary>
   ///   Represents an EmbodiedCarbonAsset object which stores the result emissions data.
   /// </summary>

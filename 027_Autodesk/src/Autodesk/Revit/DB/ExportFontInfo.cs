@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::ExportFontInfo* getNativeObject()
+        private protected unsafe global::ExportFontInfo* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

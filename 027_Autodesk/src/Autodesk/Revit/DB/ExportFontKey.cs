@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::ExportFontKey* getNativeObject()
+        private protected unsafe global::ExportFontKey* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

@@ -78,7 +78,7 @@ namespace Autodesk.Revit.DB
         /// The owned pointer wins. Otherwise the weak handle supplies the table; it may not be
         /// valid if the owner has gone.
         /// </summary>
-        protected unsafe global::ExportFontTable* getNativeObject()
+        private protected unsafe global::ExportFontTable* getNativeObject()
         {
             global::ExportFontTable* mPOwnedObject = this.m_pOwnedObject;
             if (mPOwnedObject != null)

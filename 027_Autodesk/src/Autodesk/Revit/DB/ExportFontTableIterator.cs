@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
             this.m_referenceToFontTable = refToFontTable;
         }
 
-        protected unsafe global::ExportFontTableIterator* getNativeObject()
+        private protected unsafe global::ExportFontTableIterator* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

@@ -21,11 +21,11 @@ namespace Autodesk.Revit.DB
 /// </summary>
 public class ExportIFCCategoryInfo: IDisposable
 {
-  internal Proxy.DB.ExportIFCCategoryInfoProxy m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryInfoProxy m_proxy;
 
   internal ExportIFCCategoryInfo(Object proxy)
   {
-    m_proxy = proxy as Proxy.DB.ExportIFCCategoryInfoProxy;
+    m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryInfoProxy;
   }
   
 
@@ -108,12 +108,12 @@ public class ExportIFCCategoryInfo: IDisposable
 
   
   #region "Internal API only"
-  internal Proxy.DB.ExportIFCCategoryInfoProxy getProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryInfoProxy getProxy() 
   {
     return m_proxy; 
   }
   
-  internal Proxy.DB.ExportIFCCategoryInfoProxy getProxyAsExportIFCCategoryInfoProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryInfoProxy getProxyAsExportIFCCategoryInfoProxy() 
   { 
     return m_proxy; 
   }

@@ -17,11 +17,11 @@ namespace Autodesk.Revit.DB
 
 public class ExportIFCCategoryKey: IDisposable
 {
-  internal Proxy.DB.ExportIFCCategoryKeyProxy m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryKeyProxy m_proxy;
 
   internal ExportIFCCategoryKey(Object proxy)
   {
-    m_proxy = proxy as Proxy.DB.ExportIFCCategoryKeyProxy;
+    m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryKeyProxy;
   }
   
 
@@ -105,12 +105,12 @@ public class ExportIFCCategoryKey: IDisposable
 
   
   #region "Internal API only"
-  internal Proxy.DB.ExportIFCCategoryKeyProxy getProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryKeyProxy getProxy() 
   {
     return m_proxy; 
   }
   
-  internal Proxy.DB.ExportIFCCategoryKeyProxy getProxyAsExportIFCCategoryKeyProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryKeyProxy getProxyAsExportIFCCategoryKeyProxy() 
   { 
     return m_proxy; 
   }

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Managed wrapper that owns one native layer info object and frees it on explicit disposal.
     /// </summary>
-    public class ExportLayerInfo : IDisposable
+    public partial class ExportLayerInfo : IDisposable
     {
         private unsafe global::ExportLayerInfo* m_pOwnedObject;
 
@@ -38,7 +38,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::ExportLayerInfo* getNativeObject()
+        private protected unsafe global::ExportLayerInfo* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

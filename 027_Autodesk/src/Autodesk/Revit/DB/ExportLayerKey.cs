@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Managed wrapper that owns one native layer key and frees it on explicit disposal.
     /// </summary>
-    public class ExportLayerKey : IDisposable
+    public partial class ExportLayerKey : IDisposable
     {
         private unsafe global::ExportLayerKey* m_pOwnedObject;
 
@@ -38,7 +38,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::ExportLayerKey* getNativeObject()
+        private protected unsafe global::ExportLayerKey* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

@@ -83,7 +83,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Returns null after disposal; there is no fallback source.
         /// </summary>
-        protected unsafe global::ExportLayerTable* getNativeObject() => 
+        private protected unsafe global::ExportLayerTable* getNativeObject() => 
             this.m_pOwnedObject;
 
         internal unsafe global::ExportLayerTable* getNativeObjectAsExportLayerTable() => 

@@ -46,7 +46,7 @@ namespace Autodesk.Revit.DB
             this.m_referenceToLayerTable = refToLayerTable;
         }
 
-        protected unsafe global::ExportLayerTableIterator* getNativeObject()
+        private protected unsafe global::ExportLayerTableIterator* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::ExportLinetypeInfo* getNativeObject()
+        private protected unsafe global::ExportLinetypeInfo* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::ExportLinetypeKey* getNativeObject()
+        private protected unsafe global::ExportLinetypeKey* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

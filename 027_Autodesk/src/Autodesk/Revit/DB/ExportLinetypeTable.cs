@@ -73,7 +73,7 @@ namespace Autodesk.Revit.DB
         /// The owned pointer takes priority. Otherwise the weak handle is asked for the table,
         /// which may no longer be valid.
         /// </summary>
-        protected unsafe global::ExportLinetypeTable* getNativeObject()
+        private protected unsafe global::ExportLinetypeTable* getNativeObject()
         {
             global::ExportLinetypeTable* mPOwnedObject = this.m_pOwnedObject;
             if (mPOwnedObject != null)

@@ -47,7 +47,7 @@ namespace Autodesk.Revit.DB
             this.m_referenceToLinetypeTable = refToLinetypeTable;
         }
 
-        protected unsafe global::ExportLinetypeTableIterator* getNativeObject()
+        private protected unsafe global::ExportLinetypeTableIterator* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::ExportLineweightInfo* getNativeObject()
+        private protected unsafe global::ExportLineweightInfo* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::ExportLineweightKey* getNativeObject()
+        private protected unsafe global::ExportLineweightKey* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

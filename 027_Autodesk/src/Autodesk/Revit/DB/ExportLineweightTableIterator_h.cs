@@ -91,7 +91,7 @@ namespace Autodesk.Revit.DB
       /// <summary>
       /// Internal use only!
       /// </summary>
-        unsafe protected global::ExportLineweightTableIterator * getNativeObject()
+        unsafe private protected global::ExportLineweightTableIterator * getNativeObject()
         {
             return m_pOwnedObject;
  

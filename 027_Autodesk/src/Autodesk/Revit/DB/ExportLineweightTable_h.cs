@@ -91,7 +91,7 @@ namespace Autodesk.Revit.DB
       /// <summary>
       /// Internal use only!
       /// </summary>
-        unsafe protected global::ExportLineweightTable * getNativeObject()
+        unsafe private protected global::ExportLineweightTable * getNativeObject()
         {
             global::ExportLineweightTable * CS_LocalCBPtr0 = m_pOwnedObject;
             global::ExportLineweightTable * returnValue;

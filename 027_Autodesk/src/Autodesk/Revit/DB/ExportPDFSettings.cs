@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Element subclass that adds only a typed view of the proxy held by Element.
     /// </summary>
-    public class ExportPDFSettings : Element
+    public partial class ExportPDFSettings : Element
     {
         /// <summary>
         /// Return proxy object as internal type

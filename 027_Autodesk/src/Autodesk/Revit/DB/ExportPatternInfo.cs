@@ -46,7 +46,7 @@ namespace Autodesk.Revit.DB
       /// <summary>
       /// Internal use only!
       /// </summary>
-        unsafe protected global::ExportPatternInfo * getNativeObject()
+        unsafe private protected global::ExportPatternInfo * getNativeObject()
         {
             return m_pOwnedObject;
  

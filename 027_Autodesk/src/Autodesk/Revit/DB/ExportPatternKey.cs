@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
       /// <summary>
       /// Internal use only!
       /// </summary>
-        unsafe protected global::ExportPatternKey * getNativeObject()
+        unsafe private protected global::ExportPatternKey * getNativeObject()
         {
             return m_pOwnedObject;
  

@@ -89,7 +89,7 @@ namespace Autodesk.Revit.DB
       /// <summary>
       /// Internal use only!
       /// </summary>
-        unsafe protected global::ExportPatternTableIterator * getNativeObject()
+        unsafe private protected global::ExportPatternTableIterator * getNativeObject()
         {
             return m_pOwnedObject;
  

@@ -86,7 +86,7 @@ namespace Autodesk.Revit.DB
       /// <summary>
       /// Internal use only!
       /// </summary>
-        unsafe protected global::ExportPatternTable * getNativeObject()
+        unsafe private protected global::ExportPatternTable * getNativeObject()
         {
             global::ExportPatternTable * CS_LocalCBPtr0 = m_pOwnedObject;
             global::ExportPatternTable * returnValue;

@@ -59,7 +59,7 @@ namespace Autodesk.Revit.DB
 		/// An owned native object takes precedence. Otherwise the pointer is resolved through the
 		/// handle on each call.
 		/// </summary>
-		protected unsafe ExternalParam* getNativeObject()
+		private protected unsafe ExternalParam* getNativeObject()
 		{
 			ExternalParam* pOwnedObject = m_pOwnedObject;
 			ExternalParam* result;

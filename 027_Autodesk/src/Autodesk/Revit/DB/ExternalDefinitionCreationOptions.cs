@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using ExternalDefinitionCreationOptionsProxy = global::Autodesk.Revit.Proxy.DB.ExternalDefinitionCreationOptionsProxy;
 
 /// <summary>
 /// Provides options for creating new external parameter definitions.

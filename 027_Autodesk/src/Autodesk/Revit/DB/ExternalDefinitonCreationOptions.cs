@@ -48,7 +48,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::ExternalDefinitonCreationOptions* getNativeObject()
+		private protected unsafe global::ExternalDefinitonCreationOptions* getNativeObject()
 		{
 			global::ExternalDefinitonCreationOptions* ptr = m_pOwnedObject;
 			global::ExternalDefinitonCreationOptions* result;

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
+    using ExternalGeometryIdProxy = global::Autodesk.Revit.Proxy.DB.ExternalGeometryIdProxy;
     public partial class ExternalGeometryId: System.IDisposable
     {
         internal ExternalGeometryIdProxy m_proxy;

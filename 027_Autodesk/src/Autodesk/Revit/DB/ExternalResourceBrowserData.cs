@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// The ExternalResourceBrowserData is an object that stores the basic structure for ExternalResourceBrowserData
     /// </summary>
-    public class ExternalResourceBrowserData : IDisposable
+    public partial class ExternalResourceBrowserData : IDisposable
     {
         /// <summary>
         /// Used to reach the native object when this instance does not own it.
@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB
         /// Gets native pointer to the native object that is owned by this instance.
         /// </summary>
         /// <remarks>The derived classes need to redeclare so that it is visible to the users of the class.</remarks>
-        protected unsafe global::ExternalResourceBrowserData* getNativeObject()
+        private protected unsafe global::ExternalResourceBrowserData* getNativeObject()
         {
             unsafe
             {

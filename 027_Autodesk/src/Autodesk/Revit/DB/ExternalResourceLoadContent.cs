@@ -27,7 +27,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// An owned native object wins; otherwise the weak handle supplies a checked pointer.
         /// </summary>
-        protected unsafe global::ExternalResourceLoadContent* getNativeObject()
+        private protected unsafe global::ExternalResourceLoadContent* getNativeObject()
         {
             global::ExternalResourceLoadContent* result = m_pOwnedObject;
             global::ExternalResourceLoadContent* result2;
@@ -81,7 +81,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Resource content kept as key-based tree entries; it adds no native state of its own.
     /// </summary>
-    public class KeyBasedTreeEntriesLoadContent : ExternalResourceLoadContent
+    public partial class KeyBasedTreeEntriesLoadContent : ExternalResourceLoadContent
     {
         /// <summary>
         /// The owned flag is passed to the base, which decides whether disposal frees the native
@@ -138,7 +138,7 @@ namespace Autodesk.Revit.DB
 
 namespace Autodesk.Revit
 {
-    internal class ExternalResourceLoadContentHandle : IDisposable
+    internal partial class ExternalResourceLoadContentHandle : IDisposable
     {
         private unsafe NativeStruct50* m_weakPtr;
 

@@ -15,7 +15,7 @@ namespace Autodesk.Revit.DB
 	{
 		private unsafe global::ExternalResourceLoadContext* m_pOwnedObject;
 
-		protected unsafe global::ExternalResourceLoadContext* getNativeObject()
+		private protected unsafe global::ExternalResourceLoadContext* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

@@ -61,7 +61,7 @@ namespace Autodesk.Revit.DB
 		/// The owned pointer is preferred; when none is held, the weak reference is resolved and
 		/// validated.
 		/// </summary>
-		protected unsafe global::ExternalResourceLoadData* getNativeObject()
+		private protected unsafe global::ExternalResourceLoadData* getNativeObject()
 		{
 			global::ExternalResourceLoadData* pOwned = m_pOwnedObject;
 			global::ExternalResourceLoadData* result;

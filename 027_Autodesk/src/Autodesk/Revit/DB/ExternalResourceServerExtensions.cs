@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Wraps native server extensions, either owned outright or reached through a weak reference.
 	/// </summary>
-	public class ExternalResourceServerExtensions : IDisposable
+	public partial class ExternalResourceServerExtensions : IDisposable
 	{
 		private readonly ExternalResourceServerExtensionsWeakRef m_wpRefObject;
 
@@ -61,7 +61,7 @@ namespace Autodesk.Revit.DB
 		/// A null owned pointer means the object is not owned, so the weak reference supplies a
 		/// validated pointer.
 		/// </summary>
-		protected unsafe global::ExternalResourceServerExtensions* getNativeObject()
+		private protected unsafe global::ExternalResourceServerExtensions* getNativeObject()
 		{
 			global::ExternalResourceServerExtensions* pOwned = m_pOwnedObject;
 			global::ExternalResourceServerExtensions* result;

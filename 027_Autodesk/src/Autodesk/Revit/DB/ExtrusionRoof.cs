@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ExtrusionRoofProxy = global::Autodesk.Revit.Proxy.DB.ExtrusionRoofProxy;
   /// <summary>
   /// This class represents a ExtrusionRoof element in the Revit model.
   /// </summary>
-  public class ExtrusionRoof : RoofBase
+  public partial class ExtrusionRoof : RoofBase
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Provides export options used by Revit.
     /// </summary>
-    internal class FDXBaseExportOptions : Autodesk.Revit.DB.BIMExportOptions
+    internal partial class FDXBaseExportOptions : Autodesk.Revit.DB.BIMExportOptions
     {
         /// <summary>
         /// The base class receives null when the object is not an FDXBaseExportOptionsProxy.

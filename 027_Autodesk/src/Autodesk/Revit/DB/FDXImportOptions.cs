@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit.DB;
+    using FDXImportOptionsProxy = global::Autodesk.Revit.Proxy.DB.FDXImportOptionsProxy;
 
 internal class FDXImportOptions : ATFImportOptions
 {

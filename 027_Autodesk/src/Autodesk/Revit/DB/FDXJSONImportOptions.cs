@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit.DB;
+    using FDXJSONImportOptionsProxy = global::Autodesk.Revit.Proxy.DB.FDXJSONImportOptionsProxy;
 
 internal class FDXJSONImportOptions : ATFImportOptions
 {

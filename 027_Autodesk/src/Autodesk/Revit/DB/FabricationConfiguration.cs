@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Managed wrapper for Autodesk.Revit.Proxy.DB.FabricationConfiguration.
     /// </summary>
-    public class FabricationConfiguration : Element
+    public partial class FabricationConfiguration : Element
     {
         /// <summary>
         /// Create a new instance of this class using the specified proxy.

@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using FabricationItemFileProxy = global::Autodesk.Revit.Proxy.DB.FabricationItemFileProxy;
     public class FabricationItemFile : System.IDisposable
     {
         internal FabricationItemFileProxy m_proxy;

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Managed wrapper for Autodesk.Revit.Proxy.DB.FabricationPart.
     /// </summary>
-    public class FabricationPart : Element
+    public partial class FabricationPart : Element
     {
         /// <summary>
         /// Create a new instance of this class using the specified proxy.

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB
   /// Provides operations and information for a fabrication part insulation
   /// and lining.
   /// </summary>
-  public class FabricationPartInsulationLining : Autodesk.Revit.DB.Element
+  public partial class FabricationPartInsulationLining : Autodesk.Revit.DB.Element
   {
     /// <summary>
     /// The proxy is cast before it reaches Element. A mismatched object arrives at the base

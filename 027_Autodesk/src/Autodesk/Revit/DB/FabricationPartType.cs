@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Provides operations and information for a fabrication part type.
   /// </summary>
-  public class FabricationPartType : Autodesk.Revit.DB.ElementType
+  public partial class FabricationPartType : Autodesk.Revit.DB.ElementType
   {
     /// <summary>
     /// Casts before handing the proxy to ElementType. A wrong type becomes null there.

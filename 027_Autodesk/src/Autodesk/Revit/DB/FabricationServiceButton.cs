@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using FabricationServiceButtonProxy = global::Autodesk.Revit.Proxy.DB.FabricationServiceButtonProxy;
     public class FabricationServiceButton : System.IDisposable
     {
         internal FabricationServiceButtonProxy m_proxy;

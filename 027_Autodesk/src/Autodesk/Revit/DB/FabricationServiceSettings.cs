@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Provides operations and information for a fabrication service settings element.
   /// </summary>
-  public class FabricationServiceSettings : Autodesk.Revit.DB.Element
+  public partial class FabricationServiceSettings : Autodesk.Revit.DB.Element
   {
     /// <summary>
     /// Casts the proxy before Element stores it. A wrong type passes null to the base.

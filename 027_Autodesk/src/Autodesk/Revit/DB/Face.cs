@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// <remarks>
     /// Face derives from GeometryObject.
     /// </remarks>
-    public class Face : GeometryObject
+    public partial class Face : GeometryObject
     {
         /// <summary>
         /// The face pointer is cast to the generic geometry node pointer held by the base wrapper.

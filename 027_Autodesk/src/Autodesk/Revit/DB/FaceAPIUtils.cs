@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Wraps a native FaceAPIUtils that is either owned here (m_pOwnedObject) or reached through
     /// the weak handle.
     /// </summary>
-    internal class FaceAPIUtils : IDisposable
+    internal partial class FaceAPIUtils : IDisposable
     {
         private readonly WeakNativeHandle3 m_wpRefObject;
 

@@ -11,10 +11,10 @@ namespace Autodesk.Revit.DB
     }
   }
   /// <summary>Face edge node provides the properties related to nonplanar detailing geometry. </summary>
-  public class FaceEdgeNode : global::Autodesk.Revit.DB.FaceDetailNode
+  public partial class FaceEdgeNode : global::Autodesk.Revit.DB.FaceDetailNode
   {
     /// <summary>For internal use only.</summary>
-    internal FaceEdgeNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.FaceEdgeNodeProxy)
+    internal FaceEdgeNode(object proxy) : base(proxy as global::Proxy.DB.FaceEdgeNodeProxy)
     {
     }
 
@@ -27,10 +27,10 @@ namespace Autodesk.Revit.DB
     }
   }
   /// <summary>Face silhouette node provides the properties related to nonplanar detailing geometry. </summary>
-  public class FaceSilhouetteNode : global::Autodesk.Revit.DB.FaceDetailNode
+  public partial class FaceSilhouetteNode : global::Autodesk.Revit.DB.FaceDetailNode
   {
     /// <summary>For internal use only.</summary>
-    internal FaceSilhouetteNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.FaceSilhouetteNodeProxy)
+    internal FaceSilhouetteNode(object proxy) : base(proxy as global::Proxy.DB.FaceSilhouetteNodeProxy)
     {
     }
 

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// Managed view of a native face node; construction and ownership handling are done by
     /// RenderNode, this layer only adds a release hook.
     /// </summary>
-    public class FaceNode : RenderNode
+    public partial class FaceNode : RenderNode
     {
         // Methods
         internal unsafe FaceNode(global::FaceNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((global::RenderNode*) @object, owned)

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
+    using FaceSecondDerivativesProxy = global::Autodesk.Revit.Proxy.DB.FaceSecondDerivativesProxy;
 	public class FaceSecondDerivatives : IDisposable
 	{
 		/// <summary>

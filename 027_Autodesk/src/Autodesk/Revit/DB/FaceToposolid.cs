@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents a face ToposolidType host object.
   /// </summary>
-  public class FaceToposolid : Autodesk.Revit.DB.HostObject
+  public partial class FaceToposolid : Autodesk.Revit.DB.HostObject
   {
     /// <summary>
     /// A wrong proxy type reaches HostObject as null.

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     using System.Runtime.InteropServices;
 
     /// <exclude />
-    public class FailureDefinitionAccessor : System.IDisposable
+    public partial class FailureDefinitionAccessor : System.IDisposable
     {
         // constructor & destructor
 
@@ -58,7 +58,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        unsafe protected global::FailureDefinitionAccessor* getNativeObject() { return m_pOwnedObject; }
+        unsafe private protected global::FailureDefinitionAccessor* getNativeObject() { return m_pOwnedObject; }
 
         unsafe internal global::FailureDefinitionAccessor* getNativeObjectAsFailureDefinitionAccessor() { return m_pOwnedObject; }
 

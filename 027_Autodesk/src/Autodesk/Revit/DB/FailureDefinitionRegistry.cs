@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB
       /// <summary>
       /// Prefers the owned pointer. Otherwise it returns the validated weak-pointer target.
       /// </summary>
-      protected unsafe global::FailureDefinitionRegistry* getNativeObject()
+      private protected unsafe global::FailureDefinitionRegistry* getNativeObject()
       {
          global::FailureDefinitionRegistry* pNative = m_pOwnedObject;
          if (null != pNative)

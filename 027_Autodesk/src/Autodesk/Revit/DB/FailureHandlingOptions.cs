@@ -72,7 +72,7 @@ namespace Autodesk.Revit.DB
                 m_pOwnedObject = null;
             }
         }
-        protected unsafe global::FailureHandlingOptions* getNativeObject()
+        private protected unsafe global::FailureHandlingOptions* getNativeObject()
         {
             return m_pOwnedObject;
         }

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Wraps a native FailureMessage that is either owned or reached through a weak link.
 	/// </summary>
-	public class FailureMessage : IDisposable
+	public partial class FailureMessage : IDisposable
 	{
 		private readonly FailureMessageWeakRef m_wpRefObject;
 
@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::FailureMessage* getNativeObject()
+		private protected unsafe global::FailureMessage* getNativeObject()
 		{
 			global::FailureMessage* result = m_pOwnedObject;
 			// A null owned pointer means the message is borrowed, so it is resolved through the

@@ -47,7 +47,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::FailureMessageAccessor* getNativeObject()
+		private protected unsafe global::FailureMessageAccessor* getNativeObject()
 		{
 			// Returns null after disposal, because no borrowed fallback exists.
 			return m_pOwnedObject;

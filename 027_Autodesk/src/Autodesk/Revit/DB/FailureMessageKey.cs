@@ -106,7 +106,7 @@ namespace Autodesk.Revit.DB
 			return -1;
 		}
 
-		protected unsafe global::FailureMessageKey* getNativeObject()
+		private protected unsafe global::FailureMessageKey* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB
 		/// The owned pointer wins; otherwise the weak link is used, which throws if its target is
 		/// gone.
 		/// </summary>
-		protected unsafe global::FailureResolution* getNativeObject()
+		private protected unsafe global::FailureResolution* getNativeObject()
 		{
 			global::FailureResolution* native_obj = m_pOwnedObject;
 			global::FailureResolution* result;

@@ -71,7 +71,7 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// Returns the pointer value to the native object
 		/// </summary>
-		protected unsafe global::FailuresAccessor* getNativeObject()
+		private protected unsafe global::FailuresAccessor* getNativeObject()
 		{
 			// An owned object takes priority over the weak reference.
 			global::FailuresAccessor* nativeObject = m_pOwnedObject;

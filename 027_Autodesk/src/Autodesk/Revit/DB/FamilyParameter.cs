@@ -16,7 +16,7 @@ namespace Autodesk.Revit.DB
     /// Wraps a Parameter built from a document pointer and element id, and keeps the document
     /// pointer for callers.
     /// </summary>
-    public class FamilyParameter : APIObject
+    public partial class FamilyParameter : APIObject
     {
         private Parameter m_Parameter;
         private unsafe ADocument* m_pADocument;

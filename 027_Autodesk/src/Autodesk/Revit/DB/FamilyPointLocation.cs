@@ -69,7 +69,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Retrieves the unmanaged FamilyPointLocation native handle.
     /// </summary>
-    protected unsafe global::FamilyPointLocation* getNativeObject()
+    private protected unsafe global::FamilyPointLocation* getNativeObject()
     {
       // The owned pointer always wins. The weak reference is read only when this wrapper owns
       // nothing.

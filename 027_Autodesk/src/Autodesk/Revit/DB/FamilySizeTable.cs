@@ -59,7 +59,7 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// Returns the pointer value to the native object
 		/// </summary>
-		protected unsafe global::FamilySizeTable* getNativeObject()
+		private protected unsafe global::FamilySizeTable* getNativeObject()
 		{
 			// Returns null once disposed; there is no weak-reference fallback.
 			return m_pOwnedObject;

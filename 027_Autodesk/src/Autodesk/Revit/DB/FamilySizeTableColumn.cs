@@ -59,7 +59,7 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// Returns the pointer value to the native object
 		/// </summary>
-		protected unsafe global::FamilySizeTableColumn* getNativeObject()
+		private protected unsafe global::FamilySizeTableColumn* getNativeObject()
 		{
 			// This wrapper has no weak reference, so the result is null after disposal.
 			return m_pOwnedObject;

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents a family symbol as a share resource, which wraps the FamilySymbol object in native.
   /// </summary>
-  public class FamilySymbol : InsertableObject
+  public partial class FamilySymbol : InsertableObject
   {
     #region Constructor
     /// <summary>

@@ -67,7 +67,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Retrieves the unmanaged FamilyThermalProperties native handle.
     /// </summary>
-    protected unsafe global::FamilyThermalProperties* getNativeObject()
+    private protected unsafe global::FamilyThermalProperties* getNativeObject()
     {
       return m_pOwnedObject;
     }

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
 	/// Owns one native fill grid through m_pOwnedObject and releases it exactly once, either on
 	/// Dispose or from the finalizer.
 	/// </summary>
-	public class FillGrid : IDisposable
+	public partial class FillGrid : IDisposable
 	{
 		private unsafe global::FillGrid* m_pOwnedObject;
 
@@ -53,7 +53,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::FillGrid* getNativeObject()
+		private protected unsafe global::FillGrid* getNativeObject()
 		{
 			global::FillGrid* pOwnedObject = this.m_pOwnedObject;
 			return pOwnedObject;

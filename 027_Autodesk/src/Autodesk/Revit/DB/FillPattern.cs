@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Owns one native fill pattern and releases it exactly once, on Dispose or from the finalizer.
 	/// </summary>
-	public class FillPattern : IDisposable
+	public partial class FillPattern : IDisposable
 	{
 		private unsafe global::FillPattern* m_pOwnedObject;
 
@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::FillPattern* getNativeObject()
+		private protected unsafe global::FillPattern* getNativeObject()
 		{
 			global::FillPattern* pOwnedObject = this.m_pOwnedObject;
 			return pOwnedObject;

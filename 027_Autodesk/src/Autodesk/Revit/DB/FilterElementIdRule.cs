@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 /// Wraps a native element-id filter rule; the release hook is empty, so all native cleanup happens
 /// in the base class.
 /// </summary>
-public class FilterElementIdRule : FilterNumericValueRule
+public partial class FilterElementIdRule : FilterNumericValueRule
 {
   private void OnDisposing() {
     ReleaseUnmanagedResources(true);

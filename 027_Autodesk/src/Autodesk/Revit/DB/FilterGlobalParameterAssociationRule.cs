@@ -3,7 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
-  public class FilterGlobalParameterAssociationRule : FilterNumericValueRule
+  public partial class FilterGlobalParameterAssociationRule : FilterNumericValueRule
   {
     /// <summary>
     /// Returns null when the inherited proxy is not of the global-parameter association type.

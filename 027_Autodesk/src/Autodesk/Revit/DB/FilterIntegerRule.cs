@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 /// Wraps a native integer filter rule; disposal only adds an empty release hook before the base
 /// class frees its part.
 /// </summary>
-public class FilterIntegerRule : FilterNumericValueRule
+public partial class FilterIntegerRule : FilterNumericValueRule
 {
   private void OnDisposing() {
     ReleaseUnmanagedResources(true);

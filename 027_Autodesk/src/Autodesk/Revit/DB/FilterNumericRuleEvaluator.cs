@@ -27,7 +27,7 @@ namespace Autodesk.Revit.DB
         /// Gets the internal member pointer that is managed by this object.
         /// </summary>
         /// <returns>A pointer to the C++ <see cref="!:FilterNumericRuleEvaluator" /> object.</returns>
-        protected unsafe global::FilterNumericRuleEvaluator* getNativeObject()
+        private protected unsafe global::FilterNumericRuleEvaluator* getNativeObject()
         {
             // The owned pointer wins, and the weak handle supplies the pointer only when nothing
             // is owned.

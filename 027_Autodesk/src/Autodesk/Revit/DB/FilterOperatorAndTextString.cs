@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using FilterOperatorAndTextStringProxy = global::Autodesk.Revit.Proxy.DB.FilterOperatorAndTextStringProxy;
     /// <summary>
     /// Filter operator and text pair, with no public constructor. Instances come only from existing
     /// native proxies.

@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Get the unmanaged object.
     /// </summary>
-    protected unsafe global::FilterRule* getNativeObject()
+    private protected unsafe global::FilterRule* getNativeObject()
     {
       global::FilterRule* pPtr;
       global::FilterRule* pValidPtr = this.m_pOwnedObject;

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Common base for rules that compare a value. It adds no native state, so release is deferred
     /// to FilterRule.
     /// </summary>
-    public class FilterValueRule : global::Autodesk.Revit.DB.FilterRule, IDisposable
+    public partial class FilterValueRule : global::Autodesk.Revit.DB.FilterRule, IDisposable
     {
         internal unsafe FilterValueRule(global::FilterValueRule* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterRule*)@object, owned)

@@ -28,7 +28,7 @@ namespace Autodesk.Revit.DB
         /// Gets the internal member pointer that is managed by this object.
         /// </summary>
         /// <returns>A pointer to the C++ <see cref="!:FilterableValueProvider" /> object.</returns>
-        protected unsafe global::FilterableValueProvider* getNativeObject()
+        private protected unsafe global::FilterableValueProvider* getNativeObject()
         {
             // An owned pointer takes precedence. The weak handle is asked for a valid pointer only
             // when nothing is owned.

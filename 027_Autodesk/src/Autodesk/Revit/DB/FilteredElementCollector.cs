@@ -147,7 +147,7 @@ bool disposing)
         /// The owned pointer is preferred. Once it has been released or was never set, the handle
         /// supplies the pointer instead.
         /// </summary>
-        unsafe protected global::FilteredElementCollector* getNativeObject()
+        unsafe private protected global::FilteredElementCollector* getNativeObject()
         {
             global::FilteredElementCollector* returnValue = null;
             if (m_pOwnedObject != null)

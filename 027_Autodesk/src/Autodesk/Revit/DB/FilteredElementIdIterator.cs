@@ -88,7 +88,7 @@ bool disposing)
             m_referenceToCollector = refToCollector;
         }
 
-        unsafe protected global::FilteredElementIdIterator* getNativeObject()
+        unsafe private protected global::FilteredElementIdIterator* getNativeObject()
         {
             return m_pOwnedObject;
         }

@@ -89,7 +89,7 @@ bool disposing)
             m_referenceToCollector = refToCollector;
         }
 
-        unsafe protected global::FilteredElementIterator* getNativeObject()
+        unsafe private protected global::FilteredElementIterator* getNativeObject()
         {
             return m_pOwnedObject;
         }

@@ -132,7 +132,7 @@ bool disposing)
         /// The owned pointer is preferred. Once it has been released or was never set, the handle
         /// supplies the pointer instead.
         /// </summary>
-        unsafe protected global::FilteredWorksetCollector* getNativeObject()
+        unsafe private protected global::FilteredWorksetCollector* getNativeObject()
         {
             global::FilteredWorksetCollector* returnValue = null;
             if (m_pOwnedObject != null)

@@ -109,7 +109,7 @@ bool disposing)
             m_referenceToCollector = refToCollector;
         }
 
-        unsafe protected global::FilteredWorksetIdIterator* getNativeObject()
+        unsafe private protected global::FilteredWorksetIdIterator* getNativeObject()
         {
             return m_pOwnedObject;
         }

@@ -110,7 +110,7 @@ bool disposing)
             m_referenceToCollector = refToCollector;
         }
 
-        unsafe protected global::FilteredWorksetIterator* getNativeObject()
+        unsafe private protected global::FilteredWorksetIterator* getNativeObject()
         {
             return m_pOwnedObject;
         }

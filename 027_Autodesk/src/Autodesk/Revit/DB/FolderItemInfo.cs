@@ -84,7 +84,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Get the unmanaged object.
     /// </summary>
-    protected unsafe global::FolderItemInfo* getNativeObject()
+    private protected unsafe global::FolderItemInfo* getNativeObject()
     {
       // Returns null after disposal.
       return this.m_pOwnedObject;

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using FootPrintRoofProxy = global::Autodesk.Revit.Proxy.DB.FootPrintRoofProxy;
   /// <summary>
   /// This class represents a FootPrintRoof element in the Revit model.
   /// </summary>
-  public class FootPrintRoof : RoofBase
+  public partial class FootPrintRoof : RoofBase
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

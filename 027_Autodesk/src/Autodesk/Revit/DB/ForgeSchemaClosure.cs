@@ -1,4 +1,3 @@
-using Module1 = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454;
 
 namespace Autodesk.Revit.DB
 {
@@ -24,7 +23,7 @@ internal ForgeSchemaClosure(object proxy)
 {
         // Positional call. typeId, schema and groupTypeId are all strings, so swapping them still
         // compiles but changes meaning. The two bools are likewise interchangeable by type.
-        this.m_proxy = Module1.bwzg(typeId, schema, dependencies, bindings, groupTypeId, isInstance, isHidden);
+        this.m_proxy = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.bwzg(typeId, schema, dependencies, bindings, groupTypeId, isInstance, isHidden);
         System.GC.KeepAlive(this);
 }
 

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using FormProxy = global::Autodesk.Revit.Proxy.DB.FormProxy;
   /// <summary>
   /// This class represents a Form element in the Revit model.
   /// </summary>
-  public class Form : GenericForm
+  public partial class Form : GenericForm
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

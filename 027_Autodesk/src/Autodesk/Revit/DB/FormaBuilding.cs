@@ -1,4 +1,3 @@
-using Module1 = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454;
 
 namespace Autodesk.Revit.DB
 {
@@ -23,7 +22,7 @@ namespace Autodesk.Revit.DB
     {
       // The id and the profile list go to Module1.bwzo as they are. Null or empty lists are
       // handled there, not here.
-      this.m_proxy = Module1.bwzo(buildingId, buildingProfiles);
+      this.m_proxy = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.bwzo(buildingId, buildingProfiles);
       System.GC.KeepAlive(this);
     }
 

@@ -1,4 +1,3 @@
-using Module1 = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454;
 
 namespace Autodesk.Revit.DB
 {
@@ -22,7 +21,7 @@ namespace Autodesk.Revit.DB
     {
       // The point list is passed unchanged to Module1.bwzt. Checks on list length or null happen
       // there, if anywhere.
-      this.m_proxy = Module1.bwzt(roadData);
+      this.m_proxy = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.bwzt(roadData);
       System.GC.KeepAlive(this);
     }
 

@@ -8,6 +8,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using FormaRoadPolylineClampGroupProxy = global::Autodesk.Revit.Proxy.DB.FormaRoadPolylineClampGroupProxy;
 
 /// <summary>
 /// Wraps a native clamp-group proxy; the proxy is owned by this instance and released by Dispose.

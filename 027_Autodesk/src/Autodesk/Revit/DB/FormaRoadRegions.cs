@@ -8,6 +8,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using FormaRoadRegionsProxy = global::Autodesk.Revit.Proxy.DB.FormaRoadRegionsProxy;
 
 /// <summary>
 /// Wraps a native road-regions proxy made of UV loops grouped by regionStarts.

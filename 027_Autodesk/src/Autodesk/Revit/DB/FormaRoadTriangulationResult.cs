@@ -8,6 +8,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using FormaRoadTriangulationResultProxy = global::Autodesk.Revit.Proxy.DB.FormaRoadTriangulationResultProxy;
 
 /// <summary>
 /// Wraps a native triangulation-result proxy built from UV vertices and triangle indices.

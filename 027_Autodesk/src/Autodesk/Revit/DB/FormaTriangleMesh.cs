@@ -8,6 +8,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using FormaTriangleMeshProxy = global::Autodesk.Revit.Proxy.DB.FormaTriangleMeshProxy;
 
 /// <summary>
 /// Wraps a native triangle mesh of XYZ points and triangle indices.

@@ -8,6 +8,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using FormaTriangleMeshArrProxy = global::Autodesk.Revit.Proxy.DB.FormaTriangleMeshArrProxy;
 
 /// <summary>
 /// Wraps a native array of triangle meshes.

@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Gets the pointer of the FormatValueOptions object (essentially a FormatValueOptions pointer).
     /// </summary>
-		protected unsafe global::FormatValueOptions* getNativeObject()
+		private protected unsafe global::FormatValueOptions* getNativeObject()
 		{
 			global::FormatValueOptions* pOwnedObject = this.m_pOwnedObject;
 			return pOwnedObject;

@@ -7,6 +7,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using FormattedTextProxy = global::Autodesk.Revit.Proxy.DB.FormattedTextProxy;
 
 /// <summary>
 /// Public wrapper over a native formatted-text proxy; dispose it to release the proxy promptly.

@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using FormattedTextRunProxy = global::Autodesk.Revit.Proxy.DB.FormattedTextRunProxy;
    /// <summary>
    /// This class is obsolete in Revit 2017.
    /// </summary>

@@ -7,6 +7,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using FormulaManagerProxy = global::Autodesk.Revit.Proxy.DB.FormulaManagerProxy;
 
 /// <summary>
 /// Public wrapper over a native formula manager; it can only be made from an existing proxy.

@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Gets the pointer of the Frame object (essentially a Frame pointer).
     /// </summary>
-		protected unsafe global::Frame* getNativeObject()
+		private protected unsafe global::Frame* getNativeObject()
 		{
 			global::Frame* pOwnedObject = this.m_pOwnedObject;
 			return pOwnedObject;

@@ -59,7 +59,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::GBXMLExportOptions* getNativeObject()
+		private protected unsafe global::GBXMLExportOptions* getNativeObject()
 		{
 			// Returns null after disposal, since there is no weak-link fallback.
 			return m_pOwnedObject;

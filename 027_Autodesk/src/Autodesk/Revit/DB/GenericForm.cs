@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// A generic form element.
   /// </summary>
-  public class GenericForm : CombinableElement
+  public partial class GenericForm : CombinableElement
   {
     /// <summary>
     /// Setting the name always throws InvalidOperationException, so a generic form's name can never

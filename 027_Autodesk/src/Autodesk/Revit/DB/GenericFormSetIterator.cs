@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         ///     Returns the native container of the collection.
         /// </summary>
-		private protected unsafe NativeBlock04* container() { return m_pContainer.container(); }
+		private protected unsafe NativeBlock04* container() { return (global::NativeBlock04*)(m_pContainer.container()); }
         /// <summary>
         ///     For use in member functions that create and maintain the member iterators.
         /// </summary>

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit.DB;
+    using GeometryConversionOptionsProxy = global::Autodesk.Revit.Proxy.DB.GeometryConversionOptionsProxy;
 
 internal class GeometryConversionOptions : IDisposable
 {

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit.DB;
+    using GeometryTypeConversionPrioritiesProxy = global::Autodesk.Revit.Proxy.DB.GeometryTypeConversionPrioritiesProxy;
 
 internal class GeometryTypeConversionPriorities : IDisposable
 {

@@ -4,7 +4,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.DB
 {
-    internal class GlobalParameter : APIObject
+    internal partial class GlobalParameter : APIObject
     {
         private Autodesk.Revit.DB.Parameter m_Parameter;
 

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using GridTypeProxy = global::Autodesk.Revit.Proxy.DB.GridTypeProxy;
   /// <summary>
   /// The GridType defines the type parameters of a Grid element. 
   /// </summary>
-  public class GridType : LineAndTextAttrSymbol
+  public partial class GridType : LineAndTextAttrSymbol
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents a Group Element Object.
   /// </summary>
-  public class Group : Element
+  public partial class Group : Element
   {
     /// <summary>
     /// The owned flag passes to the base so disposal knows whether this wrapper frees the native

@@ -5,7 +5,7 @@ using System.Runtime.ExceptionServices;
 /// <summary>
 /// Wraps a native group node; instance and link nodes build on it.
 /// </summary>
-public class GroupNode : RenderNode
+public partial class GroupNode : RenderNode
 {
   internal unsafe GroupNode(global::GroupNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
    : base((global::RenderNode*)@object, owned) {

@@ -3,7 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.DB {
-public class HasNoValueFilterRule : ParameterValuePresenceRule
+public partial class HasNoValueFilterRule : ParameterValuePresenceRule
 {
   internal Autodesk.Revit.Proxy.DB.HasNoValueFilterRuleProxy getProxyAsHasNoValueFilterRuleProxy()
   {

@@ -3,7 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.DB {
-public class HasValueFilterRule : ParameterValuePresenceRule
+public partial class HasValueFilterRule : ParameterValuePresenceRule
 {
   internal Autodesk.Revit.Proxy.DB.HasValueFilterRuleProxy getProxyAsHasValueFilterRuleProxy()
   {

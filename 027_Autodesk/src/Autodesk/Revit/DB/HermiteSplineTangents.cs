@@ -69,7 +69,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::HermiteSplineTangents* getNativeObject()
+        private protected unsafe global::HermiteSplineTangents* getNativeObject()
         {
             return m_pOwnedObject;
         }

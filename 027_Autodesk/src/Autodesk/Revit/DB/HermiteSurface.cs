@@ -7,6 +7,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using HermiteSurfaceProxy = global::Autodesk.Revit.Proxy.DB.HermiteSurfaceProxy;
 
 /// <summary>
 /// Surface subclass whose base holds a HermiteSurfaceProxy.

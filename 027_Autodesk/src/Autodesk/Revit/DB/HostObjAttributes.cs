@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
-    public class HostObjAttributes : ElementType
+    public partial class HostObjAttributes : ElementType
     {
         /// <summary>
         /// The owned flag is passed unchanged to the ElementType constructor. The one-argument

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// <remarks>
     /// HostObject derives from Element.
     /// </remarks>
-    public class HostObject : Element
+    public partial class HostObject : Element
     {
         internal unsafe HostObject(HostObj* @object, bool owned)
           : base((global::Element*)@object, owned)

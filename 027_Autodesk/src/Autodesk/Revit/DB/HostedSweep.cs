@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// <remarks>
     /// HostedSweep derives from HostObject.
     /// </remarks>
-    public abstract class HostedSweep : HostObject
+    public abstract partial class HostedSweep : HostObject
     {
         /// <summary>
         /// The sweep host pointer is cast to the host object pointer the base wrapper expects;

@@ -3,6 +3,7 @@ using System;
 
 namespace Autodesk.Revit.DB
 {
+    using ElementIdProxy = global::Autodesk.Revit.Proxy.DB.ElementIdProxy;
 	internal partial class IATFGeometrySerializationIdConverterManagedWrapper : IATFGeometrySerializationIdConverterBase
 	{
 		protected IATFGeometrySerializationIdConverter m_managedInstance;

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
 	/// Wraps a native converter so that managed code can call it through the converter interface,
 	/// and releases the native wrapper when disposed.
 	/// </summary>
-	internal class IATFGeometrySerializationIdConverterProxy : IATFGeometrySerializationIdConverter, IDisposable
+	internal partial class IATFGeometrySerializationIdConverterProxy : IATFGeometrySerializationIdConverter, IDisposable
 	{
 		/// <summary>
 		/// Null if the constructor gets an object that is not the native wrapper type.

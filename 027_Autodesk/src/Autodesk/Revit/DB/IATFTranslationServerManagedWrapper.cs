@@ -6,11 +6,13 @@ using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using ATFTranslationServiceGeometryDataProxy = global::Autodesk.Revit.Proxy.ATFTranslationServiceGeometryDataProxy;
+    using ATFTranslationServiceDataProxy = global::Autodesk.Revit.Proxy.ATFTranslationServiceDataProxy;
 
 /// <summary>
 /// Forwards native translation calls to the managed server in m_managedInstance.
 /// </summary>
-internal class IATFTranslationServerManagedWrapper : IExternalServerManagedWrapper, IATFTranslationServerBase
+internal partial class IATFTranslationServerManagedWrapper : IExternalServerManagedWrapper, IATFTranslationServerBase
 {
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual bool Translate(ATFTranslationServiceGeometryDataProxy serviceGeometryData)

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB;
 /// <summary>
 /// Presents a native translation server to managed callers through IATFTranslationServer.
 /// </summary>
-internal class IATFTranslationServerProxy : IExternalServerProxy, IATFTranslationServer
+internal partial class IATFTranslationServerProxy : IExternalServerProxy, IATFTranslationServer
 {
     internal IATFTranslationServerProxy(object pNativeWrapper)
         : base(pNativeWrapper as IATFTranslationServerNativeWrapper)

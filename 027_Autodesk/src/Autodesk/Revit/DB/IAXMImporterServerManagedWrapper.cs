@@ -6,11 +6,12 @@ using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using AXMImporterServiceDataProxy = global::Autodesk.Revit.Proxy.AXMImporterServiceDataProxy;
 
 /// <summary>
 /// Forwards native import calls to the managed importer in m_managedInstance.
 /// </summary>
-internal class IAXMImporterServerManagedWrapper : IExternalServerManagedWrapper, IAXMImporterServerBase
+internal partial class IAXMImporterServerManagedWrapper : IExternalServerManagedWrapper, IAXMImporterServerBase
 {
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual bool ImportAXM(AXMImporterServiceDataProxy data)

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB;
 /// <summary>
 /// Presents a native AXM importer to managed callers through IAXMImporterServer.
 /// </summary>
-internal class IAXMImporterServerProxy : IExternalServerProxy, IAXMImporterServer
+internal partial class IAXMImporterServerProxy : IExternalServerProxy, IAXMImporterServer
 {
     internal IAXMImporterServerProxy(object pNativeWrapper)
         : base(pNativeWrapper as IAXMImporterServerNativeWrapper)

@@ -2,11 +2,13 @@ namespace Autodesk.Revit.DB
 {
   using Autodesk.Revit.DB;
   using Autodesk.Revit.Proxy.DB;
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
+    using ModelPathProxy = global::Autodesk.Revit.Proxy.DB.ModelPathProxy;
 
   /// <summary>
   /// Managed view of a native cloud server.
   /// </summary>
-  internal class ICloudExternalServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICloudExternalServer
+  internal partial class ICloudExternalServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICloudExternalServer
   {
     internal ICloudExternalServerProxy(object pNativeWrapper)
       : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.ICloudExternalServerNativeWrapper)
@@ -21,7 +23,7 @@ namespace Autodesk.Revit.DB
   /// Forwards native cloud calls to the add-in, converting arguments in and list or dictionary
   /// results back out.
   /// </summary>
-  internal class ICloudExternalServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.ICloudExternalServerBase
+  internal partial class ICloudExternalServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.ICloudExternalServerBase
   {
     public virtual void Execute(Autodesk.Revit.Proxy.CloudProjectInfoProxy pCloudData) {
       CloudProjectInfo pCloudDataRef = null;

@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
     /// Provides additional UI-related services for an ExternalServer.
     /// </summary>
     /// <remarks>This interface is intended to be implemented by an ExternalService that uses UI.</remarks>
-    internal class ICloudModelUIServerManagedWrapper : IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.ICloudModelUIServerBase
+    internal partial class ICloudModelUIServerManagedWrapper : IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.ICloudModelUIServerBase
     {
         /// <summary>
 		/// Display the window to provide user options when trying to open or save a non-workshared cloud model.

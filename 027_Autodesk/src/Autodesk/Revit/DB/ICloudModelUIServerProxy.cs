@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
     /// Provides additional UI-related services for an ExternalServer.
     /// </summary>
     /// <remarks>This interface is intended to be implemented by an ExternalService that uses UI.</remarks>
-    internal class ICloudModelUIServerProxy : IExternalServerProxy, ICloudModelUIServer
+    internal partial class ICloudModelUIServerProxy : IExternalServerProxy, ICloudModelUIServer
     {
         /// <summary>
         /// Intended for use by Revit.

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using IConnector = global::Autodesk.Revit.CYVEVIA.IConnector;
     internal class IConnectorInterfaceWrapperCreator : InterfaceManagedWrapperCreator
     {
         /// <summary>

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using IConnector = global::Autodesk.Revit.CYVEVIA.IConnector;
     /// <summary>
     /// Adapts a managed IConnector to the proxy-side IConnectorBase; getManagedInterface returns
     /// the same instance.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
   /// Managed view of a native custom field server; returns null from the getter if the held proxy
   /// is of another type.
   /// </summary>
-  internal class ICustomFieldServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICustomFieldServer
+  internal partial class ICustomFieldServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICustomFieldServer
   {
     internal ICustomFieldServerProxy(object pNativeWrapper)
       : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.ICustomFieldServerNativeWrapper)

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Implements IDataConversionMonitor on top of a native data conversion monitor wrapper.
     /// </summary>
-    internal class IDataConversionMonitorProxy : IDataConversionMonitor, IDisposable
+    internal partial class IDataConversionMonitorProxy : IDataConversionMonitor, IDisposable
     {
         /// <summary>
         /// Adapts a native monitor wrapper to IDataConversionMonitor. A wrapper of the wrong type

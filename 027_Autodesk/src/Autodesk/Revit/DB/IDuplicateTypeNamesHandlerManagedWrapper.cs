@@ -3,6 +3,8 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using DuplicateTypeNamesHandlerArgsProxy = global::Autodesk.Revit.Proxy.DB.DuplicateTypeNamesHandlerArgsProxy;
+    using DuplicateTypeActionProxy = global::Autodesk.Revit.Proxy.DB.DuplicateTypeActionProxy;
 	/// <summary>
 	/// Adapts a caller's IDuplicateTypeNamesHandler to the proxy-side callback interface used
 	/// during copy.

@@ -4,6 +4,8 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB {
+    using ElementProxy = global::Autodesk.Revit.Proxy.DB.ElementProxy;
+    using ElementComparisonResultProxy = global::Autodesk.Revit.Proxy.DB.ElementComparisonResultProxy;
 //
 //  class IElementComparerManagedWrapper
 //

@@ -16,7 +16,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Provides access to the Entitlement Application Service.
     /// </summary>
-    internal class IEntitlementExternalServerManagedWrapper : IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.IEntitlementExternalServerBase
+    internal partial class IEntitlementExternalServerManagedWrapper : IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.IEntitlementExternalServerBase
     {
         /// <summary>
 		/// For a server that provides an entitlement based service of Managed Worksharing for Revit Cloud Model, 

@@ -16,7 +16,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
     /// Provides access to the Entitlement Application Service.
     /// </summary>
-    internal class IEntitlementExternalServerProxy : IExternalServerProxy, IEntitlementExternalServer
+    internal partial class IEntitlementExternalServerProxy : IExternalServerProxy, IEntitlementExternalServer
     {
         /// <summary>
         /// Intended for use by Revit.

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Passes 2D export callbacks from the native side on to the add-in's IExportContext2D held in
     /// m_managedInstance.
     /// </summary>
-    internal class IExportContext2DManagedWrapper : IExportContextBaseManagedWrapper, 
+    internal partial class IExportContext2DManagedWrapper : IExportContextBaseManagedWrapper, 
         Autodesk.Revit.Proxy.DB.IExportContext2DBase
     {
         /// <summary>

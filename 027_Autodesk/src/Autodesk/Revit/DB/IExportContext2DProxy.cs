@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Proxy side of a 2D export context.
     /// </summary>
-    internal class IExportContext2DProxy : IExportContextBaseProxy, IExportContext2D
+    internal partial class IExportContext2DProxy : IExportContextBaseProxy, IExportContext2D
     {
         /// <summary>
         /// Returns null if the proxy is not an IExportContext2DNativeWrapper.

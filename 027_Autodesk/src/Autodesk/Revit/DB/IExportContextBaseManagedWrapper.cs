@@ -2,10 +2,16 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using CurveNodeProxy = global::Autodesk.Revit.Proxy.DB.CurveNodeProxy;
+    using RenderNodeActionProxy = global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy;
+    using PolylineNodeProxy = global::Autodesk.Revit.Proxy.DB.PolylineNodeProxy;
+    using LineSegmentProxy = global::Autodesk.Revit.Proxy.DB.LineSegmentProxy;
+    using PolylineSegmentsProxy = global::Autodesk.Revit.Proxy.DB.PolylineSegmentsProxy;
+    using TextNodeProxy = global::Autodesk.Revit.Proxy.DB.TextNodeProxy;
 	/// <summary>
 	/// Adds curve, polyline and text callbacks on top of the general export callbacks.
 	/// </summary>
-	internal class IExportContextBaseManagedWrapper : IExportContextManagedWrapper, IExportContextBaseBase
+	internal partial class IExportContextBaseManagedWrapper : IExportContextManagedWrapper, IExportContextBaseBase
 	{
 		public virtual RenderNodeActionProxy OnCurve(CurveNodeProxy node)
 		{

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
 	/// Proxy for the native export-context base. A mismatched argument gives the base class a null
 	/// wrapper.
 	/// </summary>
-	internal class IExportContextBaseProxy : IExportContextProxy, IExportContextBase
+	internal partial class IExportContextBaseProxy : IExportContextProxy, IExportContextBase
 	{
 		internal IExportContextBaseProxy(object pNativeWrapper)
 			: base(pNativeWrapper as IExportContextBaseNativeWrapper)

@@ -4,11 +4,21 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ViewNodeProxy = global::Autodesk.Revit.Proxy.DB.ViewNodeProxy;
+    using RenderNodeActionProxy = global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy;
+    using ElementIdProxy = global::Autodesk.Revit.Proxy.DB.ElementIdProxy;
+    using InstanceNodeProxy = global::Autodesk.Revit.Proxy.DB.InstanceNodeProxy;
+    using LinkNodeProxy = global::Autodesk.Revit.Proxy.DB.LinkNodeProxy;
+    using FaceNodeProxy = global::Autodesk.Revit.Proxy.DB.FaceNodeProxy;
+    using RPCNodeProxy = global::Autodesk.Revit.Proxy.DB.RPCNodeProxy;
+    using LightNodeProxy = global::Autodesk.Revit.Proxy.DB.LightNodeProxy;
+    using MaterialNodeProxy = global::Autodesk.Revit.Proxy.DB.MaterialNodeProxy;
+    using PolymeshTopologyProxy = global::Autodesk.Revit.Proxy.DB.PolymeshTopologyProxy;
 	/// <summary>
 	/// Forwards export callbacks from the native side to a caller's IExportContext. Each node proxy
 	/// is converted to its managed type before the call.
 	/// </summary>
-	internal class IExportContextManagedWrapper : Autodesk.Revit.Proxy.DB.IExportContextBase
+	internal partial class IExportContextManagedWrapper : Autodesk.Revit.Proxy.DB.IExportContextBase
 	{
 		/// <summary>
 		/// Subclasses cast this field to derived interfaces. The creators only build a subclass

@@ -20,7 +20,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represents the management operations available to an external parameter server implementation.
     /// </summary>
-    internal class IExternalParameterServerManagedWrapper : IExternalServerManagedWrapper, Proxy.DB.IExternalParameterServerBase
+    internal partial class IExternalParameterServerManagedWrapper : IExternalServerManagedWrapper, global::Autodesk.Revit.Proxy.DB.IExternalParameterServerBase
   {
 
 
@@ -28,7 +28,7 @@ namespace Autodesk.Revit.DB
     /// Native code calls this; each proxy argument is converted to its managed type before the
     /// add-in's server is called.
     /// </summary>
-    public virtual Proxy.DB.ParameterSelectionResultProxy SelectParameterWithDataType(Proxy.DB.DocumentProxy document, Proxy.DB.ForgeTypeIdProxy requiredDataType, Proxy.DB.ProjectParameterAccessProxy projectParameters, System.Collections.Generic.IList<System.String> paramNames, [MarshalAs(UnmanagedType.U1)] Boolean requiresCategoryBinding)
+    public virtual global::Autodesk.Revit.Proxy.DB.ParameterSelectionResultProxy SelectParameterWithDataType(global::Autodesk.Revit.Proxy.DB.DocumentProxy document, global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy requiredDataType, global::Autodesk.Revit.Proxy.DB.ProjectParameterAccessProxy projectParameters, System.Collections.Generic.IList<System.String> paramNames, [MarshalAs(UnmanagedType.U1)] Boolean requiresCategoryBinding)
     {
       Document documenttmpC_API_PUBLIC = null;
       InteropHelpers.ToDocument(document, ref documenttmpC_API_PUBLIC);
@@ -58,7 +58,7 @@ namespace Autodesk.Revit.DB
     /// Same flow as SelectParameterWithDataType, but it takes a list of data types to exclude
     /// instead of one required type.
     /// </summary>
-    public virtual Proxy.DB.ParameterSelectionResultProxy SelectParameterProhibitingDataTypes(Proxy.DB.DocumentProxy document, System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy> prohibitedDataTypes, Proxy.DB.ProjectParameterAccessProxy projectParameters, System.Collections.Generic.IList<System.String> paramNames, [MarshalAs(UnmanagedType.U1)] Boolean requiresCategoryBinding)
+    public virtual global::Autodesk.Revit.Proxy.DB.ParameterSelectionResultProxy SelectParameterProhibitingDataTypes(global::Autodesk.Revit.Proxy.DB.DocumentProxy document, System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy> prohibitedDataTypes, global::Autodesk.Revit.Proxy.DB.ProjectParameterAccessProxy projectParameters, System.Collections.Generic.IList<System.String> paramNames, [MarshalAs(UnmanagedType.U1)] Boolean requiresCategoryBinding)
     {
       Document documenttmpC_API_PUBLIC = null;
       InteropHelpers.ToDocument(document, ref documenttmpC_API_PUBLIC);
@@ -86,7 +86,7 @@ namespace Autodesk.Revit.DB
     /// Has no return value; any effect is whatever the server does to the converted document and
     /// parameter access.
     /// </summary>
-    public virtual void ManageParameters(Proxy.DB.DocumentProxy document, Proxy.DB.ProjectParameterAccessProxy projectParameters)
+    public virtual void ManageParameters(global::Autodesk.Revit.Proxy.DB.DocumentProxy document, global::Autodesk.Revit.Proxy.DB.ProjectParameterAccessProxy projectParameters)
     {
       Document documenttmpC_API_PUBLIC = null;
       InteropHelpers.ToDocument(document, ref documenttmpC_API_PUBLIC);

@@ -18,18 +18,18 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Provides a wrapper for the external parameter server facility implementation.
     /// </summary>
-    internal class IExternalParameterServerProxy : IExternalServerProxy, IExternalParameterServer
+    internal partial class IExternalParameterServerProxy : IExternalServerProxy, IExternalParameterServer
   {
     /// <summary>
     /// The native wrapper arrives untyped; an object of any other type becomes null through the
     /// cast rather than throwing.
     /// </summary>
-    internal IExternalParameterServerProxy(Object pNativeWrapper) : base(pNativeWrapper as Proxy.DB.IExternalParameterServerNativeWrapper) { }
+    internal IExternalParameterServerProxy(Object pNativeWrapper) : base(pNativeWrapper as global::Autodesk.Revit.Proxy.DB.IExternalParameterServerNativeWrapper) { }
 
     /// <summary>
     /// Returns null when the base holds a proxy that is not an external parameter server native
     /// wrapper.
     /// </summary>
-    internal Proxy.DB.IExternalParameterServerNativeWrapper getProxyAsIExternalParameterServerBase() { return this.getProxy() as Proxy.DB.IExternalParameterServerNativeWrapper; }
+    internal global::Autodesk.Revit.Proxy.DB.IExternalParameterServerNativeWrapper getProxyAsIExternalParameterServerBase() { return this.getProxy() as global::Autodesk.Revit.Proxy.DB.IExternalParameterServerNativeWrapper; }
     }
 }

@@ -20,7 +20,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Internal API for managing an external resource server implementation.
     /// </summary>
-    internal class IExternalResourceServerInternalManagedWrapper : IExternalResourceServerManagedWrapper,  Proxy.DB.IExternalResourceServerInternalBase
+    internal partial class IExternalResourceServerInternalManagedWrapper : IExternalResourceServerManagedWrapper,  global::Autodesk.Revit.Proxy.DB.IExternalResourceServerInternalBase
     {
 
   
@@ -28,7 +28,7 @@ namespace Autodesk.Revit.DB
     /// The U1 marshalling makes the bool a single byte, which matches what the native side expects.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)] 
-    public virtual Boolean CanHandleModelPath(Proxy.DB.ModelPathProxy modelPath, Proxy.DB.ExternalResourceTypeProxy resourceType, [MarshalAs(UnmanagedType.U1)] Boolean isForFileOpen)
+    public virtual Boolean CanHandleModelPath(global::Autodesk.Revit.Proxy.DB.ModelPathProxy modelPath, global::Autodesk.Revit.Proxy.DB.ExternalResourceTypeProxy resourceType, [MarshalAs(UnmanagedType.U1)] Boolean isForFileOpen)
     {
       Autodesk.Revit.DB.ModelPath modelPathtmpC_API_PUBLIC = null;
       InteropHelpers.ToModelPath(modelPath, ref modelPathtmpC_API_PUBLIC);
@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// A null reference from the server becomes a null proxy.
     /// </summary>
-    public virtual Proxy.DB.ExternalResourceReferenceProxy GetExternalResourceReferenceFromModelPath(Proxy.DB.ModelPathProxy modelPath, Proxy.DB.ExternalResourceTypeProxy resourceType)
+    public virtual global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceProxy GetExternalResourceReferenceFromModelPath(global::Autodesk.Revit.Proxy.DB.ModelPathProxy modelPath, global::Autodesk.Revit.Proxy.DB.ExternalResourceTypeProxy resourceType)
     {
       Autodesk.Revit.DB.ModelPath modelPathtmpC_API_PUBLIC = null;
       InteropHelpers.ToModelPath(modelPath, ref modelPathtmpC_API_PUBLIC);
@@ -83,7 +83,7 @@ namespace Autodesk.Revit.DB
   
 
     [return: MarshalAs(UnmanagedType.U1)] 
-    public virtual Boolean ResourceNeedsUpdateForWorksharing(Proxy.DB.ExternalResourceReferenceProxy resource)
+    public virtual Boolean ResourceNeedsUpdateForWorksharing(global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceProxy resource)
     {
       ExternalResourceReference resourcetmpC_API_PUBLIC = null;
       InteropHelpers.ToExternalResourceReference(resource, ref resourcetmpC_API_PUBLIC);
@@ -101,7 +101,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// A null result from the server becomes a null proxy.
     /// </summary>
-    public virtual Proxy.DB.ExternalResourceReferenceUpdatedDataForWorksharingProxy GetUpdatedResourceDataForWorksharing(Proxy.DB.ExternalResourceReferenceProxy resource)
+    public virtual global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceUpdatedDataForWorksharingProxy GetUpdatedResourceDataForWorksharing(global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceProxy resource)
     {
       ExternalResourceReference resourcetmpC_API_PUBLIC = null;
       InteropHelpers.ToExternalResourceReference(resource, ref resourcetmpC_API_PUBLIC);
@@ -146,7 +146,7 @@ namespace Autodesk.Revit.DB
     /// Native load data is converted into a managed list before the server sees it; any changes the
     /// server makes to that list may not reach the native side.
     /// </summary>
-    public virtual void PreProcessResources(System.Collections.Generic.IList<Proxy.DB.ExternalResourceLoadDataProxy> loadData)
+    public virtual void PreProcessResources(System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ExternalResourceLoadDataProxy> loadData)
     {
       System.Collections.Generic.IList<ExternalResourceLoadData> loadDatatmpC_API_PUBLIC = null;
       _api_publictype_tag_ilist _api_publictype_tag_ilist_lInst__tmpC_API_PUBLIC = default(_api_publictype_tag_ilist);

@@ -16,12 +16,12 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Provides a wrapper for the external resource server facility implementation.
     /// </summary>
-    internal class IExternalResourceServerInternalProxy : IExternalResourceServerProxy, IExternalResourceServerInternal
+    internal partial class IExternalResourceServerInternalProxy : IExternalResourceServerProxy, IExternalResourceServerInternal
     {
       /// <summary>
       /// Returns null when the held proxy is not the internal native wrapper; this class adds no
       /// constructor of its own.
       /// </summary>
-      internal Proxy.DB.IExternalResourceServerInternalNativeWrapper getProxyAsIExternalResourceServerInternalBase() { return this.getProxy() as Proxy.DB.IExternalResourceServerInternalNativeWrapper; }
+      internal global::Autodesk.Revit.Proxy.DB.IExternalResourceServerInternalNativeWrapper getProxyAsIExternalResourceServerInternalBase() { return this.getProxy() as global::Autodesk.Revit.Proxy.DB.IExternalResourceServerInternalNativeWrapper; }
     }
 }

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB {
 	/// Adapts a managed IExternalResourceServer to the native server interface by converting each
 	/// proxy argument to its managed type before forwarding.
 	/// </summary>
-	internal class IExternalResourceServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.IExternalResourceServerBase
+	internal partial class IExternalResourceServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.IExternalResourceServerBase
 	{
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public virtual bool SupportsExternalResourceType(Autodesk.Revit.Proxy.DB.ExternalResourceTypeProxy type)

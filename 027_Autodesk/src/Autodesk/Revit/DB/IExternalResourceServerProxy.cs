@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Resource-server proxy; owned or weak access to the native server is inherited from
     /// IExternalServerProxy.
     /// </summary>
-    internal class IExternalResourceServerProxy : IExternalServerProxy, IExternalResourceServer
+    internal partial class IExternalResourceServerProxy : IExternalServerProxy, IExternalResourceServer
     {
         // Methods
         internal unsafe IExternalResourceServerProxy(global::IExternalResourceServer* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((global::IExternalServer*) @object, owned)

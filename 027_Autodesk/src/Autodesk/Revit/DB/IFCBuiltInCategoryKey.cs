@@ -21,11 +21,11 @@ namespace Autodesk.Revit.DB
 /// </summary>
 public class IFCBuiltInCategoryKey: IDisposable
 {
-  internal Proxy.DB.IFCBuiltInCategoryKeyProxy m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.IFCBuiltInCategoryKeyProxy m_proxy;
 
   internal IFCBuiltInCategoryKey(Object proxy)
   {
-    m_proxy = proxy as Proxy.DB.IFCBuiltInCategoryKeyProxy;
+    m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.IFCBuiltInCategoryKeyProxy;
   }
   
 
@@ -81,12 +81,12 @@ public class IFCBuiltInCategoryKey: IDisposable
 
   
   #region "Internal API only"
-  internal Proxy.DB.IFCBuiltInCategoryKeyProxy getProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.IFCBuiltInCategoryKeyProxy getProxy() 
   {
     return m_proxy; 
   }
   
-  internal Proxy.DB.IFCBuiltInCategoryKeyProxy getProxyAsIFCBuiltInCategoryKeyProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.IFCBuiltInCategoryKeyProxy getProxyAsIFCBuiltInCategoryKeyProxy() 
   { 
     return m_proxy; 
   }

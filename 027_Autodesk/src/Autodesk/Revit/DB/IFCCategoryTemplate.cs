@@ -16,12 +16,12 @@ namespace Autodesk.Revit.DB
   /// <summary>
 /// Stores the project IFC Categories Template.
 /// </summary>
-public class IFCCategoryTemplate: Element
+public partial class IFCCategoryTemplate: Element
 {
     /// <summary>
     /// Wraps an existing native proxy; an object of the wrong type gives the base a null proxy.
     /// </summary>
-    internal IFCCategoryTemplate(Object proxy): base(proxy as Proxy.DB.IFCCategoryTemplateProxy)
+    internal IFCCategoryTemplate(Object proxy): base(proxy as global::Autodesk.Revit.Proxy.DB.IFCCategoryTemplateProxy)
     {
     }
     
@@ -37,6 +37,6 @@ public class IFCCategoryTemplate: Element
     /// <summary>
     /// Returns null if the base proxy is not an IFCCategoryTemplateProxy.
     /// </summary>
-    internal Proxy.DB.IFCCategoryTemplateProxy getProxyAsIFCCategoryTemplateProxy() { return this.getProxy() as Proxy.DB.IFCCategoryTemplateProxy; }
+    internal global::Autodesk.Revit.Proxy.DB.IFCCategoryTemplateProxy getProxyAsIFCCategoryTemplateProxy() { return this.getProxy() as global::Autodesk.Revit.Proxy.DB.IFCCategoryTemplateProxy; }
 }
 }

@@ -23,11 +23,11 @@ internal class IFCConfigurationUpgradeData: IDisposable
   /// <summary>
   /// Null if the constructor was given an object of another proxy type.
   /// </summary>
-  internal Proxy.DB.IFCConfigurationUpgradeDataProxy m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.IFCConfigurationUpgradeDataProxy m_proxy;
 
   internal IFCConfigurationUpgradeData(Object proxy)
   {
-    m_proxy = proxy as Proxy.DB.IFCConfigurationUpgradeDataProxy;
+    m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.IFCConfigurationUpgradeDataProxy;
   }
   
 
@@ -96,12 +96,12 @@ internal class IFCConfigurationUpgradeData: IDisposable
 
   
   #region "Internal API only"
-  internal Proxy.DB.IFCConfigurationUpgradeDataProxy getProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.IFCConfigurationUpgradeDataProxy getProxy() 
   {
     return m_proxy; 
   }
   
-  internal Proxy.DB.IFCConfigurationUpgradeDataProxy getProxyAsIFCConfigurationUpgradeDataProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.IFCConfigurationUpgradeDataProxy getProxyAsIFCConfigurationUpgradeDataProxy() 
   { 
     return m_proxy; 
   }

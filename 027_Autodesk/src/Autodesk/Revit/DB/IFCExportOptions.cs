@@ -62,7 +62,7 @@ namespace Autodesk.Revit.DB
             // this object.
             GC.SuppressFinalize(this);
         }
-        protected unsafe global::IFCExportOptions* getNativeObject() {
+        private protected unsafe global::IFCExportOptions* getNativeObject() {
             return m_pOwnedObject;
         }
         unsafe internal global::IFCExportOptions* getNativeObjectAsIFCExportOptions() {

@@ -16,12 +16,12 @@ namespace Autodesk.Revit.DB
   /// <summary>
 /// Stores the mapping between a Revit shared parameter and an IFC parameter.
 /// </summary>
-public class IFCParameterTemplate: Element
+public partial class IFCParameterTemplate: Element
 {
     /// <summary>
     /// Wraps an existing proxy; an object of the wrong type gives the base a null proxy.
     /// </summary>
-    internal IFCParameterTemplate(Object proxy): base(proxy as Proxy.DB.IFCParameterTemplateProxy)
+    internal IFCParameterTemplate(Object proxy): base(proxy as global::Autodesk.Revit.Proxy.DB.IFCParameterTemplateProxy)
     {
     }
     
@@ -37,6 +37,6 @@ public class IFCParameterTemplate: Element
     /// <summary>
     /// Returns null if the base proxy is of a different type.
     /// </summary>
-    internal Proxy.DB.IFCParameterTemplateProxy getProxyAsIFCParameterTemplateProxy() { return this.getProxy() as Proxy.DB.IFCParameterTemplateProxy; }
+    internal global::Autodesk.Revit.Proxy.DB.IFCParameterTemplateProxy getProxyAsIFCParameterTemplateProxy() { return this.getProxy() as global::Autodesk.Revit.Proxy.DB.IFCParameterTemplateProxy; }
 }
 }

@@ -21,11 +21,11 @@ namespace Autodesk.Revit.DB
 /// </summary>
 public class IFCPropertyMappingInfo: IDisposable
 {
-  internal Proxy.DB.IFCPropertyMappingInfoProxy m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.IFCPropertyMappingInfoProxy m_proxy;
 
   internal IFCPropertyMappingInfo(Object proxy)
   {
-    m_proxy = proxy as Proxy.DB.IFCPropertyMappingInfoProxy;
+    m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.IFCPropertyMappingInfoProxy;
   }
   
 
@@ -108,12 +108,12 @@ public class IFCPropertyMappingInfo: IDisposable
 
   
   #region "Internal API only"
-  internal Proxy.DB.IFCPropertyMappingInfoProxy getProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.IFCPropertyMappingInfoProxy getProxy() 
   {
     return m_proxy; 
   }
   
-  internal Proxy.DB.IFCPropertyMappingInfoProxy getProxyAsIFCPropertyMappingInfoProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.IFCPropertyMappingInfoProxy getProxyAsIFCPropertyMappingInfoProxy() 
   { 
     return m_proxy; 
   }

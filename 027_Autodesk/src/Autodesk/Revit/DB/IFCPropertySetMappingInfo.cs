@@ -20,11 +20,11 @@ namespace Autodesk.Revit.DB
 /// </summary>
 public class IFCPropertySetMappingInfo: IDisposable
 {
-  internal Proxy.DB.IFCPropertySetMappingInfoProxy m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.IFCPropertySetMappingInfoProxy m_proxy;
 
   internal IFCPropertySetMappingInfo(Object proxy)
   {
-    m_proxy = proxy as Proxy.DB.IFCPropertySetMappingInfoProxy;
+    m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.IFCPropertySetMappingInfoProxy;
   }
   
 
@@ -79,12 +79,12 @@ public class IFCPropertySetMappingInfo: IDisposable
 
   
   #region "Internal API only"
-  internal Proxy.DB.IFCPropertySetMappingInfoProxy getProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.IFCPropertySetMappingInfoProxy getProxy() 
   {
     return m_proxy; 
   }
   
-  internal Proxy.DB.IFCPropertySetMappingInfoProxy getProxyAsIFCPropertySetMappingInfoProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.IFCPropertySetMappingInfoProxy getProxyAsIFCPropertySetMappingInfoProxy() 
   { 
     return m_proxy; 
   }

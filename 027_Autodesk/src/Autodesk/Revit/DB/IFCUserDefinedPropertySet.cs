@@ -16,12 +16,12 @@ namespace Autodesk.Revit.DB
   /// <summary>
 /// Represents a New IFC Property Set object to generate IFC Property Set per Revit Element.
 /// </summary>
-public class IFCUserDefinedPropertySet: Element
+public partial class IFCUserDefinedPropertySet: Element
 {
     /// <summary>
     /// Can be built only from an existing proxy; there is no public constructor taking a document.
     /// </summary>
-    internal IFCUserDefinedPropertySet(Object proxy): base(proxy as Proxy.DB.IFCUserDefinedPropertySetProxy)
+    internal IFCUserDefinedPropertySet(Object proxy): base(proxy as global::Autodesk.Revit.Proxy.DB.IFCUserDefinedPropertySetProxy)
     {
     }
     
@@ -30,6 +30,6 @@ public class IFCUserDefinedPropertySet: Element
     /// <summary>
     /// Returns null if the base proxy is not an IFCUserDefinedPropertySetProxy.
     /// </summary>
-    internal Proxy.DB.IFCUserDefinedPropertySetProxy getProxyAsIFCUserDefinedPropertySetProxy() { return this.getProxy() as Proxy.DB.IFCUserDefinedPropertySetProxy; }
+    internal global::Autodesk.Revit.Proxy.DB.IFCUserDefinedPropertySetProxy getProxyAsIFCUserDefinedPropertySetProxy() { return this.getProxy() as global::Autodesk.Revit.Proxy.DB.IFCUserDefinedPropertySetProxy; }
 }
 }

@@ -3,6 +3,8 @@ using System;
 
 namespace Autodesk.Revit.DB
 {
+    using FailuresAccessorProxy = global::Autodesk.Revit.Proxy.DB.FailuresAccessorProxy;
+    using FailureProcessingResultProxy = global::Autodesk.Revit.Proxy.DB.FailureProcessingResultProxy;
   internal class IFailuresPreprocessorManagedWrapper : IFailuresPreprocessorBase
   {
     protected IFailuresPreprocessor m_managedInstance;

@@ -6,6 +6,9 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using FailuresAccessorProxy = global::Autodesk.Revit.Proxy.DB.FailuresAccessorProxy;
+    using FailureProcessingResultProxy = global::Autodesk.Revit.Proxy.DB.FailureProcessingResultProxy;
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
     /// <summary>
     /// The managed wrapper for an IFailuresProcessor instance.
     /// </summary>

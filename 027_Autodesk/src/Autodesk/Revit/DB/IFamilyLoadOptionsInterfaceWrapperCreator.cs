@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB
     {
       // Returns null when the object does not implement IFamilyLoadOptions, so the map lookup can
       // try other paths.
-      Autodesk.Revit.DB.IFamilyLoadOptions familyLoadOptionsObj = interfaceObject as Autodesk.Revit.DB.IFamilyLoadOptions;
+      global::Autodesk.Revit.IFamilyLoadOptions familyLoadOptionsObj = interfaceObject as global::Autodesk.Revit.IFamilyLoadOptions;
       if (null != familyLoadOptionsObj)
       {
         return new IFamilyLoadOptionsManagedWrapper(familyLoadOptionsObj);
@@ -43,7 +43,7 @@ namespace Autodesk.Revit.DB
 
       // Registration happens in the constructor, so construction alone has the side effect of
       // adding to the map.
-      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::Autodesk.Revit.DB.IFamilyLoadOptions), this);
+      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::IFamilyLoadOptions), this);
     }
 
   }// end of class IFamilyLoadOptionsInterfaceWrapperCreator

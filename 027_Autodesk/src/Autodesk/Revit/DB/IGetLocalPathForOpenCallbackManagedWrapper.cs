@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB {
+    using ExternalResourceReferenceProxy = global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceProxy;
   /// <summary>
   /// Adapts an add-in's managed callback so native code can call it through the base type; the
   /// wrapped instance is fixed at construction.

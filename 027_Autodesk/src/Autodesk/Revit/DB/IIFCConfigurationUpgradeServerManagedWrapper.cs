@@ -4,10 +4,12 @@ using Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit.DB.Visual;
 
 namespace Autodesk.Revit.DB {
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
+    using IFCConfigurationUpgradeDataProxy = global::Autodesk.Revit.Proxy.DB.IFCConfigurationUpgradeDataProxy;
   /// <summary>
   /// Forwards native upgrade requests to the add-in server held by the base wrapper.
   /// </summary>
-  internal class IIFCConfigurationUpgradeServerManagedWrapper : IExternalServerManagedWrapper, IIFCConfigurationUpgradeServerBase
+  internal partial class IIFCConfigurationUpgradeServerManagedWrapper : IExternalServerManagedWrapper, IIFCConfigurationUpgradeServerBase
   {
     public virtual bool PerformUpgrade(DocumentProxy document, IFCConfigurationUpgradeDataProxy data)
     {

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB {
   /// <summary>
   /// Managed view of a native upgrade server, exposed as the managed interface.
   /// </summary>
-  internal class IIFCConfigurationUpgradeServerProxy:Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IIFCConfigurationUpgradeServer
+  internal partial class IIFCConfigurationUpgradeServerProxy:Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IIFCConfigurationUpgradeServer
   {
     internal IIFCConfigurationUpgradeServerProxy( object pNativeWrapper )
     : base( pNativeWrapper as IIFCConfigurationUpgradeServerNativeWrapper )

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB {
+    using ModelPathProxy = global::Autodesk.Revit.Proxy.DB.ModelPathProxy;
   /// <summary>
   /// Forwards native access checks to the add-in validation server.
   /// </summary>
-  internal class IModelAccessValidationServerManagedWrapper : IExternalServerManagedWrapper, IModelAccessValidationServerBase
+  internal partial class IModelAccessValidationServerManagedWrapper : IExternalServerManagedWrapper, IModelAccessValidationServerBase
   {
     public virtual bool IsAllowedToAccess(ModelPathProxy modelPath)
     {

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB {
   /// <summary>
   /// Managed view of a native model access validation server.
   /// </summary>
-  internal class IModelAccessValidationServerProxy:Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IModelAccessValidationServer
+  internal partial class IModelAccessValidationServerProxy:Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IModelAccessValidationServer
   {
     internal IModelAccessValidationServerProxy( object pNativeWrapper )
     : base( pNativeWrapper as IModelAccessValidationServerNativeWrapper )

@@ -2,10 +2,12 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using PointNodeProxy = global::Autodesk.Revit.Proxy.DB.PointNodeProxy;
+    using RenderNodeActionProxy = global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy;
 	/// <summary>
 	/// Adds the point callback to the export-context-base wrapper.
 	/// </summary>
-	internal class IModelExportContextManagedWrapper : IExportContextBaseManagedWrapper, IModelExportContextBase
+	internal partial class IModelExportContextManagedWrapper : IExportContextBaseManagedWrapper, IModelExportContextBase
 	{
 		public virtual RenderNodeActionProxy OnPoint(PointNodeProxy node)
 		{

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Proxy for a native model export context. It adds only the typed getter.
 	/// </summary>
-	internal class IModelExportContextProxy : IExportContextBaseProxy, IModelExportContext
+	internal partial class IModelExportContextProxy : IExportContextBaseProxy, IModelExportContext
 	{
 		/// <summary>
 		/// This returns null unless the held proxy is a model-export native wrapper.

@@ -2,10 +2,12 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using SolidNodeProxy = global::Autodesk.Revit.Proxy.DB.SolidNodeProxy;
+    using RenderNodeActionProxy = global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy;
 	/// <summary>
 	/// Adds solid begin and end callbacks to the model export wrapper.
 	/// </summary>
-	internal class IModelExportContextWithSolidManagedWrapper : IModelExportContextManagedWrapper, IModelExportContextWithSolidBase
+	internal partial class IModelExportContextWithSolidManagedWrapper : IModelExportContextManagedWrapper, IModelExportContextWithSolidBase
 	{
 		/// <summary>
 		/// The returned action is passed back to the native side and applies to this solid node.

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Proxy for a native model export context that has solid callbacks.
 	/// </summary>
-	internal class IModelExportContextWithSolidProxy : IModelExportContextProxy, IModelExportContextWithSolid
+	internal partial class IModelExportContextWithSolidProxy : IModelExportContextProxy, IModelExportContextWithSolid
 	{
 		/// <summary>
 		/// This returns null when the native wrapper is of another type.

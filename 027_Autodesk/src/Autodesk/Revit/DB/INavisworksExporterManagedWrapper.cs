@@ -3,11 +3,13 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB {
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
+    using NavisworksExportOptionsProxy = global::Autodesk.Revit.Proxy.DB.NavisworksExportOptionsProxy;
   /// <summary>
   /// Forwards native export requests to the add-in exporter; folder and name strings pass through
   /// unchanged.
   /// </summary>
-  internal class INavisworksExporterManagedWrapper : IExternalServerManagedWrapper, INavisworksExporterBase
+  internal partial class INavisworksExporterManagedWrapper : IExternalServerManagedWrapper, INavisworksExporterBase
   {
     public virtual void Export(DocumentProxy document, string folder, string name, NavisworksExportOptionsProxy options)
     {

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents a service object used by Revit to export document views to Navisworks.
   /// </summary>
-  internal class INavisworksExporterProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, INavisworksExporter
+  internal partial class INavisworksExporterProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, INavisworksExporter
   {
     /// <summary>
     /// The native exporter is upcast to IExternalServer, and the base owns it when the owned flag

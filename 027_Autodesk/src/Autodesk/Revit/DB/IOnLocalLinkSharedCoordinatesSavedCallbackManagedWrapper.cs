@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB {
+    using ExternalResourceReferenceProxy = global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceProxy;
   /// <summary>
   /// Adapts an add-in callback told when a local link's shared coordinates were saved.
   /// </summary>

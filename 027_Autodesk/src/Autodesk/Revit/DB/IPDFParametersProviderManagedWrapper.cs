@@ -4,6 +4,11 @@ using Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.DB {
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
+    using ElementIdProxy = global::Autodesk.Revit.Proxy.DB.ElementIdProxy;
+    using TransformProxy = global::Autodesk.Revit.Proxy.DB.TransformProxy;
+    using PDFParameterProxy = global::Autodesk.Revit.Proxy.DB.PDFParameterProxy;
+    using BoundingBoxUVProxy = global::Autodesk.Revit.Proxy.DB.BoundingBoxUVProxy;
   /// <summary>
   /// Adapts an add-in PDF parameters provider so native export can query it per view region, per
   /// element, and for page size.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB {
   /// <summary>
   /// Owns a native PDF parameters provider wrapper and releases it on explicit disposal.
   /// </summary>
-  internal class IPDFParametersProviderProxy: IPDFParametersProvider, IDisposable
+  internal partial class IPDFParametersProviderProxy: IPDFParametersProvider, IDisposable
   {
     private IPDFParametersProviderNativeWrapper m_proxy;
     internal IPDFParametersProviderProxy( object pNativeWrapper )

@@ -3,6 +3,9 @@ using System.Diagnostics.CodeAnalysis;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB {
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
+    using ElementIdProxy = global::Autodesk.Revit.Proxy.DB.ElementIdProxy;
+    using UpdaterIdProxy = global::Autodesk.Revit.Proxy.DB.UpdaterIdProxy;
 //
 //  class IParamDefExternalButtonValueProviderManagedWrapper
 //

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB {
 //
 //  class IParamDefExternalButtonValueProviderProxy
 //
-internal class IParamDefExternalButtonValueProviderProxy : IParamDefExternalButtonValueProvider, IDisposable
+internal partial class IParamDefExternalButtonValueProviderProxy : IParamDefExternalButtonValueProvider, IDisposable
 {
   //
   // Construction/Destruction

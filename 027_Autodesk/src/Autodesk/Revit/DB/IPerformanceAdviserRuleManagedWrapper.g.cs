@@ -3,6 +3,9 @@ using System.Diagnostics.CodeAnalysis;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB {
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
+    using ElementProxy = global::Autodesk.Revit.Proxy.DB.ElementProxy;
+    using ElementFilterProxy = global::Autodesk.Revit.Proxy.DB.ElementFilterProxy;
 //
 //  class IPerformanceAdviserRuleManagedWrapper
 //

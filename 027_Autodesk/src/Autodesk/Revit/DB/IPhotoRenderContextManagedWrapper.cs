@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Adds no callbacks. It only narrows the managed instance to IPhotoRenderContext.
 	/// </summary>
-	internal class IPhotoRenderContextManagedWrapper : IExportContextManagedWrapper, IPhotoRenderContextBase
+	internal partial class IPhotoRenderContextManagedWrapper : IExportContextManagedWrapper, IPhotoRenderContextBase
 	{
 		internal IPhotoRenderContext getManagedIPhotoRenderContext()
 		{

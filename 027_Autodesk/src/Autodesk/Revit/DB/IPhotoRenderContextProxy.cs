@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Proxy for a native photo-render context. It exposes it as IPhotoRenderContext.
 	/// </summary>
-	internal class IPhotoRenderContextProxy : IExportContextProxy, IPhotoRenderContext
+	internal partial class IPhotoRenderContextProxy : IExportContextProxy, IPhotoRenderContext
 	{
 		internal IPhotoRenderContextProxy(object pNativeWrapper)
 			: base(pNativeWrapper as IPhotoRenderContextNativeWrapper)

@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
     {
 
       // Maps IPrintSetting to this creator.
-      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::Autodesk.Revit.DB.IPrintSetting), this);
+      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::IPrintSetting), this);
     }
 
   }// end of class IPrintSettingInterfaceWrapperCreator

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// External server proxy for site insert. The native wrapper is passed to the base class.
     /// </summary>
-    internal class ISiteInsertServerProxy : IExternalServerProxy, ISiteInsertServer
+    internal partial class ISiteInsertServerProxy : IExternalServerProxy, ISiteInsertServer
     {
         internal ISiteInsertServerProxy(object pNativeWrapper)
            : base(pNativeWrapper as ISiteInsertServerNativeWrapper)

@@ -1,4 +1,3 @@
-using Module1 = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454;
 
 namespace Autodesk.Revit.DB
 {
@@ -29,7 +28,7 @@ namespace Autodesk.Revit.DB
       // Module1.bgor fills this through ref. If it leaves the variable unset, the callback
       // receives a null document.
       Autodesk.Revit.DB.Document managedDocument = null;
-Module1.bgor(document, ref managedDocument);
+Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.bgor(document, ref managedDocument);
       // Exceptions from the user callback are not caught here and propagate to the caller of
       // OnCommitted.
       m_managedInstance.OnCommitted(managedDocument, strTransactionName);
@@ -42,7 +41,7 @@ Module1.bgor(document, ref managedDocument);
     public  virtual void OnRolledBack(Autodesk.Revit.Proxy.DB.DocumentProxy document, string strTransactionName)
     {
       Autodesk.Revit.DB.Document managedDocument = null;
-Module1.bgor(document, ref managedDocument);
+Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.bgor(document, ref managedDocument);
       m_managedInstance.OnRolledBack(managedDocument, strTransactionName);
       // Keeps the wrapper reachable until the user callback has returned.
       System.GC.KeepAlive(this);

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Provides an interface that is transient-element-based.
     /// </summary>
-    internal class ITransientElementMakerProxy : ITransientElementMaker, System.IDisposable
+    internal partial class ITransientElementMakerProxy : ITransientElementMaker, System.IDisposable
     {
         /// <summary>
         /// This holds a native wrapper object, not a managed ITransientElementMaker. It is disposed

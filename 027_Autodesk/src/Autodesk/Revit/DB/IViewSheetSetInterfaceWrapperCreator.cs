@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
     {
 
       // Maps IViewSheetSet to this creator.
-      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::Autodesk.Revit.DB.IViewSheetSet), this);
+      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::IViewSheetSet), this);
     }
 
   }// end of class IViewSheetSetInterfaceWrapperCreator

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB;
 /// <summary>
 /// Managed element for an image instance; the native proxy is stored in the base Element.
 /// </summary>
-public class ImageInstance : Element
+public partial class ImageInstance : Element
 {
   internal ImageInstance(object proxy)
     : base(proxy as Autodesk.Revit.Proxy.DB.ImageInstanceProxy)

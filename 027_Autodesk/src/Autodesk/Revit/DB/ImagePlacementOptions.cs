@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB;
+    using BoxPlacement = global::Autodesk.Revit.Enums.BoxPlacement;
 
 /// <summary>
 /// Options for placing an image; the wrapper owns its native proxy and frees it on Dispose.

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Adds no native state of its own; release is a no-op.
 	/// </summary>
-	public class ImageView : ViewDrafting
+	public partial class ImageView : ViewDrafting
 	{
 		protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represent the importing option to be applied to a 3DM file.
     /// </summary>
-    public class ImportOptions3DM : BaseImportOptions
+    public partial class ImportOptions3DM : BaseImportOptions
     {
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents a type that can be instantiated in a Revit document.
   /// </summary>
-  public class InsertableObject : ElementType
+  public partial class InsertableObject : ElementType
   {
     #region Constructor
     /// <summary>

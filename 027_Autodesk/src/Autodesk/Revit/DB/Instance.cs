@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
 {
   /// <summary> Represents an insertable object that has been instantiated in a Revit document.
   /// </summary>
-  public class Instance : Element
+  public partial class Instance : Element
   {
     #region Constructor
     internal unsafe Instance(global::Instance* @object, [MarshalAs(UnmanagedType.U1)] bool owned)

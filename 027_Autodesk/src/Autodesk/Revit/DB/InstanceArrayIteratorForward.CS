@@ -3,7 +3,7 @@ using Native.Std70;
 
 namespace Autodesk.Revit.DB
 {
-    internal class InstanceArrayIteratorForward : InstanceArrayIterator
+    internal partial class InstanceArrayIteratorForward : InstanceArrayIterator
     {
         unsafe internal InstanceArrayIteratorForward(InstanceArray pContainer)
             : base(pContainer)

@@ -3,7 +3,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB
 {
-    internal class InstanceArrayIteratorReverse : InstanceArrayIterator
+    internal partial class InstanceArrayIteratorReverse : InstanceArrayIterator
     {
         unsafe internal InstanceArrayIteratorReverse(InstanceArray pContainer)
             : base(pContainer)

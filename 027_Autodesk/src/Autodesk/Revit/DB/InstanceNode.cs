@@ -5,7 +5,7 @@ using System.Runtime.ExceptionServices;
 /// <summary>
 /// Instance node wrapper over a group node; cleanup comes from the bases.
 /// </summary>
-public class InstanceNode : GroupNode
+public partial class InstanceNode : GroupNode
 {
   private void OnDisposing() {
     ReleaseUnmanagedResources(true);

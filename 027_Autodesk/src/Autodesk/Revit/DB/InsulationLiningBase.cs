@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// Shared base for the insulation and lining wrappers; the native pointer is stored as an CYVEVIA
     /// curve.
     /// </summary>
-    public class InsulationLiningBase : CYVEVIACurve
+    public partial class InsulationLiningBase : CYVEVIACurve
     {
         internal unsafe InsulationLiningBase(RbsInsulationLiningBase* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((RbsCurve*)@object, owned)
         {

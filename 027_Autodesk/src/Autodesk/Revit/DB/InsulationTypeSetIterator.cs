@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB
 		/// Enumerator over a native insulation type set; subclasses supply the direction through
 		/// the abstract iterator hooks.
 		/// </summary>
-		public abstract class InsulationTypeSetIterator : APIObject, IEnumerator
+		public abstract partial class InsulationTypeSetIterator : APIObject, IEnumerator
 		{
 			public virtual object Current
 			{

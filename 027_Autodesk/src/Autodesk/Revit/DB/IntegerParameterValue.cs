@@ -1,6 +1,7 @@
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using IntegerParameterValueProxy = global::Autodesk.Revit.Proxy.DB.IntegerParameterValueProxy;
 
 #nullable enable
 /// <summary>

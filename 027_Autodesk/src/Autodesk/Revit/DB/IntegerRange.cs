@@ -72,7 +72,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::IntegerRange* getNativeObject()
+		private protected unsafe global::IntegerRange* getNativeObject()
 		{
 			return this.m_pOwnedObject;
 		}
@@ -196,7 +196,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::KeyBasedTreeEntryError* getNativeObject()
+		private protected unsafe global::KeyBasedTreeEntryError* getNativeObject()
 		{
 			return this.m_pOwnedObject;
 		}
@@ -269,7 +269,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::KeyBasedTreeEntriesLoadResults* getNativeObject()
+		private protected unsafe global::KeyBasedTreeEntriesLoadResults* getNativeObject()
 		{
 			return this.m_pOwnedObject;
 		}
@@ -388,7 +388,7 @@ namespace Autodesk.Revit.DB
 	/// No constructors are declared at this level, so only the implicit default one exists; release
 	/// is done by the base class.
 	/// </summary>
-	public class KeynoteTable : KeyBasedTreeEntryTable
+	public partial class KeynoteTable : KeyBasedTreeEntryTable
 	{
 		protected new virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{

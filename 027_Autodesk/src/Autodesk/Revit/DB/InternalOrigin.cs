@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Element subclass; the base handles proxy lifetime.
     /// </summary>
-    public class InternalOrigin : Element
+    public partial class InternalOrigin : Element
     {
         internal InternalOrigin(object proxy)
             : base(proxy as Autodesk.Revit.Proxy.DB.InternalOriginProxy)

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// Forward iterator over an intersection result array; owns one 8-byte native iterator block,
     /// released by deleteIterator.
     /// </summary>
-    class IntersectionResultArrayIteratorForward : IntersectionResultArrayIterator
+    partial class IntersectionResultArrayIteratorForward : IntersectionResultArrayIterator
     {
         unsafe private NativeResultArrayIterator*
           m_pIterator;

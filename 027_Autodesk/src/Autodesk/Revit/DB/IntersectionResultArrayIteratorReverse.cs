@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// Reverse iterator over an intersection result array; owns one 8-byte native block holding a
     /// reversed position.
     /// </summary>
-    class IntersectionResultArrayIteratorReverse : IntersectionResultArrayIterator
+    partial class IntersectionResultArrayIteratorReverse : IntersectionResultArrayIterator
     {
         unsafe private Block8Record38*
           m_pIterator;

@@ -50,7 +50,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// The owned collection takes priority; the weak-link path throws if its target is gone.
         /// </summary>
-        protected unsafe global::KeyBasedTreeEntries* getNativeObject()
+        private protected unsafe global::KeyBasedTreeEntries* getNativeObject()
         {
             global::KeyBasedTreeEntries* ownedObject = this.m_pOwnedObject;
             if (ownedObject != null)

@@ -75,7 +75,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Returns null once the iterator has been disposed; callers must not use it after Dispose.
         /// </summary>
-        protected unsafe global::KeyBasedTreeEntriesIterator* getNativeObject()
+        private protected unsafe global::KeyBasedTreeEntriesIterator* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

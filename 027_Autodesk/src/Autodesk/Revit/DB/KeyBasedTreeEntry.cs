@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB
         /// The owned entry wins; otherwise the weak link is used, and that path throws if the entry
         /// no longer exists.
         /// </summary>
-        protected unsafe global::KeyBasedTreeEntry* getNativeObject()
+        private protected unsafe global::KeyBasedTreeEntry* getNativeObject()
         {
             global::KeyBasedTreeEntry* ownedObject = this.m_pOwnedObject;
             if (ownedObject != null)

@@ -38,7 +38,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::LayerModifier* getNativeObject()
+        private protected unsafe global::LayerModifier* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// A type contains information to calculate the layout arrangment.
     /// </summary>
-    public abstract class LayoutRule : APIObject
+    public abstract partial class LayoutRule : APIObject
     {
         #region Class member variables
 

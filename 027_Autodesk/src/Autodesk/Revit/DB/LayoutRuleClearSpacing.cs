@@ -6,6 +6,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.DB
 {
+    using BeamSystemJustifyType = global::Autodesk.Revit.Enums.BeamSystemJustifyType;
     /// <summary>
     /// A ClearSpacing Type contains information to calculate the layout arrangment.
     /// </summary>

@@ -5,6 +5,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.DB
 {
+    using BeamSystemJustifyType = global::Autodesk.Revit.Enums.BeamSystemJustifyType;
     /// <summary>
     /// A FixedDistance type contains information to calculate the layout arrangment.
     /// </summary>

@@ -3,12 +3,13 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {  
+    using LevelTypeProxy = global::Autodesk.Revit.Proxy.DB.LevelTypeProxy;
   /// <summary>
   /// The LevelType defines the type parameters of a Level element. Like all Element Types, 
   /// the LevelType is shared among all Level instances of this type (see Element.Id). 
   /// If you change a property on a LevelType, the change will be reflected in all Levels of this type.
   /// </summary>
-  public class LevelType : LineAndTextAttrSymbol
+  public partial class LevelType : LineAndTextAttrSymbol
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

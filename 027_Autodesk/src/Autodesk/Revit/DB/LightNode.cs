@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Adds no state; native ownership stays with ContentNode and RenderNode.
     /// </summary>
-    public class LightNode : ContentNode
+    public partial class LightNode : ContentNode
     {
         // Methods
         private void ReleaseOnDispose()

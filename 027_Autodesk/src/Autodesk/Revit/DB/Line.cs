@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// A representation of infinite or finite lines.
     /// </summary>
     /// <seealso cref="T:Autodesk.Revit.DB.Curve" />
-    public class Line : Curve
+    public partial class Line : Curve
     {
         /// <summary>
         /// Returns a curve bounded by 2 points.

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// This class is used to define a line pattern, which can be used to define Line Pattern
     /// </summary>
-    public class LinePattern : IDisposable
+    public partial class LinePattern : IDisposable
     {
         
         /// <summary>
@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Returns null once the pattern has been disposed.
         /// </summary>
-        unsafe protected global::LinePattern* getNativeObject()
+        unsafe private protected global::LinePattern* getNativeObject()
         {
             return m_pOwnedObject;
         }

@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
         /// Returns null after disposal, so callers must not use the segment once it has been
         /// disposed.
         /// </summary>
-        unsafe protected LineSeg* getNativeObject()
+        unsafe private protected LineSeg* getNativeObject()
         {
             return (LineSeg*) m_pOwnedObject;
         }

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB;
 /// <summary>
 /// Managed linear dimension; the proxy is stored in the base Dimension.
 /// </summary>
-public class LinearDimension : Dimension
+public partial class LinearDimension : Dimension
 {
   internal LinearDimension(object proxy)
     : base(proxy as Autodesk.Revit.Proxy.DB.LinearDimensionProxy)

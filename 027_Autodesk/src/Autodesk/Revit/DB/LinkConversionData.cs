@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents the parameters required to convert a linked document.
   /// </summary>
-  public class LinkConversionData : IDisposable
+  public partial class LinkConversionData : IDisposable
   {
     /// <summary>
     /// Weak handle used when no owned native object is held.
@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB
     /// The owned pointer wins; after release, the weak handle validates and resolves the native
     /// data.
     /// </summary>
-    protected unsafe RvtLinkConversionData *getNativeObject()
+    private protected unsafe RvtLinkConversionData *getNativeObject()
     {
       RvtLinkConversionData *result;
       RvtLinkConversionData *ownedObject = this.m_pOwnedObject;

@@ -5,7 +5,7 @@ using System.Runtime.ExceptionServices;
 /// <summary>
 /// Link node wrapper over a group node; cleanup comes from the bases.
 /// </summary>
-public class LinkNode : GroupNode
+public partial class LinkNode : GroupNode
 {
   private void OnDisposing() {
     ReleaseUnmanagedResources(true);

@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using LinkOperationsProxy = global::Autodesk.Revit.Proxy.DB.LinkOperationsProxy;
   /// <summary>
   /// Represents a base utility class used to perform transformation on linked files.
   /// </summary>

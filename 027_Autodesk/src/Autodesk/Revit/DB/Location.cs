@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Provides information about the location of an element in the project.
     /// </summary>
-    public class Location : APIObject
+    public partial class Location : APIObject
     {
         /// <summary>
         /// Returns the native element that hosts this location.

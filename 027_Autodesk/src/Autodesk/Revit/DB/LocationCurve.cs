@@ -7,6 +7,7 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.DB
 {
+    using LocationCurveProxy = global::Autodesk.Revit.Proxy.DB.LocationCurveProxy;
   /// <summary>
   /// This class represents Location object corresponding to a curve.
   /// </summary>

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
    /// <summary>
    /// Implements the ElementLogicalFilter as the logical intersection of a set of ElementFilters.
    /// </summary>
-   public class LogicalAndFilter : ElementLogicalFilter
+   public partial class LogicalAndFilter : ElementLogicalFilter
    {
       /// <summary>
       /// Does the clean-up work for the object. 

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
    /// <summary>
    /// Implements the ElementLogicalFilter as the logical union of a set of ElementFilters.
    /// </summary>
-   public class LogicalOrFilter : ElementLogicalFilter
+   public partial class LogicalOrFilter : ElementLogicalFilter
    {
       /// <summary>
       /// Does the clean-up work for the object. 

@@ -48,7 +48,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Falls back to the weak reference, which validates the target, when nothing is owned.
     /// </summary>
-    unsafe protected global::MassInstanceUtils* getNativeObject()
+    unsafe private protected global::MassInstanceUtils* getNativeObject()
     {
       global::MassInstanceUtils* object_;
       if (m_pOwnedObject != null)

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Wraps a native material node; ownership and release are handled by RenderNode.
     /// </summary>
-    public class MaterialNode : RenderNode
+    public partial class MaterialNode : RenderNode
     {
         // Methods
         internal unsafe MaterialNode(global::MaterialNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((global::RenderNode*) @object, owned)

@@ -68,7 +68,7 @@ namespace Autodesk.Revit.DB
 
 		private protected unsafe NativeBlock07* container()
 		{
-			return m_pContainer.container();
+			return (global::NativeBlock07*)(m_pContainer.container());
 		}
 
 		[HandleProcessCorruptedStateExceptions]

@@ -3,7 +3,7 @@ using Native.Std70;
 
 namespace Autodesk.Revit.DB
 {
-    internal class MeshArrayIteratorForward : MeshArrayIterator
+    internal partial class MeshArrayIteratorForward : MeshArrayIterator
     {
         unsafe internal MeshArrayIteratorForward(MeshArray pContainer)
             : base(pContainer)

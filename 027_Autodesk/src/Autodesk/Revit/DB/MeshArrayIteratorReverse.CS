@@ -3,7 +3,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB
 {
-    internal class MeshArrayIteratorReverse : MeshArrayIterator
+    internal partial class MeshArrayIteratorReverse : MeshArrayIterator
     {
         unsafe internal MeshArrayIteratorReverse(MeshArray pContainer)
             : base(pContainer)

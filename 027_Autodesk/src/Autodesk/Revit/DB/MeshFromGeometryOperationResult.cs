@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
     /// This object represents MeshFromGeometryOperationResult class
     /// </summary>
-    public class MeshFromGeometryOperationResult: IDisposable
+    public partial class MeshFromGeometryOperationResult: IDisposable
     {
         #region Class Members
 
@@ -87,7 +87,7 @@ namespace Autodesk.Revit.DB
         /// The owned pointer is preferred; otherwise the weak handle validates that the native
         /// result still exists.
         /// </summary>
-        protected unsafe global::MeshFromGeometryOperationResult* getNativeObject()
+        private protected unsafe global::MeshFromGeometryOperationResult* getNativeObject()
         {
             global::MeshFromGeometryOperationResult* pOwnedObject = m_pOwnedObject ;
 

@@ -3,11 +3,12 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ModelArcProxy = global::Autodesk.Revit.Proxy.DB.ModelArcProxy;
   /// <summary>
   /// This class represents a circular arc model curve that is contained in a given 
   /// group or in a family document.
   /// </summary>
-  public class ModelArc : ModelCurve
+  public partial class ModelArc : ModelCurve
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

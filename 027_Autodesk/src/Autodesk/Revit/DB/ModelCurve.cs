@@ -7,10 +7,11 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.DB
 {
+    using ModelCurveProxy = global::Autodesk.Revit.Proxy.DB.ModelCurveProxy;
   /// <summary>
   /// This class is a general representation of a ModelCurve element.
   /// </summary>
-  public class ModelCurve : CurveElement
+  public partial class ModelCurve : CurveElement
   {
     /// <summary>
     /// Sets the subcategory of a model and detail curve element

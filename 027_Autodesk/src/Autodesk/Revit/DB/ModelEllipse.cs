@@ -3,11 +3,12 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ModelEllipseProxy = global::Autodesk.Revit.Proxy.DB.ModelEllipseProxy;
   /// <summary>
   /// This class represents an Ellipse model curve that is contained in a given 
   /// group or in a family document.
   /// </summary>
-  public class ModelEllipse : ModelCurve
+  public partial class ModelEllipse : ModelCurve
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

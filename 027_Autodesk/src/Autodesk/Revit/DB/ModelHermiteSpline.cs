@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ModelHermiteSplineProxy = global::Autodesk.Revit.Proxy.DB.ModelHermiteSplineProxy;
   /// <summary>
   /// This class represents a Hermite spline model curve. 
   /// </summary>
-  public class ModelHermiteSpline : ModelCurve
+  public partial class ModelHermiteSpline : ModelCurve
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ModelLineProxy = global::Autodesk.Revit.Proxy.DB.ModelLineProxy;
   /// <summary>
   /// This class represents a linear model curve that is contained in a given group or family document.
   /// </summary>
-  public class ModelLine : ModelCurve
+  public partial class ModelLine : ModelCurve
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ModelNurbSplineProxy = global::Autodesk.Revit.Proxy.DB.ModelNurbSplineProxy;
   /// <summary>
   /// This class serves as a wrapper for a NURBS spline.
   /// </summary>
-  public class ModelNurbSpline : ModelCurve
+  public partial class ModelNurbSpline : ModelCurve
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB
 { /// <summary>
   /// Represents a Model Text element in the Autodesk Revit Family Editor.
   /// </summary>
-    public class ModelText : Element
+    public partial class ModelText : Element
     {
         internal unsafe ModelText(global::Text3dElem * @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) : base((global::Element *)@object, owned)
         {

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Curtain Mullion Class
     /// </summary>
-    public class Mullion : FamilyInstance
+    public partial class Mullion : FamilyInstance
     {
         internal Mullion( /*private*/ object proxy)
             : base(proxy as Autodesk.Revit.Proxy.DB.MullionProxy)

@@ -82,7 +82,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Returns null after disposal; callers must not use the result once the wrapper is disposed.
     /// </summary>
-    protected unsafe global::MultiReferenceAnnotationOptions * getNativeObject()
+    private protected unsafe global::MultiReferenceAnnotationOptions * getNativeObject()
     {
       return m_pOwnedObject  ;
     }

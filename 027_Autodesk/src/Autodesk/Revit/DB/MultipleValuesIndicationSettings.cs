@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Provides access to a MultipleValuesIndicationSettings's information.
     /// </summary>
-    public class MultipleValuesIndicationSettings : Autodesk.Revit.DB.Element
+    public partial class MultipleValuesIndicationSettings : Autodesk.Revit.DB.Element
     {	// constructor
         /// <summary>
         /// A proxy of another type reaches the base Element as null.

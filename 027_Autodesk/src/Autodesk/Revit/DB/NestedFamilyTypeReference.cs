@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB
 {
-    public class NestedFamilyTypeReference : Autodesk.Revit.DB.Element
+    public partial class NestedFamilyTypeReference : Autodesk.Revit.DB.Element
     {	// constructor
         /// <summary>
         /// A proxy of the wrong type is handed to the base as null.

@@ -1,6 +1,7 @@
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using NullParameterValueProxy = global::Autodesk.Revit.Proxy.DB.NullParameterValueProxy;
 
 #nullable enable
 /// <summary>

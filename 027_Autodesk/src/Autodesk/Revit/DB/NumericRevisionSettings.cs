@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using NumericRevisionSettingsProxy = global::Autodesk.Revit.Proxy.DB.NumericRevisionSettingsProxy;
     /// <summary>
     /// Numeric revision numbering settings backed by a native proxy. Dispose releases the proxy;
     /// the finalizer does not.

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represent the importing option to be applied to an OBJ file.
     /// </summary>
-    public class OBJImportOptions : BaseImportOptions
+    public partial class OBJImportOptions : BaseImportOptions
     {
 
         /// <summary>

@@ -67,7 +67,7 @@ namespace Autodesk.Revit.DB
           dBObject = new BindingMap((ParamBindingTracking*)pData);
       }
       else if (Module1.eviy(pRuntimeClass, Module1.evhm()))
-        dBObject = new Autodesk.Revit.Utility.Asset((RenderingAsset*)pData);
+        dBObject = new global::Autodesk.Revit.DB.Visual.Asset((RenderingAsset*)pData);
       else if (Module1.eviy(pRuntimeClass, Module1.evhl()))
         dBObject = new Autodesk.Revit.Utility.AssetProperties((AProperties*)pData);
       else if (Module1.eviy(pRuntimeClass, Module1.evhk()))
@@ -105,7 +105,7 @@ namespace Autodesk.Revit.DB
       else if (Module1.eviy(pRuntimeClass, Module1.evgu()))
         dBObject = new Autodesk.Revit.Utility.AssetPropertyUInt64((APropertyULonglong*)pData);
       else if (Module1.eviy(pRuntimeClass, Module1.evgt()))
-        dBObject = new Autodesk.Revit.Utility.AssetProperty((AProperty*)pData);
+        dBObject = new global::Autodesk.Revit.DB.Visual.AssetProperty((AProperty*)pData);
       else if (Module1.eviy(pRuntimeClass, Module1.evgs()))
         dBObject = new DefinitionFile((ExternalParamDatabase*)pData);
       else if (Module1.eviy(pRuntimeClass, Module1.evgr()))

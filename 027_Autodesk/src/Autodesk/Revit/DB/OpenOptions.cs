@@ -6,9 +6,6 @@ using System.Windows.Media.Media3D;
 using Autodesk.Revit.Exceptions;
 using Native.Layouts;
 using Native.Std70;
-using ArgumentException = Autodesk.Revit.Exceptions.ArgumentException;
-using ArgumentNullException = Autodesk.Revit.Exceptions.ArgumentNullException;
-using InvalidOperationException = Autodesk.Revit.Exceptions.InvalidOperationException;
 
 namespace Autodesk.Revit.DB
 {
@@ -27,7 +24,7 @@ namespace Autodesk.Revit.DB
             m_pOwnedObject = @object;
             if(@object == null)
             {
-                throw new ArgumentNullException(new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIOpenOptions.cpp" , 32 , "Autodesk::Revit::DB::OpenOptions::OpenOptions"), "object");
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIOpenOptions.cpp" , 32 , "Autodesk::Revit::DB::OpenOptions::OpenOptions"), "object");
             }
         }
 
@@ -59,7 +56,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        unsafe protected global::OpenOptions* getNativeObject()
+        unsafe private protected global::OpenOptions* getNativeObject()
         {
             return m_pOwnedObject;
         }
@@ -145,7 +142,7 @@ namespace Autodesk.Revit.DB
         {
             return GetEnumerator();
         }
-        unsafe protected global::CurveLoop* getNativeObject()
+        unsafe private protected global::CurveLoop* getNativeObject()
         {
             global::CurveLoop* pOwnedObject = this.m_pOwnedObject;
             // The owned pointer takes precedence. When it is null, the native object comes from
@@ -238,7 +235,7 @@ namespace Autodesk.Revit.DB
                 return this.Current;
             }
         }
-        unsafe protected CurveLoopCIter* getNativeObject()
+        unsafe private protected CurveLoopCIter* getNativeObject()
         {
             return m_pOwnedObject;
         }
@@ -291,7 +288,7 @@ try{
             // The base constructor has already received this pointer before the null check runs.
             if(@object == null)
             {
-                throw new InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 80 , "Autodesk::Revit::DB::Dimension::Dimension")), "Dimension construction failed.");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 80 , "Autodesk::Revit::DB::Dimension::Dimension")), "Dimension construction failed.");
             }
             initializeManagedDimension(@object);
             constructed = true;
@@ -312,7 +309,7 @@ finally
 try{
             if(@object == null)
             {
-                throw new InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 70 , "Autodesk::Revit::DB::Dimension::Dimension")), "Dimension construction failed.");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 70 , "Autodesk::Revit::DB::Dimension::Dimension")), "Dimension construction failed.");
             }
             initializeManagedDimension(@object);
             constructed = true;
@@ -356,7 +353,7 @@ finally
                     Parameter angleValue = get_Parameter(BuiltInParameter.DIM_VALUE_ANGLE);
                     if(angleValue == null)
                     {
-                        throw new InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 415 , "Autodesk::Revit::DB::Dimension::getValueParameter")), "Cannot get the BuiltInParameter DIM_VALUE_ANGLE.");
+                        throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 415 , "Autodesk::Revit::DB::Dimension::getValueParameter")), "Cannot get the BuiltInParameter DIM_VALUE_ANGLE.");
                     }
                     return angleValue;
                 case DimensionShape.ArcLength:
@@ -373,7 +370,7 @@ finally
                     Parameter lengthValue = get_Parameter(BuiltInParameter.DIM_VALUE_LENGTH);
                     if(lengthValue == null)
                     {
-                        throw new InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 426 , "Autodesk::Revit::DB::Dimension::getValueParameter")), "Cannot get the BuiltInParameter DIM_VALUE_LENGTH.");
+                        throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 426 , "Autodesk::Revit::DB::Dimension::getValueParameter")), "Cannot get the BuiltInParameter DIM_VALUE_LENGTH.");
                     }
                     return lengthValue;
             }
@@ -406,7 +403,7 @@ finally
         /// Same ownership scheme as CurveLoop: an owned pointer released on disposal or
         /// finalization, or a borrowed object reached through the weak reference.
         /// </summary>
-        public class SubTransaction : IDisposable
+        public partial class SubTransaction : IDisposable
     {
         readonly private SubTransactionWeakRef m_wpRefObject = null; //weak reference to the reference object
         unsafe private global::SubTransaction* m_pOwnedObject = null; //owned when pointer is not null
@@ -438,7 +435,7 @@ finally
                 this.m_pOwnedObject = null;
             }
         }
-        unsafe protected global::SubTransaction* getNativeObject()
+        unsafe private protected global::SubTransaction* getNativeObject()
         {
             global::SubTransaction* pOwnedObject = this.m_pOwnedObject;
             // The owned pointer takes precedence. When it is null, the weak reference supplies the
@@ -503,7 +500,7 @@ finally
                 // native storage.
                 if(IsReadOnly)
                 {
-                    throw new InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArray::Clear")) ,"Collection is read-only");
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArray::Clear")) ,"Collection is read-only");
                 }
                 Module1.ctpx(this.m_pContainer);
             }
@@ -552,7 +549,7 @@ finally
                 // including 0.
                 if(index < 0 || index >= Size)
                 {
-                    throw new ArgumentException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
+                    throw new Autodesk.Revit.Exceptions.ArgumentException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
                 }
                 {
                     // Items are read straight from native storage. The first word of the container
@@ -608,7 +605,7 @@ finally
                 // again after Reset.
                 if (!hasIterator())
                 {
-                    throw new InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArrayIterator::Current::get")), string.Empty);
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArrayIterator::Current::get")), string.Empty);
                 }
 
                 return fromIterator();
@@ -812,7 +809,7 @@ finally
                 // native storage.
                 if(IsReadOnly)
                 {
-                    throw new InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArray::Clear")) ,"Collection is read-only");
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArray::Clear")) ,"Collection is read-only");
                 }
                 Module1.dool(this.m_pContainer);
             }
@@ -858,7 +855,7 @@ finally
             {
                 if(index < 0 || index >= Size)
                 {
-                    throw new ArgumentException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
+                    throw new Autodesk.Revit.Exceptions.ArgumentException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
                 }
                 {
                     // Same layout as the dimension segment collection: base address from the
@@ -913,7 +910,7 @@ finally
                 // iterator exists then.
                 if (!hasIterator())
                 {
-                    throw new InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArrayIterator::Current::get")), string.Empty);
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArrayIterator::Current::get")), string.Empty);
                 }
 
                 return fromIterator();
@@ -1113,7 +1110,7 @@ finally
                 // native storage.
                 if(IsReadOnly)
                 {
-                    throw new InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIModelCurveArray.cpp" , 25 , "Autodesk::Revit::DB::ModelCurveArray::Clear")) ,"Collection is read-only");
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIModelCurveArray.cpp" , 25 , "Autodesk::Revit::DB::ModelCurveArray::Clear")) ,"Collection is read-only");
                 }
                 Module1.dorg(this.m_pContainer);
             }
@@ -1159,7 +1156,7 @@ finally
             {
                 if(index < 0 || index >= Size)
                 {
-                    throw new ArgumentException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIModelCurveArray.cpp" , 25 , "Autodesk::Revit::DB::ModelCurveArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
+                    throw new Autodesk.Revit.Exceptions.ArgumentException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIModelCurveArray.cpp" , 25 , "Autodesk::Revit::DB::ModelCurveArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
                 }
                 {
                     // Same 16-byte entry layout with the item at offset 8. Index 3 reads base +

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Wraps of APIGVisitorOptions object.
   /// </summary>
-  public class Options : APIObject
+  public partial class Options : APIObject
   {
     private unsafe APIGVisitorOptions* m_pAPIGVisitorOptions;
 

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
-    public class Outline : IDisposable
+    public partial class Outline : IDisposable
     {
         #region IDisposable Members
 
@@ -34,7 +34,7 @@ namespace Autodesk.Revit.DB
         #endregion
 
         #region Protected Method
-        protected unsafe global::Outline* getNativeObject()
+        private protected unsafe global::Outline* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
+    using PDFExportOptionsProxy = global::Autodesk.Revit.Proxy.PDFExportOptionsProxy;
   /// <exclude />
   public class PDFExportOptions : IDisposable
   {

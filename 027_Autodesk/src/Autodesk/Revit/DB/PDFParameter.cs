@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.DB {
+    using PDFParameterProxy = global::Autodesk.Revit.Proxy.DB.PDFParameterProxy;
   /// <summary>
   /// Owns a native PDF parameter proxy, released on explicit disposal only.
   /// </summary>

@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.DB {
+    using PDFParameterDictionaryProxy = global::Autodesk.Revit.Proxy.DB.PDFParameterDictionaryProxy;
   /// <summary>
   /// Owns a native PDF parameter dictionary proxy; it is released on explicit disposal only.
   /// </summary>

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB
 {
-	public class Panel : FamilyInstance
+	public partial class Panel : FamilyInstance
 	{
 		public PanelType PanelType
 		{

@@ -4,7 +4,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.DB {
-public class ParameterElement : Element
+public partial class ParameterElement : Element
 {
    internal ParameterElement(Object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.ParameterElementProxy)
    {

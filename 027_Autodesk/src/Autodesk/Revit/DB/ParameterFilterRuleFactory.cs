@@ -62,7 +62,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Gets the internal object.
         /// </summary>
-        protected unsafe global::ParameterFilterRuleFactory * getNativeObject()
+        private protected unsafe global::ParameterFilterRuleFactory * getNativeObject()
         {
             // Owned pointer wins; otherwise the weak handle validates and resolves the native
             // object on each call.

@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ParameterSelectionResultProxy = global::Autodesk.Revit.Proxy.DB.ParameterSelectionResultProxy;
   /// <summary>
   /// Wrapper of ParameterSelectionResultProxy
   /// </summary>

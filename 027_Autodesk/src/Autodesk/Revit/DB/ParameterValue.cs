@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using ParameterValueProxy = global::Autodesk.Revit.Proxy.DB.ParameterValueProxy;
 
 /// <summary>
 /// Base class of parameter values.

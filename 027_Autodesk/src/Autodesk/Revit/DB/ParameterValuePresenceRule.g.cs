@@ -4,7 +4,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.DB {
-public class ParameterValuePresenceRule : FilterRule
+public partial class ParameterValuePresenceRule : FilterRule
 {
    internal ParameterValuePresenceRule(Object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.ParameterValuePresenceRuleProxy)
    {

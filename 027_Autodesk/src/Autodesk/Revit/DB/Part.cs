@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
 	/// Ownership of the native part follows the owned flag passed to the base element; nothing is
 	/// released here.
 	/// </summary>
-	public class Part : Element
+	public partial class Part : Element
 	{
 		internal unsafe Part(DPart* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((global::Element*)@object, owned)
 		{

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// 3d path class
     /// </summary>
-    public class Path3d : SketchBase
+    public partial class Path3d : SketchBase
     {
         internal Autodesk.Revit.Proxy.DB.Path3dProxy getProxyAsPath3dProxy()
         {

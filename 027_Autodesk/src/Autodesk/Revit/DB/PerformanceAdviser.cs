@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::PerformanceAdviser * getNativeObject()
+        private protected unsafe global::PerformanceAdviser * getNativeObject()
         {
             // Uses the owned pointer when set, otherwise resolves and validates through the weak
             // handle.

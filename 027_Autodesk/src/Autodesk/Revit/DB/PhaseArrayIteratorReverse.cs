@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
    /// This API context is used to iterate a PhaseArray in the
    /// reverse direction.
    /// </summary>
-   class PhaseArrayIteratorReverse : PhaseArrayIterator
+   partial class PhaseArrayIteratorReverse : PhaseArrayIterator
    {
       #region m_pIterator class member variables
       /// <summary>

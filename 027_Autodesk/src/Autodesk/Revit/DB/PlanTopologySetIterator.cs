@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
     /// <seealso cref="System.Collections.IEnumerable"/> 
     /// <seealso cref="System.Collections.IEnumerator"/> 
     /// <seealso cref="PlanTopologySet"/>
-    public abstract class PlanTopologySetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class PlanTopologySetIterator : APIObject, System.Collections.IEnumerator
     {
         /// <summary>
         /// Held so every native call goes through the collection's current pointer rather than a

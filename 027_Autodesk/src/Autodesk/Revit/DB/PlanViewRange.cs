@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::PlanViewRange* getNativeObject()
+		private protected unsafe global::PlanViewRange* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using PlanarFaceProxy = global::Autodesk.Revit.Proxy.DB.PlanarFaceProxy;
   /// <summary>
   /// This class extends Face for planar faces 
   /// </summary>

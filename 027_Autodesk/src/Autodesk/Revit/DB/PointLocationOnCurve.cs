@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Uses either an owned native object or a weakly held one. An owned object takes priority.
     /// </summary>
-    public unsafe class PointLocationOnCurve : IDisposable
+    public unsafe partial class PointLocationOnCurve : IDisposable
     {
         private readonly WeakPointerHolder2 m_wpRefObject;
         private global::PointLocationOnCurve* m_pOwnedObject;
@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
               }
          }
 
-         protected unsafe global::PointLocationOnCurve* getNativeObject()
+         private protected unsafe global::PointLocationOnCurve* getNativeObject()
          {
               global::PointLocationOnCurve* native = m_pOwnedObject;
               // Once the owned object is released, this falls back to the weak holder's pointer.

@@ -1,10 +1,10 @@
 namespace Autodesk.Revit.DB
 {
   /// <summary>Model curve node provides properties as scene items for rendering element geometry.</summary>
-  public class PolylineNode : global::Autodesk.Revit.DB.ModelCurveNode
+  public partial class PolylineNode : global::Autodesk.Revit.DB.ModelCurveNode
   {
     /// <summary>For internal use only.</summary>
-    internal PolylineNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.PolylineNodeProxy)
+    internal PolylineNode(object proxy) : base(proxy as global::Proxy.DB.PolylineNodeProxy)
     {
     }
 

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Wraps a native PolymeshTopology that is either owned or borrowed through a weak link.
 	/// </summary>
-	public class PolymeshTopology : IDisposable
+	public partial class PolymeshTopology : IDisposable
 	{
 		private readonly PolymeshTopologyWeakRef m_wpRefObject;
 
@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::PolymeshTopology* getNativeObject()
+		private protected unsafe global::PolymeshTopology* getNativeObject()
 		{
 			global::PolymeshTopology* result = m_pOwnedObject;
 			// A null owned pointer means the mesh is borrowed, so access goes through the

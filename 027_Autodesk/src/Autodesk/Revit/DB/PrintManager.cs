@@ -3,6 +3,7 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.DB
 {
+    using VirtualPrinterType = global::Autodesk.Revit.Enums.VirtualPrinterType;
   public partial class PrintManager : APIObject
   {
     unsafe ADocument* m_pADoc;

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
   using System.Collections.Generic;
   using Autodesk.Revit.Exceptions;
 
-  public abstract class ProjectLocationSetIterator : APIObject, IEnumerator
+  public abstract partial class ProjectLocationSetIterator : APIObject, IEnumerator
   {
     private ProjectLocationSet m_pContainer;
 

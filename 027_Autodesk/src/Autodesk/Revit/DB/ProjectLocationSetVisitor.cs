@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
     /// Walks a ProjectLocationSet from front to back through a 16-byte native iterator that this
     /// class allocates and frees.
     /// </summary>
-    internal class ProjectLocationSetIteratorForward : ProjectLocationSetIterator
+    internal partial class ProjectLocationSetIteratorForward : ProjectLocationSetIterator
     {
         unsafe internal ProjectLocationSetIteratorForward(ProjectLocationSet pContainer)
             : base(pContainer)
@@ -99,7 +99,7 @@ namespace Autodesk.Revit.DB
     /// Walks a ProjectLocationSet from back to front; same allocation and cleanup rules as the
     /// forward iterator, with dyco as the initialiser.
     /// </summary>
-    internal class ProjectLocationSetIteratorReverse : ProjectLocationSetIterator
+    internal partial class ProjectLocationSetIteratorReverse : ProjectLocationSetIterator
     {
         unsafe internal ProjectLocationSetIteratorReverse(ProjectLocationSet pContainer)
             : base(pContainer)

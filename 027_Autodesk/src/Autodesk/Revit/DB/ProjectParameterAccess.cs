@@ -23,11 +23,11 @@ internal class ProjectParameterAccess: IDisposable
   /// <summary>
   /// Null when the constructor was given an object of another proxy type.
   /// </summary>
-  internal Proxy.DB.ProjectParameterAccessProxy m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.ProjectParameterAccessProxy m_proxy;
 
   internal ProjectParameterAccess(Object proxy)
   {
-    m_proxy = proxy as Proxy.DB.ProjectParameterAccessProxy;
+    m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.ProjectParameterAccessProxy;
   }
   
 
@@ -84,12 +84,12 @@ internal class ProjectParameterAccess: IDisposable
 
   
   #region "Internal API only"
-  internal Proxy.DB.ProjectParameterAccessProxy getProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.ProjectParameterAccessProxy getProxy() 
   {
     return m_proxy; 
   }
   
-  internal Proxy.DB.ProjectParameterAccessProxy getProxyAsProjectParameterAccessProxy() 
+  internal global::Autodesk.Revit.Proxy.DB.ProjectParameterAccessProxy getProxyAsProjectParameterAccessProxy() 
   { 
     return m_proxy; 
   }

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Adds no state of its own; all native ownership is handled by ContentNode and RenderNode.
     /// </summary>
-    public class RPCNode : ContentNode
+    public partial class RPCNode : ContentNode
     {
         // Methods
         private void ReleaseOnDispose()

@@ -4,7 +4,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.DB {
-public class RadialDimension : Dimension
+public partial class RadialDimension : Dimension
 {
    internal RadialDimension(Object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.RadialDimensionProxy)
    {

@@ -567,7 +567,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    internal class IForgeSchemaServerProxy : IExternalServerProxy, IForgeSchemaServer
+    internal partial class IForgeSchemaServerProxy : IExternalServerProxy, IForgeSchemaServer
     {
         internal IForgeSchemaServerProxy(object pNativeWrapper): base(pNativeWrapper as Autodesk.Revit.Proxy.DB.IForgeSchemaServerNativeWrapper)
         {
@@ -584,7 +584,7 @@ namespace Autodesk.Revit.DB
     /// arguments into managed objects, calls m_managedInstance, and hands the result back as a
     /// proxy.
     /// </summary>
-    class IForgeSchemaServerManagedWrapper: IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.IForgeSchemaServerBase
+    partial class IForgeSchemaServerManagedWrapper: IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.IForgeSchemaServerBase
     {
         public virtual Autodesk.Revit.Proxy.DB.SchemaDownloadResultProxy GetSchema(Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy typeId, string region)
         {
@@ -842,7 +842,7 @@ namespace Autodesk.Revit.DB
         }
     }
     
-    internal class IGeometryAugmentationServerProxy : IExternalServerProxy, IGeometryAugmentationServer
+    internal partial class IGeometryAugmentationServerProxy : IExternalServerProxy, IGeometryAugmentationServer
     {
         internal IGeometryAugmentationServerProxy(object pNativeWrapper): base(pNativeWrapper as Autodesk.Revit.Proxy.DB.IGeometryAugmentationServerNativeWrapper)
         {
@@ -857,7 +857,7 @@ namespace Autodesk.Revit.DB
     /// Adapts a managed IGeometryAugmentationServer so native code can call it. Proxy arguments for
     /// document, view and element become managed objects before each call.
     /// </summary>
-    class IGeometryAugmentationServerManagedWrapper: IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.IGeometryAugmentationServerBase
+    partial class IGeometryAugmentationServerManagedWrapper: IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.IGeometryAugmentationServerBase
     {
         public virtual Autodesk.Revit.Proxy.DB.ExternallyTaggedNonBRepsProxy AugmentGeometry(Autodesk.Revit.Proxy.DB.DocumentProxy document, Autodesk.Revit.Proxy.DB.ElementIdProxy viewId, Autodesk.Revit.Proxy.DB.ElementIdProxy target)
         {

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// Managed wrapper over a native Pick. The base receives a zero handle, and the pick, document
     /// access and transform pointers are freed in ReleaseUnmanagedResources.
     /// </summary>
-    public unsafe class Reference : APIObject
+    public unsafe partial class Reference : APIObject
     {
         private Pick* m_pPick;
         private ControlledDocAccess* m_pCDA;

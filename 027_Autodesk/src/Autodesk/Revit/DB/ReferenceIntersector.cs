@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::ReferenceIntersector* getNativeObject()
+		private protected unsafe global::ReferenceIntersector* getNativeObject()
 		{
 			global::ReferenceIntersector* pOwnedObject = this.m_pOwnedObject;
 			return pOwnedObject;

@@ -6,6 +6,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.DB
 {
+    using ReferencePointArray = global::Autodesk.Revit.Elements.ReferencePointArray;
     /// <summary>
     /// Base class of the iterators over the ReferencePoints of a ReferencePointArray.
     /// It also contains necessary book-keeping logic so that C# can call the native code correctly.
@@ -84,7 +85,7 @@ namespace Autodesk.Revit.DB
 
         private protected NativeContainer* container()
         {
-            return m_pContainer.container();
+            return (global::NativeContainer*)(m_pContainer.container());
         }
 
         protected override void Dispose(bool disposing)

@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ReferenceUtilsProxy = global::Autodesk.Revit.Proxy.DB.ReferenceUtilsProxy;
     public class ReferenceUtils : IDisposable
     {
         internal ReferenceUtilsProxy m_proxy;

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.DB;
 namespace Autodesk.Revit.DB 
 {
-    public unsafe class ReferenceWithContext : IDisposable
+    public unsafe partial class ReferenceWithContext : IDisposable
     {
 
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -37,7 +37,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected global::ReferenceWithContext* getNativeObject()
+        private protected global::ReferenceWithContext* getNativeObject()
         {
             return m_pOwnedObject;
         }

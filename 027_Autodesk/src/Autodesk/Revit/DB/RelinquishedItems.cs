@@ -60,7 +60,7 @@ namespace Autodesk.Revit.DB
     /// Return the unmanaged resources
     /// </summary>
     /// <returns>Unmanaged resources</returns>
-    protected unsafe global::RelinquishedItems* getNativeObject()
+    private protected unsafe global::RelinquishedItems* getNativeObject()
     {
       // Returns null after disposal; callers must not use the result then.
       return m_pOwnedObject;

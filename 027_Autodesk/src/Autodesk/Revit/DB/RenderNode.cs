@@ -17,7 +17,7 @@ public partial class RenderNode : IDisposable
   /// An owned object is used directly; otherwise the native node is reached through the weak
   /// reference, which may no longer be valid.
   /// </summary>
-  protected unsafe global::RenderNode* getNativeObject()
+  private protected unsafe global::RenderNode* getNativeObject()
   {
     if ( m_pOwnedObject == null )
       return m_wpRefObject.getValidPtr();

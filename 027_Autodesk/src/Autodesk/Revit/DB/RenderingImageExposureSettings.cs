@@ -86,7 +86,7 @@ namespace Autodesk.Revit.DB
       /// Given a C# object, return the raw pointer to the embedded native object.
       /// </summary>
       /// <returns>The raw pointer.</returns>
-      protected unsafe global::RenderingImageExposureSettings* getNativeObject()
+      private protected unsafe global::RenderingImageExposureSettings* getNativeObject()
       {
          return m_pOwnedObject;
       }

@@ -87,7 +87,7 @@ namespace Autodesk.Revit.DB
       /// Given a C# object, return the raw pointer to the embedded native object.
       /// </summary>
       /// <returns>The raw pointer.</returns>
-      protected unsafe global::RenderingQualitySettings* getNativeObject()
+      private protected unsafe global::RenderingQualitySettings* getNativeObject()
       {
          return m_pOwnedObject;
       }

@@ -49,7 +49,7 @@ namespace Autodesk.Revit.DB
       /// Given a C# object, return the raw pointer to the embedded native object.
       /// </summary>
       /// <returns>The raw pointer.</returns>
-      protected unsafe GRenderSettings* getNativeObject()
+      private protected unsafe GRenderSettings* getNativeObject()
       {
          // The raw pointer is returned as stored, with no check.
          return m_pOwnedObject;

@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB
     /// Return the unmanaged resources
     /// </summary>
     /// <returns>Unmanaged resources</returns>
-    protected unsafe global::RepeaterBounds* getNativeObject()
+    private protected unsafe global::RepeaterBounds* getNativeObject()
     {
       // Returns null after disposal; callers must not use the result then.
       return m_pOwnedObject;

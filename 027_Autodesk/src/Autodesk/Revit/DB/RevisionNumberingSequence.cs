@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using RevisionNumberingSequenceProxy = global::Autodesk.Revit.Proxy.DB.RevisionNumberingSequenceProxy;
     /// <summary>
     /// Element wrapper for a revision numbering sequence.
     /// </summary>
-    public class RevisionNumberingSequence : Element
+    public partial class RevisionNumberingSequence : Element
     {
         internal RevisionNumberingSequence(object proxy) : base(proxy as RevisionNumberingSequenceProxy)
         {

@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
     /// Owns a native link load result; unlike the weak-reference wrappers, there is no fallback
     /// once this pointer is released.
     /// </summary>
-    public class RevitLinkLoadResult : IDisposable
+    public partial class RevitLinkLoadResult : IDisposable
     {
         
         unsafe private LinkLoadResult* m_pOwnedObject;

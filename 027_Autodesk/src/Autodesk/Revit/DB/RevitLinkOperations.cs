@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Wraps native link operations, either owned outright or reached through a weak reference.
 	/// </summary>
-	public class RevitLinkOperations : IDisposable
+	public partial class RevitLinkOperations : IDisposable
 	{
 		private readonly RevitLinkOperationsWeakRef m_wpRefObject;
 
@@ -60,7 +60,7 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// Falls back to the validated weak target when this instance owns nothing.
 		/// </summary>
-		protected unsafe global::RevitLinkOperations* getNativeObject()
+		private protected unsafe global::RevitLinkOperations* getNativeObject()
 		{
 			global::RevitLinkOperations* pOwned = m_pOwnedObject;
 			global::RevitLinkOperations* result;

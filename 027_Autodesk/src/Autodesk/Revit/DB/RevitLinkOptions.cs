@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
     /// Return the unmanaged resources
     /// </summary>
     /// <returns>Unmanaged resources</returns>
-    protected unsafe global::RevitLinkOptions* getNativeObject()
+    private protected unsafe global::RevitLinkOptions* getNativeObject()
     {
       // Returns null after disposal; callers must not use the result then.
       return m_pOwnedObject;

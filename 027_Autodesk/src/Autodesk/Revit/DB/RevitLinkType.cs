@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents an element type for revit links.
   /// </summary>
-  public class RevitLinkType : ElementType
+  public partial class RevitLinkType : ElementType
   {
     /// <summary>
     /// The native link symbol is upcast to ElementType, and the base owns it when the owned flag is

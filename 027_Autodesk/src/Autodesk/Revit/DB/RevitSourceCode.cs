@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represents a filter that operates directly through ValteVio interfaces against elements or their geometry.
     /// </summary>
-    public class ElementSlowFilter : ElementFilter
+    public partial class ElementSlowFilter : ElementFilter
     {
         // This API object is not intended to be constructed directly by the user.
         internal unsafe ElementSlowFilter(global::ElementSlowFilter* data, [MarshalAs(UnmanagedType.U1)] bool owned)

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// The default behavior for reloading families.
     /// </summary>
-    internal class RevitUIFamilyLoadOptions : IFamilyLoadOptions
+    internal partial class RevitUIFamilyLoadOptions : IFamilyLoadOptions
     {
         /// <summary>
         /// The default behavior of Family reloading is to reload the family.
@@ -35,7 +35,7 @@ namespace Autodesk.Revit.DB
         /// be overwritten.</param>
         /// <returns>True to continue load family into the document.</returns>
         [return: MarshalAs(UnmanagedType.U1)]
-        public virtual bool OnSharedFamilyFound(global::Autodesk.Revit.DB.Family sharedFamily, [MarshalAs(UnmanagedType.U1)] bool familyInUse, ref global::Autodesk.Revit.DB.FamilySource source, ref bool overwriteParameterValues)
+        public virtual bool OnSharedFamilyFound(global::Autodesk.Revit.DB.Family sharedFamily, [MarshalAs(UnmanagedType.U1)] bool familyInUse, ref global::FamilySource source, ref bool overwriteParameterValues)
         {
             // Always accepts and ignores sharedFamily and familyInUse. Neither source nor
             // overwriteParameterValues is assigned, so the caller's values pass through unchanged.

@@ -5,11 +5,12 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using RevolutionProxy = global::Autodesk.Revit.Proxy.DB.RevolutionProxy;
   /// <summary>
   /// This class represents a Revit element created by rotating (sweeping) a planar 
   /// profile around an axis of revolution.
   /// </summary>
-  public class Revolution : GenericForm
+  public partial class Revolution : GenericForm
   {
     /// <summary>
     /// Set the start angle of a revolution.

@@ -12,9 +12,9 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Returns null when the surface proxy inherited from Surface is not a RevolvedSurfaceProxy.
     /// </summary>
-    internal Proxy.DB.RevolvedSurfaceProxy getProxyAsRevolvedSurfaceProxy()
+    internal global::Autodesk.Revit.Proxy.DB.RevolvedSurfaceProxy getProxyAsRevolvedSurfaceProxy()
     {
-      return m_proxy as Proxy.DB.RevolvedSurfaceProxy;
+      return m_proxy as global::Autodesk.Revit.Proxy.DB.RevolvedSurfaceProxy;
     }
   }
 }

@@ -60,7 +60,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::RoutingCondition* getNativeObject()
+        private protected unsafe global::RoutingCondition* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

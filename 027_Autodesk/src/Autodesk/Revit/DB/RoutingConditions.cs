@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::RoutingConditions* getNativeObject()
+        private protected unsafe global::RoutingConditions* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

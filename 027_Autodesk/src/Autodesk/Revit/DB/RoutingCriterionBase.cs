@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB
             ReleaseUnmanagedResources(false);
         }
 
-        protected unsafe global::RoutingCriterionBase* getNativeObject()
+        private protected unsafe global::RoutingCriterionBase* getNativeObject()
         {
             global::RoutingCriterionBase* result;
             if (m_pOwnedObject != null)

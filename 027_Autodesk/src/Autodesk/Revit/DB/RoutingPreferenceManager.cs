@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Wraps a native routing preference manager, either owned outright through m_pOwnedObject or
     /// reached through a weak handle when another party owns it.
     /// </summary>
-    public class RoutingPreferenceManager : IDisposable
+    public partial class RoutingPreferenceManager : IDisposable
     {
         private readonly NativeWeakHandle m_wpRefObject;
         private unsafe global::RoutingPreferenceManager* m_pOwnedObject;
@@ -54,7 +54,7 @@ namespace Autodesk.Revit.DB
         /// The owned pointer wins; when it is null the weak handle must still resolve to a valid
         /// native object.
         /// </summary>
-        protected unsafe global::RoutingPreferenceManager* getNativeObject()
+        private protected unsafe global::RoutingPreferenceManager* getNativeObject()
         {
             global::RoutingPreferenceManager* result;
             if (m_pOwnedObject != null)

@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
     /// Routing preference rule wrapper that either owns its native rule or reaches it through a
     /// weak reference.
     /// </summary>
-    public class RoutingPreferenceRule : IDisposable
+    public partial class RoutingPreferenceRule : IDisposable
     {
         private readonly RoutingPreferenceRuleWeakRef m_wpRefObject;
         private unsafe global::RoutingPreferenceRule* m_pOwnedObject;
@@ -48,7 +48,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::RoutingPreferenceRule* getNativeObject()
+        private protected unsafe global::RoutingPreferenceRule* getNativeObject()
         {
             global::RoutingPreferenceRule* pOwnedObject = this.m_pOwnedObject;
             // Prefers the owned pointer. Otherwise it goes through the weak reference.

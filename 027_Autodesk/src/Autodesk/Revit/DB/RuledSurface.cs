@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using RuledSurfaceProxy = global::Autodesk.Revit.Proxy.DB.RuledSurfaceProxy;
     /// <summary>
     /// Surface wrapper for a ruled surface.
     /// </summary>

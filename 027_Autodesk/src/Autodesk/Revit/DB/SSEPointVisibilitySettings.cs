@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using SSEPointVisibilitySettingsProxy = global::Autodesk.Revit.Proxy.DB.SSEPointVisibilitySettingsProxy;
     /// <summary>
     /// Element wrapper for point visibility settings.
     /// </summary>
-    public class SSEPointVisibilitySettings : Element
+    public partial class SSEPointVisibilitySettings : Element
     {
         internal SSEPointVisibilitySettings(object proxy) : base(proxy as SSEPointVisibilitySettingsProxy)
         {

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using STEPExportOptionsProxy = global::Autodesk.Revit.Proxy.DB.STEPExportOptionsProxy;
 	public class STEPExportOptions : BIMExportOptions
 	{
 		internal STEPExportOptionsProxy getProxyAsSTEPExportOptionsProxy()

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represent the importing option to be applied to a STEP file.
     /// </summary>
-    public class STEPImportOptions : BaseImportOptions
+    public partial class STEPImportOptions : BaseImportOptions
     {
 
         /// <summary>

@@ -2,8 +2,9 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using STLExportOptionsProxy = global::Autodesk.Revit.Proxy.DB.STLExportOptionsProxy;
   /// <exclude />
-  public class STLExportOptions : BIMExportOptions
+  public partial class STLExportOptions : BIMExportOptions
   {
     /// <summary>
     /// An object of another proxy type becomes a null proxy in the base class rather than an

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represent the importing option to be applied to an STL file.
     /// </summary>
-    public class STLImportOptions : BaseImportOptions
+    public partial class STLImportOptions : BaseImportOptions
     {
 
         /// <summary>

@@ -1,5 +1,5 @@
 namespace Autodesk.Revit.DB {
-    public class ScheduleDefinition : System.IDisposable {
+    public partial class ScheduleDefinition : System.IDisposable {
         private readonly ScheduleSchemaWeakRef m_wpRefObject;
         private unsafe ScheduleSchema* m_pOwnedObject;
         private void ReleaseOnDispose() {
@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB {
                 m_pOwnedObject = null;
             }
         }
-        protected unsafe ScheduleSchema* getNativeObject() {
+        private protected unsafe ScheduleSchema* getNativeObject() {
             ScheduleSchema* e = m_pOwnedObject;
             ScheduleSchema* h;
             if (e != null) {

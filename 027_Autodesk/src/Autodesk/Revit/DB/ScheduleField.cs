@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
   /// 
   /// A ScheduleField which describes a column in a TableView.
   /// </summary>
-	public class ScheduleField: IDisposable
+	public partial class ScheduleField: IDisposable
 	{
 		#region Class Implementation
 		/// <summary>
@@ -37,7 +37,7 @@ namespace Autodesk.Revit.DB
   /// 
   /// Returns the native class for this object
   /// </summary>
-    protected unsafe global::ScheduleField * getNativeObject()
+    private protected unsafe global::ScheduleField * getNativeObject()
     {
       // Once the owned pointer is cleared, calls fall back to the weak link, which validates
       // before use.

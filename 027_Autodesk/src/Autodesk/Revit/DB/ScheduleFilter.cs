@@ -38,7 +38,7 @@ namespace Autodesk.Revit.DB
   /// 
   /// Returns the native class for this object
   /// </summary>
-    protected unsafe global::ScheduleFilter * getNativeObject()
+    private protected unsafe global::ScheduleFilter * getNativeObject()
     {
       return m_pOwnedObject;
     }

@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB
   /// 
   /// Returns the native class for this object
   /// </summary>
-    protected unsafe global::ScheduleSortGroupField * getNativeObject()
+    private protected unsafe global::ScheduleSortGroupField * getNativeObject()
     {
       return m_pOwnedObject;
     }

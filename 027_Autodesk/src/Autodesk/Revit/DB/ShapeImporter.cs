@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ShapeImporterProxy = global::Autodesk.Revit.Proxy.DB.ShapeImporterProxy;
     /// <summary>
     /// Shape importer backed by a native proxy. Call Dispose to release it; finalization alone does
     /// not.

@@ -4,7 +4,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.DB {
-public class SharedParameterElement : ParameterElement
+public partial class SharedParameterElement : ParameterElement
 {
    internal SharedParameterElement(Object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.SharedParameterElementProxy)
    {

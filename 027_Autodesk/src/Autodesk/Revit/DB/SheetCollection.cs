@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using SheetCollectionProxy = global::Autodesk.Revit.Proxy.DB.SheetCollectionProxy;
     /// <summary>
     /// Element wrapper for a sheet collection.
     /// </summary>
-    public class SheetCollection : Element
+    public partial class SheetCollection : Element
     {
         internal SheetCollection(object proxy) : base(proxy as SheetCollectionProxy)
         {

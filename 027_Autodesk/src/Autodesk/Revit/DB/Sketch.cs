@@ -4,7 +4,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Exceptions;
 namespace Autodesk.Revit.DB
 {
-    public class Sketch : SketchBase
+    public partial class Sketch : SketchBase
     {
         /// <summary>
         /// A proxy of any other type reaches the base as null, because the cast fails.

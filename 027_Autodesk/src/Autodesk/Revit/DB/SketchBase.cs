@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// An element that helps host in-place components. It contains a sketch of the creation form, and overrides to 
     /// change creation parameters.
     /// </summary>
-    public class SketchBase : Element
+    public partial class SketchBase : Element
     {
         #region Constructor & Destructor
         #region Constructor

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Sketch edit scope whose native proxy is created for a document and transaction name.
   /// </summary>
-  public class SketchEditScope : EditScope
+  public partial class SketchEditScope : EditScope
   {
       internal SketchEditScope(object proxy)
           : 

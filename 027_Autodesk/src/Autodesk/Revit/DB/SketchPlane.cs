@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// <remarks>
     /// SketchPlane derives from Element.
     /// </remarks>
-    public class SketchPlane : Element
+    public partial class SketchPlane : Element
     {
         /// <summary>
         /// Wraps an element by document and id rather than by a native object pointer.

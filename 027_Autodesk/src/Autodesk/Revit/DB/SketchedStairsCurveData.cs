@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using SketchedStairsCurveDataProxy = global::Autodesk.Revit.Proxy.DB.SketchedStairsCurveDataProxy;
     /// <summary>
     /// A boundary curve with a height and a slope option, held by a native proxy. Release it with
     /// Dispose.

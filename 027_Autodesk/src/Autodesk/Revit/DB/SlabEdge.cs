@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using SlabEdgeProxy = global::Autodesk.Revit.Proxy.DB.SlabEdgeProxy;
   /// <summary>
   /// This class derives from the abstract HostedSweep class. Instances of this class represent a slab edge element in the Revit document.
   /// </summary>
-  public class SlabEdge : HostedSweep
+  public partial class SlabEdge : HostedSweep
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using SlabEdgeTypeProxy = global::Autodesk.Revit.Proxy.DB.SlabEdgeTypeProxy;
   /// <summary>
   /// This class derives from the abstract HostedSweepType class. Instances of this class represent the type properties of an instance of SlabEdge and are exposed to the user through the type element of a slab edge instance. Like all Element types, a SlabEdgeType object is shared by all instances of SlabEdge of this type.
   /// </summary>
-  public class SlabEdgeType : HostedSweepType
+  public partial class SlabEdgeType : HostedSweepType
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -5,7 +5,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB
 {
-  internal class SlabShapeVertexArrayIteratorReverse : 
+  internal partial class SlabShapeVertexArrayIteratorReverse : 
     SlabShapeVertexArrayIterator
   {
     private unsafe NativeIterator* m_pIterator;

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// This type represents a Solid (a "water tight" 2-manifold. In other words a set of faces which covers a closed region with a well-defined positive 'inside'.).
   /// </summary>
-  public class Solid : GeometryObject
+  public partial class Solid : GeometryObject
   {
     /// <summary>
     /// Each constructor casts its native pointer to the common node type the base class keeps.

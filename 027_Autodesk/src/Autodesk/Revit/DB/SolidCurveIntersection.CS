@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
-    public class SolidCurveIntersection: IEnumerable<Curve>, IDisposable
+    public partial class SolidCurveIntersection: IEnumerable<Curve>, IDisposable
     {
     #region Private Fields
 
@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB
         #endregion
 
         #region Protected Methods
-        unsafe protected global::SolidCurveIntersection* getNativeObject()
+        unsafe private protected global::SolidCurveIntersection* getNativeObject()
         {
             global::SolidCurveIntersection* pSolidCurveIntersection1;
             global::SolidCurveIntersection* intersectionPtr1 = this.m_pOwnedObject;

@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
+    using SolidCurveIntersectionEnumeratorProxy = global::Autodesk.Revit.Proxy.DB.SolidCurveIntersectionEnumeratorProxy;
 	internal partial class SolidCurveIntersectionEnumerator : IEnumerator<Curve>
 	{
 		internal SolidCurveIntersectionEnumeratorProxy m_proxy;

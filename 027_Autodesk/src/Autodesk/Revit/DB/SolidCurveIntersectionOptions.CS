@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
 
         #endregion
         #region Protected Method
-        unsafe protected global::SolidCurveIntersectionOptions* getNativeObject()
+        unsafe private protected global::SolidCurveIntersectionOptions* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

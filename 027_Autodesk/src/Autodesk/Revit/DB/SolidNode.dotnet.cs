@@ -3,10 +3,10 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Render node is managing proxy object of geometry for rendering
   /// </summary>
-  internal class SolidNode : global::Autodesk.Revit.DB.GroupNode
+  internal partial class SolidNode : global::Autodesk.Revit.DB.GroupNode
   {
     /// <summary>For internal use only.</summary>
-    internal SolidNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.SolidNodeProxy)
+    internal SolidNode(object proxy) : base(proxy as global::Proxy.DB.SolidNodeProxy)
     {
     }
 

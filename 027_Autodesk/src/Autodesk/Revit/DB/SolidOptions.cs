@@ -59,7 +59,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::SolidOptions* getNativeObject()
+		private protected unsafe global::SolidOptions* getNativeObject()
 		{
 			global::SolidOptions* pOwnedObject = this.m_pOwnedObject;
 			return pOwnedObject;

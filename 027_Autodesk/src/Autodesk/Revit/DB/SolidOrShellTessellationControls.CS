@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
 
         #endregion
         #region Protected Method
-        unsafe protected global::SolidOrShellTessellationControls* getNativeObject()
+        unsafe private protected global::SolidOrShellTessellationControls* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

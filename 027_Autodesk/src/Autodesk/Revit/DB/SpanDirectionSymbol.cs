@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Tag subtype; its proxy is stored through the IndependentTag base.
   /// </summary>
-  public class SpanDirectionSymbol : IndependentTag
+  public partial class SpanDirectionSymbol : IndependentTag
   {
       internal SpanDirectionSymbol(object proxy)
           : 

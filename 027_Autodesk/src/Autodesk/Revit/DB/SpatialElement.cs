@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Constructors wrap a native room element, or take a document and element id.
 	/// </summary>
-	public class SpatialElement : Element
+	public partial class SpatialElement : Element
 	{
 		internal unsafe SpatialElement(RoomElem* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((global::Element*)@object, owned)
 		{

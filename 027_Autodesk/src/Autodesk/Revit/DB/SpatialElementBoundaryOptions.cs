@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
       }
     }
 
-    protected unsafe global::SpatialElementBoundaryOptions* getNativeObject() => this.m_pOwnedObject;
+    private protected unsafe global::SpatialElementBoundaryOptions* getNativeObject() => this.m_pOwnedObject;
 
     internal unsafe global::SpatialElementBoundaryOptions* 
     getNativeObjectAsSpatialElementBoundaryOptions()

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
     /// Owns a native boundary subface pointer directly rather than through an Element base. The
     /// pointer is released exactly once, then set to null.
     /// </summary>
-    public class SpatialElementBoundarySubface : IDisposable
+    public partial class SpatialElementBoundarySubface : IDisposable
     {
         private unsafe global::SpatialElementBoundarySubface* m_pOwnedObject;
 
@@ -52,7 +52,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::SpatialElementBoundarySubface* getNativeObject()
+        private protected unsafe global::SpatialElementBoundarySubface* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// Wrapper for a native location object used in spatial element calculation. All native release
     /// work is done by the Element base; this class adds none of its own.
     /// </summary>
-    public class SpatialElementCalculationLocation : Element
+    public partial class SpatialElementCalculationLocation : Element
     {
         /// <summary>
         /// The owned flag goes to the Element base unchanged, which decides whether this wrapper

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Point variant of the calculation location. Its only behavior is the shared dispose chain.
     /// </summary>
-    public class SpatialElementCalculationPoint : SpatialElementCalculationLocation
+    public partial class SpatialElementCalculationPoint : SpatialElementCalculationLocation
     {
         /// <summary>
         /// Empty hook; this class adds no native state beyond what

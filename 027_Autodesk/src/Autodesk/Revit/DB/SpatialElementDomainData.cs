@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
+    using SpatialElementDomainDataProxy = global::Autodesk.Revit.Proxy.SpatialElementDomainDataProxy;
   /// <exclude />
   public class SpatialElementDomainData : IDisposable
   {

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// From/to variant of the calculation location. Like the point variant, it only chains disposal
     /// to its base.
     /// </summary>
-    public class SpatialElementFromToCalculationPoints : SpatialElementCalculationLocation
+    public partial class SpatialElementFromToCalculationPoints : SpatialElementCalculationLocation
     {
         /// <summary>
         /// Empty hook; all native state belongs to SpatialElementCalculationLocation and Element.

@@ -46,7 +46,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::SpatialElementGeometryCalculator* getNativeObject()
+        private protected unsafe global::SpatialElementGeometryCalculator* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

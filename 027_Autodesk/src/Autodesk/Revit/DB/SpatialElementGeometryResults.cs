@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
     /// Geometry results wrapper that either owns its native object or reaches it through a weak
     /// reference when it owns nothing.
     /// </summary>
-    public class SpatialElementGeometryResults : IDisposable
+    public partial class SpatialElementGeometryResults : IDisposable
     {
         private readonly SpatialElementGeometryResultsWeakRef m_wpRefObject;
         private unsafe global::SpatialElementGeometryResults* m_pOwnedObject;
@@ -49,7 +49,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::SpatialElementGeometryResults* getNativeObject()
+        private protected unsafe global::SpatialElementGeometryResults* getNativeObject()
         {
             global::SpatialElementGeometryResults* pOwnedObject = this.m_pOwnedObject;
             // The owned pointer wins. If there is none, the weak reference must still resolve, and

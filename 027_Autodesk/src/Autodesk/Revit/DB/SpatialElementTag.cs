@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// <remarks>
     /// SpatialElementTag derives from Element.
     /// </remarks>
-    public class SpatialElementTag : Element
+    public partial class SpatialElementTag : Element
     {
         /// <summary>
         /// Wraps an element by document and id rather than by a native object pointer.

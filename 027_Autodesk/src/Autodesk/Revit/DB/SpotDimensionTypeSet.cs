@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Wraps a native spot dimension type container, freed on release only when this wrapper owns it.
   /// </summary>
-  public class SpotDimensionTypeSet : Autodesk.Revit.DB.APIObject, System.Collections.IEnumerable
+  public partial class SpotDimensionTypeSet : Autodesk.Revit.DB.APIObject, System.Collections.IEnumerable
   {
     private unsafe Native.NativeBlock11* m_pContainer;
     private bool m_isReadOnly;

@@ -1,6 +1,7 @@
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using StringParameterValueProxy = global::Autodesk.Revit.Proxy.DB.StringParameterValueProxy;
 
 #nullable enable
 /// <summary>

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Wraps a native structural asset, either owned outright or reached through a weak link.
     /// </summary>
-    public class StructuralAsset : IDisposable
+    public partial class StructuralAsset : IDisposable
     {
         private readonly StructuralAssetWeakRef m_wpRefObject;
         private unsafe global::StructuralAsset* m_pOwnedObject;
@@ -52,7 +52,7 @@ namespace Autodesk.Revit.DB
         /// An owned pointer takes priority; without one, the weak link must resolve to a live
         /// asset.
         /// </summary>
-        protected unsafe global::StructuralAsset* getNativeObject()
+        private protected unsafe global::StructuralAsset* getNativeObject()
         {
             global::StructuralAsset* result;
             if (m_pOwnedObject != null)

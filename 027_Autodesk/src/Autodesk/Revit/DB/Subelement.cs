@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
+    using SubelementProxy = global::Autodesk.Revit.Proxy.DB.SubelementProxy;
 	public class Subelement : IDisposable
 	{
 		/// <summary>

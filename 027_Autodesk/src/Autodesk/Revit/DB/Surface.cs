@@ -3,7 +3,8 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
-    public class Surface : System.IDisposable
+    using SurfaceProxy = global::Autodesk.Revit.Proxy.DB.SurfaceProxy;
+    public partial class Surface : System.IDisposable
     {
         internal SurfaceProxy m_proxy;
 

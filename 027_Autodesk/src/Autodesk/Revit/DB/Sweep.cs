@@ -6,10 +6,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using SweepProxy = global::Autodesk.Revit.Proxy.DB.SweepProxy;
   /// <summary>
   /// This class represents an element in a Revit model that is made up of a Revit 2D profile (or series of them) that are swept along a path.
   /// </summary>
-  public class Sweep : GenericForm
+  public partial class Sweep : GenericForm
   {
     /// <summary>
     /// Enable the trajectory path to be divided at the end points of elements.

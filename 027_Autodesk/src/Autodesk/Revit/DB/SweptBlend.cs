@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {  
+    using SweptBlendProxy = global::Autodesk.Revit.Proxy.DB.SweptBlendProxy;
   /// <summary>
   /// This class represents a SweptBlend element in the Revit model
   /// </summary>
-  public class SweptBlend : GenericForm
+  public partial class SweptBlend : GenericForm
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using SweptProfileProxy = global::Autodesk.Revit.Proxy.DB.SweptProfileProxy;
 
 /// <summary>
 /// Represents a sweep profile.

@@ -5,6 +5,7 @@ using System.Collections;
 
 namespace Autodesk.Revit.DB
 {
+    using SymbolicCurve = global::Autodesk.Revit.Elements.SymbolicCurve;
     public partial class SymbolicCurveArray: APIObject, IEnumerable
     {
         [HandleProcessCorruptedStateExceptions]

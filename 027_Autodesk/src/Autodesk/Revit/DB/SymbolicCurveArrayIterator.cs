@@ -5,6 +5,7 @@ using System.Collections;
 
 namespace Autodesk.Revit.DB
 {
+    using SymbolicCurve = global::Autodesk.Revit.Elements.SymbolicCurve;
     public abstract partial class SymbolicCurveArrayIterator: APIObject, IEnumerator
     {
         [HandleProcessCorruptedStateExceptions]

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
    /// Wraps a calculated cell value that is either owned directly or reached through a weak pointer
    /// to table data.
    /// </summary>
-   public class TableCellCalculatedValueData : IDisposable
+   public partial class TableCellCalculatedValueData : IDisposable
    {
       /// <summary>
       /// Fallback used when no owned object is set; disposed only on the explicit disposal path.
@@ -78,7 +78,7 @@ namespace Autodesk.Revit.DB
       /// <exception cref="Autodesk.Revit.Exceptions.ObjectNotFoundException">
       /// Thrown if the garbage collector has deleted the underlying native object.
       /// </exception>
-      protected unsafe global::TableCellCalculatedValueData* getNativeObject()
+      private protected unsafe global::TableCellCalculatedValueData* getNativeObject()
       {
          // An owned pointer takes priority; the weak holder is consulted only when nothing is
          // owned.

@@ -8,7 +8,7 @@ using Autodesk.Revit;
 namespace Autodesk.Revit.DB
 {
     
-    public class  TableCellCombinedParameterData : IDisposable
+    public partial class  TableCellCombinedParameterData : IDisposable
     {
         
         #region IDisposable
@@ -100,7 +100,7 @@ namespace Autodesk.Revit.DB
         
         unsafe private global::TableCellCombinedParameterData * m_pOwnedObject;
         
-        unsafe protected global::TableCellCombinedParameterData * getNativeObject()
+        unsafe private protected global::TableCellCombinedParameterData * getNativeObject()
         {
             // An owned pointer takes precedence. Without one, access goes through the parent's
             // weak holder.
@@ -161,7 +161,7 @@ namespace Autodesk.Revit.DB
         
         unsafe private global::TableSectionData * m_pOwnedObject;
         
-        unsafe protected global::TableSectionData * getNativeObject()
+        unsafe private protected global::TableSectionData * getNativeObject()
         {
             return m_pOwnedObject != null ? m_pOwnedObject : m_wpRefObject.getValidPtr();
         }
@@ -220,7 +220,7 @@ namespace Autodesk.Revit.DB
         
         unsafe private global::TableData * m_pOwnedObject;
         
-        unsafe protected global::TableData * getNativeObject()
+        unsafe private protected global::TableData * getNativeObject()
         {
             return m_pOwnedObject != null ? m_pOwnedObject : m_wpRefObject.getValidPtr();
         }

@@ -92,7 +92,7 @@ namespace Autodesk.Revit.DB
       /// Given a C# object, return the raw pointer to the embedded native object.
       /// </summary>
       /// <returns>The raw pointer.</returns>
-      protected unsafe global::TableCellStyle* getNativeObject()
+      private protected unsafe global::TableCellStyle* getNativeObject()
       {
          // Returns null after disposal; callers must check before dereferencing.
          return m_pOwnedObject;

@@ -63,7 +63,7 @@ namespace Autodesk.Revit.DB
         {
           // Copied to a local so the null check and the Dispose call act on the same reference. A
           // null proxy, such as one from the internal constructor after a failed cast, is skipped.
-          Proxy.DB.TagByExampleOptionsProxy disposableProxy = m_proxy;
+          global::Autodesk.Revit.Proxy.DB.TagByExampleOptionsProxy disposableProxy = m_proxy;
           disposableProxy?.Dispose();
         }
       }
@@ -90,12 +90,12 @@ namespace Autodesk.Revit.DB
       }
     }
 
-    internal Proxy.DB.TagByExampleOptionsProxy getProxy()
+    internal global::Autodesk.Revit.Proxy.DB.TagByExampleOptionsProxy getProxy()
     {
       return m_proxy;
     }
 
-    internal Proxy.DB.TagByExampleOptionsProxy m_proxy;
+    internal global::Autodesk.Revit.Proxy.DB.TagByExampleOptionsProxy m_proxy;
 
     /// <summary>
     /// Any object that is not a TagByExampleOptionsProxy leaves m_proxy null. Unlike the public
@@ -103,10 +103,10 @@ namespace Autodesk.Revit.DB
     /// </summary>
     internal TagByExampleOptions(object proxy)
     {
-      m_proxy = proxy as Proxy.DB.TagByExampleOptionsProxy;
+      m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.TagByExampleOptionsProxy;
     }
 
-    internal Proxy.DB.TagByExampleOptionsProxy getProxyAsTagByExampleOptionsProxy()
+    internal global::Autodesk.Revit.Proxy.DB.TagByExampleOptionsProxy getProxyAsTagByExampleOptionsProxy()
     {
       return m_proxy;
     }

@@ -32,7 +32,7 @@ namespace Autodesk.Revit.DB
         {
           // Copied to a local so the null check and the Dispose call act on the same reference. A
           // null proxy left by a failed cast is skipped.
-          Proxy.DB.TemporaryGraphicsManagerProxy disposableProxy = m_proxy;
+          global::Autodesk.Revit.Proxy.DB.TemporaryGraphicsManagerProxy disposableProxy = m_proxy;
           disposableProxy?.Dispose();
         }
       }
@@ -58,12 +58,12 @@ namespace Autodesk.Revit.DB
       }
     }
 
-    internal Proxy.DB.TemporaryGraphicsManagerProxy getProxy()
+    internal global::Autodesk.Revit.Proxy.DB.TemporaryGraphicsManagerProxy getProxy()
     {
       return m_proxy;
     }
 
-    internal Proxy.DB.TemporaryGraphicsManagerProxy m_proxy;
+    internal global::Autodesk.Revit.Proxy.DB.TemporaryGraphicsManagerProxy m_proxy;
 
     /// <summary>
     /// This is the only constructor, so instances are created only from an existing native proxy
@@ -71,10 +71,10 @@ namespace Autodesk.Revit.DB
     /// </summary>
     internal TemporaryGraphicsManager(object proxy)
     {
-      m_proxy = proxy as Proxy.DB.TemporaryGraphicsManagerProxy;
+      m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.TemporaryGraphicsManagerProxy;
     }
 
-    internal Proxy.DB.TemporaryGraphicsManagerProxy getProxyAsTemporaryGraphicsManagerProxy()
+    internal global::Autodesk.Revit.Proxy.DB.TemporaryGraphicsManagerProxy getProxyAsTemporaryGraphicsManagerProxy()
     {
       return m_proxy;
     }

@@ -65,7 +65,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Returns null after disposal.
         /// </summary>
-        unsafe protected global::TessellatedBuildIssue* getNativeObject()
+        unsafe private protected global::TessellatedBuildIssue* getNativeObject()
         {
             return m_pOwnedObject;
         }

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Wraps a native tessellated face that is either owned outright or reached through a weak
     /// reference; the owned pointer takes precedence.
     /// </summary>
-    public class TessellatedFace : IDisposable
+    public partial class TessellatedFace : IDisposable
     {
         private readonly Autodesk.Revit.TessellatedFaceWeakRef m_wpRefObject;
 
@@ -44,7 +44,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        unsafe protected global::TessellatedFace* getNativeObject()
+        unsafe private protected global::TessellatedFace* getNativeObject()
         {
             if(m_pOwnedObject != null)
             {

@@ -84,7 +84,7 @@ namespace Autodesk.Revit.DB
         /// The owned pointer wins; otherwise the weak handle validates the builder before it is
         /// returned.
         /// </summary>
-        protected unsafe global::TessellatedShapeBuilder* getNativeObject()
+        private protected unsafe global::TessellatedShapeBuilder* getNativeObject()
         {
             global::TessellatedShapeBuilder* pOwnedObject = m_pOwnedObject ;
 

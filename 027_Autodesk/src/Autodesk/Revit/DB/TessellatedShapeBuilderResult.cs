@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
     /// This object represents TessellatedShapeBuilderResult class
     /// </summary>
-    public class TessellatedShapeBuilderResult: IDisposable
+    public partial class TessellatedShapeBuilderResult: IDisposable
     {
         #region Class Members
 
@@ -85,7 +85,7 @@ namespace Autodesk.Revit.DB
         /// The owned pointer takes priority; without one, the weak handle is used and validates
         /// that the native result still exists.
         /// </summary>
-        protected unsafe global::TessellatedShapeBuilderResult* getNativeObject()
+        private protected unsafe global::TessellatedShapeBuilderResult* getNativeObject()
         {
             global::TessellatedShapeBuilderResult* pOwnedObject = m_pOwnedObject ;
 

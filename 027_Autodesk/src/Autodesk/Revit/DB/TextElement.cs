@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represents a text element in the Autodesk Revit model.
     /// </summary>
-    public class TextElement : Element
+    public partial class TextElement : Element
     {
         unsafe internal TextElement(global::TextElement* @object, bool owned)
             : base((global::Element*)@object, owned)

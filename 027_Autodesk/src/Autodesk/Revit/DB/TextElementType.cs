@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using TextElementTypeProxy = global::Autodesk.Revit.Proxy.DB.TextElementTypeProxy;
   /// <summary>
   /// The TextElementType represents an annotation element type.
   /// </summary>
-  public class TextElementType : LineAndTextAttrSymbol
+  public partial class TextElementType : LineAndTextAttrSymbol
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// A class representing a Text Note used in a Revit graphical view.
     /// </summary>
-    public class TextNote : TextElement
+    public partial class TextNote : TextElement
     {
         /// <summary>
         /// Sets the text type of this text note.

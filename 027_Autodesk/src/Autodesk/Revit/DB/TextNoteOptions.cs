@@ -2,6 +2,7 @@ using System;
 using Autodesk.Revit.Proxy.DB;
 namespace Autodesk.Revit.DB
 {
+    using TextNoteOptionsProxy = global::Autodesk.Revit.Proxy.DB.TextNoteOptionsProxy;
     /// <summary>
     /// Represents options used to create text note element.
     /// </summary>

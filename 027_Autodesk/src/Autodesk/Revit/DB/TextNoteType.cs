@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using TextNoteTypeProxy = global::Autodesk.Revit.Proxy.DB.TextNoteTypeProxy;
   /// <summary>
   /// The TextNoteType defines type parameters for a TextNote element.
   /// </summary>
-  public class TextNoteType : TextElementType
+  public partial class TextNoteType : TextElementType
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

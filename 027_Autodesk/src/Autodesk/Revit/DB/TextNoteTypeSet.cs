@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Wraps a native text note type container, freed on release only when this wrapper owns it.
   /// </summary>
-  public class TextNoteTypeSet : Autodesk.Revit.DB.APIObject, System.Collections.IEnumerable
+  public partial class TextNoteTypeSet : Autodesk.Revit.DB.APIObject, System.Collections.IEnumerable
   {
     private unsafe Native.NativeBlock21* m_pContainer;
     private bool m_isReadOnly;

@@ -7,6 +7,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using TextRangeProxy = global::Autodesk.Revit.Proxy.DB.TextRangeProxy;
 
 /// <summary>
 /// Public wrapper over a native text-range proxy given by start and length.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Wraps a native thermal asset, either owned outright or reached through a weak link.
     /// </summary>
-    public class ThermalAsset : IDisposable
+    public partial class ThermalAsset : IDisposable
     {
         private readonly ThermalAssetWeakRef m_wpRefObject;
         private unsafe global::ThermalAsset* m_pOwnedObject;
@@ -48,7 +48,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::ThermalAsset* getNativeObject()
+        private protected unsafe global::ThermalAsset* getNativeObject()
         {
             global::ThermalAsset* result;
             if (m_pOwnedObject != null)

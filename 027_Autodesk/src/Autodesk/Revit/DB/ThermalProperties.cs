@@ -4,7 +4,7 @@ using System.Runtime.ExceptionServices;
 
 namespace Autodesk.Revit.DB
 {
-  public class ThermalProperties : APIObject 
+  public partial class ThermalProperties : APIObject 
   {
     readonly NativeObjectHandle m_wpRefObject;
 
@@ -64,7 +64,7 @@ namespace Autodesk.Revit.DB
         m_pOwnedObject = null;
       }
     }
-    protected unsafe AnalyticalPropertiesCell* getNativeObject() {
+    private protected unsafe AnalyticalPropertiesCell* getNativeObject() {
       // An owned cell takes precedence over the referenced one.
       return (m_pOwnedObject != null) ? m_pOwnedObject : m_wpRefObject.getValidPtr();
     }

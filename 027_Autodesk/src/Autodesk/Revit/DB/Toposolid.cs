@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
    /// <summary>
    /// The Toposolid element models topographical surfaces as solids.
    /// </summary>
-   public class Toposolid : CeilingAndFloor
+   public partial class Toposolid : CeilingAndFloor
    {
       /// <summary>
       /// The argument is cast with "as", so a proxy of another type reaches the base constructor as
@@ -27,7 +27,7 @@ namespace Autodesk.Revit.DB
    /// By creating additional toposolid types, new types of toposolids can be 
    /// defined and used in the current Revit project file.
    /// </summary>
-   public class ToposolidType : HostObjAttributes
+   public partial class ToposolidType : HostObjAttributes
    {
       /// <summary>
       /// A proxy that is not a ToposolidTypeProxy is passed on as null, not rejected.

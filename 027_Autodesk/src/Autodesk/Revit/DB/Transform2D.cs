@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
+    using Transform2DProxy = global::Autodesk.Revit.Proxy.DB.Transform2DProxy;
 	public partial class Transform2D : IDisposable
 	{
 		/// <summary>

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
-    public class TriangleInShellComponent: IDisposable
+    public partial class TriangleInShellComponent: IDisposable
     {
     #region Private Fields
 
@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB
 
         #endregion
         #region Protected Methods
-        unsafe protected global::TriangleInShellComponent* getNativeObject()
+        unsafe private protected global::TriangleInShellComponent* getNativeObject()
         {
             global::TriangleInShellComponent* pTriangleInShellComponent1;
             global::TriangleInShellComponent* componentPtr1 = this.m_pOwnedObject;

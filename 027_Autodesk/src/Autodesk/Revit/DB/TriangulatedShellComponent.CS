@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
-    public class TriangulatedShellComponent: IDisposable
+    public partial class TriangulatedShellComponent: IDisposable
     {
     #region Private Fields
 
@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB
 
         #endregion
         #region Protected Methods
-        unsafe protected global::TriangulatedShellComponent* getNativeObject()
+        unsafe private protected global::TriangulatedShellComponent* getNativeObject()
         {
             global::TriangulatedShellComponent* pTriangulatedShellComponent1;
             global::TriangulatedShellComponent* componentPtr1 = this.m_pOwnedObject;

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB
 {
-    public class TriangulatedSolidOrShell: IDisposable
+    public partial class TriangulatedSolidOrShell: IDisposable
     {
     #region Private Fields
 
@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB
 
         #endregion
         #region Protected Methods
-        unsafe protected global::TriangulatedSolidOrShell* getNativeObject()
+        unsafe private protected global::TriangulatedSolidOrShell* getNativeObject()
         {
             global::TriangulatedSolidOrShell* pTriangulatedSolidOrShell1;
             global::TriangulatedSolidOrShell* orshellPtr1 = this.m_pOwnedObject;

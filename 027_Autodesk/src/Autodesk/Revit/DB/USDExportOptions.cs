@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using USDExportOptionsProxy = global::Autodesk.Revit.Proxy.DB.USDExportOptionsProxy;
 	internal class USDExportOptions : BIMExportOptions
 	{
 		internal USDExportOptionsProxy getProxyAsUSDExportOptionsProxy()

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Wraps an owned native units object.
   /// </summary>
-  public class Units : IDisposable
+  public partial class Units : IDisposable
   {
     private unsafe AUnits* m_pOwnedObject;
 
@@ -55,7 +55,7 @@ namespace Autodesk.Revit.DB
       }
     }
 
-    protected unsafe AUnits* getNativeObject()
+    private protected unsafe AUnits* getNativeObject()
     {
       return m_pOwnedObject;
     }

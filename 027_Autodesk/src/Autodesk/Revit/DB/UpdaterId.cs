@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
 	/// Wraps a native updater id that this object owns; disposing or finalizing releases it at most
 	/// once.
 	/// </summary>
-	public class UpdaterId : global::System.IDisposable
+	public partial class UpdaterId : global::System.IDisposable
 	{
 		private unsafe global::UpdaterId* m_pOwnedObject;
 
@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::UpdaterId* getNativeObject()
+		private protected unsafe global::UpdaterId* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

@@ -52,7 +52,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::UpdaterInfo* getNativeObject()
+		private protected unsafe global::UpdaterInfo* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

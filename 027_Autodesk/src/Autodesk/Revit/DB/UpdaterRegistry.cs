@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
 	/// May own its native registry or refer to one through a weak handle; an owned pointer takes
 	/// precedence.
 	/// </summary>
-	public class UpdaterRegistry : global::System.IDisposable
+	public partial class UpdaterRegistry : global::System.IDisposable
 	{
 		private readonly global::Autodesk.Revit.WeakPointerHandle5 m_wpRefObject;
 
@@ -43,7 +43,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::UpdaterRegistry* getNativeObject()
+		private protected unsafe global::UpdaterRegistry* getNativeObject()
 		{
 			global::UpdaterRegistry* ptr = m_pOwnedObject;
 			// With no owned pointer the weak handle must still resolve, otherwise getValidPtr is

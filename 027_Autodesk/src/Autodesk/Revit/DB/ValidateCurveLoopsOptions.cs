@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ValidateCurveLoopsOptionsProxy = global::Autodesk.Revit.Proxy.DB.ValidateCurveLoopsOptionsProxy;
   /// <summary>
   /// This object provides a way to pass all available options into TryValidateCurveLoops method.
   /// </summary>

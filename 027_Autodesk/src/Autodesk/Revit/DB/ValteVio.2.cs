@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// Walks an EdgeArray from first to last; holds one native iterator cell that the base class
     /// creates and frees through newIterator and deleteIterator.
     /// </summary>
-    internal class EdgeArrayIteratorForward : EdgeArrayIterator
+    internal partial class EdgeArrayIteratorForward : EdgeArrayIterator
     {
         private unsafe Native.Std70.EdgeIteratorNative* m_pIterator;
 
@@ -98,7 +98,7 @@ namespace Autodesk.Revit.DB
     /// Walks an EdgeArray from last to first, with the same create and free rules as the forward
     /// iterator.
     /// </summary>
-    internal class EdgeArrayIteratorReverse : EdgeArrayIterator
+    internal partial class EdgeArrayIteratorReverse : EdgeArrayIterator
     {
         private unsafe Native.Layouts.Block8Record34* m_pIterator;
 
@@ -172,7 +172,7 @@ namespace Autodesk.Revit.DB
     /// Walks an EdgeArrayArray (a collection of edge loops) from first to last; the cell handling
     /// matches EdgeArrayIteratorForward.
     /// </summary>
-    internal class EdgeArrayArrayIteratorForward : EdgeArrayArrayIterator
+    internal partial class EdgeArrayArrayIteratorForward : EdgeArrayArrayIterator
     {
         private unsafe Native.Std70.EdgeArrayIteratorNative* m_pIterator;
 
@@ -248,7 +248,7 @@ namespace Autodesk.Revit.DB
     /// Walks an EdgeArrayArray from last to first; the starting value goes through Module1.evie, as
     /// in the other reverse iterators.
     /// </summary>
-    internal class EdgeArrayArrayIteratorReverse : EdgeArrayArrayIterator
+    internal partial class EdgeArrayArrayIteratorReverse : EdgeArrayArrayIterator
     {
         private unsafe Native.Layouts.Block8Record35* m_pIterator;
 
@@ -320,7 +320,7 @@ namespace Autodesk.Revit.DB
     /// Walks a GeometryObjectArray from first to last; allocation, failure cleanup and freeing
     /// follow the same pattern as the edge iterators.
     /// </summary>
-    internal class GeometryObjectArrayIteratorForward : GeometryObjectArrayIterator
+    internal partial class GeometryObjectArrayIteratorForward : GeometryObjectArrayIterator
     {
         private unsafe Native.Std70.ObjectIteratorNative* m_pIterator;
 
@@ -394,7 +394,7 @@ namespace Autodesk.Revit.DB
     /// Walks a GeometryObjectArray from last to first; the stored value is the container's first 8
     /// bytes passed through Module1.evie.
     /// </summary>
-    internal class GeometryObjectArrayIteratorReverse : GeometryObjectArrayIterator
+    internal partial class GeometryObjectArrayIteratorReverse : GeometryObjectArrayIterator
     {
         private unsafe Native.Layouts.Block8Record37* m_pIterator;
 

@@ -507,7 +507,7 @@ namespace Autodesk.Revit.DB
     TwoCutPlumb = 0X8353,
     TwoCutSquare = 0X8352
   }
-  public abstract class ElementBinding : Binding
+  public abstract partial class ElementBinding : Binding
   {
     private CategorySet m_pCategorySet;
   }

@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
 /// A path to a model on a server.
 /// </summary>
 /// <seealso cref="ModelPath"/>
-  public class ServerPath : ModelPath
+  public partial class ServerPath : ModelPath
   {
     /// <summary>
     /// ServerPath to a model.

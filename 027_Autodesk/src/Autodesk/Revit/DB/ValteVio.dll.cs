@@ -3,7 +3,7 @@ using Autodesk.Revit.DB;
 namespace Autodesk.Revit.DB
 {
 
-	public class PartMakerMethodToDivideVolumes : IDisposable
+	public partial class PartMakerMethodToDivideVolumes : IDisposable
 	{
 		private readonly WeakPointerWrapper m_wpRefObject;
 
@@ -43,7 +43,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::PartMakerMethodToDivideVolumes* getNativeObject()
+		private protected unsafe global::PartMakerMethodToDivideVolumes* getNativeObject()
 		{
 			// An owned pointer takes precedence. Once released, or if never owned, the weakly
 			// referenced object is returned.

@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::VertexPair* getNativeObject()
+		private protected unsafe global::VertexPair* getNativeObject()
 		{
 			global::VertexPair* pOwnedObject = this.m_pOwnedObject;
 			return pOwnedObject;

@@ -4,7 +4,7 @@ using System.Security;
 
 namespace Autodesk.Revit.DB
 {
-	public class View3D : View
+	public partial class View3D : View
 	{
 		protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{

@@ -58,7 +58,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::ViewCropRegionShapeManager* getNativeObject()
+		private protected unsafe global::ViewCropRegionShapeManager* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

@@ -61,7 +61,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::ViewDisplayBackground* getNativeObject()
+		private protected unsafe global::ViewDisplayBackground* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

@@ -52,7 +52,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::ViewDisplayModel* getNativeObject()
+		private protected unsafe global::ViewDisplayModel* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

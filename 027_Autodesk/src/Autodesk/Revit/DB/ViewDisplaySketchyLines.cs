@@ -53,7 +53,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::ViewDisplaySketchyLines* getNativeObject()
+		private protected unsafe global::ViewDisplaySketchyLines* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represents the settings related to the Steering Wheel.
     /// </summary>
-    public class ViewNavigationToolSettings : Element
+    public partial class ViewNavigationToolSettings : Element
     {
         /// <summary>
         /// Stored through Element; any other proxy type is passed on as null.

@@ -5,7 +5,7 @@ using System.Runtime.ExceptionServices;
 /// <summary>
 /// Wraps a native view node within the render tree.
 /// </summary>
-public class ViewNode : RenderNode
+public partial class ViewNode : RenderNode
 {
   internal unsafe ViewNode(global::ViewNode* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
    : base((global::RenderNode*)@object, owned) {

@@ -37,7 +37,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::ViewOrientation3D* getNativeObject()
+		private protected unsafe global::ViewOrientation3D* getNativeObject()
 		{
 			return this.m_pOwnedObject;
 		}

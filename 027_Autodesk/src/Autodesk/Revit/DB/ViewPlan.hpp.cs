@@ -7,7 +7,7 @@ using Autodesk.Revit.DB.ExtensibleStorage;
 
 namespace Autodesk.Revit.DB 
 {
-    public unsafe class ViewPlan : View
+    public unsafe partial class ViewPlan : View
     {
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)

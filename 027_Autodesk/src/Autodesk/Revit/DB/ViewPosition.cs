@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represents the positions of views on a sheet.
     /// </summary>
-   public class ViewPosition : Element
+   public partial class ViewPosition : Element
    {
       /// <summary>
       /// A proxy that is not a ViewPositionProxy reaches the base as null.

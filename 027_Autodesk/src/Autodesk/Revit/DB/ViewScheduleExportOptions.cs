@@ -46,7 +46,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::ViewScheduleExportOptions* getNativeObject()
+		private protected unsafe global::ViewScheduleExportOptions* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

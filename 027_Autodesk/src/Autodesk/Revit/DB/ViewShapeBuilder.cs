@@ -52,7 +52,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::ViewShapeBuilder* getNativeObject()
+		private protected unsafe global::ViewShapeBuilder* getNativeObject()
 		{
 			global::ViewShapeBuilder* result = m_pOwnedObject;
 			// A null owned pointer means the object is borrowed, so the weak link is resolved and

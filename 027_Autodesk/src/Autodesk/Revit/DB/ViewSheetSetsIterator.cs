@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
     /// <seealso cref="System.Collections.IEnumerable"/> 
     /// <seealso cref="System.Collections.IEnumerator"/> 
     /// <seealso cref="ViewSheetSets"/>
-    public abstract class ViewSheetSetsIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class ViewSheetSetsIterator : APIObject, System.Collections.IEnumerator
     {
         /// <summary>
         /// The owning collection. Its pointer is read on every call, so a released collection

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Represents a rectangular region in a sheet in which a view is placed.
 	/// </summary>
-	public class Viewport : Autodesk.Revit.DB.Element
+	public partial class Viewport : Autodesk.Revit.DB.Element
 	{
 
 		#region Class Implementation

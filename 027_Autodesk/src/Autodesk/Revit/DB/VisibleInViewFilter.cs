@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
     /// A filter that matches elements visible in a particular view.
     /// Use inverted true to find elements that are hidden in the view.
     /// </summary>
-    public class VisibleInViewFilter : ElementQuickFilter
+    public partial class VisibleInViewFilter : ElementQuickFilter
     {
        /// <summary>
        /// The proxy is cast with "as", so a mismatched type becomes null before the base

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represents a wall element in Autodesk Revit.
     /// </summary>
-    public class Wall : HostObject
+    public partial class Wall : HostObject
     {
         unsafe internal Wall(VWall* @object, bool owned)
             : base((global::HostObj*)@object, owned)

@@ -1,12 +1,13 @@
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using WallFoundationProxy = global::Autodesk.Revit.Proxy.DB.WallFoundationProxy;
 
 #nullable enable
 /// <summary>
 /// Provides read information about an existing Wall foundation element.
 /// </summary>
-public class WallFoundation : HostObject
+public partial class WallFoundation : HostObject
 {
     /// <summary>
     /// A proxy of another type becomes null through the "as" cast, and the base then holds null.

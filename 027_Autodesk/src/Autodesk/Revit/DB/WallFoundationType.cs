@@ -3,11 +3,12 @@ namespace Autodesk.Revit.DB
   using Autodesk.Revit.Proxy.DB;
   using Exceptions;
   using Exceptions.ExceptionManager;
+    using WallFoundationTypeProxy = global::Autodesk.Revit.Proxy.DB.WallFoundationTypeProxy;
 
   /// <summary>
   /// WallFoundationType
   /// </summary>
-  public class WallFoundationType : Autodesk.Revit.DB.HostObjAttributes
+  public partial class WallFoundationType : Autodesk.Revit.DB.HostObjAttributes
   {
     /// <summary>
     /// WallFoundationType

@@ -73,7 +73,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Retrieves the unmanaged WallSweepInfo native handle.
     /// </summary>
-    protected unsafe global::WallSweepInfo* getNativeObject()
+    private protected unsafe global::WallSweepInfo* getNativeObject()
     {
       return m_pOwnedObject;
     }

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Wraps a native wall type container, freed on release only when this wrapper owns it.
   /// </summary>
-  public class WallTypeSet : Autodesk.Revit.DB.APIObject, System.Collections.IEnumerable
+  public partial class WallTypeSet : Autodesk.Revit.DB.APIObject, System.Collections.IEnumerable
   {
     private unsafe Native.NativeBlock24* m_pContainer;
     private bool m_isReadOnly;

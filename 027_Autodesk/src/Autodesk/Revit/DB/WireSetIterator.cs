@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB
 		/// Enumerator over a native wire set; subclasses supply the direction through the abstract
 		/// iterator hooks.
 		/// </summary>
-		public abstract class WireSetIterator : APIObject, IEnumerator
+		public abstract partial class WireSetIterator : APIObject, IEnumerator
 		{
 			public virtual object Current
 			{

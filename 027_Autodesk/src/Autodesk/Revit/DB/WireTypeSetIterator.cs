@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB
 		/// Enumerator over a native wire type set; subclasses supply the direction through the
 		/// abstract iterator hooks.
 		/// </summary>
-		public abstract class WireTypeSetIterator : APIObject, IEnumerator
+		public abstract partial class WireTypeSetIterator : APIObject, IEnumerator
 		{
 			public virtual object Current
 			{

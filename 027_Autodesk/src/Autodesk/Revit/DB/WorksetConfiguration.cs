@@ -76,7 +76,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Returns null after disposal, with no validation, so callers must check the result.
     /// </summary>
-    protected unsafe global::WorksetConfiguration * getNativeObject()
+    private protected unsafe global::WorksetConfiguration * getNativeObject()
     {
       return m_pOwnedObject  ;
     }

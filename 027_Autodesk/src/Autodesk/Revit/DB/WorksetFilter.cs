@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
     /// Provides the native object, either the owned one or the one held by the weak reference.
     /// </summary>
 	/// <remarks>Not intended for use by Revit add-in developers.</remarks>
-    protected unsafe global::WorksetFilter* getNativeObject ()
+    private protected unsafe global::WorksetFilter* getNativeObject ()
     {
         // An owned native object takes precedence. The weak reference is consulted only when
         // m_pOwnedObject is null.

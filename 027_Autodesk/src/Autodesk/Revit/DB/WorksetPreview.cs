@@ -61,7 +61,7 @@ namespace Autodesk.Revit.DB
 /// An owned object takes precedence over the weak reference. Otherwise the pointer is resolved
 /// through the handle on every call.
 /// </summary>
-protected unsafe global::WorksetPreview* getNativeObject()
+private protected unsafe global::WorksetPreview* getNativeObject()
     {
       global::WorksetPreview* returnObject = this.m_pOwnedObject;
       return (returnObject != null) ? returnObject : this.m_wpRefObject.getValidPtr();

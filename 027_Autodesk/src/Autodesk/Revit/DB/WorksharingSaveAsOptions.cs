@@ -48,7 +48,7 @@ namespace Autodesk.Revit.DB
   /// 
   /// Returns the native class for this object
   /// </summary>
-    protected unsafe global::WorksharingSaveAsOptions * getNativeObject()
+    private protected unsafe global::WorksharingSaveAsOptions * getNativeObject()
     {
       return m_pOwnedObject;
     }

@@ -50,7 +50,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::WorksharingTooltipInfo* getNativeObject()
+		private protected unsafe global::WorksharingTooltipInfo* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

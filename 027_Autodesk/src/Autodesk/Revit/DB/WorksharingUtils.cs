@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::WorksharingUtils* getNativeObject()
+		private protected unsafe global::WorksharingUtils* getNativeObject()
 		{
 			global::WorksharingUtils* ptr = m_pOwnedObject;
 			// Once the owned pointer is gone, access goes through the weak handle, which throws if

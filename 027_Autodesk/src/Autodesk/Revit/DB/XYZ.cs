@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB
 {
-    public class XYZ
+    public partial class XYZ
     {
         private double m_x;
 

@@ -1124,7 +1124,7 @@ namespace Autodesk.Revit.DB
         /// native accessor method.
         /// </summary>
         /// <returns>The pointer to the native object.</returns>
-        protected unsafe global::ModelPath* getNativeObject()
+        private protected unsafe global::ModelPath* getNativeObject()
         {
             global::ModelPath* pNativeObject = m_pOwnedObject;
             global::ModelPath* tempReturn;

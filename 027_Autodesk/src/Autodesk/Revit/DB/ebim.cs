@@ -46,7 +46,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::WorksharingViewModeGraphicSettings* getNativeObject()
+		private protected unsafe global::WorksharingViewModeGraphicSettings* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

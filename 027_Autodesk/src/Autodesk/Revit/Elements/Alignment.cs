@@ -4,6 +4,7 @@ using Autodesk.Revit.Geometry;
 
 namespace Autodesk.Revit.Elements
 {
+    using Element = global::Autodesk.Revit.DB.Element;
     public class Alignment : Element
     {
         Dimension m_Dimension;

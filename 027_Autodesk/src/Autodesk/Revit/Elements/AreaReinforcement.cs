@@ -8,7 +8,7 @@ namespace Autodesk.Revit.Elements
     /// </summary>
     /// <remarks>Handles the life time of a Revit Area Reinforcement element.</remarks>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("67B97E86-7979-48c0-A81C-A189CE899019")]
-    public class AreaReinforcement : Autodesk.Revit.Elements.Element
+    public class AreaReinforcement : global::Autodesk.Revit.DB.Element
     {
         /// <summary>
         /// Creates a new AreaReinforcement and populates the name-map.

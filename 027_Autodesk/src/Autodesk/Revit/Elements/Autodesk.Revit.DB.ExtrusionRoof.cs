@@ -4,6 +4,7 @@ namespace Autodesk.Revit.Elements
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using RoofBase = global::Autodesk.Revit.DB.RoofBase;
 
     /// <summary>
     /// Extrusion roof wrapper derived from RoofBase with no state of its own.

@@ -4,6 +4,7 @@ namespace Autodesk.Revit.Elements
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("D11DCFD0-B773-43c4-963E-957D30B9DFB1")]
     public class LinePattern : Element

@@ -4,6 +4,7 @@ namespace Autodesk.Revit.Elements
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
 
     /// <summary>
     /// Panel element wrapper; identity comes from the document access and element id only.

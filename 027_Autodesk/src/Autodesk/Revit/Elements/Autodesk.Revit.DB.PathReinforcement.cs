@@ -4,6 +4,7 @@ namespace Autodesk.Revit.Elements
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("C10B5ECE-E37F-4d78-B28C-E8A50F0862CF")]
     public class PathReinforcement : Element

@@ -5,6 +5,7 @@ namespace Autodesk.Revit.Elements
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("5D6B1B6B-73E6-4592-93D2-E98FBAFC6FD4")]
     public class PrintSetting : Element

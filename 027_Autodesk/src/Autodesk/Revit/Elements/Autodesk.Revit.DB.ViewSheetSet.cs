@@ -5,6 +5,8 @@ namespace Autodesk.Revit.Elements
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
+    using ViewSet = global::Autodesk.Revit.DB.ViewSet;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("FF113E87-C122-4d3b-81D0-848B459C030B")]
     public class ViewSheetSet : Element

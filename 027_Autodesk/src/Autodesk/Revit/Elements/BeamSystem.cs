@@ -3,6 +3,7 @@ namespace Autodesk.Revit.Elements
     using Autodesk.Revit;
     using System;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
 
     /// <summary>
     /// BeamSystem Element

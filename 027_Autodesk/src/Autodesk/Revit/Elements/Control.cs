@@ -3,6 +3,7 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.Elements
 {
+    using Element = global::Autodesk.Revit.DB.Element;
     public class Control : Element
     {
         private ControlShape m_ControlShape;

@@ -7,6 +7,7 @@ using Autodesk.Revit.Symbols;
 
 namespace Autodesk.Revit.Elements
 {
+    using CurtainSystemBase = global::Autodesk.Revit.DB.CurtainSystemBase;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("14018A71-D0DB-46e9-BB31-6C732896BCEF")]
     public class CurtainSystem : CurtainSystemBase

@@ -8,6 +8,7 @@ using Autodesk.Revit.Geometry;
 
 namespace Autodesk.Revit.Elements
 {
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("4921FC7D-1769-4005-B2D5-D44A486E961D")]
     public class CurveByPointsArray : APIObject, IEnumerable

@@ -8,6 +8,7 @@ using Autodesk.Revit.Geometry;
 
 namespace Autodesk.Revit.Elements
 {
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("B4646344-B31B-4b71-BEB5-7E9D7D08A86D")]
     public abstract partial class CurveByPointsArrayIterator : APIObject, IEnumerator

@@ -1,11 +1,12 @@
 namespace Autodesk.Revit.Elements
 {
 	using Autodesk.Revit;
+    using SketchPlane = global::Autodesk.Revit.DB.SketchPlane;
 
 	/// <summary>
 	/// This is the base class for model and detail curve elements.
 	/// </summary>
-	public class CurveElement : Autodesk.Revit.Elements.Element
+	public class CurveElement : global::Autodesk.Revit.DB.Element
 	{
 		/// <summary>
 		/// Creates a new CurveElement and populates the name-map.

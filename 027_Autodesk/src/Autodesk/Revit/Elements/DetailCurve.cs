@@ -3,6 +3,7 @@ namespace Autodesk.Revit.Elements
     using Autodesk.Revit;
     using Autodesk.Revit.Utility;
     using System;
+    using SketchPlane = global::Autodesk.Revit.DB.SketchPlane;
 
     /// <summary>
     /// The base class for any detail curve element.

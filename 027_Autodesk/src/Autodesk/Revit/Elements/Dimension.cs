@@ -5,12 +5,14 @@ namespace Autodesk.Revit.Elements
     using Autodesk.Revit.Parameters;
     using System;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
+    using Parameter = global::Autodesk.Revit.DB.Parameter;
 
     /// <summary>
     /// This class is the base class of any dimension class.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("904E6686-E3C8-4664-A27D-BA17F223329D")]
-    public class Dimension : Element
+    public partial class Dimension : Element
     {
         // Fields
         private DimensionShape m_DimensionShape;

@@ -4,6 +4,8 @@ using Autodesk.Revit.Geometry;
 
 namespace Autodesk.Revit.Elements
 {
+    using Element = global::Autodesk.Revit.DB.Element;
+    using Reference = global::Autodesk.Revit.DB.Reference;
     public partial class DividedSurface : Element
     {
         /// <summary>

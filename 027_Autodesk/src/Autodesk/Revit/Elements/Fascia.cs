@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Elements
 {
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("A4CD9A82-8303-4d63-A00C-2B02C5248200")]
-    public class Fascia : HostedSweep 
+    public partial class Fascia : HostedSweep 
     {
         /// <summary>
         /// Fascia wrapper; all behaviour comes from HostedSweep over the given document and id.

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Elements
 {
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("5EE23152-06FA-493a-8C35-89E979950D12")]
-    public class Gutter : HostedSweep 
+    public partial class Gutter : HostedSweep 
     {
         /// <summary>
         /// Gutter wrapper; all behaviour comes from HostedSweep over the given document and id.

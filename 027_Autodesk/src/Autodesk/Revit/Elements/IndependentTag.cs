@@ -4,6 +4,8 @@ namespace Autodesk.Revit.Elements
     using Autodesk.Revit.Enums;
     using System;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
+    using ElementId = global::Autodesk.Revit.DB.ElementId;
 
     /// <summary>
     /// Represents an independent tag

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Elements
     /// Material that is a concrete material
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("D571124B-EB8F-4bc8-B27C-FC2773A3188B")]
-    public class MaterialConcrete : Autodesk.Revit.Elements.Material
+    public partial class MaterialConcrete : global::Autodesk.Revit.Structural.Enums.Material
     {
         /// <summary>
         /// Creates a new MaterialConcrete and populates the name-map.
@@ -39,7 +39,7 @@ namespace Autodesk.Revit.Elements
             get
             {
                 MaterialBehaviourType behavior;
-                int nativeBehavior = Native.getMaterialBehavior(this.getMaterial());
+                int nativeBehavior = global::Module1.getMaterialBehavior(this.getMaterial());
                 if (nativeBehavior != 0)
                 {
                     behavior = (nativeBehavior == 1) ? MaterialBehaviourType.Orthotropic : MaterialBehaviourType.Other;
@@ -54,28 +54,28 @@ namespace Autodesk.Revit.Elements
             {
                 // The X values are read before the behaviour changes, so the Isotropic branch can
                 // copy them.
-                double valueX1 = Native.getMaterialValueX1(this.getMaterial());
-                double valueX2 = Native.getMaterialValueX2(this.getMaterial());
-                double valueX3 = Native.getMaterialValueX3(this.getMaterial());
-                double valueX4 = Native.getMaterialValueX4(this.getMaterial());
+                double valueX1 = global::Module1.getMaterialValueX1(this.getMaterial());
+                double valueX2 = global::Module1.getMaterialValueX2(this.getMaterial());
+                double valueX3 = global::Module1.getMaterialValueX3(this.getMaterial());
+                double valueX4 = global::Module1.getMaterialValueX4(this.getMaterial());
                 switch (value)
                 {
                     // Isotropic means equal in every direction, so Y1..Y4 and Z1..Z4 are
                     // overwritten with X1..X4. For example, X1=30 gives Y1=Z1=30.
                     case MaterialBehaviourType.Isotropic:
-                        Native.setMaterialBehavior(this.getMaterial(), 0);
-                        Native.setMaterialValueY1(this.getMaterial(), valueX1);
-                        Native.setMaterialValueY2(this.getMaterial(), valueX2);
-                        Native.setMaterialValueY3(this.getMaterial(), valueX3);
-                        Native.setMaterialValueY4(this.getMaterial(), valueX4);
-                        Native.setMaterialValueZ1(this.getMaterial(), valueX1);
-                        Native.setMaterialValueZ2(this.getMaterial(), valueX2);
-                        Native.setMaterialValueZ3(this.getMaterial(), valueX3);
-                        Native.setMaterialValueZ4(this.getMaterial(), valueX4);
+                        global::Module1.setMaterialBehavior(this.getMaterial(), 0);
+                        global::Module1.setMaterialValueY1(this.getMaterial(), valueX1);
+                        global::Module1.setMaterialValueY2(this.getMaterial(), valueX2);
+                        global::Module1.setMaterialValueY3(this.getMaterial(), valueX3);
+                        global::Module1.setMaterialValueY4(this.getMaterial(), valueX4);
+                        global::Module1.setMaterialValueZ1(this.getMaterial(), valueX1);
+                        global::Module1.setMaterialValueZ2(this.getMaterial(), valueX2);
+                        global::Module1.setMaterialValueZ3(this.getMaterial(), valueX3);
+                        global::Module1.setMaterialValueZ4(this.getMaterial(), valueX4);
                         break;
                     // Only the flag changes; the existing Y and Z values are kept.
                     case MaterialBehaviourType.Orthotropic:
-                        Native.setMaterialBehavior(this.getMaterial(), 1);
+                        global::Module1.setMaterialBehavior(this.getMaterial(), 1);
                         break;
                     // Other, or any undefined value, cannot be set and throws. The native material
                     // is left unchanged, because nothing is written before the switch.

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Elements
     /// Type of material that represents a steel material.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("2C4F4CEA-05B4-46b6-800C-2A39344F8F66")]
-    public class MaterialSteel : Autodesk.Revit.Elements.Material
+    public partial class MaterialSteel : global::Autodesk.Revit.Structural.Enums.Material
     {
         /// <summary>
         /// Creates a new MaterialSteel and populates the name-map.
@@ -39,7 +39,7 @@ namespace Autodesk.Revit.Elements
             get
             {
                 MaterialBehaviourType behavior;
-                int nativeBehavior = Native.getMaterialBehavior(this.getMaterial());
+                int nativeBehavior = global::Module1.getMaterialBehavior(this.getMaterial());
                 if (nativeBehavior != 0)
                 {
                     behavior = (nativeBehavior == 1) ? MaterialBehaviourType.Orthotropic : MaterialBehaviourType.Other;
@@ -53,28 +53,28 @@ namespace Autodesk.Revit.Elements
             set
             {
                 // X is read first because the Isotropic branch copies it into both Y and Z.
-                double valueX1 = Native.getMaterialValueX1(this.getMaterial());
-                double valueX2 = Native.getMaterialValueX2(this.getMaterial());
-                double valueX3 = Native.getMaterialValueX3(this.getMaterial());
-                double valueX4 = Native.getMaterialValueX4(this.getMaterial());
+                double valueX1 = global::Module1.getMaterialValueX1(this.getMaterial());
+                double valueX2 = global::Module1.getMaterialValueX2(this.getMaterial());
+                double valueX3 = global::Module1.getMaterialValueX3(this.getMaterial());
+                double valueX4 = global::Module1.getMaterialValueX4(this.getMaterial());
                 switch (value)
                 {
                     // Isotropic forces all three directions equal: Y1..Y4 and Z1..Z4 become
                     // X1..X4. For example, X3=200 gives Y3=Z3=200.
                     case MaterialBehaviourType.Isotropic:
-                        Native.setMaterialBehavior(this.getMaterial(), 0);
-                        Native.setMaterialValueY1(this.getMaterial(), valueX1);
-                        Native.setMaterialValueY2(this.getMaterial(), valueX2);
-                        Native.setMaterialValueY3(this.getMaterial(), valueX3);
-                        Native.setMaterialValueY4(this.getMaterial(), valueX4);
-                        Native.setMaterialValueZ1(this.getMaterial(), valueX1);
-                        Native.setMaterialValueZ2(this.getMaterial(), valueX2);
-                        Native.setMaterialValueZ3(this.getMaterial(), valueX3);
-                        Native.setMaterialValueZ4(this.getMaterial(), valueX4);
+                        global::Module1.setMaterialBehavior(this.getMaterial(), 0);
+                        global::Module1.setMaterialValueY1(this.getMaterial(), valueX1);
+                        global::Module1.setMaterialValueY2(this.getMaterial(), valueX2);
+                        global::Module1.setMaterialValueY3(this.getMaterial(), valueX3);
+                        global::Module1.setMaterialValueY4(this.getMaterial(), valueX4);
+                        global::Module1.setMaterialValueZ1(this.getMaterial(), valueX1);
+                        global::Module1.setMaterialValueZ2(this.getMaterial(), valueX2);
+                        global::Module1.setMaterialValueZ3(this.getMaterial(), valueX3);
+                        global::Module1.setMaterialValueZ4(this.getMaterial(), valueX4);
                         break;
                     // Only the flag changes; the Y and Z values set earlier stay as they are.
                     case MaterialBehaviourType.Orthotropic:
-                        Native.setMaterialBehavior(this.getMaterial(), 1);
+                        global::Module1.setMaterialBehavior(this.getMaterial(), 1);
                         break;
                     // Other and undefined values throw before any write, so the material is left
                     // as it was.

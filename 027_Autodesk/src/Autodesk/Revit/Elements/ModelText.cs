@@ -6,6 +6,7 @@ using Autodesk.Revit.Geometry;
 
 namespace Autodesk.Revit.Elements
 {
+    using Element = global::Autodesk.Revit.DB.Element;
 	[ClassInterface(ClassInterfaceType.AutoDual)]
 	[Guid("E7392F23-3747-4ed6-905C-11FF1BF1D7B1")]
 	public class ModelText : Element

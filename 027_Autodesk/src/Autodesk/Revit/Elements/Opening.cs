@@ -3,6 +3,7 @@ namespace Autodesk.Revit.Elements
     using Autodesk.Revit;
     using System;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
 
     /// <summary>
     /// Represents an opening element in the model. This may be a shaft, wall, or vertical opening

@@ -4,6 +4,7 @@ namespace Autodesk.Revit.Elements
     using Autodesk.Revit.Utility;
     using System;
     using System.Runtime.InteropServices;
+    using Element = global::Autodesk.Revit.DB.Element;
 
     /// <summary>
     /// Phase element

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.Elements
 {
+    using Element = global::Autodesk.Revit.DB.Element;
     [Guid("5267161C-E73C-4d19-B02A-1E891AE465B8")]
     [ClassInterface(ClassInterfaceType.AutoDual)]
     public class PropertyLine : Element

@@ -7,6 +7,7 @@ using Autodesk.Revit.Geometry;
 
 namespace Autodesk.Revit.Elements
 {
+    using Element = global::Autodesk.Revit.DB.Element;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("DD4E537B-7EEB-4bb2-9521-545B4A700798")]
     public class ReferencePoint : Element 

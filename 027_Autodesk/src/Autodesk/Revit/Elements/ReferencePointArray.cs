@@ -7,6 +7,7 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.Elements
 {
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("70D55E45-6EF7-4f32-87C4-497A9D6C2D48")]
     public class ReferencePointArray : APIObject, IEnumerable

@@ -7,6 +7,7 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.Elements
 {
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("9B0A3E46-6E6D-4022-952B-4C14AACA7B92")]
     public abstract partial class ReferencePointArrayIterator : APIObject, IEnumerator

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Elements
 {
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("AD002C65-8673-4bdb-B954-793E70266B66")]
-    public class SlabEdge : HostedSweep 
+    public partial class SlabEdge : HostedSweep 
     {
         /// <summary>
         /// Slab edge wrapper; all behaviour comes from HostedSweep over the given document and id.

@@ -30,7 +30,7 @@ namespace Autodesk.Revit.Elements
             AObject* element = (AObject*) this.getElement();
             SpotElevation* elevationPtr;
             // Test for null first, because isKindOf reads the object.
-            if ((element != null) && (Native.isKindOf((CObject*) element, Native.resolveRuntimeClass(Native.spotElevationClass())) != 0))
+            if ((element != null) && (global::Module1.isKindOf((CObject*) element, global::Module1.resolveRuntimeClass(global::Module1.spotElevationClass())) != 0))
             {
                 elevationPtr = (SpotElevation*) element;
             }

@@ -4,7 +4,7 @@ using Autodesk.Revit.Geometry;
 
 namespace Autodesk.Revit.Elements
 {
-    public class SymbolicCurve : CurveElement
+    public partial class SymbolicCurve : CurveElement
     {
         /// <summary>
         /// The native value is cast straight to the managed enum, so both must keep matching

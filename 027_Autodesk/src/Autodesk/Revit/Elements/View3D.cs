@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.Elements
 {
+    using View = global::Autodesk.Revit.DB.View;
     [Guid("333F83F4-8765-4967-BC29-865F9FA9E25F")]
     [ClassInterface(ClassInterfaceType.AutoDual)]
     public class View3D : View

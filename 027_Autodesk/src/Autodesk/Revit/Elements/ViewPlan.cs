@@ -3,6 +3,7 @@ namespace Autodesk.Revit.Elements
     using Autodesk.Revit;
     using System;
     using System.Runtime.InteropServices;
+    using View = global::Autodesk.Revit.DB.View;
 
     /// <summary>
     /// Represents a view plan.
@@ -29,7 +30,7 @@ namespace Autodesk.Revit.Elements
             AObject* dBView = (AObject*) base.getDBView();
             DBViewPlan* planPtr;
             // The null check must come before isKindOf, which reads the object.
-            if ((dBView != null) && (Native.isKindOf((CObject*) dBView, Native.resolveRuntimeClass(Native.dbViewPlanClass())) != 0))
+            if ((dBView != null) && (global::Module1.isKindOf((CObject*) dBView, global::Module1.resolveRuntimeClass(global::Module1.dbViewPlanClass())) != 0))
             {
                 planPtr = (DBViewPlan*) dBView;
             }

@@ -3,12 +3,13 @@ namespace Autodesk.Revit.Elements
     using Autodesk.Revit;
     using System;
     using System.Runtime.InteropServices;
+    using View = global::Autodesk.Revit.DB.View;
 
     /// <summary>
     /// Represents a view section.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("A32F0033-46FB-43b2-B23C-0DDA606E8F60")]
-    public class ViewSection : View
+    public partial class ViewSection : View
     {
         /// <summary>
         /// Creates a new ViewSection and populates the name-map.

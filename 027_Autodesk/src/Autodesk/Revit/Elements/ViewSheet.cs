@@ -3,6 +3,7 @@ namespace Autodesk.Revit.Elements
     using Autodesk.Revit;
     using System;
     using System.Runtime.InteropServices;
+    using View = global::Autodesk.Revit.DB.View;
 
     /// <summary>
     /// Represents a view drawing sheet.

@@ -9,6 +9,7 @@ using Autodesk.Revit.Collections;
 
 namespace Autodesk.Revit.Events
 {
+    using Document = global::Autodesk.Revit.DB.Document;
 	#region Events/ApplicationEvents : local delegates for applications events
 
 	/// <summary>

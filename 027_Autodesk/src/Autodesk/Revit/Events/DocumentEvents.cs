@@ -8,6 +8,7 @@ using Autodesk.Revit.Collections;
 
 namespace Autodesk.Revit.Events
 {
+    using Document = global::Autodesk.Revit.DB.Document;
 	#region Events/DocumentEvents : local delegates for document events
 
 	/// <summary>

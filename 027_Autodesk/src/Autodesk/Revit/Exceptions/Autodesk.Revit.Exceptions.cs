@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Exceptions
     /// This class encapsulates a native function id structure.
     /// </summary>
     [Serializable]
-    public class FunctionId : ISerializable
+    public partial class FunctionId : ISerializable
     {
         // Private data reflecting the native FunctionId structure.
         //
@@ -134,7 +134,7 @@ namespace Autodesk.Revit.Exceptions
     /// raised is not handled by the end application.							
     /// </summary>
     [Serializable]
-    public class ApplicationException : Exception
+    public partial class ApplicationException : Exception
     {
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace Autodesk.Revit.Exceptions
     ///	arguments provided to a method is not valid.							
     /// </summary>
     [Serializable]
-    public class ArgumentException : ApplicationException
+    public partial class ArgumentException : ApplicationException
     {
 
         /// <summary>
@@ -928,7 +928,7 @@ namespace Autodesk.Revit.Exceptions
     /// Base exception thrown when a server call has failed.
     /// </summary>
     [Serializable]
-    public class RevitServerException : ApplicationException
+    public partial class RevitServerException : ApplicationException
     {
         // A constructor is needed for deserialization when an 
         // exception propagates from a remoting server to the client.
@@ -1121,7 +1121,7 @@ namespace Autodesk.Revit.Exceptions
     /// This exception is thrown when an operation on central/local model has failed. 
     /// </summary>
     [Serializable]
-    public class CentralModelException : ApplicationException
+    public partial class CentralModelException : ApplicationException
     {
         // A constructor is needed for deserialization when an 
         // exception propagates from a remoting server to the client.

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.Geometry
 {
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
 	// C# Current : FACET.
 
 	[Guid( "C9DB57F4-DB84-48c1-90A9-E9F161923DE4" )]

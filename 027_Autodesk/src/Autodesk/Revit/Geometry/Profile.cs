@@ -3,6 +3,7 @@ namespace Autodesk.Revit.Geometry
     using Autodesk.Revit;
     using System;
     using System.Runtime.InteropServices;
+    using GeometryObject = global::Autodesk.Revit.DB.GeometryObject;
 
     /// <summary>
     /// Profile class to hold a GPolyCurve allocated using new.

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.Site
 {
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
     /// <summary>
     /// City record for each city from the internal database
     /// </summary>

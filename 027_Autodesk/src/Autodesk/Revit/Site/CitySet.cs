@@ -7,6 +7,10 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.Site
 {
+    using CitySetIterator = global::Autodesk.Revit.DB.CitySetIterator;
+    using CitySetIteratorForward = global::Autodesk.Revit.DB.CitySetIteratorForward;
+    using CitySetIteratorReverse = global::Autodesk.Revit.DB.CitySetIteratorReverse;
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("7D807CC6-6EA4-465e-9143-3F07D8AE2F6D")]
     public partial class CitySet : APIObject, IEnumerable

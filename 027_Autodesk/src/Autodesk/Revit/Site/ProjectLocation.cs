@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Site
     /// <p gtype="note"><b>CAUTION:  This API is "preview" and may change in a later release.</b></p>
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("CCDC982E-584B-4f9e-89CE-AE27CC5E7455")]
-    public class ProjectLocation : Autodesk.Revit.Elements.Instance
+    public class ProjectLocation : global::Autodesk.Revit.DB.Instance
     {
         /// <summary>
         /// Creates a new ProjectLocation and populates the name-map.
@@ -32,7 +32,7 @@ namespace Autodesk.Revit.Site
             GeoLocation* locationPtr;
             // The null test must come before isKindOf, which reads the object; the cast below
             // relies on the class test.
-            if ((element != null) && (Native.isKindOf((CObject*) element, Native.resolveRuntimeClass(Native.geoLocationClass())) != 0))
+            if ((element != null) && (global::Module1.isKindOf((CObject*) element, global::Module1.resolveRuntimeClass(global::Module1.geoLocationClass())) != 0))
             {
                 locationPtr = (GeoLocation*) element;
             }

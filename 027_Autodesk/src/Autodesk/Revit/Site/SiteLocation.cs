@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Site
     /// <p gtype="note"><b>CAUTION:  This API is "preview" and may change in a later release.</b></p>
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("36653144-D399-46c3-ABEE-AED7013FFF8C")]
-    public class SiteLocation : Autodesk.Revit.Symbols.Symbol
+    public partial class SiteLocation : Autodesk.Revit.Symbols.Symbol
     {
         /// <summary>
         /// Creates a new SiteLocation and populates the name-map.
@@ -32,7 +32,7 @@ namespace Autodesk.Revit.Site
             GeoSite* sitePtr;
             // The class check keeps the cast from reading the wrong object layout, and the null
             // test must come before it.
-            if ((element != null) && (Native.isKindOf((CObject*) element, Native.resolveRuntimeClass(Native.geoSiteClass())) != 0))
+            if ((element != null) && (global::Module1.isKindOf((CObject*) element, global::Module1.resolveRuntimeClass(global::Module1.geoSiteClass())) != 0))
             {
                 sitePtr = (GeoSite*) element;
             }

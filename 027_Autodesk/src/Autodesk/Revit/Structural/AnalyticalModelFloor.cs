@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 namespace Autodesk.Revit.Structural
 {
     using UInt64 = System.UInt64;
+    using AnalyticalModel = global::Autodesk.Revit.DB.Structure.AnalyticalModel;
 
     /// <summary>
     /// Analytical Model for a Floor

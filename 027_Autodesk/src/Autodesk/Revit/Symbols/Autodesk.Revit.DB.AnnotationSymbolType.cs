@@ -4,6 +4,7 @@ namespace Autodesk.Revit.Symbols
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using FamilySymbol = global::Autodesk.Revit.DB.FamilySymbol;
 
     /// <summary>
     /// Type for annotation symbols, derived from FamilySymbol rather than plain Symbol; it adds no

@@ -4,6 +4,7 @@ namespace Autodesk.Revit.Symbols
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using FamilySymbol = global::Autodesk.Revit.DB.FamilySymbol;
 
     /// <summary>
     /// Mullion type derived from FamilySymbol; it adds no state.

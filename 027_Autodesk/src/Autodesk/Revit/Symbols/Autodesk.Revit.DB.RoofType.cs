@@ -4,6 +4,7 @@ namespace Autodesk.Revit.Symbols
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using HostObjAttributes = global::Autodesk.Revit.DB.HostObjAttributes;
 
     /// <summary>
     /// Roof type derived from HostObjAttributes; it keeps no fields of its own.

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Symbols
     /// Continuous Footing Type object
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("AC21A9E3-31E6-4f45-9436-5CF05377C60D")]
-    public class ContFootingType : Autodesk.Revit.Symbols.HostObjAttributes
+    public class ContFootingType : global::Autodesk.Revit.DB.HostObjAttributes
     {
         /// <summary>
         /// Creates a new ContFootingType and populates the name-map.
@@ -31,7 +31,7 @@ namespace Autodesk.Revit.Symbols
             global::ContFootingType* typePtr;
             // A wrong cast here would give a pointer to the wrong layout, so the runtime class
             // check guards it.
-            if ((element != null) && (Native.isKindOf((CObject*) element, Native.resolveRuntimeClass(Native.contFootingTypeClass())) != 0))
+            if ((element != null) && (global::Module1.isKindOf((CObject*) element, global::Module1.resolveRuntimeClass(global::Module1.contFootingTypeClass())) != 0))
             {
                 typePtr = (global::ContFootingType*) element;
             }

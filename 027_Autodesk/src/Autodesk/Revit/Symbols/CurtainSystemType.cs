@@ -5,6 +5,7 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.Symbols
 {
+    using HostObjAttributes = global::Autodesk.Revit.DB.HostObjAttributes;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("62C719D0-0675-43ca-9B9A-10BF87F569DE")]
     public class CurtainSystemType : HostObjAttributes 

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Symbols
     /// Floor Type Element
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("89A3A1E8-A760-4fc8-8EF7-AC01EBDC6303")]
-    public class FloorType : Autodesk.Revit.Symbols.HostObjAttributes
+    public class FloorType : global::Autodesk.Revit.DB.HostObjAttributes
     {
         /// <summary>
         /// Creates a new FloorType and populates the name-map.
@@ -32,7 +32,7 @@ namespace Autodesk.Revit.Symbols
             FloorAttributes* attributesPtr;
             // The null check must come first, because isKindOf reads the object; the cast below
             // relies on the class test passing.
-            if ((element != null) && (Native.isKindOf((CObject*) element, Native.resolveRuntimeClass(Native.floorAttributesClass())) != 0))
+            if ((element != null) && (global::Module1.isKindOf((CObject*) element, global::Module1.resolveRuntimeClass(global::Module1.floorAttributesClass())) != 0))
             {
                 attributesPtr = (FloorAttributes*) element;
             }

@@ -5,6 +5,7 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.Symbols
 {
+    using HostObjAttributes = global::Autodesk.Revit.DB.HostObjAttributes;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("190C820A-2736-402e-9608-BE6CC577BB0E")]
     public class HostedSweepType : HostObjAttributes 

@@ -5,6 +5,7 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.Symbols
 {
+    using FamilySymbol = global::Autodesk.Revit.DB.FamilySymbol;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("C06F1A9B-7411-4b1e-AF9D-16453E80E35A")]
     public class PanelType : FamilySymbol

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Symbols
     /// Type of spot dimension
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("33E06682-FB9E-42ab-8493-6DDCFE5485D0")]
-    public class SpotDimensionType : Autodesk.Revit.Symbols.DimensionType
+    public partial class SpotDimensionType : Autodesk.Revit.Symbols.DimensionType
     {
         /// <summary>
         /// Creates a new SpotDimensionType and populates the name-map.
@@ -31,7 +31,7 @@ namespace Autodesk.Revit.Symbols
             AObject* element = (AObject*) this.getElement();
             SpotElevationStyle* stylePtr;
             // The class test guards the cast below, and the null test must come before it.
-            if ((element != null) && (Native.isKindOf((CObject*) element, Native.resolveRuntimeClass(Native.spotElevationStyleClass())) != 0))
+            if ((element != null) && (global::Module1.isKindOf((CObject*) element, global::Module1.resolveRuntimeClass(global::Module1.spotElevationStyleClass())) != 0))
             {
                 stylePtr = (SpotElevationStyle*) element;
             }

@@ -4,11 +4,12 @@ using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.Utility
 {
+    using AssetProperty = global::Autodesk.Revit.DB.Visual.AssetProperty;
     /// <summary>
     /// Represents a collection of asset properties.
     /// </summary>
     /// <seealso cref="Autodesk.Revit.Utility.AssetProperty"/>
-    public class AssetProperties : AssetProperty
+    public partial class AssetProperties : AssetProperty
     {
         /// <summary>
         /// Constructs a AssetProperties.

@@ -2,6 +2,7 @@ using System.Linq;
 
 namespace Autodesk.Revit.Utility
 {
+    using AssetProperty = global::Autodesk.Revit.DB.Visual.AssetProperty;
     /// <summary>
     /// Represents a double array 4D property of asset.
     /// </summary>

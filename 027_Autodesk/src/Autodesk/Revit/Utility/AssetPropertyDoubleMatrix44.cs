@@ -2,6 +2,7 @@ using System.Linq;
 
 namespace Autodesk.Revit.Utility
 {
+    using AssetProperty = global::Autodesk.Revit.DB.Visual.AssetProperty;
     /// <summary>
     /// Represents a double matrix 44 property of asset.
     /// </summary>

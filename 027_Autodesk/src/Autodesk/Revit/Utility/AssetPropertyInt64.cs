@@ -4,6 +4,7 @@ using System;
 
 namespace Autodesk.Revit.Utility
 {
+    using AssetProperty = global::Autodesk.Revit.DB.Visual.AssetProperty;
   /// <summary>
   /// Describes a property of an asset of type Int64
   /// </summary>

@@ -3,6 +3,7 @@ using System.Runtime.ExceptionServices;
 
 namespace Autodesk.Revit.Utility
 {
+    using AssetProperty = global::Autodesk.Revit.DB.Visual.AssetProperty;
     /// <summary>
     /// Represents a list property of asset.
     /// </summary>

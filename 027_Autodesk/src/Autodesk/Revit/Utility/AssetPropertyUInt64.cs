@@ -3,6 +3,7 @@ using System;
 
 namespace Autodesk.Revit.Utility
 {
+    using AssetProperty = global::Autodesk.Revit.DB.Visual.AssetProperty;
   /// <summary>
   /// Describes a property of an asset of type Unsigned Int64
   /// </summary>

@@ -63,7 +63,7 @@ namespace Autodesk.Revit.DB.Analysis
         /// <summary>
         /// Returns null once the object has been released.
         /// </summary>
-        protected unsafe global::AnalysisDisplayColoredSurfaceSettings* getNativeObject()
+        private protected unsafe global::AnalysisDisplayColoredSurfaceSettings* getNativeObject()
         {
             return m_pOwnedObject;
         }

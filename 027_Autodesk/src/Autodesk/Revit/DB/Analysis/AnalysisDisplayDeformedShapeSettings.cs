@@ -63,7 +63,7 @@ namespace Autodesk.Revit.DB.Analysis
         /// <summary>
         /// Returns null once the object has been released.
         /// </summary>
-        protected unsafe global::AnalysisDisplayDeformedShapeSettings* getNativeObject()
+        private protected unsafe global::AnalysisDisplayDeformedShapeSettings* getNativeObject()
         {
             return m_pOwnedObject;
         }

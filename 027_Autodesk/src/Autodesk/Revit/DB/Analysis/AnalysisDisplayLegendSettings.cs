@@ -61,7 +61,7 @@ namespace Autodesk.Revit.DB.Analysis
         /// <summary>
         /// Returns null once the object has been released.
         /// </summary>
-        protected unsafe global::AnalysisDisplayLegendSettings* getNativeObject()
+        private protected unsafe global::AnalysisDisplayLegendSettings* getNativeObject()
         {
             return m_pOwnedObject;
         }

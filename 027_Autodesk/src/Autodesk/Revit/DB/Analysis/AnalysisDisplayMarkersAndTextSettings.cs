@@ -63,7 +63,7 @@ namespace Autodesk.Revit.DB.Analysis
         /// <summary>
         /// Returns null once the object has been released.
         /// </summary>
-        protected unsafe global::AnalysisDisplayMarkersAndTextSettings* getNativeObject()
+        private protected unsafe global::AnalysisDisplayMarkersAndTextSettings* getNativeObject()
         {
             return m_pOwnedObject;
         }

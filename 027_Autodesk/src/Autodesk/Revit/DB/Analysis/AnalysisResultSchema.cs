@@ -64,7 +64,7 @@ namespace Autodesk.Revit.DB.Analysis
     /// <summary>
     /// Returns null once the object has been released.
     /// </summary>
-    protected unsafe global::AnalysisResultSchema* getNativeObject()
+    private protected unsafe global::AnalysisResultSchema* getNativeObject()
     {
         return m_pOwnedObject;
     }

@@ -84,7 +84,7 @@ namespace Autodesk.Revit.DB.Analysis
     /// <summary>
     /// Get the unmanaged object.
     /// </summary>
-    protected unsafe global::BuildingEnvelopeAnalyzer* getNativeObject()
+    private protected unsafe global::BuildingEnvelopeAnalyzer* getNativeObject()
     {
       // Returns null after disposal.
       return this.m_pOwnedObject;

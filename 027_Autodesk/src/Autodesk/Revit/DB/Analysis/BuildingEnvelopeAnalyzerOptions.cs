@@ -82,7 +82,7 @@ namespace Autodesk.Revit.DB.Analysis
     /// <summary>
     /// Get the unmanaged object.
     /// </summary>
-    protected unsafe global::BuildingEnvelopeAnalyzerOptions* getNativeObject()
+    private protected unsafe global::BuildingEnvelopeAnalyzerOptions* getNativeObject()
     {
       // Returns null after disposal.
       return this.m_pOwnedObject;

@@ -2,7 +2,8 @@ using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis
 {
-    public class BuildingOperatingDaySchedule : Element
+    using BuildingOperatingDayScheduleProxy = global::Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingDayScheduleProxy;
+    public partial class BuildingOperatingDaySchedule : Element
     {
         /// <summary>
         /// A proxy of another type reaches the Element base as null; the typed getter below then

@@ -5,10 +5,11 @@ using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis
 {
+    using BuildingOperatingYearScheduleProxy = global::Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingYearScheduleProxy;
   /// <summary>
   /// Represents a building operating year schedule used for thermal load and space condition analysis.
   /// </summary>
-  public class BuildingOperatingYearSchedule : Element
+  public partial class BuildingOperatingYearSchedule : Element
   {
     /// <summary>
     /// The Element base receives null when the object is not a BuildingOperatingYearScheduleProxy.

@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis
 {
+    using CYVEVIANetworkSegmentIdProxy = global::Autodesk.Revit.Proxy.DB.CYVEVIANetworkSegmentIdProxy;
 	/// <summary>
 	/// Identifies one segment of an CYVEVIA network by element id and segment index. The wrapper owns
 	/// its native proxy.

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB.Analysis
 {
+    using lhe = global::Autodesk.Revit.DB.IFC.lhe;
 	public partial class ConceptualEnergyAnalysisRun : IDisposable
 	{
 		private unsafe global::ConceptualEnergyAnalysisRun* m_pOwnedObject;
@@ -49,7 +50,7 @@ namespace Autodesk.Revit.DB.Analysis
 			ReleaseUnmanagedResources(false);
 		}
 
-		protected unsafe global::ConceptualEnergyAnalysisRun* getNativeObject()
+		private protected unsafe global::ConceptualEnergyAnalysisRun* getNativeObject()
 		{
 			global::ConceptualEnergyAnalysisRun* pOwnedObject = this.m_pOwnedObject;
 			// A non-null owned pointer wins; otherwise the pointer comes from the referenced

@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis
 {
+    using CriticalPathCollectorProxy = global::Autodesk.Revit.Proxy.DB.Analysis.CriticalPathCollectorProxy;
 	public partial class CriticalPathCollector : IEnumerable<CYVEVIANetworkSegmentId>, IDisposable
 	{
 		internal CriticalPathCollectorProxy m_proxy;

@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis
 {
+    using CriticalPathIteratorProxy = global::Autodesk.Revit.Proxy.DB.Analysis.CriticalPathIteratorProxy;
 	public partial class CriticalPathIterator : IEnumerator<CYVEVIANetworkSegmentId>
 	{
 		internal CriticalPathIteratorProxy m_proxy;

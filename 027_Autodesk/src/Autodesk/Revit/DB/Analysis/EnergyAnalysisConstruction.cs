@@ -2,7 +2,8 @@ using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis
 {
-  public class EnergyAnalysisConstruction : Element
+    using EnergyAnalysisConstructionProxy = global::Autodesk.Revit.Proxy.DB.Analysis.EnergyAnalysisConstructionProxy;
+  public partial class EnergyAnalysisConstruction : Element
   {
     internal EnergyAnalysisConstructionProxy getProxyAsEnergyAnalysisConstructionProxy()
     {

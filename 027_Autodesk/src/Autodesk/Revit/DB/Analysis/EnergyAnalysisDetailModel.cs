@@ -68,7 +68,7 @@ namespace Autodesk.Revit.DB.Analysis
       /// Gets native pointer to the native object that is owned by this instance.
       /// </summary>
       /// <remarks>The derived classes need to redeclare so that it is visible to the users of the class.</remarks>
-      protected unsafe global::EnergyAnalysisDetailModel* getNativeObject()
+      private protected unsafe global::EnergyAnalysisDetailModel* getNativeObject()
       {
          return m_pOwnedObject;
       }

@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB.Analysis
       /// Gets native pointer to the native object that is owned by this instance.
       /// </summary>
       /// <remarks>The derived classes need to redeclare so that it is visible to the users of the class.</remarks>
-      protected unsafe global::EnergyAnalysisDetailModelOptions* getNativeObject()
+      private protected unsafe global::EnergyAnalysisDetailModelOptions* getNativeObject()
       {
          return m_pOwnedObject;
       }

@@ -2,7 +2,8 @@ using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis
 {
-  public class EnergyAnalysisMaterial : Element
+    using EnergyAnalysisMaterialProxy = global::Autodesk.Revit.Proxy.DB.Analysis.EnergyAnalysisMaterialProxy;
+  public partial class EnergyAnalysisMaterial : Element
   {
     internal EnergyAnalysisMaterialProxy getProxyAsEnergyAnalysisMaterialProxy()
     {

@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB.Analysis
     /// The developer may use the information provided by EnergyAnalysisSpace to conduct
     /// a variety of analyses and computations.
     /// </remarks>
-    public class EnergyAnalysisSpace : IDisposable
+    public partial class EnergyAnalysisSpace : IDisposable
     {
         /// <summary>
         /// Used to reach the native object when this instance does not own it.
@@ -63,7 +63,7 @@ namespace Autodesk.Revit.DB.Analysis
         /// Gets native pointer to the native object that is owned by this instance.
         /// </summary>
         /// <remarks>The derived classes need to redeclare so that it is visible to the users of the class.</remarks>
-        protected unsafe global::EnergyAnalysisSpace* getNativeObject()
+        private protected unsafe global::EnergyAnalysisSpace* getNativeObject()
         {
             unsafe
             {

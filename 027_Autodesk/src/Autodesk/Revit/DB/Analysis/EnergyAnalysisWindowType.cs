@@ -2,7 +2,8 @@ using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis
 {
-  public class EnergyAnalysisWindowType : Element
+    using EnergyAnalysisWindowTypeProxy = global::Autodesk.Revit.Proxy.DB.Analysis.EnergyAnalysisWindowTypeProxy;
+  public partial class EnergyAnalysisWindowType : Element
   {
     internal EnergyAnalysisWindowTypeProxy getProxyAsEnergyAnalysisWindowTypeProxy()
     {

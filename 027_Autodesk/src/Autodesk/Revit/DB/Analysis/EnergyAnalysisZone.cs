@@ -2,7 +2,8 @@ using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis
 {
-  public class EnergyAnalysisZone : Element
+    using EnergyAnalysisZoneProxy = global::Autodesk.Revit.Proxy.DB.Analysis.EnergyAnalysisZoneProxy;
+  public partial class EnergyAnalysisZone : Element
   {
     internal EnergyAnalysisZoneProxy getProxyAsEnergyAnalysisZoneProxy()
     {

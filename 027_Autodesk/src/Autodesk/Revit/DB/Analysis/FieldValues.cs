@@ -59,7 +59,7 @@ namespace Autodesk.Revit.DB.Analysis
 		/// <summary>
 		/// Returns the pointer value to the native object
 		/// </summary>
-		protected unsafe global::FieldValues* getNativeObject()
+		private protected unsafe global::FieldValues* getNativeObject()
 		{
 			// This type holds no weak reference, so the result is null after disposal.
 			return m_pOwnedObject;

@@ -8,11 +8,12 @@ using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis;
+    using GenericZoneProxy = global::Autodesk.Revit.Proxy.DB.Analysis.GenericZoneProxy;
 
 /// <summary>
 /// Element subclass whose base holds a GenericZoneProxy.
 /// </summary>
-public class GenericZone : Element
+public partial class GenericZone : Element
 {
     internal GenericZone(object proxy)
         : base(proxy as GenericZoneProxy)

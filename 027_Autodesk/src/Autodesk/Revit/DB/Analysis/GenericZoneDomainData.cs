@@ -9,6 +9,7 @@ using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis;
+    using GenericZoneDomainDataProxy = global::Autodesk.Revit.Proxy.DB.Analysis.GenericZoneDomainDataProxy;
 
 /// <summary>
 /// Public wrapper over native zone domain data; it can only be made from an existing proxy.

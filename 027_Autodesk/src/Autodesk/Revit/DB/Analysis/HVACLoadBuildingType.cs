@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Analysis
 {
-    public class HVACLoadBuildingType : HVACLoadType
+    public partial class HVACLoadBuildingType : HVACLoadType
     {
         /// <summary>
         /// Returns null when the underlying proxy is not a building-type proxy.

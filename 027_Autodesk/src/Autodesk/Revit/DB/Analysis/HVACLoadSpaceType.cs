@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Analysis
 {
-    public class HVACLoadSpaceType : HVACLoadType
+    public partial class HVACLoadSpaceType : HVACLoadType
     {
         /// <summary>
         /// Returns null when the underlying proxy is not a space-type proxy.

@@ -2,10 +2,11 @@ using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis
 {
+    using HVACLoadTypeProxy = global::Autodesk.Revit.Proxy.DB.Analysis.HVACLoadTypeProxy;
     /// <summary>
     /// Base of both the space and the building load types.
     /// </summary>
-    public class HVACLoadType : Element
+    public partial class HVACLoadType : Element
     {
         /// <summary>
         /// A proxy of another type reaches the Element base as null.

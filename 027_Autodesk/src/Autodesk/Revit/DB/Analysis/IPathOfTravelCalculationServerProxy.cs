@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Analysis {
   /// <summary>
   /// Managed view of a native path of travel calculation server.
   /// </summary>
-  internal class IPathOfTravelCalculationServerProxy:Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IPathOfTravelCalculationServer
+  internal partial class IPathOfTravelCalculationServerProxy:Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IPathOfTravelCalculationServer
   {
     internal IPathOfTravelCalculationServerProxy( object pNativeWrapper )
     : base( pNativeWrapper as IPathOfTravelCalculationServerNativeWrapper )

@@ -4,7 +4,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis {
-public class PathOfTravel : Element
+public partial class PathOfTravel : Element
 {
    internal PathOfTravel(Object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Analysis.PathOfTravelProxy)
    {

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Analysis
    /// <summary>
    /// This class represents Polyloop
    /// </summary>
-   public class Polyloop : IDisposable
+   public partial class Polyloop : IDisposable
    {
       /// <summary>
       /// Used to reach the native object when this instance does not own it.
@@ -55,7 +55,7 @@ namespace Autodesk.Revit.DB.Analysis
       /// Gets native pointer to the native object that is owned by this instance.
       /// </summary>
       /// <remarks>The derived classes need to redeclare so that it is visible to the users of the class.</remarks>
-      protected unsafe global::Polyloop* getNativeObject()
+      private protected unsafe global::Polyloop* getNativeObject()
       {
          unsafe
          {

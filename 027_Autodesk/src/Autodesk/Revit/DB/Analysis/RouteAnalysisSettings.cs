@@ -4,10 +4,11 @@ using Autodesk.Revit.Proxy.DB.Analysis;
 
 namespace Autodesk.Revit.DB.Analysis
 {
+    using RouteAnalysisSettingsProxy = global::Autodesk.Revit.Proxy.DB.Analysis.RouteAnalysisSettingsProxy;
     /// <summary>
     /// Element wrapper for route analysis settings.
     /// </summary>
-    public class RouteAnalysisSettings : Element
+    public partial class RouteAnalysisSettings : Element
     {
         internal RouteAnalysisSettings(object proxy) : base(proxy as RouteAnalysisSettingsProxy)
         {

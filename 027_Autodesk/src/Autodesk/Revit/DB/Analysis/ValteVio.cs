@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB.Analysis
   /// the proxy arguments to managed objects, forwards them, and converts any result back to a
   /// proxy.
   /// </summary>
-  internal class IPathOfTravelCalculationServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Analysis.IPathOfTravelCalculationServerBase
+  internal partial class IPathOfTravelCalculationServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Analysis.IPathOfTravelCalculationServerBase
   {
     public virtual void Calculate(
       Autodesk.Revit.Proxy.DB.Analysis.PathOfTravelCalculationServiceDataProxy calculationServiceData)
@@ -197,7 +197,7 @@ namespace Autodesk.Revit.DB.Plumbing
   /// Adapts a managed IPipeFittingAndAccessoryPressureDropServer to the native server base. Results
   /// are marshalled back as one-byte booleans.
   /// </summary>
-  internal class IPipeFittingAndAccessoryPressureDropServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Plumbing.IPipeFittingAndAccessoryPressureDropServerBase
+  internal partial class IPipeFittingAndAccessoryPressureDropServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Plumbing.IPipeFittingAndAccessoryPressureDropServerBase
   {
     /// <summary>
     /// U1 marshals the result as a single byte, which matches the native bool size. Without it the
@@ -279,7 +279,7 @@ namespace Autodesk.Revit.DB.Plumbing
   /// Adapts a managed IPipePlumbingFixtureFlowServer. The string members are passed through
   /// unchanged, including null.
   /// </summary>
-  internal class IPipePlumbingFixtureFlowServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Plumbing.IPipePlumbingFixtureFlowServerBase
+  internal partial class IPipePlumbingFixtureFlowServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Plumbing.IPipePlumbingFixtureFlowServerBase
   {
     public virtual void Calculate(
       Autodesk.Revit.Proxy.DB.Plumbing.PipePlumbingFixtureFlowDataProxy data)
@@ -350,7 +350,7 @@ namespace Autodesk.Revit.DB.Plumbing
   /// Adapts a managed IPipePressureDropServer. It has the same shape as the fixture-flow wrapper:
   /// one calculation plus two string queries.
   /// </summary>
-  internal class IPipePressureDropServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Plumbing.IPipePressureDropServerBase
+  internal partial class IPipePressureDropServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Plumbing.IPipePressureDropServerBase
   {
     public virtual void Calculate(
       Autodesk.Revit.Proxy.DB.Plumbing.PipePressureDropDataProxy data)
@@ -418,7 +418,7 @@ namespace Autodesk.Revit.DB.Structure
   /// Goes the other way: it exposes a native rebar splice server to managed code. The base receives
   /// null if the argument is not the expected native wrapper type.
   /// </summary>
-  internal class IRebarSpliceServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IRebarSpliceServer
+  internal partial class IRebarSpliceServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IRebarSpliceServer
   {
     internal IRebarSpliceServerProxy(object pNativeWrapper)
       : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.Structure.IRebarSpliceServerNativeWrapper)
@@ -436,7 +436,7 @@ namespace Autodesk.Revit.DB.Structure
   /// Adapts a managed IRebarSpliceServer to the native base. Every document, id, rebar and
   /// transform argument is converted to its managed form before the call.
   /// </summary>
-  internal class IRebarSpliceServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Structure.IRebarSpliceServerBase
+  internal partial class IRebarSpliceServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Structure.IRebarSpliceServerBase
   {
     public virtual System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ElementIdProxy> SpliceRebar(
       Autodesk.Revit.Proxy.DB.DocumentProxy document,
@@ -1194,7 +1194,7 @@ namespace Autodesk.Revit.DB.Structure
   /// Exposes a native rebar update server to managed code. The base receives null if the argument
   /// is not the expected native wrapper type.
   /// </summary>
-  internal class IRebarUpdateServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IRebarUpdateServer
+  internal partial class IRebarUpdateServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IRebarUpdateServer
   {
     internal IRebarUpdateServerProxy(object pNativeWrapper)
       : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.Structure.IRebarUpdateServerNativeWrapper)

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Analysis
     /// <summary>
     /// Represents a view of an HVAC loads report.
     /// </summary>
-    public   class ViewHVACLoadsReport: View
+    public   partial class ViewHVACLoadsReport: View
     {
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB.Analysis
     /// <summary>
     /// Represents a view of a systems analysis report.
     /// </summary>
-    public class ViewSystemsAnalysisReport : View
+    public partial class ViewSystemsAnalysisReport : View
     {
 
         /// <summary>

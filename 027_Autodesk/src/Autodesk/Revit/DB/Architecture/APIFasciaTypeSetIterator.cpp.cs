@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Architecture
 	/// Base for the forward and reverse walks over a native fascia type set. Subclasses own the
 	/// native iterator, and having no iterator means the walk has not started.
 	/// </summary>
-	public abstract class FasciaTypeSetIterator : APIObject , System.Collections.IEnumerator
+	public abstract partial class FasciaTypeSetIterator : APIObject , System.Collections.IEnumerator
 	{
 
 		#region Class Implementation
@@ -92,7 +92,7 @@ namespace Autodesk.Revit.DB.Architecture
                     return fromIterator();
                 else
                 {
-                    throw new Exceptions.InvalidOperationException(new Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIFasciaTypeSet.cpp", 26, "Autodesk::Revit::DB::Architecture::FasciaTypeSetIterator::Current::get"), string.Empty);
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIFasciaTypeSet.cpp", 26, "Autodesk::Revit::DB::Architecture::FasciaTypeSetIterator::Current::get"), string.Empty);
                 }
 			}
 		}

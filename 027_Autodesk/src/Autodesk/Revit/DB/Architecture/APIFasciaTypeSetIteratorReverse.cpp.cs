@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB.Architecture
 			// null and pNew is held only by the guard's delete delegate.
 			global::Native.Layouts.SizedBlock16_05* pNew = (global::Native.Layouts.SizedBlock16_05*)MemoryManager.AllocateMemory(16);
 
-			CleanUpUnmanagedResources.MemoryGuard deleteNewIterator = delegate
+			global::CleanUpUnmanagedResources.MemoryGuard deleteNewIterator = delegate
 			{
 				MemoryManager.Delete(pNew);
 			};

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB.Architecture
    /// Base for the forward and reverse walks over a native gutter type set. Subclasses own the
    /// native iterator, and having no iterator means the walk has not started.
    /// </summary>
-   public abstract class GutterTypeSetIterator : APIObject , System.Collections.IEnumerator
+   public abstract partial class GutterTypeSetIterator : APIObject , System.Collections.IEnumerator
    {
 
     #region Class Implementation
@@ -95,7 +95,7 @@ namespace Autodesk.Revit.DB.Architecture
                   return fromIterator();
                else
                {
-                  throw new Exceptions.InvalidOperationException(new Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIGutterTypeSet.cpp", 26, "Autodesk::Revit::DB::Architecture::GutterTypeSetIterator::Current::get"), string.Empty);
+                  throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIGutterTypeSet.cpp", 26, "Autodesk::Revit::DB::Architecture::GutterTypeSetIterator::Current::get"), string.Empty);
                }
          }
       }

@@ -10,6 +10,7 @@ using Autodesk.Revit.DB.ExtensibleStorage;
 namespace Autodesk.Revit.DB.Architecture
 
 {
+    using BalusterInfoProxy = global::Autodesk.Revit.Proxy.DB.BalusterInfoProxy;
    /// <summary>
    /// Representation of the baluster parameters for the generation of the railing.
    /// </summary>

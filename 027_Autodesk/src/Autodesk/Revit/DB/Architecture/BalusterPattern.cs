@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB.Architecture;
 
 namespace Autodesk.Revit.DB.Architecture
 {
+    using BalusterPatternProxy = global::Autodesk.Revit.Proxy.DB.Architecture.BalusterPatternProxy;
   /// <summary>
   /// This object represents pattern of baluster elements and it can be associated with railing element.
   /// </summary>

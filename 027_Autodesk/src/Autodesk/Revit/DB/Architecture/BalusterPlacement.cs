@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB.Architecture;
 
 namespace Autodesk.Revit.DB.Architecture
 {
+    using BalusterPlacementProxy = global::Autodesk.Revit.Proxy.DB.Architecture.BalusterPlacementProxy;
   /// <summary>
   /// Baluster Placement provides the information about how the specific baluster placement element should be placed along the railing path. 
   /// </summary>

@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB.Architecture
   /// <summary>
   /// Adds no native state of its own; the base class owns and releases the native pointer.
   /// </summary>
-  public class BuildingPad : CeilingAndFloor
+  public partial class BuildingPad : CeilingAndFloor
   {
     private void OnDispose()
     {

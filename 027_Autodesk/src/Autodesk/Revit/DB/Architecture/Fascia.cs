@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Architecture;
 
 namespace Autodesk.Revit.DB.Architecture
 {
+    using FasciaProxy = global::Autodesk.Revit.Proxy.DB.Architecture.FasciaProxy;
   /// <summary>
   /// This class derives from the abstract HostedSweep class. It represents a fascia element in the Revit document.
   /// </summary>
-  public class Fascia : HostedSweep
+  public partial class Fascia : HostedSweep
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Architecture;
 
 namespace Autodesk.Revit.DB.Architecture
 {
+    using GutterProxy = global::Autodesk.Revit.Proxy.DB.Architecture.GutterProxy;
   /// <summary>
   /// This class derives from the abstract HostedSweep class. It represents a gutter element in the Revit document.
   /// </summary>
-  public class Gutter : HostedSweep
+  public partial class Gutter : HostedSweep
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Architecture;
 /// Exposes a native wall placement post-processing server to managed callers through the managed
 /// interface.
 /// </summary>
-internal class IWallPlacementPostProcessingServerProxy : 
+internal partial class IWallPlacementPostProcessingServerProxy : 
   IExternalServerProxy,
   IWallPlacementPostProcessingServer
 {

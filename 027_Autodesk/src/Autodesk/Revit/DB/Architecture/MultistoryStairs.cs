@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Architecture;
 
 namespace Autodesk.Revit.DB.Architecture
 {
+    using MultistoryStairsProxy = global::Autodesk.Revit.Proxy.DB.Architecture.MultistoryStairsProxy;
     /// <summary>
     /// Element wrapper for multistory stairs.
     /// </summary>
-    public class MultistoryStairs : Element
+    public partial class MultistoryStairs : Element
     {
         internal MultistoryStairs(object proxy) : base(proxy as MultistoryStairsProxy)
         {

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Architecture;
 
 namespace Autodesk.Revit.DB.Architecture
 {
+    using NumberSystemTypeProxy = global::Autodesk.Revit.Proxy.DB.Architecture.NumberSystemTypeProxy;
     /// <summary>
     /// Element type wrapper for a number system type.
     /// </summary>
-    public class NumberSystemType : ElementType
+    public partial class NumberSystemType : ElementType
     {
         internal NumberSystemType(object proxy) : base(proxy as NumberSystemTypeProxy)
         {

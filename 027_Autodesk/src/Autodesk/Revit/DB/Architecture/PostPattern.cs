@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB.Architecture;
 
 namespace Autodesk.Revit.DB.Architecture
 {
+    using PostPatternProxy = global::Autodesk.Revit.Proxy.DB.Architecture.PostPatternProxy;
   /// <summary>
   /// This object represents pattern of posts elements and it can be associated with railing element.
   /// </summary>

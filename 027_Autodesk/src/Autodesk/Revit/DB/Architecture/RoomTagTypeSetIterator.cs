@@ -7,6 +7,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Architecture
 {
+    using RoomTagType = global::Autodesk.Revit.Symbols.RoomTagType;
     /// <summary>
     /// An iterator for iterating through all room tag types in a collection.
     /// </summary>

@@ -7,7 +7,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.DB.Architecture
 {
-	public class SiteSubRegion: IDisposable
+	public partial class SiteSubRegion: IDisposable
 	{
 		#region Class Implementation
 		/// <summary>
@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB.Architecture
   /// 
   /// Returns the native class for this object
   /// </summary>
-    protected unsafe global::SiteSubRegion * getNativeObject()
+    private protected unsafe global::SiteSubRegion * getNativeObject()
     {
       // After the owned pointer is released, access falls back to the validated weak link.
       return m_pOwnedObject != null ? m_pOwnedObject : m_wpRefObject.getValidPtr();

@@ -58,7 +58,7 @@ namespace Autodesk.Revit.DB.Architecture
             }
         }
 
-        protected unsafe StairsLogicJoin* getNativeObject()
+        private protected unsafe StairsLogicJoin* getNativeObject()
         {
             return this.m_pOwnedObject;
         }

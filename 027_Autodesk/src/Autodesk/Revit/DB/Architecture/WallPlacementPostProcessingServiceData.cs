@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB.Architecture;
 /// Data passed to wall placement post-processing; it owns its proxy and frees it on Dispose.
 /// </summary>
 internal class WallPlacementPostProcessingServiceData : 
-  IExternalData,
+  global::Autodesk.Revit.DB.ExternalService.IExternalData,
   IDisposable
 {
   internal Autodesk.Revit.Proxy.DB.Architecture.WallPlacementPostProcessingServiceDataProxy m_proxy;

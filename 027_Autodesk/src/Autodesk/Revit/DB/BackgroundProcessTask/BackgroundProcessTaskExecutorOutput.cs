@@ -9,6 +9,7 @@ using Autodesk.Revit.DB.ExtensibleStorage;
 namespace Autodesk.Revit.DB.BackgroundProcessTask
 
 {
+    using BackgroundProcessTaskExecutorOutputProxy = global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskExecutorOutputProxy;
    /// <summary>
    /// The result of processing a single task allocated by a BackgroundProcessTaskServer.
    /// </summary>

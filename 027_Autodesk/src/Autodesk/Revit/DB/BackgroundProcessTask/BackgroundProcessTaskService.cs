@@ -8,6 +8,7 @@ using Autodesk.Revit;
 namespace Autodesk.Revit.DB.BackgroundProcessTask
 
 {
+    using BackgroundProcessTaskServiceProxy = global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskServiceProxy;
    /// <summary>
    /// an allowable service that can execute various tasks usually assigned by a background processor
    /// </summary>

@@ -8,10 +8,11 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.DB.BackgroundProcessTask
 {
+    using BackgroundProcessTaskTypeProxy = global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskTypeProxy;
    /// <summary>
    /// A GuidEnum sub-class.
    /// </summary>
- public class BackgroundProcessTaskType : GuidEnum
+ public partial class BackgroundProcessTaskType : GuidEnum
     {
        
      #region Explicitly accessible object members (public, protected)

@@ -8,6 +8,9 @@ using Autodesk.Revit.DB.ExtensibleStorage;
 
 namespace Autodesk.Revit.DB.BackgroundProcessTask
 {
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
+    using EntityProxy = global::Autodesk.Revit.Proxy.DB.EntityProxy;
+    using BackgroundProcessTaskStatusProxy = global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskStatusProxy;
    internal partial class IBackgroundProcessTaskCallbackDispatcherManagedWrapper : IBackgroundProcessTaskServerManagedWrapper, IBackgroundProcessTaskCallbackDispatcherBase
    {
       /// <summary>

@@ -6,11 +6,12 @@ using Autodesk.Revit.Proxy.DB.BackgroundProcessTask;
 
 namespace Autodesk.Revit.DB.BackgroundProcessTask
 {
+    using BackgroundProcessTaskTypeProxy = global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskTypeProxy;
    /// <summary>
    /// Extends the server wrapper; the stored instance is assumed to be an
    /// IBackgroundProcessTaskServer, and it is one whenever this type's constructor was used.
    /// </summary>
-   internal class IBackgroundProcessTaskServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, IBackgroundProcessTaskServerBase
+   internal partial class IBackgroundProcessTaskServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, IBackgroundProcessTaskServerBase
    {
       internal IBackgroundProcessTaskServerManagedWrapper(IBackgroundProcessTaskServer managedInstance) : base(managedInstance)
       {

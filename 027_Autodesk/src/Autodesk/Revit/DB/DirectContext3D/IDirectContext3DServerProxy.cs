@@ -98,7 +98,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         {
             s_managedWrapperCreator = new IDirectContext3DServerInterfaceWrapperCreator();
         }
-        public virtual Autodesk.Revit.DB.ExternalService.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
+        public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
         {
             var castedInterface = interfaceObject as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer;
             // Objects that do not implement the interface give null instead of an exception.
@@ -150,7 +150,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         {
             s_managedWrapperCreator = new IDirectContext3DHandleServerInterfaceWrapperCreator();
         }
-        public virtual Autodesk.Revit.DB.ExternalService.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
+        public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
         {
             // The handle server interface is checked separately; a plain server without handle
             // support gives null here.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
     /// Base wrapper for index primitives; point, line and triangle subclasses share the one
     /// m_proxy.
     /// </summary>
-    public class IndexPrimitive : IDisposable
+    public partial class IndexPrimitive : IDisposable
     {
         internal Autodesk.Revit.Proxy.DB.DirectContext3D.IndexPrimitiveProxy m_proxy;
         internal IndexPrimitive(object proxy)

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
     /// <summary>
     /// General index stream object that stores indices for consecutive input elements.
     /// </summary>
-    public class IndexStream : System.IDisposable
+    public partial class IndexStream : System.IDisposable
     {
         /// <summary>
         /// The API object for IndexStreamProxy object.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
     /// Base wrapper for vertex formats; subclasses reach the same proxy through typed casts that
     /// return null when the kind does not match.
     /// </summary>
-    public class Vertex : IDisposable
+    public partial class Vertex : IDisposable
     {
         internal Autodesk.Revit.Proxy.DB.DirectContext3D.VertexProxy m_proxy;
         internal Vertex(object proxy)
@@ -80,7 +80,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
     /// Wrapper for a vertex stream; the stream format follows the proxy's runtime type, which the
     /// subclass casts expose.
     /// </summary>
-    public class VertexStream : IDisposable
+    public partial class VertexStream : IDisposable
     {
         internal Autodesk.Revit.Proxy.DB.DirectContext3D.VertexStreamProxy m_proxy;
         internal VertexStream(object proxy)

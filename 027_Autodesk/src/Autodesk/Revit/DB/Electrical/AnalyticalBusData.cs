@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Electrical;
 
 namespace Autodesk.Revit.DB.Electrical {
+    using AnalyticalBusDataProxy = global::Autodesk.Revit.Proxy.DB.AnalyticalBusDataProxy;
     /// <summary>
     /// Analytical Bus Data consolidates all the needed analytical data.
     /// </summary>

@@ -5,10 +5,11 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Electrical;
 
 namespace Autodesk.Revit.DB.Electrical {
+    using AnalyticalCurrentCalculationDataProxy = global::Autodesk.Revit.Proxy.DB.AnalyticalCurrentCalculationDataProxy;
     /// <remarks>
     /// The user is responsible for releasing the allocated memory when finishing using this object.
     /// </remarks>
-    internal class AnalyticalCurrentCalculationData : IExternalData, IDisposable {
+    internal class AnalyticalCurrentCalculationData : global::Autodesk.Revit.DB.ExternalService.IExternalData, IDisposable {
         internal AnalyticalCurrentCalculationDataProxy m_proxy;
 
         internal AnalyticalCurrentCalculationData(object proxy) => m_proxy = proxy as AnalyticalCurrentCalculationDataProxy;

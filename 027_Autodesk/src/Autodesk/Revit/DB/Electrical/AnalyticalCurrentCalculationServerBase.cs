@@ -3,11 +3,13 @@ namespace Autodesk.Revit.DB.Electrical
   using Autodesk.Revit.DB;
   using Autodesk.Revit.Proxy.DB;
   using Autodesk.Revit.Proxy.DB.Electrical;
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
+    using AnalyticalCurrentCalculationDataProxy = global::Autodesk.Revit.Proxy.DB.AnalyticalCurrentCalculationDataProxy;
 
   /// <summary>
   /// Managed view of a native current calculation server.
   /// </summary>
-  internal class IAnalyticalCurrentCalculationServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IAnalyticalCurrentCalculationServer
+  internal partial class IAnalyticalCurrentCalculationServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IAnalyticalCurrentCalculationServer
   {
     internal IAnalyticalCurrentCalculationServerProxy(object pNativeWrapper)
       : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.Electrical.IAnalyticalCurrentCalculationServerNativeWrapper)
@@ -22,7 +24,7 @@ namespace Autodesk.Revit.DB.Electrical
   /// Forwards native current calculation requests to the managed add-in after converting the
   /// document and data proxies.
   /// </summary>
-  internal class IAnalyticalCurrentCalculationServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Electrical.IAnalyticalCurrentCalculationServerBase
+  internal partial class IAnalyticalCurrentCalculationServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Electrical.IAnalyticalCurrentCalculationServerBase
   {
     /// <summary>
     /// Document is converted before the calculation data; both must be converted before the add-in

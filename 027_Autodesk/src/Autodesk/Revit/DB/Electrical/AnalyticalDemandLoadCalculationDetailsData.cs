@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB.Electrical;
 
 namespace Autodesk.Revit.DB.Electrical
 {
+    using AnalyticalDemandLoadCalculationDetailsDataProxy = global::Autodesk.Revit.Proxy.DB.Electrical.AnalyticalDemandLoadCalculationDetailsDataProxy;
 	/// <summary>
 	/// Owns a proxy for native load-calculation details and disposes it when disposed.
 	/// </summary>

@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Electrical;
 
 namespace Autodesk.Revit.DB.Electrical {
+    using AnalyticalDistributionNodePropertyDataProxy = global::Autodesk.Revit.Proxy.DB.AnalyticalDistributionNodePropertyDataProxy;
     /// <summary>
     /// Analytical Distribution node consolidates all the needed analytical data.
     /// </summary>
@@ -13,7 +14,7 @@ namespace Autodesk.Revit.DB.Electrical {
     /// <br/>
     /// See <see cref="T:Autodesk.Revit.DB.Electrical.AnalyticalPowerDistributableNodeData" />, <see cref="T:Autodesk.Revit.DB.Electrical.AnalyticalBusData" />, <see cref="T:Autodesk.Revit.DB.Electrical.AnalyticalSystemComponentData" />
     /// </remarks>
-    public class AnalyticalDistributionNodePropertyData : IDisposable {
+    public partial class AnalyticalDistributionNodePropertyData : IDisposable {
         internal AnalyticalDistributionNodePropertyDataProxy m_proxy;
 
         /// <summary>

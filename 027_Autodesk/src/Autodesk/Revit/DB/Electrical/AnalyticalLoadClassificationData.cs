@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB.Electrical;
 
 namespace Autodesk.Revit.DB.Electrical
 {
+    using AnalyticalLoadClassificationDataProxy = global::Autodesk.Revit.Proxy.DB.Electrical.AnalyticalLoadClassificationDataProxy;
 	/// <summary>
 	/// Owns a proxy for native load-classification data; disposing the wrapper disposes the proxy.
 	/// </summary>

@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Electrical;
 
 namespace Autodesk.Revit.DB.Electrical {
+    using AnalyticalLoadScenariosDataProxy = global::Autodesk.Revit.Proxy.DB.AnalyticalLoadScenariosDataProxy;
     /// <summary>
     /// A memory container for the analytical load scenario data.
     /// </summary>

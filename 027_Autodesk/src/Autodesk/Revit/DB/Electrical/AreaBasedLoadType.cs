@@ -2,10 +2,11 @@ using Autodesk.Revit.Proxy.DB.Electrical;
 
 namespace Autodesk.Revit.DB.Electrical
 {
+    using AreaBasedLoadTypeProxy = global::Autodesk.Revit.Proxy.DB.Electrical.AreaBasedLoadTypeProxy;
   /// <summary>
   ///   The type object used by instances of Area Based electrical Load.
   /// </summary>
-  public class AreaBasedLoadType : Element
+  public partial class AreaBasedLoadType : Element
   {
     internal AreaBasedLoadTypeProxy getProxyAsAreaBasedLoadTypeProxy()
     {

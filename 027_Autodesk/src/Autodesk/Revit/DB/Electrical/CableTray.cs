@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 /// <summary>
 /// Cable tray wrapper; adds only an empty release hook over its base.
 /// </summary>
-public class CableTray : CableTrayConduitBase
+public partial class CableTray : CableTrayConduitBase
 {
   protected virtual void ReleaseUnmanagedResources( [MarshalAs(UnmanagedType.U1)] bool disposing )
   {

@@ -7,7 +7,7 @@ using System.Runtime.ExceptionServices;
 /// Base wrapper for cable tray and conduit curves; passes the native object to the curve base with
 /// its ownership flag.
 /// </summary>
-public class CableTrayConduitBase : CYVEVIACurve
+public partial class CableTrayConduitBase : CYVEVIACurve
 {
   internal unsafe CableTrayConduitBase(global::CableTrayConduitBase* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
    : base((RbsCurve*)@object, owned) {

@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 /// <summary>
 /// Base wrapper for cable tray and conduit runs over a native element.
 /// </summary>
-public class CableTrayConduitRunBase : Element
+public partial class CableTrayConduitRunBase : Element
 {
   internal unsafe CableTrayConduitRunBase(global::CableTrayConduitRunBase* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
    : base((global::Element*)@object, owned) {

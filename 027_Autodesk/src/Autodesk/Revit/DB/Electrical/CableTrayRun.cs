@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 /// <summary>
 /// Cable tray run wrapper; all native cleanup is done by its bases.
 /// </summary>
-public class CableTrayRun : CableTrayConduitRunBase
+public partial class CableTrayRun : CableTrayConduitRunBase
 {
   protected virtual void ReleaseUnmanagedResources( [MarshalAs(UnmanagedType.U1)] bool disposing )
   {

@@ -5,10 +5,11 @@ using Autodesk.Revit.Proxy.DB.Electrical;
 
 namespace Autodesk.Revit.DB.Electrical
 {
+    using CableTraySettingsProxy = global::Autodesk.Revit.Proxy.DB.Electrical.CableTraySettingsProxy;
   /// <summary>
   /// A set of cable tray settings.
   /// </summary>
-  public class CableTraySettings : Element
+  public partial class CableTraySettings : Element
   {
     /// <summary>
     /// The Element base receives null when the object is not a CableTraySettingsProxy.

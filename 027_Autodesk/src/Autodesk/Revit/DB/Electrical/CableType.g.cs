@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB.Electrical {
 /// <remarks>
 /// CableType is an auxiliary data type. It represents type for a wire or cable.
 /// </remarks>
-public class CableType : ElementType
+public partial class CableType : ElementType
 {
    internal CableType(Object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Electrical.CableTypeProxy)
    {

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Electrical {
 	#nullable enable
-	public class CircuitNamingScheme : Element
+	public partial class CircuitNamingScheme : Element
 	{
 		/// <summary>
 		/// The base Element stores the proxy, cast to null if it is not a CircuitNamingSchemeProxy.

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Electrical {
 	#nullable enable
-	public class CircuitNamingSchemeSettings : Element
+	public partial class CircuitNamingSchemeSettings : Element
 	{
 		/// <summary>
 		/// A proxy of another type becomes null before it reaches Element, so it fails only when

@@ -1,8 +1,9 @@
 using Autodesk.Revit.Proxy.DB.Electrical;
 
 namespace Autodesk.Revit.DB.Electrical;
+    using ConductorSizesSettingProxy = global::Autodesk.Revit.Proxy.DB.Electrical.ConductorSizesSettingProxy;
 
-internal class ConductorSizesSetting : Element
+internal partial class ConductorSizesSetting : Element
 {
     /// <summary>
     /// A proxy of any other type reaches the base constructor as null.

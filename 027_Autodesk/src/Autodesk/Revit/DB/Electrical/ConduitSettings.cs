@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     /// Element subclass; proxy ownership and disposal are handled by Element.
     /// </summary>
-    public class ConduitSettings : Element
+    public partial class ConduitSettings : Element
     {
         internal ConduitSettings(object proxy)
             : base(proxy as Autodesk.Revit.Proxy.DB.Electrical.ConduitSettingsProxy)

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     /// An iterator for objects derived from CorrectionFactor.
     /// </summary>
-    public abstract class CorrectionFactorSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class CorrectionFactorSetIterator : APIObject, System.Collections.IEnumerator
     {
         private CorrectionFactorSet m_pContainer;
         /// <summary>

@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Forward iterator over a CorrectionFactorSet that owns one native iterator block, created by
     /// newIterator and freed by deleteIterator.
     /// </summary>
-    internal class CorrectionFactorSetIteratorForward : CorrectionFactorSetIterator
+    internal partial class CorrectionFactorSetIteratorForward : CorrectionFactorSetIterator
     {
         private unsafe global::Native.Layouts.NativeCorrectionFactorSet.iterator* m_pIterator;
 

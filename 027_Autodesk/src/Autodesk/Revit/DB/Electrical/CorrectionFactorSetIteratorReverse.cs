@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Reverse iterator over a CorrectionFactorSet that owns one 16-byte native block, positioned
     /// by ReverseBegin.
     /// </summary>
-    internal class CorrectionFactorSetIteratorReverse : CorrectionFactorSetIterator
+    internal partial class CorrectionFactorSetIteratorReverse : CorrectionFactorSetIterator
     {
         private unsafe global::Native.Layouts.Block16Record12* m_pIterator;
 

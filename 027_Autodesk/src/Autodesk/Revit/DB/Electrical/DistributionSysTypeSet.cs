@@ -111,7 +111,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     ///  Provides methods for iterating the elements of a DistributionSysTypeSet.
     /// </summary>
-    public abstract class DistributionSysTypeSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class DistributionSysTypeSetIterator : APIObject, System.Collections.IEnumerator
     {
 
 #region Client Data

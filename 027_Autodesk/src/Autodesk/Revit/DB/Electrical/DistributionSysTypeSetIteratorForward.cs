@@ -4,7 +4,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Electrical
 {
-	internal class DistributionSysTypeSetIteratorForward : DistributionSysTypeSetIterator
+	internal partial class DistributionSysTypeSetIteratorForward : DistributionSysTypeSetIterator
 	{
 		private unsafe DistributionSysTypeSetNative.iterator* m_pIterator;
 

@@ -4,7 +4,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Electrical
 {
-	internal class DistributionSysTypeSetIteratorReverse : DistributionSysTypeSetIterator
+	internal partial class DistributionSysTypeSetIteratorReverse : DistributionSysTypeSetIterator
 	{
 		/// <summary>
 		/// Reverse iteration keeps its own sixteen-byte native block, separate from the forward

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Electrical;
 
 namespace Autodesk.Revit.DB.Electrical
 {
+    using ElectricalAnalyticalLoadSetProxy = global::Autodesk.Revit.Proxy.DB.Electrical.ElectricalAnalyticalLoadSetProxy;
   /// <summary>
   ///   Represents an electrical load set corresopnding to a creator.
   /// </summary>
@@ -9,7 +10,7 @@ namespace Autodesk.Revit.DB.Electrical
   ///   Use the Element properties Category and Category.Name for the full set category and name. For individula category and name use the ElectricalLoadClassification members.
   /// </remarks>
   /// <seealso cref="T:Autodesk.Revit.DB.Electrical.ElectricalLoadClassification" />
-  public class ElectricalAnalyticalLoadSet : Element
+  public partial class ElectricalAnalyticalLoadSet : Element
   {
     internal ElectricalAnalyticalLoadSetProxy getProxyAsElectricalAnalyticalLoadSetProxy()
     {

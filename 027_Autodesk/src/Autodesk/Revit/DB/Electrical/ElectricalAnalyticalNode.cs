@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Electrical;
 /// <summary>
 /// Managed electrical analytical node element; the proxy is stored in the base Element.
 /// </summary>
-public class ElectricalAnalyticalNode : Element
+public partial class ElectricalAnalyticalNode : Element
 {
   internal ElectricalAnalyticalNode(object proxy)
     : base(proxy as Autodesk.Revit.Proxy.DB.Electrical.ElectricalAnalyticalNodeProxy)

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB.Electrical
 {
+    using ElectricalDemandPowerCalculationDetailsDataProxy = global::Autodesk.Revit.Proxy.ElectricalDemandPowerCalculationDetailsDataProxy;
   /// <summary>
   ///   Represents the details of electrical demand power calculations
   /// </summary>

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Walks an insulation type set from its first element, holding a natively allocated 16-byte
     /// iterator.
     /// </summary>
-    internal class InsulationTypeSetIteratorForward : InsulationTypeSetIterator
+    internal partial class InsulationTypeSetIteratorForward : InsulationTypeSetIterator
     {
         unsafe private NativeInsulationTypeSet.iterator* m_pIterator;
 
@@ -80,7 +80,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Reverse walk of an insulation type set over a 16-byte native block, following the same
     /// allocate, begin and free steps as the forward iterator.
     /// </summary>
-    internal class InsulationTypeSetIteratorReverse : InsulationTypeSetIterator
+    internal partial class InsulationTypeSetIteratorReverse : InsulationTypeSetIterator
     {
         unsafe private SizedBlock16_15* m_pIterator;
 

@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Walks a wire type set forwards. The native iterator is 16 bytes and is owned by this object
     /// until deleteIterator frees it.
     /// </summary>
-    internal class WireTypeSetIteratorForward : WireTypeSetIterator
+    internal partial class WireTypeSetIteratorForward : WireTypeSetIterator
     {
         unsafe private NativeWireTypeSet.iterator* m_pIterator;
 
@@ -79,7 +79,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Reverse walk of a wire type set, with the same allocate, begin and free steps as the forward
     /// iterator.
     /// </summary>
-    internal class WireTypeSetIteratorReverse : WireTypeSetIterator
+    internal partial class WireTypeSetIteratorReverse : WireTypeSetIterator
     {
         unsafe private SizedBlock16_20* m_pIterator;
 
@@ -140,7 +140,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     /// Forward walk over a wire set with a 16-byte native iterator that this object owns.
     /// </summary>
-    internal class WireSetIteratorForward : WireSetIterator
+    internal partial class WireSetIteratorForward : WireSetIterator
     {
         unsafe private NativeWireSet.iterator* m_pIterator;
 
@@ -204,7 +204,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     /// Reverse walk over a wire set; its lifetime rules match the forward iterator.
     /// </summary>
-    internal class WireSetIteratorReverse : WireSetIterator
+    internal partial class WireSetIteratorReverse : WireSetIterator
     {
         unsafe private SizedBlock16_18* m_pIterator;
 
@@ -265,7 +265,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     /// Forward walk over an electrical system set with an owned 16-byte native iterator.
     /// </summary>
-    internal class ElectricalSystemSetIteratorForward : ElectricalSystemSetIterator
+    internal partial class ElectricalSystemSetIteratorForward : ElectricalSystemSetIterator
     {
         unsafe private NativeElectricalSystemSet.iterator* m_pIterator;
 
@@ -329,7 +329,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Reverse walk over an electrical system set, following the same ownership steps as the
     /// forward iterator.
     /// </summary>
-    internal class ElectricalSystemSetIteratorReverse : ElectricalSystemSetIterator
+    internal partial class ElectricalSystemSetIteratorReverse : ElectricalSystemSetIterator
     {
         unsafe private SizedBlock16_14* m_pIterator;
 

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Electrical;
 
 namespace Autodesk.Revit.DB.Electrical
 {
+    using ElectricalLoadAreaDataProxy = global::Autodesk.Revit.Proxy.DB.Electrical.ElectricalLoadAreaDataProxy;
   /// <summary>Specifies the view specific data for load areas</summary>
   public class ElectricalLoadAreaData : SpatialElementDomainData
   {

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB.Electrical
 {
+    using ElectricalLoadClassificationsDataProxy = global::Autodesk.Revit.Proxy.ElectricalLoadClassificationsDataProxy;
   /// <summary>
   ///   Represents the list electrical load classifications attached to a spatialElement
   ///   This object is used through ElectricalLoadAreaData and ElectricalLoadSpaceData to get information about Load Areas or load spaces.

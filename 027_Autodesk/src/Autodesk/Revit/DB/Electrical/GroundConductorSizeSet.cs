@@ -107,7 +107,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     ///  Provides methods for iterating the elements of a GroundConductorSizeSet.
     /// </summary>
-    public abstract class GroundConductorSizeSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class GroundConductorSizeSetIterator : APIObject, System.Collections.IEnumerator
     {
 
 #region Client Data

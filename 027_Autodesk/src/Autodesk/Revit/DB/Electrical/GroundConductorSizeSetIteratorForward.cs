@@ -4,7 +4,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Electrical
 {
-	internal class GroundConductorSizeSetIteratorForward : GroundConductorSizeSetIterator
+	internal partial class GroundConductorSizeSetIteratorForward : GroundConductorSizeSetIterator
 	{
 		private unsafe GroundConductorSizeSetNative.iterator* m_pIterator;
 

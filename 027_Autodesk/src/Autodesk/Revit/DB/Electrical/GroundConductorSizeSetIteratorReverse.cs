@@ -4,7 +4,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Electrical
 {
-	internal class GroundConductorSizeSetIteratorReverse : GroundConductorSizeSetIterator
+	internal partial class GroundConductorSizeSetIteratorReverse : GroundConductorSizeSetIterator
 	{
 		private unsafe Block16Record13* m_pIterator;
 

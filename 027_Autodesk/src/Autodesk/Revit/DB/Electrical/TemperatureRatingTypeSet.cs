@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     /// An iterator for the collection of all temperature rating types.
     /// </summary>
-    public abstract class TemperatureRatingTypeSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class TemperatureRatingTypeSetIterator : APIObject, System.Collections.IEnumerator
     {
         private TemperatureRatingTypeSet m_pContainer;
         /// <summary>

@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Forward iterator over a TemperatureRatingTypeSet that holds one native iterator block,
     /// recreated whenever iteration restarts.
     /// </summary>
-    internal class TemperatureRatingTypeSetIteratorForward : TemperatureRatingTypeSetIterator
+    internal partial class TemperatureRatingTypeSetIteratorForward : TemperatureRatingTypeSetIterator
     {
         private unsafe global::Native.Layouts.NativeTemperatureRatingTypeSet.iterator* m_pIterator;
 

@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Reverse iterator over a TemperatureRatingTypeSet that holds one 16-byte native block,
     /// positioned by ReverseBegin.
     /// </summary>
-    internal class TemperatureRatingTypeSetIteratorReverse : TemperatureRatingTypeSetIterator
+    internal partial class TemperatureRatingTypeSetIteratorReverse : TemperatureRatingTypeSetIterator
     {
         private unsafe global::Native.Layouts.SizedBlock16_16* m_pIterator;
 

@@ -85,7 +85,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <para>Gets native object. Operations that relinquish the object from the object handle are not permitted</para>
     /// </summary>
     /// <returns>The native object</returns>
-    protected unsafe global::ElectricalDemandFactorValue * getNativeObject()
+    private protected unsafe global::ElectricalDemandFactorValue * getNativeObject()
     {
       return m_pOwnedObject;
     }
@@ -207,7 +207,7 @@ namespace Autodesk.Revit.DB.Electrical
 
 namespace Autodesk.Revit.DB
 {
-  public class ExternalResourceReference : System.IDisposable
+  public partial class ExternalResourceReference : System.IDisposable
   {
     #region Class Member Variables
 
@@ -287,7 +287,7 @@ namespace Autodesk.Revit.DB
     /// <para>Gets native object. Operations that relinquish the object from the object handle are not permitted</para>
     /// </summary>
     /// <returns>The native object</returns>
-    protected unsafe global::ExternalResourceReference * getNativeObject()
+    private protected unsafe global::ExternalResourceReference * getNativeObject()
     {
       return m_pOwnedObject;
     }
@@ -464,7 +464,7 @@ namespace Autodesk.Revit.DB
     /// <para>Gets native object. Operations that relinquish the object from the object handle are not permitted</para>
     /// </summary>
     /// <returns>The native object</returns>
-    protected unsafe global::ExternalResourceMatchOptions * getNativeObject()
+    private protected unsafe global::ExternalResourceMatchOptions * getNativeObject()
     {
       return m_pOwnedObject;
     }
@@ -508,7 +508,7 @@ namespace Autodesk.Revit.DB
 }
 namespace Autodesk.Revit
 {
-  internal class ImportFileWeakRef : System.IDisposable
+  internal partial class ImportFileWeakRef : System.IDisposable
   {
     #region Class Member Variables
     private unsafe NativeBlock0243 * m_weakPtr;
@@ -582,7 +582,7 @@ namespace Autodesk.Revit
 
 namespace Autodesk.Revit.DB
 {
-  public class ExternalFileReference : System.IDisposable
+  public partial class ExternalFileReference : System.IDisposable
   {
     #region Class Member Variables
     private readonly Autodesk.Revit.ImportFileWeakRef m_wpRefObject;
@@ -645,7 +645,7 @@ namespace Autodesk.Revit.DB
     /// <para>Gets native object. Operations that relinquish the object from the 	object handle are not permitted</para>
     /// </summary>
     /// <returns>The native object</returns>
-    protected unsafe ImportFileData * getNativeObject()
+    private protected unsafe ImportFileData * getNativeObject()
     {
       // The owned pointer wins when set. Otherwise the object is reached through the weak link,
       // which validates it on every access.
@@ -903,7 +903,7 @@ namespace Autodesk.Revit.DB
 }
 namespace Autodesk.Revit
 {
-  internal class ElementComparerDataWeakRef : System.IDisposable
+  internal partial class ElementComparerDataWeakRef : System.IDisposable
   {
     #region Class Member Variables
     private unsafe NativeStruct38 * m_weakPtr;
@@ -1280,7 +1280,7 @@ namespace Autodesk.Revit
 }
 namespace Autodesk.Revit.DB
 {
-  internal class ElementComparerById
+  internal partial class ElementComparerById
     : Autodesk.Revit.DB.IElementComparer, System.IDisposable
   {
     #region Class Member Variables
@@ -1610,7 +1610,7 @@ namespace Autodesk.Revit
 }
 namespace Autodesk.Revit.DB
 {
-  internal class ElementComparerByParameter
+  internal partial class ElementComparerByParameter
     : Autodesk.Revit.DB.IElementComparer, System.IDisposable
   {
     #region Class Member Variables
@@ -1726,7 +1726,7 @@ namespace Autodesk.Revit.DB
 }
 namespace Autodesk.Revit.DB
 {
-  public class ElementIntersectsFilter : ElementSlowFilter
+  public partial class ElementIntersectsFilter : ElementSlowFilter
   {
     #region Destructors
 
@@ -1792,7 +1792,7 @@ namespace Autodesk.Revit.DB
 }
 namespace Autodesk.Revit.DB
 {
-  public class ElementIntersectsElementFilter : ElementIntersectsFilter
+  public partial class ElementIntersectsElementFilter : ElementIntersectsFilter
   {
     #region Destructors
 
@@ -1856,7 +1856,7 @@ namespace Autodesk.Revit.DB
 }
 namespace Autodesk.Revit.DB
 {
-  public class ElementIntersectsSolidFilter : ElementIntersectsFilter
+  public partial class ElementIntersectsSolidFilter : ElementIntersectsFilter
   {
     #region Destructors
 

@@ -108,7 +108,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     ///  Provides methods for iterating the elements of a VoltageTypeSet.
     /// </summary>
-    public abstract class VoltageTypeSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class VoltageTypeSetIterator : APIObject, System.Collections.IEnumerator
     {
 
 #region Client Data

@@ -4,7 +4,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Electrical
 {
-	internal class VoltageTypeSetIteratorForward : VoltageTypeSetIterator
+	internal partial class VoltageTypeSetIteratorForward : VoltageTypeSetIterator
 	{
 		private unsafe VoltageTypeSetNative.iterator* m_pIterator;
 

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     /// An iterator for the collection of all WireConduitTypes in the project.
     /// </summary>
-    public abstract class WireConduitTypeSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class WireConduitTypeSetIterator : APIObject, System.Collections.IEnumerator
     {
         private WireConduitTypeSet m_pContainer;
         /// <summary>

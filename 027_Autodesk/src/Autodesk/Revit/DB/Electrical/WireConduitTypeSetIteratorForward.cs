@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Forward iterator over a WireConduitTypeSet that holds one native iterator block, restarted
     /// by newIterator.
     /// </summary>
-    internal class WireConduitTypeSetIteratorForward : WireConduitTypeSetIterator
+    internal partial class WireConduitTypeSetIteratorForward : WireConduitTypeSetIterator
     {
         private unsafe global::Native.Layouts.NativeWireConduitTypeSet.iterator* m_pIterator;
 

@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Reverse iterator over a WireConduitTypeSet that holds one 16-byte native block, positioned
     /// by ReverseBegin.
     /// </summary>
-    internal class WireConduitTypeSetIteratorReverse : WireConduitTypeSetIterator
+    internal partial class WireConduitTypeSetIteratorReverse : WireConduitTypeSetIterator
     {
         private unsafe global::Native.Layouts.Block16Record14* m_pIterator;
 

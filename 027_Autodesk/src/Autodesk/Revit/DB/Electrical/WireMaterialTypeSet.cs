@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     /// An iterator for the collection of all wire materials.
     /// </summary>
-    public abstract class WireMaterialTypeSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class WireMaterialTypeSetIterator : APIObject, System.Collections.IEnumerator
     {
         private WireMaterialTypeSet m_pContainer;
         /// <summary>

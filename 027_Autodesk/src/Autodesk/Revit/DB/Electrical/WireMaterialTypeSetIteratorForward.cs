@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Forward iterator over a WireMaterialTypeSet that owns one native iterator block, recreated
     /// on each restart.
     /// </summary>
-    internal class WireMaterialTypeSetIteratorForward : WireMaterialTypeSetIterator
+    internal partial class WireMaterialTypeSetIteratorForward : WireMaterialTypeSetIterator
     {
         private unsafe global::Native.Layouts.NativeWireMaterialTypeSet.iterator* m_pIterator;
 

@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// Reverse iterator over a WireMaterialTypeSet that owns one 16-byte native block, positioned
     /// by ReverseBegin.
     /// </summary>
-    internal class WireMaterialTypeSetIteratorReverse : WireMaterialTypeSetIterator
+    internal partial class WireMaterialTypeSetIteratorReverse : WireMaterialTypeSetIterator
     {
         private unsafe global::Native.Layouts.SizedBlock16_19* m_pIterator;
 

@@ -108,7 +108,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     ///  Provides methods for iterating the elements of a WireSizeSet.
     /// </summary>
-    public abstract class WireSizeSetIterator : APIObject, System.Collections.IEnumerator
+    public abstract partial class WireSizeSetIterator : APIObject, System.Collections.IEnumerator
     {
 
 #region Client Data

@@ -4,7 +4,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Electrical
 {
-	internal class WireSizeSetIteratorForward : WireSizeSetIterator
+	internal partial class WireSizeSetIteratorForward : WireSizeSetIterator
 	{
 		private unsafe WireSizeSetNative.iterator* m_pIterator;
 

@@ -4,7 +4,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Electrical
 {
-	internal class WireSizeSetIteratorReverse : WireSizeSetIterator
+	internal partial class WireSizeSetIteratorReverse : WireSizeSetIterator
 	{
 		private unsafe Block16Record15* m_pIterator;
 

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Events
 {
-    public class DataTransferProgressChangedEventArgs : WorksharedOperationProgressChangedEventArgs
+    public partial class DataTransferProgressChangedEventArgs : WorksharedOperationProgressChangedEventArgs
     {
         /// <summary>
         /// The base casts again to its own proxy type, which only works while this proxy type

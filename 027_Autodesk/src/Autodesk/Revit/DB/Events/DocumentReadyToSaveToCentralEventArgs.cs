@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Events {
     /// Unlike the document-event classes here, this derives from ValteVioPostEventArgs rather than
     /// a document-specific base.
     /// </summary>
-    internal class DocumentReadyToSaveToCentralEventArgs : Autodesk.Revit.DB.Events.ValteVioPostEventArgs {
+    internal partial class DocumentReadyToSaveToCentralEventArgs : Autodesk.Revit.DB.Events.ValteVioPostEventArgs {
         // These constructors should never be used, this class should not be created by users
         internal DocumentReadyToSaveToCentralEventArgs(object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Events.DocumentReadyToSaveToCentralEventArgsProxy) {
         }

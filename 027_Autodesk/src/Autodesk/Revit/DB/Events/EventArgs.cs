@@ -107,7 +107,7 @@ namespace Autodesk.Revit.DB.Events
 
 		}
 
-			public class ValteVioPostEventArgs 
+			public partial class ValteVioPostEventArgs 
 				:	ValteVioEventArgs
 			{
 				/// <summary>

@@ -2,7 +2,7 @@ namespace Autodesk.Revit.DB.Events {
     /// <summary>
     /// A pre-document event, raised before an external data instance is removed.
     /// </summary>
-    internal class ExternalDataInstanceRemovingFromDocumentEventArgs : Autodesk.Revit.DB.Events.ValteVioPreDocEventArgs {
+    internal partial class ExternalDataInstanceRemovingFromDocumentEventArgs : Autodesk.Revit.DB.Events.ValteVioPreDocEventArgs {
         internal ExternalDataInstanceRemovingFromDocumentEventArgs(object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceRemovingFromDocumentEventArgsProxy) {
         }
 

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Events {
     /// A pre-document event, raised before the external data type server carries out its failure
     /// resolution.
     /// </summary>
-    internal class ExternalDataTypeServerFailureResolutionExecutingEventArgs : Autodesk.Revit.DB.Events.ValteVioPreDocEventArgs {
+    internal partial class ExternalDataTypeServerFailureResolutionExecutingEventArgs : Autodesk.Revit.DB.Events.ValteVioPreDocEventArgs {
         internal ExternalDataTypeServerFailureResolutionExecutingEventArgs(object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Events.ExternalDataTypeServerFailureResolutionExecutingEventArgsProxy) {
         }
 

@@ -2,7 +2,7 @@ namespace Autodesk.Revit.DB.Events {
     /// <summary>
     /// A pre-document event, raised before the data source is updated in the document.
     /// </summary>
-    internal class ExternalDataTypeUpdatingDataSourceIntoDocumentEventArgs : Autodesk.Revit.DB.Events.ValteVioPreDocEventArgs {
+    internal partial class ExternalDataTypeUpdatingDataSourceIntoDocumentEventArgs : Autodesk.Revit.DB.Events.ValteVioPreDocEventArgs {
         internal ExternalDataTypeUpdatingDataSourceIntoDocumentEventArgs(object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Events.ExternalDataTypeUpdatingDataSourceIntoDocumentEventArgsProxy) {
         }
 

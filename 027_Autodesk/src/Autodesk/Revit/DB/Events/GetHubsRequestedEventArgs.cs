@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Events;
 using Autodesk.Revit.Proxy.DB;
 namespace Autodesk.Revit.DB.Events
 {
+    using GetHubsRequestedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.GetHubsRequestedEventArgsProxy;
     internal class GetHubsRequestedEventArgs : CloudResourceNavigationEventArgs
     {
         /// <summary>

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Events
 {
-    public class LinkedResourceOpenedEventArgs : ValteVioPostDocEventArgs
+    public partial class LinkedResourceOpenedEventArgs : ValteVioPostDocEventArgs
     {
         /// <summary>
         /// A proxy of another type becomes null through the "as" cast before reaching the base.

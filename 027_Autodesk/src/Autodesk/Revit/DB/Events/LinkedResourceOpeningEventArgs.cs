@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Events
 {
-    public class LinkedResourceOpeningEventArgs : ValteVioPreDocEventArgs
+    public partial class LinkedResourceOpeningEventArgs : ValteVioPreDocEventArgs
     {
         /// <summary>
         /// A proxy of another type becomes null through the "as" cast before reaching the base.

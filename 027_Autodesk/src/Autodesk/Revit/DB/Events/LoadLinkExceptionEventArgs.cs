@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Events
 {
-    internal class LoadLinkExceptionEventArgs : ValteVioPreEventArgs
+    internal partial class LoadLinkExceptionEventArgs : ValteVioPreEventArgs
     {
         /// <summary>
         /// A proxy of another type becomes null through the "as" cast before reaching the base.

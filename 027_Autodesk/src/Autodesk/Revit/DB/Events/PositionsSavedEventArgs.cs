@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Events {
     /// Post-document event arguments; the wrapped proxy is expected to be a
     /// PositionsSavedEventArgsProxy.
     /// </summary>
-    internal class PositionsSavedEventArgs : Autodesk.Revit.DB.Events.ValteVioPostDocEventArgs {
+    internal partial class PositionsSavedEventArgs : Autodesk.Revit.DB.Events.ValteVioPostDocEventArgs {
         // These constructors should never be used, this class should not be
         // created by users
         internal PositionsSavedEventArgs(object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Events.PositionsSavedEventArgsProxy) {

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Events
 {
-    internal class ProjectBrowserDataChangedEventArgs : ValteVioSingleEventArgs
+    internal partial class ProjectBrowserDataChangedEventArgs : ValteVioSingleEventArgs
     {
         /// <summary>
         /// A proxy of another type becomes null through the "as" cast before reaching the base.

@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB.Events
   /// This is the native event data that every accessor below reads. It is set by the derived
   /// constructors.
   /// </summary>
-  protected unsafe global::RevitEventArgs* m_pEventArgs;
+  private protected unsafe global::RevitEventArgs* m_pEventArgs;
   internal unsafe Autodesk.Revit.DB.Document documentForOperation
   {
     get

@@ -2,10 +2,14 @@ using Autodesk.Revit.Proxy.DB.Events;
 using Autodesk.Revit.Proxy.DB;
 namespace Autodesk.Revit.DB.Events
 {
+    using DocumentSaveToLocalProgressChangedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.DocumentSaveToLocalProgressChangedEventArgsProxy;
+    using DocumentReloadLatestProgressChangedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.DocumentReloadLatestProgressChangedEventArgsProxy;
+    using DocumentSaveToCentralProgressChangedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.DocumentSaveToCentralProgressChangedEventArgsProxy;
+    using CreateRelatedFileProgressChangedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.CreateRelatedFileProgressChangedEventArgsProxy;
     /// <summary>
     /// Provides notification when a document progress changed.
     /// </summary>
-    public class DocumentSaveToLocalProgressChangedEventArgs : WorksharedOperationProgressChangedEventArgs
+    public partial class DocumentSaveToLocalProgressChangedEventArgs : WorksharedOperationProgressChangedEventArgs
     {
         /// <summary>
         /// A proxy of any other type is passed to the base as null instead of throwing.
@@ -27,7 +31,7 @@ namespace Autodesk.Revit.DB.Events
     /// <summary>
     /// Provides notification when document reload latest progress changed.
     /// </summary>
-    public class DocumentReloadLatestProgressChangedEventArgs : DataTransferProgressChangedEventArgs
+    public partial class DocumentReloadLatestProgressChangedEventArgs : DataTransferProgressChangedEventArgs
     {
         /// <summary>
         /// Same rule as the save-to-local wrapper: a mismatched proxy becomes null.
@@ -46,7 +50,7 @@ namespace Autodesk.Revit.DB.Events
     /// <summary>
     /// Provides notification when a document is saving to Central.
     /// </summary>
-    public class DocumentSaveToCentralProgressChangedEventArgs : DataTransferProgressChangedEventArgs
+    public partial class DocumentSaveToCentralProgressChangedEventArgs : DataTransferProgressChangedEventArgs
     {
         internal DocumentSaveToCentralProgressChangedEventArgs(object proxy)
     	    : base(proxy as DocumentSaveToCentralProgressChangedEventArgsProxy)
@@ -62,7 +66,7 @@ namespace Autodesk.Revit.DB.Events
     /// <summary>
     /// Provides notification when a related file is created.
     /// </summary>
-    public class CreateRelatedFileProgressChangedEventArgs : DataTransferProgressChangedEventArgs
+    public partial class CreateRelatedFileProgressChangedEventArgs : DataTransferProgressChangedEventArgs
     {
         internal CreateRelatedFileProgressChangedEventArgs(object proxy)
     	    : base(proxy as CreateRelatedFileProgressChangedEventArgsProxy)

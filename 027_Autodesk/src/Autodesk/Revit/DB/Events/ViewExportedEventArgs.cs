@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Events
 {
-    public class ViewExportedEventArgs : ValteVioPostDocEventArgs
+    public partial class ViewExportedEventArgs : ValteVioPostDocEventArgs
     {
         /// <summary>
         /// A proxy of any other type reaches the base as null.

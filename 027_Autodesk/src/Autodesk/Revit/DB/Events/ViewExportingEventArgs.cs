@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Events
 {
-    public class ViewExportingEventArgs : ValteVioPreDocEventArgs
+    public partial class ViewExportingEventArgs : ValteVioPreDocEventArgs
     {
         /// <summary>
         /// A proxy of any other type reaches the base as null.

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Events
 {
-    public class ViewsExportedByContextEventArgs : ValteVioPostDocEventArgs
+    public partial class ViewsExportedByContextEventArgs : ValteVioPostDocEventArgs
     {
         /// <summary>
         /// A proxy of another type becomes null through the "as" cast before reaching the base.

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Events
 {
-    public class ViewsExportingByContextEventArgs : ValteVioPreDocEventArgs
+    public partial class ViewsExportingByContextEventArgs : ValteVioPreDocEventArgs
     {
         /// <summary>
         /// A proxy of another type becomes null through the "as" cast before reaching the base.

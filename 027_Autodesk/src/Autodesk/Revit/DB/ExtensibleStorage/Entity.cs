@@ -117,7 +117,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
       /// <summary>
       /// Returns null after the entity has been disposed, so callers must check for null.
       /// </summary>
-      protected unsafe ESEntity* getNativeObject()
+      private protected unsafe ESEntity* getNativeObject()
       {
          return m_pOwnedObject;
       }

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB.ExtensibleStorage
 {
-    public class Field : IDisposable
+    public partial class Field : IDisposable
     {
         private readonly WeakNativeHandle2 m_wpRefObject;
 
@@ -48,7 +48,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         /// <summary>
         /// The owned pointer wins; otherwise the weak handle is asked for its pointer.
         /// </summary>
-        protected unsafe ESField* getNativeObject()
+        private protected unsafe ESField* getNativeObject()
         {
             ESField* m_pOwnedObject = this.m_pOwnedObject;
             ESField* validPtr;

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB.ExtensibleStorage
 {
+    using SchemaAccessOverrideProxy = global::Autodesk.Revit.Proxy.SchemaAccessOverrideProxy;
   /// <summary>
   /// Unlike the other wrappers, this class is internal, so it can only be created from inside this
   /// assembly.

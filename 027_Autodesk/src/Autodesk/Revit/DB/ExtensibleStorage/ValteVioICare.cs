@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
     /// <summary>
     /// Wraps a native schema that is either owned or reached through a weak reference.
     /// </summary>
-    public class Schema : IDisposable
+    public partial class Schema : IDisposable
     {
         #region Internal Properties
         /// <summary>
@@ -62,7 +62,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         /// <summary>
         /// Owned pointer first, else a validated lookup through the weak reference that may throw.
         /// </summary>
-        protected unsafe ESSchema *getNativeObject()
+        private protected unsafe ESSchema *getNativeObject()
         { 
             ESSchema *localPtr = m_pOwnedObject; 
             ESSchema *returnValue 
@@ -157,7 +157,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
             }
         }
 
-        protected unsafe ESFieldBuilder *getNativeObject()
+        private protected unsafe ESFieldBuilder *getNativeObject()
         {
           return m_pOwnedObject;
         }
@@ -241,7 +241,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
             }
         }
 
-        protected unsafe ESSchemaBuilder *getNativeObject()
+        private protected unsafe ESSchemaBuilder *getNativeObject()
         {
           return m_pOwnedObject;
         }
@@ -377,7 +377,7 @@ namespace Autodesk.Revit.DB
         /// Owned pointer first; otherwise a validated lookup through the weak reference that may
         /// throw.
         /// </summary>
-        protected unsafe NativeEditScope *getNativeObject()
+        private protected unsafe NativeEditScope *getNativeObject()
         { 
             NativeEditScope *localPtr = m_pOwnedObject; 
             NativeEditScope *returnValue 

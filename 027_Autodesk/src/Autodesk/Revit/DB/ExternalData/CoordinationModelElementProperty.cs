@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB.ExternalData;
 
 namespace Autodesk.Revit.DB.ExternalData
 {
+    using CoordinationModelElementPropertyProxy = global::Autodesk.Revit.Proxy.DB.ExternalData.CoordinationModelElementPropertyProxy;
 	/// <summary>
 	/// Wraps a native coordination-model element property. The wrapper owns its proxy: Dispose
 	/// releases it, and the finalizer path leaves it untouched.

@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB.ExternalData;
 
 namespace Autodesk.Revit.DB.ExternalData
 {
+    using CoordinationModelLinkDataProxy = global::Autodesk.Revit.Proxy.DB.ExternalData.CoordinationModelLinkDataProxy;
 	/// <summary>
 	/// Wraps a native coordination-model link record. The wrapper owns its proxy and releases it on
 	/// Dispose; the finalizer path never touches the proxy.

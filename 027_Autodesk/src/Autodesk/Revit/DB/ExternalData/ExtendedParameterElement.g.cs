@@ -3,7 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.DB.ExternalData {
-public class ExtendedParameterElement : ParameterElement
+public partial class ExtendedParameterElement : ParameterElement
 {
   internal Autodesk.Revit.Proxy.DB.ExternalData.ExtendedParameterElementProxy getProxyAsExtendedParameterElementProxy()
   {

@@ -16,7 +16,7 @@ namespace Autodesk.Revit.DB.ExternalData
     /// and the specific ID inside the external server that should be used for obtaining values. Subclasses of this class are intended to be used with an
     /// ExtendedPropertiesLinkServer, which receives requests for new values coming from Revit.
     /// </summary>
-    public class ExtendedPropertiesLink : Element
+    public partial class ExtendedPropertiesLink : Element
     {
         /// <summary>
         /// Return proxy object as internal type

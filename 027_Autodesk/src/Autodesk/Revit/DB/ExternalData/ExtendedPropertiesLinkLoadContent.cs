@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB.ExternalData
     /// <summary>
     /// A context class that is used to load the external resource on a separate thread.  Passed as the context into the server to get the correct resource for the load request.
     /// </summary>
-    public class ExtendedPropertiesLinkLoadContent : ExternalResourceLoadContent
+    public partial class ExtendedPropertiesLinkLoadContent : ExternalResourceLoadContent
     {
         /// <summary>
         /// Return proxy object as internal type

@@ -35,7 +35,7 @@ namespace Autodesk.Revit.DB.ExternalService
 		/// The owned pointer is preferred; otherwise the weak reference is resolved, and an invalid
 		/// target is caught by its validation calls.
 		/// </summary>
-		protected unsafe global::ExternalService* getNativeObject()
+		private protected unsafe global::ExternalService* getNativeObject()
 		{
 			global::ExternalService* pOwned = m_pOwnedObject;
 			global::ExternalService* result;

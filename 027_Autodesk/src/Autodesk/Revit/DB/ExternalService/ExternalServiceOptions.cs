@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB.ExternalService
 			}
 		}
 
-		protected unsafe global::ExternalServiceOptions* getNativeObject()
+		private protected unsafe global::ExternalServiceOptions* getNativeObject()
 		{
 			return m_pOwnedObject;
 		}

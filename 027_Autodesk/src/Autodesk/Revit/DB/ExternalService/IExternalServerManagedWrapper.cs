@@ -6,11 +6,12 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB.ExternalService
 {
+    using ExternalServiceIdProxy = global::Autodesk.Revit.Proxy.DB.ExternalServiceIdProxy;
    /// <summary>
    /// Adapts a managed IExternalServer for native callers; each getter forwards to the managed
    /// server and keeps this wrapper alive through the call.
    /// </summary>
-   internal class IExternalServerManagedWrapper : IExternalServerBase
+   internal partial class IExternalServerManagedWrapper : IExternalServerBase
    {
       protected IExternalServer m_managedInstance;
 

@@ -7,12 +7,16 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB.ExternalService
 {
+    using ExternalServiceIdProxy = global::Autodesk.Revit.Proxy.DB.ExternalServiceIdProxy;
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
+    using DisparityResponseProxy = global::Autodesk.Revit.Proxy.DB.DisparityResponseProxy;
+    using ServerChangeCauseProxy = global::Autodesk.Revit.Proxy.DB.ServerChangeCauseProxy;
    /// <summary>
    /// Adapts a managed IExternalService so native code can call it through the IExternalServiceBase
    /// proxy interface; each method converts proxy arguments to managed types, forwards the call,
    /// and converts the result back.
    /// </summary>
-   internal class IExternalServiceManagedWrapper : IExternalServiceBase
+   internal partial class IExternalServiceManagedWrapper : IExternalServiceBase
    {   
       /// <summary>
       /// Set once by the constructor; subclasses cast it to their narrower interface, so it must

@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB;
 namespace Autodesk.Revit.DB.ExternalService
 
 {
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
    internal partial class IMultiServerServiceManagedWrapper : IExternalServiceManagedWrapper, IMultiServerServiceBase
    {   
       /// <summary>

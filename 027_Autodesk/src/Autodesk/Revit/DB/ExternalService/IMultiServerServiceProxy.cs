@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB.ExternalService
 	/// <summary>
 	/// Adds nothing native of its own; the base proxy holds and releases the service pointer.
 	/// </summary>
-	internal class IMultiServerServiceProxy : IExternalServiceProxy, IMultiServerService
+	internal partial class IMultiServerServiceProxy : IExternalServiceProxy, IMultiServerService
 	{
 		internal unsafe IMultiServerServiceProxy(global::IMultiServerService* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
 			: base((global::IExternalService*)@object, owned)

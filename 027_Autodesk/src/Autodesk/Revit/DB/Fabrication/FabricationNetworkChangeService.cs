@@ -1,4 +1,3 @@
-using Module1 = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454;
 
 namespace Autodesk.Revit.DB.Fabrication
 {
@@ -27,7 +26,7 @@ namespace Autodesk.Revit.DB.Fabrication
     /// </summary>
     public FabricationNetworkChangeService(Autodesk.Revit.DB.Document document)
     {
-      this.m_proxy = Module1.bwpy(document);
+      this.m_proxy = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.bwpy(document);
       // Keeps the new wrapper reachable until the proxy has been assigned.
       System.GC.KeepAlive(this);
     }

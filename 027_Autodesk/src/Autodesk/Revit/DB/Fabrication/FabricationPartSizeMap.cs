@@ -1,4 +1,3 @@
-using Module1 = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454;
 
 namespace Autodesk.Revit.DB.Fabrication
 {
@@ -28,7 +27,7 @@ namespace Autodesk.Revit.DB.Fabrication
     {
       // All seven arguments go to Module1.bwqn in declaration order. Reordering the parameters
       // changes which native value each one becomes.
-      this.m_proxy = Module1.bwqn(size, widthDiameter, depth, isProductList, profileType, serviceId, paletteId);
+      this.m_proxy = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.bwqn(size, widthDiameter, depth, isProductList, profileType, serviceId, paletteId);
       System.GC.KeepAlive(this);
     }
 
@@ -37,7 +36,7 @@ namespace Autodesk.Revit.DB.Fabrication
     /// </summary>
     public FabricationPartSizeMap(string size, double widthDiameter, double depth, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isProductList)
     {
-      this.m_proxy = Module1.bwqn(size, widthDiameter, depth, isProductList);
+      this.m_proxy = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.bwqn(size, widthDiameter, depth, isProductList);
       // Keeps the wrapper alive until the proxy field has been written.
       System.GC.KeepAlive(this);
     }

@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit.DB.Geolocation;
+    using AdvancedGeolocationProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.AdvancedGeolocationProxy;
 
 internal class AdvancedGeolocation : GeolocationBase
 {

@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB.Geolocation;
 
 namespace Autodesk.Revit.DB.Geolocation
 {
+    using BasicGeolocationProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.BasicGeolocationProxy;
   /// <summary>
   /// A simple implementation of basic geographic coordinates for a project.
   /// </summary>

@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB.Geolocation;
 
 namespace Autodesk.Revit.DB.Geolocation
 {
+    using GeographicalCoordinateProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.GeographicalCoordinateProxy;
   /// <summary>
   /// Represents geographical coordinates based on the World Geodetic Survey in 1984 standard.
   /// </summary>

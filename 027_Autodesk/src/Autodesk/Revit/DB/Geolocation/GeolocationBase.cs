@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit.DB.Geolocation;
+    using GeolocationBaseProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationBaseProxy;
 
 internal class GeolocationBase : IDisposable
 {

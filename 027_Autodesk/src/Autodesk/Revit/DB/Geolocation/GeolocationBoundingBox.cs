@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB.Geolocation;
 
 namespace Autodesk.Revit.DB.Geolocation
 {
+    using GeolocationBoundingBoxProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationBoundingBoxProxy;
 	/// <summary>
 	/// Internal wrapper around a native geolocation bounding box. It owns the proxy and releases it
 	/// on Dispose.

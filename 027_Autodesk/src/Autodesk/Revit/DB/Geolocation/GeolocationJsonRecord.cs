@@ -8,6 +8,7 @@ using Autodesk.Revit.DB.Geolocation;
 using Autodesk.Revit.Proxy.DB.Geolocation;
 
 namespace Autodesk.Revit.DB.Geolocation;
+    using GeolocationJsonRecordProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationJsonRecordProxy;
 
 /// <summary>
 /// Wraps a native geolocation JSON record proxy.

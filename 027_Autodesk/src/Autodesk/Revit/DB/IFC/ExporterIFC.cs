@@ -32,7 +32,7 @@ namespace Autodesk.Revit.DB.IFC
         /// The owned pointer wins over the weak reference, and getValidPtr is asked only when
         /// nothing is owned.
         /// </summary>
-        protected unsafe global::ExporterIFC* getNativeObject()
+        private protected unsafe global::ExporterIFC* getNativeObject()
         {
             global::ExporterIFC* value;
 

@@ -32,7 +32,7 @@ namespace Autodesk.Revit.DB.IFC
         /// The owned pointer wins, and the weak reference is asked for a valid pointer only as a
         /// fallback.
         /// </summary>
-        protected unsafe global::ExporterIFCRegistry* getNativeObject()
+        private protected unsafe global::ExporterIFCRegistry* getNativeObject()
         {
             global::ExporterIFCRegistry* value;
 

@@ -31,7 +31,7 @@ namespace Autodesk.Revit.DB.IFC
         /// <summary>
         /// The owned pointer wins, and the weak reference is asked only as a fallback.
         /// </summary>
-        protected unsafe global::ExporterIFCUtils* getNativeObject()
+        private protected unsafe global::ExporterIFCUtils* getNativeObject()
         {
             global::ExporterIFCUtils* value;
 

@@ -98,7 +98,7 @@ namespace Autodesk.Revit.DB.IFC
     #region Legacy
     unsafe private global::IFCAggregate* m_pOwnedObject;
 
-    unsafe protected global::IFCAggregate* getNativeObject()
+    unsafe private protected global::IFCAggregate* getNativeObject()
     {
       // Class always owns the native object
       return m_pOwnedObject;

@@ -95,7 +95,7 @@ namespace Autodesk.Revit.DB.IFC
     #region Legacy
     unsafe private global::IFCAggregateIterator* m_pOwnedObject;
 
-    unsafe protected global::IFCAggregateIterator* getNativeObject()
+    unsafe private protected global::IFCAggregateIterator* getNativeObject()
     {
       // Class always owns the native object
       return m_pOwnedObject;

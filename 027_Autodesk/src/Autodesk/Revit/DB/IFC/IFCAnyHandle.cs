@@ -149,7 +149,7 @@ namespace Autodesk.Revit.DB.IFC
     #region Legacy
     unsafe private global::IFCAnyHandle* m_pOwnedObject;
 
-    unsafe protected global::IFCAnyHandle* getNativeObject()
+    unsafe private protected global::IFCAnyHandle* getNativeObject()
     {
       // Class always owns the native object
       return m_pOwnedObject;

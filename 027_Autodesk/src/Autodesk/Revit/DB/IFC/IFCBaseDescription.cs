@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB.IFC {
         private void ReleaseFinalizing() {
             ReleaseUnmanagedResources(false);
         }
-        protected unsafe global::IFCBaseDescription* getNativeObject() {
+        private protected unsafe global::IFCBaseDescription* getNativeObject() {
             // Returns the owned pointer if set, else a valid pointer from the fallback reference.
             global::IFCBaseDescription* owned = m_pOwnedObject;
             global::IFCBaseDescription* result;

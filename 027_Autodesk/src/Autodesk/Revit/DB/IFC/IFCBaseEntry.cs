@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB.IFC {
         private void ReleaseFinalizing() {
             ReleaseUnmanagedResources(false);
         }
-        protected unsafe global::IFCBaseEntry* getNativeObject() {
+        private protected unsafe global::IFCBaseEntry* getNativeObject() {
             // Returns the owned pointer if present, else the fallback reference's pointer. Derived
             // wrappers see their object through this base.
             global::IFCBaseEntry* owned = m_pOwnedObject;

@@ -78,7 +78,7 @@ namespace Autodesk.Revit.DB.IFC
         
 #region Resource Accessors
 
-        protected unsafe global::IFCConnectedWallData* getNativeObject()
+        private protected unsafe global::IFCConnectedWallData* getNativeObject()
         {
             return m_pOwnedObject;
         }

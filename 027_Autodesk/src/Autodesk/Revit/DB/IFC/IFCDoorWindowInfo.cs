@@ -77,7 +77,7 @@ namespace Autodesk.Revit.DB.IFC
         
 #region Resource Accessors
 
-        protected unsafe global::IFCDoorWindowInfo* getNativeObject()
+        private protected unsafe global::IFCDoorWindowInfo* getNativeObject()
         {
             return m_pOwnedObject;
         }

@@ -63,7 +63,7 @@ namespace Autodesk.Revit.DB.IFC
     /// Get native object managed by this object. If owned, returns owned object. If not, obtains points from reference.
     /// </summary>
     /// <returns>Pointer to native object managed by this object.</returns>
-    unsafe protected ExtrusionExporter* getNativeObject()
+    unsafe private protected ExtrusionExporter* getNativeObject()
     {
       // An owned pointer takes precedence. Without one, the object reaches the native exporter
       // through the weak reference, which only hands back a pointer it still considers valid.

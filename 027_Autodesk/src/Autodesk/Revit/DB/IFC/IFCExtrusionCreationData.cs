@@ -80,7 +80,7 @@ namespace Autodesk.Revit.DB.IFC
     #region Legacy
     unsafe private IFCExportBodyParams* m_pOwnedObject;
 
-    unsafe protected IFCExportBodyParams* getNativeObject()
+    unsafe private protected IFCExportBodyParams* getNativeObject()
     {
       // Class always owns the native object
       return m_pOwnedObject;

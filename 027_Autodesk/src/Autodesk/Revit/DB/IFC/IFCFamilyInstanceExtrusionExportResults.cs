@@ -77,7 +77,7 @@ namespace Autodesk.Revit.DB.IFC
         
 #region Resource Accessors
 
-        protected unsafe global::IFCFamilyInstanceExtrusionExportResults* getNativeObject()
+        private protected unsafe global::IFCFamilyInstanceExtrusionExportResults* getNativeObject()
         {
             return m_pOwnedObject;
         }

@@ -60,7 +60,7 @@ namespace Autodesk.Revit.DB.IFC
     /// Get native object managed by this object. If owned, returns owned object. If not, obtains points from reference.
     /// </summary>
     /// <returns>Pointer to native object managed by this object.</returns>
-    unsafe protected IFCFileOwner* getNativeObject()
+    unsafe private protected IFCFileOwner* getNativeObject()
     {
       // An owned pointer wins. Otherwise the file is reached through the weak reference, which
       // only returns a pointer it still considers valid.

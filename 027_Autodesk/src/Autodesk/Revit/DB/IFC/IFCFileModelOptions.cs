@@ -79,7 +79,7 @@ namespace Autodesk.Revit.DB.IFC
     #region Legacy
     unsafe private global::IFCFileModelOptions* m_pOwnedObject;
 
-    unsafe protected global::IFCFileModelOptions* getNativeObject()
+    unsafe private protected global::IFCFileModelOptions* getNativeObject()
     {
       // Class always owns the native object
       return m_pOwnedObject;

@@ -80,7 +80,7 @@ namespace Autodesk.Revit.DB.IFC
     #region Legacy
     unsafe private global::IFCFileWriteOptions* m_pOwnedObject;
 
-    unsafe protected global::IFCFileWriteOptions* getNativeObject()
+    unsafe private protected global::IFCFileWriteOptions* getNativeObject()
     {
       // Class always owns the native object
       return m_pOwnedObject;

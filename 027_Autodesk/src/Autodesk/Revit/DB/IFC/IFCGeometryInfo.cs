@@ -76,7 +76,7 @@ namespace Autodesk.Revit.DB.IFC
         
 #region Resource Accessors
 
-        protected unsafe IFCAPIGeometryInfo* getNativeObject()
+        private protected unsafe IFCAPIGeometryInfo* getNativeObject()
         {
             return m_pOwnedObject;
         }

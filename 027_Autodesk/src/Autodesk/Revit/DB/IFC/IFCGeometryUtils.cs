@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB.IFC {
         private void ReleaseFinalizing() {
             ReleaseUnmanagedResources(false);
         }
-        protected unsafe global::IFCGeometryUtils* getNativeObject() {
+        private protected unsafe global::IFCGeometryUtils* getNativeObject() {
             // An owned pointer takes priority. Only when it is null is the fallback reference
             // asked for a valid pointer.
             global::IFCGeometryUtils* owned = m_pOwnedObject;

@@ -1,6 +1,7 @@
 using Autodesk.Revit.Exceptions;
 namespace Autodesk.Revit.DB.IFC
 {
+    using SWIGTYPE_p_RevitApplication = global::Autodesk.Revit.DB.Structure.SWIGTYPE_p_RevitApplication;
    /// <summary>
    /// Allows configuration of an IFC import to Revit.
    /// </summary>
@@ -62,7 +63,7 @@ namespace Autodesk.Revit.DB.IFC
       /// <summary>
       /// Returns null after disposal. This class has no weak fallback.
       /// </summary>
-      protected unsafe global::IFCImportOptions* getNativeObject()
+      private protected unsafe global::IFCImportOptions* getNativeObject()
       {
          return m_pOwnedObject;
       }

@@ -35,7 +35,7 @@ namespace Autodesk.Revit.DB.IFC {
                 m_pOwnedObject = null;
             }
         }
-        protected unsafe global::IFCLabel* getNativeObject() {
+        private protected unsafe global::IFCLabel* getNativeObject() {
             return m_pOwnedObject;
         }
         internal unsafe global::IFCLabel* getNativeObjectAsIFCLabel() {

@@ -75,7 +75,7 @@ namespace Autodesk.Revit.DB.IFC
         
 #region Resource Accessors
 
-        protected unsafe global::IFCLegacyStairOrRamp* getNativeObject()
+        private protected unsafe global::IFCLegacyStairOrRamp* getNativeObject()
         {
             return m_pOwnedObject;
         }

@@ -62,7 +62,7 @@ namespace Autodesk.Revit.DB.IFC
     /// Get native object managed by this object. If owned, returns owned object. If not, obtains points from reference.
     /// </summary>
     /// <returns>Pointer to native object managed by this object.</returns>
-    unsafe protected global::IFCLevelInfo* getNativeObject()
+    unsafe private protected global::IFCLevelInfo* getNativeObject()
     {
       // An owned pointer is used first. Otherwise the level info is resolved through the weak
       // reference, which only returns a pointer it still considers valid.

@@ -30,7 +30,7 @@ namespace Autodesk.Revit.DB.IFC {
                 m_pOwnedObject = null;
             }
         }
-        protected unsafe global::IFCMeasureValue* getNativeObject() {
+        private protected unsafe global::IFCMeasureValue* getNativeObject() {
             return m_pOwnedObject;
         }
         internal unsafe global::IFCMeasureValue* getNativeObjectAsIFCMeasureValue() {

@@ -31,7 +31,7 @@ namespace Autodesk.Revit.DB.IFC
         /// <summary>
         /// The owned pointer wins, and getValidPtr is called only when nothing is owned.
         /// </summary>
-        protected unsafe global::IFCAPIProductWrapper* getNativeObject()
+        private protected unsafe global::IFCAPIProductWrapper* getNativeObject()
         {
             global::IFCAPIProductWrapper* value;
 

@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB.IFC {
         private void ReleaseFinalizing() {
             ReleaseUnmanagedResources(false);
         }
-        protected unsafe global::IFCPropertyCalculator* getNativeObject() {
+        private protected unsafe global::IFCPropertyCalculator* getNativeObject() {
             // Resolution order is the owned pointer first, then the fallback reference's valid
             // pointer.
             global::IFCPropertyCalculator* owned = m_pOwnedObject;

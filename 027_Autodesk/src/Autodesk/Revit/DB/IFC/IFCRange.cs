@@ -70,7 +70,7 @@ namespace Autodesk.Revit.DB.IFC
         
 #region Resource Accessors
 
-        protected unsafe global::IFCRange* getNativeObject()
+        private protected unsafe global::IFCRange* getNativeObject()
         {
             return m_pOwnedObject;
         }

@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB.IFC {
         private void ReleaseFinalizing() {
             ReleaseUnmanagedResources(false);
         }
-        protected unsafe IFCRedirectDescCalculator* getNativeObject() {
+        private protected unsafe IFCRedirectDescCalculator* getNativeObject() {
             // Resolution order is the owned pointer first, then the fallback reference. Note that
             // the native type name differs from this wrapper's name.
             IFCRedirectDescCalculator* owned = m_pOwnedObject;

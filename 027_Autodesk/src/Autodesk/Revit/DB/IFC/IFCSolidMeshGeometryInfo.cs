@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB.IFC {
         private void ReleaseFinalizing() {
             ReleaseUnmanagedResources(false);
         }
-        protected unsafe global::IFCSolidMeshGeometryInfo* getNativeObject() {
+        private protected unsafe global::IFCSolidMeshGeometryInfo* getNativeObject() {
             // Prefers the owned pointer. If there is none, it falls back to the reference's
             // pointer, so callers get one entry point either way.
             global::IFCSolidMeshGeometryInfo* owned = m_pOwnedObject;

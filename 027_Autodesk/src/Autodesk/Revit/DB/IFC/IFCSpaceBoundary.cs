@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB.IFC {
         private void ReleaseFinalizing() {
             ReleaseUnmanagedResources(false);
         }
-        protected unsafe global::IFCSpaceBoundary* getNativeObject() {
+        private protected unsafe global::IFCSpaceBoundary* getNativeObject() {
             // The owned pointer wins. The fallback reference is only consulted when nothing is
             // owned.
             global::IFCSpaceBoundary* owned = m_pOwnedObject;

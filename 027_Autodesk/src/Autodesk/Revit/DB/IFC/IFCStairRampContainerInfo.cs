@@ -20,7 +20,7 @@ namespace Autodesk.Revit.DB.IFC
 			ReleaseUnmanagedResources(managed: false);
 		}
 
-		protected unsafe IFCStairRamp* getNativeObject()
+		private protected unsafe IFCStairRamp* getNativeObject()
 		{
 			IFCStairRamp* owned = m_pOwnedObject;
 			// An owned object takes precedence over the borrowed reference.

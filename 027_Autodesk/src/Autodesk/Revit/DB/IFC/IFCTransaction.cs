@@ -80,7 +80,7 @@ namespace Autodesk.Revit.DB.IFC
     #region Legacy
     unsafe private global::IFCTransaction* m_pOwnedObject;
 
-    unsafe protected global::IFCTransaction* getNativeObject()
+    unsafe private protected global::IFCTransaction* getNativeObject()
     {
       // Class always owns the native object
       return m_pOwnedObject;

@@ -31,7 +31,7 @@ namespace Autodesk.Revit.DB.IFC
         /// <summary>
         /// The owned pointer wins, and the weak reference is asked only when nothing is owned.
         /// </summary>
-        protected unsafe global::IFCAPITmpTrfSetter* getNativeObject()
+        private protected unsafe global::IFCAPITmpTrfSetter* getNativeObject()
         {
             global::IFCAPITmpTrfSetter* value;
 

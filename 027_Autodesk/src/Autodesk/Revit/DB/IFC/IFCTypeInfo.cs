@@ -85,7 +85,7 @@ namespace Autodesk.Revit.DB.IFC
     /// Get native object managed by this object. If owned, returns owned object. If not, obtains points from reference.
     /// </summary>
     /// <returns>Pointer to native object managed by this object.</returns>
-    unsafe protected IFCAPITypeInfo* getNativeObject()
+    unsafe private protected IFCAPITypeInfo* getNativeObject()
     {
       // Class always owns the native object
       return m_pOwnedObject;

@@ -4,6 +4,8 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Infrastructure;
 
 namespace Autodesk.Revit.DB.Infrastructure {
+    using AlignmentCellProxy = global::Autodesk.Revit.Proxy.DB.AlignmentCellProxy;
+    using AlignmentServiceDataProxy = global::Autodesk.Revit.Proxy.DB.Infrastructure.AlignmentServiceDataProxy;
 /// <summary>
 /// Wraps a native alignment cell through its proxy; disposing releases the proxy, and the object
 /// must not be used afterwards.

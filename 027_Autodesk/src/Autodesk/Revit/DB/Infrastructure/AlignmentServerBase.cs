@@ -2,12 +2,13 @@ namespace Autodesk.Revit.DB.Infrastructure
 {
   using Autodesk.Revit.DB;
   using Autodesk.Revit.Proxy.DB.Infrastructure;
+    using AlignmentServiceDataProxy = global::Autodesk.Revit.Proxy.DB.Infrastructure.AlignmentServiceDataProxy;
 
   /// <summary>
   /// Managed view of a native alignment server, letting managed code call it as an
   /// IAlignmentServer.
   /// </summary>
-  internal class IAlignmentServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IAlignmentServer
+  internal partial class IAlignmentServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IAlignmentServer
   {
     internal IAlignmentServerProxy(object pNativeWrapper)
       : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.Infrastructure.IAlignmentServerNativeWrapper)
@@ -25,7 +26,7 @@ namespace Autodesk.Revit.DB.Infrastructure
   /// Receives native alignment calls, converts the data proxy to AlignmentServiceData and forwards
   /// it to the add-in.
   /// </summary>
-  internal class IAlignmentServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Infrastructure.IAlignmentServerBase
+  internal partial class IAlignmentServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Infrastructure.IAlignmentServerBase
   {
     /// <summary>
     /// The converted data object is what the add-in reads and fills, so results travel back through

@@ -58,7 +58,7 @@ public partial class InitialColor :
   }
 
   /// <exclude />
-  protected unsafe global::InitialColor* getNativeObject() {
+  private protected unsafe global::InitialColor* getNativeObject() {
     var pNewObject = m_pOwnedObject;
     // An owned object takes precedence over the referenced handle.
     if (pNewObject != null)

@@ -42,7 +42,7 @@ namespace Autodesk.Revit.DB.Lighting
 			GC.SuppressFinalize(this);
 		}
 		
-		protected unsafe global::InitialIntensity* getNativeObject()
+		private protected unsafe global::InitialIntensity* getNativeObject()
 		{
 			global::InitialIntensity* pOwnedObject;
 			// A non-null owned pointer takes priority; otherwise the weak reference must still

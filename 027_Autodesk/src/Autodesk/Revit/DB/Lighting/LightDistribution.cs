@@ -34,7 +34,7 @@ namespace Autodesk.Revit.DB.Lighting
     /// Prefers the owned pointer; otherwise resolves through the weak handle, which validates both
     /// the handle and the native instance.
     /// </summary>
-    protected unsafe global::LightDistribution *getNativeObject()
+    private protected unsafe global::LightDistribution *getNativeObject()
     {
       global::LightDistribution *result;
       global::LightDistribution *ownedObject = this.m_pOwnedObject;

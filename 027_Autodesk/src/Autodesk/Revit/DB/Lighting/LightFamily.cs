@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB.Lighting
 	/// Either owns a native light family through m_pOwnedObject or refers to one through the weak
 	/// reference.
 	/// </summary>
-	public class LightFamily : IDisposable
+	public partial class LightFamily : IDisposable
 	{
 		private readonly LightFamilyWeakRef m_wpRefObject;
 		private unsafe global::LightFamily* m_pOwnedObject;
@@ -70,7 +70,7 @@ namespace Autodesk.Revit.DB.Lighting
 			}
 		}
 
-		protected unsafe global::LightFamily* getNativeObject()
+		private protected unsafe global::LightFamily* getNativeObject()
 		{
 			global::LightFamily* pOwnedObject;
 			if (m_pOwnedObject != null)

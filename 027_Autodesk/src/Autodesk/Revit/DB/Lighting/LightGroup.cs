@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB.Lighting
     /// Wraps a native light group proxy, either owned outright or shared through a weak reference
     /// that is validated on each access.
     /// </summary>
-    public class LightGroup : IDisposable
+    public partial class LightGroup : IDisposable
     {
         private readonly Autodesk.Revit.LightGroupProxyWeakRef m_wpRefObject;
 
@@ -49,7 +49,7 @@ namespace Autodesk.Revit.DB.Lighting
         /// With no owned proxy, this goes through the weak reference, which validates the object
         /// before returning it.
         /// </summary>
-        unsafe protected LightGroupProxy* getNativeObject()
+        unsafe private protected LightGroupProxy* getNativeObject()
         {
             LightGroupProxy* object_;
             if(m_pOwnedObject != null)

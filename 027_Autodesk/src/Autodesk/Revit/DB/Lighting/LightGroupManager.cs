@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB.Lighting
   /// Wraps a native light group manager that is either owned outright or reached through a weak
   /// reference that is checked before each use.
   /// </summary>
-  public class LightGroupManager : IDisposable
+  public partial class LightGroupManager : IDisposable
     {
         private readonly Autodesk.Revit.LightGroupManagerWeakRef m_wpRefObject;
 
@@ -58,7 +58,7 @@ namespace Autodesk.Revit.DB.Lighting
         /// The owned pointer takes precedence; the weak reference is consulted only when nothing is
         /// owned, and its lookup validates the result first.
         /// </summary>
-        unsafe protected global::LightGroupManager* getNativeObject()
+        unsafe private protected global::LightGroupManager* getNativeObject()
         {
             global::LightGroupManager* object_;
             if(m_pOwnedObject != null)

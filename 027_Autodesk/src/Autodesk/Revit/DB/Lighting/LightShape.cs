@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB.Lighting
         /// The owned pointer is preferred; with no owned object the weak link supplies the pointer
         /// and throws when its target is gone.
         /// </summary>
-        protected unsafe global::LightShape* getNativeObject()
+        private protected unsafe global::LightShape* getNativeObject()
         {
             global::LightShape* ownedObject = this.m_pOwnedObject;
             if (ownedObject != null)

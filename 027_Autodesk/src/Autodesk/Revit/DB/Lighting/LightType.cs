@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB.Lighting
 	/// Owns its native light type or reaches it through the weak reference, whichever
 	/// getNativeObject finds first.
 	/// </summary>
-	public class LightType : IDisposable
+	public partial class LightType : IDisposable
 	{
 		private readonly LightTypeWeakRef m_wpRefObject;
 		private unsafe global::LightType* m_pOwnedObject;
@@ -70,7 +70,7 @@ namespace Autodesk.Revit.DB.Lighting
 			}
 		}
 
-		protected unsafe global::LightType* getNativeObject()
+		private protected unsafe global::LightType* getNativeObject()
 		{
 			global::LightType* pOwnedObject;
 			if (m_pOwnedObject != null)

@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB.Lighting
             this.ReleaseUnmanagedResources(false);
         }
         
-        protected unsafe global::LossFactor* getNativeObject()
+        private protected unsafe global::LossFactor* getNativeObject()
         {
             // An owned pointer takes precedence; otherwise the pointer comes from the weak holder
             // via getValidPtr.

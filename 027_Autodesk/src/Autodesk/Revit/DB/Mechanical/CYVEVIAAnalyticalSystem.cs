@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Mechanical;
 /// <summary>
 /// Managed CYVEVIA analytical system element; the proxy is stored in the base Element.
 /// </summary>
-public class CYVEVIAAnalyticalSystem : Element
+public partial class CYVEVIAAnalyticalSystem : Element
 {
   internal CYVEVIAAnalyticalSystem(object proxy)
     : base(proxy as Autodesk.Revit.Proxy.DB.Mechanical.CYVEVIAAnalyticalSystemProxy)

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// </summary>
     public class CYVEVIABuildingConstruction : ElementType
     {
-        private static Dictionary<Autodesk.Revit.DB.Analysis.ConstructionType, Dictionary<string, Construction>> m_ConstructionCache;
+        private static Dictionary<global::Autodesk.Revit.DB.ConstructionType, Dictionary<string, Construction>> m_ConstructionCache;
         /// <summary>
         /// The owned flag is passed on to the base, which decides whether this wrapper releases the
         /// native object.

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Provide method to access the maximum angle for infFormLines to display
     /// </summary>
-    public class CYVEVIAHiddenLineSettings : Autodesk.Revit.DB.Element
+    public partial class CYVEVIAHiddenLineSettings : Autodesk.Revit.DB.Element
     {	// constructor
         /// <summary>
         /// A proxy of the wrong type is passed to the base as null.

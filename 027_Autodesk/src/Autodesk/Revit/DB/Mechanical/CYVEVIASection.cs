@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB.Mechanical
             ReleaseUnmanagedResources(false);
         }
 
-        protected unsafe RbsSection* getNativeObject()
+        private protected unsafe RbsSection* getNativeObject()
         {
             RbsSection* result;
             if (m_pOwnedObject != null)

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Represents a duct element.
     /// </summary>
-    public class Duct : CYVEVIACurve
+    public partial class Duct : CYVEVIACurve
     {
         unsafe internal Duct(RbsDuctCurve* @object, bool owned)
             : base((RbsCurve*)@object, owned)

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Adds no native state; disposal passes through to InsulationLiningBase.
     /// </summary>
-    public class DuctInsulation : InsulationLiningBase
+    public partial class DuctInsulation : InsulationLiningBase
     {
         private void ReleaseOnDispose()
         {

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Adds no native state; disposal passes through to InsulationLiningBase.
     /// </summary>
-    public class DuctLining : InsulationLiningBase
+    public partial class DuctLining : InsulationLiningBase
     {
         private void ReleaseOnDispose()
         {

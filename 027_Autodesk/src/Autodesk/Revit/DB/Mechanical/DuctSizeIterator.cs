@@ -63,7 +63,7 @@ namespace Autodesk.Revit.DB.Mechanical
       this.m_referenceToDuctSizes = refToDuctSizes;
     }
 
-    unsafe protected global::DuctSizeIterator* getNativeObject()
+    unsafe private protected global::DuctSizeIterator* getNativeObject()
     {
       return this.m_pOwnedObject;
     }

@@ -70,7 +70,7 @@ namespace Autodesk.Revit.DB.Mechanical
       this.m_referenceToDuctSizeSettings = refToDuctSizeSettings;
     }
 
-    unsafe protected global::DuctSizeSettingIterator* getNativeObject()
+    unsafe private protected global::DuctSizeSettingIterator* getNativeObject()
     {
       return this.m_pOwnedObject;
     }

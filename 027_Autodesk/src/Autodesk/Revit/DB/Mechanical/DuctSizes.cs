@@ -101,7 +101,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// An owned pointer is preferred; otherwise the weak handle is asked for a valid pointer.
     /// </summary>
-    unsafe protected RbsDuctSizes* getNativeObject()
+    unsafe private protected RbsDuctSizes* getNativeObject()
     {
       RbsDuctSizes* ownedObject = this.m_pOwnedObject;
       RbsDuctSizes* result;

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// An element type representing a duct element.
     /// This type contains the settings used to create duct elements.
     /// </summary>
-    public class DuctType : CYVEVIACurveType
+    public partial class DuctType : CYVEVIACurveType
     {
         /// <summary>
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Mechanical
   /// <summary>
   /// Represents a service object used by Revit to provide fitting and accessory pressure drop loss coefficient.
   /// </summary>
-  internal class IDuctFittingAndAccessoryPressureDropServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IDuctFittingAndAccessoryPressureDropServer
+  internal partial class IDuctFittingAndAccessoryPressureDropServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IDuctFittingAndAccessoryPressureDropServer
   {
     /// <summary>
     /// The native server is upcast to IExternalServer, and the base proxy owns it when the owned

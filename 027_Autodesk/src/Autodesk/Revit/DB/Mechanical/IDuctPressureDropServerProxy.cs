@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Mechanical
   /// <summary>
   /// Represents a service object used by Revit to provide duct pressure drop laws.
   /// </summary>
-  internal class IDuctPressureDropServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IDuctPressureDropServer
+  internal partial class IDuctPressureDropServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IDuctPressureDropServer
   {
     /// <summary>
     /// The native server is upcast to IExternalServer, and the base owns it when the owned flag is

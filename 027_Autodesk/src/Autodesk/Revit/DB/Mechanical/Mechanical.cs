@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Provides connector data for a duct fitting or accessory.
     /// </summary>
-    public class DuctFittingAndAccessoryConnectorData : IDisposable
+    public partial class DuctFittingAndAccessoryConnectorData : IDisposable
     {
         /// <summary>
         /// Non-owning link to a native object held elsewhere. It is used only when this wrapper
@@ -80,7 +80,7 @@ namespace Autodesk.Revit.DB.Mechanical
         /// weak handle, which validates it first and can fail if the referenced native object is
         /// gone.
         /// </summary>
-        protected unsafe NativeDuctFittingAndAccessoryConnectorData *getNativeObject()
+        private protected unsafe NativeDuctFittingAndAccessoryConnectorData *getNativeObject()
         { 
             NativeDuctFittingAndAccessoryConnectorData *localPtr = m_pOwnedObject; 
             NativeDuctFittingAndAccessoryConnectorData *returnValue 
@@ -137,7 +137,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Provides data for a duct fitting or accessory.
     /// </summary>
-    public class DuctFittingAndAccessoryData : IDisposable
+    public partial class DuctFittingAndAccessoryData : IDisposable
     {
         /// <summary>
         /// Non-owning link, used only when m_pOwnedObject is null. It is disposed by Dispose(true).
@@ -197,7 +197,7 @@ namespace Autodesk.Revit.DB.Mechanical
         /// Owned pointer first; otherwise a validated pointer through the weak reference, which may
         /// throw if the target no longer exists.
         /// </summary>
-        protected unsafe NativeDuctFittingAndAccessoryData *getNativeObject()
+        private protected unsafe NativeDuctFittingAndAccessoryData *getNativeObject()
         { 
             NativeDuctFittingAndAccessoryData *localPtr = m_pOwnedObject; 
             NativeDuctFittingAndAccessoryData *returnValue 
@@ -247,7 +247,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Represents a pressure drop data for an item inside a duct fitting or duct accessory.
     /// </summary>
-    public class DuctFittingAndAccessoryPressureDropItem : IDisposable
+    public partial class DuctFittingAndAccessoryPressureDropItem : IDisposable
     {
         /// <summary>
         /// Borrowed link to a native pressure-drop item. It is consulted only when nothing is
@@ -305,7 +305,7 @@ namespace Autodesk.Revit.DB.Mechanical
         /// <summary>
         /// Falls back to the weak reference, whose lookup validates the target and may fail.
         /// </summary>
-        protected unsafe NativeDuctFittingAndAccessoryPressureDropItem *getNativeObject()
+        private protected unsafe NativeDuctFittingAndAccessoryPressureDropItem *getNativeObject()
         { 
             NativeDuctFittingAndAccessoryPressureDropItem *localPtr = m_pOwnedObject; 
             NativeDuctFittingAndAccessoryPressureDropItem *returnValue 
@@ -354,7 +354,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Represents a pressure drop data on a duct fitting or a duct accessory.
     /// </summary>
-    public class DuctFittingAndAccessoryPressureDropData : IDisposable
+    public partial class DuctFittingAndAccessoryPressureDropData : IDisposable
     {
         /// <summary>
         /// Borrowed link to native pressure-drop data, used only when nothing is owned.
@@ -410,7 +410,7 @@ namespace Autodesk.Revit.DB.Mechanical
         /// <summary>
         /// Owned pointer wins; otherwise a validated lookup through the weak reference.
         /// </summary>
-        protected unsafe NativeDuctFittingAndAccessoryPressureDropData *getNativeObject()
+        private protected unsafe NativeDuctFittingAndAccessoryPressureDropData *getNativeObject()
         { 
             NativeDuctFittingAndAccessoryPressureDropData *localPtr = m_pOwnedObject; 
             NativeDuctFittingAndAccessoryPressureDropData *returnValue 
@@ -457,7 +457,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Represents a pressure drop data at a duct connector.
     /// </summary>
-    public class DuctPressureDropData : IDisposable
+    public partial class DuctPressureDropData : IDisposable
     {
         /// <summary>
         /// Borrowed link to a native connector pressure-drop object, used only when nothing is
@@ -514,7 +514,7 @@ namespace Autodesk.Revit.DB.Mechanical
         /// <summary>
         /// Owned pointer first, else a validated weak lookup that may throw.
         /// </summary>
-        protected unsafe NativeDuctPressureDropData *getNativeObject()
+        private protected unsafe NativeDuctPressureDropData *getNativeObject()
         { 
             NativeDuctPressureDropData *localPtr = m_pOwnedObject; 
             NativeDuctPressureDropData *returnValue 

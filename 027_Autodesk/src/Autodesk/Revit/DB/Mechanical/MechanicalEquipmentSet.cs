@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Provides access to a MechanicalEquipmentSet instance's information.
     /// </summary>
-    public class MechanicalEquipmentSet : Autodesk.Revit.DB.Element
+    public partial class MechanicalEquipmentSet : Autodesk.Revit.DB.Element
     {	// constructor
         /// <summary>
         /// The cast yields null for other proxy types; the base receives that null rather than an

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// The type object for an MechanicalEquipmentSet, which is used to assign global parameters and behaviors to instances of 
     /// MechanicalEquipmentSet.
     /// </summary>
-    public class MechanicalEquipmentSetType : Autodesk.Revit.DB.ElementType
+    public partial class MechanicalEquipmentSetType : Autodesk.Revit.DB.ElementType
     {	// constructor
         /// <summary>
         /// The base ElementType gets null when the proxy passed in is not a

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// An object representing a mechanical system in the project.
     /// </summary>
-    public class MechanicalSystem : CYVEVIASystem
+    public partial class MechanicalSystem : CYVEVIASystem
     {
         /// <summary>
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".

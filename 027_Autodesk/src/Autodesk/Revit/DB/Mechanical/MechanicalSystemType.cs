@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Adds no native state; disposal passes through to CYVEVIASystemType.
     /// </summary>
-    public class MechanicalSystemType : CYVEVIASystemType
+    public partial class MechanicalSystemType : CYVEVIASystemType
     {
         private void ReleaseOnDispose()
         {

@@ -5,11 +5,12 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB.Mechanical
 {
+    using Space = global::Autodesk.Revit.Elements.Space;
   /// <summary>
   /// Iterates across a collection of spaces
   /// <see cref="Autodesk.Revit.DB.Mechanical.SpaceSet"/>
   /// </summary>
-  public abstract class SpaceSetIterator : APIObject, IEnumerator
+  public abstract partial class SpaceSetIterator : APIObject, IEnumerator
   {
     /// <summary>
     /// Internal container that the iterator is iterating over.

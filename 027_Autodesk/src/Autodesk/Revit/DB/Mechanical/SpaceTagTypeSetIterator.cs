@@ -7,6 +7,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Mechanical
 {
+    using SpaceTagType = global::Autodesk.Revit.Symbols.SpaceTagType;
     /// <summary>
     /// An iterator for iterating through all space tag types in a collection.
     /// </summary>

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Mechanical
 {
-    public class SystemZoneElementType : ElementType
+    public partial class SystemZoneElementType : ElementType
     {
         /// <summary>
         /// A proxy of the wrong type is passed to ElementType as null.

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB.Mechanical
    /// <summary>
    /// This Zone Equipment class implements the object type containing air distribution unit information.
    /// </summary>
-   public class ZoneEquipment : Element
+   public partial class ZoneEquipment : Element
    {
       /// <summary>
       /// A proxy of another type reaches the base constructor as null.

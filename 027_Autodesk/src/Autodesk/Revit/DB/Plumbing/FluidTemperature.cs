@@ -67,7 +67,7 @@ namespace Autodesk.Revit.DB.Plumbing
 			}
 		}
 
-		protected unsafe RbsFluidTemperature* getNativeObject()
+		private protected unsafe RbsFluidTemperature* getNativeObject()
 		{
 			RbsFluidTemperature* pOwnedObject = this.m_pOwnedObject;
 			return pOwnedObject;

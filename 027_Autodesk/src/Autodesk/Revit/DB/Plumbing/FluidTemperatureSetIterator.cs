@@ -95,7 +95,7 @@ namespace Autodesk.Revit.DB.Plumbing
 			this.m_referenceToFluidType = refToFluidType;
 		}
 
-		protected unsafe global::FluidTemperatureSetIterator* getNativeObject()
+		private protected unsafe global::FluidTemperatureSetIterator* getNativeObject()
 		{
 			global::FluidTemperatureSetIterator* pOwnedObject = this.m_pOwnedObject;
 			return pOwnedObject;

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// <summary>
     /// Represents a pipe element.
     /// </summary>
-    public class Pipe : CYVEVIACurve
+    public partial class Pipe : CYVEVIACurve
     {
         unsafe internal Pipe(RbsPipeCurve* @object, bool owned)
             : base((RbsCurve*)@object, owned)

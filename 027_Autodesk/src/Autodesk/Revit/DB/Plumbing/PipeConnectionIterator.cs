@@ -48,7 +48,7 @@ namespace Autodesk.Revit.DB.Plumbing {
         internal void SetReferenceToPipeConnections(PipeConnections refToPipeConnections) {
             m_referenceToPipeConnections = refToPipeConnections;
         }
-        protected unsafe global::PipeConnectionIterator* getNativeObject() {
+        private protected unsafe global::PipeConnectionIterator* getNativeObject() {
             return m_pOwnedObject;
         }
         internal unsafe global::PipeConnectionIterator* getNativeObjectAsPipeConnectionIterator() {

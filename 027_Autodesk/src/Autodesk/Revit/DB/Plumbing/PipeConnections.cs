@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB.Plumbing {
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
             return this.GetBasicIEnumerator();
         }
-        protected unsafe RbsPipeConnections* getNativeObject() {
+        private protected unsafe RbsPipeConnections* getNativeObject() {
             // Prefers the owned pointer and falls back to the reference's valid pointer.
             RbsPipeConnections* owned = m_pOwnedObject;
             RbsPipeConnections* result;

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// Owns the native connector data when m_pOwnedObject is set; otherwise reaches it through the
     /// weak handle without owning it.
     /// </summary>
-    public class PipeFittingAndAccessoryConnectorData : System.IDisposable
+    public partial class PipeFittingAndAccessoryConnectorData : System.IDisposable
     {
         readonly Autodesk.Revit.PipeFittingAndAccessoryConnectorDataHandle m_wpRefObject;
         unsafe global::PipeFittingAndAccessoryConnectorData * m_pOwnedObject;
@@ -60,7 +60,7 @@ namespace Autodesk.Revit.DB.Plumbing
         /// <summary>
         /// Gets the internal object.
         /// </summary>
-        protected unsafe global::PipeFittingAndAccessoryConnectorData * getNativeObject()
+        private protected unsafe global::PipeFittingAndAccessoryConnectorData * getNativeObject()
         {
             // Falls back to the weak handle, which throws through its checks if the native object
             // cannot be resolved.

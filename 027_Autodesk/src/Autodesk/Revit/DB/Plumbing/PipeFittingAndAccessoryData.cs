@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// Holds native fitting data either owned, through m_pOwnedObject, or borrowed through the weak
     /// handle.
     /// </summary>
-    public class PipeFittingAndAccessoryData : System.IDisposable
+    public partial class PipeFittingAndAccessoryData : System.IDisposable
     {
         readonly Autodesk.Revit.PipeFittingAndAccessoryDataHandle m_wpRefObject;
         unsafe global::PipeFittingAndAccessoryData * m_pOwnedObject;
@@ -60,7 +60,7 @@ namespace Autodesk.Revit.DB.Plumbing
         /// <summary>
         /// Gets the internal object.
         /// </summary>
-        protected unsafe global::PipeFittingAndAccessoryData * getNativeObject()
+        private protected unsafe global::PipeFittingAndAccessoryData * getNativeObject()
         {
             // Owned pointer first, otherwise the validated pointer from the weak handle.
             return (m_pOwnedObject != null) ? m_pOwnedObject : m_wpRefObject.getValidPtr();

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// Owns the native data or borrows it through the weak reference, with the owned pointer taking
     /// priority.
     /// </summary>
-    public class PipeFittingAndAccessoryPressureDropData : IDisposable
+    public partial class PipeFittingAndAccessoryPressureDropData : IDisposable
     {
         private readonly PipeFittingDataWeakRef m_wpRefObject;
         private unsafe global::PipeFittingAndAccessoryPressureDropData* m_pOwnedObject;
@@ -39,7 +39,7 @@ namespace Autodesk.Revit.DB.Plumbing
             m_pOwnedObject = null;
         }
 
-        protected unsafe global::PipeFittingAndAccessoryPressureDropData* getNativeObject()
+        private protected unsafe global::PipeFittingAndAccessoryPressureDropData* getNativeObject()
         {
             global::PipeFittingAndAccessoryPressureDropData* owned = m_pOwnedObject;
             return owned != null ? owned : m_wpRefObject.getValidPtr();

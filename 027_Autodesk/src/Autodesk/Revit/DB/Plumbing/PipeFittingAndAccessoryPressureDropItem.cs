@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// A wrapper that either owns its native item, through m_pOwnedObject, or borrows it through
     /// the weak reference. The owned pointer wins when set.
     /// </summary>
-    public class PipeFittingAndAccessoryPressureDropItem : IDisposable
+    public partial class PipeFittingAndAccessoryPressureDropItem : IDisposable
     {
         private readonly PipeFittingItemWeakRef m_wpRefObject;
         private unsafe global::PipeFittingAndAccessoryPressureDropItem* m_pOwnedObject;
@@ -44,7 +44,7 @@ namespace Autodesk.Revit.DB.Plumbing
         /// Falls back to the weak reference, which throws through validation if the borrowed object
         /// is gone.
         /// </summary>
-        protected unsafe global::PipeFittingAndAccessoryPressureDropItem* getNativeObject()
+        private protected unsafe global::PipeFittingAndAccessoryPressureDropItem* getNativeObject()
         {
             global::PipeFittingAndAccessoryPressureDropItem* owned = m_pOwnedObject;
             return owned != null ? owned : m_wpRefObject.getValidPtr();

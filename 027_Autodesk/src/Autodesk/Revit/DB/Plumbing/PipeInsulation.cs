@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// <summary>
     /// Adds no native state; disposal passes through to InsulationLiningBase.
     /// </summary>
-    public class PipeInsulation : InsulationLiningBase
+    public partial class PipeInsulation : InsulationLiningBase
     {
         private void ReleaseOnDispose()
         {

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// Wraps native plumbing fixture flow data, either owned outright or borrowed through the weak
     /// reference.
     /// </summary>
-    public class PipePlumbingFixtureFlowData : IDisposable
+    public partial class PipePlumbingFixtureFlowData : IDisposable
     {
         private readonly PipePlumbingFlowWeakRef m_wpRefObject;
         private unsafe global::PipePlumbingFixtureFlowData* m_pOwnedObject;
@@ -39,7 +39,7 @@ namespace Autodesk.Revit.DB.Plumbing
             m_pOwnedObject = null;
         }
 
-        protected unsafe global::PipePlumbingFixtureFlowData* getNativeObject()
+        private protected unsafe global::PipePlumbingFixtureFlowData* getNativeObject()
         {
             global::PipePlumbingFixtureFlowData* owned = m_pOwnedObject;
             return owned != null ? owned : m_wpRefObject.getValidPtr();

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// Wraps native pipe pressure drop data; an owned pointer, when set, shadows the weak
     /// reference.
     /// </summary>
-    public class PipePressureDropData : IDisposable
+    public partial class PipePressureDropData : IDisposable
     {
         private readonly PipePressureDropWeakRef m_wpRefObject;
         private unsafe global::PipePressureDropData* m_pOwnedObject;
@@ -39,7 +39,7 @@ namespace Autodesk.Revit.DB.Plumbing
             m_pOwnedObject = null;
         }
 
-        protected unsafe global::PipePressureDropData* getNativeObject()
+        private protected unsafe global::PipePressureDropData* getNativeObject()
         {
             global::PipePressureDropData* owned = m_pOwnedObject;
             return owned != null ? owned : m_wpRefObject.getValidPtr();

@@ -47,7 +47,7 @@ namespace Autodesk.Revit.DB.Plumbing {
         internal void SetReferenceToPipeSchedules(PipeSchedules refToPipeSchedules) {
             m_referenceToPipeSchedules = refToPipeSchedules;
         }
-        protected unsafe global::PipeScheduleIterator* getNativeObject() {
+        private protected unsafe global::PipeScheduleIterator* getNativeObject() {
             return m_pOwnedObject;
         }
         internal unsafe global::PipeScheduleIterator* getNativeObjectAsPipeScheduleIterator() {

@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB.Plumbing {
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
             return this.GetBasicIEnumerator();
         }
-        protected unsafe RbsPipeSchedules* getNativeObject() {
+        private protected unsafe RbsPipeSchedules* getNativeObject() {
             // The owned pointer takes priority. If it is null, the valid pointer comes from the
             // fallback reference.
             RbsPipeSchedules* owned = m_pOwnedObject;

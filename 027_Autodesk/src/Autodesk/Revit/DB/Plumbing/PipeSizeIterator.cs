@@ -44,7 +44,7 @@ namespace Autodesk.Revit.DB.Plumbing {
         internal void SetReferenceToPipeSizes(PipeSizes refToPipeSizes) {
             m_referenceToPipeSizes = refToPipeSizes;
         }
-        protected unsafe global::PipeSizeIterator* getNativeObject() {
+        private protected unsafe global::PipeSizeIterator* getNativeObject() {
             return m_pOwnedObject;
         }
         internal unsafe global::PipeSizeIterator* getNativeObjectAsPipeSizeIterator() {

@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB.Plumbing
     {
       this.m_referenceToPipeSizeSettings = refToPipeSizeSettings;
     }
-    protected unsafe global::PipeSizeSettingIterator* getNativeObject()
+    private protected unsafe global::PipeSizeSettingIterator* getNativeObject()
     {
       return this.m_pOwnedObject;
     }

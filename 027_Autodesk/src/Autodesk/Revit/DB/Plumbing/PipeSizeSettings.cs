@@ -31,7 +31,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// Prefers the owned pointer; otherwise falls back to the weak reference, whose getValidPtr
     /// result reflects whether the referenced element still exists.
     /// </summary>
-    protected unsafe RbsPipeSizesElem* getNativeObject()
+    private protected unsafe RbsPipeSizesElem* getNativeObject()
     {
       RbsPipeSizesElem* pOwnedObject = this.m_pOwnedObject;
       RbsPipeSizesElem* result;

@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB.Plumbing {
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
             return this.GetBasicIEnumerator();
         }
-        protected unsafe RbsPipeSizes* getNativeObject() {
+        private protected unsafe RbsPipeSizes* getNativeObject() {
             // The owned pointer comes first. If there is none, the pointer comes from the fallback
             // reference.
             RbsPipeSizes* owned = m_pOwnedObject;

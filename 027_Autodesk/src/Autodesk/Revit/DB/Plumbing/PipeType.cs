@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// An element type representing a pipe.
     /// This type contains the settings used to create hydronic pipe elements.
     /// </summary>
-    public class PipeType : CYVEVIACurveType
+    public partial class PipeType : CYVEVIACurveType
     {
         /// <summary>
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".

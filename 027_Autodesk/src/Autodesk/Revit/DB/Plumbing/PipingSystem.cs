@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// <summary>
     /// An object representing a piping system in the project
     /// </summary>
-    public class PipingSystem : CYVEVIASystem
+    public partial class PipingSystem : CYVEVIASystem
     {
         
         /// <summary>

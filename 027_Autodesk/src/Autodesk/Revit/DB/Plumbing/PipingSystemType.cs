@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Plumbing
 	/// <summary>
 	/// Adds no native state of its own; the CYVEVIASystemType base owns the wrapped object.
 	/// </summary>
-	public class PipingSystemType : CYVEVIASystemType
+	public partial class PipingSystemType : CYVEVIASystemType
 	{
 		private void OnDestroy()
 		{

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// Managed view of a native pressure drop server; lifetime handling is left to
     /// IExternalServerProxy.
     /// </summary>
-    internal class IPipeFittingAndAccessoryPressureDropServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IPipeFittingAndAccessoryPressureDropServer
+    internal partial class IPipeFittingAndAccessoryPressureDropServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IPipeFittingAndAccessoryPressureDropServer
     {
         /// <summary>
         /// owned is passed on to the base, which decides whether the native server is released with
@@ -49,7 +49,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// Proxy for a native fixture flow server; native ownership follows the owned flag given to the
     /// base.
     /// </summary>
-    internal class IPipePlumbingFixtureFlowServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IPipePlumbingFixtureFlowServer
+    internal partial class IPipePlumbingFixtureFlowServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IPipePlumbingFixtureFlowServer
     {
         internal unsafe IPipePlumbingFixtureFlowServerProxy(global::IPipePlumbingFixtureFlowServer* nativeObject, bool owned)
             : base((global::IExternalServer*)nativeObject, owned)
@@ -86,7 +86,7 @@ namespace Autodesk.Revit.DB.Plumbing
     /// Proxy for a native pressure drop server with the same disposal order as the other server
     /// proxies.
     /// </summary>
-    internal class IPipePressureDropServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IPipePressureDropServer
+    internal partial class IPipePressureDropServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IPipePressureDropServer
     {
         internal unsafe IPipePressureDropServerProxy(global::IPipePressureDropServer* nativeObject, bool owned)
             : base((global::IExternalServer*)nativeObject, owned)

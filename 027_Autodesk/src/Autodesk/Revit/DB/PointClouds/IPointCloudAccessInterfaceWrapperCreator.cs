@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB.PointClouds
     {
 
       // Maps IPointCloudAccess to this creator.
-      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::Autodesk.Revit.DB.PointClouds.IPointCloudAccess), this);
+      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::IPointCloudAccess), this);
     }
 
   }// end of class IPointCloudAccessInterfaceWrapperCreator

@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB.PointClouds
     {
 
       // Maps IPointCloudEngine to this creator.
-      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::Autodesk.Revit.DB.PointClouds.IPointCloudEngine), this);
+      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::IPointCloudEngine), this);
     }
 
   }// end of class IPointCloudEngineInterfaceWrapperCreator

@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB.PointClouds
     {
 
       // Maps the IPointSetIterator type to this creator for wrapper lookup.
-      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::Autodesk.Revit.DB.PointClouds.IPointSetIterator), this);
+      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::IPointSetIterator), this);
     }
 
   }// end of class IPointSetIteratorInterfaceWrapperCreator

@@ -15,7 +15,7 @@ namespace Autodesk.Revit.DB.PointClouds
 	/// Wraps a native point cloud overrides object either owned outright or reached through a weak
 	/// link; the owned pointer wins when both are set.
 	/// </summary>
-	public class PointCloudOverrides : IDisposable
+	public partial class PointCloudOverrides : IDisposable
 	{
 		private readonly global::Autodesk.Revit.PointCloudOverridesWeakRef m_wpRefObject;
 
@@ -53,7 +53,7 @@ namespace Autodesk.Revit.DB.PointClouds
 			}
 		}
 
-		protected unsafe global::PointCloudOverrides* getNativeObject()
+		private protected unsafe global::PointCloudOverrides* getNativeObject()
 		{
 			global::PointCloudOverrides* native_obj = m_pOwnedObject;
 			global::PointCloudOverrides* result;

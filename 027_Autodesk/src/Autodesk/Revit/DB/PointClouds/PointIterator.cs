@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// Provides the native object, either the owned one or the one held by the weak reference.
     /// </summary>
-    protected unsafe global::PointIterator* getNativeObject()
+    private protected unsafe global::PointIterator* getNativeObject()
     {
       // An owned native object takes precedence. The weak reference is consulted only when
       // m_pOwnedObject is null.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB.Steel
   /// Steel properties that hold their proxy in the APIObject base, unlike the standalone wrappers
   /// here.
   /// </summary>
-  public class SteelElementProperties : Autodesk.Revit.DB.APIObject
+  public partial class SteelElementProperties : Autodesk.Revit.DB.APIObject
   {
       internal SteelElementProperties(object proxy)
           : 

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using AcceptImportedElementsProxy = global::Autodesk.Revit.Proxy.DB.Structure.AcceptImportedElementsProxy;
 	/// <summary>
 	/// A failure resolution whose base class holds the proxy.
 	/// </summary>
-	internal class AcceptImportedElements : FailureResolution
+	internal partial class AcceptImportedElements : FailureResolution
 	{
 		/// <summary>
 		/// When the object is not an AcceptImportedElementsProxy, the base class receives null.

@@ -5,6 +5,11 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure {
+    using AnalyticalAutomationClientManagerProxy = global::Autodesk.Revit.Proxy.DB.AnalyticalAutomationClientManagerProxy;
+    using ToleranceParamProxy = global::Autodesk.Revit.Proxy.DB.ToleranceParamProxy;
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
+    using ElementIdProxy = global::Autodesk.Revit.Proxy.DB.ElementIdProxy;
+    using CurveProxy = global::Autodesk.Revit.Proxy.DB.CurveProxy;
     /// <summary>
     /// Owns one client manager proxy and releases it on Dispose; nothing else here touches the
     /// native object.
@@ -147,7 +152,7 @@ namespace Autodesk.Revit.DB.Structure {
     /// Exposes a native callback wrapper as a managed IAnalyticalAutomationCallback; it owns that
     /// wrapper and disposes it.
     /// </summary>
-    internal class IAnalyticalAutomationCallbackProxy : IAnalyticalAutomationCallback, IDisposable {
+    internal partial class IAnalyticalAutomationCallbackProxy : IAnalyticalAutomationCallback, IDisposable {
         private IAnalyticalAutomationCallbackNativeWrapper m_proxy;
 
         internal IAnalyticalAutomationCallbackProxy(object pNativeWrapper) => m_proxy = pNativeWrapper as IAnalyticalAutomationCallbackNativeWrapper;

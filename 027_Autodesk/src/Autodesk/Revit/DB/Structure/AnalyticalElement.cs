@@ -2,11 +2,12 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure {
+    using AnalyticalElementProxy = global::Autodesk.Revit.Proxy.DB.AnalyticalElementProxy;
     /// <summary>
     /// AnalyticalElement provides analytical properties.<p/>
     /// AnalyticalElement is base class for all analytical classes.
     /// </summary>
-    public class AnalyticalElement : Element {
+    public partial class AnalyticalElement : Element {
         internal AnalyticalElement(object proxy) : base((proxy as AnalyticalElementProxy)) {
         }
 

@@ -2,10 +2,11 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure {
+    using AnalyticalMemberProxy = global::Autodesk.Revit.Proxy.DB.AnalyticalMemberProxy;
     /// <summary>
     /// An analytical model element.
     /// </summary>
-    public class AnalyticalMember : AnalyticalElement {
+    public partial class AnalyticalMember : AnalyticalElement {
         /// <summary>
         /// Returns null for analytical elements that are not members.
         /// </summary>

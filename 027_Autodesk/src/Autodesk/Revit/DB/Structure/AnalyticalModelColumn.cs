@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
    /// <summary>
    /// This is a column.
    /// </summary>
-   public class AnalyticalModelColumn : AnalyticalModelStick
+   public partial class AnalyticalModelColumn : AnalyticalModelStick
    {
 
       /// <summary>

@@ -46,7 +46,7 @@ namespace Autodesk.Revit.DB.Structure
       /// <summary>
       /// Returns null after disposal. This class has no weak-pointer fallback.
       /// </summary>
-      protected unsafe global::AnalyticalModelSelector* getNativeObject()
+      private protected unsafe global::AnalyticalModelSelector* getNativeObject()
       {
          return m_pOwnedObject;
       }
@@ -97,7 +97,7 @@ namespace Autodesk.Revit.DB.Structure
       /// Prefers the owned pointer and otherwise resolves the weak pointer. The weak path validates
       /// both the managed and the native instance before returning.
       /// </summary>
-      protected unsafe global::AnalyticalModelSupport* getNativeObject()
+      private protected unsafe global::AnalyticalModelSupport* getNativeObject()
       {
          global::AnalyticalModelSupport* pNative = m_pOwnedObject;
          if (null != pNative)

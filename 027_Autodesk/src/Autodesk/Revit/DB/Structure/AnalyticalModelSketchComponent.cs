@@ -20,7 +20,7 @@ namespace Autodesk.Revit.DB.Structure
       /// Resolves to the owned pointer when present, otherwise to the validated target of the weak
       /// pointer.
       /// </summary>
-      protected unsafe global::AnalyticalModelSketchComponent* getNativeObject()
+      private protected unsafe global::AnalyticalModelSketchComponent* getNativeObject()
       {
          global::AnalyticalModelSketchComponent* pNative = m_pOwnedObject;
          if (null != pNative)

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB.Structure
 	/// <summary>
 	/// This is a stick.
 	/// </summary>
-	public class AnalyticalModelStick : AnalyticalModel
+	public partial class AnalyticalModelStick : AnalyticalModel
 	{
 		/// <summary>
 		/// Has no resources of its own. All release work is done by the AnalyticalModel base.

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
    /// <summary>
    /// This is a surface
    /// </summary>
-   public class AnalyticalModelSurface : AnalyticalModel
+   public partial class AnalyticalModelSurface : AnalyticalModel
    {
 
       /// <summary>

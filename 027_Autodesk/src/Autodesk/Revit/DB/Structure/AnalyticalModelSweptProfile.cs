@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
    /// <summary>
    /// Models an analytical swept profile.
    /// </summary>
-   public class AnalyticalModelSweptProfile : System.IDisposable
+   public partial class AnalyticalModelSweptProfile : System.IDisposable
    {
       /// <summary>
       /// Owned native profile. It is null after release, and getNativeObject then returns null.
@@ -47,7 +47,7 @@ namespace Autodesk.Revit.DB.Structure
          }
       }
 
-      protected unsafe global::AnalyticalModelSweptProfile* getNativeObject()
+      private protected unsafe global::AnalyticalModelSweptProfile* getNativeObject()
       {
          return m_pOwnedObject;
       }

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB.Structure
 	/// <summary>
 	/// Represents an Analytical Opening in an Analytical Model.
 	/// </summary>
-	public class AnalyticalOpening : Autodesk.Revit.DB.Structure.AnalyticalSurfaceBase
+	public partial class AnalyticalOpening : Autodesk.Revit.DB.Structure.AnalyticalSurfaceBase
 	{
 		/// <summary>
 		/// Returns null when the underlying proxy is not an AnalyticalOpeningProxy.

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB.Structure
 	/// <summary>
 	/// Base class for analytical elements that represent surfaces.
 	/// </summary>
-	public class AnalyticalSurfaceBase : Autodesk.Revit.DB.Structure.AnalyticalElement
+	public partial class AnalyticalSurfaceBase : Autodesk.Revit.DB.Structure.AnalyticalElement
 	{
 		/// <summary>
 		/// Returns null when the underlying proxy is not an AnalyticalSurfaceBaseProxy.

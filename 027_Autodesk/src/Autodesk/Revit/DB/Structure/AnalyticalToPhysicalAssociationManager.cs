@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB.Structure
     /// <summary>
     /// The AnalyticalToPhysicalAssociationManager class provides methods related to the manager of the associations between physical elements and analytical nodes and analytical surfaces.
     /// </summary>
-    public class AnalyticalToPhysicalAssociationManager : Autodesk.Revit.DB.Element
+    public partial class AnalyticalToPhysicalAssociationManager : Autodesk.Revit.DB.Element
     {
         ///  <summary>Constructor for use by proxies</summary>
         internal AnalyticalToPhysicalAssociationManager(object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Structure.AnalyticalToPhysicalAssociationManagerProxy)

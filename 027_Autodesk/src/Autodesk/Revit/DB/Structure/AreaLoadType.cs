@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure
 {  
+    using AreaLoadTypeProxy = global::Autodesk.Revit.Proxy.DB.Structure.AreaLoadTypeProxy;
   /// <summary>
   /// This class represents the area load type of area load classes
   /// </summary>
-  public class AreaLoadType : LoadTypeBase
+  public partial class AreaLoadType : LoadTypeBase
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using BarTerminationsDataProxy = global::Autodesk.Revit.Proxy.DB.Structure.BarTerminationsDataProxy;
   /// <summary>
   /// Represents bar terminations available for tag annotations of structural rebars in the document. 
   /// </summary>

@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using BendingDetailCustomFieldPropertiesProxy = global::Autodesk.Revit.Proxy.DB.Structure.BendingDetailCustomFieldPropertiesProxy;
   /// <summary>
   /// Represents the custom field properties of an bending detail.
   /// </summary>

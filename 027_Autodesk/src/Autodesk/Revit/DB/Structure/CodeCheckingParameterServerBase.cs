@@ -3,12 +3,13 @@ namespace Autodesk.Revit.DB.Structure
   using Autodesk.Revit.DB;
   using Autodesk.Revit.DB.Structure;
   using Autodesk.Revit.Proxy.DB.Structure;
+    using CodeCheckingParameterServiceDataProxy = global::Autodesk.Revit.Proxy.DB.Structure.CodeCheckingParameterServiceDataProxy;
 
   /// <summary>
   /// Forwards code checking requests to the add-in; there is no proxy type here, only the managed
   /// wrapper and its factory.
   /// </summary>
-  internal class ICodeCheckingParameterServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Structure.ICodeCheckingParameterServerBase
+  internal partial class ICodeCheckingParameterServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Structure.ICodeCheckingParameterServerBase
   {
     public virtual bool PerformCodeChecking(CodeCheckingParameterServiceDataProxy data) {
       CodeCheckingParameterServiceData dataRef = null;

@@ -3,11 +3,12 @@ namespace Autodesk.Revit.DB.Structure
   using Autodesk.Revit.DB;
   using Autodesk.Revit.DB.Structure;
   using Autodesk.Revit.Proxy.DB.Structure;
+    using ConnectionTypeChangedServiceDataProxy = global::Autodesk.Revit.Proxy.DB.Structure.ConnectionTypeChangedServiceDataProxy;
 
   /// <summary>
   /// Managed view of a native connection type change server.
   /// </summary>
-  internal class IConnectionTypeChangedServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IConnectionTypeChangedServer
+  internal partial class IConnectionTypeChangedServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IConnectionTypeChangedServer
   {
     internal IConnectionTypeChangedServerProxy(object pNativeWrapper)
       : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.Structure.IConnectionTypeChangedServerNativeWrapper)
@@ -21,7 +22,7 @@ namespace Autodesk.Revit.DB.Structure
   /// <summary>
   /// Forwards connection type change notices to the add-in after converting the service data.
   /// </summary>
-  internal class IConnectionTypeChangedServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Structure.IConnectionTypeChangedServerBase
+  internal partial class IConnectionTypeChangedServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Structure.IConnectionTypeChangedServerBase
   {
     public virtual bool ConnectionTypeChanged(ConnectionTypeChangedServiceDataProxy data) {
       ConnectionTypeChangedServiceData dataRef = null;

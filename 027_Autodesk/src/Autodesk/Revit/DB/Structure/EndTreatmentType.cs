@@ -2,10 +2,11 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using EndTreatmentTypeProxy = global::Autodesk.Revit.Proxy.DB.Structure.EndTreatmentTypeProxy;
   /// <summary>
   ///   Represents end treatment types.  These types are used when defining a columns vertical end.
   /// </summary>
-  public class EndTreatmentType : ElementType
+  public partial class EndTreatmentType : ElementType
   {
     /// <summary>
     /// A proxy of another type reaches the base class as null.

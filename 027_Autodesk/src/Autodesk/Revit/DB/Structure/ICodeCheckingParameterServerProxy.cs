@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Structure
   /// <summary>
   /// Represents a service object used by Revit to provide parameter value from structural code checking.
   /// </summary>
-  internal class ICodeCheckingParameterServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICodeCheckingParameterServer
+  internal partial class ICodeCheckingParameterServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICodeCheckingParameterServer
   {
     /// <summary>
     /// The native server is upcast to IExternalServer, and the base proxy owns it when the owned

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Structure;
 /// All constraint queries return bools marshaled as one byte. None of them takes arguments, so
 /// their answers cannot depend on a particular rebar.
 /// </summary>
-internal interface ICustomHandleBehavior
+internal partial interface ICustomHandleBehavior
 {
 	[return: MarshalAs(UnmanagedType.U1)]
 	bool HandleAllowsConstraintToSurface();

@@ -24,7 +24,7 @@ namespace Autodesk.Revit.DB.Structure
     /// When a beam is selected the click in the member shape type of the dialog brings up a file browser to navigate to the Family API dll
     /// where the IExtElemChangeBeamSection is defined.
     /// </summary>
-    internal class IExtElemChangeBeamSectionProxy : IExtElemChangeBeamSection, IDisposable
+    internal partial class IExtElemChangeBeamSectionProxy : IExtElemChangeBeamSection, IDisposable
     {
         /// <summary>
         /// Intended for use by Revit.

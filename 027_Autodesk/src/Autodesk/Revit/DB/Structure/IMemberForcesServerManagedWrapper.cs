@@ -4,10 +4,11 @@ using Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure {
+    using MemberForcesServiceDataProxy = global::Autodesk.Revit.Proxy.DB.Structure.MemberForcesServiceDataProxy;
   /// <summary>
   /// Forwards native member force updates to the add-in server.
   /// </summary>
-  internal class IMemberForcesServerManagedWrapper : IExternalServerManagedWrapper, IMemberForcesServerBase
+  internal partial class IMemberForcesServerManagedWrapper : IExternalServerManagedWrapper, IMemberForcesServerBase
   {
     public virtual bool MemberForcesUpdate(MemberForcesServiceDataProxy data)
     {

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Structure {
   /// <summary>
   /// Managed view of a native member forces server.
   /// </summary>
-  internal class IMemberForcesServerProxy:Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IMemberForcesServer
+  internal partial class IMemberForcesServerProxy:Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IMemberForcesServer
   {
     internal IMemberForcesServerProxy( object pNativeWrapper )
     : base( pNativeWrapper as IMemberForcesServerNativeWrapper )

@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using XYZProxy = global::Autodesk.Revit.Proxy.DB.XYZProxy;
     /// <summary>
     /// Lets native code call a managed IRebarInterface. Proxy arguments are converted to public
     /// types, the call is made, and the results are converted back.

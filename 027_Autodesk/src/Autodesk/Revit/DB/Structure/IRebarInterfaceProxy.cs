@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Managed side of a native IRebarInterface. It holds the native wrapper and releases it on
     /// Dispose.
     /// </summary>
-    internal class IRebarInterfaceProxy : IRebarInterface, IDisposable
+    internal partial class IRebarInterfaceProxy : IRebarInterface, IDisposable
     {
         private IRebarInterfaceNativeWrapper m_proxy;
 

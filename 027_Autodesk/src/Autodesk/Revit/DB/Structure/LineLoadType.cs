@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using LineLoadTypeProxy = global::Autodesk.Revit.Proxy.DB.Structure.LineLoadTypeProxy;
   /// <summary>
   /// This class represents the line load type of line load classes
   /// </summary>
-  public class LineLoadType : LoadTypeBase
+  public partial class LineLoadType : LoadTypeBase
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Forward iterator over a load case array; owns one 8-byte native block copied from the
     /// container's first word.
     /// </summary>
-    class LoadCaseArrayIteratorForward : LoadCaseArrayIterator
+    partial class LoadCaseArrayIteratorForward : LoadCaseArrayIterator
     {
         unsafe private NativeLoadCaseArrayIterator*
           m_pIterator;

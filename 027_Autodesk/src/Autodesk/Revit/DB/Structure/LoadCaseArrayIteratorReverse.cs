@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Reverse iterator over a load case array; owns one 8-byte native block with a reversed
     /// position.
     /// </summary>
-    class LoadCaseArrayIteratorReverse : LoadCaseArrayIterator
+    partial class LoadCaseArrayIteratorReverse : LoadCaseArrayIterator
     {
         unsafe private Block8Record43*
           m_pIterator;

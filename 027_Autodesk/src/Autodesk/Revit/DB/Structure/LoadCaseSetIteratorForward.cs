@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Forward iterator over a load case set; owns a 16-byte native iterator block filled by the
     /// native module.
     /// </summary>
-    class LoadCaseSetIteratorForward : LoadCaseSetIterator
+    partial class LoadCaseSetIteratorForward : LoadCaseSetIterator
     {
         unsafe private NativeLoadCaseSet.iterator*
           m_pIterator;

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Reverse iterator over a load case set; owns a 16-byte native block filled by
     /// loadCaseSetReverseIterator.
     /// </summary>
-    class LoadCaseSetIteratorReverse : LoadCaseSetIterator
+    partial class LoadCaseSetIteratorReverse : LoadCaseSetIterator
     {
         unsafe private Block16Record22*
           m_pIterator;

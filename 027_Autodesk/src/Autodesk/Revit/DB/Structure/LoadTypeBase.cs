@@ -1,7 +1,7 @@
 namespace Autodesk.Revit.DB.Structure
 {
     /// <inheritdoc />
-    public class LoadTypeBase : ElementType
+    public partial class LoadTypeBase : ElementType
     {
         unsafe internal LoadTypeBase(global::LoadTypeBase* @object, bool owned)
             : base((global::ElementType*)@object, owned)

@@ -82,7 +82,7 @@ namespace Autodesk.Revit.DB.Structure
 
         private protected unsafe NativeBlock14* container() 
         {
-            return m_pContainer.container();
+            return (global::NativeBlock14*)(m_pContainer.container());
         }
         /// <summary>
         /// Nothing of its own to release. base.Dispose sits in finally so it always runs, on both
@@ -356,7 +356,7 @@ namespace Autodesk.Revit.DB.Structure
 
         private protected unsafe NativeBlock15* container() 
         {
-            return m_pContainer.container();
+            return (global::NativeBlock15*)(m_pContainer.container());
         }
         protected override void Dispose(bool A_0)
         {
@@ -617,7 +617,7 @@ namespace Autodesk.Revit.DB.Structure
 
         private protected unsafe NativeBlock13* container() 
         {
-            return m_pContainer.container();
+            return (global::NativeBlock13*)(m_pContainer.container());
         }
         protected override void Dispose(bool A_0)
         {
@@ -874,7 +874,7 @@ namespace Autodesk.Revit.DB.Structure
 
         private protected unsafe NativeBlock12* container() 
         {
-            return m_pContainer.container();
+            return (global::NativeBlock12*)(m_pContainer.container());
         }
         protected override void Dispose(bool A_0)
         {

@@ -4,6 +4,7 @@ using System;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using MemberForcesProxy = global::Autodesk.Revit.Proxy.DB.MemberForcesProxy;
     public class MemberForces : IDisposable
     {
         internal MemberForcesProxy m_proxy;

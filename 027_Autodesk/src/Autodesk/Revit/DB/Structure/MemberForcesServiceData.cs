@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 using Autodesk.Revit.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure {
+    using MemberForcesServiceDataProxy = global::Autodesk.Revit.Proxy.DB.Structure.MemberForcesServiceDataProxy;
   /// <summary>
   /// Owns a native data proxy; disposing releases it, while finalization does not touch it.
   /// </summary>

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using PointLoadTypeProxy = global::Autodesk.Revit.Proxy.DB.Structure.PointLoadTypeProxy;
   /// <summary>
   /// This class represents the load type of load classes
   /// </summary>
-  public class PointLoadType : LoadTypeBase
+  public partial class PointLoadType : LoadTypeBase
   {
     /// <summary>
     /// Get the internal element, Proxy object, of this class.

@@ -74,8 +74,8 @@ namespace Autodesk.Revit.DB.Structure
          // A read-only set rejects Clear before any native call is made.
          if (IsReadOnly)
          {
-            throw new Exceptions.InvalidOperationException(
-               new Exceptions.FunctionId(
+            throw new Autodesk.Revit.Exceptions.InvalidOperationException(
+               new global::FunctionId(
                "d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIRebarTypeSet.cpp"
                ,38
                ,"Autodesk::Revit::DB::Structure::RebarBarTypeSet::Clear"),

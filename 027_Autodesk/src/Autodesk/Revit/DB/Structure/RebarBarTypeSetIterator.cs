@@ -70,7 +70,7 @@ namespace Autodesk.Revit.DB.Structure
 
 		private protected unsafe Native.NativeBlock16* container()
 		{
-			return m_pContainer.container();
+			return (global::Native.NativeBlock16*)(m_pContainer.container());
 		}
 
 		[HandleProcessCorruptedStateExceptions]

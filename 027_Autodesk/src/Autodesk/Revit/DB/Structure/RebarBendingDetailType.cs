@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
     /// <summary>
     /// Defines top level bending detail type.
     /// </summary>
-    public class RebarBendingDetailType : ElementType
+    public partial class RebarBendingDetailType : ElementType
     {
 
         /// <summary>

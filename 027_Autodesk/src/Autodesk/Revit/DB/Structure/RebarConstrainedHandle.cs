@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Owns a native constrained handle; unlike the manager, it has no weak reference, so a null
     /// owned pointer means no native object is reachable.
     /// </summary>
-    public class RebarConstrainedHandle : IDisposable
+    public partial class RebarConstrainedHandle : IDisposable
     {
         private unsafe global::RebarConstrainedHandle* m_pOwnedObject;
 
@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB.Structure
         /// <remarks>
         /// This method is called from subclasses to return the native object.
         /// </remarks>
-        protected unsafe global::RebarConstrainedHandle* getNativeObject()
+        private protected unsafe global::RebarConstrainedHandle* getNativeObject()
         {
             // Returns null after disposal, since there is no weak-reference fallback.
             return m_pOwnedObject;

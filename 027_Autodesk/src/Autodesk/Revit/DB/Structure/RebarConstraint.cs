@@ -68,7 +68,7 @@ namespace Autodesk.Revit.DB.Structure
         /// <remarks>
         /// This method is called from subclasses to return the native object.
         /// </remarks>
-        protected unsafe global::RebarConstraint* getNativeObject()
+        private protected unsafe global::RebarConstraint* getNativeObject()
         {
             // Returns null once the wrapper has been disposed.
             return m_pOwnedObject;

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Owns a native constraints manager, or observes one through a weak reference when it does not
     /// own it; disposal releases only an owned object.
     /// </summary>
-    public class RebarConstraintsManager : IDisposable
+    public partial class RebarConstraintsManager : IDisposable
     {
         // Weak reference for validity checking
         private readonly RebarConstraintsWeakRef m_wpRefObject;
@@ -69,7 +69,7 @@ namespace Autodesk.Revit.DB.Structure
         /// <remarks>
         /// This method is called from subclasses to return the native object.
         /// </remarks>
-        protected unsafe global::RebarConstraintsManager* getNativeObject()
+        private protected unsafe global::RebarConstraintsManager* getNativeObject()
         {
             // An owned pointer takes precedence; otherwise the weak reference supplies a pointer
             // only while the native object it tracks is still alive.

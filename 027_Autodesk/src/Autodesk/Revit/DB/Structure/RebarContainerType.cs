@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Structure
 {
-    public class RebarContainerType : ElementType
+    public partial class RebarContainerType : ElementType
     {
 
         /// <summary>

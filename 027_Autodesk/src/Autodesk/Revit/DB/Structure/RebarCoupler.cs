@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
     /// <summary>
     /// Wrapper for this class.
     /// </summary>
-    public class RebarCoupler : Element
+    public partial class RebarCoupler : Element
     {
 
         /// <summary>

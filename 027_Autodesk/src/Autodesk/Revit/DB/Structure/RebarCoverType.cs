@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB.Structure
 {
-    public class RebarCoverType : ElementType
+    public partial class RebarCoverType : ElementType
     {
         /// <summary>
         /// The owned flag is passed unchanged to the ElementType constructor. The one-argument

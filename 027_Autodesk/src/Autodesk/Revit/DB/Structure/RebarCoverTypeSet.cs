@@ -74,8 +74,8 @@ namespace Autodesk.Revit.DB.Structure
          // Clear on a read-only set throws before touching native data.
          if (IsReadOnly)
          {
-            throw new Exceptions.InvalidOperationException(
-               new Exceptions.FunctionId(
+            throw new Autodesk.Revit.Exceptions.InvalidOperationException(
+               new global::FunctionId(
                "d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIRebarTypeSet.cpp"
                ,40
                ,"Autodesk::Revit::DB::Structure::RebarCoverTypeSet::Clear"),

@@ -7,6 +7,7 @@ namespace Autodesk.Revit.DB.Structure {
   using Exceptions.ExceptionManager;
 
   using CppAPIRevit;
+    using RebarFreeFormCreationResultProxy = global::Autodesk.Revit.Proxy.DB.Structure.RebarFreeFormCreationResultProxy;
 
   /// <summary>
   /// RebarFreeFormCreationResult

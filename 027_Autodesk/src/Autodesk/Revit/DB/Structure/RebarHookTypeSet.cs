@@ -74,8 +74,8 @@ namespace Autodesk.Revit.DB.Structure
          // Read-only sets throw InvalidOperationException here and leave the contents untouched.
          if (IsReadOnly)
          {
-            throw new Exceptions.InvalidOperationException(
-               new Exceptions.FunctionId(
+            throw new Autodesk.Revit.Exceptions.InvalidOperationException(
+               new global::FunctionId(
                "d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIRebarTypeSet.cpp"
                ,39
                ,"Autodesk::Revit::DB::Structure::RebarHookTypeSet::Clear"),

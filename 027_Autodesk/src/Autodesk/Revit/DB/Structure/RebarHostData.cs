@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Owns native host data or observes it through a weak reference; only the owned object is
     /// released on disposal.
     /// </summary>
-    public class RebarHostData : IDisposable
+    public partial class RebarHostData : IDisposable
     {
         // Weak reference for validity checking
         private readonly HostDataWeakRef m_wpRefObject;
@@ -61,7 +61,7 @@ namespace Autodesk.Revit.DB.Structure
         /// <remarks>
         /// This method is called from subclasses to return the native object.
         /// </remarks>
-        protected unsafe global::RebarHostData* getNativeObject()
+        private protected unsafe global::RebarHostData* getNativeObject()
         {
             // The owned pointer wins; otherwise the weak reference yields a pointer only while the
             // host data is still valid.

@@ -3,6 +3,7 @@ using System.Runtime.ExceptionServices;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using RebarShapeArcReferenceType = global::Autodesk.Revit.Structural.Enums.RebarShapeArcReferenceType;
     public partial class RebarShapeConstraint : IDisposable
     {
         // Weak reference for validity checking
@@ -28,7 +29,7 @@ namespace Autodesk.Revit.DB.Structure
         /// <remarks>
         /// This method is called from subclasses to return the native object.
         /// </remarks>
-        protected unsafe global::RebarShapeConstraint* getNativeObject()
+        private protected unsafe global::RebarShapeConstraint* getNativeObject()
         {
             // The owned pointer takes precedence; when it is null, the weak reference yields a
             // pointer only while the constraint is still alive.

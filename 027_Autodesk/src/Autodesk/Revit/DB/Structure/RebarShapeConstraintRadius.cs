@@ -2,6 +2,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 namespace Autodesk.Revit.DB.Structure
 {
+    using RebarShapeArcReferenceType = global::Autodesk.Revit.Structural.Enums.RebarShapeArcReferenceType;
   /// <summary>
   /// A constraint defined by radius of the arc that the shape contains
   /// </summary>

@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB.Structure
         /// <remarks>
         /// This method is called from subclasses to return the native object.
         /// </remarks>
-        protected unsafe global::RebarShapeDefinition* getNativeObject()
+        private protected unsafe global::RebarShapeDefinition* getNativeObject()
         {
             // Returns null once the definition has been released, because there is no weak
             // reference to fall back on.

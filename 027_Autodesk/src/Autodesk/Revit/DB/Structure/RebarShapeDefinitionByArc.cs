@@ -2,6 +2,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 namespace Autodesk.Revit.DB.Structure
 {
+    using RebarShapeDefinitionByArcType = global::Autodesk.Revit.Structural.Enums.RebarShapeDefinitionByArcType;
   /// <summary>
   /// A rebar shape definition based on an arc.
   /// </summary>

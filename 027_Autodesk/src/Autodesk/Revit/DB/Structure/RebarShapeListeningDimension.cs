@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB.Structure
 {
-    internal class RebarShapeListeningDimension : RebarShapeConstraint
+    internal partial class RebarShapeListeningDimension : RebarShapeConstraint
     {
         /// <summary>
         /// This returns null unless m_proxy holds a RebarShapeListeningDimensionProxy.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Owns a native multiplanar shape definition or observes one through a weak reference; only
     /// the owned object is released.
     /// </summary>
-    public class RebarShapeMultiplanarDefinition : IDisposable
+    public partial class RebarShapeMultiplanarDefinition : IDisposable
     {
         // Weak reference for validity checking
         private readonly MultiplanarDefinitionWeakRef m_wpRefObject;
@@ -58,7 +58,7 @@ namespace Autodesk.Revit.DB.Structure
         /// <remarks>
         /// This method is called from subclasses to return the native object.
         /// </remarks>
-        protected unsafe global::RebarShapeMultiplanarDefinition* getNativeObject()
+        private protected unsafe global::RebarShapeMultiplanarDefinition* getNativeObject()
         {
             // An owned pointer is returned directly; otherwise the weak reference yields a pointer
             // only while the definition is still valid.

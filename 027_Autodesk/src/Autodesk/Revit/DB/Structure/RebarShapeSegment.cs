@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB.Structure
   /// </summary>
   /// <see cref="Autodesk.Revit.DB.Structure.RebarShapeDefinition"/>
   /// <see cref="Autodesk.Revit.DB.Structure.RebarShapeVertex"/>
-  public class RebarShapeSegment : IDisposable
+  public partial class RebarShapeSegment : IDisposable
   {
     /// <summary>
     /// Used only when no owned edge is held; access then goes through the validated weak link.
@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Return the unmanaged resources
     /// </summary>
     /// <returns>Unmanaged resources</returns>
-    protected unsafe RebarShapeEdge* getNativeObject()
+    private protected unsafe RebarShapeEdge* getNativeObject()
     {
       RebarShapeEdge* pNative = m_pOwnedObject;
       // An owned edge is returned directly; otherwise the weak link is resolved and validated on

@@ -73,8 +73,8 @@ namespace Autodesk.Revit.DB.Structure
          // A read-only set makes Clear throw InvalidOperationException with no native side effect.
          if (IsReadOnly)
          {
-            throw new Exceptions.InvalidOperationException(
-               new Exceptions.FunctionId(
+            throw new Autodesk.Revit.Exceptions.InvalidOperationException(
+               new global::FunctionId(
                "d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIRebarTypeSet.cpp"
                ,41
                ,"Autodesk::Revit::DB::Structure::RebarShapeSet::Clear"),

@@ -70,7 +70,7 @@ namespace Autodesk.Revit.DB.Structure
 
 		private protected unsafe Native.NativeBlock19* container()
 		{
-			return m_pContainer.container();
+			return (global::Native.NativeBlock19*)(m_pContainer.container());
 		}
 
 		[HandleProcessCorruptedStateExceptions]

@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using RebarShapeTerminationsDataProxy = global::Autodesk.Revit.Proxy.DB.Structure.RebarShapeTerminationsDataProxy;
   /// <summary>
   /// This object provides access to available hook terminations for rebars. 
   /// </summary>

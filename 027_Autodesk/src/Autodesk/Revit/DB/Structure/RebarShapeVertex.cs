@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB.Structure
   /// </summary>
   /// <seealso cref="Autodesk.Revit.DB.Structure.RebarShapeDefinition"/>
   /// <seealso cref="Autodesk.Revit.DB.Structure.RebarShapeSegment"/>
-  public class RebarShapeVertex : IDisposable
+  public partial class RebarShapeVertex : IDisposable
   {
     /// <summary>
     /// Used only when no owned vertex is held; access then goes through the validated weak link.
@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Return the unmanaged resources
     /// </summary>
     /// <returns>Unmanaged resources</returns>
-    protected unsafe global::RebarShapeVertex* getNativeObject()
+    private protected unsafe global::RebarShapeVertex* getNativeObject()
     {
       global::RebarShapeVertex* pNative = m_pOwnedObject;
       // An owned vertex is returned directly; otherwise the weak link is resolved and validated on

@@ -5,6 +5,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using ReinforcementAbbreviationTagProxy = global::Autodesk.Revit.Proxy.DB.Structure.ReinforcementAbbreviationTagProxy;
     /// <summary>
     /// Wraps a native reinforcement abbreviation tag. Callers should call Dispose, because the
     /// finalizer does not release the proxy.

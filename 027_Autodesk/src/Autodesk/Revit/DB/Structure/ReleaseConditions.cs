@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure {
+    using ReleaseConditionsProxy = global::Autodesk.Revit.Proxy.DB.ReleaseConditionsProxy;
     /// <summary>
     /// Represents analytical model release conditions.
     /// </summary>

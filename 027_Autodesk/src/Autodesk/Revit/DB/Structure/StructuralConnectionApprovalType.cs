@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
   /// <summary>
   /// Element type whose proxy is kept by the ElementType base.
   /// </summary>
-  public class StructuralConnectionApprovalType : ElementType
+  public partial class StructuralConnectionApprovalType : ElementType
   {
       internal StructuralConnectionApprovalType(object proxy)
           : 

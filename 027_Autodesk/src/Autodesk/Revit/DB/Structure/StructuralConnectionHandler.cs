@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
   /// <summary>
   /// Element subtype; the proxy is stored in the Element base.
   /// </summary>
-  public class StructuralConnectionHandler : Element
+  public partial class StructuralConnectionHandler : Element
   {
       internal StructuralConnectionHandler(object proxy)
           : 

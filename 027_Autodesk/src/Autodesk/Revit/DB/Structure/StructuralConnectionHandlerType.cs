@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
   /// <summary>
   /// Element type whose proxy is held by the ElementType base.
   /// </summary>
-  public class StructuralConnectionHandlerType : ElementType
+  public partial class StructuralConnectionHandlerType : ElementType
   {
       internal StructuralConnectionHandlerType(object proxy)
           : 

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
   /// <summary>
   /// Element subtype whose proxy is held by Element.
   /// </summary>
-  public class StructuralConnectionSettings : Element
+  public partial class StructuralConnectionSettings : Element
   {
       internal StructuralConnectionSettings(object proxy)
           : 

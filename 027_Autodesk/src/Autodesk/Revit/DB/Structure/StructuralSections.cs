@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Proxy for a native structural sections server. Its owned flag goes to the base, which
     /// handles release.
     /// </summary>
-    internal class IStructuralSectionsServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IStructuralSectionsServer
+    internal partial class IStructuralSectionsServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IStructuralSectionsServer
     {
         internal unsafe IStructuralSectionsServerProxy(global::IStructuralSectionsServer* nativeObject, bool owned)
             : base((global::IExternalServer*)nativeObject, owned)
@@ -62,7 +62,7 @@ namespace Autodesk.Revit.DB.Structure
     /// Owns the native service data, or borrows it through a weak reference that assign can point
     /// at a new object.
     /// </summary>
-    public class StructuralSectionsServiceData : IDisposable
+    public partial class StructuralSectionsServiceData : IDisposable
     {
         private readonly StructuralSectionsWeakRef m_wpRefObject;
         private unsafe global::StructuralSectionsServiceData* m_pOwnedObject;
@@ -100,7 +100,7 @@ namespace Autodesk.Revit.DB.Structure
         /// A borrowed object is checked on every access, so a stale weak reference throws instead
         /// of giving back a dead pointer.
         /// </summary>
-        protected unsafe global::StructuralSectionsServiceData* getNativeObject()
+        private protected unsafe global::StructuralSectionsServiceData* getNativeObject()
         {
             global::StructuralSectionsServiceData* owned = m_pOwnedObject;
             return owned != null ? owned : m_wpRefObject.getValidPtr();

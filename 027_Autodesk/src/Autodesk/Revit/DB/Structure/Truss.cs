@@ -2,10 +2,11 @@ using System;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using TrussType = global::Autodesk.Revit.Symbols.TrussType;
     /// <summary>
     /// Represents a truss element.
     /// </summary>
-    public class Truss : Element
+    public partial class Truss : Element
     {
         unsafe internal Truss(ControlledDocAccess* doc, global::ElementId* id)
             : base(doc, id)

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
   /// <summary>
   /// Wraps a native truss type container, freed on release only when this wrapper owns it.
   /// </summary>
-  public class TrussTypeSet : Autodesk.Revit.DB.APIObject, System.Collections.IEnumerable
+  public partial class TrussTypeSet : Autodesk.Revit.DB.APIObject, System.Collections.IEnumerable
   {
     private unsafe Native.NativeBlock20* m_pContainer;
     private bool m_isReadOnly;

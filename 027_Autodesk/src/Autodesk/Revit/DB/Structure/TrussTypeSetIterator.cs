@@ -1,5 +1,6 @@
 namespace Autodesk.Revit.DB.Structure
 {
+    using TrussType = global::Autodesk.Revit.Symbols.TrussType;
   public abstract partial class TrussTypeSetIterator : APIObject, System.Collections.IEnumerator
   {
     private TrussTypeSet m_pContainer;

@@ -7,7 +7,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Structure
 {
-    public class AnalyticalModel : Element
+    public partial class AnalyticalModel : Element
     {
         /// <summary>
         /// The native pointer is upcast to the base native type. owned says whether disposing this
@@ -87,7 +87,7 @@ namespace Autodesk.Revit.DB.Structure
 
 namespace Autodesk.Revit.DB
 {
-    public class BeamSystem : Element
+    public partial class BeamSystem : Element
     {
         /// <summary>
         /// This wraps an element looked up by document access and element id rather than by a
@@ -382,7 +382,7 @@ namespace Autodesk.Revit.DB
       /// This iterator holds a natively allocated forward iterator over a wall type set. It starts
       /// with none and builds one on demand.
       /// </summary>
-      internal class WallTypeSetIteratorForward : WallTypeSetIterator
+      internal partial class WallTypeSetIteratorForward : WallTypeSetIterator
       {
           private unsafe NativeSlotJ.iterator* m_pIterator;
 
@@ -501,7 +501,7 @@ namespace Autodesk.Revit.DB
       /// This iterator holds a natively allocated reverse iterator over a wall type set. It starts
       /// with none and builds one on demand.
       /// </summary>
-      internal class WallTypeSetIteratorReverse : WallTypeSetIterator
+      internal partial class WallTypeSetIteratorReverse : WallTypeSetIterator
       {
           private unsafe Block16Record06* m_pIterator;
 
@@ -676,7 +676,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class CurtainSystemBase : HostObject
+    public partial class CurtainSystemBase : HostObject
     {
         /// <summary>
         /// Creates a managed CurtainSystemBase based on an underlying native
@@ -820,7 +820,7 @@ namespace Autodesk.Revit.DB
 #endregion
     }
 
-    public class CYVEVIASystem : Element
+    public partial class CYVEVIASystem : Element
     {
         /// <summary>
         /// This wraps an element looked up by document access and element id rather than by a
@@ -913,7 +913,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// A base class for all roofs.
     /// </summary>
-    public class RoofBase : HostObject
+    public partial class RoofBase : HostObject
     {
         internal unsafe RoofBase( global::RoofBase* @object, [MarshalAs( UnmanagedType.U1 )] bool owned ): base( (HostObj*)( @object ), owned ) {}
 
@@ -937,7 +937,7 @@ namespace Autodesk.Revit.DB
 
 namespace Autodesk.Revit.DB.Mechanical
 {
-    public class FlexDuct : CYVEVIACurve
+    public partial class FlexDuct : CYVEVIACurve
     {
         /// <summary>
         /// The native pointer is upcast to the curve type, so CYVEVIACurve can take it on up to the
@@ -1021,7 +1021,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// A base class for CYVEVIACurves.
     /// </summary>
-    public class CYVEVIACurve : HostObject
+    public partial class CYVEVIACurve : HostObject
     {
         internal unsafe CYVEVIACurve( RbsCurve* @object, [MarshalAs( UnmanagedType.U1 )] bool owned ): base( (HostObj*)( @object ), owned ) {}
 
@@ -1048,7 +1048,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// A base class for CYVEVIACurveTypes.
     /// </summary>
-    public class CYVEVIACurveType : HostObjAttributes
+    public partial class CYVEVIACurveType : HostObjAttributes
     {
         internal unsafe CYVEVIACurveType( AbsCurveType* @object, [MarshalAs( UnmanagedType.U1 )] bool owned ): base( (HostObjAttr*)( @object ), owned ) {}
 
@@ -1112,7 +1112,7 @@ namespace Autodesk.Revit.DB
 
 namespace Autodesk.Revit.DB.Plumbing
 {
-    public class FlexPipe : CYVEVIACurve
+    public partial class FlexPipe : CYVEVIACurve
     {
         internal unsafe FlexPipe( RbsFlexPipeCurve* @object, [MarshalAs( UnmanagedType.U1 )] bool owned ): base( (RbsCurve*)( @object ), owned ) {}
 

@@ -4,6 +4,7 @@ namespace Autodesk.Revit.DB.Visual
     using System.Runtime.InteropServices;
 
     using Autodesk.Revit.Proxy.DB.Visual;
+    using AppearanceAssetEditScopeProxy = global::Autodesk.Revit.Proxy.DB.Visual.AppearanceAssetEditScopeProxy;
 
     public class AppearanceAssetEditScope : IDisposable
     {

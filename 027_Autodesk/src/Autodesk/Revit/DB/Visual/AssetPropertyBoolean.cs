@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyBooleanProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyBooleanProxy;
 	public class AssetPropertyBoolean : AssetProperty
 	{
 		internal AssetPropertyBooleanProxy getProxyAsAssetPropertyBooleanProxy()

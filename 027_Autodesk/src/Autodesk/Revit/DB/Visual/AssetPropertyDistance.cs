@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyDistanceProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyDistanceProxy;
 	public class AssetPropertyDistance : AssetProperty
 	{
 		internal AssetPropertyDistanceProxy getProxyAsAssetPropertyDistanceProxy()

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyDoubleProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyDoubleProxy;
 	public class AssetPropertyDouble : AssetProperty
 	{
 		internal AssetPropertyDoubleProxy getProxyAsAssetPropertyDoubleProxy()

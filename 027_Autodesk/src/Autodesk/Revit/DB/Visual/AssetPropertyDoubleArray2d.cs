@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyDoubleArray2dProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyDoubleArray2dProxy;
 	public class AssetPropertyDoubleArray2d : AssetProperty
 	{
 		/// <summary>

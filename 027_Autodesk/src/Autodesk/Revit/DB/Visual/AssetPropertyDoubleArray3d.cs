@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyDoubleArray3dProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyDoubleArray3dProxy;
 	public class AssetPropertyDoubleArray3d : AssetProperty
 	{
 		internal AssetPropertyDoubleArray3dProxy getProxyAsAssetPropertyDoubleArray3dProxy()

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyDoubleMatrix44Proxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyDoubleMatrix44Proxy;
 	public class AssetPropertyDoubleMatrix44 : AssetProperty
 	{
 		/// <summary>

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyEnumProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyEnumProxy;
 	public class AssetPropertyEnum : AssetProperty
 	{
 		internal AssetPropertyEnumProxy getProxyAsAssetPropertyEnumProxy()

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyFloatProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyFloatProxy;
 	public class AssetPropertyFloat : AssetProperty
 	{
 		internal AssetPropertyFloatProxy getProxyAsAssetPropertyFloatProxy()

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyFloatArrayProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyFloatArrayProxy;
 	public class AssetPropertyFloatArray : AssetProperty
 	{
 		/// <summary>

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyInt64Proxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyInt64Proxy;
 	public class AssetPropertyInt64 : AssetProperty
 	{
 		/// <summary>

@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyIntegerProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyIntegerProxy;
 	public class AssetPropertyInteger : AssetProperty
 	{
 		internal AssetPropertyIntegerProxy getProxyAsAssetPropertyIntegerProxy()

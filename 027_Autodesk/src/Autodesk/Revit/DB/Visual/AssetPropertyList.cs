@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyListProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyListProxy;
 	public class AssetPropertyList : AssetProperty
 	{
 		internal AssetPropertyListProxy getProxyAsAssetPropertyListProxy()

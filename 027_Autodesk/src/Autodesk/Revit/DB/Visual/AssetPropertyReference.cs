@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyReferenceProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyReferenceProxy;
 	public class AssetPropertyReference : AssetProperty
 	{
 		internal AssetPropertyReferenceProxy getProxyAsAssetPropertyReferenceProxy()

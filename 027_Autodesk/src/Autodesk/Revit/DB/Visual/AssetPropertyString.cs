@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyStringProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyStringProxy;
 	public class AssetPropertyString : AssetProperty
 	{
 		internal AssetPropertyStringProxy getProxyAsAssetPropertyStringProxy()

@@ -3,6 +3,7 @@ namespace Autodesk.Revit.DB.Visual
   using Autodesk.Revit.Proxy.DB.Visual;
   using Exceptions;
   using Exceptions.ExceptionManager;
+    using AssetPropertyTimeProxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyTimeProxy;
 
   /// <summary>
   /// AssetPropertyTime

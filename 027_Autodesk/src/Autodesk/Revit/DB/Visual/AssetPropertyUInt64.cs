@@ -2,6 +2,7 @@ using Autodesk.Revit.Proxy.DB.Visual;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetPropertyUInt64Proxy = global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyUInt64Proxy;
 	public class AssetPropertyUInt64 : AssetProperty
 	{
 		/// <summary>

@@ -35,7 +35,7 @@ namespace Autodesk.Revit.DB.Visual {
       // call.
       if (this.IsReadOnly) {
         System.String exMsg = "Collection is read-only";
-        throw new InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("F:\\Ship_4_0\\2027_px64\\Source\\API\\ValteVio\\Objects\\Utility\\APIAssetSet.cpp", 25, "Autodesk::Revit::DB::Visual::AssetSet::Clear"),exMsg);
+        throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("F:\\Ship_4_0\\2027_px64\\Source\\API\\ValteVio\\Objects\\Utility\\APIAssetSet.cpp", 25, "Autodesk::Revit::DB::Visual::AssetSet::Clear"),exMsg);
       }    
       // The container pointer is cast to the type the native routine expects.
       Module1.bcyu((crs.cfv*)m_pContainer);    

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB.Visual {
   /// <summary>
   /// EN: An AssetSetIteratorForward is a concrete iterator for an AssetSet object.
   /// </summary>
-  internal class AssetSetIteratorForward : DB.Visual.AssetSetIterator
+  internal partial class AssetSetIteratorForward : DB.Visual.AssetSetIterator
   {
     private unsafe crs.crr *m_pIterator;
     internal unsafe AssetSetIteratorForward(AssetSet pContainer) : base(pContainer)

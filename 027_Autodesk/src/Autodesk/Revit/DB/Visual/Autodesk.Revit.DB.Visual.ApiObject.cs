@@ -3,11 +3,12 @@ using vc.cppcli.attributes.cu;
 
 namespace Autodesk.Revit.DB.Visual
 {
+    using AssetProperties = global::Autodesk.Revit.Utility.AssetProperties;
 /// <summary>
 /// Provides ability to access the contents of an asset
 /// </summary>
 [System.Reflection.DefaultMember("Item")]
-public class Asset : AssetProperties
+public partial class Asset : AssetProperties
 {
   #region Internal Constructor
   /// <summary>

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB.Visual
 /// <remarks>
 /// <para>Provides ability to access and traverse the structure of an asset property. AssetProperty can be downcasted to its actual asset property sub-types.</para>
 /// </remarks>
-public class AssetProperty : System.IDisposable
+public partial class AssetProperty : System.IDisposable
 {
   #region Delegate Support
   /// <summary>
@@ -110,7 +110,7 @@ public class AssetProperty : System.IDisposable
     { 
       // The name is copied from the native buffer into a managed string, so the result remains
       // valid after this object is disposed.
-      string ret = new string(NativeModule.GetStringBuffer( NativeModule.GetPropertyName((Autodesk.Revit.DB.Visual.AProperty*)getProxyAsAssetPropertyProxy().getNativeObjectAsAProperty())));
+      string ret = new string(NativeModule.GetStringBuffer( NativeModule.GetPropertyName((global::AProperty*)getProxyAsAssetPropertyProxy().getNativeObjectAsAProperty())));
       // Keeps this object, and therefore its native property, alive until the copy has finished.
       System.GC.KeepAlive(this);
       return ret;

@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit.DB.Geolocation.Services;
+    using AdvancedGeolocationDataProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.Services.AdvancedGeolocationDataProxy;
 
 internal class AdvancedGeolocationData : CreateGeolocationData
 {

@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB.Geolocation.Services;
 
 namespace Autodesk.Revit.DB.Geolocation.Services
 {
+    using BasicGeolocationDataProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.Services.BasicGeolocationDataProxy;
   /// <summary>
   /// The geolocation information returned from the corresponding web service.
   /// </summary>

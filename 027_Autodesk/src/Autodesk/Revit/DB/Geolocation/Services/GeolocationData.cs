@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Intrinsics;
 
 namespace Autodesk.Revit.DB.Geolocation.Services;
+    using GeolocationDataProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.Services.GeolocationDataProxy;
 
 internal class GeolocationData : IDisposable
 {

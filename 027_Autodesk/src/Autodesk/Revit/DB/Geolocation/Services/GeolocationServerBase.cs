@@ -3,11 +3,16 @@ namespace Autodesk.Revit.DB.Geolocation.Services
   using Autodesk.Revit.DB.Geolocation.Services;
   using Autodesk.Revit.Proxy.DB.Geolocation;
   using Autodesk.Revit.Proxy.DB.Geolocation.Services;
+    using AdvancedGeolocationDataProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.Services.AdvancedGeolocationDataProxy;
+    using GeolocationErrorProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationErrorProxy;
+    using BasicGeolocationDataProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.Services.BasicGeolocationDataProxy;
+    using DerivedGeolocationDataProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.DerivedGeolocationDataProxy;
+    using EngineeringGeolocationDataProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.EngineeringGeolocationDataProxy;
 
   /// <summary>
   /// Managed view of a native geolocation server; base class of the create geolocation proxy.
   /// </summary>
-  internal class IGeolocationServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IGeolocationServer
+  internal partial class IGeolocationServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IGeolocationServer
   {
     internal IGeolocationServerProxy(object pNativeWrapper)
       : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.Geolocation.Services.IGeolocationServerNativeWrapper)
@@ -22,7 +27,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services
   /// Declares no calls of its own; it only holds the add-in instance for derived wrappers such as
   /// the create geolocation wrapper.
   /// </summary>
-  internal class IGeolocationServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Geolocation.Services.IGeolocationServerBase
+  internal partial class IGeolocationServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Geolocation.Services.IGeolocationServerBase
   {
     internal IGeolocationServer getManagedIGeolocationServer() {
       return m_managedInstance as IGeolocationServer;
@@ -57,7 +62,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services
   /// <summary>
   /// Extends the geolocation proxy for servers that create geolocations.
   /// </summary>
-  internal class ICreateGeolocationServerProxy : IGeolocationServerProxy, ICreateGeolocationServer
+  internal partial class ICreateGeolocationServerProxy : IGeolocationServerProxy, ICreateGeolocationServer
   {
     /// <summary>
     /// Returns null if the held proxy is not a create geolocation native wrapper.
@@ -71,7 +76,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services
   /// Each create method converts its own kind of geolocation data, calls the add-in, and returns
   /// the add-in's GeolocationError as the proxy type.
   /// </summary>
-  internal class ICreateGeolocationServerManagedWrapper : IGeolocationServerManagedWrapper, ICreateGeolocationServerBase
+  internal partial class ICreateGeolocationServerManagedWrapper : IGeolocationServerManagedWrapper, ICreateGeolocationServerBase
   {
     public virtual GeolocationErrorProxy CreateAdvancedGeolocation(AdvancedGeolocationDataProxy createGeolocationeData) {
       // Conversion goes through a temporary initialised to null because a ref argument must be

@@ -6,10 +6,12 @@ using Autodesk.Revit.Proxy.DB.Geolocation.Services;
 using Autodesk.Revit.DB.Geolocation;
 
 namespace Autodesk.Revit.DB.Geolocation.Services {
+    using LoadGeolocationDataProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.Services.LoadGeolocationDataProxy;
+    using GeolocationErrorProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationErrorProxy;
   /// <summary>
   /// Forwards the two native geolocation load requests to the add-in server.
   /// </summary>
-  internal class ILoadGeolocationServerManagedWrapper : IGeolocationServerManagedWrapper, ILoadGeolocationServerBase
+  internal partial class ILoadGeolocationServerManagedWrapper : IGeolocationServerManagedWrapper, ILoadGeolocationServerBase
   {
     public virtual GeolocationErrorProxy LoadDerivedGeolocation(LoadGeolocationDataProxy loadGeolocationeData)
     {

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services {
   /// <summary>
   /// Managed view of a native geolocation loading server.
   /// </summary>
-  internal class ILoadGeolocationServerProxy:Autodesk.Revit.DB.Geolocation.Services.IGeolocationServerProxy, ILoadGeolocationServer
+  internal partial class ILoadGeolocationServerProxy:Autodesk.Revit.DB.Geolocation.Services.IGeolocationServerProxy, ILoadGeolocationServer
   {
     internal ILoadGeolocationServerNativeWrapper getProxyAsILoadGeolocationServerBase()
     {

@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB.Geolocation.Services;
 using Autodesk.Revit.DB.Geolocation;
 
 namespace Autodesk.Revit.DB.Geolocation.Services {
+    using LoadGeolocationDataProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.Services.LoadGeolocationDataProxy;
   /// <summary>
   /// Managed wrapper over native load data; a proxy of another type leaves the base with null.
   /// </summary>

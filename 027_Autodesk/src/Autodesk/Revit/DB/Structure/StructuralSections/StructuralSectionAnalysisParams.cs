@@ -1,4 +1,3 @@
-using Module1 = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
@@ -31,7 +30,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
       // Fifteen values are passed positionally. Swapping two parameters of the same double type
       // compiles but stores the wrong property, for example strong-axis inertia in the weak-axis
       // slot.
-      this.m_proxy = Module1.ccfo(principalAxesAngle, sectionArea, perimeter, nominalWeight, momentOfInertiaStrongAxis, momentOfInertiaWeakAxis, elasticModulusStrongAxis, elasticModulusWeakAxis, plasticModulusStrongAxis, plasticModulusWeakAxis, torsionalMomentOfInertia, torsionalModulus, warpingConstant, shearAreaStrongAxis, shearAreaWeakAxis);
+      this.m_proxy = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.ccfo(principalAxesAngle, sectionArea, perimeter, nominalWeight, momentOfInertiaStrongAxis, momentOfInertiaWeakAxis, elasticModulusStrongAxis, elasticModulusWeakAxis, plasticModulusStrongAxis, plasticModulusWeakAxis, torsionalMomentOfInertia, torsionalModulus, warpingConstant, shearAreaStrongAxis, shearAreaWeakAxis);
       System.GC.KeepAlive(this);
     }
 
@@ -42,7 +41,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
     public StructuralSectionAnalysisParams()
     {
       // The parameterless form calls Module1.ccfo with no values, which sets the contents.
-      this.m_proxy = Module1.ccfo();
+      this.m_proxy = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.ccfo();
       System.GC.KeepAlive(this);
     }
 

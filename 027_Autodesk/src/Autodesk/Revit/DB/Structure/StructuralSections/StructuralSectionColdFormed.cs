@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
   /// Base for cold-formed shapes; the constructor passes a null proxy on to the base when the cast
   /// fails.
   /// </summary>
-  public class StructuralSectionColdFormed : StructuralSectionRectangular
+  public partial class StructuralSectionColdFormed : StructuralSectionRectangular
   {
       internal StructuralSectionColdFormed(object proxy)
           : 

@@ -2,10 +2,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionConcreteCrossProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteCrossProxy;
     //
     // Summary:
     //     The general type for the cross-shaped concrete structural section shape.
-    public class StructuralSectionConcreteCross : StructuralSectionRectangular
+    public partial class StructuralSectionConcreteCross : StructuralSectionRectangular
     {
         //
         // Summary:

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionConcreteIProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteIProxy;
   /// <summary>
   /// Represents I-section which models the structural analytical properties of a 'cast-in-place' concrete I-section with the ability to enter custom values and corresponding dimensions for section area, perimeter, nominal weight, section modulus automatically calculated using the section's shape, material and analytical properties. 
   /// </summary>
-  public class StructuralSectionConcreteI : StructuralSectionRectangular
+  public partial class StructuralSectionConcreteI : StructuralSectionRectangular
   {
     /// <summary>
     /// Wraps an existing native proxy. A proxy of another type becomes null through the cast rather

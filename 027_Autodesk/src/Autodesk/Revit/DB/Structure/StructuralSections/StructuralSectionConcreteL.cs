@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionConcreteLProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteLProxy;
   /// <summary>
   /// Represents and L-section which models the structural analytical properties of a 'cast-in-place' concrete L-section with the ability to enter custom values and corresponding dimensions for section area, perimeter, nominal weight, section modulus automatically calculated using the section's shape, material and analytical properties. 
   /// </summary>
-  public class StructuralSectionConcreteL : StructuralSectionRectangular
+  public partial class StructuralSectionConcreteL : StructuralSectionRectangular
   {
     /// <summary>
     /// Wraps an existing native proxy. A proxy of another type becomes null through the cast rather

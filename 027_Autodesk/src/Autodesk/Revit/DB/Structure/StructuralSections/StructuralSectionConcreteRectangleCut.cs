@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionConcreteRectangleCutProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteRectangleCutProxy;
   /// <summary>
   /// Represents a Possibly Tapered Rectangle Section Definition which models the structural analytical properties of a in-place Concrete rectangular section with the ability to enter custom values and corresponding dimensions for section area, perimeter, nominal weight, section modulus automatically calculated using the section's shape, material and analytical properties. 
   /// </summary>
-  public class StructuralSectionConcreteRectangleCut : StructuralSectionRectangular
+  public partial class StructuralSectionConcreteRectangleCut : StructuralSectionRectangular
   {
     /// <summary>
     /// Wraps an existing native proxy. A proxy of another type becomes null through the cast rather

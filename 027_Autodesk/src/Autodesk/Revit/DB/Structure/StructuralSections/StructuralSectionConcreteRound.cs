@@ -2,10 +2,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionConcreteRoundProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteRoundProxy;
     //
     // Summary:
     //     The general type for the round concrete structural section shape.
-    public class StructuralSectionConcreteRound : StructuralSectionRound
+    public partial class StructuralSectionConcreteRound : StructuralSectionRound
     {
         //
         // Summary:

@@ -2,10 +2,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionConcreteTProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteTProxy;
     //
     // Summary:
     //     The general type for the T-shaped concrete structural section shape.
-    public class StructuralSectionConcreteT : StructuralSectionRectangular
+    public partial class StructuralSectionConcreteT : StructuralSectionRectangular
     {
         //
         // Summary:

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
   /// <summary>
   /// Cold-formed subtype that relies on the proxy inherited from its base.
   /// </summary>
-  public class StructuralSectionGeneralC : StructuralSectionColdFormed
+  public partial class StructuralSectionGeneralC : StructuralSectionColdFormed
   {
       internal Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionGeneralCProxy getProxyAsStructuralSectionGeneralCProxy()
       {

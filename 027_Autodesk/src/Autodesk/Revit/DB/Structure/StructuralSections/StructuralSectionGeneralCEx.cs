@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
   /// <summary>
   /// Cold-formed subtype that relies on the proxy inherited from its base.
   /// </summary>
-  public class StructuralSectionGeneralCEx : StructuralSectionColdFormed
+  public partial class StructuralSectionGeneralCEx : StructuralSectionColdFormed
   {
       internal Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionGeneralCExProxy getProxyAsStructuralSectionGeneralCExProxy()
       {

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionGeneralFProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionGeneralFProxy;
   /// <summary>
   /// Represents a general Solid Section Definition, modelling a rectangular structural member with identical wall thickness throughout. 
   /// </summary>
-  public class StructuralSectionGeneralF : StructuralSectionRectangular
+  public partial class StructuralSectionGeneralF : StructuralSectionRectangular
   {
     /// <summary>
     /// Wraps an existing native proxy; a proxy of another type becomes null through the cast and is

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionGeneralHProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionGeneralHProxy;
   /// <summary>
   /// Represents a general Hollow Section Definition which models the structural analytical properties. Note that this section type is not associated with any particular family.
   /// </summary>
-  public class StructuralSectionGeneralH : StructuralSectionRectangular
+  public partial class StructuralSectionGeneralH : StructuralSectionRectangular
   {
     /// <summary>
     /// Any proxy of another type is turned into null by the cast before it reaches the base

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionGeneralRProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionGeneralRProxy;
   /// <summary>
   /// Represents a general Round Hollow pipe Section Definition, which models a structural member exclusively bounded by two coincidental circular boundaries, with uniform material across all directions. 
   /// </summary>
-  public class StructuralSectionGeneralR : StructuralSectionRound
+  public partial class StructuralSectionGeneralR : StructuralSectionRound
   {
     /// <summary>
     /// Wraps an existing native proxy; a proxy of another type becomes null through the cast and is

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionGeneralSProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionGeneralSProxy;
   /// <summary>
   /// Represents a general Round Hollow Section Definition, which models a solid structural member of coinciding inner and outer circular boundaries, where the entire cross-section material is uniform in all directions. 
   /// </summary>
-  public class StructuralSectionGeneralS : StructuralSectionRound
+  public partial class StructuralSectionGeneralS : StructuralSectionRound
   {
     /// <summary>
     /// Wraps an existing native proxy; a proxy of another type is passed on as null rather than

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
   /// <summary>
   /// Hot-rolled subtype that reads the proxy inherited from its base.
   /// </summary>
-  public class StructuralSectionGeneralU : StructuralSectionHotRolled
+  public partial class StructuralSectionGeneralU : StructuralSectionHotRolled
   {
       internal Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionGeneralUProxy getProxyAsStructuralSectionGeneralUProxy()
       {

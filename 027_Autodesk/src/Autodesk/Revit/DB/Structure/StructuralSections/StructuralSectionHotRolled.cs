@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
 	/// <summary>
 	/// Declares no constructors of its own; ownership is held by the rectangular base.
 	/// </summary>
-	public class StructuralSectionHotRolled: StructuralSectionRectangular
+	public partial class StructuralSectionHotRolled: StructuralSectionRectangular
 	{
 		#region Class Implementation
     ~StructuralSectionHotRolled()

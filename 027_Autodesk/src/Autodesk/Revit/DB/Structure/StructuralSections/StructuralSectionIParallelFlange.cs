@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
 	/// <summary>
 	/// Declares no constructors of its own; the native object is held by the hot-rolled base chain.
 	/// </summary>
-	public class StructuralSectionIParallelFlange: StructuralSectionHotRolled
+	public partial class StructuralSectionIParallelFlange: StructuralSectionHotRolled
 	{
 		#region Class Implementation
     ~StructuralSectionIParallelFlange()

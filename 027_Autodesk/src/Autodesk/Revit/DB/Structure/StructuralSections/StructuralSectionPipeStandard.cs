@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
 	/// <summary>
 	/// Declares no constructors of its own; the round section base holds the native object.
 	/// </summary>
-	public class StructuralSectionPipeStandard: StructuralSectionRound
+	public partial class StructuralSectionPipeStandard: StructuralSectionRound
 	{
 		#region Class Implementation
     ~StructuralSectionPipeStandard()

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
 	/// <summary>
 	/// Declares no constructors of its own; ownership comes entirely from the rectangular base.
 	/// </summary>
-	public class StructuralSectionRectangleParameterized: StructuralSectionRectangular
+	public partial class StructuralSectionRectangleParameterized: StructuralSectionRectangular
 	{
 		#region Class Implementation
     ~StructuralSectionRectangleParameterized()

@@ -5,7 +5,7 @@ using Autodesk.Revit.Attributes;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
-	public class StructuralSectionRectangular: StructuralSection
+	public partial class StructuralSectionRectangular: StructuralSection
 	{
 		#region Class Implementation
 		/// <summary>

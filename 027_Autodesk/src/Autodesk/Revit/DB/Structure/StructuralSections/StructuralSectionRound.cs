@@ -5,7 +5,7 @@ using Autodesk.Revit.Attributes;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
-	public class StructuralSectionRound: StructuralSection
+	public partial class StructuralSectionRound: StructuralSection
 	{
 		#region Class Implementation
 		/// <summary>

@@ -2,10 +2,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionSigmaProfileWithLipsProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionSigmaProfileWithLipsProxy;
   /// <summary>
   /// Represents the sigma section with return lip.
   /// </summary>
-  public class StructuralSectionSigmaProfileWithLips : StructuralSectionColdFormed
+  public partial class StructuralSectionSigmaProfileWithLips : StructuralSectionColdFormed
   {
     /// <summary>
     /// Returns null when the proxy held by the base class is not a

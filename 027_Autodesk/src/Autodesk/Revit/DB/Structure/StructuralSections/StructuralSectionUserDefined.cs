@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB.Structure.StructuralSections;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
+    using StructuralSectionUserDefinedProxy = global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionUserDefinedProxy;
   /// <summary>
   /// Represents a User-Defined Section Definition which models the structural analytical properties of a rectangular section with the ability to enter custom values for section area, perimeter, nominal weight, section modulus automatically calculated using the section's shape, material and analytical properties. 
   /// </summary>
-  public class StructuralSectionUserDefined : StructuralSectionRectangular
+  public partial class StructuralSectionUserDefined : StructuralSectionRectangular
   {
     /// <summary>
     /// Wraps an existing native proxy. A proxy of another type becomes null through the cast, so

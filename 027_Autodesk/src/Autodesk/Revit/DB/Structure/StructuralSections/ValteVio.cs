@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB.Structure.StructuralSections
 {
-    public class StructuralSectionISplitParallelFlange : StructuralSectionHotRolled
+    public partial class StructuralSectionISplitParallelFlange : StructuralSectionHotRolled
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -29,7 +29,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionISlopedFlange : StructuralSectionHotRolled
+    public partial class StructuralSectionISlopedFlange : StructuralSectionHotRolled
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -49,7 +49,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionCParallelFlange : StructuralSectionHotRolled
+    public partial class StructuralSectionCParallelFlange : StructuralSectionHotRolled
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -69,7 +69,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionCSlopedFlange : StructuralSectionHotRolled
+    public partial class StructuralSectionCSlopedFlange : StructuralSectionHotRolled
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -89,7 +89,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionLAngle : StructuralSectionHotRolled
+    public partial class StructuralSectionLAngle : StructuralSectionHotRolled
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -109,7 +109,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionStructuralTees : StructuralSectionHotRolled
+    public partial class StructuralSectionStructuralTees : StructuralSectionHotRolled
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -129,7 +129,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionISplitSlopedFlange : StructuralSectionHotRolled
+    public partial class StructuralSectionISplitSlopedFlange : StructuralSectionHotRolled
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -149,7 +149,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionIWideFlange : StructuralSectionHotRolled
+    public partial class StructuralSectionIWideFlange : StructuralSectionHotRolled
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -169,7 +169,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionRectangularBar : StructuralSectionRectangular
+    public partial class StructuralSectionRectangularBar : StructuralSectionRectangular
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -189,7 +189,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionRoundBar : StructuralSectionRound
+    public partial class StructuralSectionRoundBar : StructuralSectionRound
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -209,7 +209,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionIWelded : StructuralSectionRectangular
+    public partial class StructuralSectionIWelded : StructuralSectionRectangular
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -229,7 +229,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionRectangleHSS : StructuralSectionRectangular
+    public partial class StructuralSectionRectangleHSS : StructuralSectionRectangular
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -249,7 +249,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
         }
     }
 
-    public class StructuralSectionRoundHSS : StructuralSectionRound
+    public partial class StructuralSectionRoundHSS : StructuralSectionRound
     {
         protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -271,7 +271,7 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
 }
 namespace Autodesk.Revit
 {
-    internal class WeakTransactionGroupHandle : IDisposable
+    internal partial class WeakTransactionGroupHandle : IDisposable
     {
         private unsafe NativeBlock1015* m_weakPtr;
 
@@ -320,7 +320,7 @@ namespace Autodesk.Revit.DB
         private readonly Autodesk.Revit.WeakTransactionGroupHandle m_wpRefObject;
         private unsafe global::TransactionGroup* m_pOwnedObject;
 
-        protected unsafe global::TransactionGroup* getNativeObject()
+        private protected unsafe global::TransactionGroup* getNativeObject()
         {
             global::TransactionGroup* result;
             // An owned object is used first; otherwise the weak handle resolves the object and
@@ -373,7 +373,7 @@ namespace Autodesk.Revit.DB
 }
 namespace Autodesk.Revit
 {
-    internal class WeakTransactionHandle : IDisposable
+    internal partial class WeakTransactionHandle : IDisposable
     {
         private unsafe NativeBlock1005* m_weakPtr;
 
@@ -430,7 +430,7 @@ namespace Autodesk.Revit.DB
             this.ReleaseUnmanagedResources(false);
         }
 
-        protected unsafe global::Transaction* getNativeObject()
+        private protected unsafe global::Transaction* getNativeObject()
         {
             global::Transaction* result;
             if (this.m_pOwnedObject != null)
@@ -717,7 +717,7 @@ namespace Autodesk.Revit
 }
 namespace Autodesk.Revit.DB
 {
-    public class TransmissionData : IDisposable
+    public partial class TransmissionData : IDisposable
     {
         private readonly Autodesk.Revit.WeakTransmissionHandle m_wpRefObject;
         private unsafe global::TransmissionData* m_pOwnedObject;
@@ -748,7 +748,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::TransmissionData* getNativeObject()
+        private protected unsafe global::TransmissionData* getNativeObject()
         {
             global::TransmissionData* result;
             if (this.m_pOwnedObject != null)
@@ -838,7 +838,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// There is no weak handle here, so after release this returns null.
         /// </summary>
-        protected unsafe global::ValueParsingOptions* getNativeObject()
+        private protected unsafe global::ValueParsingOptions* getNativeObject()
         {
             return this.m_pOwnedObject;
         }
@@ -870,7 +870,7 @@ namespace Autodesk.Revit.DB
 }
 namespace Autodesk.Revit
 {
-    internal class WeakUpdaterDataHandle : IDisposable
+    internal partial class WeakUpdaterDataHandle : IDisposable
     {
         private unsafe NativeBlock1095* m_weakPtr;
 
@@ -907,7 +907,7 @@ namespace Autodesk.Revit
 }
 namespace Autodesk.Revit.DB
 {
-    public class UpdaterData : IDisposable
+    public partial class UpdaterData : IDisposable
     {
         private readonly Autodesk.Revit.WeakUpdaterDataHandle m_wpRefObject;
         private unsafe global::UpdaterData* m_pOwnedObject;
@@ -936,7 +936,7 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        protected unsafe global::UpdaterData* getNativeObject()
+        private protected unsafe global::UpdaterData* getNativeObject()
         {
             global::UpdaterData* result;
             if (this.m_pOwnedObject != null)

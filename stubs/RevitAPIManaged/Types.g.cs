@@ -1,0 +1,429 @@
+// Stands in for the CAD host's managed API types that this assembly uses and no part declares (members added where called).
+#pragma warning disable
+using System;
+namespace Autodesk.Revit {
+  public partial class AppInfoElementIterator { }
+  public partial class Application { }
+  public partial class ButtonData { }
+  public partial class Document { }
+  public partial class ElementFilterIterator { }
+  public partial class ElementIdSet { }
+  public partial class ElementIterator { }
+  public partial class ExportPaperFormat { }
+  public partial class ExternalCommandData { }
+  public partial class SWIGTYPE_p_AnalyticalModelSketchComponent { }
+  public partial class SWIGTYPE_p_AnalyticalModelSupport { }
+  public partial class SWIGTYPE_p_FailureDefinitionRegistry { }
+  public partial class SWIGTYPE_p_IFailuresProcessor { }
+  public partial class SWIGTYPE_p_ProxyLink { }
+}
+namespace Autodesk.Revit.Attributes {
+  public partial class ReinforcementAbbreviationTagType { }
+}
+namespace Autodesk.Revit.Collections {
+  public partial class Array { }
+}
+namespace Autodesk.Revit.CYVEVIA {
+  public partial class DemandFactorDataSet { }
+}
+namespace Autodesk.Revit.DB {
+  public enum ACAObjectPreference { }
+  public enum AdaptivePointConstraintType { }
+  public enum AdaptivePointOrientationType { }
+  public enum AdaptivePointType { }
+  public enum ADataType { }
+  public enum AllowedValues { }
+  public enum AlternateUnits { }
+  public partial class APIObject { }
+  public partial class AppInfoType { }
+  public partial class AreaTagTypeSet { }
+  public enum ArrayAnchorMember { }
+  public enum AssemblyDetailViewOrientation { }
+  public partial class ATFTranslationServiceData { }
+  public enum AttachmentType { }
+  public enum BackgroundImageFit { }
+  public enum BackgroundStyle { }
+  public partial class BaseExportOptions { }
+  public partial class BIMExportOptions { }
+  public enum BooleanOperationsType { }
+  public partial class BoundarySegmentArray { }
+  public partial class BoundingBoxXYZ { }
+  public enum BuiltInCategory { }
+  public partial class CleanUpUnmanagedResources { }
+  public partial class CompoundStructure { }
+  public partial class Connector { }
+  public partial class ConnectorElement { }
+  public partial class ConnectorManager { }
+  public partial class ControlledDocAccess { }
+  public partial class CurtainCellSet { }
+  public partial class CurtainCellSetIterator { }
+  public partial class Curve { }
+  public partial class CurveArray { }
+  public partial class CurveLoopWeakRef { }
+  public enum CYVEVIASystemClassification { }
+  public partial class DefinitionGroups { }
+  public partial class Definitions { }
+  public enum DimensionStyleType { }
+  public partial class Document { }
+  public partial class DoubleArray { }
+  public partial class DWFExportOptions { }
+  public partial class ElementArrayIterator { }
+  public partial class ElementArrayIteratorForward { }
+  public partial class ElementArrayIteratorReverse { }
+  public enum ElementColorFillStencilType { }
+  public enum ElementColorFillType { }
+  public partial class ElementSetIterator { }
+  public enum ElementTypeGroup { }
+  public partial class ElementTypeKey { }
+  public enum EndCapCondition { }
+  public partial class Err { }
+  public enum ExportColorMode { }
+  public enum ExportColumnHeaders { }
+  public enum ExportEnergyModelType { }
+  public partial class ExporterIFCRegistryWeakPtr { }
+  public partial class ExporterIFCUtilsWeakPtr { }
+  public partial class ExporterIFCWeakPtr { }
+  public enum ExportRange { }
+  public enum ExportTextQualifier { }
+  public enum ExternalFileReferenceType { }
+  public enum ExternalResourceLoadStatus { }
+  public partial class ExtrusionAnalyzer { }
+  public enum ExtrusionAnalyzerFaceAlignment { }
+  public enum FaceIntersectionFaceResult { }
+  public partial class FaceSplitter { }
+  public partial class FaceWall { }
+  public partial class FailureDefinition { }
+  public enum FailureProcessingResult { }
+  public enum FailureResolutionType { }
+  public enum FailureSeverity { }
+  public partial class FamilyParameterSetIteratorForward { }
+  public partial class FamilyParameterSetIteratorReverse { }
+  public enum FamilyPlacementType { }
+  public enum FamilySizeTableErrorType { }
+  public enum FilledRegionBackground { }
+  public partial class FillPatternElement { }
+  public enum FillPatternHostOrientation { }
+  public enum FillPatternTarget { }
+  public enum FindReferenceTarget { }
+  public enum FitDirectionType { }
+  public enum FittingAngleUsage { }
+  public partial class GeometryObject { }
+  public enum GNodeType { }
+  public enum HorizontalAlignmentStyle { }
+  public partial interface IATFGeometrySerializationIdConverterBase { }
+  public partial interface IATFTranslationServerBase { }
+  public partial interface IAXMImporterServerBase { }
+  public partial interface IBackgroundProcessTaskCallbackDispatcherBase { }
+  public partial interface IBackgroundProcessTaskExecutorBase { }
+  public partial interface IBackgroundProcessTaskServerBase { }
+  public partial interface ICentralLockedCallback { }
+  public partial interface IConnectorBase { }
+  public partial interface IDuplicateTypeNamesHandler { }
+  public partial interface IDuplicateTypeNamesHandlerBase { }
+  public partial interface IElementComparer { }
+  public partial interface IElementComparerBase { }
+  public partial interface IExportContext { }
+  public partial interface IExportContextBaseBase { }
+  public partial class IExternalResourceServer { }
+  public partial interface IExternalServerBase { }
+  public partial interface IExternalServiceBase { }
+  public partial interface IFailuresPreprocessor { }
+  public partial interface IFailuresPreprocessorBase { }
+  public partial class IFailuresProcessor { }
+  public partial interface IFailuresProcessorBase { }
+  public partial class IFCAPIPlacementSetterWeakPtr { }
+  public partial class IFCAPITmpTrfSetterWeakPtr { }
+  public enum IFCVersion { }
+  public partial interface IGetLocalPathForOpenCallback { }
+  public partial interface IGetLocalPathForOpenCallbackBase { }
+  public partial interface IIFCConfigurationUpgradeServerBase { }
+  public enum ImageFileType { }
+  public enum ImageResolution { }
+  public partial class ImageType { }
+  public partial interface IModelAccessValidationServerBase { }
+  public partial interface IModelExportContextBase { }
+  public partial interface IModelExportContextWithSolidBase { }
+  public partial interface IMultiServerServiceBase { }
+  public partial interface IMultiServerServiceDirectExecution { }
+  public partial interface IMultiServerServiceDirectExecutionBase { }
+  public partial interface INavisworksExporter { }
+  public partial interface INavisworksExporterBase { }
+  public partial class InSessionPrintSetting { }
+  public partial class InternalDefinition { }
+  public partial class IntersectionResult { }
+  public partial interface IOnLocalLinkSharedCoordinatesSavedCallback { }
+  public partial interface IOnLocalLinkSharedCoordinatesSavedCallbackBase { }
+  public partial interface IParamDefExternalButtonValueProviderBase { }
+  public partial interface IPDFParametersProviderBase { }
+  public partial class IPerformanceAdviserRule { }
+  public partial interface IPerformanceAdviserRuleBase { }
+  public partial interface IPhotoRenderContext { }
+  public partial interface IPhotoRenderContextBase { }
+  public partial interface IPrintSetting { }
+  public partial class ISaveSharedCoordinatesCallback { }
+  public partial class ISingleServerService { }
+  public partial interface ISingleServerServiceBase { }
+  public partial class ITransactionFinalizer { }
+  public partial interface IUpdater { }
+  public partial interface IUpdaterBase { }
+  public partial interface IViewSheetSet { }
+  public enum KeyBasedTreeEntryErrorType { }
+  public enum LayerCategoryType { }
+  public partial class LinePatternElement { }
+  public enum LinkedFileStatus { }
+  public enum LoadOperationType { }
+  public partial class LocationPointImpl { }
+  public enum MassDisplayTemporaryOverrideType { }
+  public enum MaterialAspect { }
+  public enum MaterialFunctionAssignment { }
+  public enum MeshFromGeometryOperationIssue { }
+  public enum ModifierType { }
+  public enum NavisworksCoordinates { }
+  public enum NavisworksExportScope { }
+  public enum NavisworksParameters { }
+  public enum NumberSystemDisplayRule { }
+  public enum NumberSystemJustifyOption { }
+  public partial class ObserverId { }
+  public enum OpeningWrappingCondition { }
+  public partial class p0 { }
+  public partial class PaperSourceSet { }
+  public partial class PositionAlongCurve { }
+  public partial interface ProxyInterfaceBase { }
+  public partial class RadialArray { }
+  public enum RoutingPreferenceRuleGroupType { }
+  public partial class SATExportOptions { }
+  public partial class SchedulableField { }
+  public partial class SlabShapeCrease { }
+  public partial class SlabShapeVertex { }
+  public partial class SlabShapeVertexArray { }
+  public partial class SlabShapeVertexArrayIterator { }
+  public partial class StringStringMap { }
+  public partial class StringStringMapIterator { }
+  public enum StructuralAssetClass { }
+  public partial class StructuralInstanceUsage { }
+  public partial class StructuralWallUsage { }
+  public partial class SubTransactionWeakRef { }
+  public partial class Transform { }
+  public partial class TriangulationInterface { }
+  public partial class TriangulationInterfaceForTriangulatedShellComponent { }
+  public partial class TriangulationInterfaceForTriangulatedSolidOrShell { }
+  public partial class TriOrQuadFacet { }
+  public enum UnitSymbolType { }
+  public enum UnitSystem { }
+  public partial class UV { }
+  public enum VerticalAlignmentStyle { }
+  public enum ViewDetailLevel { }
+  public enum ViewDiscipline { }
+  public enum ViewDisplayBackgroundImageFlags { }
+  public enum ViewDisplayBackgroundType { }
+  public enum ViewDuplicateOption { }
+  public enum ViewFamily { }
+  public enum ViewportRotation { }
+  public enum WallLocationLine { }
+  public enum WallSweepType { }
+  public partial class WeakElementReference { }
+  public partial class WeakPointerToIFCExtrusionCalculatorUtils { }
+  public partial class WeakPointerToIFCFile { }
+  public partial class WeakPointerToIFCLevelInfo { }
+  public enum WorksetKind { }
+  public enum WorksetVisibility { }
+  public enum WorksharingDisplayMode { }
+  public enum ZoomFitType { }
+}
+namespace Autodesk.Revit.DB.Analysis {
+  public enum AnalysisDisplayStyleColorSettingsType { }
+  public enum AnalysisDisplayStyleDeformedShapeTextLabelType { }
+  public enum AnalysisDisplayStyleDiagramFenceType { }
+  public enum AnalysisDisplayStyleDiagramTextLabelType { }
+  public enum AnalysisDisplayStyleMarkerTextLabelType { }
+  public enum AnalysisDisplayStyleMarkerType { }
+  public enum AnalysisDisplayStyleVectorArrowheadScale { }
+  public enum AnalysisDisplayStyleVectorOrientation { }
+  public enum AnalysisDisplayStyleVectorPosition { }
+  public enum AnalysisDisplayStyleVectorTextType { }
+  public enum ConceptualConstructionFloorSlabType { }
+  public enum ConceptualConstructionOpeningType { }
+  public enum ConceptualConstructionRoofType { }
+  public enum ConceptualConstructionShadeType { }
+  public enum ConceptualConstructionWallType { }
+  public enum ConceptualConstructionWindowSkylightType { }
+  public enum EnergyAnalysisDetailModelTier { }
+  public enum EnergyAnalysisOpeningType { }
+  public enum EnergyAnalysisSurfaceType { }
+  public enum gbXMLBuildingHVACSystem { }
+  public enum HVACLoadConstructionClass { }
+  public enum HVACLoadLoadsReportType { }
+  public enum MassSurfaceDataMaterialType { }
+  public enum MassSurfaceDataSource { }
+  public enum MassZoneLevelCutState { }
+  public enum MassZoneMaterialType { }
+  public enum SpatialFieldPrimitiveHideMode { }
+}
+namespace Autodesk.Revit.DB.Architecture {
+  public partial class BoundarySegmentArray { }
+}
+namespace Autodesk.Revit.DB.Electrical {
+  public partial class CorrectionFactorSet { }
+  public partial class ElectricalSetting { }
+}
+namespace Autodesk.Revit.DB.Events {
+  public partial class CloudResourceNavigationEventArgs { }
+  public partial class DocumentClosedEventArgs { }
+  public partial class DocumentCreatedEventArgs { }
+  public partial class DocumentCreatingEventArgs { }
+  public partial class DocumentOpenedEventArgs { }
+  public partial class DocumentOpeningEventArgs { }
+  public partial class DocumentPrintedEventArgs { }
+  public partial class DocumentPrintingEventArgs { }
+  public partial class DocumentSavedEventArgs { }
+  public partial class DocumentSavingAsEventArgs { }
+  public partial class DocumentSavingEventArgs { }
+  public partial class DocumentWorksharingEnabledEventArgs { }
+  public partial class ElementTypeDuplicatedEventArgs { }
+  public partial class ElementTypeDuplicatingEventArgs { }
+  public partial class FailuresProcessingEventArgs { }
+  public partial class FamilyLoadedIntoDocumentEventArgs { }
+  public partial class FamilyLoadingIntoDocumentEventArgs { }
+  public partial class FileExportedEventArgs { }
+  public partial class FileExportingEventArgs { }
+  public partial class FileImportedEventArgs { }
+  public partial class FileImportingEventArgs { }
+  public partial class ProgressChangedEventArgs { }
+  public partial class ViewPrintedEventArgs { }
+  public partial class ViewPrintingEventArgs { }
+}
+namespace Autodesk.Revit.DB.ExternalService {
+  public partial interface IExternalData { }
+  public partial interface IExternalDataBase { }
+  public partial interface IExternalService { }
+  public partial interface IMultiServerServiceDirectExecution { }
+  public partial class ISingleServerService { }
+}
+namespace Autodesk.Revit.DB.Geolocation {
+  public partial interface ILoadGeolocationServerBase { }
+}
+namespace Autodesk.Revit.DB.Geolocation.Services {
+  public partial interface ICreateGeolocationServerBase { }
+  public partial interface IGeolocationServer { }
+}
+namespace Autodesk.Revit.DB.IFC {
+  public partial class lhe { }
+  public partial class lue { }
+  public partial class luh { }
+  public partial class lum { }
+  public partial class lux { }
+  public partial class luy { }
+  public partial class luz { }
+  public partial class lva { }
+  public partial class SWIGTYPE_p_IFCImportOptions { }
+}
+namespace Autodesk.Revit.DB.Mechanical {
+  public partial class BoundarySegmentArray { }
+  public enum SystemCalculationLevel { }
+}
+namespace Autodesk.Revit.DB.Plumbing {
+  public enum FlowConversionMode { }
+  public partial interface IPipeFittingAndAccessoryPressureDropServer { }
+  public partial interface IPipePlumbingFixtureFlowServer { }
+  public partial interface IPipePressureDropServer { }
+  public partial class lvl { }
+  public partial class lvm { }
+  public partial class lvn { }
+  public enum PipeFlowConfigurationType { }
+  public enum PipeFlowState { }
+  public enum PipeSystemType { }
+  public partial class RbsPipeSizesElemWeakPtr { }
+}
+namespace Autodesk.Revit.DB.PointClouds {
+  public partial class IPointCloudAccess { }
+  public partial class IPointCloudEngine { }
+  public partial class IPointSetIterator { }
+  public enum PointCloudColorEncoding { }
+  public partial class PointCloudFilter { }
+  public partial class PointCollection { }
+}
+namespace Autodesk.Revit.DB.Structure {
+  public enum AnalyticalAlignmentMethod { }
+  public enum AnalyticalCurveSelector { }
+  public enum AnalyticalCurveType { }
+  public enum AnalyticalDirection { }
+  public enum AnalyticalElementSelector { }
+  public enum AnalyticalFixityState { }
+  public enum AnalyticalLoopType { }
+  public enum AnalyticalProjectionType { }
+  public enum AnalyticalRigidLinksOption { }
+  public enum AnalyticalSupportPriority { }
+  public enum AnalyzeAs { }
+  public enum BoundaryConditionsOrientTo { }
+  public enum BoundaryConditionsType { }
+  public partial class FabricArea { }
+  public partial class FabricAreaType { }
+  public enum FabricHostReference { }
+  public enum FabricLapSplicePosition { }
+  public enum FabricLocation { }
+  public partial class FabricReinSpanSymbol { }
+  public partial class FabricRoundingManager { }
+  public partial class FabricSheet { }
+  public enum FabricSheetAlignment { }
+  public enum FabricSheetLayoutPattern { }
+  public partial class FabricSheetType { }
+  public partial class FabricWireType { }
+  public partial interface IAnalyticalAutomationCallbackBase { }
+  public partial interface ICodeCheckingParameterServer { }
+  public partial interface IMemberForcesServerBase { }
+  public partial interface IRebarUpdateServer { }
+  public partial interface IStructuralSectionsServer { }
+  public enum LoadOrientTo { }
+  public enum MultiplanarOption { }
+  public partial class RebarBendData { }
+  public enum RebarConstraintTargetHostFaceType { }
+  public enum RebarConstraintType { }
+  public enum RebarDeformationType { }
+  public enum RebarHandleType { }
+  public enum RebarPresentationMode { }
+  public partial class RebarRoundingManager { }
+  public enum RebarShapeSegmentEndReferenceType { }
+  public enum RebarShapeVertexTurn { }
+  public enum ReinforcementRoundingSource { }
+  public enum StickElementExtension { }
+  public enum StickElementProjectionY { }
+  public enum StickElementProjectionZ { }
+  public enum StirrupTieAttachmentType { }
+  public enum StructuralConnectionApplyTo { }
+  public partial class StructuralConnectionTypeInfoData { }
+  public enum StructuralInstanceUsage { }
+  public enum StructuralMaterialType { }
+  public enum StructuralWallUsage { }
+  public enum SurfaceElementExtension { }
+  public enum SurfaceElementProjectionZ { }
+  public partial class SWIGTYPE_p_AnalyticalModelSelector { }
+  public partial class SWIGTYPE_p_AnalyticalModelSweptProfile { }
+  public partial class SWIGTYPE_p_RevitApplication { }
+  public enum TargetRebarConstraintType { }
+  public partial class ToleranceType { }
+  public enum TrussChordLocation { }
+  public enum WireDistributionDirection { }
+}
+namespace Autodesk.Revit.DB.Structure.StructuralSections {
+  public partial class StructuralSectionPolygonDefinition { }
+  public enum StructuralSectionShape { }
+}
+namespace Autodesk.Revit.DB.Visual {
+  public partial class AssetSetIterator { }
+  public partial class AssetSetIteratorReverse { }
+}
+namespace Autodesk.Revit.Events {
+  public partial class DialogBoxData { }
+}
+namespace Autodesk.Revit.Exceptions {
+  public partial class ElectricalSystemSet { }
+}
+namespace Autodesk.Revit.Geometry {
+  public partial class UV { }
+}
+namespace Autodesk.Revit.Structural {
+  public partial class AnalyticalModelProfile { }
+}
+namespace Autodesk.Revit.Symbols {
+  public partial class Symbol { }
+}
