@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
 using DocumentClosingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentClosingEventArgsProxy;
+using Document = global::Autodesk.Revit.Document;
 
 internal class DocumentDocumentClosingEventHelper
 {

@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
 using DocumentPrintedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentPrintedEventArgsProxy;
+using Document = global::Autodesk.Revit.Document;
 
 internal class DocumentDocumentPrintedEventHelper
 {

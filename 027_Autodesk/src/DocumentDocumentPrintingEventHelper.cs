@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
 using DocumentPrintingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentPrintingEventArgsProxy;
+using Document = global::Autodesk.Revit.Document;
 
 internal class DocumentDocumentPrintingEventHelper
 {

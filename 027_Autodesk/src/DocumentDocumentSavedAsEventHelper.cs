@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
 using DocumentSavedAsEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSavedAsEventArgsProxy;
+using Document = global::Autodesk.Revit.Document;
 
 internal class DocumentDocumentSavedAsEventHelper
 {

@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
 using DocumentSavedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSavedEventArgsProxy;
+using Document = global::Autodesk.Revit.Document;
 
 internal class DocumentDocumentSavedEventHelper
 {

@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
 using DocumentSavingAsEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSavingAsEventArgsProxy;
+using Document = global::Autodesk.Revit.Document;
 
 internal class DocumentDocumentSavingAsEventHelper
 {

@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
 using DocumentSavingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSavingEventArgsProxy;
+using Document = global::Autodesk.Revit.Document;
 
 internal class DocumentDocumentSavingEventHelper
 {

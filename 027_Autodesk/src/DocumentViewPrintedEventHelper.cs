@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy;
 using System;
+using Document = global::Autodesk.Revit.Document;
 
 internal class DocumentViewPrintedEventHelper
 {

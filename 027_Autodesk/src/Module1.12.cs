@@ -1,6 +1,17 @@
 using Autodesk.Revit.DB;
 using Native.Layouts;
 using Native.Std70;
+using GeometryObject = global::Autodesk.Revit.DB.GeometryObject;
+using GeometryElement = global::Autodesk.Revit.DB.GeometryElement;
+using GNodeType = global::Autodesk.Revit.DB.GNodeType;
+using Arc = global::Autodesk.Revit.DB.Arc;
+using HermiteSpline = global::Autodesk.Revit.DB.HermiteSpline;
+using Line = global::Autodesk.Revit.DB.Line;
+using NurbSpline = global::Autodesk.Revit.DB.NurbSpline;
+using Point = global::Autodesk.Revit.DB.Point;
+using Profile = global::Autodesk.Revit.DB.Profile;
+using PolyLine = global::Autodesk.Revit.DB.PolyLine;
+using Mesh = global::Autodesk.Revit.DB.Mesh;
 
 internal partial class Module1 {
     /// <summary>

@@ -5,6 +5,11 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
+using AreaLoadType = global::Autodesk.Revit.DB.Structure.AreaLoadType;
+using LoadCase = global::Autodesk.Revit.DB.Structure.LoadCase;
+using LoadUsage = global::Autodesk.Revit.DB.Structure.LoadUsage;
+using LoadCombination = global::Autodesk.Revit.DB.Structure.LoadCombination;
+using View = global::Autodesk.Revit.DB.View;
 
 internal partial class Module1 {
     /// <summary>

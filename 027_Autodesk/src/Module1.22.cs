@@ -10,6 +10,9 @@ using System.Security;
 using Autodesk.Revit.DB.Visual;
 using Autodesk.Revit.DB.Analysis;
 using BaseLoadOn = global::Autodesk.Revit.DB.Electrical.BaseLoadOn;
+using City = global::Autodesk.Revit.DB.City;
+using ProjectLocation = global::Autodesk.Revit.DB.ProjectLocation;
+using InternalException = global::Autodesk.Revit.Exceptions.InternalException;
 
 internal partial class Module1
 {

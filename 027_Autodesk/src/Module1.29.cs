@@ -177,7 +177,7 @@ internal partial class Module1
 	{
 		*(int*)(nativeObj) = ((int)(managedObj));
 	}
-	internal static unsafe void CurveHandleToNative(ref global::Curve managedObj, global::GCurve** nativeObj, global::ManagedToNativeParameter convParam, global::_api_type_tag_refclass typeTag)
+	internal static unsafe void CurveHandleToNative(ref global::Autodesk.Revit.DB.Curve managedObj, global::GCurve** nativeObj, global::ManagedToNativeParameter convParam, global::_api_type_tag_refclass typeTag)
 	{
 		global::Module1.ConvertCurveToNative(managedObj, nativeObj, convParam);
 	}
@@ -478,7 +478,7 @@ internal partial class Module1
 	{
 		return value;
 	}
-	internal static unsafe void TransformFromNative(global::AmgHandle* nativeObj, ref global::Transform managedObj, global::_api_type_tag_owner typeTag)
+	internal static unsafe void TransformFromNative(global::AmgHandle* nativeObj, ref global::Autodesk.Revit.DB.Transform managedObj, global::_api_type_tag_owner typeTag)
 	{
 		ulong handle = (ulong)(*(long*)(nativeObj));
 		// A zero handle yields null and the slot is left as it was, so callers must accept a null
@@ -495,7 +495,7 @@ internal partial class Module1
 			// would leave two owners of one handle.
 			global::NativeTransform* h = (global::NativeTransform*)(handle);
 			*(long*)(nativeObj) = 0;
-			managedObj = new global::Transform(h, true);
+			managedObj = new global::Autodesk.Revit.DB.Transform(h, true);
 		}
 	}
 	internal static unsafe global::PlinthBlock* PassThroughGzw(global::PlinthBlock* value)
@@ -633,7 +633,7 @@ internal partial class Module1
 			global::Module1.ecwi(nativeObj, ref managedObj);
 		}
 	}
-	internal static unsafe void FailuresProcessorHandleToNative(ref global::IFailuresProcessor managedObj, global::IFailuresProcessor** nativeObj, global::ManagedToNativeParameter convParam, global::_api_type_tag_interface typeTag)
+	internal static unsafe void FailuresProcessorHandleToNative(ref global::Autodesk.Revit.DB.IFailuresProcessor managedObj, global::IFailuresProcessor** nativeObj, global::ManagedToNativeParameter convParam, global::_api_type_tag_interface typeTag)
 	{
 		global::Module1.ecwz(managedObj, nativeObj, convParam);
 	}

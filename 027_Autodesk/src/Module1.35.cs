@@ -7,7 +7,7 @@ internal partial class @Module1
     /// outcomes: a null convParam leaves *nativeObj unwritten, NullAllowed writes null, and any
     /// other option throws.
     /// </summary>
-    internal static unsafe void SatExportOptionsToNative(global::SATExportOptions managedObj, SATExportOptions** nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void SatExportOptionsToNative(global::Autodesk.Revit.DB.SATExportOptions managedObj, SATExportOptions** nativeObj, ManagedToNativeParameter convParam)
     {
         if (managedObj == null)
         {
@@ -506,7 +506,7 @@ internal partial class @Module1
 
     internal static unsafe object DocumentClosedEventArgs_DocumentClosedEventArgs_Creator(DocumentClosedEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::DocumentClosedEventArgs(pNativeObj, @owned);
+        return new global::Autodesk.Revit.DB.Events.DocumentClosedEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentClosingEventArgs_DocumentClosingEventArgs_Creator(DocumentClosingEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
@@ -516,22 +516,22 @@ internal partial class @Module1
 
     internal static unsafe object DocumentCreatedEventArgs_DocumentCreatedEventArgs_Creator(DocumentCreatedEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::DocumentCreatedEventArgs(pNativeObj, @owned);
+        return new global::Autodesk.Revit.DB.Events.DocumentCreatedEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentCreatingEventArgs_DocumentCreatingEventArgs_Creator(DocumentCreatingEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::DocumentCreatingEventArgs(pNativeObj, @owned);
+        return new global::Autodesk.Revit.DB.Events.DocumentCreatingEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentOpenedEventArgs_DocumentOpenedEventArgs_Creator(DocumentOpenedEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::DocumentOpenedEventArgs(pNativeObj, @owned);
+        return new global::Autodesk.Revit.DB.Events.DocumentOpenedEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentOpeningEventArgs_DocumentOpeningEventArgs_Creator(DocumentOpeningEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::DocumentOpeningEventArgs(pNativeObj, @owned);
+        return new global::Autodesk.Revit.DB.Events.DocumentOpeningEventArgs(pNativeObj, @owned);
     }
 
     /// <summary>
@@ -558,12 +558,12 @@ internal partial class @Module1
 
     internal static unsafe object DocumentPrintedEventArgs_DocumentPrintedEventArgs_Creator(DocumentPrintedEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::DocumentPrintedEventArgs(pNativeObj, @owned);
+        return new global::Autodesk.Revit.DB.Events.DocumentPrintedEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentPrintingEventArgs_DocumentPrintingEventArgs_Creator(DocumentPrintingEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::DocumentPrintingEventArgs(pNativeObj, @owned);
+        return new global::Autodesk.Revit.DB.Events.DocumentPrintingEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentSavedAsEventArgs_DocumentSavedAsEventArgs_Creator(DocumentSavedAsEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
@@ -573,17 +573,17 @@ internal partial class @Module1
 
     internal static unsafe object DocumentSavedEventArgs_DocumentSavedEventArgs_Creator(DocumentSavedEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::DocumentSavedEventArgs(pNativeObj, @owned);
+        return new global::Autodesk.Revit.DB.Events.DocumentSavedEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentSavingAsEventArgs_DocumentSavingAsEventArgs_Creator(DocumentSavingAsEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::DocumentSavingAsEventArgs(pNativeObj, @owned);
+        return new global::Autodesk.Revit.DB.Events.DocumentSavingAsEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentSavingEventArgs_DocumentSavingEventArgs_Creator(DocumentSavingEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::DocumentSavingEventArgs(pNativeObj, @owned);
+        return new global::Autodesk.Revit.DB.Events.DocumentSavingEventArgs(pNativeObj, @owned);
     }
 
     internal static unsafe object DocumentSynchronizedWithCentralEventArgs_DocumentSynchronizedWithCentralEventArgs_Creator(DocumentSynchronizedWithCentralEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
@@ -598,7 +598,7 @@ internal partial class @Module1
 
     internal static unsafe object DocumentWorksharingEnabledEventArgs_DocumentWorksharingEnabledEventArgs_Creator(DocumentWorksharingEnabledEventArgs* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool @owned)
     {
-        return new global::DocumentWorksharingEnabledEventArgs(pNativeObj, @owned);
+        return new global::Autodesk.Revit.DB.Events.DocumentWorksharingEnabledEventArgs(pNativeObj, @owned);
     }
 
     /// <summary>

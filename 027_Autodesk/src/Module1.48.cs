@@ -6,6 +6,7 @@ using ExternalService = Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit.DB.PointClouds;
 using Autodesk.Revit.DB.Analysis;
 using System.Runtime.InteropServices;
+using RevitLinkType = global::Autodesk.Revit.DB.RevitLinkType;
 
 internal unsafe partial class Module1
 {

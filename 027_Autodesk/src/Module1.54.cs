@@ -423,13 +423,13 @@ internal partial class Module1
 		epjo(managedObj, nativeObj, convParam);
 	}
 
-	internal static unsafe void cszq(PolymeshFacet* nativeObj, ref global::PolymeshFacet managedObj, _api_type_tag_PolymeshFacet tag)
+	internal static unsafe void cszq(PolymeshFacet* nativeObj, ref global::Autodesk.Revit.DB.PolymeshFacet managedObj, _api_type_tag_PolymeshFacet tag)
 	{
 		// The facet conversion is done by PolymeshFacet.ggpv; this overload only routes by tag.
 		global::Autodesk.Revit.DB.PolymeshFacet.ggpv(nativeObj, ref managedObj);
 	}
 
-	internal static unsafe void cszq(IPrintSetting* nativeObj, ref global::IPrintSetting managedObj, _api_type_tag_iprintsetting tag)
+	internal static unsafe void cszq(IPrintSetting* nativeObj, ref global::Autodesk.Revit.DB.IPrintSetting managedObj, _api_type_tag_iprintsetting tag)
 	{
 		epmm(nativeObj, ref managedObj);
 	}
@@ -456,7 +456,7 @@ internal partial class Module1
 
 	internal static unsafe object InternalDefinition_ParamDef_Creator(ParamDef* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
 	{
-		return new global::InternalDefinition(pNativeObj, owned);
+		return new global::Autodesk.Revit.DB.InternalDefinition(pNativeObj, owned);
 	}
 
 	/// <summary>
@@ -753,10 +753,10 @@ internal partial class Module1
 
 	internal static unsafe object PointCloudFilter_PointCloudFilter_Creator(PointCloudFilter* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
 	{
-		return new global::PointCloudFilter(pNativeObj, owned);
+		return new global::Autodesk.Revit.DB.PointClouds.PointCloudFilter(pNativeObj, owned);
 	}
 
-	internal static unsafe void epqn(LongRecord35* nativeObj, ref global::PointCollection managedObj)
+	internal static unsafe void epqn(LongRecord35* nativeObj, ref global::Autodesk.Revit.DB.PointClouds.PointCollection managedObj)
 	{
 		PointCollection* ptr = (PointCollection*)(*(long*)nativeObj);
 		if ((byte)((PointCollection*)ptr == null ? 1 : 0) != 0)
@@ -768,7 +768,7 @@ internal partial class Module1
 		*(long*)nativeObj = 0L;
 		// The slot is cleared first, so only the PointCollection wrapper, created with owned true,
 		// holds the native pointer.
-		managedObj = new global::PointCollection(owned, true);
+		managedObj = new global::Autodesk.Revit.DB.PointClouds.PointCollection(owned, true);
 	}
 
 	internal static unsafe object PointCloudInstance_PointCloudInstance_Creator(PointCloudInstance* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)

@@ -56,7 +56,7 @@ internal unsafe partial class Module1
 
  internal static object RebarRoundingManager_RebarRoundingManager_Creator(global::RebarRoundingManager* pNativeObj, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
  {
-  return new global::RebarRoundingManager(pNativeObj, owned);
+  return new global::Autodesk.Revit.DB.Structure.RebarRoundingManager(pNativeObj, owned);
  }
 
  internal static void MarshalRebarShapeDefinitionToNative(global::Autodesk.Revit.DB.Structure.RebarShapeDefinition managedObj, global::RebarShapeDefinition** nativeObj, ManagedToNativeParameter convParam)
@@ -490,7 +490,7 @@ internal unsafe partial class Module1
  /// </summary>
  internal static object Application_RevitApplication_Creator(global::RevitApplication* pNativeObj, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
  {
-  return new global::Application(pNativeObj, owned);
+  return new global::Autodesk.Revit.ApplicationServices.Application(pNativeObj, owned);
  }
 
  internal static void* ReleaseNativeRevitLinkOperations(global::RevitLinkOperations* nativeObj, uint flags)

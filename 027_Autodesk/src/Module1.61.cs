@@ -22,7 +22,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void WriteGetLocalPathCallback(ref global::IGetLocalPathForOpenCallback managedObj,
+	internal static unsafe void WriteGetLocalPathCallback(ref global::Autodesk.Revit.DB.IGetLocalPathForOpenCallback managedObj,
 		global::IGetLocalPathForOpenCallback** nativeObj,
 		global::ManagedToNativeParameter convParam,
 		global::_api_type_tag_interface __unnamed003)
@@ -34,7 +34,7 @@ internal partial class Module1
 			convParam);
 	}
 
-	internal static unsafe void WriteLocalLinkCoordinatesCallback(ref global::IOnLocalLinkSharedCoordinatesSavedCallback managedObj,
+	internal static unsafe void WriteLocalLinkCoordinatesCallback(ref global::Autodesk.Revit.DB.IOnLocalLinkSharedCoordinatesSavedCallback managedObj,
 		global::IOnLocalLinkSharedCoordinatesSavedCallback** nativeObj,
 		global::ManagedToNativeParameter convParam,
 		global::_api_type_tag_interface __unnamed003)
@@ -829,7 +829,7 @@ internal partial class Module1
 	}
 
 	internal static unsafe void ReadRebarRoundingManager(NativeRecord10* nativeObj,
-		ref global::RebarRoundingManager managedObj,
+		ref global::Autodesk.Revit.DB.Structure.RebarRoundingManager managedObj,
 		global::_api_type_tag_refclass __unnamed002)
 	{
 		Module1.ConvertRebarRoundingManagerToManaged(nativeObj,
@@ -1246,7 +1246,7 @@ internal partial class Module1
 	}
 
 	internal static unsafe void ReadSchedulableField(global::SchedulableField* nativeObj,
-		ref global::SchedulableField managedObj)
+		ref global::Autodesk.Revit.DB.SchedulableField managedObj)
 	{
 		Module1.ConvertSchedulableFieldToManaged(nativeObj,
 			ref managedObj);

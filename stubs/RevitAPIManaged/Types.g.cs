@@ -70,8 +70,8 @@ namespace Autodesk.Revit.DB {
   public partial class ElementArrayIterator { }
   public partial class ElementArrayIteratorForward { }
   public partial class ElementArrayIteratorReverse { }
-  public enum ElementColorFillStencilType { }
-  public enum ElementColorFillType { }
+  public partial class ElementColorFillStencilType { }
+  public partial class ElementColorFillType { }
   public partial class ElementSetIterator { }
   public enum ElementTypeGroup { }
   public partial class ElementTypeKey { }

@@ -3,6 +3,29 @@
 #pragma warning disable
 using System;
 using System.Runtime.InteropServices;
+namespace Autodesk.Revit.DB.Analysis { partial class GenericZoneDomainData { 
+}}
+namespace Autodesk.Revit.DB { partial class FilterElement { 
+}}
+namespace Autodesk.Revit.DB { partial interface IViewSheetSet { 
+  internal IViewSheetSet() { }
+}}
+namespace Autodesk.Revit.DB.Mechanical { partial class ZoneElementDomainData { 
+}}
+namespace Autodesk.Revit.DB { partial class Segment { 
+}}
+namespace Autodesk.Revit.Elements { partial class CurveElement { 
+}}
+namespace Autodesk.Revit.Elements { partial class DetailCurve { 
+}}
+namespace Autodesk.Revit.Elements { partial class ModelCurve { 
+}}
+namespace Autodesk.Revit.Elements { partial class TextElement { 
+}}
+namespace Autodesk.Revit.Symbols { partial class DimensionType { 
+}}
+namespace Autodesk.Revit.Symbols { partial class LineAndTextAttrSymbol { 
+}}
 partial class ADataType { 
   internal static int Bool;
   internal static int BOOL;
@@ -71,14 +94,14 @@ partial class APIFactory {
   internal static void bsvz(object p0, ref global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs p1) => throw new NotSupportedException();
   internal static void bswa(object p0, ref global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs p1) => throw new NotSupportedException();
   internal static void bswb(object p0, ref global::Autodesk.Revit.DB.Events.DocumentClosingEventArgs p1) => throw new NotSupportedException();
-  internal static int bvkd(global::System.Guid p0, string p1) => throw new NotSupportedException();
-  internal static int bvni(string p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.SchemaAccessOverrideProxy bvkd(global::System.Guid p0, string p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.EmbodiedCarbonAssetProxy bvni(string p0) => throw new NotSupportedException();
   internal static void bxmo(object p0, ref global::Autodesk.Revit.DB.FailuresAccessor p1) => throw new NotSupportedException();
-  internal static int cacb() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.PDFExportOptionsProxy cacb() => throw new NotSupportedException();
   internal static object cbyd(global::Autodesk.Revit.DB.ExportResolution p0) => throw new NotSupportedException();
   internal static object cbyd() => throw new NotSupportedException();
-  internal static int cdqi(global::Autodesk.Revit.DB.DeleteWorksetOption p0, global::Autodesk.Revit.DB.WorksetId p1) => throw new NotSupportedException();
-  internal static int cdqi() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DeleteWorksetSettingsProxy cdqi(global::Autodesk.Revit.DB.DeleteWorksetOption p0, global::Autodesk.Revit.DB.WorksetId p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DeleteWorksetSettingsProxy cdqi() => throw new NotSupportedException();
 }
 partial class APIFilterManager { 
   internal static unsafe global::ElementQuickFilter* CreateBoundingBoxIntersectsFilter(global::Autodesk.Revit.DB.Outline p0, double p1, bool p2) => throw new NotSupportedException();
@@ -157,6 +180,7 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal global::Autodesk.Revit.DB.AddInId ActiveAddInId;
   internal string AllUsersAddinsLocation;
   internal unsafe Application(global::RevitApplication* p0) { }
+  internal unsafe Application(global::RevitApplication* p0, bool p1) { }
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ApplicationInitializedEventArgs> ApplicationInitialized;
   internal global::Autodesk.Revit.DB.CitySet Cities;
   internal event global::System.EventHandler<global::CloudSharedLocalIncompatibleEventArgs> CloudSharedLocalIncompatibleHandler;
@@ -195,6 +219,7 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal string RecordingJournalFilename;
   internal static void RegisterFailuresProcessor(global::IFailuresProcessor p0) => throw new NotSupportedException();
   internal static void RegisterFailuresProcessor(global::Autodesk.Revit.DB.IFailuresProcessor p0) => throw new NotSupportedException();
+  internal static void RegisterFailuresProcessor(object p0) => throw new NotSupportedException();
   internal static void ReleaseApplicationSingleton() => throw new NotSupportedException();
   internal void SetLibraryPaths(global::System.Collections.Generic.IDictionary<string, string> p0) => throw new NotSupportedException();
   internal string SharedParametersFilename;
@@ -213,6 +238,20 @@ namespace Autodesk.Revit { partial class AssemblyMemberDifferenceWeakPointer {
 }}
 namespace Autodesk.Revit.Attributes { partial class IRebarInterfaceNativeWrapper { 
   internal void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Collections { partial class StringStringMapIteratorForward { 
+  internal unsafe void delete(global::std.hen.iterator* p0) => throw new NotSupportedException();
+  internal bool hasIterator() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Collections { partial class StringStringMapIteratorReverse { 
+  internal unsafe global::std.heo* @new(int p0) => throw new NotSupportedException();
+  internal int container() => throw new NotSupportedException();
+  internal unsafe void delete(global::std.heo* p0) => throw new NotSupportedException();
+  internal bool hasIterator() => throw new NotSupportedException();
+  internal unsafe void m_createIterator(object p0, global::std.heo* p1) => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit { partial class Color { 
+  internal void Dispose(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Creation { partial class ItemFactoryBase { 
   internal ItemFactoryBase(global::Autodesk.Revit.Creation.Document p0) { }
@@ -233,18 +272,18 @@ namespace Autodesk.Revit.CYVEVIA { partial class DuctConnector {
   public global::Autodesk.Revit.DB.Transform CoordinateSystem { get => throw new NotSupportedException(); }
   public global::Autodesk.Revit.CYVEVIA.Enums.Domain Domain { get => throw new NotSupportedException(); }
   public double Height { get => throw new NotSupportedException(); }
-  public global::XYZ Origin { get => throw new NotSupportedException(); }
+  public global::Autodesk.Revit.Geometry.XYZ Origin { get => throw new NotSupportedException(); }
   public double Radius { get => throw new NotSupportedException(); }
-  public global::ConnectorProfileType Shape { get => throw new NotSupportedException(); }
+  public global::Autodesk.Revit.CYVEVIA.Enums.ConnectorProfileType Shape { get => throw new NotSupportedException(); }
   public double Width { get => throw new NotSupportedException(); }
 }}
 namespace Autodesk.Revit.CYVEVIA { partial class ElectricalConnector { 
   public global::Autodesk.Revit.DB.Transform CoordinateSystem { get => throw new NotSupportedException(); }
   public global::Autodesk.Revit.CYVEVIA.Enums.Domain Domain { get => throw new NotSupportedException(); }
   public double Height { get => throw new NotSupportedException(); }
-  public global::XYZ Origin { get => throw new NotSupportedException(); }
+  public global::Autodesk.Revit.Geometry.XYZ Origin { get => throw new NotSupportedException(); }
   public double Radius { get => throw new NotSupportedException(); }
-  public global::ConnectorProfileType Shape { get => throw new NotSupportedException(); }
+  public global::Autodesk.Revit.CYVEVIA.Enums.ConnectorProfileType Shape { get => throw new NotSupportedException(); }
   public double Width { get => throw new NotSupportedException(); }
 }}
 namespace Autodesk.Revit.CYVEVIA { partial class PipeConnectionType { 
@@ -254,9 +293,9 @@ namespace Autodesk.Revit.CYVEVIA { partial class PipeConnector {
   public global::Autodesk.Revit.DB.Transform CoordinateSystem { get => throw new NotSupportedException(); }
   public global::Autodesk.Revit.CYVEVIA.Enums.Domain Domain { get => throw new NotSupportedException(); }
   public double Height { get => throw new NotSupportedException(); }
-  public global::XYZ Origin { get => throw new NotSupportedException(); }
+  public global::Autodesk.Revit.Geometry.XYZ Origin { get => throw new NotSupportedException(); }
   public double Radius { get => throw new NotSupportedException(); }
-  public global::ConnectorProfileType Shape { get => throw new NotSupportedException(); }
+  public global::Autodesk.Revit.CYVEVIA.Enums.ConnectorProfileType Shape { get => throw new NotSupportedException(); }
   public double Width { get => throw new NotSupportedException(); }
 }}
 namespace Autodesk.Revit.CYVEVIA { partial class PipeScheduleType { 
@@ -323,9 +362,11 @@ namespace Autodesk.Revit.DB.Analysis { partial class HVACLoadType {
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class IPathOfTravelCalculationServerManagedWrapper { 
   internal IPathOfTravelCalculationServerManagedWrapper(object p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class IPathOfTravelCalculationServerProxy { 
   public void Calculate(global::Autodesk.Revit.DB.Analysis.PathOfTravelCalculationServiceData p0) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
@@ -381,6 +422,9 @@ namespace Autodesk.Revit.DB { partial class APIObject {
   internal APIObject(global::System.IntPtr p0, bool p1) { }
   internal APIObject(int p0, bool p1) { }
   internal APIObject() { }
+  internal APIObject(global::Autodesk.Revit.Proxy.DB.TemporaryViewModesProxy p0) { }
+  internal APIObject(object p0) { }
+  internal APIObject(object p0, bool p1) { }
   internal void clearCitySet(object p0) => throw new NotSupportedException();
   internal unsafe void delete(global::std.ReferencePointReverseIterator* p0) => throw new NotSupportedException();
   internal unsafe void delete(global::std70.ReferencePointIterator* p0) => throw new NotSupportedException();
@@ -398,10 +442,10 @@ namespace Autodesk.Revit.DB { partial class APIObject {
   internal int getCategoryTable() => throw new NotSupportedException();
   internal unsafe int getCitySet(global::CitySetContainer* p0) => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
-  internal bool IsReadOnly;
+  public virtual bool IsReadOnly { get => throw new NotSupportedException(); }
   internal bool IsReadOnlyInternal;
   internal bool IsValid;
-  internal int m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.APIObjectProxy m_proxy;
   protected virtual void ReleaseUnmanagedResources() => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
   internal void setAutoDestruct(bool p0) => throw new NotSupportedException();
@@ -413,6 +457,7 @@ namespace Autodesk.Revit.DB { partial class Arc {
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class BuildingPad { 
   internal unsafe BuildingPad(global::Autodesk.Revit.DB.Architecture.BuildingPad* p0, bool p1) { }
+  internal unsafe BuildingPad(global::BuildingPad* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class Fascia { 
   public override void AddSegment(global::Autodesk.Revit.DB.Reference p0) => throw new NotSupportedException();
@@ -456,16 +501,25 @@ namespace Autodesk.Revit.DB.Architecture { partial class GutterTypeSetIteratorRe
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB.Architecture { partial interface IWallPlacementPostProcessingServer { 
+  bool IsEnabled(global::Autodesk.Revit.DB.WallType p0, global::Autodesk.Revit.Proxy.DB.Architecture.WallPlacementPostProcessingEditorTypeProxy p1);
+}}
+namespace Autodesk.Revit.DB.Architecture { partial class IWallPlacementPostProcessingServerManagedWrapper { 
+  internal object m_managedInstance;
+}}
 namespace Autodesk.Revit.DB.Architecture { partial class IWallPlacementPostProcessingServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
+  
   public string GetVendorId() => throw new NotSupportedException();
   public bool IsChecked() => throw new NotSupportedException();
   public bool IsEnabled(global::Autodesk.Revit.DB.WallType p0, global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingEditorType p1) => throw new NotSupportedException();
+  
+  bool global::Autodesk.Revit.DB.Architecture.IWallPlacementPostProcessingServer.IsEnabled(global::Autodesk.Revit.DB.WallType p0, global::Autodesk.Revit.Proxy.DB.Architecture.WallPlacementPostProcessingEditorTypeProxy p1) => throw new NotSupportedException();
   public void Process(global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingServiceData p0) => throw new NotSupportedException();
+  
   public void ToggleCmd() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class MultistoryStairs { 
@@ -534,6 +588,9 @@ namespace Autodesk.Revit.DB { partial class AssemblyMemberDifference {
 namespace Autodesk.Revit.DB { partial class ATFIFCImportOptions { 
   internal unsafe void* m_proxy;
 }}
+namespace Autodesk.Revit.DB { partial class ATFImportOptions { 
+  internal object m_proxy;
+}}
 namespace Autodesk.Revit.DB { partial class ATFImportOptionsWithLogging { 
   internal object m_proxy;
 }}
@@ -541,48 +598,61 @@ namespace Autodesk.Revit.DB { partial class AXMImportOptions {
   internal object getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class BackgroundProcessTaskExecutorOutput { 
-  internal int CreateBackgroundProcessTaskExecutorOutputProxy(global::Autodesk.Revit.DB.ExtensibleStorage.Entity p0, global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskStatus p1) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskExecutorOutputProxy CreateBackgroundProcessTaskExecutorOutputProxy(global::Autodesk.Revit.DB.ExtensibleStorage.Entity p0, global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskStatus p1) => throw new NotSupportedException();
+  internal int CreateBackgroundProcessTaskExecutorOutputProxy(object p0, global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskStatus p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class BackgroundProcessTaskType { 
   internal object getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskCallbackDispatcherManagedWrapper { 
   internal void ConvertDocumentProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal void ConvertDocumentProxyFromProxy(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal void ConvertEntityProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.ExtensibleStorage.Entity p1) => throw new NotSupportedException();
+  internal void ConvertEntityProxyFromProxy(object p0, ref object p1) => throw new NotSupportedException();
+  internal void ConvertEntityProxyFromProxy(global::Autodesk.Revit.Proxy.DB.EntityProxy p0, ref global::Autodesk.Revit.DB.ExtensibleStorage.Entity p1) => throw new NotSupportedException();
   internal IBackgroundProcessTaskCallbackDispatcherManagedWrapper(global::Autodesk.Revit.DB.BackgroundProcessTask.IBackgroundProcessTaskCallbackDispatcher p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskCallbackDispatcherProxy { 
-  public global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskType GetBackgroundProcessTaskType() => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetInputSchemaId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   public global::System.Guid GetOutputSchemaId() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
+  
   public string GetVendorId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskStatus ProcessOutput(global::System.Guid p0, global::Autodesk.Revit.DB.Document p1, global::Autodesk.Revit.DB.ExtensibleStorage.Entity p2, global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskStatus p3) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskExecutorManagedWrapper { 
   internal void ConvertDocumentProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal void ConvertDocumentProxyFromProxy(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal void ConvertEntityProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.ExtensibleStorage.Entity p1) => throw new NotSupportedException();
+  internal void ConvertEntityProxyFromProxy(object p0, ref object p1) => throw new NotSupportedException();
+  internal void ConvertEntityProxyFromProxy(global::Autodesk.Revit.Proxy.DB.EntityProxy p0, ref global::Autodesk.Revit.DB.ExtensibleStorage.Entity p1) => throw new NotSupportedException();
   internal IBackgroundProcessTaskExecutorManagedWrapper(global::Autodesk.Revit.DB.BackgroundProcessTask.IBackgroundProcessTaskExecutor p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskExecutorProxy { 
-  public global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskType GetBackgroundProcessTaskType() => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetInputSchemaId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   public global::System.Guid GetOutputSchemaId() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
+  
   public string GetVendorId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskExecutorOutput ProcessInput(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ExtensibleStorage.Entity p1) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskServerManagedWrapper { 
   internal void ConvertToProxy(global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskType p0, ref object p1) => throw new NotSupportedException();
+  internal void ConvertToProxy(global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskType p0, ref global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskTypeProxy p1) => throw new NotSupportedException();
   internal IBackgroundProcessTaskServerManagedWrapper() { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskServerProxy { 
   public global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskType GetBackgroundProcessTaskType() => throw new NotSupportedException();
@@ -609,6 +679,12 @@ namespace Autodesk.Revit.DB { partial class BaseImportOptions {
   internal unsafe BaseImportOptions(global::BaseImportOptions* p0) { }
   internal unsafe BaseImportOptions(global::BaseImportOptions* p0, bool p1) { }
   internal BaseImportOptions(int p0) { }
+  internal BaseImportOptions(global::Autodesk.Revit.Proxy.DB.AXMImportOptionsProxy p0) { }
+  internal BaseImportOptions(global::Autodesk.Revit.Proxy.DB.STLImportOptionsProxy p0) { }
+  internal BaseImportOptions(global::Autodesk.Revit.Proxy.DB.STEPImportOptionsProxy p0) { }
+  internal BaseImportOptions(global::Autodesk.Revit.Proxy.DB.ImportOptions3DMProxy p0) { }
+  internal BaseImportOptions(global::Autodesk.Revit.Proxy.DB.OBJImportOptionsProxy p0) { }
+  internal BaseImportOptions(object p0) { }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class BasePoint { 
@@ -623,7 +699,7 @@ namespace Autodesk.Revit.DB { partial class BeamExtensionUtility {
   public bool get_SymbolicExtended(int p0) => throw new NotSupportedException();
   public void set_Extended(int p0, bool p1) => throw new NotSupportedException();
   public void set_SymbolicExtended(int p0, bool p1) => throw new NotSupportedException();
-  public bool this[] { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+  public bool this[int p0] { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
 }}
 namespace Autodesk.Revit.DB { partial class BeamSystem { 
   internal void setElementType(global::Autodesk.Revit.DB.BeamSystemType p0, string p1) => throw new NotSupportedException();
@@ -647,6 +723,10 @@ namespace Autodesk.Revit.DB { partial class BeamSystemTypeSetIteratorReverse {
 namespace Autodesk.Revit.DB { partial class BIMExportOptions { 
   internal BIMExportOptions(object p0) { }
   internal BIMExportOptions() { }
+  internal BIMExportOptions(global::Autodesk.Revit.Proxy.DB.FDXBaseExportOptionsProxy p0) { }
+  internal BIMExportOptions(global::Autodesk.Revit.Proxy.DB.STLExportOptionsProxy p0) { }
+  internal BIMExportOptions(global::Autodesk.Revit.Proxy.DB.OBJExportOptionsProxy p0) { }
+  internal BIMExportOptions(int p0) { }
   internal object getProxy() => throw new NotSupportedException();
   internal object m_proxy;
 }}
@@ -710,6 +790,7 @@ namespace Autodesk.Revit.DB { partial class Ceiling {
 }}
 namespace Autodesk.Revit.DB { partial class CeilingAndFloor { 
   internal CeilingAndFloor() { }
+  internal CeilingAndFloor(global::Autodesk.Revit.Proxy.DB.ToposolidProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class ChangeType { 
   internal unsafe ChangeType(global::ChangeType* p0, bool p1) { }
@@ -746,7 +827,7 @@ namespace Autodesk.Revit.DB { partial class ColumnAttachment {
 }}
 namespace Autodesk.Revit.DB { partial class CombinableElement { 
   internal CombinableElement() { }
-  public virtual string Name { set; }
+  public virtual string Name { set => throw new NotSupportedException(); }
 }}
 namespace Autodesk.Revit.DB { partial class CombinableElementArrayIterator { 
   internal CombinableElementArrayIterator(global::Autodesk.Revit.DB.CombinableElementArray p0) { }
@@ -926,14 +1007,13 @@ namespace Autodesk.Revit.DB { partial class CurveElement {
   internal global::DocumentResult Document;
   internal unsafe global::CurveElem* getCurveElem() => throw new NotSupportedException();
   internal void SetGeometryCurve(global::Autodesk.Revit.DB.Curve p0, bool p1) => throw new NotSupportedException();
-  public virtual global::Autodesk.Revit.DB.SketchPlane SketchPlane { get;set; }
+  public virtual global::Autodesk.Revit.DB.SketchPlane SketchPlane { get => throw new NotSupportedException();set => throw new NotSupportedException(); }
 }}
 namespace Autodesk.Revit.DB { partial class CurveLoop { 
   internal unsafe CurveLoop(global::CurveLoop* p0, bool p1) { }
   internal global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class CurveLoopIterator { 
-  internal object Current;
   public global::Autodesk.Revit.DB.Curve Current { get => throw new NotSupportedException(); }
   public bool MoveNext() => throw new NotSupportedException();
   public void Reset() => throw new NotSupportedException();
@@ -969,9 +1049,13 @@ namespace Autodesk.Revit.DB { partial class CYVEVIAConnectorInfo {
 namespace Autodesk.Revit.DB { partial class CYVEVIACurve { 
   internal CYVEVIACurve() { }
   internal unsafe CYVEVIACurve(global::ControlledDocAccess* p0, global::ElementId* p1) { }
+  internal CYVEVIACurve(object p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class CYVEVIACurveType { 
   internal CYVEVIACurveType() { }
+}}
+namespace Autodesk.Revit.DB { partial class CYVEVIAFamilyConnectorInfo { 
+  internal object m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class CYVEVIASystem { 
   internal CYVEVIASystem() { }
@@ -989,6 +1073,8 @@ namespace Autodesk.Revit.DB { partial class DaylightPortalNode {
 }}
 namespace Autodesk.Revit.DB { partial class DefaultOpenFromCloudCallback { 
   public global::Autodesk.Revit.DB.OpenConflictResult OnOpenConflict(global::Autodesk.Revit.DB.OpenConflictScenario p0) => throw new NotSupportedException();
+  
+  global::Autodesk.Revit.DB.OpenConflictResult global::Autodesk.Revit.DB.IOpenFromCloudCallback.OnOpenConflict(global::Autodesk.Revit.Proxy.DB.OpenConflictScenarioProxy p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Definition { 
   internal static int UnitType;
@@ -1045,6 +1131,10 @@ namespace Autodesk.Revit.DB { partial class DetailNurbSpline {
 }}
 namespace Autodesk.Revit.DB { partial class Dimension { 
   internal unsafe Dimension(global::Autodesk.Revit.DB.ControlledDocAccess* p0, global::ElementId* p1) { }
+  internal Dimension(global::Autodesk.Revit.Proxy.DB.AngularDimensionProxy p0) { }
+  internal Dimension(global::Autodesk.Revit.Proxy.DB.LinearDimensionProxy p0) { }
+  internal Dimension(global::Autodesk.Revit.Proxy.DB.RadialDimensionProxy p0) { }
+  internal Dimension(object p0) { }
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(global::Autodesk.Revit.DB.BuiltInParameter p0) => throw new NotSupportedException();
   internal unsafe void initializeManagedDimension(global::Dimension* p0) => throw new NotSupportedException();
   internal void setElementType(global::Autodesk.Revit.DB.DimensionType p0, string p1) => throw new NotSupportedException();
@@ -1082,42 +1172,58 @@ namespace Autodesk.Revit.DB { partial class DimensionTypeSetIteratorReverse {
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DHandleServerManagedWrapper { 
   internal IDirectContext3DHandleServerManagedWrapper(global::Autodesk.Revit.DB.DirectContext3D.IDirectContext3DHandleServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DHandleServerProxy { 
   public bool CanExecute(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
+  
   public string GetApplicationId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.Outline GetBoundingBox(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ElementId GetHandleId() => throw new NotSupportedException();
+  
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
+  
   public string GetSourceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool Match(global::Autodesk.Revit.DB.ElementId p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  
   public void RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.DB.DisplayStyle p1) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer.RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.Proxy.DB.DisplayStyleProxy p1) => throw new NotSupportedException();
   public bool UseInTransparentPass(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
+  
   public bool UsesHandles() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB.DirectContext3D { partial interface IDirectContext3DServer { 
+  void RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.Proxy.DB.DisplayStyleProxy p1);
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DServerManagedWrapper { 
   internal IDirectContext3DServerManagedWrapper(global::Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer p0) { }
   internal IDirectContext3DServerManagedWrapper() { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DServerProxy { 
   public bool CanExecute(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
+  
   public string GetApplicationId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.Outline GetBoundingBox(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
+  
   public string GetSourceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   internal IDirectContext3DServerProxy() { }
   public void RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.DB.DisplayStyle p1) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer.RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.Proxy.DB.DisplayStyleProxy p1) => throw new NotSupportedException();
   public bool UseInTransparentPass(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
+  
   public bool UsesHandles() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class IndexPrimitive { 
@@ -1125,6 +1231,15 @@ namespace Autodesk.Revit.DB.DirectContext3D { partial class IndexPrimitive {
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class IndexStream { 
   internal IndexStream() { }
+}}
+namespace Autodesk.Revit.DB.DirectContext3D { partial class IndexStreamLine { 
+  internal object m_proxy;
+}}
+namespace Autodesk.Revit.DB.DirectContext3D { partial class IndexStreamPoint { 
+  internal object m_proxy;
+}}
+namespace Autodesk.Revit.DB.DirectContext3D { partial class IndexStreamTriangle { 
+  internal object m_proxy;
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class Vertex { 
   internal Vertex() { }
@@ -1226,12 +1341,14 @@ namespace Autodesk.Revit.DB { partial class EdgeArrayIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class EdgeEndPoint { 
-  internal int NewEdgeEndPointProxy(global::Autodesk.Revit.DB.Edge p0, int p1) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.EdgeEndPointProxy NewEdgeEndPointProxy(global::Autodesk.Revit.DB.Edge p0, int p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class EditScope { 
   internal unsafe EditScope(global::EditScope* p0, bool p1) { }
   internal unsafe EditScope(global::EditScope* p0) { }
   internal EditScope(int p0) { }
+  internal EditScope(global::Autodesk.Revit.Proxy.DB.SketchEditScopeProxy p0) { }
+  internal EditScope(object p0) { }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class AnalyticalDistributionNodePropertyData { 
@@ -1242,6 +1359,22 @@ namespace Autodesk.Revit.DB.Electrical { partial class AnalyticalLoadScenario {
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class AnalyticalPowerDistributableNodeData { 
   internal AnalyticalPowerDistributableNodeData(object p0) { }
+  internal AnalyticalPowerDistributableNodeData(global::Autodesk.Revit.Proxy.DB.AnalyticalBusDataProxy p0) { }
+  internal AnalyticalPowerDistributableNodeData(global::Autodesk.Revit.Proxy.DB.Electrical.AnalyticalPowerSourceDataProxy p0) { }
+  internal AnalyticalPowerDistributableNodeData(global::Autodesk.Revit.Proxy.DB.Electrical.AnalyticalTransferSwitchDataProxy p0) { }
+  internal AnalyticalPowerDistributableNodeData(global::Autodesk.Revit.Proxy.DB.Electrical.AnalyticalTransformerDataProxy p0) { }
+}}
+namespace Autodesk.Revit.DB.Electrical { partial class AnalyticalPowerSourceData { 
+  internal object m_proxy;
+}}
+namespace Autodesk.Revit.DB.Electrical { partial class AnalyticalTransferSwitchData { 
+  internal object m_proxy;
+}}
+namespace Autodesk.Revit.DB.Electrical { partial class AnalyticalTransformerData { 
+  internal object m_proxy;
+}}
+namespace Autodesk.Revit.DB.Electrical { partial class AreaBasedLoadData { 
+  internal object m_proxy;
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class AreaBasedLoadType { 
   internal object m_proxy;
@@ -1352,6 +1485,7 @@ namespace Autodesk.Revit.DB.Electrical { partial class ElectricalSystem {
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class ElectricalSystemSetIterator { 
   internal ElectricalSystemSetIterator(global::Autodesk.Revit.Exceptions.ElectricalSystemSet p0) { }
+  internal ElectricalSystemSetIterator(object p0) { }
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class ElectricalSystemSetIteratorForward { 
   private protected override global::Autodesk.Revit.DB.Electrical.ElectricalSystem fromIterator() => throw new NotSupportedException();
@@ -1378,16 +1512,21 @@ namespace Autodesk.Revit.DB.Electrical { partial class GroundConductorSizeSetIte
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class IAnalyticalCurrentCalculationServerManagedWrapper { 
   internal IAnalyticalCurrentCalculationServerManagedWrapper(global::Autodesk.Revit.DB.Electrical.IAnalyticalCurrentCalculationServer p0) { }
+  internal object m_managedInstance;
   internal void proxyConvert_AnalyticalCurrentCalculationDataProxy_AnalyticalCurrentCalculationData(object p0, ref global::Autodesk.Revit.DB.Electrical.AnalyticalCurrentCalculationData p1) => throw new NotSupportedException();
+  internal void proxyConvert_AnalyticalCurrentCalculationDataProxy_AnalyticalCurrentCalculationData(global::Autodesk.Revit.Proxy.DB.AnalyticalCurrentCalculationDataProxy p0, ref global::Autodesk.Revit.DB.Electrical.AnalyticalCurrentCalculationData p1) => throw new NotSupportedException();
   internal void proxyConvert_DocumentProxy_DocumentPtr(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal void proxyConvert_DocumentProxy_DocumentPtr(object p0, ref object p1) => throw new NotSupportedException();
+  internal void proxyConvert_DocumentProxy_DocumentPtr(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class IAnalyticalCurrentCalculationServerProxy { 
   public bool Calculate(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Electrical.AnalyticalCurrentCalculationData p1) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
+  
   public string GetVendorId() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class InsulationTypeSet { 
@@ -1422,6 +1561,7 @@ namespace Autodesk.Revit.DB.Electrical { partial class TemperatureRatingTypeSetI
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class VoltageTypeSetIterator { 
   internal VoltageTypeSetIterator(global::Autodesk.Revit.DB.Electrical.VoltageTypeSet p0) { }
+  internal VoltageTypeSetIterator(object p0) { }
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class VoltageTypeSetIteratorForward { 
   private protected override global::Autodesk.Revit.DB.Electrical.VoltageType fromIterator() => throw new NotSupportedException();
@@ -1540,6 +1680,53 @@ namespace Autodesk.Revit.DB { partial class Element {
   internal Element(global::ACEComponents.ElementGroup p0) { }
   internal Element() { }
   internal Element(int p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Analysis.RouteAnalysisSettingsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Analysis.HVACLoadTypeProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Analysis.GenericZoneProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.AnalyticalElementProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingYearScheduleProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingDayScheduleProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Architecture.MultistoryStairsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.AnalyticalLoadScenarioProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Electrical.CableTraySettingsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Electrical.ConductorSizesSettingProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.DatumPlaneProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.SSEPointVisibilitySettingsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.SheetCollectionProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.RevisionNumberingSequenceProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.IFCCategoryTemplateProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.IFCParameterTemplateProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.IFCUserDefinedPropertySetProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Analysis.PathOfTravelProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionSettingsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionHandlerProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Structure.RebarCouplerProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Structure.RebarContainerProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Structure.AnalyticalToPhysicalAssociationManagerProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.ViewPositionProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.ViewNavigationToolSettingsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.ColorFillLegendProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.ColorFillSchemeProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Electrical.CableTraySizesProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Electrical.CircuitNamingSchemeProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Electrical.ConduitSettingsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Electrical.ConduitSizeSettingsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Electrical.ElectricalAnalyticalNodeProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Electrical.CircuitNamingSchemeSettingsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.FabricationConfigurationProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.FabricationPartInsulationLiningProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.FabricationPartProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.FabricationServiceSettingsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.ImageInstanceProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.InternalOriginProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Mechanical.CYVEVIAAnalyticalSystemProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Mechanical.ZoneEquipmentProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Mechanical.CYVEVIAHiddenLineSettingsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.MultipleValuesIndicationSettingsProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.NestedFamilyTypeReferenceProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.Mechanical.MechanicalEquipmentSetProxy p0) { }
+  internal Element(global::Autodesk.Revit.Proxy.DB.ParameterElementProxy p0) { }
+  internal Element(object p0) { }
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(object p0) => throw new NotSupportedException();
   protected virtual global::Autodesk.Revit.DB.BoundingBoxXYZ getBoundingBox(global::Autodesk.Revit.DB.View view) => throw new NotSupportedException();
   internal global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Parameter> GetParameters(string p0) => throw new NotSupportedException();
@@ -1577,12 +1764,16 @@ namespace Autodesk.Revit.DB { partial class ElementColorFillType {
 }}
 namespace Autodesk.Revit.DB { partial class ElementComparerById { 
   public global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
+  
+  global::Autodesk.Revit.DB.ElementComparisonResult global::Autodesk.Revit.DB.IElementComparer.Compare(object p0, object p1) => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementComparerByParameter { 
   public global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
+  
+  global::Autodesk.Revit.DB.ElementComparisonResult global::Autodesk.Revit.DB.IElementComparer.Compare(object p0, object p1) => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
@@ -1599,13 +1790,13 @@ namespace Autodesk.Revit.DB { partial class ElementFilter {
   internal unsafe ElementFilter(global::ElementFilter* p0, bool p1) { }
   internal unsafe ElementFilter(global::ElementFilter* p0) { }
   internal ElementFilter() { }
-  internal int getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ElementFilterProxy getProxy() => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementId { 
   internal unsafe ElementId(global::ElementId* p0) { }
   internal ElementId(global::ElementId p0) { }
-  internal int getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ElementIdProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementIdSetFilter { 
   internal object getProxy() => throw new NotSupportedException();
@@ -1632,6 +1823,9 @@ namespace Autodesk.Revit.DB { partial class ElementPhaseStatusFilter {
 namespace Autodesk.Revit.DB { partial class ElementQuickFilter { 
   internal ElementQuickFilter() { }
   internal ElementQuickFilter(int p0) { }
+  internal ElementQuickFilter(global::Autodesk.Revit.Proxy.DB.ElementEpisodeRangeFilterProxy p0) { }
+  internal ElementQuickFilter(global::Autodesk.Revit.Proxy.DB.ElementIdSetFilterProxy p0) { }
+  internal ElementQuickFilter(global::Autodesk.Revit.Proxy.DB.VisibleInViewFilterProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class ElementSet { 
   internal bool getAutoDestruct() => throw new NotSupportedException();
@@ -1668,12 +1862,29 @@ namespace Autodesk.Revit.DB { partial class ElementType {
   internal unsafe ElementType(global::ElementType* p0) { }
   internal unsafe ElementType(global::MasterImportSymbol* p0) { }
   internal ElementType(global::ACEComponents.RbsSystemType p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.Structure.EndTreatmentTypeProxy p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.Architecture.TopographyLinkTypeProxy p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.Architecture.NumberSystemTypeProxy p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionHandlerTypeProxy p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionApprovalTypeProxy p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.Structure.RebarContainerTypeProxy p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.Structure.RebarBendingDetailTypeProxy p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.Electrical.CableTypeProxy p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.CYVEVIAAnalyticalConnectionTypeProxy p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.FabricationPartTypeProxy p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.Mechanical.SystemZoneElementTypeProxy p0) { }
+  internal ElementType(global::Autodesk.Revit.Proxy.DB.Mechanical.MechanicalEquipmentSetTypeProxy p0) { }
+  internal ElementType(object p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class Ellipse { 
   internal unsafe Ellipse(global::GEllipse* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Events { partial class CloudResourceNavigationEventArgs { 
   internal CloudResourceNavigationEventArgs(object p0) { }
+  internal CloudResourceNavigationEventArgs(int p0) { }
+  internal CloudResourceNavigationEventArgs(global::Autodesk.Revit.Proxy.DB.Events.GetFolderContentsRequestedEventArgsProxy p0) { }
+  internal CloudResourceNavigationEventArgs(global::Autodesk.Revit.Proxy.DB.GetHubsRequestedEventArgsProxy p0) { }
+  internal CloudResourceNavigationEventArgs(global::Autodesk.Revit.Proxy.DB.Events.GetProjectsRequestedEventArgsProxy p0) { }
   internal object getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class CreateRelatedFileProgressChangedEventArgs { 
@@ -1681,6 +1892,27 @@ namespace Autodesk.Revit.DB.Events { partial class CreateRelatedFileProgressChan
 }}
 namespace Autodesk.Revit.DB.Events { partial class DataTransferProgressChangedEventArgs { 
   internal object getProxy() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB.Events { partial class DocumentClosedEventArgs { 
+  internal unsafe DocumentClosedEventArgs(global::DocumentClosedEventArgs* p0, bool p1) { }
+}}
+namespace Autodesk.Revit.DB.Events { partial class DocumentCreatedEventArgs { 
+  internal unsafe DocumentCreatedEventArgs(global::DocumentCreatedEventArgs* p0, bool p1) { }
+}}
+namespace Autodesk.Revit.DB.Events { partial class DocumentCreatingEventArgs { 
+  internal unsafe DocumentCreatingEventArgs(global::DocumentCreatingEventArgs* p0, bool p1) { }
+}}
+namespace Autodesk.Revit.DB.Events { partial class DocumentOpenedEventArgs { 
+  internal unsafe DocumentOpenedEventArgs(global::DocumentOpenedEventArgs* p0, bool p1) { }
+}}
+namespace Autodesk.Revit.DB.Events { partial class DocumentOpeningEventArgs { 
+  internal unsafe DocumentOpeningEventArgs(global::DocumentOpeningEventArgs* p0, bool p1) { }
+}}
+namespace Autodesk.Revit.DB.Events { partial class DocumentPrintedEventArgs { 
+  internal unsafe DocumentPrintedEventArgs(global::DocumentPrintedEventArgs* p0, bool p1) { }
+}}
+namespace Autodesk.Revit.DB.Events { partial class DocumentPrintingEventArgs { 
+  internal unsafe DocumentPrintingEventArgs(global::DocumentPrintingEventArgs* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Events { partial class DocumentReadyToSaveToCentralEventArgs { 
   internal object getProxy() => throw new NotSupportedException();
@@ -1694,11 +1926,23 @@ namespace Autodesk.Revit.DB.Events { partial class DocumentReloadingLatestEventA
 namespace Autodesk.Revit.DB.Events { partial class DocumentReloadLatestProgressChangedEventArgs { 
   internal object getProxy() => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB.Events { partial class DocumentSavedEventArgs { 
+  internal unsafe DocumentSavedEventArgs(global::DocumentSavedEventArgs* p0, bool p1) { }
+}}
 namespace Autodesk.Revit.DB.Events { partial class DocumentSaveToCentralProgressChangedEventArgs { 
   internal object getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class DocumentSaveToLocalProgressChangedEventArgs { 
   internal object getProxy() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB.Events { partial class DocumentSavingAsEventArgs { 
+  internal unsafe DocumentSavingAsEventArgs(global::DocumentSavingAsEventArgs* p0, bool p1) { }
+}}
+namespace Autodesk.Revit.DB.Events { partial class DocumentSavingEventArgs { 
+  internal unsafe DocumentSavingEventArgs(global::DocumentSavingEventArgs* p0, bool p1) { }
+}}
+namespace Autodesk.Revit.DB.Events { partial class DocumentWorksharingEnabledEventArgs { 
+  internal unsafe DocumentWorksharingEnabledEventArgs(global::DocumentWorksharingEnabledEventArgs* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Events { partial class ElementTypeDuplicatedEventArgs { 
   internal unsafe ElementTypeDuplicatedEventArgs(global::ElementTypeDuplicatedEventArgs* p0, bool p1) { }
@@ -1779,8 +2023,43 @@ namespace Autodesk.Revit.DB.Events { partial class ValteVioEventArgs {
   internal unsafe ValteVioEventArgs(global::ValteVioEventArgs* p0) { }
   internal ValteVioEventArgs() { }
 }}
+namespace Autodesk.Revit.DB.Events { partial class ValteVioPostDocEventArgs { 
+  internal ValteVioPostDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ViewsExportedByContextEventArgsProxy p0) { }
+  internal ValteVioPostDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ViewExportedEventArgsProxy p0) { }
+  internal ValteVioPostDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.PositionsSavedEventArgsProxy p0) { }
+  internal ValteVioPostDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.LinkedResourceOpenedEventArgsProxy p0) { }
+  internal ValteVioPostDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ExternalDataTypeUpdatedDataSourceIntoDocumentEventArgsProxy p0) { }
+  internal ValteVioPostDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceRemovedFromDocumentEventArgsProxy p0) { }
+  internal ValteVioPostDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceAddedIntoDocumentEventArgsProxy p0) { }
+  internal ValteVioPostDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.DocumentReloadedLatestEventArgsProxy p0) { }
+  internal ValteVioPostDocEventArgs(object p0) { }
+}}
 namespace Autodesk.Revit.DB.Events { partial class ValteVioPostEventArgs { 
   internal ValteVioPostEventArgs(int p0) { }
+  internal ValteVioPostEventArgs(global::Autodesk.Revit.Proxy.DB.Events.DocumentReadyToSaveToCentralEventArgsProxy p0) { }
+  internal ValteVioPostEventArgs() { }
+  internal ValteVioPostEventArgs(object p0) { }
+}}
+namespace Autodesk.Revit.DB.Events { partial class ValteVioPreDocEventArgs { 
+  internal ValteVioPreDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ViewsExportingByContextEventArgsProxy p0) { }
+  internal ValteVioPreDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ViewExportingEventArgsProxy p0) { }
+  internal ValteVioPreDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.LinkedResourceOpeningEventArgsProxy p0) { }
+  internal ValteVioPreDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ExternalDataTypeUpdatingDataSourceIntoDocumentEventArgsProxy p0) { }
+  internal ValteVioPreDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ExternalDataTypeServerFailureResolutionExecutingEventArgsProxy p0) { }
+  internal ValteVioPreDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceRemovingFromDocumentEventArgsProxy p0) { }
+  internal ValteVioPreDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceAddingIntoDocumentEventArgsProxy p0) { }
+  internal ValteVioPreDocEventArgs(global::Autodesk.Revit.Proxy.DB.Events.DocumentReloadingLatestEventArgsProxy p0) { }
+  internal ValteVioPreDocEventArgs(object p0) { }
+}}
+namespace Autodesk.Revit.DB.Events { partial class ValteVioPreEventArgs { 
+  internal ValteVioPreEventArgs(global::Autodesk.Revit.Proxy.DB.Events.LoadLinkExceptionEventArgsProxy p0) { }
+  internal ValteVioPreEventArgs() { }
+}}
+namespace Autodesk.Revit.DB.Events { partial class ValteVioSingleEventArgs { 
+  internal ValteVioSingleEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ExtendedApiToConfigureEventArgsProxy p0) { }
+  internal ValteVioSingleEventArgs(global::Autodesk.Revit.Proxy.DB.Events.WorksharedOperationProgressChangedEventArgsProxy p0) { }
+  internal ValteVioSingleEventArgs(global::Autodesk.Revit.Proxy.DB.Events.ProjectBrowserDataChangedEventArgsProxy p0) { }
+  internal ValteVioSingleEventArgs(object p0) { }
 }}
 namespace Autodesk.Revit.DB.Events { partial class ViewExportedEventArgs { 
   internal object getProxy() => throw new NotSupportedException();
@@ -1819,7 +2098,6 @@ namespace Autodesk.Revit.DB { partial class ExportFontTable {
   internal global::Autodesk.Revit.DB.ExportFontTableIterator GetExportFontTableIteratorInternal() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExportFontTableIterator { 
-  internal object Current;
   public global::System.Collections.Generic.KeyValuePair<global::Autodesk.Revit.DB.ExportFontKey, global::Autodesk.Revit.DB.ExportFontInfo> Current { get => throw new NotSupportedException(); }
   public bool MoveNext() => throw new NotSupportedException();
   public void Reset() => throw new NotSupportedException();
@@ -1836,7 +2114,6 @@ namespace Autodesk.Revit.DB { partial class ExportLayerTable {
   internal global::Autodesk.Revit.DB.ExportLayerTableIterator GetExportLayerTableIteratorInternal() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExportLayerTableIterator { 
-  internal object Current;
   public global::System.Collections.Generic.KeyValuePair<global::Autodesk.Revit.DB.ExportLayerKey, global::Autodesk.Revit.DB.ExportLayerInfo> Current { get => throw new NotSupportedException(); }
   public bool MoveNext() => throw new NotSupportedException();
   public void Reset() => throw new NotSupportedException();
@@ -1845,7 +2122,6 @@ namespace Autodesk.Revit.DB { partial class ExportLinetypeTable {
   internal global::Autodesk.Revit.DB.ExportLinetypeTableIterator GetExportLinetypeTableIteratorInternal() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExportLinetypeTableIterator { 
-  internal object Current;
   public global::System.Collections.Generic.KeyValuePair<global::Autodesk.Revit.DB.ExportLinetypeKey, global::Autodesk.Revit.DB.ExportLinetypeInfo> Current { get => throw new NotSupportedException(); }
   public bool MoveNext() => throw new NotSupportedException();
   public void Reset() => throw new NotSupportedException();
@@ -1934,8 +2210,11 @@ namespace Autodesk.Revit.DB.ExternalService { partial class IExternalDataProxy {
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IExternalServerManagedWrapper { 
   internal void ConvertToProxy(global::Autodesk.Revit.DB.ExternalService.ExternalServiceId p0, ref object p1) => throw new NotSupportedException();
+  internal void ConvertToProxy(global::Autodesk.Revit.DB.ExternalService.ExternalServiceId p0, ref global::Autodesk.Revit.Proxy.DB.ExternalServiceIdProxy p1) => throw new NotSupportedException();
   internal IExternalServerManagedWrapper() { }
   internal IExternalServerManagedWrapper(global::Autodesk.Revit.DB.Structure.IStructuralSectionsServer p0) { }
+  internal IExternalServerManagedWrapper(object p0) { }
+  internal IExternalServerManagedWrapper(global::Autodesk.Revit.DB.BackgroundProcessTask.IBackgroundProcessTaskServer p0) { }
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IExternalServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -1954,6 +2233,25 @@ namespace Autodesk.Revit.DB.ExternalService { partial class IExternalServerProxy
   internal IExternalServerProxy(global::Autodesk.Revit.DB.IModelAccessValidationServerNativeWrapper p0) { }
   internal unsafe IExternalServerProxy(global::IExternalServer* p0, bool p1) { }
   internal IExternalServerProxy() { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.IExternalParameterServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.Structure.IRebarSpliceServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.Structure.ISteelConnectionsServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.Structure.IModifyConnectionParametersServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.Structure.IFramingProfileServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.Structure.IRebarUpdateServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.DB.IConnectionTypeChangedServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.Architecture.IWallPlacementPostProcessingServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.DB.IAnalyticalCurrentCalculationServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.DirectContext3D.IDirectContext3DServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.DB.Geolocation.Services.IGeolocationServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.DB.ICloudExternalServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.ICloudModelUIServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.DB.ICustomFieldServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.IEntitlementExternalServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.DB.IAlignmentServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.IForgeSchemaServerNativeWrapper p0) { }
+  internal IExternalServerProxy(global::Autodesk.Revit.Proxy.DB.IGeometryAugmentationServerNativeWrapper p0) { }
+  internal IExternalServerProxy(object p0) { }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial interface IExternalService { 
@@ -1968,10 +2266,12 @@ namespace Autodesk.Revit.DB.ExternalService { partial interface IExternalService
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IExternalServiceManagedWrapper { 
   internal void ConvertDocumentProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal void ConvertDocumentProxyFromProxy(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal void ConvertIExternalDataBase_FromProxy(global::Autodesk.Revit.DB.ExternalService.IExternalDataBase p0, ref global::Autodesk.Revit.DB.ExternalService.IExternalData p1) => throw new NotSupportedException();
   internal void ConvertIExternalServerBase_FromProxy(global::Autodesk.Revit.DB.IExternalServerBase p0, ref global::Autodesk.Revit.DB.ExternalService.IExternalServer p1) => throw new NotSupportedException();
   internal void ConvertIListGuidToManaged(global::System.Collections.Generic.IList<global::System.Guid> p0, ref global::System.Collections.Generic.IList<global::System.Guid> p1, bool p2, bool p3) => throw new NotSupportedException();
   internal void ConvertToProxy(global::Autodesk.Revit.DB.ExternalService.ExternalServiceId p0, ref object p1) => throw new NotSupportedException();
+  internal void ConvertToProxy(global::Autodesk.Revit.DB.ExternalService.ExternalServiceId p0, ref global::Autodesk.Revit.Proxy.DB.ExternalServiceIdProxy p1) => throw new NotSupportedException();
   internal IExternalServiceManagedWrapper() { }
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IExternalServiceProxy { 
@@ -1996,6 +2296,7 @@ namespace Autodesk.Revit.DB.ExternalService { partial class IMultiServerServiceD
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IMultiServerServiceManagedWrapper { 
   internal void ConvertDocumentProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal void ConvertDocumentProxyFromProxy(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal void ConvertIExternalDataBase_FromProxy(global::Autodesk.Revit.DB.ExternalService.IExternalDataBase p0, ref global::Autodesk.Revit.DB.ExternalService.IExternalData p1) => throw new NotSupportedException();
   internal void ConvertIExternalServerBase_FromProxy(global::Autodesk.Revit.DB.IExternalServerBase p0, ref global::Autodesk.Revit.DB.ExternalService.IExternalServer p1) => throw new NotSupportedException();
   internal IMultiServerServiceManagedWrapper(global::Autodesk.Revit.DB.ExternalService.IMultiServerService p0) { }
@@ -2003,6 +2304,7 @@ namespace Autodesk.Revit.DB.ExternalService { partial class IMultiServerServiceM
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IMultiServerServiceProxy { 
   public bool CanExecute(global::Autodesk.Revit.DB.ExternalService.IExternalServer p0, global::Autodesk.Revit.DB.Document p1, global::Autodesk.Revit.DB.ExternalService.IExternalData p2) => throw new NotSupportedException();
+  
   public bool Execute(global::Autodesk.Revit.DB.ExternalService.IExternalServer p0, global::Autodesk.Revit.DB.Document p1, global::Autodesk.Revit.DB.ExternalService.IExternalData p2) => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
@@ -2018,6 +2320,7 @@ namespace Autodesk.Revit.DB.ExternalService { partial class ISingleServerService
 }}
 namespace Autodesk.Revit.DB { partial class ExternalUtils { 
   internal static global::Autodesk.Revit.DB.View GetActualItem(object p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.DB.View GetActualItem(global::Autodesk.Revit.Proxy.DB.ViewProxy p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Extrusion { 
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(global::Autodesk.Revit.DB.BuiltInParameter p0) => throw new NotSupportedException();
@@ -2054,6 +2357,10 @@ namespace Autodesk.Revit.DB { partial class FaceAPIUtils {
 }}
 namespace Autodesk.Revit.DB { partial class FaceDetailNode { 
   internal FaceDetailNode(object p0) { }
+  internal FaceDetailNode(global::Autodesk.Revit.Proxy.DB.FaceEdgeNodeProxy p0) { }
+  internal FaceDetailNode(global::Autodesk.Revit.Proxy.DB.FaceSilhouetteNodeProxy p0) { }
+  internal FaceDetailNode(global::FaceSilhouetteNodeProxy p0) { }
+  internal FaceDetailNode(global::FaceEdgeNodeProxy p0) { }
   internal object m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class FaceEdgeNode { 
@@ -2093,6 +2400,9 @@ namespace Autodesk.Revit.DB { partial class FailureMessageKey {
 namespace Autodesk.Revit.DB { partial class FailureResolution { 
   internal unsafe FailureResolution(global::FailureResolution* p0, bool p1) { }
   internal unsafe FailureResolution(global::FailureResolution* p0) { }
+  internal FailureResolution(global::Autodesk.Revit.Proxy.DB.Structure.AcceptImportedElementsProxy p0) { }
+  internal FailureResolution(global::Autodesk.Revit.Proxy.DB.DisableAnalyticalModelCBProxy p0) { }
+  internal FailureResolution(object p0) { }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FailuresAccessor { 
@@ -2104,6 +2414,7 @@ namespace Autodesk.Revit.DB { partial class Family {
 }}
 namespace Autodesk.Revit.DB { partial class FamilyInstance { 
   internal FamilyInstance() { }
+  internal FamilyInstance(global::Autodesk.Revit.Proxy.DB.MullionProxy p0) { }
   internal unsafe global::FamilyInstance* getFamilyInstance() => throw new NotSupportedException();
   internal void setElementType(global::Autodesk.Revit.DB.FamilySymbol p0, string p1) => throw new NotSupportedException();
 }}
@@ -2156,6 +2467,13 @@ namespace Autodesk.Revit.DB { partial class FamilyTypeSetIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class FDXBaseExportOptions { 
   internal FDXBaseExportOptions() { }
+  internal object getProxy() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FDXExportOptions { 
+  internal object getProxy() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FDXJSONExportOptions { 
+  internal object getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FillGrid { 
   internal unsafe FillGrid(global::FillGrid* p0, bool p1) { }
@@ -2172,6 +2490,7 @@ namespace Autodesk.Revit.DB { partial class FilterableValueProvider {
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FilterDoubleRule { 
+  public void Dispose() => throw new NotSupportedException();
   internal unsafe FilterDoubleRule(global::FilterDoubleRule* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class FilteredElementCollector { 
@@ -2214,12 +2533,31 @@ namespace Autodesk.Revit.DB { partial class FilterGlobalParameterAssociationRule
 namespace Autodesk.Revit.DB { partial class FilterIntegerRule { 
   internal unsafe FilterIntegerRule(global::FilterIntegerRule* p0, bool p1) { }
 }}
+namespace Autodesk.Revit.DB { partial class FilterInverseRule { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterNumericEquals { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterNumericGreater { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterNumericGreaterOrEqual { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterNumericLess { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterNumericLessOrEqual { 
+  public void Dispose() => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.DB { partial class FilterNumericRuleEvaluator { 
   internal unsafe FilterNumericRuleEvaluator(global::FilterNumericRuleEvaluator* p0, bool p1) { }
   internal unsafe FilterNumericRuleEvaluator(global::FilterNumericRuleEvaluator* p0) { }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FilterNumericValueRule { 
+  public void Dispose() => throw new NotSupportedException();
   internal unsafe FilterNumericValueRule(global::FilterNumericValueRule* p0, bool p1) { }
   internal FilterNumericValueRule() { }
 }}
@@ -2227,9 +2565,36 @@ namespace Autodesk.Revit.DB { partial class FilterRule {
   internal unsafe FilterRule(global::FilterRule* p0, bool p1) { }
   internal unsafe FilterRule(global::FilterRule* p0) { }
   internal FilterRule() { }
+  internal FilterRule(global::Autodesk.Revit.Proxy.DB.ParameterValuePresenceRuleProxy p0) { }
+  internal FilterRule(object p0) { }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB { partial class FilterStringBeginsWith { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterStringContains { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterStringEndsWith { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterStringEquals { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterStringGreater { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterStringGreaterOrEqual { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterStringLess { 
+  public void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class FilterStringLessOrEqual { 
+  public void Dispose() => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.DB { partial class FilterStringRule { 
+  public void Dispose() => throw new NotSupportedException();
   internal unsafe FilterStringRule(global::FilterStringRule* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class FilterStringRuleEvaluator { 
@@ -2238,6 +2603,7 @@ namespace Autodesk.Revit.DB { partial class FilterStringRuleEvaluator {
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FilterValueRule { 
+  public void Dispose() => throw new NotSupportedException();
   internal FilterValueRule() { }
 }}
 namespace Autodesk.Revit.DB { partial class Floor { 
@@ -2285,6 +2651,10 @@ namespace Autodesk.Revit.DB { partial class GenericForm {
   internal GenericForm() { }
   internal object getProxy() => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB { partial class GenericFormSet { 
+  internal bool getAutoDestruct() => throw new NotSupportedException();
+  internal void setAutoDestruct(bool p0) => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.DB { partial class GenericFormSetIterator { 
   internal GenericFormSetIterator(global::Autodesk.Revit.DB.GenericFormSet p0) { }
 }}
@@ -2300,16 +2670,29 @@ namespace Autodesk.Revit.DB { partial class GenericFormSetIteratorReverse {
 }}
 namespace Autodesk.Revit.DB.Geolocation.Services { partial class ICreateGeolocationServerManagedWrapper { 
   internal ICreateGeolocationServerManagedWrapper(global::Autodesk.Revit.DB.Geolocation.Services.ICreateGeolocationServer p0) { }
+  internal object m_managedInstance;
   internal void proxyConvert_AdvancedGeolocationDataProxy_AdvancedGeolocationData(object p0, ref global::Autodesk.Revit.DB.Geolocation.Services.AdvancedGeolocationData p1) => throw new NotSupportedException();
+  internal void proxyConvert_AdvancedGeolocationDataProxy_AdvancedGeolocationData(object p0, ref object p1) => throw new NotSupportedException();
+  internal void proxyConvert_AdvancedGeolocationDataProxy_AdvancedGeolocationData(global::Autodesk.Revit.Proxy.DB.Geolocation.Services.AdvancedGeolocationDataProxy p0, ref global::Autodesk.Revit.DB.Geolocation.Services.AdvancedGeolocationData p1) => throw new NotSupportedException();
   internal void proxyConvert_BasicGeolocationDataProxy_BasicGeolocationData(object p0, ref global::Autodesk.Revit.DB.Geolocation.Services.BasicGeolocationData p1) => throw new NotSupportedException();
+  internal void proxyConvert_BasicGeolocationDataProxy_BasicGeolocationData(object p0, ref object p1) => throw new NotSupportedException();
+  internal void proxyConvert_BasicGeolocationDataProxy_BasicGeolocationData(global::Autodesk.Revit.Proxy.DB.Geolocation.Services.BasicGeolocationDataProxy p0, ref global::Autodesk.Revit.DB.Geolocation.Services.BasicGeolocationData p1) => throw new NotSupportedException();
   internal void proxyConvert_DerivedGeolocationDataProxy_DerivedGeolocationData(object p0, ref global::Autodesk.Revit.DB.Geolocation.Services.DerivedGeolocationData p1) => throw new NotSupportedException();
+  internal void proxyConvert_DerivedGeolocationDataProxy_DerivedGeolocationData(object p0, ref object p1) => throw new NotSupportedException();
+  internal void proxyConvert_DerivedGeolocationDataProxy_DerivedGeolocationData(global::Autodesk.Revit.Proxy.DB.Geolocation.DerivedGeolocationDataProxy p0, ref global::Autodesk.Revit.DB.Geolocation.Services.DerivedGeolocationData p1) => throw new NotSupportedException();
   internal void proxyConvert_EngineeringGeolocationDataProxy_EngineeringGeolocationData(object p0, ref global::Autodesk.Revit.DB.Geolocation.Services.EngineeringGeolocationData p1) => throw new NotSupportedException();
+  internal void proxyConvert_EngineeringGeolocationDataProxy_EngineeringGeolocationData(object p0, ref object p1) => throw new NotSupportedException();
+  internal void proxyConvert_EngineeringGeolocationDataProxy_EngineeringGeolocationData(global::Autodesk.Revit.Proxy.DB.Geolocation.EngineeringGeolocationDataProxy p0, ref global::Autodesk.Revit.DB.Geolocation.Services.EngineeringGeolocationData p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Geolocation.Services { partial class ICreateGeolocationServerProxy { 
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError CreateAdvancedGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.AdvancedGeolocationData p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError CreateBasicGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.BasicGeolocationData p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError CreateDerivedGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.DerivedGeolocationData p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError CreateEngineeringGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.EngineeringGeolocationData p0) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
@@ -2320,6 +2703,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services { partial class ICreateGeolocat
 namespace Autodesk.Revit.DB.Geolocation.Services { partial class IGeolocationServerManagedWrapper { 
   internal IGeolocationServerManagedWrapper(global::Autodesk.Revit.DB.Geolocation.Services.IGeolocationServer p0) { }
   internal IGeolocationServerManagedWrapper() { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Geolocation.Services { partial class IGeolocationServerProxy { 
   internal object getProxy() => throw new NotSupportedException();
@@ -2327,6 +2711,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services { partial class IGeolocationSer
 }}
 namespace Autodesk.Revit.DB.Geolocation.Services { partial class ILoadGeolocationServerManagedWrapper { 
   internal ILoadGeolocationServerManagedWrapper(global::Autodesk.Revit.DB.Geolocation.Services.ILoadGeolocationServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Geolocation.Services { partial class ILoadGeolocationServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -2336,7 +2721,9 @@ namespace Autodesk.Revit.DB.Geolocation.Services { partial class ILoadGeolocatio
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError LoadDerivedGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.LoadGeolocationData p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError LoadGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.LoadGeolocationData p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial class GeomCombination { 
   internal unsafe GeomCombination(global::FamilyGeomCombination* p0, bool p1) { }
@@ -2367,6 +2754,7 @@ namespace Autodesk.Revit.DB { partial class GeometryObject {
   internal global::Autodesk.Revit.DB.Reference getReferenceForAPIUser() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.GeometryElement getTransformedGeometry(global::Autodesk.Revit.DB.Transform p0, bool p1) => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.GeometryElement getTransformedGeometry(int p0, bool p1) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.DB.GeometryElement getTransformedGeometry(object p0, bool p1) => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.Material InternalMaterialElement;
   internal void setBackwardReference(global::Autodesk.Revit.DB.GeometryElement p0) => throw new NotSupportedException();
 }}
@@ -2423,19 +2811,27 @@ namespace Autodesk.Revit.DB { partial class Group {
 }}
 namespace Autodesk.Revit.DB { partial class GroupNode { 
   internal GroupNode() { }
+  internal GroupNode(global::Autodesk.Revit.Proxy.DB.SolidNodeProxy p0) { }
+  internal GroupNode(object p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class GroupSetIterator { 
   internal GroupSetIterator(global::Autodesk.Revit.DB.GroupSet p0) { }
+  internal GroupSetIterator(object p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class GroupSetIteratorForward { 
+  internal unsafe global::Native.Layouts.NativeGroupSetBase* container() => throw new NotSupportedException();
   private protected override global::Autodesk.Revit.DB.Group fromIterator() => throw new NotSupportedException();
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class GroupSetIteratorReverse { 
+  internal unsafe global::Native.Layouts.NativeGroupSetBase* container() => throw new NotSupportedException();
   private protected override global::Autodesk.Revit.DB.Group fromIterator() => throw new NotSupportedException();
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class GuidEnum { 
+  internal GuidEnum(global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskTypeProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class HasNoValueFilterRule { 
   internal object getProxy() => throw new NotSupportedException();
@@ -2457,21 +2853,30 @@ namespace Autodesk.Revit.DB { partial class HostObjAttributes {
   internal object getProxy() => throw new NotSupportedException();
   internal HostObjAttributes() { }
   internal unsafe HostObjAttributes(global::ControlledDocAccess* p0, global::ElementId* p1) { }
+  internal HostObjAttributes(global::Autodesk.Revit.Proxy.ToposolidTypeProxy p0) { }
+  internal HostObjAttributes(global::Autodesk.Revit.Proxy.DB.WallFoundationTypeProxy p0) { }
+  internal HostObjAttributes(object p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class HostObject { 
   internal HostObject() { }
+  internal HostObject(global::Autodesk.Revit.Proxy.DB.WallFoundationProxy p0) { }
+  internal HostObject(global::Autodesk.Revit.Proxy.DB.FaceToposolidProxy p0) { }
+  internal HostObject(object p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class IATFGeometrySerializationIdConverterManagedWrapper { 
   internal void ConvertElementIdProxyToNativeObject(object p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  internal void ConvertElementIdProxyToNativeObject(global::Autodesk.Revit.Proxy.DB.ElementIdProxy p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IATFGeometrySerializationIdConverterNativeWrapper { 
   internal int Dispose() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IATFGeometrySerializationIdConverterProxy { 
   public string GetExternalId(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial class IATFTranslationServerManagedWrapper { 
   internal IATFTranslationServerManagedWrapper(global::Autodesk.Revit.DB.IATFTranslationServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class IATFTranslationServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -2482,9 +2887,11 @@ namespace Autodesk.Revit.DB { partial class IATFTranslationServerProxy {
   public string GetVendorId() => throw new NotSupportedException();
   public bool Translate(global::ATFTranslationServiceGeometryData p0) => throw new NotSupportedException();
   public bool Translate(global::Autodesk.Revit.DB.ATFTranslationServiceData p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial class IAXMImporterServerManagedWrapper { 
   internal IAXMImporterServerManagedWrapper(global::Autodesk.Revit.DB.IAXMImporterServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class IAXMImporterServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -2494,6 +2901,7 @@ namespace Autodesk.Revit.DB { partial class IAXMImporterServerProxy {
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool ImportAXM(global::Autodesk.Revit.AXMImporterServiceData p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial interface ICentralLockedCallback { 
   bool ShouldWaitForLockAvailability();
@@ -2504,23 +2912,30 @@ namespace Autodesk.Revit.DB { partial class ICentralLockedCallbackProxy {
 }}
 namespace Autodesk.Revit.DB { partial class ICloudExternalServerManagedWrapper { 
   internal ICloudExternalServerManagedWrapper(global::Autodesk.Revit.DB.ICloudExternalServer p0) { }
+  internal object m_managedInstance;
   internal void proxyConvert_CloudProjectInfoProxy_CloudProjectInfo(object p0, ref global::Autodesk.Revit.CloudProjectInfo p1) => throw new NotSupportedException();
+  internal void proxyConvert_CloudProjectInfoProxy_CloudProjectInfo(global::Autodesk.Revit.Proxy.CloudProjectInfoProxy p0, ref global::Autodesk.Revit.CloudProjectInfo p1) => throw new NotSupportedException();
   internal void proxyConvert_DocumentProxy_DocumentPtr(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal void proxyConvert_DocumentProxy_DocumentPtr(object p0, ref object p1) => throw new NotSupportedException();
+  internal void proxyConvert_DocumentProxy_DocumentPtr(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal void proxyConvert_IDictionary_string_string_ClsParam(global::System.Collections.Generic.IDictionary<string, string> p0, ref global::System.Collections.Generic.IDictionary<string, string> p1, global::_api_publictype_tag_idictionary p2) => throw new NotSupportedException();
   internal void proxyConvert_IList_CloudHub_ClsParam(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeDM.CloudHub> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal void proxyConvert_IList_CloudProject_ClsParam(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeDM.CloudProject> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal void proxyConvert_IList_string_ClsParam(global::System.Collections.Generic.IList<string> p0, ref global::System.Collections.Generic.IList<string> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal void proxyConvert_ModelPathProxy_ModelPath(object p0, ref global::Autodesk.Revit.DB.ModelPath p1) => throw new NotSupportedException();
+  internal void proxyConvert_ModelPathProxy_ModelPath(global::Autodesk.Revit.Proxy.DB.ModelPathProxy p0, ref global::Autodesk.Revit.DB.ModelPath p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ICloudExternalServerProxy { 
   public bool EnsureGatewayClientInitialized() => throw new NotSupportedException();
   public void Execute(global::Autodesk.Revit.CloudProjectInfo p0) => throw new NotSupportedException();
+  
   public global::System.Collections.Generic.IDictionary<string, string> GetCloudGUIDsByCloudModelInfo(string p0, string p1, string p2, string p3) => throw new NotSupportedException();
   public void GetCloudModelInfo(bool p0, string p1, global::System.Guid p2, global::System.Guid p3, out string p4, out string p5, out string p6, out string p7, out string p8, out string p9) => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeDM.CloudHub> GetHubs() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   public void GetProjectInfoFromFolderLocationInformation(string p0, string p1, global::Autodesk.Revit.CloudProjectInfo p2) => throw new NotSupportedException();
+  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeDM.CloudProject> GetProjects(string p0, string p1) => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Collections.Generic.IList<string> GetRegions() => throw new NotSupportedException();
@@ -2530,9 +2945,11 @@ namespace Autodesk.Revit.DB { partial class ICloudExternalServerProxy {
   public bool HasCloudModelAccounts() => throw new NotSupportedException();
   public bool IsValidUrn(string p0) => throw new NotSupportedException();
   public void PublishModel(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ModelPath p1) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial class ICloudModelUIServerManagedWrapper { 
   internal ICloudModelUIServerManagedWrapper(global::Autodesk.Revit.DB.ICloudModelUIServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class ICloudModelUIServerProxy { 
   public bool EnsureToEnableCloudWorksharing() => throw new NotSupportedException();
@@ -2546,19 +2963,25 @@ namespace Autodesk.Revit.DB { partial class ICloudModelUIServerProxy {
 }}
 namespace Autodesk.Revit.DB { partial class ICustomFieldPropertiesProxy { 
   public bool AreEqualTo(global::Autodesk.Revit.DB.ICustomFieldProperties p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial class ICustomFieldPropertiesServer { 
   internal static global::Wrapper_Result _wrapper_;
 }}
 namespace Autodesk.Revit.DB { partial class ICustomFieldServerManagedWrapper { 
   internal ICustomFieldServerManagedWrapper(global::Autodesk.Revit.DB.ICustomFieldServer p0) { }
+  internal global::Autodesk.Revit.DB.ICustomFieldServer m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class ICustomFieldServerProxy { 
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldGraphics> GetCustomFieldGraphics(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldOneRowData> p0, global::Autodesk.Revit.DB.ScheduleField p1) => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.CustomFieldInformation GetCustomFieldInformation() => throw new NotSupportedException();
+  
+  
   public global::Autodesk.Revit.DB.CustomFieldNecessaryData GetCustomFieldNecessaryData(global::Autodesk.Revit.DB.ScheduleField p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.ICustomFieldProperties GetCustomFieldProperties(global::Autodesk.Revit.DB.ScheduleField p0) => throw new NotSupportedException();
+  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldValue> GetCustomFieldValue(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldOneRowData> p0, global::Autodesk.Revit.DB.ScheduleField p1) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
@@ -2566,12 +2989,20 @@ namespace Autodesk.Revit.DB { partial class ICustomFieldServerProxy {
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public void InitializeCustomFieldData(global::Autodesk.Revit.DB.ScheduleField p0) => throw new NotSupportedException();
+  
   public void SetCustomFieldProperties(global::Autodesk.Revit.DB.ICustomFieldProperties p0, global::Autodesk.Revit.DB.ScheduleField p1) => throw new NotSupportedException();
+  
   public string ValidateCustomFieldProperties(global::Autodesk.Revit.DB.ICustomFieldProperties p0, global::Autodesk.Revit.DB.ScheduleField p1) => throw new NotSupportedException();
+  
+}}
+namespace Autodesk.Revit.DB { partial interface IDataConversionMonitor { 
+  bool ProcessMessage(global::Autodesk.Revit.Proxy.DB.DataExchangeMessageIdProxy p0, global::Autodesk.Revit.Proxy.DB.DataExchangeMessageSeverityProxy p1, global::System.Collections.Generic.IList<string> p2);
 }}
 namespace Autodesk.Revit.DB { partial class IDataConversionMonitorProxy { 
-  public global::Autodesk.Revit.DB.DataExchangeMessageVerbosity GetVerbosity() => throw new NotSupportedException();
+  
   public bool ProcessMessage(global::Autodesk.Revit.DB.DataExchangeMessageId p0, global::Autodesk.Revit.DB.DataExchangeMessageSeverity p1, global::System.Collections.Generic.IList<string> p2) => throw new NotSupportedException();
+  
+  bool global::Autodesk.Revit.DB.IDataConversionMonitor.ProcessMessage(global::Autodesk.Revit.Proxy.DB.DataExchangeMessageIdProxy p0, global::Autodesk.Revit.Proxy.DB.DataExchangeMessageSeverityProxy p1, global::System.Collections.Generic.IList<string> p2) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial interface IDuplicateTypeNamesHandler { 
   global::Autodesk.Revit.DB.DuplicateTypeAction OnDuplicateTypeNamesFound(global::Autodesk.Revit.DB.DuplicateTypeNamesHandlerArgs p0);
@@ -2582,12 +3013,15 @@ namespace Autodesk.Revit.DB { partial class IDuplicateTypeNamesHandlerProxy {
 }}
 namespace Autodesk.Revit.DB { partial interface IElementComparer { 
   global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1);
+  global::Autodesk.Revit.DB.ElementComparisonResult Compare(object p0, object p1);
   string GetDescription();
   global::System.Guid GetId();
   string GetName();
 }}
 namespace Autodesk.Revit.DB { partial class IElementComparerProxy { 
   public global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
+  
+  global::Autodesk.Revit.DB.ElementComparisonResult global::Autodesk.Revit.DB.IElementComparer.Compare(object p0, object p1) => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
@@ -2595,6 +3029,7 @@ namespace Autodesk.Revit.DB { partial class IElementComparerProxy {
 }}
 namespace Autodesk.Revit.DB { partial class IEntitlementExternalServerManagedWrapper { 
   internal IEntitlementExternalServerManagedWrapper(global::Autodesk.Revit.DB.IEntitlementExternalServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class IEntitlementExternalServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -2633,26 +3068,35 @@ namespace Autodesk.Revit.DB { partial class IExportContext2DProxy {
   internal object getProxy() => throw new NotSupportedException();
   public bool IsCanceled() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnCurve(global::Autodesk.Revit.DB.CurveNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnElementBegin(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnElementBegin2D(global::Autodesk.Revit.DB.ElementNode p0) => throw new NotSupportedException();
+  
   public void OnElementEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public void OnElementEnd2D(global::Autodesk.Revit.DB.ElementNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceBegin(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceEdge2D(global::Autodesk.Revit.DB.FaceEdgeNode p0) => throw new NotSupportedException();
+  
   public void OnFaceEnd(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceSilhouette2D(global::Autodesk.Revit.DB.FaceSilhouetteNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnInstanceBegin(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   public void OnInstanceEnd(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   public void OnLight(global::Autodesk.Revit.DB.LightNode p0) => throw new NotSupportedException();
   public void OnLineSegment(global::Autodesk.Revit.DB.LineSegment p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnLinkBegin(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnLinkEnd(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnMaterial(global::Autodesk.Revit.DB.MaterialNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnPolyline(global::Autodesk.Revit.DB.PolylineNode p0) => throw new NotSupportedException();
+  
   public void OnPolylineSegments(global::Autodesk.Revit.DB.PolylineSegments p0) => throw new NotSupportedException();
+  
   public void OnPolymesh(global::Autodesk.Revit.DB.PolymeshTopology p0) => throw new NotSupportedException();
   public void OnRPC(global::Autodesk.Revit.DB.RPCNode p0) => throw new NotSupportedException();
   public void OnText(global::Autodesk.Revit.DB.TextNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnViewBegin(global::Autodesk.Revit.DB.ViewNode p0) => throw new NotSupportedException();
   public void OnViewEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public bool Start() => throw new NotSupportedException();
@@ -2667,6 +3111,7 @@ namespace Autodesk.Revit.DB { partial class IExportContextBaseProxy {
   internal IExportContextBaseProxy() { }
   public bool IsCanceled() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnCurve(global::Autodesk.Revit.DB.CurveNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnElementBegin(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public void OnElementEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceBegin(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
@@ -2675,20 +3120,57 @@ namespace Autodesk.Revit.DB { partial class IExportContextBaseProxy {
   public void OnInstanceEnd(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   public void OnLight(global::Autodesk.Revit.DB.LightNode p0) => throw new NotSupportedException();
   public void OnLineSegment(global::Autodesk.Revit.DB.LineSegment p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnLinkBegin(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnLinkEnd(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnMaterial(global::Autodesk.Revit.DB.MaterialNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnPolyline(global::Autodesk.Revit.DB.PolylineNode p0) => throw new NotSupportedException();
+  
   public void OnPolylineSegments(global::Autodesk.Revit.DB.PolylineSegments p0) => throw new NotSupportedException();
+  
   public void OnPolymesh(global::Autodesk.Revit.DB.PolymeshTopology p0) => throw new NotSupportedException();
   public void OnRPC(global::Autodesk.Revit.DB.RPCNode p0) => throw new NotSupportedException();
   public void OnText(global::Autodesk.Revit.DB.TextNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnViewBegin(global::Autodesk.Revit.DB.ViewNode p0) => throw new NotSupportedException();
   public void OnViewEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public bool Start() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IExportContextManagedWrapper { 
   internal IExportContextManagedWrapper() { }
+  public global::Autodesk.Revit.DB.RenderNodeAction OnCurve(global::Autodesk.Revit.DB.CurveNode p0) => throw new NotSupportedException();
+  
+  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnElementBegin(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.IExportContext.OnElementEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
+  
+  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnFaceBegin(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.IExportContext.OnFaceEnd(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
+  
+  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnInstanceBegin(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.IExportContext.OnInstanceEnd(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.IExportContext.OnLight(global::Autodesk.Revit.DB.LightNode p0) => throw new NotSupportedException();
+  public void OnLineSegment(global::Autodesk.Revit.DB.LineSegment p0) => throw new NotSupportedException();
+  
+  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnLinkBegin(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.IExportContext.OnLinkEnd(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.IExportContext.OnMaterial(global::Autodesk.Revit.DB.MaterialNode p0) => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.RenderNodeAction OnPolyline(global::Autodesk.Revit.DB.PolylineNode p0) => throw new NotSupportedException();
+  public void OnPolylineSegments(global::Autodesk.Revit.DB.PolylineSegments p0) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.IExportContext.OnPolymesh(global::Autodesk.Revit.DB.PolymeshTopology p0) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.IExportContext.OnRPC(global::Autodesk.Revit.DB.RPCNode p0) => throw new NotSupportedException();
+  public void OnText(global::Autodesk.Revit.DB.TextNode p0) => throw new NotSupportedException();
+  
+  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnViewBegin(global::Autodesk.Revit.DB.ViewNode p0) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.IExportContext.OnViewEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IExportContextProxy { 
   public void Finish() => throw new NotSupportedException();
@@ -2715,6 +3197,7 @@ namespace Autodesk.Revit.DB { partial class IExportContextProxy {
 }}
 namespace Autodesk.Revit.DB { partial class IExternalParameterServerManagedWrapper { 
   internal IExternalParameterServerManagedWrapper(global::Autodesk.Revit.DB.IExternalParameterServer p0) { }
+  internal global::Autodesk.Revit.DB.IExternalParameterServer m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class IExternalParameterServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -2724,8 +3207,11 @@ namespace Autodesk.Revit.DB { partial class IExternalParameterServerProxy {
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public void ManageParameters(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ProjectParameterAccess p1) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.ParameterSelectionResult SelectParameterProhibitingDataTypes(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeTypeId> p1, global::Autodesk.Revit.DB.ProjectParameterAccess p2, global::System.Collections.Generic.IList<string> p3, bool p4) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.ParameterSelectionResult SelectParameterWithDataType(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ForgeTypeId p1, global::Autodesk.Revit.DB.ProjectParameterAccess p2, global::System.Collections.Generic.IList<string> p3, bool p4) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial class IExternalResourceServer { 
   internal bool AreSameResources(global::System.Collections.Generic.IDictionary<string, string> p0, global::System.Collections.Generic.IDictionary<string, string> p1) => throw new NotSupportedException();
@@ -2742,29 +3228,37 @@ namespace Autodesk.Revit.DB { partial class IExternalResourceServer {
 }}
 namespace Autodesk.Revit.DB { partial class IExternalResourceServerInternalManagedWrapper { 
   internal IExternalResourceServerInternalManagedWrapper(global::Autodesk.Revit.DB.IExternalResourceServerInternal p0) { }
+  internal global::Autodesk.Revit.DB.IExternalResourceServerInternal m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class IExternalResourceServerInternalProxy { 
   public bool CanHandleModelPath(global::Autodesk.Revit.DB.ModelPath p0, global::Autodesk.Revit.DB.ExternalResourceType p1, bool p2) => throw new NotSupportedException();
+  
   public string GetCacheRoot() => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.ExternalResourceReference GetExternalResourceReferenceFromModelPath(global::Autodesk.Revit.DB.ModelPath p0, global::Autodesk.Revit.DB.ExternalResourceType p1) => throw new NotSupportedException();
+  
   public string GetFullPathFromJournalPath(string p0) => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.ExternalResourceReferenceUpdatedDataForWorksharing GetUpdatedResourceDataForWorksharing(global::Autodesk.Revit.DB.ExternalResourceReference p0) => throw new NotSupportedException();
+  
   public string GetVendorId() => throw new NotSupportedException();
   public bool HasCustomServerNameForSessionPath() => throw new NotSupportedException();
   public bool IsHiddenInUI() => throw new NotSupportedException();
   public void PreProcessResources(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ExternalResourceLoadData> p0) => throw new NotSupportedException();
+  
   public bool ResourceNeedsUpdateForWorksharing(global::Autodesk.Revit.DB.ExternalResourceReference p0) => throw new NotSupportedException();
+  
   public bool RootBelongsToServer(string p0) => throw new NotSupportedException();
   public bool SupportBatchLoad() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IExternalResourceServerManagedWrapper { 
   internal IExternalResourceServerManagedWrapper(global::Autodesk.Revit.DB.IExternalResourceServer p0) { }
   internal IExternalResourceServerManagedWrapper() { }
+  internal IExternalResourceServerManagedWrapper(object p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class IExternalResourceServerProxy { 
   internal IExternalResourceServerProxy() { }
@@ -2781,9 +3275,14 @@ namespace Autodesk.Revit.DB { partial class IFailuresProcessor {
   internal global::Autodesk.Revit.DB.FailureProcessingResult ProcessFailures(global::Autodesk.Revit.DB.FailuresAccessor p0) => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB { partial class IFailuresProcessorProxy { 
+  internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.DB { partial class IFamilyLoadOptionsProxy { 
   public bool OnFamilyFound(bool p0, ref bool p1) => throw new NotSupportedException();
   public bool OnSharedFamilyFound(global::Autodesk.Revit.DB.Family p0, bool p1, ref global::Autodesk.Revit.FamilySource p2, ref bool p3) => throw new NotSupportedException();
+  
+  public bool OnSharedFamilyFound( p0, bool p1, ref global::Autodesk.Revit.FamilySource p2, ref bool p3) => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class ExporterIFC { 
@@ -2851,7 +3350,7 @@ namespace Autodesk.Revit.DB.IFC { partial class IFCTransformSetter {
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lhe { 
   internal void Dispose() => throw new NotSupportedException();
-  internal unsafe global::IFCStairRamp* getValidPtr() => throw new NotSupportedException();
+  internal unsafe global::ConceptualEnergyAnalysisRun* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lue { 
   internal void Dispose() => throw new NotSupportedException();
@@ -2907,37 +3406,51 @@ namespace Autodesk.Revit.DB { partial class IFCUserDefinedPropertySet {
 }}
 namespace Autodesk.Revit.DB { partial class IForgeSchemaServerManagedWrapper { 
   internal IForgeSchemaServerManagedWrapper(global::Autodesk.Revit.DB.IForgeSchemaServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class IForgeSchemaServerProxy { 
   public global::Autodesk.Revit.DB.AccountDownloadResult GetAccountDetails(global::Autodesk.Revit.DB.ForgeTypeId p0, string p1) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.BindingsDownloadResult GetBindings(global::Autodesk.Revit.DB.ForgeTypeId p0, string p1) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.SchemaDownloadResult GetSchema(global::Autodesk.Revit.DB.ForgeTypeId p0, string p1) => throw new NotSupportedException();
+  
   public global::System.Guid GetServerId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.SymbolsDownloadResult GetSymbolIds(global::Autodesk.Revit.DB.ForgeTypeId p0, string p1) => throw new NotSupportedException();
+  
   public string GetVendorId() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IGeometryAugmentationServerManagedWrapper { 
   internal IGeometryAugmentationServerManagedWrapper(global::Autodesk.Revit.DB.IGeometryAugmentationServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class IGeometryAugmentationServerProxy { 
   public global::Autodesk.Revit.DB.ExternallyTaggedNonBReps AugmentGeometry(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.ElementId p2) => throw new NotSupportedException();
+  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ExternalGeometryId> GetAllUsableReferences(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.Transform GetCoordinateSystem(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ElementId> GetExtraAppearanceDependencies(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeTypeId> GetExtraSpecTypeDependencies(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ExternalGeometryId> GetMovableReferences(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  
   public void GetMoveConstraints(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.ElementId p2, global::Autodesk.Revit.DB.ExternalGeometryId p3, global::Autodesk.Revit.DB.MoveConstraintSettings p4) => throw new NotSupportedException();
+  
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool ValidateElement(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial interface IGetLocalPathForOpenCallback { 
   string GetLocalPathForOpen(global::Autodesk.Revit.DB.ExternalResourceReference p0);
@@ -2948,6 +3461,7 @@ namespace Autodesk.Revit.DB { partial class IGetLocalPathForOpenCallbackProxy {
 }}
 namespace Autodesk.Revit.DB { partial class IIFCConfigurationUpgradeServerManagedWrapper { 
   internal IIFCConfigurationUpgradeServerManagedWrapper(global::Autodesk.Revit.DB.IIFCConfigurationUpgradeServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class IIFCConfigurationUpgradeServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -2957,6 +3471,7 @@ namespace Autodesk.Revit.DB { partial class IIFCConfigurationUpgradeServerProxy 
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool PerformUpgrade(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.IFCConfigurationUpgradeData p1) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial class ImageInstance { 
   internal object getProxy() => throw new NotSupportedException();
@@ -2969,6 +3484,7 @@ namespace Autodesk.Revit.DB { partial class ImageView {
 }}
 namespace Autodesk.Revit.DB { partial class IModelAccessValidationServerManagedWrapper { 
   internal IModelAccessValidationServerManagedWrapper(global::Autodesk.Revit.DB.IModelAccessValidationServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class IModelAccessValidationServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -2978,6 +3494,7 @@ namespace Autodesk.Revit.DB { partial class IModelAccessValidationServerProxy {
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool IsAllowedToAccess(global::Autodesk.Revit.DB.ModelPath p0) => throw new NotSupportedException();
+  
   public bool IsAllowedToInitiate(string p0, global::System.Guid p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IModelExportContextManagedWrapper { 
@@ -2989,6 +3506,7 @@ namespace Autodesk.Revit.DB { partial class IModelExportContextProxy {
   internal object getProxy() => throw new NotSupportedException();
   public bool IsCanceled() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnCurve(global::Autodesk.Revit.DB.CurveNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnElementBegin(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public void OnElementEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceBegin(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
@@ -2997,15 +3515,20 @@ namespace Autodesk.Revit.DB { partial class IModelExportContextProxy {
   public void OnInstanceEnd(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   public void OnLight(global::Autodesk.Revit.DB.LightNode p0) => throw new NotSupportedException();
   public void OnLineSegment(global::Autodesk.Revit.DB.LineSegment p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnLinkBegin(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnLinkEnd(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnMaterial(global::Autodesk.Revit.DB.MaterialNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnPoint(global::Autodesk.Revit.DB.PointNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnPolyline(global::Autodesk.Revit.DB.PolylineNode p0) => throw new NotSupportedException();
+  
   public void OnPolylineSegments(global::Autodesk.Revit.DB.PolylineSegments p0) => throw new NotSupportedException();
+  
   public void OnPolymesh(global::Autodesk.Revit.DB.PolymeshTopology p0) => throw new NotSupportedException();
   public void OnRPC(global::Autodesk.Revit.DB.RPCNode p0) => throw new NotSupportedException();
   public void OnText(global::Autodesk.Revit.DB.TextNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnViewBegin(global::Autodesk.Revit.DB.ViewNode p0) => throw new NotSupportedException();
   public void OnViewEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public bool Start() => throw new NotSupportedException();
@@ -3018,6 +3541,7 @@ namespace Autodesk.Revit.DB { partial class IModelExportContextWithSolidProxy {
   internal object getProxy() => throw new NotSupportedException();
   public bool IsCanceled() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnCurve(global::Autodesk.Revit.DB.CurveNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnElementBegin(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public void OnElementEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceBegin(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
@@ -3026,17 +3550,24 @@ namespace Autodesk.Revit.DB { partial class IModelExportContextWithSolidProxy {
   public void OnInstanceEnd(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   public void OnLight(global::Autodesk.Revit.DB.LightNode p0) => throw new NotSupportedException();
   public void OnLineSegment(global::Autodesk.Revit.DB.LineSegment p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnLinkBegin(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnLinkEnd(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnMaterial(global::Autodesk.Revit.DB.MaterialNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnPoint(global::Autodesk.Revit.DB.PointNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnPolyline(global::Autodesk.Revit.DB.PolylineNode p0) => throw new NotSupportedException();
+  
   public void OnPolylineSegments(global::Autodesk.Revit.DB.PolylineSegments p0) => throw new NotSupportedException();
+  
   public void OnPolymesh(global::Autodesk.Revit.DB.PolymeshTopology p0) => throw new NotSupportedException();
   public void OnRPC(global::Autodesk.Revit.DB.RPCNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnSolidBegin(global::Autodesk.Revit.DB.SolidNode p0) => throw new NotSupportedException();
+  
   public void OnSolidEnd(global::Autodesk.Revit.DB.SolidNode p0) => throw new NotSupportedException();
+  
   public void OnText(global::Autodesk.Revit.DB.TextNode p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.RenderNodeAction OnViewBegin(global::Autodesk.Revit.DB.ViewNode p0) => throw new NotSupportedException();
   public void OnViewEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public bool Start() => throw new NotSupportedException();
@@ -3050,6 +3581,7 @@ namespace Autodesk.Revit.DB { partial interface INavisworksExporter {
 }}
 namespace Autodesk.Revit.DB { partial class INavisworksExporterManagedWrapper { 
   internal INavisworksExporterManagedWrapper(global::Autodesk.Revit.DB.INavisworksExporter p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class INavisworksExporterProxy { 
   public void Export(global::Autodesk.Revit.DB.Document p0, string p1, string p2, global::Autodesk.Revit.DB.NavisworksExportOptions p3) => throw new NotSupportedException();
@@ -3060,23 +3592,34 @@ namespace Autodesk.Revit.DB { partial class INavisworksExporterProxy {
   public string GetVendorId() => throw new NotSupportedException();
   public bool ValidateExportOptions(global::Autodesk.Revit.DB.Document p0, string p1, string p2, global::Autodesk.Revit.DB.NavisworksExportOptions p3, out string p4) => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB { partial class IndependentTag { 
+  internal IndependentTag(global::Autodesk.Revit.Proxy.DB.SpanDirectionSymbolProxy p0) { }
+}}
 namespace Autodesk.Revit.DB.Infrastructure { partial class IAlignmentServerManagedWrapper { 
   internal IAlignmentServerManagedWrapper(global::Autodesk.Revit.DB.Infrastructure.IAlignmentServer p0) { }
+  internal object m_managedInstance;
   internal void proxyConvert_AlignmentServiceDataProxy_AlignmentServiceData(object p0, ref global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p1) => throw new NotSupportedException();
+  internal void proxyConvert_AlignmentServiceDataProxy_AlignmentServiceData(global::Autodesk.Revit.Proxy.DB.Infrastructure.AlignmentServiceDataProxy p0, ref global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Infrastructure { partial class IAlignmentServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
   public void GetInSessionDefaultLabelSetTypeId(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
+  
   public string GetName() => throw new NotSupportedException();
   public void GetOrCreateDefaultLabelSetType(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
+  
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
+  
   public void GetValuesByDistance(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
+  
   public void GetValuesByPoint(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
+  
   public void GetValuesByStation(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
+  
   public string GetVendorId() => throw new NotSupportedException();
   public void SetInSessionDefaultLabelSetTypeId(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial class InsertableObject { 
   internal InsertableObject() { }
@@ -3088,10 +3631,12 @@ namespace Autodesk.Revit.DB { partial class InSessionPrintSetting {
 namespace Autodesk.Revit.DB { partial class InSessionViewSheetSet { 
   internal static void setInSessionWithViewSet(global::Autodesk.Revit.DB.ViewSet p0) => throw new NotSupportedException();
   internal void setInSessionWithViewSet(global::Autodesk.Revit.DB.ViewSet p0) => throw new NotSupportedException();
+  internal void setInSessionWithViewSet(object p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Instance { 
   internal Instance() { }
   internal unsafe Instance(global::ControlledDocAccess* p0, global::ElementId* p1) { }
+  internal Instance(global::Autodesk.Revit.Proxy.DB.Architecture.TopographyLinkProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class InstanceArray { 
   internal int Size;
@@ -3123,6 +3668,7 @@ namespace Autodesk.Revit.DB { partial class InterfaceManagedWrapperCreator {
 }}
 namespace Autodesk.Revit.DB { partial class InternalDefinition { 
   internal unsafe InternalDefinition(global::ParamDef* p0) { }
+  internal unsafe InternalDefinition(global::ParamDef* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class InternalOrigin { 
   internal object getProxy() => throw new NotSupportedException();
@@ -3152,23 +3698,33 @@ namespace Autodesk.Revit.DB { partial class IOnLocalLinkSharedCoordinatesSavedCa
   public void OnLocalLinkSharedCoordinatesSaved(global::Autodesk.Revit.DB.ExternalResourceReference p0) => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB { partial interface IOpenFromCloudCallback { 
+  global::Autodesk.Revit.DB.OpenConflictResult OnOpenConflict(global::Autodesk.Revit.Proxy.DB.OpenConflictScenarioProxy p0);
+}}
 namespace Autodesk.Revit.DB { partial class IOpenFromCloudCallbackProxy { 
   public global::Autodesk.Revit.DB.OpenConflictResult OnOpenConflict(global::Autodesk.Revit.DB.OpenConflictScenario p0) => throw new NotSupportedException();
+  
+  global::Autodesk.Revit.DB.OpenConflictResult global::Autodesk.Revit.DB.IOpenFromCloudCallback.OnOpenConflict(global::Autodesk.Revit.Proxy.DB.OpenConflictScenarioProxy p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IParamDefExternalButtonValueProviderProxy { 
   public string GetParameterName(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.UpdaterId GetProviderId() => throw new NotSupportedException();
+  
+  
   public string GetProviderName() => throw new NotSupportedException();
   public string GetStringRepresentation(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.ElementId p2) => throw new NotSupportedException();
+  
   public bool ShouldBeListed(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial class IPDFParametersProviderNativeWrapper { 
   internal void Dispose() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IPDFParametersProviderProxy { 
   public void OnPageSize(global::Autodesk.Revit.DB.ElementId p0, global::Autodesk.Revit.DB.BoundingBoxUV p1) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.PDFParameter ProvideParameter(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, int p2, global::Autodesk.Revit.DB.ElementId p3, global::Autodesk.Revit.DB.Transform p4) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.PDFParameter ProvideParameter(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.ElementId p2, global::Autodesk.Revit.DB.ElementId p3) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial class IPerformanceAdviserRule { 
   internal void ExecuteElementCheck(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
@@ -3197,6 +3753,10 @@ namespace Autodesk.Revit.DB { partial class ISaveSharedCoordinatesCallback {
 }}
 namespace Autodesk.Revit.DB { partial class ISaveSharedCoordinatesCallbackForUnloadLocallyProxy { 
   public global::Autodesk.Revit.DB.SaveModifiedLinksOptionsForUnloadLocally GetSaveModifiedLinksOptionForUnloadLocally(global::Autodesk.Revit.DB.RevitLinkType p0) => throw new NotSupportedException();
+  
+}}
+namespace Autodesk.Revit.DB { partial class ISiteInsertServerManagedWrapper { 
+  internal int m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class ISiteInsertServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -3206,8 +3766,10 @@ namespace Autodesk.Revit.DB { partial class ISiteInsertServerProxy {
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool Insert(global::Autodesk.Revit.DB.SiteInsertServiceData p0) => throw new NotSupportedException();
+  
   public bool ShowLinkTopoAccuracyUpgradeTaskDlg() => throw new NotSupportedException();
   public bool UpdateSiteData(global::Autodesk.Revit.DB.SiteInsertServiceData p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB { partial class ITransactionFinalizer { 
   internal void OnCommitted(global::Autodesk.Revit.DB.Document p0, string p1) => throw new NotSupportedException();
@@ -3219,6 +3781,7 @@ namespace Autodesk.Revit.DB { partial class ITransientElementMakerProxy {
 }}
 namespace Autodesk.Revit.DB { partial interface IUpdater { 
   void Execute(global::Autodesk.Revit.DB.UpdaterData p0);
+  void Execute(object p0);
   int GetAdditionalInformation();
   int GetChangePriority();
   global::Autodesk.Revit.DB.UpdaterId GetUpdaterId();
@@ -3226,6 +3789,8 @@ namespace Autodesk.Revit.DB { partial interface IUpdater {
 }}
 namespace Autodesk.Revit.DB { partial class IUpdaterProxy { 
   public void Execute(global::Autodesk.Revit.DB.UpdaterData p0) => throw new NotSupportedException();
+  
+  void global::Autodesk.Revit.DB.IUpdater.Execute(object p0) => throw new NotSupportedException();
   public int GetAdditionalInformation() => throw new NotSupportedException();
   public int GetChangePriority() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.UpdaterId GetUpdaterId() => throw new NotSupportedException();
@@ -3257,6 +3822,7 @@ namespace Autodesk.Revit.DB { partial class KeyBasedTreeEntryTable {
 }}
 namespace Autodesk.Revit.DB { partial class KeynoteTable { 
   internal unsafe KeynoteTable(global::Autodesk.Revit.DB.KeynoteTable* p0, bool p1) { }
+  internal unsafe KeynoteTable(global::KeynoteTable* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class LayoutRule { 
   internal LayoutRule() { }
@@ -3364,6 +3930,7 @@ namespace Autodesk.Revit.DB { partial class LinkNode {
 namespace Autodesk.Revit.DB { partial class Location { 
   internal Location(global::Autodesk.Revit.DB.Element p0) { }
   internal Location() { }
+  internal Location(object p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class LocationPointImpl { 
   internal LocationPointImpl(global::Autodesk.Revit.DB.Location p0) { }
@@ -3488,6 +4055,7 @@ namespace Autodesk.Revit.DB.Mechanical { partial class DuctFittingAndAccessoryDa
 namespace Autodesk.Revit.DB.Mechanical { partial class DuctFittingAndAccessoryPressureDropData { 
   internal DuctFittingAndAccessoryPressureDropData(object p0) { }
   internal unsafe DuctFittingAndAccessoryPressureDropData(global::DuctFittingAndAccessoryPressureDropData* p0, bool p1) { }
+  internal DuctFittingAndAccessoryPressureDropData(global::Autodesk.Revit.Proxy.DB.Mechanical.DuctFittingAndAccessoryPressureDropDataProxy p0) { }
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class DuctFittingAndAccessoryPressureDropItem { 
   internal unsafe DuctFittingAndAccessoryPressureDropItem(global::DuctFittingAndAccessoryPressureDropItem* p0, bool p1) { }
@@ -3501,6 +4069,7 @@ namespace Autodesk.Revit.DB.Mechanical { partial class DuctLining {
 namespace Autodesk.Revit.DB.Mechanical { partial class DuctPressureDropData { 
   internal DuctPressureDropData(object p0) { }
   internal unsafe DuctPressureDropData(global::DuctPressureDropData* p0, bool p1) { }
+  internal DuctPressureDropData(global::Autodesk.Revit.Proxy.DB.Mechanical.DuctPressureDropDataProxy p0) { }
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class DuctSizeIterator { 
   internal global::Autodesk.Revit.DB.CYVEVIASize GetCurrent() => throw new NotSupportedException();
@@ -3528,9 +4097,11 @@ namespace Autodesk.Revit.DB.Mechanical { partial class FlexDuct {
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class IDuctFittingAndAccessoryPressureDropServerManagedWrapper { 
   internal IDuctFittingAndAccessoryPressureDropServerManagedWrapper(global::Autodesk.Revit.DB.Mechanical.IDuctFittingAndAccessoryPressureDropServer p0) { }
+  internal global::Autodesk.Revit.DB.Mechanical.IDuctFittingAndAccessoryPressureDropServer m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class IDuctFittingAndAccessoryPressureDropServerProxy { 
   public bool Calculate(global::Autodesk.Revit.DB.Mechanical.DuctFittingAndAccessoryPressureDropData p0) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.ExtensibleStorage.Schema GetDataSchema() => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
@@ -3538,12 +4109,15 @@ namespace Autodesk.Revit.DB.Mechanical { partial class IDuctFittingAndAccessoryP
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool IsApplicable(global::Autodesk.Revit.DB.Mechanical.DuctFittingAndAccessoryPressureDropData p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class IDuctPressureDropServerManagedWrapper { 
   internal IDuctPressureDropServerManagedWrapper(global::Autodesk.Revit.DB.Mechanical.IDuctPressureDropServer p0) { }
+  internal global::Autodesk.Revit.DB.Mechanical.IDuctPressureDropServer m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class IDuctPressureDropServerProxy { 
   public void Calculate(global::Autodesk.Revit.DB.Mechanical.DuctPressureDropData p0) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public string GetHtmlDescription() => throw new NotSupportedException();
   public string GetInformationLink() => throw new NotSupportedException();
@@ -3625,14 +4199,17 @@ namespace Autodesk.Revit.DB { partial class ModelCurve {
 }}
 namespace Autodesk.Revit.DB { partial class ModelCurveArrArrayIterator { 
   internal ModelCurveArrArrayIterator(global::Autodesk.Revit.DB.ModelCurveArrArray p0) { }
+  internal ModelCurveArrArrayIterator(object p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ModelCurveArrArrayIteratorForward { 
+  internal unsafe global::NativeModelCurveArrArrayContainer* container() => throw new NotSupportedException();
   private protected override global::Autodesk.Revit.DB.ModelCurveArray fromIterator() => throw new NotSupportedException();
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ModelCurveArrArrayIteratorReverse { 
+  internal unsafe global::NativeModelCurveArrArrayContainer* container() => throw new NotSupportedException();
   private protected override global::Autodesk.Revit.DB.ModelCurveArray fromIterator() => throw new NotSupportedException();
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
@@ -3654,6 +4231,9 @@ namespace Autodesk.Revit.DB { partial class ModelCurveArrayIteratorReverse {
 namespace Autodesk.Revit.DB { partial class ModelCurveNode { 
   internal object m_proxy;
   internal ModelCurveNode(object p0) { }
+  internal ModelCurveNode(global::Autodesk.Revit.Proxy.DB.CurveNodeProxy p0) { }
+  internal ModelCurveNode(global::Autodesk.Revit.Proxy.DB.PointNodeProxy p0) { }
+  internal ModelCurveNode(global::Autodesk.Revit.Proxy.DB.PolylineNodeProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class ModelEllipse { 
   internal object getProxy() => throw new NotSupportedException();
@@ -3701,11 +4281,17 @@ namespace Autodesk.Revit.DB { partial class NativeObjectHandle {
 namespace Autodesk.Revit.DB { partial class NestedFamilyTypeReference { 
   internal object getProxy() => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB { partial class NumberingSchemaType { 
+  internal global::System.Guid Guid;
+}}
 namespace Autodesk.Revit.DB { partial class NurbSpline { 
   internal unsafe NurbSpline(global::GNurbSpline* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class ObjectFactory { 
   internal unsafe object createInstance_CRuntimeClass(global::CRuntimeClass* p0, void* p1, global::APIHelper* p2) => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class OBJExportOptions { 
+  internal object getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class OBJImportOptions { 
   internal object getProxy() => throw new NotSupportedException();
@@ -3715,7 +4301,7 @@ namespace Autodesk.Revit.DB { partial class Options {
   internal void setAutoDestruct(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Outline { 
-  internal int getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.OutlineProxy getProxy() => throw new NotSupportedException();
   internal unsafe Outline(global::Outline* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class Panel { 
@@ -3772,6 +4358,7 @@ namespace Autodesk.Revit.DB { partial class Parameter {
   internal unsafe Parameter(global::ADocument* p0, global::ElementId* p1) { }
   internal bool Set(double p0) => throw new NotSupportedException();
   internal bool Set(int p0) => throw new NotSupportedException();
+  internal void Set(object p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ParameterElement { 
   internal object getProxy() => throw new NotSupportedException();
@@ -3794,6 +4381,9 @@ namespace Autodesk.Revit.DB { partial class Path3d {
 namespace Autodesk.Revit.DB { partial class PerformanceAdviser { 
   internal unsafe PerformanceAdviser(global::PerformanceAdviser* p0, bool p1) { }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB { partial class PerformanceAdviserRuleId { 
+  internal int Guid;
 }}
 namespace Autodesk.Revit.DB { partial class Phase { 
   internal unsafe global::ProjectPhase* getPhase() => throw new NotSupportedException();
@@ -3866,6 +4456,7 @@ namespace Autodesk.Revit.DB.Plumbing { partial interface IPipeFittingAndAccessor
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class IPipeFittingAndAccessoryPressureDropServerManagedWrapper { 
   internal IPipeFittingAndAccessoryPressureDropServerManagedWrapper(object p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class IPipeFittingAndAccessoryPressureDropServerProxy { 
   public bool Calculate(global::Autodesk.Revit.DB.Plumbing.PipeFittingAndAccessoryPressureDropData p0) => throw new NotSupportedException();
@@ -3884,6 +4475,7 @@ namespace Autodesk.Revit.DB.Plumbing { partial interface IPipePlumbingFixtureFlo
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class IPipePlumbingFixtureFlowServerManagedWrapper { 
   internal IPipePlumbingFixtureFlowServerManagedWrapper(object p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class IPipePlumbingFixtureFlowServerProxy { 
   public void Calculate(global::Autodesk.Revit.DB.Plumbing.PipePlumbingFixtureFlowData p0) => throw new NotSupportedException();
@@ -3902,6 +4494,7 @@ namespace Autodesk.Revit.DB.Plumbing { partial interface IPipePressureDropServer
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class IPipePressureDropServerManagedWrapper { 
   internal IPipePressureDropServerManagedWrapper(object p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class IPipePressureDropServerProxy { 
   public void Calculate(global::Autodesk.Revit.DB.Plumbing.PipePressureDropData p0) => throw new NotSupportedException();
@@ -4001,6 +4594,8 @@ namespace Autodesk.Revit.DB.Plumbing { partial class RbsPipeSizesElemWeakPtr {
 namespace Autodesk.Revit.DB.PointClouds { partial class IPointCloudAccess { 
   internal int CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, double p1, global::Autodesk.Revit.DB.ElementId p2) => throw new NotSupportedException();
   internal int CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  internal int CreatePointSetIterator(object p0, double p1, object p2) => throw new NotSupportedException();
+  internal int CreatePointSetIterator(object p0, object p1) => throw new NotSupportedException();
   internal void Free() => throw new NotSupportedException();
   internal int GetColorEncoding() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.Outline GetExtent() => throw new NotSupportedException();
@@ -4008,6 +4603,7 @@ namespace Autodesk.Revit.DB.PointClouds { partial class IPointCloudAccess {
   internal global::Autodesk.Revit.DB.XYZ GetOffset() => throw new NotSupportedException();
   internal double GetUnitsToFeetConversionFactor() => throw new NotSupportedException();
   internal int ReadPoints(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1, global::System.IntPtr p2, int p3) => throw new NotSupportedException();
+  internal int ReadPoints(object p0, object p1, global::System.IntPtr p2, int p3) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.PointClouds { partial class IPointCloudAccessBridgeCreator { 
   internal static void create() => throw new NotSupportedException();
@@ -4028,6 +4624,7 @@ namespace Autodesk.Revit.DB.PointClouds { partial class IPointSetIteratorBridgeC
 }}
 namespace Autodesk.Revit.DB.PointClouds { partial class PointCloudFilter { 
   internal unsafe global::PointCloudFilter* getNativeObjectAsPointCloudFilter() => throw new NotSupportedException();
+  internal unsafe PointCloudFilter(global::PointCloudFilter* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.PointClouds { partial class PointCloudOverrides { 
   internal unsafe PointCloudOverrides(global::PointCloudOverrides* p0, bool p1) { }
@@ -4074,6 +4671,7 @@ namespace Autodesk.Revit.DB { partial class PolylineNode {
 }}
 namespace Autodesk.Revit.DB { partial class PolymeshFacet { 
   internal static unsafe void ggpv(global::PolymeshFacet* p0, ref global::PolymeshFacet p1) => throw new NotSupportedException();
+  internal static unsafe void ggpv(global::PolymeshFacet* p0, ref global::Autodesk.Revit.DB.PolymeshFacet p1) => throw new NotSupportedException();
   internal static unsafe void ReadNative(global::PolymeshFacet* p0, ref global::Autodesk.Revit.DB.PolymeshFacet p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class PolymeshTopology { 
@@ -4085,7 +4683,6 @@ namespace Autodesk.Revit.DB { partial class PositionAlongCurve {
   internal static global::Autodesk.Revit.DB.PositionAlongCurve Start;
 }}
 namespace Autodesk.Revit.DB { partial class PrintSetting { 
-  internal int PrintParameters;
   public global::Autodesk.Revit.PrintParameters PrintParameters { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
 }}
 namespace Autodesk.Revit.DB { partial class ProjectLocationSet { 
@@ -4114,6 +4711,7 @@ namespace Autodesk.Revit.DB { partial class RadialDimension {
 }}
 namespace Autodesk.Revit.DB { partial class RadialDimensionGeometryOptions { 
   internal RadialDimensionGeometryOptions(object p0) { }
+  internal RadialDimensionGeometryOptions(global::Autodesk.Revit.Proxy.DB.DiameterDimensionGeometryOptionsProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class Reference { 
   internal bool getAutoDestruct() => throw new NotSupportedException();
@@ -4161,6 +4759,7 @@ namespace Autodesk.Revit.DB { partial class ReferencePoint {
 namespace Autodesk.Revit.DB { partial class ReferencePointArrayIterator { 
   public bool MoveNext() => throw new NotSupportedException();
   internal ReferencePointArrayIterator(global::Autodesk.Revit.Elements.ReferencePointArray p0) { }
+  internal ReferencePointArrayIterator(object p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class ReferencePointArrayIteratorForward { 
   private protected override global::Autodesk.Revit.DB.ReferencePoint fromIterator() => throw new NotSupportedException();
@@ -4243,6 +4842,9 @@ namespace Autodesk.Revit.DB { partial class RPCNode {
   internal long getNativeObjectAsRPCNode() => throw new NotSupportedException();
   internal unsafe RPCNode(global::RPCNode* p0, bool p1) { }
 }}
+namespace Autodesk.Revit.DB { partial class SATExportOptions { 
+  internal unsafe global::SATExportOptions* getNativeObjectAsSATExportOptions() => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.DB { partial class SchedulableField { 
   internal unsafe global::SchedulableField* getNativeObjectAsSchedulableField() => throw new NotSupportedException();
 }}
@@ -4252,6 +4854,7 @@ namespace Autodesk.Revit.DB { partial class ScheduleDefinition {
 namespace Autodesk.Revit.DB { partial class ScheduleField { 
   internal ScheduleField(object p0) { }
   internal unsafe ScheduleField(global::ScheduleField* p0, bool p1) { }
+  internal ScheduleField(global::Autodesk.Revit.Proxy.DB.ScheduleFieldProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class ServerPath { 
   internal unsafe global::ServerPath* getNativeObjectAsServerPath() => throw new NotSupportedException();
@@ -4268,6 +4871,7 @@ namespace Autodesk.Revit.DB { partial class Sketch {
 }}
 namespace Autodesk.Revit.DB { partial class SketchBase { 
   internal SketchBase() { }
+  internal SketchBase(global::Autodesk.Revit.Proxy.DB.SketchProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class SketchEditScope { 
   internal object getProxy() => throw new NotSupportedException();
@@ -4340,9 +4944,11 @@ namespace Autodesk.Revit.DB { partial class SpatialElementCalculationLocation {
 }}
 namespace Autodesk.Revit.DB { partial class SpatialElementCalculationPoint { 
   internal unsafe SpatialElementCalculationPoint(global::Autodesk.Revit.DB.SpatialElementCalculationPoint* p0, bool p1) { }
+  internal unsafe SpatialElementCalculationPoint(global::SpatialElementCalculationPoint* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class SpatialElementFromToCalculationPoints { 
   internal unsafe SpatialElementFromToCalculationPoints(global::Autodesk.Revit.DB.SpatialElementFromToCalculationPoints* p0, bool p1) { }
+  internal unsafe SpatialElementFromToCalculationPoints(global::SpatialElementFromToCalculationPoints* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class SpatialElementGeometryResults { 
   internal unsafe SpatialElementGeometryResults(global::SpatialElementGeometryResults* p0, bool p1) { }
@@ -4374,7 +4980,7 @@ namespace Autodesk.Revit.DB { partial class SSEPointVisibilitySettings {
 }}
 namespace Autodesk.Revit.DB.Steel { partial class SteelElementProperties { 
   internal object getProxy() => throw new NotSupportedException();
-  internal int m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.APIObjectProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class STEPImportOptions { 
   internal object getProxy() => throw new NotSupportedException();
@@ -4396,6 +5002,7 @@ namespace Autodesk.Revit.DB { partial class StringStringMapIterator {
   internal unsafe void m_createIterator(object p0, global::std.heo* p1) => throw new NotSupportedException();
   private protected virtual void newIterator() => throw new NotSupportedException();
   internal StringStringMapIterator(global::Autodesk.Revit.DB.StringStringMap p0) { }
+  internal StringStringMapIterator(object p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class StructuralAsset { 
   internal unsafe StructuralAsset(global::StructuralAsset* p0, bool p1) { }
@@ -4415,6 +5022,7 @@ namespace Autodesk.Revit.DB.Structure { partial class AnalyticalModel {
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalModelColumn { 
   internal unsafe AnalyticalModelColumn(global::Autodesk.Revit.DB.Structure.AnalyticalModelColumn* p0, bool p1) { }
+  internal unsafe AnalyticalModelColumn(global::AnalyticalModelColumn* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalModelSketchComponent { 
   internal unsafe AnalyticalModelSketchComponent(global::AnalyticalModelSketchComponent* p0, bool p1) { }
@@ -4423,6 +5031,7 @@ namespace Autodesk.Revit.DB.Structure { partial class AnalyticalModelSketchCompo
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalModelStick { 
   internal unsafe AnalyticalModelStick(global::Autodesk.Revit.DB.Structure.AnalyticalModelStick* p0, bool p1) { }
   internal AnalyticalModelStick() { }
+  internal unsafe AnalyticalModelStick(global::AnalyticalModelStick* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalModelSupport { 
   internal unsafe AnalyticalModelSupport(global::AnalyticalModelSupport* p0, bool p1) { }
@@ -4430,6 +5039,7 @@ namespace Autodesk.Revit.DB.Structure { partial class AnalyticalModelSupport {
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalModelSurface { 
   internal unsafe AnalyticalModelSurface(global::Autodesk.Revit.DB.Structure.AnalyticalModelSurface* p0, bool p1) { }
+  internal unsafe AnalyticalModelSurface(global::AnalyticalModelSurface* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalModelSweptProfile { 
   internal unsafe AnalyticalModelSweptProfile(global::AnalyticalModelSweptProfile* p0, bool p1) { }
@@ -4448,6 +5058,7 @@ namespace Autodesk.Revit.DB.Structure { partial class AnalyticalToPhysicalAssoci
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AreaLoadType { 
   internal unsafe AreaLoadType(global::Autodesk.Revit.DB.Structure.AreaLoadType* p0, bool p1) { }
+  internal unsafe AreaLoadType(global::AreaLoadType* p0, bool p1) { }
   internal object getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AreaLoadTypeSetIterator { 
@@ -4465,6 +5076,7 @@ namespace Autodesk.Revit.DB.Structure { partial class AreaLoadTypeSetIteratorRev
 }}
 namespace Autodesk.Revit.DB.Structure { partial class BendingDetailCustomFieldProperties { 
   public bool AreEqualTo(global::Autodesk.Revit.DB.ICustomFieldProperties p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB.Structure { partial class CodeCheckingParameterServiceData { 
   internal unsafe CodeCheckingParameterServiceData(global::CodeCheckingParameterServiceData* p0, bool p1) { }
@@ -4498,10 +5110,13 @@ namespace Autodesk.Revit.DB.Structure { partial class IAnalyticalAutomationCallb
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IAnalyticalAutomationCallbackProxy { 
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Curve> GetComputedReferencesForInPlan(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ElementId> p1, double p2) => throw new NotSupportedException();
+  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Structure.ToleranceParam> GetToleranceParams(global::Autodesk.Revit.DB.Document p0, out bool p1) => throw new NotSupportedException();
+  
   public bool IsDynamoRunning() => throw new NotSupportedException();
   public bool IsOperationAborted() => throw new NotSupportedException();
   public bool RunPhysicalToAnalyticalScript(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ElementId> p1, global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Structure.ToleranceParam> p2, bool p3) => throw new NotSupportedException();
+  
   public void UpdateStatusWindowMessage(string p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial interface ICodeCheckingParameterServer { 
@@ -4509,7 +5124,9 @@ namespace Autodesk.Revit.DB.Structure { partial interface ICodeCheckingParameter
 }}
 namespace Autodesk.Revit.DB.Structure { partial class ICodeCheckingParameterServerManagedWrapper { 
   internal ICodeCheckingParameterServerManagedWrapper(global::Autodesk.Revit.DB.Structure.ICodeCheckingParameterServer p0) { }
+  internal object m_managedInstance;
   internal void proxyConvert_CodeCheckingParameterServiceDataProxy_CodeCheckingParameterServiceData(object p0, ref global::Autodesk.Revit.DB.Structure.CodeCheckingParameterServiceData p1) => throw new NotSupportedException();
+  internal void proxyConvert_CodeCheckingParameterServiceDataProxy_CodeCheckingParameterServiceData(global::Autodesk.Revit.Proxy.DB.Structure.CodeCheckingParameterServiceDataProxy p0, ref global::Autodesk.Revit.DB.Structure.CodeCheckingParameterServiceData p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class ICodeCheckingParameterServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -4521,23 +5138,27 @@ namespace Autodesk.Revit.DB.Structure { partial class ICodeCheckingParameterServ
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IConnectionTypeChangedServerManagedWrapper { 
   internal IConnectionTypeChangedServerManagedWrapper(global::Autodesk.Revit.DB.Structure.IConnectionTypeChangedServer p0) { }
+  internal object m_managedInstance;
   internal void proxyConvert_ConnectionTypeChangedServiceDataProxy_ConnectionTypeChangedServiceData(object p0, ref global::Autodesk.Revit.DB.Structure.ConnectionTypeChangedServiceData p1) => throw new NotSupportedException();
+  internal void proxyConvert_ConnectionTypeChangedServiceDataProxy_ConnectionTypeChangedServiceData(global::Autodesk.Revit.Proxy.DB.Structure.ConnectionTypeChangedServiceDataProxy p0, ref global::Autodesk.Revit.DB.Structure.ConnectionTypeChangedServiceData p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IConnectionTypeChangedServerProxy { 
   public bool ConnectionTypeChanged(global::Autodesk.Revit.DB.Structure.ConnectionTypeChangedServiceData p0) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
+  
   public string GetVendorId() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial interface ICustomHandleBehavior { 
   void DragHandle(global::Autodesk.Revit.DB.Structure.Rebar p0, global::Transform p1);
 }}
 namespace Autodesk.Revit.DB.Structure { partial class ICustomHandleBehaviorProxy { 
-  public void DragHandle(global::Autodesk.Revit.DB.Structure.Rebar p0, global::Autodesk.Revit.DB.Transform p1) => throw new NotSupportedException();
   
+  public void DragHandle(global::Autodesk.Revit.DB.Structure.Rebar p0, global::Autodesk.Revit.DB.Transform p1) => throw new NotSupportedException();
+  void global::Autodesk.Revit.DB.Structure.ICustomHandleBehavior.DragHandle(global::Autodesk.Revit.DB.Structure.Rebar p0, global::Transform p1) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.XYZ GetPositiveDirectionForTargetRebarEdge(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1, int p2) => throw new NotSupportedException();
   public bool HandleAllowsConstraintToCustomTarget() => throw new NotSupportedException();
   public bool HandleAllowsConstraintToHostEdge() => throw new NotSupportedException();
@@ -4550,12 +5171,15 @@ namespace Autodesk.Revit.DB.Structure { partial class ICustomHandleBehaviorProxy
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IExtElemChangeBeamSectionProxy { 
   public bool ChangeSection(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IFramingProfileServerManagedWrapper { 
   internal IFramingProfileServerManagedWrapper(global::Autodesk.Revit.DB.Structure.IFramingProfileServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IFramingProfileServerProxy { 
   public bool FramingProfileUpdate(global::Autodesk.Revit.DB.Structure.FramingProfileServiceData p0) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
@@ -4565,18 +5189,21 @@ namespace Autodesk.Revit.DB.Structure { partial class IFramingProfileServerProxy
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IMemberForcesServerManagedWrapper { 
   internal IMemberForcesServerManagedWrapper(global::Autodesk.Revit.DB.Structure.IMemberForcesServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IMemberForcesServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
+  
   public string GetVendorId() => throw new NotSupportedException();
   public bool MemberForcesUpdate(global::Autodesk.Revit.DB.Structure.MemberForcesServiceData p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IModifyConnectionParametersServerManagedWrapper { 
   internal IModifyConnectionParametersServerManagedWrapper(global::Autodesk.Revit.DB.Structure.IModifyConnectionParametersServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IModifyConnectionParametersServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -4586,27 +5213,37 @@ namespace Autodesk.Revit.DB.Structure { partial class IModifyConnectionParameter
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool ModifyConnectionParameters(global::Autodesk.Revit.DB.Structure.ModifyConnectionParametersServiceData p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IRebarInterfaceProxy { 
   public global::Autodesk.Revit.DB.XYZ GetDefaultInteriorDirForSegment(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1, int p2) => throw new NotSupportedException();
+  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ElementId> SplitRebar(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::System.Collections.Generic.ISet<int> p2, bool p3, bool p4) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IRebarSpliceServerManagedWrapper { 
   internal IRebarSpliceServerManagedWrapper(object p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IRebarSpliceServerProxy { 
   public bool CanKeepSpliceConnectionAtEnd(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
+  
   public string GetVendorId() => throw new NotSupportedException();
   public void SetPreferredConstraint(global::Autodesk.Revit.DB.Structure.RebarConstraint p0) => throw new NotSupportedException();
+  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ElementId> SpliceRebar(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.Structure.RebarSpliceOptions p2, global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Structure.RebarSpliceGeometry> p3) => throw new NotSupportedException();
+  
   public bool TransformLapPosition(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, int p2, global::Autodesk.Revit.DB.ElementId p3, int p4, global::Autodesk.Revit.DB.Transform p5) => throw new NotSupportedException();
+  
   public global::Autodesk.Revit.DB.ElementId UnifyRebars(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.ElementId p2) => throw new NotSupportedException();
+  
   public void UpdateShiftedBarInSplice(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, int p2) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB.Structure { partial interface IRebarUpdateServer { 
   bool GenerateCurves(global::Autodesk.Revit.DB.Structure.RebarCurvesData p0);
@@ -4617,6 +5254,7 @@ namespace Autodesk.Revit.DB.Structure { partial interface IRebarUpdateServer {
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IRebarUpdateServerManagedWrapper { 
   internal IRebarUpdateServerManagedWrapper(global::Autodesk.Revit.DB.Structure.IRebarUpdateServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IRebarUpdateServerProxy { 
   public bool GenerateCurves(global::Autodesk.Revit.DB.Structure.RebarCurvesData p0) => throw new NotSupportedException();
@@ -4633,9 +5271,11 @@ namespace Autodesk.Revit.DB.Structure { partial class IRebarUpdateServerProxy {
 }}
 namespace Autodesk.Revit.DB.Structure { partial class ISteelConnectionsServerManagedWrapper { 
   internal ISteelConnectionsServerManagedWrapper(global::Autodesk.Revit.DB.Structure.ISteelConnectionsServer p0) { }
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Structure { partial class ISteelConnectionsServerProxy { 
   public bool GenerateGraphics(global::Autodesk.Revit.DB.Structure.SteelConnectionsServiceData p0) => throw new NotSupportedException();
+  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
@@ -4645,12 +5285,19 @@ namespace Autodesk.Revit.DB.Structure { partial class ISteelConnectionsServerPro
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IStructuralConnectionsProviderProxy { 
   public bool GetAvailableConnectionTypes(global::Autodesk.Revit.DB.Structure.StructuralConnectionsProviderData p0) => throw new NotSupportedException();
+  
   public bool GetConnectionTypeVisibility(global::Autodesk.Revit.DB.Structure.StructuralConnectionTypeInfoData p0) => throw new NotSupportedException();
+  
   public bool GetTypeCodeCheckingStatus(global::Autodesk.Revit.DB.Structure.StructuralConnectionTypeInfoData p0) => throw new NotSupportedException();
+  
   public bool GetTypeInfo(global::Autodesk.Revit.DB.Structure.StructuralConnectionTypeInfoData p0) => throw new NotSupportedException();
+  
 }}
 namespace Autodesk.Revit.DB.Structure { partial interface IStructuralSectionsServer { 
   bool StructuralSectionsUpdate(global::Autodesk.Revit.DB.Structure.StructuralSectionsServiceData p0);
+}}
+namespace Autodesk.Revit.DB.Structure { partial class IStructuralSectionsServerManagedWrapper { 
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IStructuralSectionsServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -4731,6 +5378,10 @@ namespace Autodesk.Revit.DB.Structure { partial class LoadCombinationArrayIterat
 namespace Autodesk.Revit.DB.Structure { partial class LoadTypeBase { 
   internal LoadTypeBase() { }
 }}
+namespace Autodesk.Revit.DB.Structure { partial class LoadTypeBaseSet { 
+  internal bool getAutoDestruct() => throw new NotSupportedException();
+  internal void setAutoDestruct(bool p0) => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.DB.Structure { partial class LoadTypeBaseSetIterator { 
   internal LoadTypeBaseSetIterator(global::Autodesk.Revit.DB.Structure.LoadTypeBaseSet p0) { }
 }}
@@ -4766,6 +5417,10 @@ namespace Autodesk.Revit.DB.Structure { partial class PointLoadType {
   internal object getProxy() => throw new NotSupportedException();
   internal unsafe PointLoadType(global::PointLoadType* p0, bool p1) { }
 }}
+namespace Autodesk.Revit.DB.Structure { partial class PointLoadTypeSet { 
+  internal bool getAutoDestruct() => throw new NotSupportedException();
+  internal void setAutoDestruct(bool p0) => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.DB.Structure { partial class PointLoadTypeSetIterator { 
   internal PointLoadTypeSetIterator(global::Autodesk.Revit.DB.Structure.PointLoadTypeSet p0) { }
 }}
@@ -4778,6 +5433,10 @@ namespace Autodesk.Revit.DB.Structure { partial class PointLoadTypeSetIteratorRe
   private protected override global::Autodesk.Revit.DB.Structure.PointLoadType fromIterator() => throw new NotSupportedException();
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.DB.Structure { partial class Rebar { 
+  internal Rebar(global::RebarProxy p0) { }
+  internal Rebar(global::Autodesk.Revit.Proxy.DB.Structure.RebarProxy p0) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class RebarBarTypeSetIterator { 
   internal RebarBarTypeSetIterator(global::Autodesk.Revit.DB.Structure.RebarBarTypeSet p0) { }
@@ -4847,6 +5506,9 @@ namespace Autodesk.Revit.DB.Structure { partial class RebarHookTypeSetIteratorRe
 }}
 namespace Autodesk.Revit.DB.Structure { partial class RebarHostData { 
   internal unsafe RebarHostData(global::RebarHostData* p0, bool p1) { }
+}}
+namespace Autodesk.Revit.DB.Structure { partial class RebarRoundingManager { 
+  internal unsafe RebarRoundingManager(global::RebarRoundingManager* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class RebarShapeConstraint { 
   internal unsafe RebarShapeConstraint(global::RebarShapeConstraint* p0, bool p1) { }
@@ -5023,6 +5685,16 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections { partial class Structu
 namespace Autodesk.Revit.DB.Structure.StructuralSections { partial class StructuralSectionRectangular { 
   internal StructuralSectionRectangular() { }
   internal StructuralSectionRectangular(int p0) { }
+  internal StructuralSectionRectangular(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionUserDefinedProxy p0) { }
+  internal StructuralSectionRectangular(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionGeneralHProxy p0) { }
+  internal StructuralSectionRectangular(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionGeneralFProxy p0) { }
+  internal StructuralSectionRectangular(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteTProxy p0) { }
+  internal StructuralSectionRectangular(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteRectangleCutProxy p0) { }
+  internal StructuralSectionRectangular(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteRectangleProxy p0) { }
+  internal StructuralSectionRectangular(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteLProxy p0) { }
+  internal StructuralSectionRectangular(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteIProxy p0) { }
+  internal StructuralSectionRectangular(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteCrossProxy p0) { }
+  internal StructuralSectionRectangular(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionColdFormedProxy p0) { }
 }}
 namespace Autodesk.Revit.DB.Structure.StructuralSections { partial class StructuralSectionRectangularBar { 
   internal unsafe StructuralSectionRectangularBar(global::StructuralSectionRectangularBar* p0, bool p1) { }
@@ -5030,6 +5702,10 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections { partial class Structu
 namespace Autodesk.Revit.DB.Structure.StructuralSections { partial class StructuralSectionRound { 
   internal StructuralSectionRound() { }
   internal StructuralSectionRound(int p0) { }
+  internal StructuralSectionRound(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionGeneralSProxy p0) { }
+  internal StructuralSectionRound(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionGeneralRProxy p0) { }
+  internal StructuralSectionRound(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcreteRoundProxy p0) { }
+  internal StructuralSectionRound(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionConcretePolygonProxy p0) { }
 }}
 namespace Autodesk.Revit.DB.Structure.StructuralSections { partial class StructuralSectionRoundBar { 
   internal unsafe StructuralSectionRoundBar(global::StructuralSectionRoundBar* p0, bool p1) { }
@@ -5072,6 +5748,7 @@ namespace Autodesk.Revit.DB.Structure { partial class SWIGTYPE_p_RevitApplicatio
 }}
 namespace Autodesk.Revit.DB.Structure { partial class Truss { 
   internal void setElementType(global::Autodesk.Revit.Symbols.TrussType p0, string p1) => throw new NotSupportedException();
+  internal void setElementType(object p0, string p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class TrussTypeSet { 
   internal bool getAutoDestruct() => throw new NotSupportedException();
@@ -5218,10 +5895,12 @@ namespace Autodesk.Revit.DB { partial class Transform {
   internal static int Identity;
   internal Transform(object p0) { }
   internal unsafe Transform(global::NativeTransform* p0, bool p1) { }
+  internal Transform(int p0) { }
+  internal Transform(global::Autodesk.Revit.Proxy.DB.TransformProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class Transform2D { 
-  internal int NewTransform2DProxy(global::Autodesk.Revit.DB.UV p0, global::Autodesk.Revit.DB.UV p1, global::Autodesk.Revit.DB.UV p2) => throw new NotSupportedException();
-  internal int NewTransform2DProxy(global::Autodesk.Revit.DB.Transform2D p0) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Transform2DProxy NewTransform2DProxy(global::Autodesk.Revit.DB.UV p0, global::Autodesk.Revit.DB.UV p1, global::Autodesk.Revit.DB.UV p2) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Transform2DProxy NewTransform2DProxy(global::Autodesk.Revit.DB.Transform2D p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class TransmissionData { 
   internal unsafe TransmissionData(global::TransmissionData* p0, bool p1) { }
@@ -5252,7 +5931,7 @@ namespace Autodesk.Revit.DB { partial class UpdaterData {
   internal unsafe UpdaterData(global::UpdaterData* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class UpdaterId { 
-  internal int getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.UpdaterIdProxy getProxy() => throw new NotSupportedException();
   internal int m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class UpdaterRegistry { 
@@ -5358,6 +6037,7 @@ namespace Autodesk.Revit.DB { partial class VisibleInViewFilter {
 namespace Autodesk.Revit.DB.Visual { partial class Asset { 
   internal unsafe Asset(global::RenderingAsset* p0) { }
   internal unsafe global::RenderingAsset* getNativeObjectAsRenderingAsset() => throw new NotSupportedException();
+  internal object getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Visual { partial class AssetProperty { 
   internal unsafe AssetProperty(global::AProperty* p0, bool p1) { }
@@ -5436,7 +6116,7 @@ namespace Autodesk.Revit.DB { partial class WorksetTable {
   internal unsafe WorksetTable(global::PartitionTableInterface* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class XYZ { 
-  internal int getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.XYZProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit { partial class DBExports { 
   internal static unsafe void delete(void* p0) => throw new NotSupportedException();
@@ -5446,6 +6126,7 @@ namespace Autodesk.Revit { partial class DBExports {
   internal static unsafe void ExportVersionedDocApplicationMemFree(object p0, global::Envelope* p1) => throw new NotSupportedException();
   internal static unsafe void* ExportVersionedDocGetApplication() => throw new NotSupportedException();
   internal static unsafe object ExportVersionedDocGetDoc(void* p0) => throw new NotSupportedException();
+  internal static int ExportVersionedDocGetDoc(object p0) => throw new NotSupportedException();
   internal static unsafe int get_FamilyParameterSetContainer(global::Native.Layouts.NativeWrContainer* p0) => throw new NotSupportedException();
   internal static void reset_FamilyParameterSetContainer(object p0) => throw new NotSupportedException();
   internal static unsafe int VectorDot(double* p0, double* p1) => throw new NotSupportedException();
@@ -5458,6 +6139,9 @@ namespace Autodesk.Revit { partial class Disposable {
   internal static unsafe void delete(global::LinePattern* p0) => throw new NotSupportedException();
   internal static unsafe void delete(global::MassInstanceUtils* p0) => throw new NotSupportedException();
   internal static unsafe void delete(global::Autodesk.Revit.DB.LinkLoadResult* p0) => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit { partial class Document { 
+  internal global::Autodesk.Revit.Proxy.DB.DocumentProxy m_proxy;
 }}
 namespace Autodesk.Revit { partial class DocumentPreviewSettingsWeakRef { 
   internal unsafe global::DocumentPreviewSettings* getValidPtr() => throw new NotSupportedException();
@@ -5475,17 +6159,22 @@ namespace Autodesk.Revit { partial class ElementIterator {
   protected virtual void Dispose(bool e) => throw new NotSupportedException();
   internal void ReleaseSymbolIterator() => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.Elements { partial class Control { 
+  internal unsafe global::AObject* getElement() => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.Elements { partial class CurveByPointsArrayIterator { 
   internal CurveByPointsArrayIterator(global::Autodesk.Revit.Elements.CurveByPointsArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class CurveByPointsArrayIteratorForward { 
+  internal unsafe void delete(global::std70.CurveByPointsIterator* p0) => throw new NotSupportedException();
   private protected override global::Autodesk.Revit.Elements.CurveByPoints fromIterator() => throw new NotSupportedException();
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
   private protected override void newIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class CurveByPointsArrayIteratorReverse { 
+  internal unsafe void delete(global::std.CurveByPointsReverseIterator* p0) => throw new NotSupportedException();
   private protected override global::Autodesk.Revit.Elements.CurveByPoints fromIterator() => throw new NotSupportedException();
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
@@ -5496,32 +6185,27 @@ namespace Autodesk.Revit.Elements { partial class Dimension {
 }}
 namespace Autodesk.Revit.Elements { partial class DividedSurface { 
   internal int getCDA() => throw new NotSupportedException();
+  internal unsafe global::AObject* getElement() => throw new NotSupportedException();
   internal unsafe int getPickedObject(object p0, global::Pick* p1) => throw new NotSupportedException();
   internal int wrapPickedObject(object p0, bool p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class Fascia { 
   public override void AddSegment(global::Autodesk.Revit.DB.Reference p0) => throw new NotSupportedException();
+  public override void AddSegment( p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial struct GridNode { 
   internal unsafe void setGridNode(global::GridNode* p0, int p1, int p2) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class Gutter { 
   public override void AddSegment(global::Autodesk.Revit.DB.Reference p0) => throw new NotSupportedException();
+  public override void AddSegment( p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class HostedSweep { 
+  public virtual void AddSegment(global::Autodesk.Revit.DB.p0 ) => throw new NotSupportedException();
   internal unsafe HostedSweep(global::ControlledDocAccess* p0, global::ElementId* p1) { }
 }}
 namespace Autodesk.Revit.Elements { partial class ImportInstance { 
   internal unsafe ImportInstance(global::ImportInstance* p0, bool p1) { }
-}}
-namespace Autodesk.Revit.Elements { partial class MaterialConcrete { 
-  internal int getMaterial() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.Elements { partial class MaterialGeneric { 
-  internal int getMaterial() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.Elements { partial class MaterialSteel { 
-  internal int getMaterial() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class PointOnEdge { 
   internal override unsafe bool apply(global::ADocument* p0, global::ReferencePoint* p1) => throw new NotSupportedException();
@@ -5543,12 +6227,14 @@ namespace Autodesk.Revit.Elements { partial class ReferencePointArrayIterator {
   internal ReferencePointArrayIterator(global::Autodesk.Revit.Elements.ReferencePointArray p0) { }
 }}
 namespace Autodesk.Revit.Elements { partial class ReferencePointArrayIteratorForward { 
+  internal unsafe void delete(global::std70.ReferencePointIterator* p0) => throw new NotSupportedException();
   private protected override global::Autodesk.Revit.Elements.ReferencePoint fromIterator() => throw new NotSupportedException();
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
   private protected override void newIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class ReferencePointArrayIteratorReverse { 
+  internal unsafe void delete(global::std.ReferencePointReverseIterator* p0) => throw new NotSupportedException();
   private protected override global::Autodesk.Revit.Elements.ReferencePoint fromIterator() => throw new NotSupportedException();
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
@@ -5556,9 +6242,16 @@ namespace Autodesk.Revit.Elements { partial class ReferencePointArrayIteratorRev
 }}
 namespace Autodesk.Revit.Elements { partial class SlabEdge { 
   public override void AddSegment(global::Autodesk.Revit.DB.Reference p0) => throw new NotSupportedException();
+  public override void AddSegment( p0) => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Elements { partial class SpotDimension { 
+  internal unsafe global::AObject* getElement() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class SymbolicCurve { 
   internal unsafe global::SymbolicCurve* getCurveElem() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Elements { partial class View3D { 
+  internal unsafe global::AObject* getElement() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class ViewSection { 
   internal unsafe ViewSection(global::DBViewSection* p0, bool p1) { }
@@ -5660,11 +6353,1133 @@ namespace Autodesk.Revit { partial class NativeWeakPointerOwner {
 namespace Autodesk.Revit { partial class OpeningWeakHandle { 
   internal unsafe global::EnergyAnalysisOpening* getValidPtr() => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit { partial class ParameterStorage { 
+  internal bool getAutoDestruct() => throw new NotSupportedException();
+  internal void setAutoDestruct(bool p0) => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit { partial class PolyloopWeakHandle { 
   internal unsafe global::Polyloop* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit { partial class PrintParameters { 
   internal object m_proxy;
+  internal void setCacheData() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Proxy { partial class AXMImporterServiceDataProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy { partial class CloudExternalDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy { partial class CloudProjectInfoProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AccountDownloadResultProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AdvancedGeolocationLinkInfoProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AdvancedNumberingSchemaSettingsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AlignmentCellProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AlphanumericRevisionSettingsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class CriticalPathCollectorProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class CriticalPathIteratorProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class CYVEVIAAnalyticalModelDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class CYVEVIAAnalyticalNodeProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class CYVEVIAAnalyticalSegmentProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class CYVEVIANetworkIteratorProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class CYVEVIANetworkSegmentDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class GenericZoneDomainDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class PathOfTravelCalculationServiceDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class SizingCalculatorProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class SizingOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Analysis { partial class SystemsAnalysisOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AnalyticalAutomationClientManagerProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AnalyticalCurrentCalculationDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AnalyticalDistributionNodePropertyDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AnalyticalLoadScenariosDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AnalyticsScopeProxy { 
+  internal AnalyticsScopeProxy(global::System.Collections.Generic.IDictionary<string, string> p0) { }
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AnnotationCleanupImageDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AnnotationCleanupOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AnnotationCleanupResultProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AnnotationCleanupResultsStoreProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AnnotationLabelParameterFormattingProxy { 
+  internal AnnotationLabelParameterFormattingProxy(object p0, object p1) { }
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AnnotationMultipleAlignmentUtilsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class APIObjectProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Proxy.DB.Architecture { partial class BalusterPatternProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Architecture { partial class BalusterPlacementProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Architecture { partial class NonContinuousRailInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Architecture { partial class NonContinuousRailStructureProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Architecture { partial class PostPatternProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Architecture { partial class TopographyLinkLoadOptionProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Architecture { partial class WallPlacementPostProcessingServiceDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ATFBaseExportOptionsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class AutodeskAssistantOptionsProxy { 
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class BackgroundProcessTaskExecutorOutputProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class BackgroundProcessTaskServiceProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class BackgroundProcessTaskTypeProxy { 
+  internal BackgroundProcessTaskTypeProxy(global::System.Guid p0) { }
+  internal BackgroundProcessTaskTypeProxy(string p0) { }
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class BalusterInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class BeamMatchedTagsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class BindingsDownloadResultProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class BoundaryValidationProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class BRepBuilderEdgeGeometryProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class BRepBuilderGeometryIdProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class BRepBuilderPersistentIdsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class BRepBuilderSurfaceGeometryProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CADLinkOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CancellationListenerProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ClosestPointsPairBetweenTwoCurvesProxy { 
+  internal static global::Autodesk.Revit.Proxy.DB.ClosestPointsPairBetweenTwoCurvesProxy Create() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ClosestPointsPairBetweenTwoCurvesProxy Create(global::Autodesk.Revit.DB.ClosestPointsPairBetweenTwoCurves p0) => throw new NotSupportedException();
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ColorFillSchemeEntryProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ColorOptionsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ColorWithTransparencyProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ConfigurationReloadInfoProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ConnectionValidationInfoProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ConnectionValidationWarningProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ContourSettingItemProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ContourSettingProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CurveIntersectResultProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CurveOverlapPointProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CurveUVProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CustomFieldDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CustomFieldGraphicsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CustomFieldInformationProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CustomFieldNecessaryDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CustomFieldOneRowDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CustomFieldValueProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CYVEVIAConnectorInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class CYVEVIANetworkSegmentIdProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class DarkSiteSettingsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class DataConversionMonitorScopeProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class DatasmithRevitExporterOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class DefaultOpenFromCloudCallbackProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class DesktopConnectorVerboseOptionsProxy { 
+  internal static global::Autodesk.Revit.Proxy.DB.DesktopConnectorVerboseOptionsProxy Create() => throw new NotSupportedException();
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class DimensionEqualityLabelFormattingProxy { 
+  internal static global::Autodesk.Revit.Proxy.DB.DimensionEqualityLabelFormattingProxy Create(int p0, string p1, global::Autodesk.Revit.DB.LabelType p2, string p3, global::Autodesk.Revit.FormatOptions p4) => throw new NotSupportedException();
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class DimensionGeometryOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class CameraProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class ClipPlaneProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class DirectContext3DGraphicsDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class DirectContext3DGraphicsSettingsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class DirectContext3DHandleOverridesProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class DirectContext3DHandleSettingsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class EffectInstanceProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class IndexBufferProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class IndexPrimitiveProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class IndexStreamProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class VertexBufferProxy { 
+  internal static global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexBufferProxy Create(int p0) => throw new NotSupportedException();
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class VertexFormatProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class VertexProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class VertexStreamProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class DirectShapeOptionsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class DirectShapeReferenceOptionsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class DirectShapeTypeOptionsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class DocumentProxy { 
+  internal int getCurrentPublicEventHandler() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class EdgeEndPointProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class AnalyticalDemandLoadCalculationDetailsDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class AnalyticalLoadClassificationDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class AreaBasedLoadBoundaryLineDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class CableSizeProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class CableTraySizeIteratorProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class ConductorMaterialProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class ConductorSizeProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class ConduitSizeIteratorProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class ConduitSizeProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class ConduitSizeSettingIteratorProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class ConduitSizesProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class ElectricalPerPhaseDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class InsulationMaterialProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Electrical { partial class TemperatureRatingProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class EntitlementExternalServiceUtilsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ExportIFCCategoryInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ExportIFCCategoryKeyProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.ExternalData { partial class CoordinationModelElementPropertyProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.ExternalData { partial class CoordinationModelLinkDataProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.ExternalData { partial class CoordinationModelLinkOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.ExternalData { partial class ExtendedPropertiesBindingsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.ExternalData { partial class ExtendedPropertiesLinkDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.ExternalData { partial class ExtendedPropertiesLinkValuesProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ExternalDefinitionCreationOptionsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ExternalGeometryIdProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ExternallyTaggedGeometryObjectProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ExternallyTaggedNonBRepsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ExternalResourceReferenceUpdatedDataForWorksharingProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ExternalResourceSubFolderProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationAncillaryUsageProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationConfigurationInfoProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationConnectorInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationDimensionDefinitionProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationHostedInfoProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationItemFileProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationItemFolderProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationOptionDefinitionProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationRodInfoProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationServiceButtonProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationServiceProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FabricationVersionInfoProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FaceSecondDerivativesProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FilterOperatorAndTextStringProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ForgeSchemaClosureProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ForgeTypeIdProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FormaBuildingProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FormaConnectedClientOptionsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FormaRoadPolylineClampGroupProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FormaRoadProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FormaRoadRegionsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FormaRoadTriangulationResultProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FormaTriangleMeshArrProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FormaTriangleMeshProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FormattedTextProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FormattedTextRunProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class FormulaManagerProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Geolocation { partial class GeographicalCoordinateProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Geolocation { partial class GeolocationBaseProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Geolocation { partial class GeolocationBoundingBoxProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Geolocation { partial class GeolocationDefinitionProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Geolocation { partial class GeolocationJsonRecordProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Geolocation.Services { partial class GeolocationDataProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Geolocation.Services { partial class UnitConversionOptionsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class GeometryConversionOptionsProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class GeometryTypeConversionPrioritiesProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class GroupLoadOptionsProxy { 
+  internal static global::Autodesk.Revit.Proxy.DB.GroupLoadOptionsProxy Create() => throw new NotSupportedException();
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class HomeCameraProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ICustomFieldPropertiesNativeWrapper { 
+  internal void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class IDataConversionMonitorNativeWrapper { 
+  internal void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class IFCBuiltInCategoryKeyProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class IFCConfigurationUpgradeDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class IFCPropertyMappingInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class IFCPropertySetMappingInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class IFCUserDefinedPropertyProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ImagePlacementOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ImageTypeOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ImportIFCOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class InCanvasControlDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Infrastructure { partial class AlignmentServiceDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class IntersectingElementDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial interface IOpenFromCloudCallbackBase { 
+  internal IOpenFromCloudCallbackBase() { }
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class IOpenFromCloudCallbackNativeWrapper { 
+  internal void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class IParamDefExternalButtonValueProviderNativeWrapper { 
+  internal void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class LevelAssociationDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class LinePropertiesProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class LineSegmentProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class LinkLoadResultProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class LinkOperationsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Mechanical { partial class WaterLoopDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Mechanical { partial class ZoneElementDomainDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class MemberForcesProxy { 
+  internal bool IsValidObject;
+  internal MemberForcesProxy(bool p0, global::Autodesk.Revit.DB.XYZ p1, global::Autodesk.Revit.DB.XYZ p2) { }
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class MoveConstraintSettingsProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class NumberedReferenceInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class NumberingFormatSettingsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class NumberingFormattedParameterProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class NumberingParameterProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class NumberingSequenceInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class NumericRevisionSettingsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class NurbsSurfaceDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class OrdinateDimensionSettingProxy { 
+  internal static global::Autodesk.Revit.Proxy.DB.OrdinateDimensionSettingProxy Create() => throw new NotSupportedException();
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ParamDefExternalButtonValueProviderRegistryProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ParameterAccessProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+  internal ParameterAccessProxy(object p0) { }
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ParameterDownloadOptionsProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ParameterSelectionResultProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+  internal ParameterSelectionResultProxy(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeSchemaClosure> p0) { }
+  internal ParameterSelectionResultProxy() { }
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ParameterValueProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class PatternPlacerProxy { 
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class PDFParameterDictionaryProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class PDFParameterProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class PolylineSegmentsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ProjectBrowserTabInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ProjectParameterAccessProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal int IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class PropertyTableEntryProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+  internal PropertyTableEntryProxy(object p0) { }
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ReferenceUtilsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ReleaseConditionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ReloadSwapOutInfoProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class RevitLinkGraphicsSettingsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ScheduleHeightsOnSheetProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ScheduleItemProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class SchemaDownloadResultProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ShapeBuilderProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ShapeImporterProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class SiteInsertServiceDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class SketchedStairsCurveDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class SolidCurveIntersectionEnumeratorProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class StdPostedWarningProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class AnalyticalNodeDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class BarTerminationsDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class BendingDetailCustomFieldPropertiesProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class ComputationDataFor3DPathSetProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class ConnectionInputPointInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class ConnectionInputPointProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class ConnectionTypeChangedServiceDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class ConstraintToRebarEdgePropertiesProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class ExtElemChangeBeamSectionRegistryProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class FabricWireItemProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class FramingProfileServiceDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class ICustomHandleBehaviorNativeWrapper { 
+  internal void Dispose() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class LoadComponentProxy { 
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.LoadComponentProxy Create(global::Autodesk.Revit.DB.ElementId p0, double p1) => throw new NotSupportedException();
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class MemberForcesServiceDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class ModifyConnectionParametersServiceDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarContainerItemProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarContainerIteratorProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarContainerParameterManagerProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarCrankOverridableParametersProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarCurvesDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarFreeFormAccessorProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarFreeFormCreationResultProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarHandleNameDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarHandlePositionDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarHandlesDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarShapeDrivenAccessorProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarShapeTerminationsDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarSpliceByRulesResultProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarSpliceGeometryProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarSpliceOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarSpliceProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarSpliceRulesProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarTrimExtendDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class RebarUpdateCurvesDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class ReinforcementAbbreviationTagProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class ReinforcementDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class SteelConnectionsServiceDataProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class StructuralConnectionMatchTypeProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class StructuralConnectionsProviderDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class StructuralConnectionsProviderRegistryProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure.StructuralSections { partial class StructuralElementDefinitionDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure.StructuralSections { partial class StructuralSectionAnalysisParamsProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class TargetHostEdgeAndTransformProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Structure { partial class TargetRebarEdgeProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class SubelementProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class SurfaceProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class SweptProfileProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class SymbolsDownloadResultProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class TagByExampleOptionsProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class TemporaryGraphicsManagerProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class TemporaryViewModesProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class TextNoteOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class TextRangeProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ToleranceParamProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class Transform1DProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class Transform2DProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class TransformWithBoundaryProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class TranslationUtilityProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ValidateCurveLoopsOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ViewDisplayDepthCueingProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Visual { partial class AppearanceAssetEditScopeProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Visual { partial class AssetPropertyProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal unsafe global::AProperty* getNativeObjectAsAProperty() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy { partial class DeleteWorksetSettingsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy { partial class DocumentDifferenceProxy { 
+  internal int Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy { partial class DocumentOperationsMappingLayer { 
+  internal static void getManagedUpdaterData(global::Autodesk.Revit.Proxy.DB.UpdaterDataProxy p0, ref global::Autodesk.Revit.DB.UpdaterData p1) => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Proxy { partial class ElectricalDemandPowerCalculationDetailsDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy { partial class ElectricalLoadClassificationsDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy { partial class EmbodiedCarbonAssetProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy { partial class NS000012 { 
+  internal static global::HE007399Result HE007399;
+}}
+namespace Autodesk.Revit.Proxy { partial class PDFExportOptionsProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy { partial class ProxyUtil { 
+  internal static global::Autodesk.Revit.Proxy.DB.BRepBuilderGeometryIdProxy Copy(global::Autodesk.Revit.DB.BRepBuilderGeometryId p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.HomeCameraProxy Copy(global::Autodesk.Revit.DB.HomeCamera p0) => throw new NotSupportedException();
+  internal static object CreateBRepBuilderProxy(global::Autodesk.Revit.DB.BRepType p0) => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Proxy { partial class RevitCloudConfigADPInfoProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy { partial class SchemaAccessOverrideProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy { partial class SpatialElementDomainDataProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit { partial class RenderingQualityWeakPointerHolder { 
   internal unsafe global::BackgroundSettings* getValidPtr() => throw new NotSupportedException();
@@ -5682,6 +7497,18 @@ namespace Autodesk.Revit { partial class RoutingPreferenceRuleWeakRef {
 }}
 namespace Autodesk.Revit { partial class ShapeConstraintWeakRef { 
   internal unsafe global::RebarShapeConstraint* getValidPtr() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Site { partial class CitySet { 
+  internal void clearCitySet(object p0) => throw new NotSupportedException();
+  internal unsafe void delete(global::CitySetContainer* p0) => throw new NotSupportedException();
+  internal void destroyCitySet(ulong p0) => throw new NotSupportedException();
+  internal void freeCitySet(long p0, uint p1) => throw new NotSupportedException();
+  internal bool getAutoDestruct() => throw new NotSupportedException();
+  internal unsafe int getCitySet(global::CitySetContainer* p0) => throw new NotSupportedException();
+  internal void setAutoDestruct(bool p0) => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Site { partial class ProjectLocation { 
+  internal unsafe global::AObject* getElement() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Site { partial class SiteLocation { 
   internal unsafe global::AObject* getElement() => throw new NotSupportedException();
@@ -5737,6 +7564,15 @@ namespace Autodesk.Revit { partial class SymbolElementIterator {
   public void Reset() => throw new NotSupportedException();
   internal unsafe SymbolElementIterator(global::ADocument* p0, global::System.Type p1, bool p2) { }
 }}
+namespace Autodesk.Revit.Symbols { partial class ContFootingType { 
+  internal unsafe global::AObject* getElement() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Symbols { partial class FloorType { 
+  internal unsafe global::AObject* getElement() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.Symbols { partial class HostedSweepType { 
+  internal unsafe global::AObject* getElement() => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.Symbols { partial class SpotDimensionType { 
   internal unsafe global::AObject* getElement() => throw new NotSupportedException();
 }}
@@ -5766,6 +7602,8 @@ namespace Autodesk.Revit.UI { partial class IModelessUIProxy {
 }}
 namespace Autodesk.Revit.Utility { partial class AssetProperties { 
   internal AssetProperties() { }
+  internal AssetProperties(global::Autodesk.Revit.Proxy.DB.Visual.AssetProxy p0) { }
+  internal AssetProperties(object p0) { }
 }}
 namespace Autodesk.Revit.Utility { partial class Util { 
   internal static int GetFormatedGUIDString(string p0) => throw new NotSupportedException();
@@ -5954,6 +7792,9 @@ partial class ByteXyzDictionaryFieldTraits {
   public override unsafe object get(global::ESEntity* p0, global::ESField* p1, global::DisplayUnitType.Enum p2) => throw new NotSupportedException();
   public override unsafe void set(global::ESEntity* p0, global::ESField* p1, object p2, global::DisplayUnitType.Enum p3) => throw new NotSupportedException();
 }
+partial struct CloudExternalDataProxy { 
+  internal bool IsValidObject;
+}
 partial class Common { 
   internal static void ClearItems(object p0) => throw new NotSupportedException();
   internal static unsafe int ContainerItems(global::Native.Layouts.NativeContainer* p0) => throw new NotSupportedException();
@@ -5985,8 +7826,8 @@ partial class CreateResult {
   internal object DocumentSaveToCentralProgressChangedEventArgs(global::Autodesk.Revit.DB.Events.DocumentSaveToCentralProgressChangedEventArgs p0) => throw new NotSupportedException();
   internal object DocumentSaveToLocalProgressChangedEventArgs(global::Autodesk.Revit.DB.Events.DocumentSaveToLocalProgressChangedEventArgs p0) => throw new NotSupportedException();
   internal object GetHubsRequestedEventArgs() => throw new NotSupportedException();
-  internal int TextNoteOptions(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
-  internal int TextNoteOptions() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.TextNoteOptionsProxy TextNoteOptions(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.TextNoteOptionsProxy TextNoteOptions() => throw new NotSupportedException();
 }
 partial class CRuntimeResult { 
   internal unsafe bool AObject_IsKindOf(global::AObject* p0, global::ARuntimeClass* p1) => throw new NotSupportedException();
@@ -6098,6 +7939,17 @@ partial class DoubleListFieldTraits {
 partial struct ElectricalSetting { 
   internal static unsafe global::RbsWireSizesElem* getWireSizesElem(global::ADocument* p0) => throw new NotSupportedException();
 }
+partial class ElementColorFillStencilType { 
+  internal static global::ElementColorFillStencilType ECST_Stipple;
+  internal static global::ElementColorFillStencilType Front;
+  internal static global::ElementColorFillStencilType Inside;
+  internal static global::ElementColorFillStencilType None;
+  internal static global::ElementColorFillStencilType Unknown;
+}
+partial class ElementColorFillType { 
+  internal static global::ElementColorFillType None;
+  internal static global::ElementColorFillType Stencil;
+}
 partial class ElementIdBoolDictionaryFieldTraits { 
   public override unsafe object get(global::ESEntity* p0, global::ESField* p1, global::DisplayUnitType.Enum p2) => throw new NotSupportedException();
   public override unsafe void set(global::ESEntity* p0, global::ESField* p1, object p2, global::DisplayUnitType.Enum p3) => throw new NotSupportedException();
@@ -6189,8 +8041,8 @@ partial struct ExportPatternTable {
   internal static unsafe void operator_delete(void* p0) => throw new NotSupportedException();
 }
 partial class ExportUtils { 
-  internal static int PDFParameterDictionaryProxy() => throw new NotSupportedException();
-  internal static int PDFParameterProxy(string p0, global::Autodesk.Revit.DB.PDFParameterDictionary p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.PDFParameterDictionaryProxy PDFParameterDictionaryProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.PDFParameterProxy PDFParameterProxy(string p0, global::Autodesk.Revit.DB.PDFParameterDictionary p1) => throw new NotSupportedException();
 }
 partial struct Face { 
   internal unsafe void* Reference;
@@ -6295,6 +8147,12 @@ partial class GuidXyzDictionaryFieldTraits {
   public override unsafe object get(global::ESEntity* p0, global::ESField* p1, global::DisplayUnitType.Enum p2) => throw new NotSupportedException();
   public override unsafe void set(global::ESEntity* p0, global::ESField* p1, object p2, global::DisplayUnitType.Enum p3) => throw new NotSupportedException();
 }
+partial class HE007399Result { 
+  internal global::HE002454Result HE002454;
+}
+partial struct ICustomHandleBehaviorNativeWrapper { 
+  internal void Dispose() => throw new NotSupportedException();
+}
 partial class IdleReceptorResult { 
   internal int getIdleReceptor(object p0) => throw new NotSupportedException();
   internal global::System.IntPtr sm_idleReceptorProc;
@@ -6347,15 +8205,15 @@ partial struct InternalDefinition {
   internal unsafe InternalDefinition(global::ParamDef* p0, bool p1) { }
 }
 partial class InteropHelpers { 
-  internal static int CreateExportIFCCategoryInfoProxy(bool p0, string p1, string p2, string p3, string p4) => throw new NotSupportedException();
-  internal static int CreateExportIFCCategoryInfoProxy() => throw new NotSupportedException();
-  internal static int CreateExportIFCCategoryKeyProxy(string p0, string p1, global::Autodesk.Revit.DB.CustomSubCategoryId p2) => throw new NotSupportedException();
-  internal static int CreateExportIFCCategoryKeyProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryInfoProxy CreateExportIFCCategoryInfoProxy(bool p0, string p1, string p2, string p3, string p4) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryInfoProxy CreateExportIFCCategoryInfoProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryKeyProxy CreateExportIFCCategoryKeyProxy(string p0, string p1, global::Autodesk.Revit.DB.CustomSubCategoryId p2) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ExportIFCCategoryKeyProxy CreateExportIFCCategoryKeyProxy() => throw new NotSupportedException();
   internal static int CreateIFCCategoryTemplateProxy(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
-  internal static int CreateIFCConfigurationUpgradeDataProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.IFCConfigurationUpgradeDataProxy CreateIFCConfigurationUpgradeDataProxy() => throw new NotSupportedException();
   internal static int CreateIFCParameterTemplateProxy(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
-  internal static int CreateIFCPropertyMappingInfoProxy(bool p0, string p1, global::Autodesk.Revit.DB.ElementId p2, string p3) => throw new NotSupportedException();
-  internal static int CreateIFCPropertyMappingInfoProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.IFCPropertyMappingInfoProxy CreateIFCPropertyMappingInfoProxy(bool p0, string p1, global::Autodesk.Revit.DB.ElementId p2, string p3) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.IFCPropertyMappingInfoProxy CreateIFCPropertyMappingInfoProxy() => throw new NotSupportedException();
   internal static void ToDocument(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal static void ToExternalResourceLoadDataList(global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ExternalResourceLoadDataProxy> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ExternalResourceLoadData> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal static void ToExternalResourceReference(object p0, ref global::Autodesk.Revit.DB.ExternalResourceReference p1) => throw new NotSupportedException();
@@ -6452,8 +8310,8 @@ partial class LoadTypeBaseSetResult {
   internal unsafe void rbegin(global::LinkListBase* p0, global::SizedBlock16_41* p1) => throw new NotSupportedException();
 }
 partial class ManagedObjectConverter { 
-  internal static int CreateStructuralConnectionMatchTypeProxy(global::System.Guid p0, global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<int>> p1) => throw new NotSupportedException();
-  internal static int CreateStructuralConnectionMatchTypeProxy(global::System.Guid p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionMatchTypeProxy CreateStructuralConnectionMatchTypeProxy(global::System.Guid p0, global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<int>> p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionMatchTypeProxy CreateStructuralConnectionMatchTypeProxy(global::System.Guid p0) => throw new NotSupportedException();
   internal static void ToManaged(object p0, ref global::Autodesk.Revit.DB.Structure.RebarHandlesData p1) => throw new NotSupportedException();
   internal static void ToManaged(object p0, ref global::Autodesk.Revit.DB.Structure.RebarHandleNameData p1) => throw new NotSupportedException();
   internal static void ToManaged(object p0, ref global::Autodesk.Revit.DB.Structure.RebarCurvesData p1) => throw new NotSupportedException();
@@ -6464,18 +8322,18 @@ partial class ManagedObjectConverter {
   internal static void ToManaged(object p0, ref global::Autodesk.Revit.DB.RevitLinkType p1) => throw new NotSupportedException();
 }
 partial class ManagedObjectsFactory { 
-  internal static int createAccountDownloadResultProxy(string p0) => throw new NotSupportedException();
-  internal static int createAccountDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadStatus p0, string p1) => throw new NotSupportedException();
-  internal static int createBindingsDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadOptions p0) => throw new NotSupportedException();
-  internal static int createBindingsDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadStatus p0, string p1) => throw new NotSupportedException();
-  internal static int createIFCUserDefinedPropertyProxy(string p0, global::Autodesk.Revit.DB.ElementId p1, string p2, string p3, global::Autodesk.Revit.DB.IFCUserDefinedPropertyType p4, string p5) => throw new NotSupportedException();
-  internal static int createIFCUserDefinedPropertyProxy() => throw new NotSupportedException();
-  internal static int createParameterDownloadOptionsProxy(global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ElementId> p0, bool p1, bool p2, global::Autodesk.Revit.DB.ForgeTypeId p3) => throw new NotSupportedException();
-  internal static int createParameterDownloadOptionsProxy() => throw new NotSupportedException();
-  internal static int createSchemaDownloadResultProxy(string p0) => throw new NotSupportedException();
-  internal static int createSchemaDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadStatus p0) => throw new NotSupportedException();
-  internal static int createSymbolsDownloadResultProxy(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeTypeId> p0) => throw new NotSupportedException();
-  internal static int createSymbolsDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadStatus p0, string p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.AccountDownloadResultProxy createAccountDownloadResultProxy(string p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.AccountDownloadResultProxy createAccountDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadStatus p0, string p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.BindingsDownloadResultProxy createBindingsDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadOptions p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.BindingsDownloadResultProxy createBindingsDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadStatus p0, string p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.IFCUserDefinedPropertyProxy createIFCUserDefinedPropertyProxy(string p0, global::Autodesk.Revit.DB.ElementId p1, string p2, string p3, global::Autodesk.Revit.DB.IFCUserDefinedPropertyType p4, string p5) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.IFCUserDefinedPropertyProxy createIFCUserDefinedPropertyProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ParameterDownloadOptionsProxy createParameterDownloadOptionsProxy(global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ElementId> p0, bool p1, bool p2, global::Autodesk.Revit.DB.ForgeTypeId p3) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ParameterDownloadOptionsProxy createParameterDownloadOptionsProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.SchemaDownloadResultProxy createSchemaDownloadResultProxy(string p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.SchemaDownloadResultProxy createSchemaDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadStatus p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.SymbolsDownloadResultProxy createSymbolsDownloadResultProxy(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeTypeId> p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.SymbolsDownloadResultProxy createSymbolsDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadStatus p0, string p1) => throw new NotSupportedException();
   internal static void getAllManagedObjectsFromList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ElementId> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ElementIdProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal static void getAllManagedObjectsFromList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeTypeId> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal static void getAllManagedObjectsFromList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ExternalGeometryId> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ExternalGeometryIdProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
@@ -6485,10 +8343,6 @@ partial class ManagedObjectsFactory {
   internal static void getManagedObject(object p0, ref global::Autodesk.Revit.DB.ExternalGeometryId p1) => throw new NotSupportedException();
   internal static void getManagedObject(object p0, ref global::Autodesk.Revit.DB.MoveConstraintSettings p1) => throw new NotSupportedException();
 }
-partial class ManagedToNativeOption { 
-  internal static global::ManagedToNativeOption NullAllowed;
-  internal static global::ManagedToNativeOption NullForbidden;
-}
 partial class ManagedToNativeParameter { 
   internal ManagedToNativeParameter(global::Autodesk.Revit.Exceptions.FunctionId p0, string p1, global::ManagedToNativeOption p2) { }
   internal ManagedToNativeParameter(global::Autodesk.Revit.Exceptions.FunctionId p0, string p1, object p2) { }
@@ -6496,8 +8350,32 @@ partial class ManagedToNativeParameter {
 partial class ManagedTypesHelper { 
   internal static global::Autodesk.Revit.DB.Structure.MemberForcesServiceData getManagedOf(object p0) => throw new NotSupportedException();
 }
+partial class MapOfBridgeCreators { 
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IStructuralSectionsServerBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Plumbing.IPipePressureDropServerBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Plumbing.IPipePlumbingFixtureFlowServerBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Plumbing.IPipeFittingAndAccessoryPressureDropServerBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.ICodeCheckingParameterServerBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IDuplicateTypeNamesHandlerBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IExportContextBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ISaveSharedCoordinatesCallbackBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IUpdaterBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ITransactionFinalizerBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IPerformanceAdviserRuleBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IOnLocalLinkSharedCoordinatesSavedCallbackBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Mechanical.IDuctPressureDropServerBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Mechanical.IDuctFittingAndAccessoryPressureDropServerBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.INavisworksExporterBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IGetLocalPathForOpenCallbackBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IFamilyLoadOptionsBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IExternalResourceServerBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICentralLockedCallbackBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IFailuresPreprocessorBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IExternalServerBridgeCreator p1) => throw new NotSupportedException();
+}
 partial class MapOfManagedWrapperCreators { 
   internal static void add(global::System.Type p0, global::Autodesk.Revit.UI.IModelessUIInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ITransientElementMakerInterfaceWrapperCreator p1) => throw new NotSupportedException();
 }
 partial class MarshalingHelpers { 
   internal static void fillManagedInstance(object p0, ref global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
@@ -6625,8 +8503,8 @@ partial class Module1 {
   internal static unsafe global::NativeRidge* bmdd;
   internal static unsafe global::ARuntimeClass* bmdg;
   [DllImport("RevitAPINative")] internal static extern unsafe bool brmw(global::crs.cfv* p0);
-  [DllImport("RevitAPINative")] internal static extern int bsal(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.GeometryConversionTarget> p0);
-  [DllImport("RevitAPINative")] internal static extern int bsao();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.GeometryTypeConversionPrioritiesProxy bsal(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.GeometryConversionTarget> p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.GeometryConversionOptionsProxy bsao();
   [DllImport("RevitAPINative")] internal static extern int bsbj();
   [DllImport("RevitAPINative")] internal static extern object bshy(global::Autodesk.Revit.DB.ExternalGeometryId p0, global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.GeometryObject> p1);
   [DllImport("RevitAPINative")] internal static extern object bshy(global::Autodesk.Revit.DB.ExternalGeometryId p0, global::Autodesk.Revit.DB.GeometryObject p1);
@@ -6635,7 +8513,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void bspp(object p0, global::PipeSizeIterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void bspr(object p0, global::PipeScheduleIterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void bspt(object p0, global::PipeConnectionIterator* p1);
-  [DllImport("RevitAPINative")] internal static extern int bsza(global::Autodesk.Revit.DB.BRepBuilder p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.BRepBuilderPersistentIdsProxy bsza(global::Autodesk.Revit.DB.BRepBuilder p0);
   [DllImport("RevitAPINative")] internal static extern int btcg(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.ElementId> p0);
   [DllImport("RevitAPINative")] internal static extern int btdt(global::Autodesk.Revit.DB.Document p0, global::System.Guid p1, global::System.Guid p2, global::Autodesk.Revit.DB.EpisodeUsage p3);
   [DllImport("RevitAPINative")] internal static extern int btdt(global::Autodesk.Revit.DB.Document p0, global::System.Guid p1, global::System.Guid p2, global::Autodesk.Revit.DB.EpisodeUsage p3, bool p4);
@@ -6650,12 +8528,12 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern int btpv(global::Autodesk.Revit.DB.ForgeDM.CloudHub p0, string p1, string p2, global::System.Guid p3);
   [DllImport("RevitAPINative")] internal static extern int btpv(string p0, string p1, global::System.Guid p2);
   [DllImport("RevitAPINative")] internal static extern int btpv(global::Autodesk.Revit.DB.ForgeDM.CloudProject p0);
-  [DllImport("RevitAPINative")] internal static extern int btpy();
-  [DllImport("RevitAPINative")] internal static extern int btqg(global::Autodesk.Revit.DB.StorageType p0);
-  [DllImport("RevitAPINative")] internal static extern int btux();
-  [DllImport("RevitAPINative")] internal static extern int btva();
-  [DllImport("RevitAPINative")] internal static extern int btvd();
-  [DllImport("RevitAPINative")] internal static extern int btvi();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.CloudProjectInfoProxy btpy();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ColorFillSchemeEntryProxy btqg(global::Autodesk.Revit.DB.StorageType p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.CustomFieldInformationProxy btux();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.CustomFieldNecessaryDataProxy btva();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.CustomFieldValueProxy btvd();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.CustomFieldGraphicsProxy btvi();
   [DllImport("RevitAPINative")] internal static extern int bujb(global::Autodesk.Revit.DB.OBJImportOptions p0);
   [DllImport("RevitAPINative")] internal static extern int bujb();
   [DllImport("RevitAPINative")] internal static extern int bujk(global::Autodesk.Revit.DB.STEPImportOptions p0);
@@ -6666,38 +8544,38 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern int bujq();
   [DllImport("RevitAPINative")] internal static extern int bujt(global::Autodesk.Revit.DB.AXMImportOptions p0);
   [DllImport("RevitAPINative")] internal static extern int bujt();
-  [DllImport("RevitAPINative")] internal static extern int bujz(global::Autodesk.Revit.DB.IDataConversionMonitor p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DataConversionMonitorScopeProxy bujz(global::Autodesk.Revit.DB.IDataConversionMonitor p0);
   [DllImport("RevitAPINative")] internal static extern int bukl();
   [DllImport("RevitAPINative")] internal static extern int buks(global::Autodesk.Revit.DB.Document p0);
-  [DllImport("RevitAPINative")] internal static extern int bunm(int p0);
-  [DllImport("RevitAPINative")] internal static extern int bunp(global::Autodesk.Revit.DB.DirectContext3D.VertexFormatBits p0);
-  [DllImport("RevitAPINative")] internal static extern int buns(global::Autodesk.Revit.DB.DirectContext3D.VertexFormatBits p0);
-  [DllImport("RevitAPINative")] internal static extern int bunv(global::Autodesk.Revit.DB.DirectContext3D.ClipPlane p0);
-  [DllImport("RevitAPINative")] internal static extern int bunz(global::Autodesk.Revit.DB.DirectContext3D.Camera p0);
-  [DllImport("RevitAPINative")] internal static extern int buod(global::Autodesk.Revit.DB.DirectContext3D.DirectContext3DGraphicsData p0);
-  [DllImport("RevitAPINative")] internal static extern int buod(global::Autodesk.Revit.DB.DirectContext3D.DirectContext3DGraphicsType p0, string p1);
-  [DllImport("RevitAPINative")] internal static extern int buod();
-  [DllImport("RevitAPINative")] internal static extern int buog(global::Autodesk.Revit.DB.DirectContext3D.DirectContext3DGraphicsSettings p0);
-  [DllImport("RevitAPINative")] internal static extern int buog();
-  [DllImport("RevitAPINative")] internal static extern int buoj(global::Autodesk.Revit.DB.DirectContext3D.DirectContext3DHandleSettings p0);
-  [DllImport("RevitAPINative")] internal static extern int buoj(bool p0, int p1);
-  [DllImport("RevitAPINative")] internal static extern int buoj();
-  [DllImport("RevitAPINative")] internal static extern int buou();
-  [DllImport("RevitAPINative")] internal static extern int buou(global::Autodesk.Revit.DB.DirectShapeReferenceOptions p0);
-  [DllImport("RevitAPINative")] internal static extern int buoz();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.IndexBufferProxy bunm(int p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.EffectInstanceProxy bunp(global::Autodesk.Revit.DB.DirectContext3D.VertexFormatBits p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexFormatProxy buns(global::Autodesk.Revit.DB.DirectContext3D.VertexFormatBits p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.ClipPlaneProxy bunv(global::Autodesk.Revit.DB.DirectContext3D.ClipPlane p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.CameraProxy bunz(global::Autodesk.Revit.DB.DirectContext3D.Camera p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DGraphicsDataProxy buod(global::Autodesk.Revit.DB.DirectContext3D.DirectContext3DGraphicsData p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DGraphicsDataProxy buod(global::Autodesk.Revit.DB.DirectContext3D.DirectContext3DGraphicsType p0, string p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DGraphicsDataProxy buod();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DGraphicsSettingsProxy buog(global::Autodesk.Revit.DB.DirectContext3D.DirectContext3DGraphicsSettings p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DGraphicsSettingsProxy buog();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DHandleSettingsProxy buoj(global::Autodesk.Revit.DB.DirectContext3D.DirectContext3DHandleSettings p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DHandleSettingsProxy buoj(bool p0, int p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.DirectContext3DHandleSettingsProxy buoj();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectShapeReferenceOptionsProxy buou();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectShapeReferenceOptionsProxy buou(global::Autodesk.Revit.DB.DirectShapeReferenceOptions p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectShapeTypeOptionsProxy buoz();
   [DllImport("RevitAPINative")] internal static extern object buqk(double p0);
   [DllImport("RevitAPINative")] internal static extern object buqk();
   [DllImport("RevitAPINative")] internal static extern object bvmb(global::Autodesk.Revit.DB.ElementId p0);
   [DllImport("RevitAPINative")] internal static extern object bvmb();
   [DllImport("RevitAPINative")] internal static extern int bvoj();
-  [DllImport("RevitAPINative")] internal static extern int bvro();
-  [DllImport("RevitAPINative")] internal static extern int bvrr(global::Autodesk.Revit.DB.ExternalData.ExtendedPropertiesBindingType p0, global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ForgeTypeId> p1);
-  [DllImport("RevitAPINative")] internal static extern int bvrr();
-  [DllImport("RevitAPINative")] internal static extern int bvru();
-  [DllImport("RevitAPINative")] internal static extern int bvtg(string p0, global::Autodesk.Revit.DB.ForgeTypeId p1);
-  [DllImport("RevitAPINative")] internal static extern int bvuf(string p0, string p1);
-  [DllImport("RevitAPINative")] internal static extern int bvuf();
-  [DllImport("RevitAPINative")] internal static extern int bvve();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalData.ExtendedPropertiesLinkValuesProxy bvro();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalData.ExtendedPropertiesBindingsProxy bvrr(global::Autodesk.Revit.DB.ExternalData.ExtendedPropertiesBindingType p0, global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ForgeTypeId> p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalData.ExtendedPropertiesBindingsProxy bvrr();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalData.ExtendedPropertiesLinkDataProxy bvru();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalDefinitionCreationOptionsProxy bvtg(string p0, global::Autodesk.Revit.DB.ForgeTypeId p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalResourceSubFolderProxy bvuf(string p0, string p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalResourceSubFolderProxy bvuf();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternallyTaggedNonBRepsProxy bvve();
   [DllImport("RevitAPINative")] internal static extern void bwfc(object p0, ref global::Autodesk.Revit.DB.ExternalResourceReference p1);
   [DllImport("RevitAPINative")] internal static extern void bwgw(object p0, ref global::Autodesk.Revit.DB.ExternalResourceType p1);
   [DllImport("RevitAPINative")] internal static extern void bwgx(object p0, ref global::Autodesk.Revit.DB.ExternalResourceLoadContent p1);
@@ -6705,27 +8583,29 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern void bwrc(object p0, ref global::Autodesk.Revit.DB.Structure.FramingProfileServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void bwrg(object p0, ref global::Autodesk.Revit.DB.Structure.ModifyConnectionParametersServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void bwse(object p0, ref global::Autodesk.Revit.DB.Structure.SteelConnectionsServiceData p1);
-  [DllImport("RevitAPINative")] internal static extern int bwzw(global::Autodesk.Revit.DB.FormaRoadPolylineClampGroup p0);
-  [DllImport("RevitAPINative")] internal static extern int bwzw(global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.UV>> p0, global::Autodesk.Revit.DB.FormaTriangleMesh p1);
-  [DllImport("RevitAPINative")] internal static extern int bwzz(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.UV> p0, global::System.Collections.Generic.IList<int> p1);
-  [DllImport("RevitAPINative")] internal static extern int bxac(global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.UV>> p0, global::System.Collections.Generic.IList<int> p1);
-  [DllImport("RevitAPINative")] internal static extern int bxaf(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.FormaTriangleMesh> p0);
-  [DllImport("RevitAPINative")] internal static extern int bxai(global::Autodesk.Revit.DB.FormaTriangleMesh p0);
-  [DllImport("RevitAPINative")] internal static extern int bxai(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.XYZ> p0, global::System.Collections.Generic.IList<int> p1);
-  [DllImport("RevitAPINative")] internal static extern int bxar(string p0);
-  [DllImport("RevitAPINative")] internal static extern int bxar();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormaRoadPolylineClampGroupProxy bwzw(global::Autodesk.Revit.DB.FormaRoadPolylineClampGroup p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormaRoadPolylineClampGroupProxy bwzw(global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.UV>> p0, global::Autodesk.Revit.DB.FormaTriangleMesh p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormaRoadTriangulationResultProxy bwzz(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.UV> p0, global::System.Collections.Generic.IList<int> p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormaRoadRegionsProxy bxac(global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.UV>> p0, global::System.Collections.Generic.IList<int> p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormaTriangleMeshArrProxy bxaf(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.FormaTriangleMesh> p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormaTriangleMeshProxy bxai(global::Autodesk.Revit.DB.FormaTriangleMesh p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormaTriangleMeshProxy bxai(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.XYZ> p0, global::System.Collections.Generic.IList<int> p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormattedTextProxy bxar(string p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormattedTextProxy bxar();
   [DllImport("RevitAPINative")] internal static extern unsafe void* bxlq();
   [DllImport("RevitAPINative")] internal static extern unsafe object bxps(void* p0);
-  [DllImport("RevitAPINative")] internal static extern int bxtz();
-  [DllImport("RevitAPINative")] internal static extern int bxuh();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationBaseProxy bxtz();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationJsonRecordProxy bxuh();
   [DllImport("RevitAPINative")] internal static extern void byhb(global::Autodesk.Revit.DB.PointClouds.IPointCloudAccess p0, ref object p1);
+  [DllImport("RevitAPINative")] internal static extern void byhb(global::Autodesk.Revit.DB.PointClouds.IPointCloudAccess p0, ref global::PointClouds.IPointCloudAccessBase p1);
   [DllImport("RevitAPINative")] internal static extern void byhe(object p0, ref object p1);
-  [DllImport("RevitAPINative")] internal static extern int byip(global::Autodesk.Revit.DB.XYZ p0, global::Autodesk.Revit.Enums.BoxPlacement p1);
-  [DllImport("RevitAPINative")] internal static extern int byip();
-  [DllImport("RevitAPINative")] internal static extern int byiu(global::Autodesk.Revit.DB.ExternalResourceReference p0, global::Autodesk.Revit.DB.ImageTypeSource p1);
-  [DllImport("RevitAPINative")] internal static extern int byiu(string p0, bool p1, global::Autodesk.Revit.DB.ImageTypeSource p2);
-  [DllImport("RevitAPINative")] internal static extern int byju(string p0, global::Autodesk.Revit.DB.XYZ p1);
-  [DllImport("RevitAPINative")] internal static extern int byju(string p0);
+  [DllImport("RevitAPINative")] internal static extern void byhe(int p0, ref global::PointClouds.IPointSetIteratorBase p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ImagePlacementOptionsProxy byip(global::Autodesk.Revit.DB.XYZ p0, global::Autodesk.Revit.Enums.BoxPlacement p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ImagePlacementOptionsProxy byip();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ImageTypeOptionsProxy byiu(global::Autodesk.Revit.DB.ExternalResourceReference p0, global::Autodesk.Revit.DB.ImageTypeSource p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ImageTypeOptionsProxy byiu(string p0, bool p1, global::Autodesk.Revit.DB.ImageTypeSource p2);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.InCanvasControlDataProxy byju(string p0, global::Autodesk.Revit.DB.XYZ p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.InCanvasControlDataProxy byju(string p0);
   [DllImport("RevitAPINative")] internal static extern object bykv(int p0);
   [DllImport("RevitAPINative")] internal static extern object bykv();
   [DllImport("RevitAPINative")] internal static extern void byyd(object p0, ref global::Autodesk.Revit.DB.ATFTranslationServiceData p1);
@@ -6740,60 +8620,60 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern void bzdv(object p0, ref global::Autodesk.Revit.DB.Structure.StructuralSectionsServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void bzdy(object p0, ref global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void bzdz(object p0, ref global::Autodesk.Revit.DB.WallType p1);
-  [DllImport("RevitAPINative")] internal static extern int bzja(global::Autodesk.Revit.DB.LinkLoadResult p0);
-  [DllImport("RevitAPINative")] internal static extern int bzja();
-  [DllImport("RevitAPINative")] internal static extern int bzpi(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Analysis.CYVEVIAAnalyticalSegment p1);
-  [DllImport("RevitAPINative")] internal static extern int bzpi(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Analysis.CYVEVIAAnalyticalNode p1, global::Autodesk.Revit.DB.Analysis.CYVEVIAAnalyticalSegment p2);
-  [DllImport("RevitAPINative")] internal static extern int bzpi(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Analysis.CYVEVIAAnalyticalModelData p1, global::Autodesk.Revit.DB.ConnectorDomainType p2);
-  [DllImport("RevitAPINative")] internal static extern int bzvb(global::Autodesk.Revit.DB.Analysis.CYVEVIANetworkSegmentData p0);
-  [DllImport("RevitAPINative")] internal static extern int bzvb();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.LinkLoadResultProxy bzja(global::Autodesk.Revit.DB.LinkLoadResult p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.LinkLoadResultProxy bzja();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.CYVEVIANetworkIteratorProxy bzpi(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Analysis.CYVEVIAAnalyticalSegment p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.CYVEVIANetworkIteratorProxy bzpi(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Analysis.CYVEVIAAnalyticalNode p1, global::Autodesk.Revit.DB.Analysis.CYVEVIAAnalyticalSegment p2);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.CYVEVIANetworkIteratorProxy bzpi(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Analysis.CYVEVIAAnalyticalModelData p1, global::Autodesk.Revit.DB.ConnectorDomainType p2);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.CYVEVIANetworkSegmentDataProxy bzvb(global::Autodesk.Revit.DB.Analysis.CYVEVIANetworkSegmentData p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.CYVEVIANetworkSegmentDataProxy bzvb();
   [DllImport("RevitAPINative")] internal static extern object bzvm();
-  [DllImport("RevitAPINative")] internal static extern int bzvu(string p0, string p1, string p2, int p3, int p4, int p5, bool p6);
-  [DllImport("RevitAPINative")] internal static extern int bzvu();
-  [DllImport("RevitAPINative")] internal static extern int bzvx(global::Autodesk.Revit.DB.ElementId p0, global::Autodesk.Revit.DB.NumberingParameterType p1);
-  [DllImport("RevitAPINative")] internal static extern int bzwa();
-  [DllImport("RevitAPINative")] internal static extern int bzwa(global::Autodesk.Revit.DB.NumberingFormattedParameter p0);
-  [DllImport("RevitAPINative")] internal static extern int bzwd();
-  [DllImport("RevitAPINative")] internal static extern int bzwd(global::Autodesk.Revit.DB.NumberingFormatSettings p0);
-  [DllImport("RevitAPINative")] internal static extern int bzwg(global::Autodesk.Revit.DB.NumberedReferenceInfo p0);
-  [DllImport("RevitAPINative")] internal static extern int bzwj();
-  [DllImport("RevitAPINative")] internal static extern int bzwq(global::Autodesk.Revit.DB.NurbsSurfaceData p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.NumberingSequenceInfoProxy bzvu(string p0, string p1, string p2, int p3, int p4, int p5, bool p6);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.NumberingSequenceInfoProxy bzvu();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.NumberingParameterProxy bzvx(global::Autodesk.Revit.DB.ElementId p0, global::Autodesk.Revit.DB.NumberingParameterType p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.NumberingFormattedParameterProxy bzwa();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.NumberingFormattedParameterProxy bzwa(global::Autodesk.Revit.DB.NumberingFormattedParameter p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.NumberingFormatSettingsProxy bzwd();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.NumberingFormatSettingsProxy bzwd(global::Autodesk.Revit.DB.NumberingFormatSettings p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.NumberedReferenceInfoProxy bzwg(global::Autodesk.Revit.DB.NumberedReferenceInfo p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.AdvancedNumberingSchemaSettingsProxy bzwj();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.NurbsSurfaceDataProxy bzwq(global::Autodesk.Revit.DB.NurbsSurfaceData p0);
   [DllImport("RevitAPINative")] internal static extern int bzzg(global::Autodesk.Revit.DB.ExportResolution p0);
   [DllImport("RevitAPINative")] internal static extern int bzzg();
   [DllImport("RevitAPINative")] internal static extern unsafe void CacheBase_begin(global::Native.Layouts.CacheBase* p0, global::Native.Layouts.CacheBase.iterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe bool CacheBase_empty(global::Native.Layouts.CacheBase* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void CacheBase_rbegin(global::Native.Layouts.CacheBase* p0, global::Native.Layouts.Block16Record03* p1);
-  [DllImport("RevitAPINative")] internal static extern int caey(global::Autodesk.Revit.DB.UV p0, global::Autodesk.Revit.DB.UV p1, bool p2, global::Autodesk.Revit.DB.UV p3);
-  [DllImport("RevitAPINative")] internal static extern int caey(global::Autodesk.Revit.DB.UV p0, global::Autodesk.Revit.DB.UV p1, bool p2);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.PatternPlacerProxy caey(global::Autodesk.Revit.DB.UV p0, global::Autodesk.Revit.DB.UV p1, bool p2, global::Autodesk.Revit.DB.UV p3);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.PatternPlacerProxy caey(global::Autodesk.Revit.DB.UV p0, global::Autodesk.Revit.DB.UV p1, bool p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void cbegin(global::NativeSet* p0, global::NativeSet.iterator* p1);
-  [DllImport("RevitAPINative")] internal static extern int cbfz();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.RevitLinkGraphicsSettingsProxy cbfz();
   [DllImport("RevitAPINative")] internal static extern unsafe void cbmn(global::IFCLabel* p0);
-  [DllImport("RevitAPINative")] internal static extern int ccar(global::Autodesk.Revit.DB.Document p0);
-  [DllImport("RevitAPINative")] internal static extern int ccau(global::Autodesk.Revit.DB.Element p0);
-  [DllImport("RevitAPINative")] internal static extern int ccau(global::Autodesk.Revit.DB.Analysis.SizingOptions p0);
-  [DllImport("RevitAPINative")] internal static extern int ccau();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.SizingCalculatorProxy ccar(global::Autodesk.Revit.DB.Document p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.SizingOptionsProxy ccau(global::Autodesk.Revit.DB.Element p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.SizingOptionsProxy ccau(global::Autodesk.Revit.DB.Analysis.SizingOptions p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.SizingOptionsProxy ccau();
   [DllImport("RevitAPINative")] internal static extern int ccba(global::Autodesk.Revit.DB.Document p0, string p1);
-  [DllImport("RevitAPINative")] internal static extern int ccdx(global::Autodesk.Revit.DB.ElementId p0, global::Autodesk.Revit.DB.FailureDefinitionId p1);
-  [DllImport("RevitAPINative")] internal static extern int ccdx(global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ElementId> p0, global::Autodesk.Revit.DB.FailureDefinitionId p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.StdPostedWarningProxy ccdx(global::Autodesk.Revit.DB.ElementId p0, global::Autodesk.Revit.DB.FailureDefinitionId p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.StdPostedWarningProxy ccdx(global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ElementId> p0, global::Autodesk.Revit.DB.FailureDefinitionId p1);
   [DllImport("RevitAPINative")] internal static extern object cced(string p0);
   [DllImport("RevitAPINative")] internal static extern object cced();
-  [DllImport("RevitAPINative")] internal static extern int ccem(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1);
-  [DllImport("RevitAPINative")] internal static extern int ccem();
-  [DllImport("RevitAPINative")] internal static extern int ccex(global::Autodesk.Revit.DB.XYZ p0);
-  [DllImport("RevitAPINative")] internal static extern int ccex(global::Autodesk.Revit.DB.XYZ p0, global::System.Guid p1);
-  [DllImport("RevitAPINative")] internal static extern int ccex();
-  [DllImport("RevitAPINative")] internal static extern int ccfc(string p0, int p1, string p2);
-  [DllImport("RevitAPINative")] internal static extern int ccfc();
-  [DllImport("RevitAPINative")] internal static extern int ccfs();
-  [DllImport("RevitAPINative")] internal static extern int ccmn();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionsProviderDataProxy ccem(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionsProviderDataProxy ccem();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Structure.ConnectionInputPointProxy ccex(global::Autodesk.Revit.DB.XYZ p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Structure.ConnectionInputPointProxy ccex(global::Autodesk.Revit.DB.XYZ p0, global::System.Guid p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Structure.ConnectionInputPointProxy ccex();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Structure.ConnectionInputPointInfoProxy ccfc(string p0, int p1, string p2);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Structure.ConnectionInputPointInfoProxy ccfc();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralElementDefinitionDataProxy ccfs();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.SystemsAnalysisOptionsProxy ccmn();
   [DllImport("RevitAPINative")] internal static extern void ccxg(object p0, ref global::Autodesk.Revit.DB.SiteInsertServiceData p1);
-  [DllImport("RevitAPINative")] internal static extern int cdbr(int p0, int p1);
-  [DllImport("RevitAPINative")] internal static extern int cdbr();
-  [DllImport("RevitAPINative")] internal static extern int cdbr(global::Autodesk.Revit.DB.TextRange p0);
-  [DllImport("RevitAPINative")] internal static extern int cdcf();
-  [DllImport("RevitAPINative")] internal static extern int cddc(global::Autodesk.Revit.DB.TransformWithBoundary p0);
-  [DllImport("RevitAPINative")] internal static extern int cdiq();
-  [DllImport("RevitAPINative")] internal static extern int cdpj();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.TextRangeProxy cdbr(int p0, int p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.TextRangeProxy cdbr();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.TextRangeProxy cdbr(global::Autodesk.Revit.DB.TextRange p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Architecture.TopographyLinkLoadOptionProxy cdcf();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.TransformWithBoundaryProxy cddc(global::Autodesk.Revit.DB.TransformWithBoundary p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Geolocation.Services.UnitConversionOptionsProxy cdiq();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Architecture.WallPlacementPostProcessingServiceDataProxy cdpj();
   [DllImport("RevitAPINative")] internal static extern unsafe void cejt(global::rj* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::rj* ceju(global::rj* p0);
   [DllImport("RevitAPINative")] internal static extern bool cejx();
@@ -7040,8 +8920,10 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertFolderItemInfo(global::FolderItemInfo* p0, ref global::Autodesk.Revit.DB.FolderItemInfo p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertFormatOptionsFromNative(global::FormatOptions* p0, ref global::Autodesk.Revit.FormatOptions p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertGetLocalPathCallbackToNative(global::IGetLocalPathForOpenCallback p0, global::IGetLocalPathForOpenCallback** p1, global::ManagedToNativeParameter p2);
+  [DllImport("RevitAPINative")] internal static extern unsafe void ConvertGetLocalPathCallbackToNative(global::Autodesk.Revit.DB.IGetLocalPathForOpenCallback p0, global::IGetLocalPathForOpenCallback** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertHostOrLinkElementId(global::HostOrLinkElementId* p0, ref global::Autodesk.Revit.DB.LinkElementId p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertLocalLinkCoordinatesCallbackToNative(global::IOnLocalLinkSharedCoordinatesSavedCallback p0, global::IOnLocalLinkSharedCoordinatesSavedCallback** p1, global::ManagedToNativeParameter p2);
+  [DllImport("RevitAPINative")] internal static extern unsafe void ConvertLocalLinkCoordinatesCallbackToNative(global::Autodesk.Revit.DB.IOnLocalLinkSharedCoordinatesSavedCallback p0, global::IOnLocalLinkSharedCoordinatesSavedCallback** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertMultiplanarDefinitionToManaged(global::RebarShapeMultiplanarHandle* p0, ref global::Autodesk.Revit.DB.Structure.RebarShapeMultiplanarDefinition p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertProfile(global::PadBlock52* p0, ref global::Autodesk.Revit.DB.Profile p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertRebarBarTypeToNative(global::Autodesk.Revit.DB.Structure.RebarBarType p0, global::RebarBarType** p1, global::ManagedToNativeParameter p2);
@@ -7051,6 +8933,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertRebarCoverTypeToNative(global::Autodesk.Revit.DB.Structure.RebarCoverType p0, global::CoverType** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertRebarHookTypeToNative(global::Autodesk.Revit.DB.Structure.RebarHookType p0, global::RebarHookType** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertRebarRoundingManagerToManaged(global::NativeRecord10* p0, ref global::RebarRoundingManager p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void ConvertRebarRoundingManagerToManaged(global::NativeRecord10* p0, ref global::Autodesk.Revit.DB.Structure.RebarRoundingManager p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertRebarShapeConstraintToManaged(global::NativeRecord15* p0, ref global::Autodesk.Revit.DB.Structure.RebarShapeConstraint p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertRebarShapeDefinitionToManaged(global::RebarShapeDefinitionHandle* p0, ref global::Autodesk.Revit.DB.Structure.RebarShapeDefinition p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertRebarShapeDefinitionToNative(global::Autodesk.Revit.DB.Structure.RebarShapeDefinition p0, global::RebarShapeDefinition** p1, global::ManagedToNativeParameter p2);
@@ -7070,6 +8953,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertSatImportOptionsToNative(global::Autodesk.Revit.DB.SATImportOptions p0, global::SATImportOptions** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertSaveSharedCoordinatesCallbackToNative(global::Autodesk.Revit.DB.ISaveSharedCoordinatesCallback p0, global::ISaveSharedCoordinatesCallback** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertSchedulableFieldToManaged(global::SchedulableField* p0, ref global::SchedulableField p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void ConvertSchedulableFieldToManaged(global::SchedulableField* p0, ref global::Autodesk.Revit.DB.SchedulableField p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertSkpImportOptionsToNative(global::Autodesk.Revit.DB.SKPImportOptions p0, global::SKPImportOptions** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertSolidFromNative(global::GBRep* p0, ref global::Autodesk.Revit.DB.Solid p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertSpatialElementBoundaryOptionsFromNative(global::SpatialElementBoundaryOptions* p0, ref global::Autodesk.Revit.DB.SpatialElementBoundaryOptions p1);
@@ -7143,14 +9027,14 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void crbegin(global::NativeSet* p0, global::SizedBlock16_21* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void crcv(global::KmHandle* p0, ref global::Autodesk.Revit.DB.Curve p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void crcw(global::Autodesk.Revit.DB.SketchPlane p0, global::SketchPlane** p1, global::ManagedToNativeParameter p2);
-  [DllImport("RevitAPINative")] internal static extern int create();
-  [DllImport("RevitAPINative")] internal static extern int createInfo();
-  [DllImport("RevitAPINative")] internal static extern int createProxy(global::Autodesk.Revit.DB.FailureDefinitionId p0);
-  [DllImport("RevitAPINative")] internal static extern int createProxy(global::Autodesk.Revit.DB.ExternalResourceReference p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ConfigurationReloadInfoProxy create();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ConnectionValidationInfoProxy createInfo();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceUpdatedDataForWorksharingProxy createProxy(global::Autodesk.Revit.DB.FailureDefinitionId p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceUpdatedDataForWorksharingProxy createProxy(global::Autodesk.Revit.DB.ExternalResourceReference p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void CreateProxyLink(global::ProxyLink* p0, global::ReferenceableClass* p1);
   [DllImport("RevitAPINative")] internal static extern int createSaveJobOptions(bool p0);
   [DllImport("RevitAPINative")] internal static extern int createSaveJobOptions();
-  [DllImport("RevitAPINative")] internal static extern int createWarning(global::Autodesk.Revit.DB.ConnectionResolution p0, global::Autodesk.Revit.DB.ConnectionWarning p1, global::Autodesk.Revit.DB.ElementId p2, global::Autodesk.Revit.DB.ElementId p3);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ConnectionValidationWarningProxy createWarning(global::Autodesk.Revit.DB.ConnectionResolution p0, global::Autodesk.Revit.DB.ConnectionWarning p1, global::Autodesk.Revit.DB.ElementId p2, global::Autodesk.Revit.DB.ElementId p3);
   [DllImport("RevitAPINative")] internal static extern bool cred(double p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void crfk(global::Element* p0, ref global::Autodesk.Revit.DB.Element p1);
   [DllImport("RevitAPINative")] internal static extern unsafe bool cric(global::Layouts.aeh.const_iterator* p0, global::Layouts.aeh.const_iterator* p1);
@@ -8273,6 +10157,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void ecwi(global::PadBlock52* p0, ref global::Autodesk.Revit.DB.Profile p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ecwq(global::KkHandle* p0, ref global::Autodesk.Revit.DB.Visual.Asset p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ecwz(global::IFailuresProcessor p0, global::IFailuresProcessor** p1, global::ManagedToNativeParameter p2);
+  [DllImport("RevitAPINative")] internal static extern unsafe void ecwz(global::Autodesk.Revit.DB.IFailuresProcessor p0, global::IFailuresProcessor** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void edei(global::Autodesk.Revit.DB.Structure.AreaReinforcement p0, global::AreaReinforcement** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void edfn(global::NativeBlob030* p0, ref global::Autodesk.Revit.DB.AssemblyDifference p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void edfr(global::Autodesk.Revit.DB.AssemblyInstance p0, global::AssemblyInstance** p1, global::ManagedToNativeParameter p2);
@@ -8464,28 +10349,50 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void eipy(global::ExternalResourceReference* p0, ref global::Autodesk.Revit.DB.ExternalResourceReference p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiqb(global::Autodesk.Revit.DB.ExternalResourceType p0, global::ExternalResourceType* p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiqc(global::DcuHandle* p0, ref global::Autodesk.Revit.DB.ExternalFileReference p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eiqc(global::DcuHandle* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiqz(global::PadBlock44* p0, ref global::Autodesk.Revit.DB.Solid p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eitd(global::LongRecord42* p0, ref global::Autodesk.Revit.DB.Analysis.Polyloop p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eitd(global::LongRecord42* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiug(global::ExportFontInfoNative* p0, ref global::Autodesk.Revit.DB.ExportFontInfo p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiug(global::ExportFontInfo* p0, ref global::Autodesk.Revit.DB.ExportFontInfo p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eiug(global::ExportFontInfoNative* p0, ref object p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eiug(global::ExportFontInfo* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiuj(global::ExportFontKeyNative* p0, ref global::Autodesk.Revit.DB.ExportFontKey p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiuj(global::ExportFontKey* p0, ref global::Autodesk.Revit.DB.ExportFontKey p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eiuj(global::ExportFontKeyNative* p0, ref object p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eiuj(global::ExportFontKey* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eius(global::ExportLayerInfo* p0, ref global::Autodesk.Revit.DB.ExportLayerInfo p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eius(global::ExportLayerInfo* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiut(global::ExportLayerKey* p0, ref global::Autodesk.Revit.DB.ExportLayerKey p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eiut(global::ExportLayerKey* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiuv(global::LayerModifier* p0, ref global::Autodesk.Revit.DB.LayerModifier p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eiuv(global::LayerModifier* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eive(global::ExportLinetypeInfoNative* p0, ref global::Autodesk.Revit.DB.ExportLinetypeInfo p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eive(global::ExportLinetypeInfo* p0, ref global::Autodesk.Revit.DB.ExportLinetypeInfo p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eive(global::ExportLinetypeInfoNative* p0, ref object p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eive(global::ExportLinetypeInfo* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eivh(global::ExportLinetypeKeyNative* p0, ref global::Autodesk.Revit.DB.ExportLinetypeKey p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eivh(global::ExportLinetypeKey* p0, ref global::Autodesk.Revit.DB.ExportLinetypeKey p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eivh(global::ExportLinetypeKeyNative* p0, ref object p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eivh(global::ExportLinetypeKey* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eivq(global::ExportLineweightInfoNative* p0, ref global::Autodesk.Revit.DB.ExportLineweightInfo p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eivq(global::ExportLineweightInfo* p0, ref global::Autodesk.Revit.DB.ExportLineweightInfo p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eivq(global::ExportLineweightInfoNative* p0, ref object p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eivq(global::ExportLineweightInfo* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eivt(global::ExportLineweightKeyNative* p0, ref global::Autodesk.Revit.DB.ExportLineweightKey p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eivt(global::ExportLineweightKey* p0, ref global::Autodesk.Revit.DB.ExportLineweightKey p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eivt(global::ExportLineweightKeyNative* p0, ref object p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eivt(global::ExportLineweightKey* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiwc(global::ExportPatternInfoHandle* p0, ref global::Autodesk.Revit.DB.ExportPatternInfo p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiwc(global::ExportPatternInfo* p0, ref global::Autodesk.Revit.DB.ExportPatternInfo p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eiwc(global::ExportPatternInfoHandle* p0, ref object p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eiwc(global::ExportPatternInfo* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiwf(global::ExportPatternKeyHandle* p0, ref global::Autodesk.Revit.DB.ExportPatternKey p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiwf(global::ExportPatternKey* p0, ref global::Autodesk.Revit.DB.ExportPatternKey p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eiwf(global::ExportPatternKeyHandle* p0, ref object p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eiwf(global::ExportPatternKey* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eixq(global::IExternalResourceServer* p0, ref global::Autodesk.Revit.DB.IExternalResourceServer p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void eixq(global::IExternalResourceServer* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eixx(global::Autodesk.Revit.DB.ExternalService.IExternalServer p0, global::IExternalServer** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiyb(global::Autodesk.Revit.DB.ExternalService.IMultiServerService p0, global::IMultiServerService** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiyc(global::Autodesk.Revit.DB.ExternalService.ISingleServerService p0, global::ISingleServerService** p1, global::ManagedToNativeParameter p2);
@@ -8526,8 +10433,11 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void ekus(global::NativeStdMdwHandle* p0, global::NativeStdMdwHandle.iterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ekut(global::NativeStdMdwHandle* p0, global::NativeStdMdwHandle.iterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ekyt(global::TriOrQuadFacet* p0, ref global::Autodesk.Revit.DB.TriOrQuadFacet p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void ekyt(global::TriOrQuadFacet* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ekza(global::FailureDefinitionAccessor* p0, ref global::Autodesk.Revit.DB.FailureDefinitionAccessor p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void ekza(global::FailureDefinitionAccessor* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ekzh(global::FailureMessageAccessor* p0, ref global::Autodesk.Revit.DB.FailureMessageAccessor p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void ekzh(global::FailureMessageAccessor* p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::FieldDomainPoints* elca(global::System.Collections.Generic.IList<double> p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::FieldDomainPoints* elcb(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.UV> p0, global::System.Collections.Generic.ICollection<double> p1, global::System.Collections.Generic.ICollection<double> p2);
   [DllImport("RevitAPINative")] internal static extern unsafe global::FieldDomainPoints* elcb(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.UV> p0);
@@ -8635,6 +10545,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void epkt(object p0, global::OpenOptions* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void epkz(object p0, global::OverrideGraphicSettings* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void epmm(global::IPrintSetting* p0, ref global::IPrintSetting p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void epmm(global::IPrintSetting* p0, ref global::Autodesk.Revit.DB.IPrintSetting p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void epmo(global::Autodesk.Revit.DB.Electrical.PanelScheduleData p0, global::PanelScheduleData** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void epmy(global::Autodesk.Revit.DB.Electrical.PanelScheduleTemplate p0, global::PanelScheduleTemplate** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe global::FilterableValueProvider* epni(global::Autodesk.Revit.DB.ElementId p0);
@@ -9508,6 +11419,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void ggnu(global::GNode* p0, ref global::Autodesk.Revit.DB.GeometryObject p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ggoa(global::GBRep* p0, ref global::Autodesk.Revit.DB.Solid p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ggom(global::GFace* p0, ref global::Autodesk.Revit.DB.Face p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void ggom(global::GFace* p0, ref object p1);
   internal static global::System.Guid GUID;
   [DllImport("RevitAPINative")] internal static extern unsafe void GutterSetBegin(global::GutterNativeSet* p0, global::GutterNativeSet.iterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void GutterSetReverseBegin(global::GutterNativeSet* p0, global::SizedBlock16_06* p1);
@@ -9619,6 +11531,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsPanelTypeListEmpty(global::NativePanelTypeList* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsPaperSizeSetEmpty(global::NativePaperSizeSet* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsPaperSourceSetEmpty(global::NativePaperSourceSet* p0);
+  internal static bool IsReadOnly;
   [DllImport("RevitAPINative")] internal static extern unsafe bool isSetEmpty(global::Native.Layouts.NativeFamilySymbolSet* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsSpaceCollectionEmpty(global::Native.Layouts.NativeSpaceCollection* p0);
   [DllImport("RevitAPINative")] internal static extern bool IsUsingSSDM();
@@ -9843,7 +11756,6 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern int resolveRuntimeClass(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::RevitApplication* RevitApplicationGetApplication();
   [DllImport("RevitAPINative")] internal static extern unsafe int RevitApplicationGetGarbageCollector(global::RevitApplication* p0);
-  [DllImport("RevitAPINative")] internal static extern unsafe void SatExportOptionsToNative(global::Autodesk.Revit.DB.SATExportOptions p0, global::SATExportOptions** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void ScheduleDeleteIFCAPIGeometryInfo(object p0, global::IFCAPIGeometryInfo* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ScheduleDeleteIFCConnectedWallData(object p0, global::IFCConnectedWallData* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ScheduleDeleteIFCDoorWindowInfo(object p0, global::IFCDoorWindowInfo* p1);
@@ -9880,7 +11792,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void TemperatureRatingTypeSetBegin(global::Native.Layouts.NativeTemperatureRatingTypeSet* p0, global::Native.Layouts.NativeTemperatureRatingTypeSet.iterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void TemperatureRatingTypeSetReverseBegin(global::Native.Layouts.NativeTemperatureRatingTypeSet* p0, global::Native.Layouts.SizedBlock16_16* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void TidySizeNodeList(global::Native.Layouts.CfdHandle* p0);
-  [DllImport("RevitAPINative")] internal static extern int ToExternalGeometryIdProxy(string p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalGeometryIdProxy ToExternalGeometryIdProxy(string p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void ToManagedDuplicateTypeNamesHandler(global::IDuplicateTypeNamesHandler* p0, ref global::Autodesk.Revit.DB.IDuplicateTypeNamesHandler p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ToManagedPointCloudAccess(global::IPointCloudAccess* p0, ref global::Autodesk.Revit.DB.PointClouds.IPointCloudAccess p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ToManagedRenderingImageExposureSettings(global::RenderingImageExposureSettings* p0, ref global::Autodesk.Revit.DB.RenderingImageExposureSettings p1);
@@ -9985,15 +11897,15 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void WriteWorksetId(global::Autodesk.Revit.DB.WorksetId p0, global::PartitionId* p1, global::ManagedToNativeParameter p2);
 }
 partial class ModuleProxy { 
-  internal static int createDefault_AlignmentServiceData() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Infrastructure.AlignmentServiceDataProxy createDefault_AlignmentServiceData() => throw new NotSupportedException();
   internal static void GetNativeDocument(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal static void GetNativeElementId_set(global::System.Collections.Generic.ISet<global::Autodesk.Revit.Proxy.DB.ElementIdProxy> p0, ref global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ElementId> p1, global::_api_publictype_tag_iset p2) => throw new NotSupportedException();
   internal static void GetNativeToleranceParam_ilist(global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ToleranceParamProxy> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Structure.ToleranceParam> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal static void newBackwardCurveProxyIList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Curve> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.CurveProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal static void newBackwardToleranceParamProxyIList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Structure.ToleranceParam> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ToleranceParamProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
-  internal static int newInstanceSwig_0_ToleranceParam(double p0, double p1, double p2, global::Autodesk.Revit.DB.Structure.ToleranceType p3) => throw new NotSupportedException();
-  internal static int newInstanceSwig_1_ReleaseConditions(bool p0, bool p1, bool p2, bool p3, bool p4, bool p5, bool p6) => throw new NotSupportedException();
-  internal static int newInstanceSwig_1_ReleaseConditions(bool p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ToleranceParamProxy newInstanceSwig_0_ToleranceParam(double p0, double p1, double p2, global::Autodesk.Revit.DB.Structure.ToleranceType p3) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ReleaseConditionsProxy newInstanceSwig_1_ReleaseConditions(bool p0, bool p1, bool p2, bool p3, bool p4, bool p5, bool p6) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ReleaseConditionsProxy newInstanceSwig_1_ReleaseConditions(bool p0) => throw new NotSupportedException();
 }
 namespace Native.Layouts { partial struct GutterNativeSet { 
   internal bool empty() => throw new NotSupportedException();
@@ -10275,10 +12187,10 @@ partial class NativeModule {
   internal static unsafe void CoverTypeSetBegin(global::Native.Layouts.NativeCoverTypeSet* p0, global::Native.Layouts.NativeCoverTypeSet.iterator* p1) => throw new NotSupportedException();
   internal static unsafe bool CoverTypeSetEmpty(global::Native.Layouts.NativeCoverTypeSet* p0) => throw new NotSupportedException();
   internal static unsafe void CoverTypeSetReverseBegin(global::Native.Layouts.NativeCoverTypeSet* p0, global::Native.Layouts.SizedBlock16_44* p1) => throw new NotSupportedException();
-  internal static int CreateAppearanceAssetEditScope(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
-  internal static int CreateDefaultOpenFromCloudCallback() => throw new NotSupportedException();
-  internal static int CreateForgeTypeIdProxy(string p0) => throw new NotSupportedException();
-  internal static int CreateForgeTypeIdProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Visual.AppearanceAssetEditScopeProxy CreateAppearanceAssetEditScope(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.DefaultOpenFromCloudCallbackProxy CreateDefaultOpenFromCloudCallback() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy(string p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy() => throw new NotSupportedException();
   internal static unsafe void CurtainGridContainerBegin(global::NativeSlotK* p0, global::NativeSlotK.iterator* p1) => throw new NotSupportedException();
   internal static unsafe void CurtainGridContainerReverseBegin(global::NativeSlotK* p0, global::Block16Record10* p1) => throw new NotSupportedException();
   internal static unsafe void deferDeleteElectricalDemandFactorValue(object p0, global::ElectricalDemandFactorValue* p1) => throw new NotSupportedException();
@@ -10524,22 +12436,22 @@ partial class ProxyConverter {
   internal static void ConvertFrom(object p0, ref global::Autodesk.Revit.DB.Structure.Rebar p1) => throw new NotSupportedException();
 }
 partial class ProxyCreator { 
-  internal static int custom_AlphanumericRevisionSettings(global::System.Collections.Generic.IList<string> p0, string p1, string p2) => throw new NotSupportedException();
-  internal static int custom_AlphanumericRevisionSettings() => throw new NotSupportedException();
-  internal static int custom_AlphanumericRevisionSettings(global::Autodesk.Revit.DB.AlphanumericRevisionSettings p0) => throw new NotSupportedException();
-  internal static int custom_BeamMatchedTags_int_int_int_int(global::System.Collections.Generic.IDictionary<int, int> p0, global::System.Collections.Generic.IDictionary<int, int> p1, global::System.Collections.Generic.IDictionary<int, int> p2, global::System.Collections.Generic.IDictionary<int, int> p3) => throw new NotSupportedException();
-  internal static int custom_NumericRevisionSettings(int p0, string p1, string p2) => throw new NotSupportedException();
-  internal static int custom_NumericRevisionSettings() => throw new NotSupportedException();
-  internal static int custom_NumericRevisionSettings(global::Autodesk.Revit.DB.NumericRevisionSettings p0) => throw new NotSupportedException();
-  internal static int custom_ReinforcementAbbreviationTag_ReinforcementAbbreviationTagType_string(global::Autodesk.Revit.Attributes.ReinforcementAbbreviationTagType p0, string p1) => throw new NotSupportedException();
-  internal static int custom_ShapeImporter() => throw new NotSupportedException();
-  internal static int custom_SketchedStairsCurveData_Curve_double_SketchedCurveSlopeOption(global::Autodesk.Revit.DB.Curve p0, double p1, global::Autodesk.Revit.DB.Architecture.SketchedCurveSlopeOption p2) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.AlphanumericRevisionSettingsProxy custom_AlphanumericRevisionSettings(global::System.Collections.Generic.IList<string> p0, string p1, string p2) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.AlphanumericRevisionSettingsProxy custom_AlphanumericRevisionSettings() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.AlphanumericRevisionSettingsProxy custom_AlphanumericRevisionSettings(global::Autodesk.Revit.DB.AlphanumericRevisionSettings p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.BeamMatchedTagsProxy custom_BeamMatchedTags_int_int_int_int(global::System.Collections.Generic.IDictionary<int, int> p0, global::System.Collections.Generic.IDictionary<int, int> p1, global::System.Collections.Generic.IDictionary<int, int> p2, global::System.Collections.Generic.IDictionary<int, int> p3) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.NumericRevisionSettingsProxy custom_NumericRevisionSettings(int p0, string p1, string p2) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.NumericRevisionSettingsProxy custom_NumericRevisionSettings() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.NumericRevisionSettingsProxy custom_NumericRevisionSettings(global::Autodesk.Revit.DB.NumericRevisionSettings p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.ReinforcementAbbreviationTagProxy custom_ReinforcementAbbreviationTag_ReinforcementAbbreviationTagType_string(global::Autodesk.Revit.Attributes.ReinforcementAbbreviationTagType p0, string p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ShapeImporterProxy custom_ShapeImporter() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.SketchedStairsCurveDataProxy custom_SketchedStairsCurveData_Curve_double_SketchedCurveSlopeOption(global::Autodesk.Revit.DB.Curve p0, double p1, global::Autodesk.Revit.DB.Architecture.SketchedCurveSlopeOption p2) => throw new NotSupportedException();
 }
 partial class ProxyFactory { 
-  internal static int CreateColorWithTransparency(uint p0, uint p1, uint p2, uint p3) => throw new NotSupportedException();
-  internal static int CreateColorWithTransparency() => throw new NotSupportedException();
-  internal static int CreateConduitSize(double p0, double p1, double p2, double p3, bool p4, bool p5) => throw new NotSupportedException();
-  internal static int CreateCoordinationModelLinkOptions() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ColorWithTransparencyProxy CreateColorWithTransparency(uint p0, uint p1, uint p2, uint p3) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ColorWithTransparencyProxy CreateColorWithTransparency() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Electrical.ConduitSizeProxy CreateConduitSize(double p0, double p1, double p2, double p3, bool p4, bool p5) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ExternalData.CoordinationModelLinkOptionsProxy CreateCoordinationModelLinkOptions() => throw new NotSupportedException();
   internal static int CreateStructuralSectionConcreteIProxy(double p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7, double p8, double p9, double p10, double p11, double p12, double p13, double p14, double p15, double p16, double p17, double p18, double p19, double p20, double p21, double p22, double p23) => throw new NotSupportedException();
   internal static int CreateStructuralSectionConcreteLProxy(double p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7, double p8, double p9, double p10, double p11, double p12, double p13, double p14, double p15, double p16, double p17, double p18, double p19, double p20) => throw new NotSupportedException();
   internal static int CreateStructuralSectionConcretePolygonProxy(double p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7, double p8, double p9, double p10, double p11, double p12, double p13, double p14, double p15, double p16, double p17, int p18, global::Autodesk.Revit.DB.Structure.StructuralSections.StructuralSectionPolygonDefinition p19) => throw new NotSupportedException();
@@ -10550,23 +12462,23 @@ partial class ProxyFactory {
   internal static int CreateStructuralSectionGeneralRProxy(double p0, double p1, double p2, double p3, double p4, global::Autodesk.Revit.DB.Structure.StructuralSections.StructuralSectionAnalysisParams p5) => throw new NotSupportedException();
   internal static int CreateStructuralSectionGeneralSProxy(double p0, double p1, double p2, global::Autodesk.Revit.DB.Structure.StructuralSections.StructuralSectionAnalysisParams p3) => throw new NotSupportedException();
   internal static int CreateStructuralSectionUserDefinedProxy(double p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7, double p8, double p9, double p10, double p11, double p12, double p13, double p14, double p15, double p16, double p17, double p18) => throw new NotSupportedException();
-  internal static int CreateTagByExampleOptionsProxy(bool p0, bool p1, bool p2) => throw new NotSupportedException();
-  internal static int CreateTagByExampleOptionsProxy() => throw new NotSupportedException();
-  internal static int createTransform1DProxy(double p0) => throw new NotSupportedException();
-  internal static int createTransform1DProxy(global::Autodesk.Revit.DB.Transform1D p0) => throw new NotSupportedException();
-  internal static int createTransform1DProxy(double p0, double p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.TagByExampleOptionsProxy CreateTagByExampleOptionsProxy(bool p0, bool p1, bool p2) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.TagByExampleOptionsProxy CreateTagByExampleOptionsProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Transform1DProxy createTransform1DProxy(double p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Transform1DProxy createTransform1DProxy(global::Autodesk.Revit.DB.Transform1D p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Transform1DProxy createTransform1DProxy(double p0, double p1) => throw new NotSupportedException();
   internal static int createVisibleInViewFilterProxy(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, bool p2) => throw new NotSupportedException();
   internal static int createVisibleInViewFilterProxy(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
 }
 partial class ProxyHelpers { 
   internal static void ConvertICustomFieldPropertiesBaseToICustomFieldProperties(object p0, ref global::Autodesk.Revit.DB.ICustomFieldProperties p1) => throw new NotSupportedException();
-  internal static int MakeBarTerminationsDataProxyWithSmartAutoRelease(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.BarTerminationsDataProxy MakeBarTerminationsDataProxyWithSmartAutoRelease(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
   internal static int MakeBasicGeolocationProxyWithSmartAutoRelease() => throw new NotSupportedException();
-  internal static int MakeBendingDetailCustomFieldPropertiesProxyWithSmartAutoRelease(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
-  internal static int MakeCADLinkOptionsProxyWithSmartAutoRelease(bool p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  internal static int MakeCADLinkOptionsProxyWithSmartAutoRelease(global::Autodesk.Revit.DB.CADLinkOptions p0) => throw new NotSupportedException();
-  internal static int MakeGeographicalCoordinateProxyWithSmartAutoRelease(double p0, double p1, double p2) => throw new NotSupportedException();
-  internal static int MakeRebarShapeTerminationsDataProxyWithSmartAutoRelease(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.BendingDetailCustomFieldPropertiesProxy MakeBendingDetailCustomFieldPropertiesProxyWithSmartAutoRelease(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.CADLinkOptionsProxy MakeCADLinkOptionsProxyWithSmartAutoRelease(bool p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.CADLinkOptionsProxy MakeCADLinkOptionsProxyWithSmartAutoRelease(global::Autodesk.Revit.DB.CADLinkOptions p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Geolocation.GeographicalCoordinateProxy MakeGeographicalCoordinateProxyWithSmartAutoRelease(double p0, double p1, double p2) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.RebarShapeTerminationsDataProxy MakeRebarShapeTerminationsDataProxyWithSmartAutoRelease(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
 }
 partial struct ProxyLink { 
   internal unsafe global::TessellatedShapeBuilderResult* lookup() => throw new NotSupportedException();
@@ -10797,8 +12709,11 @@ partial class Utils {
 }
 partial class Utils_Result { 
   internal void CreateInFilterList(global::System.Collections.Generic.IList<Proxy.DB.CustomFieldOneRowDataProxy> p0, out global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldOneRowData> p1, out global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
+  internal void CreateInFilterList(global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.CustomFieldOneRowDataProxy> p0, out global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldOneRowData> p1, out global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal void CreateOutFilterList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldValue> p0, out global::System.Collections.Generic.IList<Proxy.DB.CustomFieldValueProxy> p1) => throw new NotSupportedException();
   internal void CreateOutFilterList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldGraphics> p0, out global::System.Collections.Generic.IList<Proxy.DB.CustomFieldGraphicsProxy> p1) => throw new NotSupportedException();
+  internal void CreateOutFilterList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldValue> p0, out global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.CustomFieldValueProxy> p1) => throw new NotSupportedException();
+  internal void CreateOutFilterList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldGraphics> p0, out global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.CustomFieldGraphicsProxy> p1) => throw new NotSupportedException();
 }
 partial class UvFieldTraits { 
   public override unsafe object get(global::ESEntity* p0, global::ESField* p1, global::DisplayUnitType.Enum p2) => throw new NotSupportedException();
@@ -10826,16 +12741,16 @@ partial class ValteVio {
   internal static void ConvertSolidNode(object p0, ref global::Autodesk.Revit.DB.SolidNode p1) => throw new NotSupportedException();
   internal static void ConvertTextNode(object p0, ref global::Autodesk.Revit.DB.TextNode p1) => throw new NotSupportedException();
   internal static void ConvertViewNode(object p0, ref global::Autodesk.Revit.DB.ViewNode p1) => throw new NotSupportedException();
-  internal static int CreateConstraintToRebarEdgePropertiesProxy(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1) => throw new NotSupportedException();
-  internal static int CreateConstraintToRebarEdgePropertiesProxy(global::Autodesk.Revit.DB.Structure.TargetRebarEdge p0) => throw new NotSupportedException();
-  internal static int CreateCriticalPathCollectorProxy(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Analysis.CYVEVIANetworkSegmentId p1) => throw new NotSupportedException();
-  internal static int CreateCYVEVIANetworkSegmentIdProxy(global::Autodesk.Revit.DB.ElementId p0, int p1) => throw new NotSupportedException();
-  internal static int CreateCYVEVIANetworkSegmentIdProxy() => throw new NotSupportedException();
-  internal static int CreateGeolocationBoundingBoxProxy() => throw new NotSupportedException();
-  internal static int CreatePathOfTravelCalculationServiceDataProxy() => throw new NotSupportedException();
-  internal static int CreateRebarSpliceGeometryProxy(global::Autodesk.Revit.DB.XYZ p0, global::Autodesk.Revit.DB.XYZ p1) => throw new NotSupportedException();
-  internal static int CreateRebarSpliceOptionsProxy(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.Structure.RebarSplicePosition p2) => throw new NotSupportedException();
-  internal static int CreateTargetRebarEdgeProxy(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.ConstraintToRebarEdgePropertiesProxy CreateConstraintToRebarEdgePropertiesProxy(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.ConstraintToRebarEdgePropertiesProxy CreateConstraintToRebarEdgePropertiesProxy(global::Autodesk.Revit.DB.Structure.TargetRebarEdge p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Analysis.CriticalPathCollectorProxy CreateCriticalPathCollectorProxy(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Analysis.CYVEVIANetworkSegmentId p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.CYVEVIANetworkSegmentIdProxy CreateCYVEVIANetworkSegmentIdProxy(global::Autodesk.Revit.DB.ElementId p0, int p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.CYVEVIANetworkSegmentIdProxy CreateCYVEVIANetworkSegmentIdProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationBoundingBoxProxy CreateGeolocationBoundingBoxProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Analysis.PathOfTravelCalculationServiceDataProxy CreatePathOfTravelCalculationServiceDataProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.RebarSpliceGeometryProxy CreateRebarSpliceGeometryProxy(global::Autodesk.Revit.DB.XYZ p0, global::Autodesk.Revit.DB.XYZ p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.RebarSpliceOptionsProxy CreateRebarSpliceOptionsProxy(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.Structure.RebarSplicePosition p2) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.TargetRebarEdgeProxy CreateTargetRebarEdgeProxy(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1) => throw new NotSupportedException();
   internal static unsafe global::RevitApplication* ExternalRevitApplicationStorage() => throw new NotSupportedException();
   internal static void ToManagedDocument(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal static void ToManagedElementId(object p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
@@ -10968,6 +12883,8 @@ partial class weak {
 partial class Wrapper_Result { 
   internal void CreateInFilter(object p0, out global::Autodesk.Revit.DB.ICustomFieldProperties p1) => throw new NotSupportedException();
   internal void CreateOutFilter(global::Autodesk.Revit.DB.ICustomFieldProperties p0, out object p1) => throw new NotSupportedException();
+  internal void CreateOutFilter(global::Autodesk.Revit.DB.ICustomFieldProperties p0, out global::ICustomFieldPropertiesBase p1) => throw new NotSupportedException();
+  internal void CreateOutFilter(global::Autodesk.Revit.DB.ICustomFieldProperties p0, out global::Autodesk.Revit.Proxy.DB.ICustomFieldPropertiesBase p1) => throw new NotSupportedException();
 }
 partial class XyzFieldTraits { 
   public override unsafe object get(global::ESEntity* p0, global::ESField* p1, global::DisplayUnitType.Enum p2) => throw new NotSupportedException();

@@ -5,19 +5,28 @@ namespace Autodesk.Revit.Proxy {
   internal partial class ATFTranslationServiceDataProxy { }
   internal partial class ATFTranslationServiceGeometryDataProxy { }
   internal partial class AXMImporterServiceDataProxy { }
+  internal partial class CloudExternalDataProxy { }
+  internal partial class CloudProjectInfoProxy { }
   internal partial class DeleteWorksetSettingsProxy { }
   internal partial class DocumentDifferenceProxy { }
+  internal partial class DocumentOperationsMappingLayer { }
   internal partial class ElectricalDemandPowerCalculationDetailsDataProxy { }
   internal partial class ElectricalLoadClassificationsDataProxy { }
   internal partial class EmbodiedCarbonAssetProxy { }
+  internal partial class Exceptions { }
+  internal partial class NS000012 { }
   internal partial class PDFExportOptionsProxy { }
+  internal partial class ProxyUtil { }
   internal partial class RevitCloudConfigADPInfoProxy { }
   internal partial class SchemaAccessOverrideProxy { }
   internal partial class SpatialElementDomainDataProxy { }
   internal partial class ToposolidTypeProxy { }
+  internal partial class UI { }
 }
 namespace Autodesk.Revit.Proxy.DB {
+  internal partial class AccountDownloadResultProxy { }
   internal partial class AdvancedGeolocationLinkInfoProxy { }
+  internal partial class AdvancedNumberingSchemaSettingsProxy { }
   internal partial class AlignmentCellProxy { }
   internal partial class AlphanumericRevisionSettingsProxy { }
   internal partial class AnalyticalAutomationClientManagerProxy { }
@@ -29,23 +38,61 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class AnalyticalLoadScenariosDataProxy { }
   internal partial class AnalyticalMemberProxy { }
   internal partial class AnalyticalPowerDistributableNodeDataProxy { }
+  internal partial class AnalyticsScopeProxy { }
+  internal partial class AngularDimensionGeometryOptionsProxy { }
+  internal partial class AngularDimensionProxy { }
+  internal partial class AnnotationCleanupImageDataProxy { }
+  internal partial class AnnotationCleanupOptionsProxy { }
+  internal partial class AnnotationCleanupResultProxy { }
+  internal partial class AnnotationCleanupResultsStoreProxy { }
+  internal partial class AnnotationLabelParameterFormattingProxy { }
   internal partial class AnnotationLabelProxy { }
+  internal partial class AnnotationMultipleAlignmentUtilsProxy { }
+  internal partial class APIObjectProxy { }
+  internal partial class ArcLengthDimensionGeometryOptionsProxy { }
+  internal partial class AreaTagProxy { }
+  internal partial class ATFBaseExportOptionsProxy { }
   internal partial class ATFGBXMLExportOptionsProxy { }
   internal partial class ATFIFCImportOptionsProxy { }
+  internal partial class ATFImportOptionsWithLoggingProxy { }
   internal partial class ATFXExportOptionsProxy { }
   internal partial class ATFXImportOptionsProxy { }
   internal partial class ATFXMLImportOptionsProxy { }
+  internal partial class AugmentationGeometryObjectProxy { }
+  internal partial class AutodeskAssistantOptionsProxy { }
+  internal partial class AXMImportOptionsProxy { }
   internal partial class BackgroundProcessTaskExecutorOutputProxy { }
   internal partial class BackgroundProcessTaskServiceProxy { }
   internal partial class BackgroundProcessTaskStatusProxy { }
   internal partial class BackgroundProcessTaskTypeProxy { }
   internal partial class BalusterInfoProxy { }
   internal partial class BeamMatchedTagsProxy { }
+  internal partial class BindingsDownloadResultProxy { }
   internal partial class BlendProxy { }
   internal partial class BoundaryValidationProxy { }
   internal partial class BoundingBoxUVProxy { }
+  internal partial class BRepBuilderEdgeGeometryProxy { }
+  internal partial class BRepBuilderGeometryIdProxy { }
+  internal partial class BRepBuilderPersistentIdsProxy { }
+  internal partial class BRepBuilderProxy { }
+  internal partial class BRepBuilderSurfaceGeometryProxy { }
   internal partial class CADLinkOperationsProxy { }
   internal partial class CADLinkOptionsProxy { }
+  internal partial class CancellationListenerProxy { }
+  internal partial class ChangePriorityProxy { }
+  internal partial class ClosestPointsPairBetweenTwoCurvesProxy { }
+  internal partial class ColorFillLegendProxy { }
+  internal partial class ColorFillSchemeEntryProxy { }
+  internal partial class ColorFillSchemeProxy { }
+  internal partial class ColorOptionsProxy { }
+  internal partial class ColorWithTransparencyProxy { }
+  internal partial class ConfigurationReloadInfoProxy { }
+  internal partial class ConicalFaceProxy { }
+  internal partial class ConicalSurfaceProxy { }
+  internal partial class ConnectionValidationInfoProxy { }
+  internal partial class ConnectionValidationWarningProxy { }
+  internal partial class ContourSettingItemProxy { }
+  internal partial class ContourSettingProxy { }
   internal partial class CreateRelatedFileProgressChangedEventArgsProxy { }
   internal partial class CurtainSystemTypeProxy { }
   internal partial class CurveByPointsProxy { }
@@ -54,15 +101,41 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class CurveOverlapPointProxy { }
   internal partial class CurveProxy { }
   internal partial class CurveUVProxy { }
+  internal partial class CustomFieldDataProxy { }
+  internal partial class CustomFieldGraphicsProxy { }
+  internal partial class CustomFieldInformationProxy { }
+  internal partial class CustomFieldNecessaryDataProxy { }
+  internal partial class CustomFieldOneRowDataProxy { }
+  internal partial class CustomFieldValueProxy { }
+  internal partial class CylindricalFaceProxy { }
+  internal partial class CylindricalSurfaceProxy { }
+  internal partial class CYVEVIAAnalyticalConnectionProxy { }
+  internal partial class CYVEVIAAnalyticalConnectionTypeProxy { }
+  internal partial class CYVEVIAConnectorInfoProxy { }
+  internal partial class CYVEVIAFamilyConnectorInfoProxy { }
   internal partial class CYVEVIANetworkSegmentIdProxy { }
+  internal partial class DarkSiteSettingsProxy { }
+  internal partial class DataConversionMonitorScopeProxy { }
+  internal partial class DataExchangeMessageIdProxy { }
+  internal partial class DataExchangeMessageSeverityProxy { }
+  internal partial class DataExchangeMessageVerbosityProxy { }
+  internal partial class DatasmithRevitExporterOptionsProxy { }
   internal partial class DatumPlaneProxy { }
   internal partial class DefaultOpenFromCloudCallbackProxy { }
+  internal partial class DesktopConnectorVerboseOptionsProxy { }
   internal partial class DetailArcProxy { }
   internal partial class DetailEllipseProxy { }
   internal partial class DetailLineProxy { }
   internal partial class DetailNurbSplineProxy { }
+  internal partial class DiameterDimensionGeometryOptionsProxy { }
+  internal partial class DimensionEqualityLabelFormattingProxy { }
+  internal partial class DimensionGeometryOptionsProxy { }
+  internal partial class DirectShapeOptionsProxy { }
+  internal partial class DirectShapeReferenceOptionsProxy { }
+  internal partial class DirectShapeTypeOptionsProxy { }
   internal partial class DisableAnalyticalModelCBProxy { }
   internal partial class DisparityResponseProxy { }
+  internal partial class DisplayStyleProxy { }
   internal partial class DocumentProxy { }
   internal partial class DocumentReloadLatestProgressChangedEventArgsProxy { }
   internal partial class DocumentSaveToCentralProgressChangedEventArgsProxy { }
@@ -77,32 +150,75 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class ElementIdParameterValueProxy { }
   internal partial class ElementIdProxy { }
   internal partial class ElementIdSetFilterProxy { }
+  internal partial class ElementNodeProxy { }
   internal partial class ElementProxy { }
+  internal partial class EntitlementExternalServiceUtilsProxy { }
   internal partial class EntityProxy { }
   internal partial class ExportIFCCategoryInfoProxy { }
   internal partial class ExportIFCCategoryKeyProxy { }
+  internal partial class ExportPDFSettingsProxy { }
   internal partial class ExternalDefinitionCreationOptionsProxy { }
   internal partial class ExternalGeometryIdProxy { }
+  internal partial class ExternallyTaggedBRepProxy { }
+  internal partial class ExternallyTaggedGeometryObjectProxy { }
+  internal partial class ExternallyTaggedNonBRepProxy { }
+  internal partial class ExternallyTaggedNonBRepsProxy { }
+  internal partial class ExternalResourceBrowserDataProxy { }
+  internal partial class ExternalResourceLoadContentProxy { }
+  internal partial class ExternalResourceLoadContextProxy { }
   internal partial class ExternalResourceLoadDataProxy { }
   internal partial class ExternalResourceReferenceProxy { }
   internal partial class ExternalResourceReferenceUpdatedDataForWorksharingProxy { }
+  internal partial class ExternalResourceServerExtensionsProxy { }
+  internal partial class ExternalResourceSubFolderProxy { }
   internal partial class ExternalResourceTypeProxy { }
   internal partial class ExternalServiceIdProxy { }
   internal partial class ExtrusionProxy { }
   internal partial class ExtrusionRoofProxy { }
+  internal partial class Fabrication { }
+  internal partial class FabricationAncillaryUsageProxy { }
+  internal partial class FabricationConfigurationInfoProxy { }
+  internal partial class FabricationConfigurationProxy { }
+  internal partial class FabricationConnectorInfoProxy { }
+  internal partial class FabricationDimensionDefinitionProxy { }
+  internal partial class FabricationHostedInfoProxy { }
   internal partial class FabricationItemFileProxy { }
+  internal partial class FabricationItemFolderProxy { }
+  internal partial class FabricationOptionDefinitionProxy { }
+  internal partial class FabricationPartInsulationLiningProxy { }
+  internal partial class FabricationPartProxy { }
+  internal partial class FabricationPartTypeProxy { }
+  internal partial class FabricationRodInfoProxy { }
   internal partial class FabricationServiceButtonProxy { }
+  internal partial class FabricationServiceProxy { }
+  internal partial class FabricationServiceSettingsProxy { }
+  internal partial class FabricationVersionInfoProxy { }
+  internal partial class FaceDetailNodeProxy { }
+  internal partial class FaceEdgeNodeProxy { }
   internal partial class FaceNodeProxy { }
   internal partial class FaceSecondDerivativesProxy { }
+  internal partial class FaceSilhouetteNodeProxy { }
+  internal partial class FaceToposolidProxy { }
   internal partial class FailureProcessingResultProxy { }
   internal partial class FailuresAccessorProxy { }
+  internal partial class FamilyProxy { }
+  internal partial class FamilySourceProxy { }
+  internal partial class FDXBaseExportOptionsProxy { }
+  internal partial class FDXExportOptionsProxy { }
   internal partial class FDXImportOptionsProxy { }
+  internal partial class FDXJSONExportOptionsProxy { }
   internal partial class FDXJSONImportOptionsProxy { }
   internal partial class FieldProxy { }
+  internal partial class FilterGlobalParameterAssociationRuleProxy { }
   internal partial class FilterOperatorAndTextStringProxy { }
   internal partial class FootPrintRoofProxy { }
+  internal partial class ForgeDM { }
+  internal partial class ForgeSchemaClosureProxy { }
   internal partial class ForgeTypeIdProxy { }
+  internal partial class FormaBuildingProxy { }
+  internal partial class FormaConnectedClientOptionsProxy { }
   internal partial class FormaRoadPolylineClampGroupProxy { }
+  internal partial class FormaRoadProxy { }
   internal partial class FormaRoadRegionsProxy { }
   internal partial class FormaRoadTriangulationResultProxy { }
   internal partial class FormaTriangleMeshArrProxy { }
@@ -111,94 +227,212 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class FormattedTextRunProxy { }
   internal partial class FormProxy { }
   internal partial class FormulaManagerProxy { }
+  internal partial class GenericFormProxy { }
   internal partial class GeomCombinationProxy { }
   internal partial class GeometryConversionOptionsProxy { }
   internal partial class GeometryTypeConversionPrioritiesProxy { }
   internal partial class GetHubsRequestedEventArgsProxy { }
   internal partial class GridTypeProxy { }
+  internal partial class GroupLoadOptionsProxy { }
+  internal partial class HasNoValueFilterRuleProxy { }
+  internal partial class HasValueFilterRuleProxy { }
+  internal partial class HermiteFaceProxy { }
   internal partial class HermiteSurfaceProxy { }
+  internal partial class HomeCameraProxy { }
+  internal partial interface ICentralLockedCallbackBase { }
+  internal partial interface ICloudExternalServerBase { }
+  internal partial interface ICloudModelUIServerBase { }
+  internal partial class ICloudModelUIServerNativeWrapper { }
+  internal partial interface ICustomFieldPropertiesBase { }
+  internal partial class ICustomFieldPropertiesNativeWrapper { }
+  internal partial interface ICustomFieldServerBase { }
+  internal partial interface IDataConversionMonitorBase { }
+  internal partial class IDataConversionMonitorNativeWrapper { }
+  internal partial interface IEntitlementExternalServerBase { }
+  internal partial class IEntitlementExternalServerNativeWrapper { }
+  internal partial interface IExportContext2DBase { }
+  internal partial class IExportContext2DNativeWrapper { }
   internal partial interface IExternalParameterServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IExternalParameterServerNativeWrapper { }
+  internal partial interface IExternalResourceServerBase { }
   internal partial interface IExternalResourceServerInternalBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IExternalResourceServerInternalNativeWrapper { }
+  internal partial interface IFamilyLoadOptionsBase { }
   internal partial class IFCBuiltInCategoryKeyProxy { }
   internal partial class IFCCategoryTemplateProxy { }
   internal partial class IFCConfigurationUpgradeDataProxy { }
   internal partial class IFCParameterTemplateProxy { }
   internal partial class IFCPropertyMappingInfoProxy { }
   internal partial class IFCPropertySetMappingInfoProxy { }
+  internal partial class IFCUserDefinedPropertyProxy { }
   internal partial class IFCUserDefinedPropertySetProxy { }
+  internal partial interface IForgeSchemaServerBase { }
+  internal partial class IForgeSchemaServerNativeWrapper { }
+  internal partial interface IGeometryAugmentationServerBase { }
+  internal partial class IGeometryAugmentationServerNativeWrapper { }
+  internal partial class ImageInstanceProxy { }
+  internal partial class ImagePlacementOptionsProxy { }
+  internal partial class ImageTypeOptionsProxy { }
+  internal partial class ImportIFCOptionsProxy { }
+  internal partial class ImportOptions3DMProxy { }
+  internal partial class InCanvasControlDataProxy { }
   internal partial class InstanceNodeProxy { }
   internal partial class IntegerParameterValueProxy { }
+  internal partial class InternalOriginProxy { }
+  internal partial class IntersectingElementDataProxy { }
+  internal partial interface IOpenFromCloudCallbackBase { }
+  internal partial class IOpenFromCloudCallbackNativeWrapper { }
+  internal partial class IParamDefExternalButtonValueProviderNativeWrapper { }
+  internal partial interface IPrintSettingBase { }
+  internal partial interface ISaveSharedCoordinatesCallbackBase { }
+  internal partial interface ISaveSharedCoordinatesCallbackForUnloadLocallyBase { }
+  internal partial class ISaveSharedCoordinatesCallbackForUnloadLocallyNativeWrapper { }
+  internal partial interface ISiteInsertServerBase { }
+  internal partial interface ITransactionFinalizerBase { }
+  internal partial interface ITransientElementMakerBase { }
+  internal partial class ITransientElementMakerNativeWrapper { }
+  internal partial interface IViewSheetSetBase { }
+  internal partial class LevelAssociationDataProxy { }
   internal partial class LevelTypeProxy { }
   internal partial class LightNodeProxy { }
+  internal partial class LinearDimensionGeometryOptionsProxy { }
+  internal partial class LinearDimensionProxy { }
+  internal partial class LinePropertiesProxy { }
   internal partial class LineSegmentProxy { }
+  internal partial class LinkLoadResultProxy { }
   internal partial class LinkNodeProxy { }
   internal partial class LinkOperationsProxy { }
   internal partial class LocationCurveProxy { }
   internal partial class MaterialNodeProxy { }
   internal partial class MemberForcesProxy { }
   internal partial class ModelArcProxy { }
+  internal partial class ModelCurveNodeProxy { }
   internal partial class ModelCurveProxy { }
   internal partial class ModelEllipseProxy { }
   internal partial class ModelHermiteSplineProxy { }
   internal partial class ModelLineProxy { }
   internal partial class ModelNurbSplineProxy { }
   internal partial class ModelPathProxy { }
+  internal partial class MoveConstraintSettingsProxy { }
+  internal partial class MullionProxy { }
+  internal partial class MultipleValuesIndicationSettingsProxy { }
   internal partial class NavisworksExportOptionsProxy { }
+  internal partial class NestedFamilyTypeReferenceProxy { }
   internal partial class NullParameterValueProxy { }
+  internal partial class NumberedReferenceInfoProxy { }
+  internal partial class NumberingFormatSettingsProxy { }
+  internal partial class NumberingFormattedParameterProxy { }
+  internal partial class NumberingParameterProxy { }
+  internal partial class NumberingSequenceInfoProxy { }
   internal partial class NumericRevisionSettingsProxy { }
+  internal partial class NurbsSurfaceDataProxy { }
+  internal partial class OBJExportOptionsProxy { }
+  internal partial class OBJImportOptionsProxy { }
+  internal partial class OffsetSurfaceProxy { }
+  internal partial class OpenConflictResultProxy { }
+  internal partial class OpenConflictScenarioProxy { }
+  internal partial class OrdinateDimensionSettingProxy { }
+  internal partial class OutlineProxy { }
+  internal partial class ParamDefExternalButtonValueProviderRegistryProxy { }
+  internal partial class ParameterAccessProxy { }
+  internal partial class ParameterDownloadOptionsProxy { }
+  internal partial class ParameterElementProxy { }
   internal partial class ParameterSelectionResultProxy { }
+  internal partial class ParameterValuePresenceRuleProxy { }
   internal partial class ParameterValueProxy { }
+  internal partial class Path3dProxy { }
+  internal partial class PatternPlacerProxy { }
   internal partial class PDFParameterDictionaryProxy { }
   internal partial class PDFParameterProxy { }
   internal partial class PlanarFaceProxy { }
+  internal partial class Plumbing { }
+  internal partial class PointClouds { }
   internal partial class PointNodeProxy { }
   internal partial class PolylineNodeProxy { }
   internal partial class PolylineSegmentsProxy { }
   internal partial class PolymeshTopologyProxy { }
+  internal partial class PrintParametersProxy { }
+  internal partial class ProjectBrowserTabInfoProxy { }
   internal partial class ProjectParameterAccessProxy { }
+  internal partial class PropertyTableEntryProxy { }
+  internal partial class RadialDimensionGeometryOptionsProxy { }
+  internal partial class RadialDimensionProxy { }
   internal partial class ReferenceUtilsProxy { }
   internal partial class ReleaseConditionsProxy { }
+  internal partial class ReloadSwapOutInfoProxy { }
   internal partial class RenderNodeActionProxy { }
+  internal partial class ResourceVersionStatusProxy { }
   internal partial class RevisionNumberingSequenceProxy { }
+  internal partial class RevitLinkGraphicsSettingsProxy { }
+  internal partial class RevitLinkTypeProxy { }
   internal partial class RevolutionProxy { }
+  internal partial class RevolvedFaceProxy { }
   internal partial class RevolvedSurfaceProxy { }
   internal partial class RPCNodeProxy { }
+  internal partial class RuledFaceProxy { }
   internal partial class RuledSurfaceProxy { }
+  internal partial class SaveModifiedLinksOptionsForUnloadLocallyProxy { }
+  internal partial class SaveModifiedLinksOptionsProxy { }
+  internal partial class ScheduleFieldProxy { }
+  internal partial class ScheduleHeightsOnSheetProxy { }
+  internal partial class ScheduleItemProxy { }
+  internal partial class SchemaDownloadResultProxy { }
   internal partial class ServerChangeCauseProxy { }
+  internal partial class ShapeBuilderProxy { }
   internal partial class ShapeImporterProxy { }
+  internal partial class SharedParameterElementProxy { }
   internal partial class SheetCollectionProxy { }
+  internal partial class SiteInsertServiceDataProxy { }
+  internal partial class SketchEditScopeProxy { }
   internal partial class SketchedStairsCurveDataProxy { }
+  internal partial class SketchProxy { }
   internal partial class SlabEdgeProxy { }
   internal partial class SlabEdgeTypeProxy { }
   internal partial class SolidCurveIntersectionEnumeratorProxy { }
   internal partial class SolidNodeProxy { }
+  internal partial class SpanDirectionSymbolProxy { }
   internal partial class SSEPointVisibilitySettingsProxy { }
+  internal partial class StdPostedWarningProxy { }
+  internal partial class Steel { }
   internal partial class STEPExportOptionsProxy { }
+  internal partial class STEPImportOptionsProxy { }
   internal partial class STLExportOptionsProxy { }
+  internal partial class STLImportOptionsProxy { }
   internal partial class StringParameterValueProxy { }
   internal partial class SubelementProxy { }
   internal partial class SurfaceProxy { }
   internal partial class SweepProxy { }
   internal partial class SweptBlendProxy { }
   internal partial class SweptProfileProxy { }
+  internal partial class SymbolsDownloadResultProxy { }
   internal partial class TagByExampleOptionsProxy { }
   internal partial class TemporaryGraphicsManagerProxy { }
+  internal partial class TemporaryViewModesProxy { }
   internal partial class TextElementTypeProxy { }
   internal partial class TextNodeProxy { }
   internal partial class TextNoteOptionsProxy { }
   internal partial class TextNoteTypeProxy { }
   internal partial class TextRangeProxy { }
   internal partial class ToleranceParamProxy { }
+  internal partial class ToposolidProxy { }
+  internal partial class Transform1DProxy { }
   internal partial class Transform2DProxy { }
   internal partial class TransformProxy { }
+  internal partial class TransformWithBoundaryProxy { }
+  internal partial class TranslationUtilityProxy { }
+  internal partial class UpdaterDataProxy { }
   internal partial class UpdaterIdProxy { }
   internal partial class USDExportOptionsProxy { }
   internal partial class ValidateCurveLoopsOptionsProxy { }
+  internal partial class ViewDisplayDepthCueingProxy { }
+  internal partial class ViewNavigationToolSettingsProxy { }
   internal partial class ViewNodeProxy { }
+  internal partial class ViewPositionProxy { }
+  internal partial class ViewProxy { }
+  internal partial class VisibleInViewFilterProxy { }
   internal partial class WallFoundationProxy { }
   internal partial class WallFoundationTypeProxy { }
+  internal partial class WallTypeProxy { }
   internal partial class XYZProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Analysis {
@@ -206,14 +440,29 @@ namespace Autodesk.Revit.Proxy.DB.Analysis {
   internal partial class BuildingOperatingYearScheduleProxy { }
   internal partial class CriticalPathCollectorProxy { }
   internal partial class CriticalPathIteratorProxy { }
+  internal partial class CYVEVIAAnalyticalModelDataProxy { }
+  internal partial class CYVEVIAAnalyticalNodeProxy { }
+  internal partial class CYVEVIAAnalyticalSegmentProxy { }
+  internal partial class CYVEVIANetworkIteratorProxy { }
+  internal partial class CYVEVIANetworkSegmentDataProxy { }
   internal partial class EnergyAnalysisConstructionProxy { }
   internal partial class EnergyAnalysisMaterialProxy { }
   internal partial class EnergyAnalysisWindowTypeProxy { }
   internal partial class EnergyAnalysisZoneProxy { }
   internal partial class GenericZoneDomainDataProxy { }
   internal partial class GenericZoneProxy { }
+  internal partial class HVACLoadBuildingTypeProxy { }
+  internal partial class HVACLoadSpaceTypeProxy { }
   internal partial class HVACLoadTypeProxy { }
+  internal partial interface IPathOfTravelCalculationServerBase { }
+  internal partial class PathOfTravelCalculationServiceDataProxy { }
+  internal partial class PathOfTravelProxy { }
   internal partial class RouteAnalysisSettingsProxy { }
+  internal partial class SizingCalculatorProxy { }
+  internal partial class SizingOptionsProxy { }
+  internal partial class SystemsAnalysisOptionsProxy { }
+  internal partial class ViewHVACLoadsReportProxy { }
+  internal partial class ViewSystemsAnalysisReportProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Architecture {
   internal partial class BalusterPatternProxy { }
@@ -222,29 +471,95 @@ namespace Autodesk.Revit.Proxy.DB.Architecture {
   internal partial class FasciaTypeProxy { }
   internal partial class GutterProxy { }
   internal partial class GutterTypeProxy { }
+  internal partial interface IWallPlacementPostProcessingServerBase { }
+  internal partial class IWallPlacementPostProcessingServerNativeWrapper { }
   internal partial class MultistoryStairsProxy { }
+  internal partial class NonContinuousRailInfoProxy { }
+  internal partial class NonContinuousRailStructureProxy { }
   internal partial class NumberSystemTypeProxy { }
   internal partial class PostPatternProxy { }
+  internal partial class RoomProxy { }
+  internal partial class TopographyLinkLoadOptionProxy { }
   internal partial class TopographyLinkProxy { }
   internal partial class TopographyLinkTypeProxy { }
+  internal partial class WallPlacementPostProcessingEditorTypeProxy { }
+  internal partial class WallPlacementPostProcessingServiceDataProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.BackgroundProcessTask {
   internal static partial class NamespaceMarker { }
 }
 namespace Autodesk.Revit.Proxy.DB.DirectContext3D {
+  internal partial class CameraProxy { }
+  internal partial class ClipPlaneProxy { }
+  internal partial class DirectContext3DGraphicsDataProxy { }
+  internal partial class DirectContext3DGraphicsSettingsProxy { }
+  internal partial class DirectContext3DHandleOverridesProxy { }
+  internal partial class DirectContext3DHandleSettingsProxy { }
+  internal partial class EffectInstanceProxy { }
+  internal partial interface IDirectContext3DHandleServerBase { }
+  internal partial class IDirectContext3DHandleServerNativeWrapper { }
+  internal partial interface IDirectContext3DServerBase { }
+  internal partial class IDirectContext3DServerNativeWrapper { }
+  internal partial class IndexBufferProxy { }
+  internal partial class IndexLineProxy { }
+  internal partial class IndexPointProxy { }
+  internal partial class IndexPrimitiveProxy { }
+  internal partial class IndexStreamLineProxy { }
+  internal partial class IndexStreamPointProxy { }
+  internal partial class IndexStreamProxy { }
+  internal partial class IndexStreamTriangleProxy { }
+  internal partial class IndexTriangleProxy { }
   internal static partial class NamespaceMarker { }
+  internal partial class VertexBufferProxy { }
+  internal partial class VertexFormatProxy { }
+  internal partial class VertexPositionColoredProxy { }
+  internal partial class VertexPositionNormalColoredProxy { }
+  internal partial class VertexPositionNormalProxy { }
+  internal partial class VertexPositionProxy { }
+  internal partial class VertexProxy { }
+  internal partial class VertexStreamPositionColoredProxy { }
+  internal partial class VertexStreamPositionNormalColoredProxy { }
+  internal partial class VertexStreamPositionNormalProxy { }
+  internal partial class VertexStreamPositionProxy { }
+  internal partial class VertexStreamProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Electrical {
   internal partial class AnalyticalDemandLoadCalculationDetailsDataProxy { }
+  internal partial class AnalyticalEquipmentLoadDataProxy { }
   internal partial class AnalyticalLoadClassificationDataProxy { }
+  internal partial class AnalyticalPowerSourceDataProxy { }
+  internal partial class AnalyticalTransferSwitchDataProxy { }
+  internal partial class AnalyticalTransformerDataProxy { }
+  internal partial class AreaBasedLoadBoundaryLineDataProxy { }
+  internal partial class AreaBasedLoadDataProxy { }
   internal partial class AreaBasedLoadTypeProxy { }
+  internal partial class CableSizeProxy { }
   internal partial class CableTraySettingsProxy { }
+  internal partial class CableTraySizeIteratorProxy { }
+  internal partial class CableTraySizesProxy { }
+  internal partial class CableTypeProxy { }
+  internal partial class CircuitNamingSchemeProxy { }
+  internal partial class CircuitNamingSchemeSettingsProxy { }
+  internal partial class ConductorMaterialProxy { }
+  internal partial class ConductorSizeProxy { }
   internal partial class ConductorSizesSettingProxy { }
+  internal partial class ConduitSettingsProxy { }
+  internal partial class ConduitSizeIteratorProxy { }
+  internal partial class ConduitSizeProxy { }
+  internal partial class ConduitSizeSettingIteratorProxy { }
+  internal partial class ConduitSizeSettingsProxy { }
+  internal partial class ConduitSizesProxy { }
   internal partial class ElectricalAnalyticalLoadSetProxy { }
+  internal partial class ElectricalAnalyticalNodeProxy { }
   internal partial class ElectricalLoadAreaDataProxy { }
+  internal partial class ElectricalPerPhaseDataProxy { }
+  internal partial interface IAnalyticalCurrentCalculationServerBase { }
+  internal partial class InsulationMaterialProxy { }
+  internal partial class TemperatureRatingProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Events {
   internal partial class ApplicationInitializedEventArgsProxy { }
+  internal partial class DataTransferProgressChangedEventArgsProxy { }
   internal partial class DocumentChangedEventArgsProxy { }
   internal partial class DocumentClosedEventArgsProxy { }
   internal partial class DocumentClosingEventArgsProxy { }
@@ -254,43 +569,84 @@ namespace Autodesk.Revit.Proxy.DB.Events {
   internal partial class DocumentOpeningEventArgsProxy { }
   internal partial class DocumentPrintedEventArgsProxy { }
   internal partial class DocumentPrintingEventArgsProxy { }
+  internal partial class DocumentReadyToSaveToCentralEventArgsProxy { }
+  internal partial class DocumentReloadedLatestEventArgsProxy { }
+  internal partial class DocumentReloadingLatestEventArgsProxy { }
   internal partial class DocumentSavedAsEventArgsProxy { }
   internal partial class DocumentSavedEventArgsProxy { }
   internal partial class DocumentSavingAsEventArgsProxy { }
   internal partial class DocumentSavingEventArgsProxy { }
   internal partial class DocumentSynchronizingWithCentralEventArgsProxy { }
   internal partial class ExtendedApiToConfigureEventArgsProxy { }
+  internal partial class ExternalDataInstanceAddedIntoDocumentEventArgsProxy { }
+  internal partial class ExternalDataInstanceAddingIntoDocumentEventArgsProxy { }
+  internal partial class ExternalDataInstanceRemovedFromDocumentEventArgsProxy { }
+  internal partial class ExternalDataInstanceRemovingFromDocumentEventArgsProxy { }
+  internal partial class ExternalDataTypeServerFailureResolutionExecutingEventArgsProxy { }
+  internal partial class ExternalDataTypeUpdatedDataSourceIntoDocumentEventArgsProxy { }
+  internal partial class ExternalDataTypeUpdatingDataSourceIntoDocumentEventArgsProxy { }
   internal partial class FailuresProcessingEventArgsProxy { }
   internal partial class FileExportedEventArgsProxy { }
   internal partial class FileExportingEventArgsProxy { }
   internal partial class FileImportedEventArgsProxy { }
   internal partial class FileImportingEventArgsProxy { }
+  internal partial class GetFolderContentsRequestedEventArgsProxy { }
+  internal partial class GetProjectsRequestedEventArgsProxy { }
+  internal partial class LinkedResourceOpenedEventArgsProxy { }
+  internal partial class LinkedResourceOpeningEventArgsProxy { }
   internal partial class LoadLinkExceptionEventArgsProxy { }
+  internal partial class PositionsSavedEventArgsProxy { }
+  internal partial class ProjectBrowserDataChangedEventArgsProxy { }
   internal partial class ViewExportedEventArgsProxy { }
   internal partial class ViewExportingEventArgsProxy { }
   internal partial class ViewPrintedEventArgsProxy { }
   internal partial class ViewPrintingEventArgsProxy { }
   internal partial class ViewsExportedByContextEventArgsProxy { }
   internal partial class ViewsExportingByContextEventArgsProxy { }
+  internal partial class WorksharedOperationProgressChangedEventArgsProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.ExtensibleStorage {
   internal static partial class NamespaceMarker { }
+  internal partial class SchemaProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.ExternalData {
   internal partial class CoordinationModelElementPropertyProxy { }
   internal partial class CoordinationModelLinkDataProxy { }
+  internal partial class CoordinationModelLinkOptionsProxy { }
+  internal partial class ExtendedParameterElementProxy { }
+  internal partial class ExtendedPropertiesBindingsProxy { }
+  internal partial class ExtendedPropertiesLinkDataProxy { }
+  internal partial class ExtendedPropertiesLinkLoadContentProxy { }
+  internal partial class ExtendedPropertiesLinkProxy { }
+  internal partial class ExtendedPropertiesLinkValuesProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.ExternalService {
   internal static partial class NamespaceMarker { }
+}
+namespace Autodesk.Revit.Proxy.DB.Fabrication {
+  internal partial struct DesignToFabricationConverterProxy { }
+  internal partial struct FabricationNetworkChangeServiceProxy { }
+  internal partial struct FabricationPartRouteEndProxy { }
+  internal partial struct FabricationPartSizeMapProxy { }
+  internal partial struct FabricationSaveJobOptionsProxy { }
+}
+namespace Autodesk.Revit.Proxy.DB.ForgeDM {
+  internal partial struct CloudFolderProxy { }
+  internal partial struct CloudHubProxy { }
+  internal partial struct CloudModelProxy { }
+  internal partial struct CloudProjectProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Geolocation {
   internal partial class AdvancedGeolocationProxy { }
   internal partial class BasicGeolocationProxy { }
   internal partial class DerivedGeolocationDataProxy { }
+  internal partial class DerivedGeolocationProxy { }
   internal partial class EngineeringGeolocationDataProxy { }
+  internal partial class EngineeringGeolocationProxy { }
   internal partial class GeographicalCoordinateProxy { }
   internal partial class GeolocationBaseProxy { }
   internal partial class GeolocationBoundingBoxProxy { }
+  internal partial class GeolocationDefinitionProxy { }
   internal partial class GeolocationErrorProxy { }
   internal partial class GeolocationJsonRecordProxy { }
 }
@@ -299,30 +655,136 @@ namespace Autodesk.Revit.Proxy.DB.Geolocation.Services {
   internal partial class BasicGeolocationDataProxy { }
   internal partial class CreateGeolocationDataProxy { }
   internal partial class GeolocationDataProxy { }
+  internal partial interface IGeolocationServerBase { }
   internal partial class LoadGeolocationDataProxy { }
+  internal partial class UnitConversionOptionsProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Infrastructure {
   internal partial class AlignmentServiceDataProxy { }
+  internal partial interface IAlignmentServerBase { }
 }
 namespace Autodesk.Revit.Proxy.DB.Mechanical {
+  internal partial class CYVEVIAAnalyticalSystemProxy { }
+  internal partial class CYVEVIAHiddenLineSettingsProxy { }
+  internal partial class DuctFittingAndAccessoryPressureDropDataProxy { }
+  internal partial class DuctPressureDropDataProxy { }
+  internal partial class HVACZoneDataProxy { }
+  internal partial interface IDuctFittingAndAccessoryPressureDropServerBase { }
+  internal partial interface IDuctPressureDropServerBase { }
+  internal partial class MechanicalEquipmentSetProxy { }
+  internal partial class MechanicalEquipmentSetTypeProxy { }
   internal static partial class NamespaceMarker { }
+  internal partial class SystemZoneDataProxy { }
+  internal partial class SystemZoneElementTypeProxy { }
+  internal partial class WaterLoopDataProxy { }
+  internal partial class ZoneElementDomainDataProxy { }
+  internal partial class ZoneEquipmentProxy { }
+}
+namespace Autodesk.Revit.Proxy.DB.Plumbing {
+  internal partial struct IPipeFittingAndAccessoryPressureDropServerBase { }
+  internal partial struct IPipePlumbingFixtureFlowServerBase { }
+  internal partial struct IPipePressureDropServerBase { }
+  internal partial struct PipeFittingAndAccessoryPressureDropDataProxy { }
+  internal partial struct PipePlumbingFixtureFlowDataProxy { }
+  internal partial struct PipePressureDropDataProxy { }
+}
+namespace Autodesk.Revit.Proxy.DB.PointClouds {
+  internal partial struct PointCloudColorEncodingProxy { }
+}
+namespace Autodesk.Revit.Proxy.DB.Steel {
+  internal partial struct SteelElementPropertiesProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Structure {
   internal partial class AcceptImportedElementsProxy { }
+  internal partial class AnalyticalNodeDataProxy { }
+  internal partial class AnalyticalOpeningProxy { }
+  internal partial class AnalyticalPanelProxy { }
+  internal partial class AnalyticalSurfaceBaseProxy { }
+  internal partial class AnalyticalToPhysicalAssociationManagerProxy { }
   internal partial class AreaLoadTypeProxy { }
   internal partial class BarTerminationsDataProxy { }
   internal partial class BendingDetailCustomFieldPropertiesProxy { }
   internal partial class CodeCheckingParameterServiceDataProxy { }
+  internal partial class ComputationDataFor3DPathSetProxy { }
+  internal partial class ConnectionInputPointInfoProxy { }
+  internal partial class ConnectionInputPointProxy { }
   internal partial class ConnectionTypeChangedServiceDataProxy { }
+  internal partial class ConstraintToRebarEdgePropertiesProxy { }
   internal partial class EndTreatmentTypeProxy { }
+  internal partial class ExtElemChangeBeamSectionRegistryProxy { }
+  internal partial class FabricWireItemProxy { }
+  internal partial class FramingProfileServiceDataProxy { }
+  internal partial interface ICodeCheckingParameterServerBase { }
+  internal partial interface IConnectionTypeChangedServerBase { }
+  internal partial interface ICustomHandleBehaviorBase { }
+  internal partial class ICustomHandleBehaviorNativeWrapper { }
+  internal partial interface IExtElemChangeBeamSectionBase { }
+  internal partial class IExtElemChangeBeamSectionNativeWrapper { }
+  internal partial interface IFramingProfileServerBase { }
+  internal partial class IFramingProfileServerNativeWrapper { }
+  internal partial interface IModifyConnectionParametersServerBase { }
+  internal partial class IModifyConnectionParametersServerNativeWrapper { }
+  internal partial interface IRebarInterfaceBase { }
+  internal partial interface IRebarSpliceServerBase { }
+  internal partial class IRebarSpliceServerNativeWrapper { }
+  internal partial interface IRebarUpdateServerBase { }
+  internal partial class IRebarUpdateServerNativeWrapper { }
+  internal partial interface ISteelConnectionsServerBase { }
+  internal partial class ISteelConnectionsServerNativeWrapper { }
+  internal partial interface IStructuralConnectionsProviderBase { }
+  internal partial class IStructuralConnectionsProviderNativeWrapper { }
+  internal partial interface IStructuralSectionsServerBase { }
   internal partial class LineLoadTypeProxy { }
+  internal partial class LoadComponentProxy { }
   internal partial class MemberForcesServiceDataProxy { }
+  internal partial class ModifyConnectionParametersServiceDataProxy { }
   internal partial class PointLoadTypeProxy { }
+  internal partial class RebarBendingDetailTypeProxy { }
+  internal partial class RebarConstraintProxy { }
+  internal partial class RebarContainerItemProxy { }
+  internal partial class RebarContainerIteratorProxy { }
+  internal partial class RebarContainerParameterManagerProxy { }
+  internal partial class RebarContainerProxy { }
+  internal partial class RebarContainerTypeProxy { }
+  internal partial class RebarCouplerProxy { }
+  internal partial class RebarCrankOverridableParametersProxy { }
+  internal partial class RebarCurvesDataProxy { }
+  internal partial class RebarFreeFormAccessorProxy { }
   internal partial class RebarFreeFormCreationResultProxy { }
+  internal partial class RebarHandleNameDataProxy { }
+  internal partial class RebarHandlePositionDataProxy { }
+  internal partial class RebarHandlesDataProxy { }
+  internal partial class RebarProxy { }
+  internal partial class RebarReinforcementDataProxy { }
+  internal partial class RebarShapeDrivenAccessorProxy { }
+  internal partial class RebarShapeListeningDimensionProxy { }
   internal partial class RebarShapeTerminationsDataProxy { }
+  internal partial class RebarSpliceByRulesResultProxy { }
+  internal partial class RebarSpliceGeometryProxy { }
+  internal partial class RebarSpliceOptionsProxy { }
+  internal partial class RebarSpliceProxy { }
+  internal partial class RebarSpliceRulesProxy { }
+  internal partial class RebarTrimExtendDataProxy { }
+  internal partial class RebarUpdateCurvesDataProxy { }
   internal partial class ReinforcementAbbreviationTagProxy { }
+  internal partial class ReinforcementDataProxy { }
+  internal partial class SteelConnectionsServiceDataProxy { }
+  internal partial class StructuralConnectionApprovalTypeProxy { }
+  internal partial class StructuralConnectionHandlerProxy { }
+  internal partial class StructuralConnectionHandlerTypeProxy { }
+  internal partial class StructuralConnectionMatchTypeProxy { }
+  internal partial class StructuralConnectionSettingsProxy { }
+  internal partial class StructuralConnectionsProviderDataProxy { }
+  internal partial class StructuralConnectionsProviderRegistryProxy { }
+  internal partial class StructuralConnectionTypeInfoDataProxy { }
+  internal partial class StructuralSectionsServiceDataProxy { }
+  internal partial class TargetHostEdgeAndTransformProxy { }
+  internal partial class TargetRebarEdgeProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Structure.StructuralSections {
+  internal partial class StructuralElementDefinitionDataProxy { }
+  internal partial class StructuralSectionAnalysisParamsProxy { }
+  internal partial class StructuralSectionColdFormedProxy { }
   internal partial class StructuralSectionConcreteCrossProxy { }
   internal partial class StructuralSectionConcreteIProxy { }
   internal partial class StructuralSectionConcreteLProxy { }
@@ -334,12 +796,17 @@ namespace Autodesk.Revit.Proxy.DB.Structure.StructuralSections {
   internal partial class StructuralSectionCProfileProxy { }
   internal partial class StructuralSectionCProfileWithFoldProxy { }
   internal partial class StructuralSectionCProfileWithLipsProxy { }
+  internal partial class StructuralSectionGeneralCExProxy { }
+  internal partial class StructuralSectionGeneralCProxy { }
   internal partial class StructuralSectionGeneralFProxy { }
   internal partial class StructuralSectionGeneralHProxy { }
+  internal partial class StructuralSectionGeneralIProxy { }
   internal partial class StructuralSectionGeneralLAProxy { }
+  internal partial class StructuralSectionGeneralLZProxy { }
   internal partial class StructuralSectionGeneralRProxy { }
   internal partial class StructuralSectionGeneralSProxy { }
   internal partial class StructuralSectionGeneralTProxy { }
+  internal partial class StructuralSectionGeneralUProxy { }
   internal partial class StructuralSectionGeneralWProxy { }
   internal partial class StructuralSectionLProfileProxy { }
   internal partial class StructuralSectionLProfileWithLipsProxy { }
@@ -365,11 +832,38 @@ namespace Autodesk.Revit.Proxy.DB.Visual {
   internal partial class AssetPropertyInt64Proxy { }
   internal partial class AssetPropertyIntegerProxy { }
   internal partial class AssetPropertyListProxy { }
+  internal partial class AssetPropertyProxy { }
   internal partial class AssetPropertyReferenceProxy { }
   internal partial class AssetPropertyStringProxy { }
   internal partial class AssetPropertyTimeProxy { }
   internal partial class AssetPropertyUInt64Proxy { }
+  internal partial class AssetProxy { }
+}
+namespace Autodesk.Revit.Proxy.Exceptions {
+  internal partial struct AccessDeniedExceptionProxy { }
+  internal partial struct BackgroundTaskCancelledExceptionProxy { }
+  internal partial struct CentralModelIncompatibleRelinquishExceptionProxy { }
+  internal partial struct CentralModelMissingExceptionProxy { }
+  internal partial struct CentralModelVersionArchivedExceptionProxy { }
+  internal partial struct CheckoutElementsRequestTooLargeExceptionProxy { }
+  internal partial struct DefaultValueExceptionProxy { }
+  internal partial struct DirectoryNotEmptyExceptionProxy { }
+  internal partial struct NetworkCommunicationExceptionProxy { }
+  internal partial struct ResourceNotFoundExceptionProxy { }
+  internal partial struct SchemaExceptionProxy { }
+  internal partial struct ServerInternalExceptionProxy { }
+  internal partial struct ServerModelCorruptedExceptionProxy { }
+  internal partial struct TransientElementCreationExceptionProxy { }
+  internal partial struct UnauthenticatedExceptionProxy { }
+}
+namespace Autodesk.Revit.Proxy.UI {
+  internal partial struct IModelessUIBase { }
+  internal partial struct IModelessUINativeWrapper { }
+  internal partial struct ModelessUIManagerProxy { }
 }
 namespace Proxy.DB {
+  internal partial class CustomFieldGraphicsProxy { }
+  internal partial class CustomFieldOneRowDataProxy { }
+  internal partial class CustomFieldValueProxy { }
   internal static partial class NamespaceMarker { }
 }

@@ -159,10 +159,13 @@ internal partial struct AnalyticalLoopType {
   internal enum Enum { }
 }
 internal partial struct AnalyticalModel { }
+internal partial struct AnalyticalModelColumn { }
 internal partial struct AnalyticalModelOptions { }
 internal partial struct AnalyticalModelSelector { }
 internal partial struct AnalyticalModelSketchComponent { }
+internal partial struct AnalyticalModelStick { }
 internal partial struct AnalyticalModelSupport { }
+internal partial struct AnalyticalModelSurface { }
 internal partial struct AnalyticalModelSweptProfile { }
 internal partial struct AnalyticalProjectionType {
   internal enum Enum { }
@@ -209,9 +212,6 @@ internal partial struct APIMapsInitializer { }
 internal partial class APINativeMethods { }
 internal partial struct APIObjectRuntimeMap { }
 internal partial struct APITypeMap { }
-internal partial struct APIUtility {
-  internal partial struct GFilterTestDataTransformer { }
-}
 internal partial struct AppearanceAssetElem { }
 internal partial struct AppInfo { }
 internal partial struct Application { }
@@ -244,6 +244,7 @@ internal partial struct ArcRefHandle { }
 internal partial struct ArcWallRectOpening { }
 internal partial struct AreaFilter { }
 internal partial struct AreaLoad { }
+internal partial struct AreaLoadType { }
 internal partial class AreaLoadTypeSetResult { }
 internal partial struct AreaMeasureElem { }
 internal partial struct AreaReinforcement { }
@@ -400,6 +401,7 @@ internal partial struct BrowserOrganization { }
 internal partial struct BufferTag { }
 internal partial struct BuildingEnvelopeAnalyzer { }
 internal partial struct BuildingEnvelopeAnalyzerOptions { }
+internal partial struct BuildingPad { }
 internal partial struct BuildingPadType { }
 internal partial struct BuildingSiteExportOptions { }
 internal partial class BuiltInParameter { }
@@ -962,6 +964,7 @@ internal partial struct CleanUpUnmanagedResources {
   internal partial struct MemoryGuard { }
 }
 internal partial struct ClipRegion { }
+internal partial struct CloudExternalDataProxy { }
 internal partial struct CloudPath { }
 internal partial struct CloudSharedLocalIncompatibleEventArgs { }
 internal partial struct CniHandle { }
@@ -1392,6 +1395,11 @@ internal partial struct CurveLoopHandle3 { }
 internal partial struct CurveSample { }
 internal partial struct CustomExporter { }
 internal partial struct CustomExporterWeakLink { }
+internal partial struct CustomFieldGraphicsProxy { }
+internal partial struct CustomFieldInformationProxy { }
+internal partial struct CustomFieldNecessaryDataProxy { }
+internal partial struct CustomFieldOneRowDataProxy { }
+internal partial struct CustomFieldValueProxy { }
 internal partial struct CustomInitialColor { }
 internal partial struct CutFailureReason {
   internal enum Enum { }
@@ -1499,6 +1507,7 @@ internal partial struct DikHandle { }
 internal partial struct DilHandle { }
 internal partial struct Dimension { }
 internal partial struct DimensionSegmentStorage { }
+internal partial class DimensionShape { }
 internal partial struct DimensionStyle { }
 internal partial struct DimensionStyleType {
   internal enum Enum { }
@@ -1781,8 +1790,10 @@ internal partial struct DteContainer {
 internal partial struct DuctFittingAndAccessoryConnectorData { }
 internal partial struct DuctFittingAndAccessoryData { }
 internal partial struct DuctFittingAndAccessoryPressureDropData { }
+internal partial struct DuctFittingAndAccessoryPressureDropDataProxy { }
 internal partial struct DuctFittingAndAccessoryPressureDropItem { }
 internal partial struct DuctPressureDropData { }
+internal partial struct DuctPressureDropDataProxy { }
 internal partial struct DuctShape {
   internal enum Enum { }
 }
@@ -1840,6 +1851,8 @@ internal partial struct ElectricalSystemType {
 internal partial struct Element { }
 internal partial struct ElementCategoryFilter { }
 internal partial struct ElementClassFilter { }
+internal partial class ElementColorFillStencilType { }
+internal partial class ElementColorFillType { }
 internal partial struct ElementComparerById { }
 internal partial struct ElementComparerByIdData { }
 internal partial struct ElementComparerByParameter { }
@@ -2059,11 +2072,13 @@ internal partial struct FabricSheetType { }
 internal partial struct FabricWireType { }
 internal partial struct Face { }
 internal partial struct FaceAPIUtils { }
+internal partial struct FaceEdgeNodeProxy { }
 internal partial struct FaceHandle { }
 internal partial struct FaceHandle2 { }
 internal partial struct FaceIntersectionFaceResult {
   internal enum Enum { }
 }
+internal partial struct FaceSilhouetteNodeProxy { }
 internal partial struct FaceSplitter { }
 internal partial struct Facet { }
 internal partial struct FacetedTopol { }
@@ -2106,6 +2121,7 @@ internal partial struct FamilyPlacementType {
 }
 internal partial struct FamilyPointLocation { }
 internal partial struct FamilyPointPlacementReference { }
+internal partial struct FamilyProxy { }
 internal partial struct FamilySizeTable { }
 internal partial struct FamilySizeTableColumn { }
 internal partial struct FamilySizeTableErrorInfo { }
@@ -2116,6 +2132,7 @@ internal partial struct FamilySizeTableManager { }
 internal partial struct FamilySource {
   internal enum Enum { }
 }
+internal partial struct FamilySourceProxy { }
 internal partial struct FamilyStructuralMaterialTypeFilter { }
 internal partial struct FamilySymbol { }
 internal partial struct FamilySymbolFilter { }
@@ -2216,6 +2233,10 @@ internal partial struct FluidTemperatureSetIterator { }
 internal partial struct FlumeBlock { }
 internal partial struct FolderItemInfo { }
 internal partial struct ForbiddenForDynamicUpdateException { }
+internal partial struct ForgeDM {
+  internal partial struct CloudHubProxy { }
+  internal partial struct CloudProjectProxy { }
+}
 internal partial struct FormatOptions { }
 internal partial struct FormatOptionsHandle { }
 internal partial struct FormatValueOptions { }
@@ -2415,6 +2436,7 @@ internal partial struct HashSetBase {
   internal partial struct const_iterator { }
   internal partial struct iterator { }
 }
+internal partial class HE007399Result { }
 internal partial struct hed { }
 internal partial struct HeldElement { }
 internal partial struct HeldInstanceInfo { }
@@ -2443,10 +2465,16 @@ internal partial struct HVACLoadLoadsReportType {
 internal partial struct HwhHandle { }
 internal partial struct ICentralLockedCallback { }
 internal partial struct ICodeCheckingParameterServer { }
+internal partial struct ICustomFieldPropertiesBase { }
+internal partial struct ICustomFieldServerBase { }
+internal partial struct ICustomHandleBehaviorBase { }
+internal partial struct ICustomHandleBehaviorNativeWrapper { }
 internal partial class IdleReceptorResult { }
 internal partial class IdResult { }
 internal partial struct IDuctFittingAndAccessoryPressureDropServer { }
+internal partial struct IDuctFittingAndAccessoryPressureDropServerBase { }
 internal partial struct IDuctPressureDropServer { }
+internal partial struct IDuctPressureDropServerBase { }
 internal partial struct IDuplicateTypeNamesHandler { }
 internal partial struct IElementComparer { }
 internal partial struct IExportContext { }
@@ -2457,6 +2485,7 @@ internal partial struct IExternalService { }
 internal partial struct IFailuresPreprocessor { }
 internal partial struct IFailuresProcessor { }
 internal partial struct IFamilyLoadOptions { }
+internal partial struct IFamilyLoadOptionsBase { }
 internal partial struct IFCAggregate { }
 internal partial struct IFCAggregateIterator { }
 internal partial struct IFCAnyHandle { }
@@ -2583,6 +2612,7 @@ internal partial struct IPointCloudAccess { }
 internal partial struct IPointCloudEngine { }
 internal partial struct IPointSetIterator { }
 internal partial struct IPrintSetting { }
+internal partial struct IPrintSettingBase { }
 internal partial struct irk { }
 internal partial struct irn { }
 internal partial struct irp { }
@@ -2602,6 +2632,7 @@ internal partial struct itt { }
 internal partial struct itu { }
 internal partial struct IUpdater { }
 internal partial struct IViewSheetSet { }
+internal partial struct IViewSheetSetBase { }
 internal partial struct IvoryTab { }
 internal partial struct jd {
   internal partial struct iterator { }
@@ -2639,6 +2670,7 @@ internal partial struct KeyBasedTreeEntryTable { }
 internal partial struct KeyBasedTreeErrorVector { }
 internal partial struct KeynoteEntries { }
 internal partial struct KeynoteEntry { }
+internal partial struct KeynoteTable { }
 internal partial struct KeyValueTa { }
 internal partial struct KeyValueTp { }
 internal partial struct KeyValueTr { }
@@ -2790,6 +2822,7 @@ internal partial class LineLoadTypeSetResult { }
 internal partial struct LinePattern { }
 internal partial struct LinePatternElement { }
 internal partial struct LinePatternHandle { }
+internal partial struct LinePropertiesProxy { }
 internal partial struct LineScaling {
   internal enum Enum { }
 }
@@ -2851,7 +2884,6 @@ internal partial struct LossFactor { }
 internal partial struct lxl { }
 internal partial class ManagedObjectConverter { }
 internal partial class ManagedObjectsFactory { }
-internal enum ManagedToNativeOption { }
 internal partial class ManagedTypesHelper { }
 internal partial struct MantleBlock { }
 internal partial struct MantleBolt { }
@@ -4306,6 +4338,7 @@ internal partial struct OtterGrain { }
 internal partial struct OutcropBlock { }
 internal partial struct OutdatedDirectlyOpenedCentralException { }
 internal partial struct Outline { }
+internal partial struct OutlineProxy { }
 internal partial struct OverrideGraphicSettings { }
 internal partial struct OwnerKey { }
 internal partial class OwnerResult { }
@@ -4546,6 +4579,12 @@ internal partial struct PointCloudFoundStatus {
 internal partial struct PointCloudInstance { }
 internal partial struct PointCloudOverrides { }
 internal partial struct PointCloudOverrideSettings { }
+internal partial struct PointClouds {
+  internal partial struct IPointCloudAccessBase { }
+  internal partial struct IPointCloudEngineBase { }
+  internal partial struct IPointSetIteratorBase { }
+  internal partial struct PointCloudFilterProxy { }
+}
 internal partial struct PointCloudType { }
 internal partial struct PointCollection { }
 internal partial struct PointElementReference { }
@@ -4592,6 +4631,7 @@ internal partial struct PrinterResolution {
 }
 internal partial struct PrintFilters { }
 internal partial struct PrintParameters { }
+internal partial struct PrintParametersProxy { }
 internal partial class PrintParametersResult { }
 internal partial struct PrintSettings { }
 internal partial struct PrintSettingsTracking { }
@@ -4616,58 +4656,6 @@ internal partial struct PropertySetLibrary { }
 internal partial struct PropOverrideMode {
   internal enum Enum { }
 }
-internal partial struct Proxy {
-  internal partial struct CloudExternalDataProxy { }
-  internal partial struct DB {
-    internal partial struct CurveNodeProxy { }
-    internal partial struct CustomFieldGraphicsProxy { }
-    internal partial struct CustomFieldInformationProxy { }
-    internal partial struct CustomFieldNecessaryDataProxy { }
-    internal partial struct CustomFieldOneRowDataProxy { }
-    internal partial struct CustomFieldValueProxy { }
-    internal partial struct ElementIdProxy { }
-    internal partial struct ExtensibleStorage {
-      internal partial struct SchemaProxy { }
-    }
-    internal partial struct FaceEdgeNodeProxy { }
-    internal partial struct FaceSilhouetteNodeProxy { }
-    internal partial struct FamilyProxy { }
-    internal partial struct FamilySourceProxy { }
-    internal partial struct ICustomFieldPropertiesBase { }
-    internal partial struct ICustomFieldServerBase { }
-    internal partial struct IFamilyLoadOptionsBase { }
-    internal partial struct IPrintSettingBase { }
-    internal partial struct IViewSheetSetBase { }
-    internal partial struct LinePropertiesProxy { }
-    internal partial struct LineSegmentProxy { }
-    internal partial struct Mechanical {
-      internal partial struct DuctFittingAndAccessoryPressureDropDataProxy { }
-      internal partial struct DuctPressureDropDataProxy { }
-      internal partial struct IDuctFittingAndAccessoryPressureDropServerBase { }
-      internal partial struct IDuctPressureDropServerBase { }
-    }
-    internal partial struct OutlineProxy { }
-    internal partial struct PointClouds {
-      internal partial struct IPointCloudAccessBase { }
-      internal partial struct IPointCloudEngineBase { }
-      internal partial struct IPointSetIteratorBase { }
-      internal partial struct PointCloudFilterProxy { }
-    }
-    internal partial struct PointNodeProxy { }
-    internal partial struct PolylineNodeProxy { }
-    internal partial struct PolylineSegmentsProxy { }
-    internal partial struct PrintParametersProxy { }
-    internal partial struct ScheduleFieldProxy { }
-    internal partial struct SolidNodeProxy { }
-    internal partial struct Structure {
-      internal partial struct ICustomHandleBehaviorBase { }
-      internal partial struct ICustomHandleBehaviorNativeWrapper { }
-      internal partial struct RebarProxy { }
-    }
-    internal partial struct TransformProxy { }
-    internal partial struct XYZProxy { }
-  }
-}
 internal partial class ProxyConverter { }
 internal partial class ProxyCreator { }
 internal partial class ProxyFactory { }
@@ -4675,10 +4663,6 @@ internal partial class ProxyHelpers { }
 internal partial struct ProxyLink { }
 internal partial struct ProxyObject { }
 internal partial class ProxyUtils { }
-internal partial struct q {
-  internal partial struct IFailuresProcessorBridgeCreatorConstructor { }
-  internal partial struct IFamilyLoadOptionsBridgeCreatorConstructor { }
-}
 internal partial struct Quality {
   internal enum Enum { }
 }
@@ -4802,6 +4786,7 @@ internal partial struct RebarLayoutRule {
 internal partial struct RebarPresentationMode {
   internal enum Enum { }
 }
+internal partial struct RebarProxy { }
 internal partial struct RebarRoundingManager { }
 internal partial struct RebarShape { }
 internal partial struct RebarShapeArcReferenceType {
@@ -4841,6 +4826,7 @@ internal partial struct RebarShapeVertex { }
 internal partial struct RebarShapeVertexTurn {
   internal enum Enum { }
 }
+internal partial struct RebarSpliceGeometryProxy { }
 internal partial struct RebarStyle {
   internal enum Enum { }
 }
@@ -4977,6 +4963,7 @@ internal partial struct SchedulableFieldHandle { }
 internal partial struct SchedulableFieldHolder { }
 internal partial struct ScheduleField { }
 internal partial struct ScheduleFieldId { }
+internal partial struct ScheduleFieldProxy { }
 internal partial struct ScheduleFieldType {
   internal enum Enum { }
 }
@@ -5002,6 +4989,7 @@ internal partial struct ScheduleSortOrder {
   internal enum Enum { }
 }
 internal partial struct SchemaBuilderHandle { }
+internal partial struct SchemaProxy { }
 internal partial struct SconceBlock { }
 internal partial struct Section { }
 internal partial struct SectionType {
@@ -5111,6 +5099,8 @@ internal partial struct SpatialElementBoundaryLocation {
 internal partial struct SpatialElementBoundaryOptions { }
 internal partial struct SpatialElementBoundarySubface { }
 internal partial struct SpatialElementCalculationLocation { }
+internal partial struct SpatialElementCalculationPoint { }
+internal partial struct SpatialElementFromToCalculationPoints { }
 internal partial struct SpatialElementGeometryCalculator { }
 internal partial struct SpatialElementGeometryResults { }
 internal partial struct SpatialFieldManager { }
@@ -5568,7 +5558,6 @@ namespace ATL {
 namespace Autodesk.Revit {
   internal partial class DBExports { }
   internal partial class Disposable { }
-  internal partial class Proxy { }
   internal partial class RevitWrapper { }
   internal partial class SWIGTYPE_p_NativeBlock0123 { }
   internal partial class SWIGTYPE_p_NativeStruct02 { }
@@ -5583,6 +5572,7 @@ namespace Autodesk.Revit.Attributes {
   internal partial class IRebarInterfaceNativeWrapper { }
 }
 namespace Autodesk.Revit.DB {
+  internal partial class ATFImportOptions { }
   internal partial class ExternalUtils { }
   internal partial class IAlignmentServerNativeWrapper { }
   internal partial class IAnalyticalCurrentCalculationServerNativeWrapper { }

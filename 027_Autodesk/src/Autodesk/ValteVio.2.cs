@@ -237,11 +237,11 @@ namespace Autodesk
                 /// Holds the native wrapper for a modeless UI interface. It is null if the
                 /// constructor received an object of another type.
                 /// </summary>
-                private Autodesk.Revit.Proxy.UI.IModelessUINativeWrapper m_proxy;
+                private global::Autodesk.Revit.Proxy.UI.IModelessUINativeWrapper m_proxy;
 
                 internal IModelessUIProxy(Object pNativeWrapper)
                 {
-                    m_proxy = pNativeWrapper as Autodesk.Revit.Proxy.UI.IModelessUINativeWrapper;
+                    m_proxy = pNativeWrapper as global::Autodesk.Revit.Proxy.UI.IModelessUINativeWrapper;
                 }
 
 
@@ -258,12 +258,12 @@ namespace Autodesk
                     }
                  }
 
-                internal Autodesk.Revit.Proxy.UI.IModelessUINativeWrapper getProxy()
+                internal global::Autodesk.Revit.Proxy.UI.IModelessUINativeWrapper getProxy()
                 {
                     return m_proxy;
                 }
 
-                internal Autodesk.Revit.Proxy.UI.IModelessUINativeWrapper getProxyAsIModelessUIBase()
+                internal global::Autodesk.Revit.Proxy.UI.IModelessUINativeWrapper getProxyAsIModelessUIBase()
                 {
                     return m_proxy;
                 }
@@ -310,7 +310,7 @@ namespace Autodesk
             /// Adapts a managed IModelessUI so the native side can notify it of selection changes
             /// and granted access. Each call is forwarded unchanged.
             /// </summary>
-            internal class IModelessUIManagedWrapper : Autodesk.Revit.Proxy.UI.IModelessUIBase
+            internal class IModelessUIManagedWrapper : global::Autodesk.Revit.Proxy.UI.IModelessUIBase
             {
                 protected Autodesk.Revit.UI.IModelessUI m_managedInstance;
 
@@ -786,11 +786,11 @@ namespace Autodesk
             /// </summary>
             internal class ModelessUIManager : IDisposable
             {
-                internal Autodesk.Revit.Proxy.UI.ModelessUIManagerProxy m_proxy;
+                internal global::Autodesk.Revit.Proxy.UI.ModelessUIManagerProxy m_proxy;
 
                 internal ModelessUIManager(Object proxy)
                 {
-                    m_proxy = proxy as Autodesk.Revit.Proxy.UI.ModelessUIManagerProxy;
+                    m_proxy = proxy as global::Autodesk.Revit.Proxy.UI.ModelessUIManagerProxy;
                 }
 
 
@@ -812,12 +812,12 @@ namespace Autodesk
                     [return: MarshalAs(UnmanagedType.U1)]
                     get { return m_proxy.IsValidObject; }
                 }
-                internal Autodesk.Revit.Proxy.UI.ModelessUIManagerProxy getProxy()
+                internal global::Autodesk.Revit.Proxy.UI.ModelessUIManagerProxy getProxy()
                 {
                     return m_proxy;
                 }
 
-                internal Autodesk.Revit.Proxy.UI.ModelessUIManagerProxy getProxyAsModelessUIManagerProxy()
+                internal global::Autodesk.Revit.Proxy.UI.ModelessUIManagerProxy getProxyAsModelessUIManagerProxy()
                 {
                     return m_proxy;
                 }

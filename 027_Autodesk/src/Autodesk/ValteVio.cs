@@ -155,6 +155,8 @@ namespace Autodesk
         {
             using System.Runtime.InteropServices;
             using Autodesk.Revit.DB;
+    using View = global::Autodesk.Revit.DB.View;
+    using CurveArray = global::Autodesk.Revit.DB.CurveArray;
 
             /// <summary>
             /// A class used for creating a room.
@@ -220,7 +222,7 @@ namespace Autodesk
 
                 internal bool m_structural;
 
-                internal WallType m_wallType;
+                internal global::Autodesk.Revit.DB.WallType m_wallType;
 
                 internal double m_height;
 
@@ -266,7 +268,7 @@ namespace Autodesk
                 /// <param name="flip">Flips the wall side from "interior" to "exterior" or vice versa.</param>
                 /// <param name="structural">Whether the wall shall be structural.</param>
 
-                public RectangularWallCreationData(Autodesk.Revit.DB.Curve curve, WallType wallType, Autodesk.Revit.DB.Level level, double height,
+                public RectangularWallCreationData(Autodesk.Revit.DB.Curve curve, global::Autodesk.Revit.DB.WallType wallType, Autodesk.Revit.DB.Level level, double height,
                                         double offset, [MarshalAs(UnmanagedType.U1)] bool flip, [MarshalAs(UnmanagedType.U1)] bool structural)
                 {
                     m_curve = curve;
@@ -299,7 +301,7 @@ namespace Autodesk
 
                 internal bool m_structural;
 
-                internal XYZ m_normal;
+                internal global::Autodesk.Revit.DB.XYZ m_normal;
 
                 /// <summary>
                 /// This records the constructor used: 3 when a normal is given, 2 for profile plus
@@ -475,6 +477,8 @@ namespace Autodesk
             using System.Runtime.ExceptionServices;
             using System.Runtime.InteropServices;
             using Autodesk.Revit.DB;
+    using StringStringMapIterator = global::Autodesk.Revit.DB.StringStringMapIterator;
+    using StringStringMap = global::Autodesk.Revit.DB.StringStringMap;
 
             internal partial class StringStringMapIteratorForward : StringStringMapIterator
             {

@@ -436,7 +436,7 @@ namespace Autodesk.Revit.DB
     }
 }
 
-internal class MapOfBridgeCreators
+internal partial class MapOfBridgeCreators
 {
     /// <summary>
     /// This is a process-wide registry keyed by managed type, with no locking around access to it.

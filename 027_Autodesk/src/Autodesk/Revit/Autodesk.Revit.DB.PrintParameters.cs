@@ -11,6 +11,13 @@ namespace Autodesk.Revit
     using PaperSizeSet = global::Autodesk.Revit.DB.PaperSizeSet;
     using APIObject = global::Autodesk.Revit.DB.APIObject;
     using PaperSourceSet = global::Autodesk.Revit.DB.PaperSourceSet;
+    using PageOrientationType = global::Autodesk.Revit.Enums.PageOrientationType;
+    using PaperPlacementType = global::Autodesk.Revit.Enums.PaperPlacementType;
+    using MarginType = global::Autodesk.Revit.Enums.MarginType;
+    using ZoomType = global::Autodesk.Revit.Enums.ZoomType;
+    using HiddenLineViewsType = global::Autodesk.Revit.Enums.HiddenLineViewsType;
+    using RasterQualityType = global::Autodesk.Revit.DB.RasterQualityType;
+    using ColorDepthType = global::Autodesk.Revit.DB.ColorDepthType;
 
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("2A860F19-BDCF-4321-A6D3-AECFF7EC83A2")]
     public partial class PrintParameters : APIObject

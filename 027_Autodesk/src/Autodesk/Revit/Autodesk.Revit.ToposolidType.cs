@@ -3,6 +3,7 @@ namespace Autodesk.Revit
     using Autodesk.Revit.DB;
     using Autodesk.Revit.Proxy;
     using ToposolidTypeProxy = global::Autodesk.Revit.Proxy.ToposolidTypeProxy;
+    using HostObjAttributes = global::Autodesk.Revit.DB.HostObjAttributes;
 
     internal class ToposolidType : HostObjAttributes
     {

@@ -6,6 +6,7 @@ using Autodesk.Revit.Elements;
 
 namespace Autodesk.Revit
 {
+    using PropertyLine = global::Autodesk.Revit.DB.PropertyLine;
     /// <summary>
     /// Property line and occupancy figures for building-site export. The setters store any value,
     /// including a negative figure or a null line, without checks.

@@ -7,14 +7,14 @@ namespace Autodesk.Revit
   {
     #region Methods
 
-    internal global::Proxy.CloudExternalDataProxy m_proxy = null;
+    internal global::Autodesk.Revit.Proxy.CloudExternalDataProxy m_proxy = null;
 
     internal CloudExternalData(
       object proxy)
     {
       // Any object that is not a CloudExternalDataProxy leaves m_proxy null, and IsValidObject
       // then throws.
-      this.m_proxy = proxy as global::Proxy.CloudExternalDataProxy;
+      this.m_proxy = proxy as global::Autodesk.Revit.Proxy.CloudExternalDataProxy;
     }
 
     #endregion
@@ -29,14 +29,14 @@ namespace Autodesk.Revit
       get { return m_proxy.IsValidObject; }
     }
 
-    internal global::Proxy.CloudExternalDataProxy getProxy()
+    internal global::Autodesk.Revit.Proxy.CloudExternalDataProxy getProxy()
     {
       return m_proxy;
     }
 
-    internal global::Proxy.CloudExternalDataProxy getProxyAsCloudExternalDataProxy()
+    internal global::Autodesk.Revit.Proxy.CloudExternalDataProxy getProxyAsCloudExternalDataProxy()
     {
-      return (global::Proxy.CloudExternalDataProxy)m_proxy;
+      return (global::Autodesk.Revit.Proxy.CloudExternalDataProxy)m_proxy;
     }
 
     #endregion

@@ -6,7 +6,7 @@ namespace Autodesk.Revit
     using APIObject = global::Autodesk.Revit.DB.APIObject;
     [Guid("D66B262E-CFF3-4d26-9FE3-4A3DF3EDFEF3")]
     [ClassInterface(ClassInterfaceType.AutoDual)]
-    public class Color : APIObject
+    public partial class Color : APIObject
     {
         /// <summary>
         /// Packed with red in bits 0–7, green in 8–15 and blue in 16–23, so (10, 20, 30) packs to

@@ -5,6 +5,8 @@ using Autodesk.Revit.Enums;
 namespace Autodesk.Revit
 {
     using DWFExportOptions = global::Autodesk.Revit.DB.DWFExportOptions;
+    using DWFImageFormat = global::Autodesk.Revit.DB.DWFImageFormat;
+    using DWFImageQuality = global::Autodesk.Revit.DB.DWFImageQuality;
     /// <summary>
     /// Adds paper, orientation and raster image settings. With no constructor, all four start at
     /// their type defaults, so PortraitLayout starts false.

@@ -6,6 +6,7 @@ using Autodesk.Revit.Enums;
 
 namespace Autodesk.Revit
 {
+    using BoxPlacement = global::Autodesk.Revit.Enums.BoxPlacement;
     /// <summary>
     /// Adds resolution and box placement to the generic import settings. Resolution starts at 0 and
     /// accepts the whole UInt16 range.

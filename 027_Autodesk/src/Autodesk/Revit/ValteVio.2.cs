@@ -6,7 +6,7 @@ namespace Autodesk.Revit
     using APIObject = global::Autodesk.Revit.DB.APIObject;
 	[Guid("ECCB2394-583D-4b40-8D90-953AFB6AF9FF")]
 	[ClassInterface(ClassInterfaceType.AutoDual)]
-	public class ParameterStorage : APIObject
+	public partial class ParameterStorage : APIObject
 	{
 		private unsafe ParamStorage* m_pParamStorage;
 

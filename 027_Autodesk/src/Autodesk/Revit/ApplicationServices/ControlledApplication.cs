@@ -8,6 +8,8 @@ using Autodesk.Revit.Creation;
 namespace Autodesk.Revit.ApplicationServices
 {
     using ProductType = global::Autodesk.Revit.Enums.ProductType;
+    using DefinitionFile = global::Autodesk.Revit.DB.DefinitionFile;
+    using CitySet = global::Autodesk.Revit.DB.CitySet;
   /// <summary>
   /// Represents a controlled application plug-in. A controlled application is able to 
   /// open/close/create documents without user intervention.

@@ -6,6 +6,7 @@ using Autodesk.Revit.Symbols;
 
 namespace Autodesk.Revit.CYVEVIA
 {
+    using Symbol = global::Autodesk.Revit.Symbols.Symbol;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("0B3FB868-8706-4159-9030-9366606CECDB")]
     public class CYVEVIACurveType : Symbol

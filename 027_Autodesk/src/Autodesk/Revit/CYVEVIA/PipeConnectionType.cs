@@ -5,6 +5,7 @@ using Autodesk.Revit.Symbols;
 
 namespace Autodesk.Revit.CYVEVIA
 {
+    using Symbol = global::Autodesk.Revit.Symbols.Symbol;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("D973FE94-7AF3-4e72-91CE-A89F54F96A5C")]
     public partial class PipeConnectionType : Symbol

@@ -5,6 +5,7 @@ using Autodesk.Revit.Symbols;
 
 namespace Autodesk.Revit.CYVEVIA
 {
+    using Symbol = global::Autodesk.Revit.Symbols.Symbol;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("76398257-EB09-4dba-8057-830CD9364804")]
     public class PipeMaterialType : Symbol

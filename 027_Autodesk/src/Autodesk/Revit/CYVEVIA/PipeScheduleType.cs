@@ -6,6 +6,7 @@ using Autodesk.Revit.Symbols;
 
 namespace Autodesk.Revit.CYVEVIA
 {
+    using Symbol = global::Autodesk.Revit.Symbols.Symbol;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("3FE1999F-0036-417a-B59D-5A69643E6591")]
     public partial class PipeScheduleType : Symbol

@@ -4,6 +4,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.Creation
 {
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
     /// <summary>
     /// An object that contains factory methods for the creation of various Autodesk ValteVio objects.
     /// </summary>

@@ -3,6 +3,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.Creation
 {
+    using ViewPlan = global::Autodesk.Revit.DB.ViewPlan;
   /// <summary>
   /// The holder for the data that will be passed to Document.NewAreas() method to batch area creation.
   /// </summary>

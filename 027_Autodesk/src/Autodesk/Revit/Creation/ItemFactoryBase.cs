@@ -12,6 +12,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.Creation
 {
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
     /// <summary>
     /// The base class of item factories.
     /// </summary>

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// Managed wrapper over a native tag element. It keeps no native state of its own, so Element
     /// handles all native lifetime.
     /// </summary>
-    public class IndependentTag : Element
+    public partial class IndependentTag : Element
     {
         #region Class Implementation
 

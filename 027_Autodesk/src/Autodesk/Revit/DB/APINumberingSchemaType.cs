@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Identity is the Guid alone; two instances built from the same Guid compare equal.
   /// </summary>
-  public class NumberingSchemaType : Autodesk.Revit.DB.GuidEnum
+  public partial class NumberingSchemaType : Autodesk.Revit.DB.GuidEnum
   {
     /// <summary>
     /// The string holds the Guid as its component parts and is parsed by the GuidEnum base.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// on a family. It can be used to query information about a connector on a family or
     /// to instantiate a new connector on a family.
     /// </summary>
-    public class CYVEVIAFamilyConnectorInfo : Autodesk.Revit.DB.CYVEVIAConnectorInfo
+    public partial class CYVEVIAFamilyConnectorInfo : Autodesk.Revit.DB.CYVEVIAConnectorInfo
     {
         /// <summary>
         /// Returns null when the inherited proxy is not a CYVEVIAFamilyConnectorInfoProxy; "new" hides

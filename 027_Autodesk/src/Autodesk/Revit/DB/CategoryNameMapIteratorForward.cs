@@ -34,7 +34,7 @@ namespace Autodesk.Revit.DB
 		{
 		}
 
-		private protected override unsafe void newIterator()
+		internal override unsafe void newIterator()
 		{
 			NativeCategoryData.iterator* pIterator = null;
 			if (hasIterator())
@@ -65,7 +65,7 @@ namespace Autodesk.Revit.DB
 			m_pIterator = pIterator;
 		}
 
-		private protected override unsafe void deleteIterator()
+		internal override unsafe void deleteIterator()
 		{
 			if (hasIterator())
 			{

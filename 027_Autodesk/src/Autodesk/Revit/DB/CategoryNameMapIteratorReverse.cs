@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
 		{
 		}
 
-		private protected override unsafe void newIterator()
+		internal override unsafe void newIterator()
 		{
 			Block16Record24* pIterator = null;
 			if (hasIterator())
@@ -64,7 +64,7 @@ namespace Autodesk.Revit.DB
 			m_pIterator = pIterator;
 		}
 
-		private protected override unsafe void deleteIterator()
+		internal override unsafe void deleteIterator()
 		{
 			if (hasIterator())
 			{

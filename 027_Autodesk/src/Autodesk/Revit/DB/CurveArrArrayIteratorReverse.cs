@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
 
     }
 
-    private protected override void newIterator()
+    internal override void newIterator()
     {
       unsafe
       {
@@ -76,7 +76,7 @@ namespace Autodesk.Revit.DB
       }
     }
 
-    private protected override void deleteIterator()
+    internal override void deleteIterator()
     {
       unsafe
       {

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB
   public partial class CurveNode : global::Autodesk.Revit.DB.ModelCurveNode
   {
     /// <summary>For internal use only.</summary>
-    internal CurveNode(object proxy) : base(proxy as global::Proxy.DB.CurveNodeProxy)
+    internal CurveNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.CurveNodeProxy)
     {
     }
 

@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Provides export options used by Revit.
     /// </summary>
-    internal class FDXExportOptions : Autodesk.Revit.DB.FDXBaseExportOptions
+    internal partial class FDXExportOptions : Autodesk.Revit.DB.FDXBaseExportOptions
     {
         /// <summary>
         /// This returns null unless the proxy held by the base class is an FDXExportOptionsProxy.
@@ -32,7 +32,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Provides export options used by Revit.
     /// </summary>
-    internal class FDXJSONExportOptions : Autodesk.Revit.DB.FDXBaseExportOptions
+    internal partial class FDXJSONExportOptions : Autodesk.Revit.DB.FDXBaseExportOptions
     {
         /// <summary>
         /// This returns null unless the proxy held by the base class is an

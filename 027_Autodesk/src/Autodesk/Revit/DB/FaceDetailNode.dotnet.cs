@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB
   public partial class FaceEdgeNode : global::Autodesk.Revit.DB.FaceDetailNode
   {
     /// <summary>For internal use only.</summary>
-    internal FaceEdgeNode(object proxy) : base(proxy as global::Proxy.DB.FaceEdgeNodeProxy)
+    internal FaceEdgeNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.FaceEdgeNodeProxy)
     {
     }
 
@@ -30,7 +30,7 @@ namespace Autodesk.Revit.DB
   public partial class FaceSilhouetteNode : global::Autodesk.Revit.DB.FaceDetailNode
   {
     /// <summary>For internal use only.</summary>
-    internal FaceSilhouetteNode(object proxy) : base(proxy as global::Proxy.DB.FaceSilhouetteNodeProxy)
+    internal FaceSilhouetteNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.FaceSilhouetteNodeProxy)
     {
     }
 

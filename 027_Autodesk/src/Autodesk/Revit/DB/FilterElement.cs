@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Adds no native state of its own; the Element base owns and releases the wrapped object.
 	/// </summary>
-	public class FilterElement : Element
+	public partial class FilterElement : Element
 	{
 		internal unsafe FilterElement(global::FilterElement* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
 			: base((global::Element*)@object, owned)

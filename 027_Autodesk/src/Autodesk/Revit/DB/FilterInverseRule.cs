@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Managed wrapper whose evaluation is the inverse of an inner rule. It adds no native state of
     /// its own, so all release of native memory is left to the FilterRule base.
     /// </summary>
-    public class FilterInverseRule : global::Autodesk.Revit.DB.FilterRule, IDisposable
+    public partial class FilterInverseRule : global::Autodesk.Revit.DB.FilterRule, IDisposable
     {
         /// <summary>
         /// The owned flag is passed through unchanged: true makes the base responsible for deleting

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Numeric evaluator for the equality comparison. It keeps no native state beyond what the base
     /// holds.
     /// </summary>
-    public class FilterNumericEquals : global::Autodesk.Revit.DB.FilterNumericRuleEvaluator, IDisposable
+    public partial class FilterNumericEquals : global::Autodesk.Revit.DB.FilterNumericRuleEvaluator, IDisposable
     {
         internal unsafe FilterNumericEquals(global::FilterNumericEquals* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterNumericRuleEvaluator*)@object, owned)

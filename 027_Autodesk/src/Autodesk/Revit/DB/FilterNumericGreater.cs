@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Numeric evaluator for the greater-than comparison. It keeps no native state beyond what the
     /// base holds.
     /// </summary>
-    public class FilterNumericGreater : global::Autodesk.Revit.DB.FilterNumericRuleEvaluator, IDisposable
+    public partial class FilterNumericGreater : global::Autodesk.Revit.DB.FilterNumericRuleEvaluator, IDisposable
     {
         internal unsafe FilterNumericGreater(global::FilterNumericGreater* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterNumericRuleEvaluator*)@object, owned)

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Numeric evaluator for the greater-or-equal comparison. It keeps no native state beyond what
     /// the base holds.
     /// </summary>
-    public class FilterNumericGreaterOrEqual : global::Autodesk.Revit.DB.FilterNumericRuleEvaluator, IDisposable
+    public partial class FilterNumericGreaterOrEqual : global::Autodesk.Revit.DB.FilterNumericRuleEvaluator, IDisposable
     {
         internal unsafe FilterNumericGreaterOrEqual(global::FilterNumericGreaterOrEqual* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterNumericRuleEvaluator*)@object, owned)

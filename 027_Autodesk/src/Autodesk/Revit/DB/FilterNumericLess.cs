@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Numeric evaluator for the less-than comparison. It keeps no native state beyond what the
     /// base holds.
     /// </summary>
-    public class FilterNumericLess : global::Autodesk.Revit.DB.FilterNumericRuleEvaluator, IDisposable
+    public partial class FilterNumericLess : global::Autodesk.Revit.DB.FilterNumericRuleEvaluator, IDisposable
     {
         internal unsafe FilterNumericLess(global::FilterNumericLess* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterNumericRuleEvaluator*)@object, owned)

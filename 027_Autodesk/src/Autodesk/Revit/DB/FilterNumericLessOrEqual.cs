@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// Numeric evaluator for the less-or-equal comparison. It keeps no native state beyond what the
     /// base holds.
     /// </summary>
-    public class FilterNumericLessOrEqual : global::Autodesk.Revit.DB.FilterNumericRuleEvaluator, IDisposable
+    public partial class FilterNumericLessOrEqual : global::Autodesk.Revit.DB.FilterNumericRuleEvaluator, IDisposable
     {
         internal unsafe FilterNumericLessOrEqual(global::FilterNumericLessOrEqual* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterNumericRuleEvaluator*)@object, owned)

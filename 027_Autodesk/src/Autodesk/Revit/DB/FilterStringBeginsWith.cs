@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// String evaluator for the begins-with comparison. It keeps no native state beyond what the
     /// base holds.
     /// </summary>
-    public class FilterStringBeginsWith : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
+    public partial class FilterStringBeginsWith : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
     {
         internal unsafe FilterStringBeginsWith(global::FilterStringBeginsWith* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterStringRuleEvaluator*)@object, owned)

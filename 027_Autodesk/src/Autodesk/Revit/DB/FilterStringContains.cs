@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// String evaluator for the contains comparison. It keeps no native state beyond what the base
     /// holds.
     /// </summary>
-    public class FilterStringContains : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
+    public partial class FilterStringContains : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
     {
         internal unsafe FilterStringContains(global::FilterStringContains* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterStringRuleEvaluator*)@object, owned)

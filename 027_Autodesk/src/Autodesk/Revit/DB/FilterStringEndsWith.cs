@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// String evaluator for the ends-with comparison. It keeps no native state beyond what the base
     /// holds.
     /// </summary>
-    public class FilterStringEndsWith : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
+    public partial class FilterStringEndsWith : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
     {
         internal unsafe FilterStringEndsWith(global::FilterStringEndsWith* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterStringRuleEvaluator*)@object, owned)

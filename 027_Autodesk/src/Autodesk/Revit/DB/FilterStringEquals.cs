@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// String evaluator for the equality comparison. It keeps no native state beyond what the base
     /// holds.
     /// </summary>
-    public class FilterStringEquals : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
+    public partial class FilterStringEquals : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
     {
         internal unsafe FilterStringEquals(global::FilterStringEquals* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterStringRuleEvaluator*)@object, owned)

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// String evaluator for the greater-than comparison. It keeps no native state beyond what the
     /// base holds.
     /// </summary>
-    public class FilterStringGreater : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
+    public partial class FilterStringGreater : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
     {
         internal unsafe FilterStringGreater(global::FilterStringGreater* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterStringRuleEvaluator*)@object, owned)

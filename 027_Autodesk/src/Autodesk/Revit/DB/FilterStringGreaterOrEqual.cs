@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// String evaluator for the greater-or-equal comparison. It keeps no native state beyond what
     /// the base holds.
     /// </summary>
-    public class FilterStringGreaterOrEqual : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
+    public partial class FilterStringGreaterOrEqual : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
     {
         internal unsafe FilterStringGreaterOrEqual(global::FilterStringGreaterOrEqual* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterStringRuleEvaluator*)@object, owned)

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// String evaluator for the less-than comparison. It keeps no native state beyond what the base
     /// holds.
     /// </summary>
-    public class FilterStringLess : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
+    public partial class FilterStringLess : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
     {
         internal unsafe FilterStringLess(global::FilterStringLess* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterStringRuleEvaluator*)@object, owned)

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// String evaluator for the less-or-equal comparison. It keeps no native state beyond what the
     /// base holds.
     /// </summary>
-    public class FilterStringLessOrEqual : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
+    public partial class FilterStringLessOrEqual : global::Autodesk.Revit.DB.FilterStringRuleEvaluator, IDisposable
     {
         internal unsafe FilterStringLessOrEqual(global::FilterStringLessOrEqual* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
             : base((global::FilterStringRuleEvaluator*)@object, owned)

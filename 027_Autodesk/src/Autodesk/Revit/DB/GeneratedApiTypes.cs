@@ -796,7 +796,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// An interface to be implemented by the user to monitor data conversion.
     /// </summary>
-    public interface IDataConversionMonitor
+    public partial interface IDataConversionMonitor
     {
         /// <summary>
         /// Notifies the monitor with a new message from data conversion.
@@ -1191,7 +1191,7 @@ namespace Autodesk.Revit.DB
     /// cloud model(it is valid for RCS model only).
     /// The OnOpenConflict implementation should wrap the main logic with try and catch blocks to handle any exceptions.
     /// </summary>
-    public interface IOpenFromCloudCallback
+    public partial interface IOpenFromCloudCallback
     {
         /// <summary>
         /// Notifies the callback implementation in case of conflict.

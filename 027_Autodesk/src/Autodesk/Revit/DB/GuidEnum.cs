@@ -2,7 +2,7 @@ using System;
 
 namespace Autodesk.Revit.DB
 {
-    public class GuidEnum
+    public partial class GuidEnum
     {
         /// <summary>
         /// The string is normalized by GetFormatedGUIDString before parsing; a value Guid cannot

@@ -8,6 +8,7 @@ using Autodesk.Revit.Proxy.DB;
 namespace Autodesk.Revit.DB;
     using ATFTranslationServiceGeometryDataProxy = global::Autodesk.Revit.Proxy.ATFTranslationServiceGeometryDataProxy;
     using ATFTranslationServiceDataProxy = global::Autodesk.Revit.Proxy.ATFTranslationServiceDataProxy;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
 
 /// <summary>
 /// Forwards native translation calls to the managed server in m_managedInstance.

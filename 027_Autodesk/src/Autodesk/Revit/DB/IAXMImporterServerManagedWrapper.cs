@@ -7,6 +7,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
     using AXMImporterServiceDataProxy = global::Autodesk.Revit.Proxy.AXMImporterServiceDataProxy;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
 
 /// <summary>
 /// Forwards native import calls to the managed importer in m_managedInstance.

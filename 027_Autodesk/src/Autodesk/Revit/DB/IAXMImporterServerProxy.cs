@@ -4,6 +4,7 @@ using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
 
 /// <summary>
 /// Presents a native AXM importer to managed callers through IAXMImporterServer.

@@ -11,11 +11,11 @@ namespace Autodesk.Revit.DB
   internal partial class ICloudExternalServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICloudExternalServer
   {
     internal ICloudExternalServerProxy(object pNativeWrapper)
-      : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.ICloudExternalServerNativeWrapper)
+      : base(pNativeWrapper as global::Autodesk.Revit.DB.ICloudExternalServerNativeWrapper)
     { }
     
     internal ICloudExternalServerNativeWrapper getProxyAsICloudExternalServerBase() {
-      return getProxy() as Autodesk.Revit.Proxy.DB.ICloudExternalServerNativeWrapper;
+      return getProxy() as global::Autodesk.Revit.DB.ICloudExternalServerNativeWrapper;
     }
   }
   
@@ -124,8 +124,8 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// The add-in's hub list is converted to hub proxies before return.
     /// </summary>
-    public virtual System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy> GetHubs() {
-      System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy> psHubsRef = null;
+    public virtual System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy> GetHubs() {
+      System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy> psHubsRef = null;
       System.Collections.Generic.IList<Autodesk.Revit.DB.ForgeDM.CloudHub> csharpResult = (m_managedInstance as ICloudExternalServer).GetHubs();
       psHubsRef = null;
       _api_publictype_tag_ilist _tempTag50 = default(_api_publictype_tag_ilist);
@@ -139,8 +139,8 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Same conversion as GetHubs, for projects in the given hub and region.
     /// </summary>
-    public virtual System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy> GetProjects(string hubId, string region) {
-      System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy> psProjectsRef = null;
+    public virtual System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy> GetProjects(string hubId, string region) {
+      System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy> psProjectsRef = null;
       System.Collections.Generic.IList<Autodesk.Revit.DB.ForgeDM.CloudProject> csharpResult = (m_managedInstance as ICloudExternalServer).GetProjects(hubId, region);
       psProjectsRef = null;
       _api_publictype_tag_ilist _tempTag52 = default(_api_publictype_tag_ilist);

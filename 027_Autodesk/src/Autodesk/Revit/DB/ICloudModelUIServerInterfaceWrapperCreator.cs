@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB
         /// Returns null for objects that do not implement ICloudModelUIServer, so callers must
         /// check the result.
         /// </summary>
-        public virtual Autodesk.Revit.Proxy.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
+        public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
         {
             var iObj = interfaceObject as ICloudModelUIServer;
             if (iObj != null)

@@ -13,6 +13,7 @@ using Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit;
 namespace Autodesk.Revit.DB
 {
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
     /// <summary>
     /// Provides additional UI-related services for an ExternalServer.
     /// </summary>

@@ -4,14 +4,14 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
-  internal partial class ICustomFieldServerManagedWrapper : global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, global::Proxy.DB.ICustomFieldServerBase
+  internal partial class ICustomFieldServerManagedWrapper : global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, global::Autodesk.Revit.Proxy.DB.ICustomFieldServerBase
   {
     /// <summary>
     /// Each method forwards a native call to the add-in's server object, which is held in
     /// m_managedInstance and cast on every call. It then converts the result back to its proxy
     /// form.
     /// </summary>
-    public virtual global::Proxy.DB.CustomFieldInformationProxy GetCustomFieldInformation()
+    public virtual global::Autodesk.Revit.Proxy.DB.CustomFieldInformationProxy GetCustomFieldInformation()
     {
       // A null result from the add-in stays null rather than failing on getProxy, so the native
       // side must accept a null proxy.
@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB
       return _ret;
     }
 
-    public virtual void InitializeCustomFieldData(global::Proxy.DB.ScheduleFieldProxy scheduleField)
+    public virtual void InitializeCustomFieldData(global::Autodesk.Revit.Proxy.DB.ScheduleFieldProxy scheduleField)
     {
       // A null proxy is passed on as a null ScheduleField. No empty wrapper is built around it.
       global::Autodesk.Revit.DB.ScheduleField scheduleField_ = null;
@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
       GC.KeepAlive(this);
     }
 
-    public virtual global::Proxy.DB.CustomFieldNecessaryDataProxy GetCustomFieldNecessaryData(global::Proxy.DB.ScheduleFieldProxy scheduleField)
+    public virtual global::Autodesk.Revit.Proxy.DB.CustomFieldNecessaryDataProxy GetCustomFieldNecessaryData(global::Autodesk.Revit.Proxy.DB.ScheduleFieldProxy scheduleField)
     {
       global::Autodesk.Revit.DB.ScheduleField scheduleField_ = null;
       if (scheduleField != null)
@@ -44,9 +44,9 @@ namespace Autodesk.Revit.DB
       return _ret;
     }
 
-    public virtual System.Collections.Generic.IList<global::Proxy.DB.CustomFieldValueProxy> GetCustomFieldValue(System.Collections.Generic.IList<global::Proxy.DB.CustomFieldOneRowDataProxy> rowsData, global::Proxy.DB.ScheduleFieldProxy scheduleField)
+    public virtual System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.CustomFieldValueProxy> GetCustomFieldValue(System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.CustomFieldOneRowDataProxy> rowsData, global::Autodesk.Revit.Proxy.DB.ScheduleFieldProxy scheduleField)
     {
-      global::System.Collections.Generic.IList<global::Proxy.DB.CustomFieldValueProxy> _ret = null;
+      global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.CustomFieldValueProxy> _ret = null;
       global::Autodesk.Revit.DB.ScheduleField scheduleField_ = null;
       if (scheduleField != null)
         scheduleField_ = new global::Autodesk.Revit.DB.ScheduleField(scheduleField);
@@ -64,9 +64,9 @@ namespace Autodesk.Revit.DB
       return _ret;
     }
 
-    public virtual System.Collections.Generic.IList<global::Proxy.DB.CustomFieldGraphicsProxy> GetCustomFieldGraphics(System.Collections.Generic.IList<global::Proxy.DB.CustomFieldOneRowDataProxy> rowsData, global::Proxy.DB.ScheduleFieldProxy scheduleField)
+    public virtual System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.CustomFieldGraphicsProxy> GetCustomFieldGraphics(System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.CustomFieldOneRowDataProxy> rowsData, global::Autodesk.Revit.Proxy.DB.ScheduleFieldProxy scheduleField)
     {
-      global::System.Collections.Generic.IList<global::Proxy.DB.CustomFieldGraphicsProxy> _ret = null;
+      global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.CustomFieldGraphicsProxy> _ret = null;
       global::Autodesk.Revit.DB.ScheduleField scheduleField_ = null;
       if (scheduleField != null)
         scheduleField_ = new global::Autodesk.Revit.DB.ScheduleField(scheduleField);
@@ -82,9 +82,9 @@ namespace Autodesk.Revit.DB
       return _ret;
     }
 
-    public virtual global::Proxy.DB.ICustomFieldPropertiesBase GetCustomFieldProperties(global::Proxy.DB.ScheduleFieldProxy scheduleField)
+    public virtual global::Autodesk.Revit.Proxy.DB.ICustomFieldPropertiesBase GetCustomFieldProperties(global::Autodesk.Revit.Proxy.DB.ScheduleFieldProxy scheduleField)
     {
-      global::Proxy.DB.ICustomFieldPropertiesBase _ret = null;
+      global::Autodesk.Revit.Proxy.DB.ICustomFieldPropertiesBase _ret = null;
       global::Autodesk.Revit.DB.ScheduleField scheduleField_ = null;
       if (scheduleField != null)
         scheduleField_ = new global::Autodesk.Revit.DB.ScheduleField(scheduleField);
@@ -97,7 +97,7 @@ namespace Autodesk.Revit.DB
       return _ret;
     }
 
-    public virtual void SetCustomFieldProperties(global::Proxy.DB.ICustomFieldPropertiesBase customFieldProperties, global::Proxy.DB.ScheduleFieldProxy scheduleField)
+    public virtual void SetCustomFieldProperties(global::Autodesk.Revit.Proxy.DB.ICustomFieldPropertiesBase customFieldProperties, global::Autodesk.Revit.Proxy.DB.ScheduleFieldProxy scheduleField)
     {
       global::Autodesk.Revit.DB.ScheduleField scheduleField_ = null;
       if (scheduleField != null)
@@ -110,7 +110,7 @@ namespace Autodesk.Revit.DB
       GC.KeepAlive(this);
     }
 
-    public virtual string ValidateCustomFieldProperties(global::Proxy.DB.ICustomFieldPropertiesBase customFieldProperties, global::Proxy.DB.ScheduleFieldProxy scheduleField)
+    public virtual string ValidateCustomFieldProperties(global::Autodesk.Revit.Proxy.DB.ICustomFieldPropertiesBase customFieldProperties, global::Autodesk.Revit.Proxy.DB.ScheduleFieldProxy scheduleField)
     {
       global::Autodesk.Revit.DB.ScheduleField scheduleField_ = null;
       if (scheduleField != null)

@@ -10,11 +10,11 @@ namespace Autodesk.Revit.DB
   internal partial class ICustomFieldServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICustomFieldServer
   {
     internal ICustomFieldServerProxy(object pNativeWrapper)
-      : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.ICustomFieldServerNativeWrapper)
+      : base(pNativeWrapper as global::Autodesk.Revit.DB.ICustomFieldServerNativeWrapper)
     { }
     
     internal ICustomFieldServerNativeWrapper getProxyAsICustomFieldServerBase() {
-      return getProxy() as Autodesk.Revit.Proxy.DB.ICustomFieldServerNativeWrapper;
+      return getProxy() as global::Autodesk.Revit.DB.ICustomFieldServerNativeWrapper;
     }
   }
 }

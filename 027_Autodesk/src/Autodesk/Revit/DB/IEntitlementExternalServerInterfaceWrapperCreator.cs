@@ -34,7 +34,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Returns null for objects that are not IEntitlementExternalServer implementations.
         /// </summary>
-        public virtual Autodesk.Revit.Proxy.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
+        public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
         {
             var iObj = interfaceObject as IEntitlementExternalServer;
             if (iObj != null)

@@ -13,6 +13,7 @@ using Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit;
 namespace Autodesk.Revit.DB
 {
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
 	/// <summary>
     /// Provides access to the Entitlement Application Service.
     /// </summary>

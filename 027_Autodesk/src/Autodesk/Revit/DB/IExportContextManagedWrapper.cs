@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB
 	/// Forwards export callbacks from the native side to a caller's IExportContext. Each node proxy
 	/// is converted to its managed type before the call.
 	/// </summary>
-	internal partial class IExportContextManagedWrapper : Autodesk.Revit.Proxy.DB.IExportContextBase
+	internal partial class IExportContextManagedWrapper : global::Autodesk.Revit.DB.IExportContextBase
 	{
 		/// <summary>
 		/// Subclasses cast this field to derived interfaces. The creators only build a subclass

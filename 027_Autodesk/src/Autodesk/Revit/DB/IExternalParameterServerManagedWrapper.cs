@@ -15,6 +15,7 @@ namespace Autodesk.Revit.DB
   using Autodesk.Revit.UI;
   using Autodesk.Revit.UI.Events;
   using Autodesk.Revit.UI.Selection;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
 
   
     /// <summary>

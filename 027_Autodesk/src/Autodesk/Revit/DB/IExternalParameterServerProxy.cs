@@ -13,6 +13,7 @@ namespace Autodesk.Revit.DB
   using Autodesk.Revit.UI;
   using Autodesk.Revit.UI.Events;
   using Autodesk.Revit.UI.Selection;
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
 
   
     /// <summary>

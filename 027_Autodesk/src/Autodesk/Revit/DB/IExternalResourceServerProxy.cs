@@ -3,6 +3,7 @@ namespace Autodesk.Revit.DB
     using Autodesk.Revit.DB.ExternalService;
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
 
     /// <summary>
     /// Resource-server proxy; owned or weak access to the native server is inherited from

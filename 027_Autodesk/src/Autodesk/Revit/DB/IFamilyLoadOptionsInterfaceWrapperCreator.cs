@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// createManagedWrapper
     /// </summary>
-    public virtual Autodesk.Revit.Proxy.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
+    public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
     {
       // Returns null when the object does not implement IFamilyLoadOptions, so the map lookup can
       // try other paths.

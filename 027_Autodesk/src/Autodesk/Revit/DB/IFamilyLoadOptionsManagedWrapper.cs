@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// IFamilyLoadOptionsManagedWrapper
   /// </summary>
-  internal class IFamilyLoadOptionsManagedWrapper : global::Proxy.DB.IFamilyLoadOptionsBase
+  internal class IFamilyLoadOptionsManagedWrapper : global::Autodesk.Revit.Proxy.DB.IFamilyLoadOptionsBase
   {
     /// <summary>
     /// The add-in's callback object. Every native callback is forwarded to it unchanged.
@@ -48,7 +48,7 @@ namespace Autodesk.Revit.DB
     /// OnSharedFamilyFound
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public virtual System.Boolean OnSharedFamilyFound(global::Proxy.DB.FamilyProxy sharedFamily, [MarshalAs(UnmanagedType.U1)] bool familyInUse, out global::Proxy.DB.FamilySourceProxy source, out System.Boolean overwriteParameterValues)
+    public virtual System.Boolean OnSharedFamilyFound(global::Autodesk.Revit.Proxy.DB.FamilyProxy sharedFamily, [MarshalAs(UnmanagedType.U1)] bool familyInUse, out global::Autodesk.Revit.Proxy.DB.FamilySourceProxy source, out System.Boolean overwriteParameterValues)
     {
       bool webmilRetVal;
       Autodesk.Revit.DB.Family webmilParam0 = null;

@@ -6,6 +6,7 @@ using Autodesk.Revit.DB.Visual;
 namespace Autodesk.Revit.DB {
     using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
     using IFCConfigurationUpgradeDataProxy = global::Autodesk.Revit.Proxy.DB.IFCConfigurationUpgradeDataProxy;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
   /// <summary>
   /// Forwards native upgrade requests to the add-in server held by the base wrapper.
   /// </summary>

@@ -4,6 +4,7 @@ using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB {
     using ModelPathProxy = global::Autodesk.Revit.Proxy.DB.ModelPathProxy;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
   /// <summary>
   /// Forwards native access checks to the add-in validation server.
   /// </summary>

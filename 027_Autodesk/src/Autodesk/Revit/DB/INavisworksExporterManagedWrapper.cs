@@ -5,6 +5,7 @@ using Autodesk.Revit.DB.ExternalService;
 namespace Autodesk.Revit.DB {
     using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
     using NavisworksExportOptionsProxy = global::Autodesk.Revit.Proxy.DB.NavisworksExportOptionsProxy;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
   /// <summary>
   /// Forwards native export requests to the add-in exporter; folder and name strings pass through
   /// unchanged.

@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// createManagedWrapper
     /// </summary>
-    public virtual Autodesk.Revit.Proxy.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
+    public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
     {
       // Returns null for objects that are not IPrintSetting.
       Autodesk.Revit.DB.IPrintSetting printSettingObj = interfaceObject as Autodesk.Revit.DB.IPrintSetting;
@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
     {
 
       // Maps IPrintSetting to this creator.
-      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::IPrintSetting), this);
+      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::Autodesk.Revit.DB.IPrintSetting), this);
     }
 
   }// end of class IPrintSettingInterfaceWrapperCreator

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// IPrintSettingManagedWrapper
   /// </summary>
-  internal class IPrintSettingManagedWrapper : global::Proxy.DB.IPrintSettingBase
+  internal class IPrintSettingManagedWrapper : global::Autodesk.Revit.Proxy.DB.IPrintSettingBase
   {
     /// <summary>
     /// Add-in print setting exposed to native code through its parameters.
@@ -25,13 +25,13 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// PrintParameters
     /// </summary>
-    public virtual global::Proxy.DB.PrintParametersProxy PrintParameters
+    public virtual global::Autodesk.Revit.Proxy.DB.PrintParametersProxy PrintParameters
     {
       get
       {
         // Read on each access, so native code sees whatever the add-in currently returns.
         global::Autodesk.Revit.PrintParameters webmilSrcObject = m_managedInstance.PrintParameters;
-        global::Proxy.DB.PrintParametersProxy webmilRetVal;
+        global::Autodesk.Revit.Proxy.DB.PrintParametersProxy webmilRetVal;
         if (null == webmilSrcObject)
         {
           webmilRetVal = null;
@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
         {
           // Hands back the existing proxy without copying. Null results if it is not a
           // PrintParametersProxy.
-          webmilRetVal = webmilSrcObject.m_proxy as global::Proxy.DB.PrintParametersProxy;
+          webmilRetVal = webmilSrcObject.m_proxy as global::Autodesk.Revit.Proxy.DB.PrintParametersProxy;
         }
         System.GC.KeepAlive(this);
         return webmilRetVal;

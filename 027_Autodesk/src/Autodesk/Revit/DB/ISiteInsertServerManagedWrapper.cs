@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
   /// Adapts a managed ISiteInsertServer to the native proxy interface so the engine can call back
   /// into add-in code.
   /// </summary>
-  internal class ISiteInsertServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.ISiteInsertServerBase
+  internal partial class ISiteInsertServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.ISiteInsertServerBase
   {
       internal ISiteInsertServerManagedWrapper(Autodesk.Revit.DB.ISiteInsertServer managedInstance)
           : 

@@ -3,6 +3,7 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
     /// <summary>
     /// External server proxy for site insert. The native wrapper is passed to the base class.
     /// </summary>

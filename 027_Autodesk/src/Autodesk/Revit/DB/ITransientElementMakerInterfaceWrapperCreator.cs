@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Provides a creator class for a wrapper of a C# object inheriting from Autodesk.Revit.DB.ITransientElementMaker
     /// </summary>
-    internal class ITransientElementMakerInterfaceWrapperCreator : Autodesk.Revit.Proxy.DB.InterfaceManagedWrapperCreator
+    internal class ITransientElementMakerInterfaceWrapperCreator : global::Autodesk.Revit.DB.InterfaceManagedWrapperCreator
     {
         /// <summary>
         /// The static field keeps a reference to the registered creator for the life of the
@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         /// <param name="interfaceObject">.The interface to wrap.</param>
         /// <returns>Returns the managed wrapper.</returns>
-        public virtual Autodesk.Revit.Proxy.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
+        public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
         {
             // Objects that do not implement ITransientElementMaker give null, and the method
             // returns null instead of throwing.
@@ -44,7 +44,7 @@ namespace Autodesk.Revit.DB
         private ITransientElementMakerInterfaceWrapperCreator()
         {
             // Now add this to dictionary.
-            Autodesk.Revit.Proxy.DB.MapOfManagedWrapperCreators.@add(typeof(Autodesk.Revit.DB.ITransientElementMaker), this);
+            global::MapOfManagedWrapperCreators.@add(typeof(Autodesk.Revit.DB.ITransientElementMaker), this);
         }
     }
 }

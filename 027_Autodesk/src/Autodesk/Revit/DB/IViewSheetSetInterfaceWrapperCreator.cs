@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// createManagedWrapper
     /// </summary>
-    public virtual Autodesk.Revit.Proxy.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
+    public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
     {
       // Returns null for objects that are not IViewSheetSet.
       Autodesk.Revit.DB.IViewSheetSet viewSheetSetObj = interfaceObject as Autodesk.Revit.DB.IViewSheetSet;
@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
     {
 
       // Maps IViewSheetSet to this creator.
-      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::IViewSheetSet), this);
+      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::Autodesk.Revit.DB.IViewSheetSet), this);
     }
 
   }// end of class IViewSheetSetInterfaceWrapperCreator

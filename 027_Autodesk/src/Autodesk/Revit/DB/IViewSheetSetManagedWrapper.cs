@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// IViewSheetSetManagedWrapper
   /// </summary>
-  internal class IViewSheetSetManagedWrapper : global::Proxy.DB.IViewSheetSetBase
+  internal class IViewSheetSetManagedWrapper : global::Autodesk.Revit.Proxy.DB.IViewSheetSetBase
   {
     /// <summary>
     /// The add-in sheet set. No members are forwarded, so the wrapper only carries the instance.

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Provides export options used by Revit.
     /// </summary>
-    public class OBJExportOptions : Autodesk.Revit.DB.BIMExportOptions
+    public partial class OBJExportOptions : Autodesk.Revit.DB.BIMExportOptions
     {
         /// <summary>
         /// The base class receives null if the object is not an OBJExportOptionsProxy.

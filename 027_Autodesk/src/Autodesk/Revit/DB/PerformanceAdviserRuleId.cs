@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Rule identifier compared by its Guid alone.
     /// </summary>
-    public class PerformanceAdviserRuleId : Autodesk.Revit.DB.GuidEnum
+    public partial class PerformanceAdviserRuleId : Autodesk.Revit.DB.GuidEnum
     {
         internal PerformanceAdviserRuleId(string guidString)
           : base(guidString)

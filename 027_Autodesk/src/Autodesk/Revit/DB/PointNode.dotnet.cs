@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB
   public partial class PointNode : global::Autodesk.Revit.DB.ModelCurveNode
   {
     /// <summary>For internal use only.</summary>
-    internal PointNode(object proxy) : base(proxy as global::Proxy.DB.PointNodeProxy)
+    internal PointNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.PointNodeProxy)
     {
     }
 

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB
   public partial class PolylineNode : global::Autodesk.Revit.DB.ModelCurveNode
   {
     /// <summary>For internal use only.</summary>
-    internal PolylineNode(object proxy) : base(proxy as global::Proxy.DB.PolylineNodeProxy)
+    internal PolylineNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.PolylineNodeProxy)
     {
     }
 

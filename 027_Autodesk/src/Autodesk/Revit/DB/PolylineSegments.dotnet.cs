@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
     internal PolylineSegments(object proxy)
     {
       // Any other object type leaves m_proxy null, and IsValidObject would then throw.
-      m_proxy = proxy as global::Proxy.DB.PolylineSegmentsProxy;
+      m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.PolylineSegmentsProxy;
     }
 
     /// <summary>

@@ -5,6 +5,8 @@ using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB
 {
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
     /// <summary>
     /// Allow read and write RCM attributes.
     /// </summary>

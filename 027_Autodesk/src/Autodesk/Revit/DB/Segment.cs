@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Base for segment wrappers; the owned flag goes to Element, which frees the native object.
     /// </summary>
-    public class Segment : Autodesk.Revit.DB.Element
+    public partial class Segment : Autodesk.Revit.DB.Element
     {
         internal unsafe Segment( RbsSegment* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned )
           : base((global::Element*) @object, owned)

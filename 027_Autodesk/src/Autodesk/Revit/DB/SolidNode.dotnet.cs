@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
   internal partial class SolidNode : global::Autodesk.Revit.DB.GroupNode
   {
     /// <summary>For internal use only.</summary>
-    internal SolidNode(object proxy) : base(proxy as global::Proxy.DB.SolidNodeProxy)
+    internal SolidNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.SolidNodeProxy)
     {
     }
 

@@ -32,15 +32,15 @@ namespace Autodesk.Revit.DB
       /// <summary>
       /// A proxy that is not a ToposolidTypeProxy is passed on as null, not rejected.
       /// </summary>
-      internal ToposolidType(object proxy) : base((proxy as Autodesk.Revit.Proxy.DB.ToposolidTypeProxy))
+      internal ToposolidType(object proxy) : base((proxy as global::Autodesk.Revit.Proxy.ToposolidTypeProxy))
       {
       }
       /// <summary>
       /// Returns null when the stored proxy is not a ToposolidTypeProxy.
       /// </summary>
-      internal Autodesk.Revit.Proxy.DB.ToposolidTypeProxy getProxyAsToposolidTypeProxy()
+      internal global::Autodesk.Revit.Proxy.ToposolidTypeProxy getProxyAsToposolidTypeProxy()
       {
-          return getProxy() as Autodesk.Revit.Proxy.DB.ToposolidTypeProxy;
+          return getProxy() as global::Autodesk.Revit.Proxy.ToposolidTypeProxy;
       }
    }
 }

@@ -4,7 +4,7 @@ using Autodesk.Revit;
 namespace Autodesk.Revit.Elements
 {
     using Element = global::Autodesk.Revit.DB.Element;
-    public class Control : Element
+    public partial class Control : Element
     {
         private ControlShape m_ControlShape;
         private bool m_ShapeStatusInitialized;

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.Elements
 	/// <summary>
 	/// This is the base class for model and detail curve elements.
 	/// </summary>
-	public class CurveElement : global::Autodesk.Revit.DB.Element
+	public partial class CurveElement : global::Autodesk.Revit.DB.Element
 	{
 		/// <summary>
 		/// Creates a new CurveElement and populates the name-map.

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.Elements
     /// <summary>
     /// The base class for any detail curve element.
     /// </summary>
-    public class DetailCurve : Autodesk.Revit.Elements.CurveElement
+    public partial class DetailCurve : Autodesk.Revit.Elements.CurveElement
     {
         /// <summary>
         /// Creates a new DetailCurve and populates the name-map.

@@ -7,6 +7,7 @@ namespace Autodesk.Revit.Elements
     using System.Runtime.InteropServices;
     using Element = global::Autodesk.Revit.DB.Element;
     using Parameter = global::Autodesk.Revit.DB.Parameter;
+    using DimensionShape = global::Autodesk.Revit.DB.DimensionShape;
 
     /// <summary>
     /// This class is the base class of any dimension class.

@@ -6,6 +6,7 @@ namespace Autodesk.Revit.Elements
     using System.Runtime.InteropServices;
     using Element = global::Autodesk.Revit.DB.Element;
     using ElementId = global::Autodesk.Revit.DB.ElementId;
+    using TagMode = global::Autodesk.Revit.DB.TagMode;
 
     /// <summary>
     /// Represents an independent tag

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.Elements
     /// <summary>
     /// The base class for any 3D model curve element.
     /// </summary>
-    public class ModelCurve : Autodesk.Revit.Elements.CurveElement
+    public partial class ModelCurve : Autodesk.Revit.Elements.CurveElement
     {
         /// <summary>
         /// Creates a new ModelCurve and populates the name-map.

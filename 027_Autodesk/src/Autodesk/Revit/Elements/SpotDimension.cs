@@ -8,7 +8,7 @@ namespace Autodesk.Revit.Elements
     /// Element that represents spot dimension in the model.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("4AFF8AD2-51B1-42c3-98E6-43DEA671F23D")]
-    public class SpotDimension : Dimension
+    public partial class SpotDimension : Dimension
     {
         /// <summary>
         /// Creates a new SpotDimension and populates the name-map.

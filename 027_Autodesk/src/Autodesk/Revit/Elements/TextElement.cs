@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Elements
     /// This class is the base class for text elements.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("5AB5EA87-1218-429c-AF65-D6B88E275A41")]
-    public class TextElement : Element
+    public partial class TextElement : Element
     {
         /// <summary>
         /// Creates a new TextElement and populates the name-map.

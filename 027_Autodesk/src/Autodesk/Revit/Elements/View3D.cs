@@ -6,7 +6,7 @@ namespace Autodesk.Revit.Elements
     using View = global::Autodesk.Revit.DB.View;
     [Guid("333F83F4-8765-4967-BC29-865F9FA9E25F")]
     [ClassInterface(ClassInterfaceType.AutoDual)]
-    public class View3D : View
+    public partial class View3D : View
     {
         internal unsafe View3D(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id) { }
         /// <summary>

@@ -11,7 +11,7 @@ namespace Autodesk.Revit.Exceptions {
         /// the standard ArgumentException serialization constructor.
         /// </summary>
         protected DirectoryNotEmptyException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.DirectoryNotEmptyExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.DirectoryNotEmptyExceptionProxy(info, context)) {}
 
         /// <summary>
         /// Wraps a proxy that already exists; nothing new is created on the native side.
@@ -24,11 +24,11 @@ namespace Autodesk.Revit.Exceptions {
         /// completed.
         /// </summary>
         internal DirectoryNotEmptyException (FunctionId functionId, string paramName, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.DirectoryNotEmptyExceptionProxy(functionId.getProxy(), paramName, message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.DirectoryNotEmptyExceptionProxy(functionId.getProxy(), paramName, message))
         { System.GC.KeepAlive(this);}
 
         internal DirectoryNotEmptyException (FunctionId functionId, string paramName)
-        : base (new Autodesk.Revit.Proxy.Exceptions.DirectoryNotEmptyExceptionProxy(functionId.getProxy(), paramName))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.DirectoryNotEmptyExceptionProxy(functionId.getProxy(), paramName))
         { System.GC.KeepAlive(this);}
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace Autodesk.Revit.Exceptions {
     /// runs.
     /// </summary>
     protected CentralModelMissingException(SerializationInfo info, StreamingContext context)
-    : base(new Autodesk.Revit.Proxy.Exceptions.CentralModelMissingExceptionProxy(info, context)) {}
+    : base(new global::Autodesk.Revit.Proxy.Exceptions.CentralModelMissingExceptionProxy(info, context)) {}
 
     internal CentralModelMissingException(object proxy)
     : base (proxy) {}
@@ -115,7 +115,7 @@ namespace Autodesk.Revit.Exceptions {
     /// function raised the error.
     /// </summary>
     internal CentralModelMissingException (FunctionId functionId, string message)
-    : base (new Autodesk.Revit.Proxy.Exceptions.CentralModelMissingExceptionProxy(functionId.getProxy(), message))
+    : base (new global::Autodesk.Revit.Proxy.Exceptions.CentralModelMissingExceptionProxy(functionId.getProxy(), message))
     { System.GC.KeepAlive(this);}
 
     public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -129,10 +129,10 @@ namespace Autodesk.Revit.Exceptions {
     [Serializable]
     internal class CentralModelIncompatibleRelinquishException : CentralModelException {
     protected CentralModelIncompatibleRelinquishException(SerializationInfo info, StreamingContext context)
-    : base(new Autodesk.Revit.Proxy.Exceptions.CentralModelIncompatibleRelinquishExceptionProxy(info, context)) {}
+    : base(new global::Autodesk.Revit.Proxy.Exceptions.CentralModelIncompatibleRelinquishExceptionProxy(info, context)) {}
 
     internal CentralModelIncompatibleRelinquishException (FunctionId functionId, string message)
-    : base (new Autodesk.Revit.Proxy.Exceptions.CentralModelIncompatibleRelinquishExceptionProxy(functionId.getProxy(), message))
+    : base (new global::Autodesk.Revit.Proxy.Exceptions.CentralModelIncompatibleRelinquishExceptionProxy(functionId.getProxy(), message))
     { System.GC.KeepAlive(this);}
 
     internal CentralModelIncompatibleRelinquishException(object proxy)
@@ -149,13 +149,13 @@ namespace Autodesk.Revit.Exceptions {
     [Serializable]
     public class ServerModelCorruptedException : CentralModelException {
         protected ServerModelCorruptedException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.ServerModelCorruptedExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.ServerModelCorruptedExceptionProxy(info, context)) {}
 
         internal ServerModelCorruptedException(object proxy)
         : base (proxy) {}
 
         internal ServerModelCorruptedException(FunctionId functionId, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.ServerModelCorruptedExceptionProxy(functionId.getProxy(), message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.ServerModelCorruptedExceptionProxy(functionId.getProxy(), message))
         { System.GC.KeepAlive(this);}
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -167,13 +167,13 @@ namespace Autodesk.Revit.Exceptions {
     [Serializable]
     public class CentralModelVersionArchivedException : CentralModelException {
         protected CentralModelVersionArchivedException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.CentralModelVersionArchivedExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.CentralModelVersionArchivedExceptionProxy(info, context)) {}
 
         internal CentralModelVersionArchivedException(object proxy)
         : base (proxy) {}
 
         internal CentralModelVersionArchivedException(FunctionId functionId, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.CentralModelVersionArchivedExceptionProxy(functionId.getProxy(), message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.CentralModelVersionArchivedExceptionProxy(functionId.getProxy(), message))
         { System.GC.KeepAlive(this);}
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -186,13 +186,13 @@ namespace Autodesk.Revit.Exceptions {
     [Serializable]
     public class CheckoutElementsRequestTooLargeException : CentralModelException {
     protected CheckoutElementsRequestTooLargeException(SerializationInfo info, StreamingContext context)
-    : base(new Autodesk.Revit.Proxy.Exceptions.CheckoutElementsRequestTooLargeExceptionProxy(info, context)) {}
+    : base(new global::Autodesk.Revit.Proxy.Exceptions.CheckoutElementsRequestTooLargeExceptionProxy(info, context)) {}
 
     internal CheckoutElementsRequestTooLargeException(object proxy)
     : base (proxy) {}
 
     internal CheckoutElementsRequestTooLargeException (FunctionId functionId, string message)
-    : base (new Autodesk.Revit.Proxy.Exceptions.CheckoutElementsRequestTooLargeExceptionProxy(functionId.getProxy(), message))
+    : base (new global::Autodesk.Revit.Proxy.Exceptions.CheckoutElementsRequestTooLargeExceptionProxy(functionId.getProxy(), message))
     { System.GC.KeepAlive(this);}
 
     public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -206,13 +206,13 @@ namespace Autodesk.Revit.Exceptions {
     public class TransientElementCreationException : InvalidOperationException
     {
         protected TransientElementCreationException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.TransientElementCreationExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.TransientElementCreationExceptionProxy(info, context)) {}
 
         internal TransientElementCreationException(object proxy)
         : base (proxy) {}
 
         internal TransientElementCreationException (FunctionId functionId, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.TransientElementCreationExceptionProxy(functionId.getProxy(), message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.TransientElementCreationExceptionProxy(functionId.getProxy(), message))
         { System.GC.KeepAlive(this);}
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -226,13 +226,13 @@ namespace Autodesk.Revit.Exceptions {
     public class BackgroundTaskCancelledException : ApplicationException
     {
         protected BackgroundTaskCancelledException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.BackgroundTaskCancelledExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.BackgroundTaskCancelledExceptionProxy(info, context)) {}
 
         internal BackgroundTaskCancelledException(object proxy)
         : base (proxy) {}
 
         internal BackgroundTaskCancelledException (FunctionId functionId, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.BackgroundTaskCancelledExceptionProxy(functionId.getProxy(), message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.BackgroundTaskCancelledExceptionProxy(functionId.getProxy(), message))
         { System.GC.KeepAlive(this);}
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -244,13 +244,13 @@ namespace Autodesk.Revit.Exceptions {
     [Serializable]
     public class NetworkCommunicationException : ApplicationException {
         protected NetworkCommunicationException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.NetworkCommunicationExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.NetworkCommunicationExceptionProxy(info, context)) {}
 
         internal NetworkCommunicationException(object proxy)
         : base (proxy) {}
 
         internal NetworkCommunicationException(FunctionId functionId, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.NetworkCommunicationExceptionProxy(functionId.getProxy(), message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.NetworkCommunicationExceptionProxy(functionId.getProxy(), message))
         { System.GC.KeepAlive(this);}
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -262,13 +262,13 @@ namespace Autodesk.Revit.Exceptions {
     [Serializable]
     public class ServerInternalException : ApplicationException {
         protected ServerInternalException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.ServerInternalExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.ServerInternalExceptionProxy(info, context)) {}
 
         internal ServerInternalException(object proxy)
         : base (proxy) {}
 
         internal ServerInternalException(FunctionId functionId, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.ServerInternalExceptionProxy(functionId.getProxy(), message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.ServerInternalExceptionProxy(functionId.getProxy(), message))
         { System.GC.KeepAlive(this);}
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -280,13 +280,13 @@ namespace Autodesk.Revit.Exceptions {
     [Serializable]
     public class ResourceNotFoundException : ApplicationException {
         protected ResourceNotFoundException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.ResourceNotFoundExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.ResourceNotFoundExceptionProxy(info, context)) {}
 
         internal ResourceNotFoundException(object proxy)
         : base (proxy) {}
 
         internal ResourceNotFoundException(FunctionId functionId, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.ResourceNotFoundExceptionProxy(functionId.getProxy(), message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.ResourceNotFoundExceptionProxy(functionId.getProxy(), message))
         { System.GC.KeepAlive(this);}
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -298,13 +298,13 @@ namespace Autodesk.Revit.Exceptions {
     [Serializable]
     public class UnauthenticatedException : ApplicationException {
         protected UnauthenticatedException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.UnauthenticatedExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.UnauthenticatedExceptionProxy(info, context)) {}
 
         internal UnauthenticatedException(object proxy)
         : base (proxy) {}
 
         internal UnauthenticatedException(FunctionId functionId, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.UnauthenticatedExceptionProxy(functionId.getProxy(), message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.UnauthenticatedExceptionProxy(functionId.getProxy(), message))
         { System.GC.KeepAlive(this);}
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -316,13 +316,13 @@ namespace Autodesk.Revit.Exceptions {
     [Serializable]
     public class AccessDeniedException : ApplicationException {
         protected AccessDeniedException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.AccessDeniedExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.AccessDeniedExceptionProxy(info, context)) {}
 
         internal AccessDeniedException(object proxy)
         : base (proxy) {}
 
         internal AccessDeniedException(FunctionId functionId, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.AccessDeniedExceptionProxy(functionId.getProxy(), message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.AccessDeniedExceptionProxy(functionId.getProxy(), message))
         { System.GC.KeepAlive(this);}
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -335,13 +335,13 @@ namespace Autodesk.Revit.Exceptions {
     public class DefaultValueException : InvalidOperationException
     {
         protected DefaultValueException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.DefaultValueExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.DefaultValueExceptionProxy(info, context)) {}
 
         internal DefaultValueException(object proxy)
         : base (proxy) {}
 
         internal DefaultValueException (FunctionId functionId, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.DefaultValueExceptionProxy(functionId.getProxy(), message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.DefaultValueExceptionProxy(functionId.getProxy(), message))
         { System.GC.KeepAlive(this);}
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }
@@ -353,13 +353,13 @@ namespace Autodesk.Revit.Exceptions {
     [Serializable]
     public class SchemaException : InvalidOperationException {
         protected SchemaException(SerializationInfo info, StreamingContext context)
-        : base(new Autodesk.Revit.Proxy.Exceptions.SchemaExceptionProxy(info, context)) {}
+        : base(new global::Autodesk.Revit.Proxy.Exceptions.SchemaExceptionProxy(info, context)) {}
 
         internal SchemaException(object proxy)
         : base (proxy) {}
 
         internal SchemaException (FunctionId functionId, string message)
-        : base (new Autodesk.Revit.Proxy.Exceptions.SchemaExceptionProxy(functionId.getProxy(), message))
+        : base (new global::Autodesk.Revit.Proxy.Exceptions.SchemaExceptionProxy(functionId.getProxy(), message))
         { System.GC.KeepAlive(this);}
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context) { base.GetObjectData(info, context); }

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Site
     /// <p gtype="note"><b>CAUTION:  This API is "preview" and may change in a later release.</b></p>
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("CCDC982E-584B-4f9e-89CE-AE27CC5E7455")]
-    public class ProjectLocation : global::Autodesk.Revit.DB.Instance
+    public partial class ProjectLocation : global::Autodesk.Revit.DB.Instance
     {
         /// <summary>
         /// Creates a new ProjectLocation and populates the name-map.

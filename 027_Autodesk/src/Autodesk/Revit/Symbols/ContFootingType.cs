@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Symbols
     /// Continuous Footing Type object
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("AC21A9E3-31E6-4f45-9436-5CF05377C60D")]
-    public class ContFootingType : global::Autodesk.Revit.DB.HostObjAttributes
+    public partial class ContFootingType : global::Autodesk.Revit.DB.HostObjAttributes
     {
         /// <summary>
         /// Creates a new ContFootingType and populates the name-map.

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Symbols
     /// Dimension Type Element
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("4DB3A29F-C044-4959-AE64-9408013B8F82")]
-    public class DimensionType : Autodesk.Revit.Symbols.Symbol
+    public partial class DimensionType : Autodesk.Revit.Symbols.Symbol
     {
         /// <summary>
         /// Creates a new DimensionType and populates the name-map.

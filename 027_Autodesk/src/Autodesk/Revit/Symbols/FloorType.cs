@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Symbols
     /// Floor Type Element
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("89A3A1E8-A760-4fc8-8EF7-AC01EBDC6303")]
-    public class FloorType : global::Autodesk.Revit.DB.HostObjAttributes
+    public partial class FloorType : global::Autodesk.Revit.DB.HostObjAttributes
     {
         /// <summary>
         /// Creates a new FloorType and populates the name-map.

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.Symbols
     using HostObjAttributes = global::Autodesk.Revit.DB.HostObjAttributes;
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [Guid("190C820A-2736-402e-9608-BE6CC577BB0E")]
-    public class HostedSweepType : HostObjAttributes 
+    public partial class HostedSweepType : HostObjAttributes 
     {
         internal unsafe HostedSweepType(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
         {

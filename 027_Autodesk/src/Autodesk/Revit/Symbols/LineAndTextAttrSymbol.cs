@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Symbols
     /// Type Element representing line and text attributes.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("02D4DBE2-27D6-49e4-BB5B-4F928ECF96D1")]
-    public class LineAndTextAttrSymbol : Autodesk.Revit.Symbols.Symbol
+    public partial class LineAndTextAttrSymbol : Autodesk.Revit.Symbols.Symbol
     {
         /// <summary>
         /// Creates a new LineAndTextAttrSymbol and populates the name-map.

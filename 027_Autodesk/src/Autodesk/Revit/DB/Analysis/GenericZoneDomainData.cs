@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB.Analysis;
 /// <summary>
 /// Public wrapper over native zone domain data; it can only be made from an existing proxy.
 /// </summary>
-public class GenericZoneDomainData : IDisposable
+public partial class GenericZoneDomainData : IDisposable
 {
     internal GenericZoneDomainDataProxy m_proxy;
 

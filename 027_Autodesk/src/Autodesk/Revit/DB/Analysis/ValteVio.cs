@@ -197,14 +197,14 @@ namespace Autodesk.Revit.DB.Plumbing
   /// Adapts a managed IPipeFittingAndAccessoryPressureDropServer to the native server base. Results
   /// are marshalled back as one-byte booleans.
   /// </summary>
-  internal partial class IPipeFittingAndAccessoryPressureDropServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Plumbing.IPipeFittingAndAccessoryPressureDropServerBase
+  internal partial class IPipeFittingAndAccessoryPressureDropServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, global::Autodesk.Revit.Proxy.DB.Plumbing.IPipeFittingAndAccessoryPressureDropServerBase
   {
     /// <summary>
     /// U1 marshals the result as a single byte, which matches the native bool size. Without it the
     /// default marshalling would be four bytes.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public virtual bool Calculate(Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryPressureDropDataProxy data)
+    public virtual bool Calculate(global::Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryPressureDropDataProxy data)
     {
       PipeFittingAndAccessoryPressureDropData pressureDropData = (PipeFittingAndAccessoryPressureDropData) null;
       ValteVio.ToManagedPipeFittingAndAccessoryPressureDropData(data, ref pressureDropData);
@@ -216,7 +216,7 @@ namespace Autodesk.Revit.DB.Plumbing
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    public virtual bool IsApplicable(Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryPressureDropDataProxy data)
+    public virtual bool IsApplicable(global::Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryPressureDropDataProxy data)
     {
       PipeFittingAndAccessoryPressureDropData pressureDropData = (PipeFittingAndAccessoryPressureDropData) null;
       ValteVio.ToManagedPipeFittingAndAccessoryPressureDropData(data, ref pressureDropData);
@@ -279,10 +279,10 @@ namespace Autodesk.Revit.DB.Plumbing
   /// Adapts a managed IPipePlumbingFixtureFlowServer. The string members are passed through
   /// unchanged, including null.
   /// </summary>
-  internal partial class IPipePlumbingFixtureFlowServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Plumbing.IPipePlumbingFixtureFlowServerBase
+  internal partial class IPipePlumbingFixtureFlowServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, global::Autodesk.Revit.Proxy.DB.Plumbing.IPipePlumbingFixtureFlowServerBase
   {
     public virtual void Calculate(
-      Autodesk.Revit.Proxy.DB.Plumbing.PipePlumbingFixtureFlowDataProxy data)
+      global::Autodesk.Revit.Proxy.DB.Plumbing.PipePlumbingFixtureFlowDataProxy data)
     {
       PipePlumbingFixtureFlowData fixtureFlowData = (PipePlumbingFixtureFlowData) null;
       // The converter fills the managed data by reference from the proxy. The local starts null
@@ -350,10 +350,10 @@ namespace Autodesk.Revit.DB.Plumbing
   /// Adapts a managed IPipePressureDropServer. It has the same shape as the fixture-flow wrapper:
   /// one calculation plus two string queries.
   /// </summary>
-  internal partial class IPipePressureDropServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Plumbing.IPipePressureDropServerBase
+  internal partial class IPipePressureDropServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, global::Autodesk.Revit.Proxy.DB.Plumbing.IPipePressureDropServerBase
   {
     public virtual void Calculate(
-      Autodesk.Revit.Proxy.DB.Plumbing.PipePressureDropDataProxy data)
+      global::Autodesk.Revit.Proxy.DB.Plumbing.PipePressureDropDataProxy data)
     {
       PipePressureDropData pressureDropData = (PipePressureDropData) null;
       ValteVio.ToManagedPipePressureDropData(data, ref pressureDropData);

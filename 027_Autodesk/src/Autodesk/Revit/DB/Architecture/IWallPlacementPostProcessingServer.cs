@@ -12,7 +12,7 @@ internal enum WallPlacementPostProcessingEditorType
 	PickHostWallEditor
 }
 
-internal interface IWallPlacementPostProcessingServer : ExternalService.IExternalServer
+internal partial interface IWallPlacementPostProcessingServer : ExternalService.IExternalServer
 {
 	void Process(WallPlacementPostProcessingServiceData calculationServiceData);
 

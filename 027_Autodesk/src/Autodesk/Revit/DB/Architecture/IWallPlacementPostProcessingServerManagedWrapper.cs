@@ -3,12 +3,13 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB.Architecture;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
 
 /// <summary>
 /// Adapts a managed wall placement post-processing server for native callers; each call converts
 /// native arguments into managed objects first.
 /// </summary>
-internal class IWallPlacementPostProcessingServerManagedWrapper(
+internal partial class IWallPlacementPostProcessingServerManagedWrapper(
   IWallPlacementPostProcessingServer managedInstance) : 
   IExternalServerManagedWrapper(managedInstance), 
   Autodesk.Revit.Proxy.DB.Architecture.IWallPlacementPostProcessingServerBase

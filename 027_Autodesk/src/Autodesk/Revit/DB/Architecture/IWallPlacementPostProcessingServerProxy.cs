@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB.Architecture;
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
 
 /// <summary>
 /// Exposes a native wall placement post-processing server to managed callers through the managed

@@ -10,6 +10,7 @@ namespace Autodesk.Revit.DB.BackgroundProcessTask
 
 {
     using BackgroundProcessTaskExecutorOutputProxy = global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskExecutorOutputProxy;
+    using Entity = global::Autodesk.Revit.DB.ExtensibleStorage.Entity;
    /// <summary>
    /// The result of processing a single task allocated by a BackgroundProcessTaskServer.
    /// </summary>

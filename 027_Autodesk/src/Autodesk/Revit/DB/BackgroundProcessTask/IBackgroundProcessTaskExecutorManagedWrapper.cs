@@ -11,6 +11,7 @@ namespace Autodesk.Revit.DB.BackgroundProcessTask
     using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
     using EntityProxy = global::Autodesk.Revit.Proxy.DB.EntityProxy;
     using BackgroundProcessTaskExecutorOutputProxy = global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskExecutorOutputProxy;
+    using Entity = global::Autodesk.Revit.DB.ExtensibleStorage.Entity;
    internal partial class IBackgroundProcessTaskExecutorManagedWrapper : IBackgroundProcessTaskServerManagedWrapper, IBackgroundProcessTaskExecutorBase
    {
       /// <summary>

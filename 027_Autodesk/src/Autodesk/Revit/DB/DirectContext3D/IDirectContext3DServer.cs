@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB.DirectContext3D;
 
-public interface IDirectContext3DServer  : ExternalService.IExternalServer
+public partial interface IDirectContext3DServer  : ExternalService.IExternalServer
 {
 	/// <summary>
 	/// Every bool result in this contract is marshaled as one byte for native callers.

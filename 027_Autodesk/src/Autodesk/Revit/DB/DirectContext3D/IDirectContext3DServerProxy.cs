@@ -4,6 +4,8 @@ using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB.DirectContext3D
 {
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
     internal partial class IDirectContext3DServerProxy : IExternalServerProxy, IDirectContext3DServer
     {
         /// <summary>

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
     /// <summary>
     /// Index stream that stores line indices for consecutive input line elements.
     /// </summary>
-    public class IndexStreamLine : Autodesk.Revit.DB.DirectContext3D.IndexStream
+    public partial class IndexStreamLine : Autodesk.Revit.DB.DirectContext3D.IndexStream
     {
         /// <summary>
         /// This returns null, not an exception, when the held proxy is not an IndexStreamLineProxy.

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
     /// <summary>
     /// Index stream that stores point indices for consecutive input point elements.
     /// </summary>
-    public class IndexStreamPoint : Autodesk.Revit.DB.DirectContext3D.IndexStream
+    public partial class IndexStreamPoint : Autodesk.Revit.DB.DirectContext3D.IndexStream
     {
         /// <summary>
         /// This returns null, not an exception, when the held proxy is not an

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
     /// <summary>
     /// Index stream that stores triangle indices for consecutive input triangle elements.
     /// </summary>
-    public class IndexStreamTriangle : Autodesk.Revit.DB.DirectContext3D.IndexStream
+    public partial class IndexStreamTriangle : Autodesk.Revit.DB.DirectContext3D.IndexStream
     {
         /// <summary>
         /// This returns null, not an exception, when the held proxy is not an

@@ -12,11 +12,11 @@ namespace Autodesk.Revit.DB.Electrical
   internal partial class IAnalyticalCurrentCalculationServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IAnalyticalCurrentCalculationServer
   {
     internal IAnalyticalCurrentCalculationServerProxy(object pNativeWrapper)
-      : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.Electrical.IAnalyticalCurrentCalculationServerNativeWrapper)
+      : base(pNativeWrapper as global::Autodesk.Revit.DB.IAnalyticalCurrentCalculationServerNativeWrapper)
     { }
     
     internal IAnalyticalCurrentCalculationServerNativeWrapper getProxyAsIAnalyticalCurrentCalculationServerBase() {
-      return getProxy() as Autodesk.Revit.Proxy.DB.Electrical.IAnalyticalCurrentCalculationServerNativeWrapper;
+      return getProxy() as global::Autodesk.Revit.DB.IAnalyticalCurrentCalculationServerNativeWrapper;
     }
   }
   

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB.Electrical
 	/// <summary>
 	/// Provides details for an analytical node for a transfer switch.
 	/// </summary>
-	public class AnalyticalTransferSwitchData : Autodesk.Revit.DB.Electrical.AnalyticalPowerDistributableNodeData
+	public partial class AnalyticalTransferSwitchData : Autodesk.Revit.DB.Electrical.AnalyticalPowerDistributableNodeData
 	{
 		/// <summary>
 		/// An argument of the wrong type reaches the base constructor as null.

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB.Electrical
 	/// <summary>
 	/// Provides details for an analytical node that are needed for transformers.
 	/// </summary>
-	public class AnalyticalTransformerData : Autodesk.Revit.DB.Electrical.AnalyticalPowerDistributableNodeData
+	public partial class AnalyticalTransformerData : Autodesk.Revit.DB.Electrical.AnalyticalPowerDistributableNodeData
 	{
 		/// <summary>
 		/// An argument of the wrong type reaches the base constructor as null.

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     /// Allows access to domain-specific data stored by an area-based loads.
     /// </summary>
-    public class AreaBasedLoadData : Autodesk.Revit.DB.Mechanical.ZoneElementDomainData
+    public partial class AreaBasedLoadData : Autodesk.Revit.DB.Mechanical.ZoneElementDomainData
     {
         /// <summary>
         /// A proxy of the base type but not this type is cast to null, giving a wrapper whose

@@ -62,7 +62,7 @@ namespace Autodesk.Revit.DB.Events
 				}
 		}
 
-			public class ValteVioPreEventArgs 
+			public partial class ValteVioPreEventArgs 
 				:	ValteVioEventArgs
 			{
 				/// <summary>
@@ -148,7 +148,7 @@ namespace Autodesk.Revit.DB.Events
 
 		}
 
-			public class ValteVioSingleEventArgs 
+			public partial class ValteVioSingleEventArgs 
 				:	ValteVioEventArgs
 			{
 				/// <summary>
@@ -189,7 +189,7 @@ namespace Autodesk.Revit.DB.Events
 
 		}
 
-			public class ValteVioPreDocEventArgs 
+			public partial class ValteVioPreDocEventArgs 
 				:	ValteVioPreEventArgs
 			{
 				/// <summary>
@@ -227,7 +227,7 @@ namespace Autodesk.Revit.DB.Events
 
 		}
 
-			public class ValteVioPostDocEventArgs 
+			public partial class ValteVioPostDocEventArgs 
 				:	ValteVioPostEventArgs
 			{
 				/// <summary>

@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB.Fabrication
 
         internal DesignToFabricationConverter(Object proxy)
         {    
-            m_proxy = proxy as Autodesk.Revit.Proxy.DB.Fabrication.DesignToFabricationConverterProxy;  
+            m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.Fabrication.DesignToFabricationConverterProxy;  
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace Autodesk.Revit.DB.Fabrication
           if (disposing) {
               // Taking a local copy keeps the null check and the Dispose call on the same
               // reference.
-              Autodesk.Revit.Proxy.DB.Fabrication.DesignToFabricationConverterProxy proxy = m_proxy;
+              global::Autodesk.Revit.Proxy.DB.Fabrication.DesignToFabricationConverterProxy proxy = m_proxy;
               if (proxy != null)
                   proxy.Dispose();
           }
@@ -68,14 +68,14 @@ namespace Autodesk.Revit.DB.Fabrication
         /// <summary>
         /// Returns the proxy for use internally. Not part of the public API.
         /// </summary>
-        internal Autodesk.Revit.Proxy.DB.Fabrication.DesignToFabricationConverterProxy getProxy() {
+        internal global::Autodesk.Revit.Proxy.DB.Fabrication.DesignToFabricationConverterProxy getProxy() {
             return m_proxy ; 
         } 
  
          /// <summary>
         /// Returns the proxy for use internally. Not part of the public API.
         /// </summary>
-        internal Autodesk.Revit.Proxy.DB.Fabrication.DesignToFabricationConverterProxy getProxyAsDesignToFabricationConverterProxy() {
+        internal global::Autodesk.Revit.Proxy.DB.Fabrication.DesignToFabricationConverterProxy getProxyAsDesignToFabricationConverterProxy() {
           return m_proxy ; 
         }
 
@@ -108,7 +108,7 @@ namespace Autodesk.Revit.DB.Fabrication
         /// <summary>
         /// Completion proxy as returned from native layer.
         /// </summary>
-        internal Autodesk.Revit.Proxy.DB.Fabrication.DesignToFabricationConverterProxy m_proxy;
+        internal global::Autodesk.Revit.Proxy.DB.Fabrication.DesignToFabricationConverterProxy m_proxy;
      
     } // public class DesignToFabricationConverter
 } // Autodesk.Revit.DB.Fabrication

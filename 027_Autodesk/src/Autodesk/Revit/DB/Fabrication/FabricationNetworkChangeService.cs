@@ -12,13 +12,13 @@ namespace Autodesk.Revit.DB.Fabrication
     /// Proxy this service forwards to. It is null when the internal constructor receives a
     /// mismatched object.
     /// </summary>
-    internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy m_proxy;
+    internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy m_proxy;
 
     internal FabricationNetworkChangeService(object proxy)
     {
       // The "as" cast gives null rather than an exception for objects that are not a
       // FabricationNetworkChangeServiceProxy.
-      this.m_proxy = proxy as Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy;
+      this.m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy;
     }
 
     /// <summary>
@@ -47,7 +47,7 @@ namespace Autodesk.Revit.DB.Fabrication
       if (disposing)
       {
 // Takes a local copy so the null test and the Dispose call use one reference.
-Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy temp1 = m_proxy;
+global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy temp1 = m_proxy;
 if (temp1 != null)
 {
 ((System.IDisposable) temp1).Dispose();
@@ -74,12 +74,12 @@ if (temp1 != null)
       }
     }
 
-internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy getProxy()
+internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy getProxy()
 {
   return this.m_proxy;
 }
 
-internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy getProxyAsFabricationNetworkChangeServiceProxy()
+internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy getProxyAsFabricationNetworkChangeServiceProxy()
 {
   return this.m_proxy;
 }

@@ -15,7 +15,7 @@ namespace Autodesk.Revit.DB.Fabrication
         /// <summary>
         /// The proxy supporting this managed wrapper.
         /// </summary>
-        internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartRouteEndProxy m_proxy = null;
+        internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartRouteEndProxy m_proxy = null;
 
         /// <summary>
         /// Create a new instance of this class using the specified proxy.
@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB.Fabrication
         {
             // Any other proxy type leaves m_proxy null, so every member that reads it throws
             // NullReferenceException.
-            m_proxy = proxy as Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartRouteEndProxy;
+            m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartRouteEndProxy;
         }
 
         /// <summary>
@@ -96,15 +96,15 @@ namespace Autodesk.Revit.DB.Fabrication
         /// </summary>
         /// <returns> The proxy supporting this managed wrapper</returns>
         /// 
-        internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartRouteEndProxy getProxy()
+        internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartRouteEndProxy getProxy()
         { 
             return m_proxy;
         }
 
-        internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartRouteEndProxy getProxyAsFabricationPartRouteEndProxy()
+        internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartRouteEndProxy getProxyAsFabricationPartRouteEndProxy()
         {  
             // Identical to getProxy, because the field already has this type.
-            return m_proxy as Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartRouteEndProxy;
+            return m_proxy as global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartRouteEndProxy;
         }
 
     }

@@ -12,12 +12,12 @@ namespace Autodesk.Revit.DB.Fabrication
     /// Proxy holding the size data. It is null if the wrapping constructor received a different
     /// type.
     /// </summary>
-    internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy m_proxy;
+    internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy m_proxy;
 
     internal FabricationPartSizeMap(object proxy)
     {
       // The "as" cast yields null for objects that are not a FabricationPartSizeMapProxy.
-      this.m_proxy = proxy as Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy;
+      this.m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy;
     }
 
     /// <summary>
@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB.Fabrication
       if (disposing)
       {
 // Reads m_proxy once for both the null check and the Dispose call.
-Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy temp1 = m_proxy;
+global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy temp1 = m_proxy;
 if (temp1 != null)
 {
 ((System.IDisposable) temp1).Dispose();
@@ -84,12 +84,12 @@ if (temp1 != null)
       }
     }
 
-internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy getProxy()
+internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy getProxy()
 {
   return this.m_proxy;
 }
 
-internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy getProxyAsFabricationPartSizeMapProxy()
+internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy getProxyAsFabricationPartSizeMapProxy()
 {
   return this.m_proxy;
 }

@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB.Fabrication
         /// <summary>
         /// The proxy supporting this managed wrapper.
         /// </summary>
-        internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy m_proxy = null;
+        internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy m_proxy = null;
 
         /// <summary>
         /// Create a new instance of this class using the specified proxy.
@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB.Fabrication
         {
             // A proxy of another type gives null, and IsValidObject then throws
             // NullReferenceException.
-            m_proxy = proxy as Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy;
+            m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy;
         }
 
         /// <summary>
@@ -119,15 +119,15 @@ namespace Autodesk.Revit.DB.Fabrication
         /// </summary>
         /// <returns> The proxy supporting this managed wrapper</returns>
         /// 
-        internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy getProxy()
+        internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy getProxy()
         { 
             return m_proxy;
         }
 
-        internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy getProxyAsFabricationSaveJobOptionsProxy()
+        internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy getProxyAsFabricationSaveJobOptionsProxy()
         {  
             // Same reference as getProxy, because the cast cannot change the field's type.
-            return m_proxy as Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy;
+            return m_proxy as global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy;
         }
 
     }

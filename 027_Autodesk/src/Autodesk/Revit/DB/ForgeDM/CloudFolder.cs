@@ -6,12 +6,12 @@ namespace Autodesk.Revit.DB.ForgeDM {
 	/// </summary>
 	internal class CloudFolder : System.IDisposable
 	{
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy m_proxy;
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy m_proxy;
 		internal CloudFolder(object proxy)
 		{
 			// Null if the object is not a CloudFolderProxy, so every member access will then
 			// throw.
-			m_proxy = proxy as Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy;
+			m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy;
 		}
 
 		internal CloudFolder(Autodesk.Revit.DB.ForgeDM.CloudProject cloudProject, string folderId, string folderName)
@@ -59,7 +59,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 			// may already be finalized.
 			if (disposing)
 			{
-				Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy proxy = m_proxy;
+				global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy proxy = m_proxy;
 				if (proxy != null) (proxy as System.IDisposable).Dispose();
 			}
 			System.GC.KeepAlive(this);
@@ -80,7 +80,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 		/// <summary>
 		/// Get Proxy of underlying type Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy.
 		/// </summary>
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy getProxy()
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy getProxy()
 		{
 			return m_proxy;
 		}
@@ -88,7 +88,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 		/// <summary>
 		/// Returns the proxy as Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy.
 		/// </summary>
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy getProxyAsCloudFolderProxy()
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy getProxyAsCloudFolderProxy()
 		{
 			return m_proxy;
 		}

@@ -5,11 +5,11 @@ namespace Autodesk.Revit.DB.ForgeDM {
 	/// </summary>
 	internal class CloudHub : System.IDisposable
 	{
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy m_proxy;
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy m_proxy;
 		internal CloudHub(object proxy)
 		{
 			// The "as" cast leaves the proxy null for any other type.
-			m_proxy = proxy as Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy;
+			m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy;
 		}
 
 		internal CloudHub(string hubId, string hubName, string hubRegion)
@@ -49,7 +49,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 			// Disposes the proxy only on the explicit path, never from a finalizer.
 			if (disposing)
 			{
-				Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy proxy = m_proxy;
+				global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy proxy = m_proxy;
 				if (proxy != null) (proxy as System.IDisposable).Dispose();
 			}
 			// Holds the wrapper until release has finished.
@@ -70,7 +70,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 		/// <summary>
 		/// Get Proxy of underlying type Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy.
 		/// </summary>
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy getProxy()
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy getProxy()
 		{
 			return m_proxy;
 		}
@@ -78,7 +78,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 		/// <summary>
 		/// Returns the proxy as Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy.
 		/// </summary>
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy getProxyAsCloudHubProxy()
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy getProxyAsCloudHubProxy()
 		{
 			return m_proxy;
 		}

@@ -5,11 +5,11 @@ namespace Autodesk.Revit.DB.ForgeDM {
 	/// </summary>
 	internal class CloudModel : System.IDisposable
 	{
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy m_proxy;
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy m_proxy;
 		internal CloudModel(object proxy)
 		{
 			// Null if the object is not a CloudModelProxy; later use will then throw.
-			m_proxy = proxy as Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy;
+			m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy;
 		}
 
 		internal CloudModel(Autodesk.Revit.DB.ForgeDM.CloudFolder cloudFolder, string modelId, string modelName, System.Guid modelGUID)
@@ -55,7 +55,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 			// The finalizer path skips the proxy, which may already have been finalized by then.
 			if (disposing)
 			{
-				Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy proxy = m_proxy;
+				global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy proxy = m_proxy;
 				if (proxy != null) (proxy as System.IDisposable).Dispose();
 			}
 			System.GC.KeepAlive(this);
@@ -76,7 +76,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 		/// <summary>
 		/// Get Proxy of underlying type Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy.
 		/// </summary>
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy getProxy()
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy getProxy()
 		{
 			return m_proxy;
 		}
@@ -84,7 +84,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 		/// <summary>
 		/// Returns the proxy as Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy.
 		/// </summary>
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy getProxyAsCloudModelProxy()
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy getProxyAsCloudModelProxy()
 		{
 			return m_proxy;
 		}

@@ -6,11 +6,11 @@ namespace Autodesk.Revit.DB.ForgeDM {
 	/// </summary>
 	internal class CloudProject : System.IDisposable
 	{
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy m_proxy;
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy m_proxy;
 		internal CloudProject(object proxy)
 		{
 			// Any other proxy type leaves this null.
-			m_proxy = proxy as Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy;
+			m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy;
 		}
 
 		internal CloudProject(Autodesk.Revit.DB.ForgeDM.CloudHub cloudHub, string projectId, string projectName, System.Guid projectGUID)
@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 			// The proxy is released only by explicit disposal.
 			if (disposing)
 			{
-				Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy proxy = m_proxy;
+				global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy proxy = m_proxy;
 				if (proxy != null) (proxy as System.IDisposable).Dispose();
 			}
 			System.GC.KeepAlive(this);
@@ -77,7 +77,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 		/// <summary>
 		/// Get Proxy of underlying type Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy.
 		/// </summary>
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy getProxy()
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy getProxy()
 		{
 			return m_proxy;
 		}
@@ -85,7 +85,7 @@ namespace Autodesk.Revit.DB.ForgeDM {
 		/// <summary>
 		/// Returns the proxy as Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy.
 		/// </summary>
-		internal Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy getProxyAsCloudProjectProxy()
+		internal global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy getProxyAsCloudProjectProxy()
 		{
 			return m_proxy;
 		}

@@ -11,14 +11,14 @@ namespace Autodesk.Revit.DB.Infrastructure
   internal partial class IAlignmentServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IAlignmentServer
   {
     internal IAlignmentServerProxy(object pNativeWrapper)
-      : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.Infrastructure.IAlignmentServerNativeWrapper)
+      : base(pNativeWrapper as global::Autodesk.Revit.DB.IAlignmentServerNativeWrapper)
     { }
     
     /// <summary>
     /// Returns null if the held proxy is not an alignment server native wrapper.
     /// </summary>
     internal IAlignmentServerNativeWrapper getProxyAsIAlignmentServerBase() {
-      return getProxy() as Autodesk.Revit.Proxy.DB.Infrastructure.IAlignmentServerNativeWrapper;
+      return getProxy() as global::Autodesk.Revit.DB.IAlignmentServerNativeWrapper;
     }
   }
   

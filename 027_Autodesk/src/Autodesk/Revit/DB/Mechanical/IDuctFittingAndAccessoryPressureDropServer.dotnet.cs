@@ -3,13 +3,13 @@ using System;
 namespace Autodesk.Revit.DB.Mechanical
 {
   /// <summary>Wrapper class for IDuctFittingAndAccessoryPressureDropServer</summary>
-  internal partial class IDuctFittingAndAccessoryPressureDropServerManagedWrapper : global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, global::Proxy.DB.Mechanical.IDuctFittingAndAccessoryPressureDropServerBase
+  internal partial class IDuctFittingAndAccessoryPressureDropServerManagedWrapper : global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, global::Autodesk.Revit.Proxy.DB.Mechanical.IDuctFittingAndAccessoryPressureDropServerBase
   {
     /// <summary>
     /// This forwards the fitting pressure-drop calculation to the add-in. The bool result is
     /// returned unchanged.
     /// </summary>
-    public virtual bool Calculate(global::Proxy.DB.Mechanical.DuctFittingAndAccessoryPressureDropDataProxy data)
+    public virtual bool Calculate(global::Autodesk.Revit.Proxy.DB.Mechanical.DuctFittingAndAccessoryPressureDropDataProxy data)
     {
       global::Autodesk.Revit.DB.Mechanical.DuctFittingAndAccessoryPressureDropData data_ = null;
       // A null data proxy arrives at the add-in as null data. It is not rejected here.
@@ -24,7 +24,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// This lets the add-in report whether it handles this fitting or accessory data. The data is
     /// wrapped the same way as in Calculate.
     /// </summary>
-    public virtual bool IsApplicable(global::Proxy.DB.Mechanical.DuctFittingAndAccessoryPressureDropDataProxy data)
+    public virtual bool IsApplicable(global::Autodesk.Revit.Proxy.DB.Mechanical.DuctFittingAndAccessoryPressureDropDataProxy data)
     {
       global::Autodesk.Revit.DB.Mechanical.DuctFittingAndAccessoryPressureDropData data_ = null;
       if (data != null)
@@ -34,7 +34,7 @@ namespace Autodesk.Revit.DB.Mechanical
       return ret;
     }
 
-    public virtual global::Proxy.DB.ExtensibleStorage.SchemaProxy GetDataSchema()
+    public virtual global::Autodesk.Revit.Proxy.DB.ExtensibleStorage.SchemaProxy GetDataSchema()
     {
       // A schema is optional. A null schema from the add-in gives a null proxy.
       var ret = ((global::Autodesk.Revit.DB.Mechanical.IDuctFittingAndAccessoryPressureDropServer) m_managedInstance).GetDataSchema();

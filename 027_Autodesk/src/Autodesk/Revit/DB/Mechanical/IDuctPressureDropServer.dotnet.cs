@@ -3,13 +3,13 @@ using System;
 namespace Autodesk.Revit.DB.Mechanical
 {
   /// <summary>Wrapper class for IDuctPressureDropServer</summary>
-  internal partial class IDuctPressureDropServerManagedWrapper : global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, global::Proxy.DB.Mechanical.IDuctPressureDropServerBase
+  internal partial class IDuctPressureDropServerManagedWrapper : global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, global::Autodesk.Revit.Proxy.DB.Mechanical.IDuctPressureDropServerBase
   {
     /// <summary>
     /// This passes the duct data to the add-in, which fills in its results. Nothing is returned
     /// here.
     /// </summary>
-    public virtual void Calculate(global::Proxy.DB.Mechanical.DuctPressureDropDataProxy data)
+    public virtual void Calculate(global::Autodesk.Revit.Proxy.DB.Mechanical.DuctPressureDropDataProxy data)
     {
       global::Autodesk.Revit.DB.Mechanical.DuctPressureDropData data_ = null;
       if (data != null)

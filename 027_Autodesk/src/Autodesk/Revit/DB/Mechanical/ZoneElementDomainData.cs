@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// <summary>
     /// Allows access to domain-specific data stored by a zone element.
     /// </summary>
-    public class ZoneElementDomainData : IDisposable
+    public partial class ZoneElementDomainData : IDisposable
     {
         /// <summary>
         /// Shared by derived wrappers, which pass their more specific proxy through the base

@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// createManagedWrapper
     /// </summary>
-    public virtual Autodesk.Revit.Proxy.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
+    public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
     {
       // Returns null for objects that are not IPointCloudAccess.
       Autodesk.Revit.DB.PointClouds.IPointCloudAccess pointCloudAccessObj = interfaceObject as Autodesk.Revit.DB.PointClouds.IPointCloudAccess;
@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB.PointClouds
     {
 
       // Maps IPointCloudAccess to this creator.
-      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::IPointCloudAccess), this);
+      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::Autodesk.Revit.DB.PointClouds.IPointCloudAccess), this);
     }
 
   }// end of class IPointCloudAccessInterfaceWrapperCreator

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.PointClouds
   /// <summary>
   /// IPointCloudAccessManagedWrapper
   /// </summary>
-  internal class IPointCloudAccessManagedWrapper : global::Proxy.DB.PointClouds.IPointCloudAccessBase
+  internal class IPointCloudAccessManagedWrapper : global::PointClouds.IPointCloudAccessBase
   {
     /// <summary>
     /// Add-in access object behind a point cloud instance. Each method converts proxies to managed
@@ -39,9 +39,9 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// CreatePointSetIterator
     /// </summary>
-    public virtual global::Proxy.DB.PointClouds.IPointSetIteratorBase CreatePointSetIterator(global::Proxy.DB.PointClouds.PointCloudFilterProxy rFilter, System.Double density, global::Proxy.DB.ElementIdProxy viewId)
+    public virtual global::PointClouds.IPointSetIteratorBase CreatePointSetIterator(global::PointClouds.PointCloudFilterProxy rFilter, System.Double density, global::Autodesk.Revit.Proxy.DB.ElementIdProxy viewId)
     {
-      global::Proxy.DB.PointClouds.IPointSetIteratorBase webmilRetVal;
+      global::PointClouds.IPointSetIteratorBase webmilRetVal;
       Autodesk.Revit.DB.ElementId webmilParam2 = null;
       // Zero-initialize
       webmilRetVal = null;
@@ -61,9 +61,9 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// CreatePointSetIterator
     /// </summary>
-    public virtual global::Proxy.DB.PointClouds.IPointSetIteratorBase CreatePointSetIterator(global::Proxy.DB.PointClouds.PointCloudFilterProxy rFilter, global::Proxy.DB.ElementIdProxy viewId)
+    public virtual global::PointClouds.IPointSetIteratorBase CreatePointSetIterator(global::PointClouds.PointCloudFilterProxy rFilter, global::Autodesk.Revit.Proxy.DB.ElementIdProxy viewId)
     {
-      global::Proxy.DB.PointClouds.IPointSetIteratorBase webmilRetVal;
+      global::PointClouds.IPointSetIteratorBase webmilRetVal;
       Autodesk.Revit.DB.ElementId webmilParam1 = null;
       // Zero-initialize
       webmilRetVal = null;
@@ -82,7 +82,7 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// ReadPoints
     /// </summary>
-    public virtual System.Int32 ReadPoints(global::Proxy.DB.PointClouds.PointCloudFilterProxy rFilter, global::Proxy.DB.ElementIdProxy viewId, System.IntPtr buffer, System.Int32 nBufferSize)
+    public virtual System.Int32 ReadPoints(global::PointClouds.PointCloudFilterProxy rFilter, global::Autodesk.Revit.Proxy.DB.ElementIdProxy viewId, System.IntPtr buffer, System.Int32 nBufferSize)
     {
       System.IntPtr webmilParam2;
       Autodesk.Revit.DB.ElementId webmilParam1 = null;
@@ -104,10 +104,10 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// GetOffset
     /// </summary>
-    public virtual global::Proxy.DB.XYZProxy GetOffset()
+    public virtual global::Autodesk.Revit.Proxy.DB.XYZProxy GetOffset()
     {
       Autodesk.Revit.DB.XYZ webmilRetVal = m_managedInstance.GetOffset();
-      global::Proxy.DB.XYZProxy webmilParam1;
+      global::Autodesk.Revit.Proxy.DB.XYZProxy webmilParam1;
       // A null offset from the add-in becomes a null proxy rather than throwing.
       if (null == webmilRetVal)
       {
@@ -124,10 +124,10 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// GetExtent
     /// </summary>
-    public virtual global::Proxy.DB.OutlineProxy GetExtent()
+    public virtual global::Autodesk.Revit.Proxy.DB.OutlineProxy GetExtent()
     {
       Autodesk.Revit.DB.Outline webmilRetVal = m_managedInstance.GetExtent();
-      global::Proxy.DB.OutlineProxy webmilParam1;
+      global::Autodesk.Revit.Proxy.DB.OutlineProxy webmilParam1;
       // A null extent is passed back as a null proxy.
       if (null == webmilRetVal)
       {
@@ -157,10 +157,10 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// GetColorEncoding
     /// </summary>
-    public virtual Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy GetColorEncoding()
+    public virtual global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy GetColorEncoding()
     {
       // The encoding value already has the proxy type, so no conversion is needed.
-      Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy webmilRetVal = m_managedInstance.GetColorEncoding();
+      global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy webmilRetVal = m_managedInstance.GetColorEncoding();
       System.GC.KeepAlive(this);
       return webmilRetVal;
     }

@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// createManagedWrapper
     /// </summary>
-    public virtual Autodesk.Revit.Proxy.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
+    public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
     {
       // Returns null for objects that are not IPointCloudEngine.
       Autodesk.Revit.DB.PointClouds.IPointCloudEngine pointCloudEngineObj = interfaceObject as Autodesk.Revit.DB.PointClouds.IPointCloudEngine;
@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB.PointClouds
     {
 
       // Maps IPointCloudEngine to this creator.
-      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::IPointCloudEngine), this);
+      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::Autodesk.Revit.DB.PointClouds.IPointCloudEngine), this);
     }
 
   }// end of class IPointCloudEngineInterfaceWrapperCreator

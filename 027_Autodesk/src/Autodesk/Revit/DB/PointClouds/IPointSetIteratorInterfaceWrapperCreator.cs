@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// createManagedWrapper
     /// </summary>
-    public virtual Autodesk.Revit.Proxy.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
+    public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
     {
       // Returns null for objects that are not IPointSetIterator.
       Autodesk.Revit.DB.PointClouds.IPointSetIterator pointSetIteratorObj = interfaceObject as Autodesk.Revit.DB.PointClouds.IPointSetIterator;
@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB.PointClouds
     {
 
       // Maps the IPointSetIterator type to this creator for wrapper lookup.
-      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::IPointSetIterator), this);
+      global::Autodesk.Revit.DB.MapOfManagedWrapperCreators.add(typeof(global::Autodesk.Revit.DB.PointClouds.IPointSetIterator), this);
     }
 
   }// end of class IPointSetIteratorInterfaceWrapperCreator

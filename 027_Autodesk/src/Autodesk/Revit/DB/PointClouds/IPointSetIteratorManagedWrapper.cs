@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.PointClouds
   /// <summary>
   /// IPointSetIteratorManagedWrapper
   /// </summary>
-  internal class IPointSetIteratorManagedWrapper : global::Proxy.DB.PointClouds.IPointSetIteratorBase
+  internal class IPointSetIteratorManagedWrapper : global::PointClouds.IPointSetIteratorBase
   {
     /// <summary>
     /// Add-in point set iterator that receives native calls.

@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB.Steel
   {
       internal SteelElementProperties(object proxy)
           : 
-              base((proxy as Autodesk.Revit.Proxy.DB.Steel.SteelElementPropertiesProxy))
+              base((proxy as global::Autodesk.Revit.Proxy.DB.Steel.SteelElementPropertiesProxy))
       {
       }
       
@@ -41,15 +41,15 @@ namespace Autodesk.Revit.DB.Steel
           {
               bool result;
               // A proxy of another type makes the cast null and this line throw.
-              result = (this.getProxy() as Autodesk.Revit.Proxy.DB.Steel.SteelElementPropertiesProxy).IsValidObject;
+              result = (this.getProxy() as global::Autodesk.Revit.Proxy.DB.Steel.SteelElementPropertiesProxy).IsValidObject;
               System.GC.KeepAlive(this);
               return result;
           }
       }
       
-      internal Autodesk.Revit.Proxy.DB.Steel.SteelElementPropertiesProxy getProxyAsSteelElementPropertiesProxy()
+      internal global::Autodesk.Revit.Proxy.DB.Steel.SteelElementPropertiesProxy getProxyAsSteelElementPropertiesProxy()
       {
-          return (this.getProxy() as Autodesk.Revit.Proxy.DB.Steel.SteelElementPropertiesProxy);
+          return (this.getProxy() as global::Autodesk.Revit.Proxy.DB.Steel.SteelElementPropertiesProxy);
       }
       
       /// <summary>

@@ -11,11 +11,11 @@ namespace Autodesk.Revit.DB.Structure
   internal partial class IConnectionTypeChangedServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IConnectionTypeChangedServer
   {
     internal IConnectionTypeChangedServerProxy(object pNativeWrapper)
-      : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.Structure.IConnectionTypeChangedServerNativeWrapper)
+      : base(pNativeWrapper as global::Autodesk.Revit.DB.IConnectionTypeChangedServerNativeWrapper)
     { }
     
     internal IConnectionTypeChangedServerNativeWrapper getProxyAsIConnectionTypeChangedServerBase() {
-      return getProxy() as Autodesk.Revit.Proxy.DB.Structure.IConnectionTypeChangedServerNativeWrapper;
+      return getProxy() as global::Autodesk.Revit.DB.IConnectionTypeChangedServerNativeWrapper;
     }
   }
   

@@ -9,12 +9,12 @@ namespace Autodesk.Revit.DB.Structure
     /// This holds the native handle behaviour when the add-in side needs to call into native code.
     /// It is null if the constructor argument was of another type.
     /// </summary>
-    private global::Proxy.DB.Structure.ICustomHandleBehaviorNativeWrapper m_proxy;
+    private global::Autodesk.Revit.Proxy.DB.Structure.ICustomHandleBehaviorNativeWrapper m_proxy;
 
     /// <summary>For internal use only</summary>
     internal ICustomHandleBehaviorProxy(object pNativeWrapper)
     {
-      m_proxy = pNativeWrapper as global::Proxy.DB.Structure.ICustomHandleBehaviorNativeWrapper;
+      m_proxy = pNativeWrapper as global::Autodesk.Revit.Proxy.DB.Structure.ICustomHandleBehaviorNativeWrapper;
     }
 
     public void Dispose()
@@ -48,7 +48,7 @@ namespace Autodesk.Revit.DB.Structure
     }
 
     /// <summary>For internal use only</summary>
-    internal global::Proxy.DB.Structure.ICustomHandleBehaviorNativeWrapper getProxyAsICustomHandleBehaviorBase()
+    internal global::Autodesk.Revit.Proxy.DB.Structure.ICustomHandleBehaviorNativeWrapper getProxyAsICustomHandleBehaviorBase()
     {
       return m_proxy;
     }
@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB.Structure
   /// This presents an add-in's ICustomHandleBehavior to native code. Each call forwards directly,
   /// with no cast, because the field is already typed.
   /// </summary>
-  internal class ICustomHandleBehaviorManagedWrapper : global::Proxy.DB.Structure.ICustomHandleBehaviorBase
+  internal class ICustomHandleBehaviorManagedWrapper : global::Autodesk.Revit.Proxy.DB.Structure.ICustomHandleBehaviorBase
   {
     protected global::Autodesk.Revit.DB.Structure.ICustomHandleBehavior m_managedInstance;
 
@@ -111,7 +111,7 @@ namespace Autodesk.Revit.DB.Structure
       return ret;
     }
 
-    public virtual global::Proxy.DB.XYZProxy GetPositiveDirectionForTargetRebarEdge(global::Proxy.DB.Structure.RebarProxy targetRebar, int barIndex, int edgeIndex)
+    public virtual global::Autodesk.Revit.Proxy.DB.XYZProxy GetPositiveDirectionForTargetRebarEdge(global::Autodesk.Revit.Proxy.DB.Structure.RebarProxy targetRebar, int barIndex, int edgeIndex)
     {
       // A null target rebar reaches the add-in as null. barIndex and edgeIndex are passed on
       // without any range check.
@@ -132,7 +132,7 @@ namespace Autodesk.Revit.DB.Structure
       return ret;
     }
 
-    public virtual bool IsDraggable(global::Proxy.DB.Structure.RebarProxy rebar)
+    public virtual bool IsDraggable(global::Autodesk.Revit.Proxy.DB.Structure.RebarProxy rebar)
     {
       global::Autodesk.Revit.DB.Structure.Rebar rebar_ = null;
       if (rebar != null)
@@ -142,13 +142,13 @@ namespace Autodesk.Revit.DB.Structure
       return ret;
     }
 
-    public virtual void DragHandle(global::Proxy.DB.Structure.RebarProxy rebar, global::Proxy.DB.TransformProxy moveTransform)
+    public virtual void DragHandle(global::Autodesk.Revit.Proxy.DB.Structure.RebarProxy rebar, global::Autodesk.Revit.Proxy.DB.TransformProxy moveTransform)
     {
       // The transform and the rebar are wrapped separately. Each becomes null if its proxy is
       // null.
-      global::Transform moveTransform_ = null;
+      global::Autodesk.Revit.DB.Transform moveTransform_ = null;
       if (moveTransform != null)
-        moveTransform_ = new global::Transform(moveTransform);
+        moveTransform_ = new global::Autodesk.Revit.DB.Transform(moveTransform);
       global::Autodesk.Revit.DB.Structure.Rebar rebar_ = null;
       if (rebar != null)
         rebar_ = new global::Autodesk.Revit.DB.Structure.Rebar(rebar);

@@ -42,7 +42,7 @@ namespace Autodesk.Revit.DB.Structure
         /// Returns null for objects that are not IExtElemChangeBeamSection, so callers must check
         /// the result.
         /// </summary>
-        public virtual Autodesk.Revit.Proxy.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
+        public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
         {
             var iObj = interfaceObject as IExtElemChangeBeamSection;
             if (iObj != null)

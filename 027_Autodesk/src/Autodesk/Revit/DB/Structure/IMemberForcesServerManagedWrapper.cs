@@ -5,6 +5,7 @@ using Autodesk.Revit.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure {
     using MemberForcesServiceDataProxy = global::Autodesk.Revit.Proxy.DB.Structure.MemberForcesServiceDataProxy;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
   /// <summary>
   /// Forwards native member force updates to the add-in server.
   /// </summary>

@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using IRebarInterfaceNativeWrapper = global::Autodesk.Revit.Attributes.IRebarInterfaceNativeWrapper;
     /// <summary>
     /// Managed side of a native IRebarInterface. It holds the native wrapper and releases it on
     /// Dispose.

@@ -3,12 +3,13 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB.Structure;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
 
 /// <summary>
 /// Adapts a managed IStructuralSectionsServer so that native code can call it through the proxy
 /// base interface.
 /// </summary>
-internal class IStructuralSectionsServerManagedWrapper(IStructuralSectionsServer managedInstance) : 
+internal partial class IStructuralSectionsServerManagedWrapper(IStructuralSectionsServer managedInstance) : 
   IExternalServerManagedWrapper(managedInstance), 
   Autodesk.Revit.Proxy.DB.Structure.IStructuralSectionsServerBase
 {

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.Structure
 	/// <summary>
 	/// Represents a Rebar element in the Revit model.
 	/// </summary>
-	public class Rebar : Element
+	public partial class Rebar : Element
 	{
 		internal unsafe Rebar(global::Rebar* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((global::Element*)@object, owned)
 		{

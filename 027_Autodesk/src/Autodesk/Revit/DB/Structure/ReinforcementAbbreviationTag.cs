@@ -6,6 +6,7 @@ using Autodesk.Revit.Proxy.DB.Structure;
 namespace Autodesk.Revit.DB.Structure
 {
     using ReinforcementAbbreviationTagProxy = global::Autodesk.Revit.Proxy.DB.Structure.ReinforcementAbbreviationTagProxy;
+    using ReinforcementAbbreviationTagType = global::Autodesk.Revit.Attributes.ReinforcementAbbreviationTagType;
     /// <summary>
     /// Wraps a native reinforcement abbreviation tag. Callers should call Dispose, because the
     /// finalizer does not release the proxy.

@@ -11,14 +11,14 @@ namespace Autodesk.Revit.DB.Geolocation.Services
         /// Proxy ownership lives in CreateGeolocationData. A proxy of the wrong type reaches the
         /// base as null.
         /// </summary>
-        internal DerivedGeolocationData(Object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Geolocation.Services.DerivedGeolocationDataProxy) { }
+        internal DerivedGeolocationData(Object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.Geolocation.DerivedGeolocationDataProxy) { }
 
         /// <summary>
         /// Returns the proxy for use internally. Not part of the public API.
         /// </summary>
-        internal Autodesk.Revit.Proxy.DB.Geolocation.Services.DerivedGeolocationDataProxy getProxyAsDerivedGeolocationDataProxy() {
+        internal global::Autodesk.Revit.Proxy.DB.Geolocation.DerivedGeolocationDataProxy getProxyAsDerivedGeolocationDataProxy() {
           // Returns null when the base proxy is of another type.
-          return getProxy() as Autodesk.Revit.Proxy.DB.Geolocation.Services.DerivedGeolocationDataProxy ; 
+          return getProxy() as global::Autodesk.Revit.Proxy.DB.Geolocation.DerivedGeolocationDataProxy ; 
         }
     } // internal class DerivedGeolocationData
 } // Autodesk.Revit.DB.Geolocation.Services

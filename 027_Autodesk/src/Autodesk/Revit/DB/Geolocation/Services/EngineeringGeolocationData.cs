@@ -19,17 +19,17 @@ namespace Autodesk.Revit.DB.Geolocation.Services
         /// A proxy of any other type becomes null through the "as" cast and is passed on to the
         /// base as null.
         /// </summary>
-        internal EngineeringGeolocationData(object proxy) : base(proxy as Autodesk.Revit.Proxy.DB.Geolocation.Services.EngineeringGeolocationDataProxy)
+        internal EngineeringGeolocationData(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.Geolocation.EngineeringGeolocationDataProxy)
         {
         }
 
         /// <summary>
         /// Return proxy object as internal type
         /// </summary>
-        internal Autodesk.Revit.Proxy.DB.Geolocation.Services.EngineeringGeolocationDataProxy getProxyAsEngineeringGeolocationDataProxy()
+        internal global::Autodesk.Revit.Proxy.DB.Geolocation.EngineeringGeolocationDataProxy getProxyAsEngineeringGeolocationDataProxy()
         {
             // Returns null when the base holds a proxy of another type.
-            return getProxy() as Autodesk.Revit.Proxy.DB.Geolocation.Services.EngineeringGeolocationDataProxy;
+            return getProxy() as global::Autodesk.Revit.Proxy.DB.Geolocation.EngineeringGeolocationDataProxy;
         }
 
     } // end of class Autodesk.Revit.DB.Geolocation.Services.EngineeringGeolocationData

@@ -15,11 +15,11 @@ namespace Autodesk.Revit.DB.Geolocation.Services
   internal partial class IGeolocationServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, IGeolocationServer
   {
     internal IGeolocationServerProxy(object pNativeWrapper)
-      : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.Geolocation.Services.IGeolocationServerNativeWrapper)
+      : base(pNativeWrapper as global::Autodesk.Revit.DB.Geolocation.Services.IGeolocationServerNativeWrapper)
     { }
     
     internal IGeolocationServerNativeWrapper getProxyAsIGeolocationServerBase() {
-      return getProxy() as Autodesk.Revit.Proxy.DB.Geolocation.Services.IGeolocationServerNativeWrapper;
+      return getProxy() as global::Autodesk.Revit.DB.Geolocation.Services.IGeolocationServerNativeWrapper;
     }
   }
   
@@ -68,7 +68,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services
     /// Returns null if the held proxy is not a create geolocation native wrapper.
     /// </summary>
     internal ICreateGeolocationServerNativeWrapper getProxyAsICreateGeolocationServerBase() {
-      return getProxy() as Autodesk.Revit.Proxy.DB.Geolocation.Services.ICreateGeolocationServerNativeWrapper;
+      return getProxy() as global::Autodesk.Revit.DB.Geolocation.Services.ICreateGeolocationServerNativeWrapper;
     }
   }
   

@@ -3,6 +3,7 @@ using Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit.Proxy.DB.Geolocation.Services;
 
 namespace Autodesk.Revit.DB.Geolocation.Services {
+    using ILoadGeolocationServerNativeWrapper = global::Autodesk.Revit.DB.ExternalService.ILoadGeolocationServerNativeWrapper;
   /// <summary>
   /// Managed view of a native geolocation loading server.
   /// </summary>
