@@ -41,7 +41,7 @@ internal partial class Module1 {
     /// Only three bits of the node's first 32-bit word are touched: 0x2000000 (fill), 0x40000000
     /// (stencil on) and bit 31 (set for stencil type 1). Every other bit is preserved on all paths.
     /// </summary>
-    internal static unsafe void SetRenderNodeFillFlags(GRenderNode* pNode, ElementColorFillType fillType, ElementColorFillStencilType stencilType) {
+    internal static unsafe void SetRenderNodeFillFlags(GRenderNode* pNode, global::Autodesk.Revit.DB.ElementColorFillType fillType, global::Autodesk.Revit.DB.ElementColorFillStencilType stencilType) {
         if ((int)fillType != 0) {
             *(int*)pNode = *(int*)pNode & 0x3DFFFFFF | 0x2000000;
         }

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using AreaLoadType = global::Autodesk.Revit.DB.Structure.AreaLoadType;
 using LoadCase = global::Autodesk.Revit.DB.Structure.LoadCase;
 using LoadUsage = global::Autodesk.Revit.DB.Structure.LoadUsage;
 using LoadCombination = global::Autodesk.Revit.DB.Structure.LoadCombination;
@@ -55,9 +54,9 @@ internal partial class Module1 {
         *(long*)self = 0L;
     }
     [SecuritySafeCritical]
-    internal static unsafe AreaLoadType GetAreaLoadType(NativeBlock18* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.AreaLoadType GetAreaLoadType(NativeBlock18* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (AreaLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.AreaLoadType)handle.Target;
     }
     [SecuritySafeCritical]
     internal static unsafe LoadCase GetLoadCase(NativeBlock202* self) {
@@ -220,9 +219,9 @@ internal partial class Module1 {
         return (global::Autodesk.Revit.DB.Structure.LineLoadType)handle.Target;
     }
     [SecuritySafeCritical]
-    internal static unsafe AreaLoadType ReadAreaLoadType(NativeBlock18* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.AreaLoadType ReadAreaLoadType(NativeBlock18* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (AreaLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.AreaLoadType)handle.Target;
     }
     /// <summary>
     /// Allocates a normal, unpinned GCHandle, which keeps t reachable until the matching Free. The
@@ -271,7 +270,7 @@ internal partial class Module1 {
         *(long*)self = (long)pointer;
         return self;
     }
-    internal static unsafe NativeBlock18* InitAreaLoadTypeHandle(NativeBlock18* self, AreaLoadType t) {
+    internal static unsafe NativeBlock18* InitAreaLoadTypeHandle(NativeBlock18* self, global::Autodesk.Revit.DB.Structure.AreaLoadType t) {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(t);
         *(long*)self = (long)pointer;
         return self;

@@ -5,8 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 using digInt = System.UInt64;
-using ElementColorFillType = global::Autodesk.Revit.DB.ElementColorFillType;
-using ElementColorFillStencilType = global::Autodesk.Revit.DB.ElementColorFillStencilType;
 using ElementTypeKey = global::Autodesk.Revit.DB.ElementTypeKey;
 
 internal partial class Module1
@@ -422,7 +420,7 @@ internal partial class Module1
         return ewbl(era, nclass);
     }
     
-    internal static unsafe void SetElementColorFill(GRenderNode* pNode, ElementColorFillType fillType, ElementColorFillStencilType stencilType)
+    internal static unsafe void SetElementColorFill(GRenderNode* pNode, global::Autodesk.Revit.DB.ElementColorFillType fillType, global::Autodesk.Revit.DB.ElementColorFillStencilType stencilType)
     {
         if (fillType != 0)
         {
@@ -438,7 +436,7 @@ internal partial class Module1
                 // rewritten on its own, so the earlier value of bit 31 is dropped.
                 uint withStencil = flags | 1073741824U;
                 *(int*) pNode = (int) withStencil;
-                byte inverse = (stencilType == ElementColorFillStencilType.Inverse) ? (byte) 1 : (byte) 0;
+                byte inverse = (stencilType == global::Autodesk.Revit.DB.ElementColorFillStencilType.Inverse) ? (byte) 1 : (byte) 0;
                 *(int*) pNode = (inverse << 31) | ((int) withStencil & int.MaxValue);
             }
             else

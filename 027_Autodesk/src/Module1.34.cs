@@ -1,5 +1,3 @@
-using ElementColorFillType = global::Autodesk.Revit.DB.ElementColorFillType;
-using ElementColorFillStencilType = global::Autodesk.Revit.DB.ElementColorFillStencilType;
 internal partial class Module1
 {
 #if REPEAT_DECLARATION
@@ -582,10 +580,10 @@ internal partial class Module1
   /// flag and bit 31 the stencil-inverted flag. All other bits are kept. For example, a word of
   /// 0xC0000000 becomes 0x02000000 when a fill is given.
   /// </summary>
-  internal static unsafe void SetRenderNodeFillColor (GRenderNode* pNode, ElementColorFillType fillType, ElementColorFillStencilType stencilType)
+  internal static unsafe void SetRenderNodeFillColor (GRenderNode* pNode, global::Autodesk.Revit.DB.ElementColorFillType fillType, global::Autodesk.Revit.DB.ElementColorFillStencilType stencilType)
   {
     uint nodeFlags;
-    if (fillType != ElementColorFillType.None)
+    if (fillType != global::Autodesk.Revit.DB.ElementColorFillType.None)
     {
       // 1040187391 is 0x3DFFFFFF, which clears bits 31, 30 and 25. Bit 25 (0x02000000) is then
       // set, so a fill always clears both stencil bits.
@@ -596,12 +594,12 @@ internal partial class Module1
       // -33554433 is ~0x02000000, so only the fill bit is cleared here and the stencil bits are
       // decided below.
       nodeFlags = (uint) (*(int*) pNode & -33554433);
-      if (stencilType != ElementColorFillStencilType.None)
+      if (stencilType != global::Autodesk.Revit.DB.ElementColorFillStencilType.None)
       {
         // Setting bit 30 (0x40000000) marks a stencil. Bit 31 is then rewritten by the next two
         // steps.
         nodeFlags = nodeFlags | 1073741824U;
-        uint stencilInvertMask = stencilType == ElementColorFillStencilType.Inverted ? 1U : 0U;
+        uint stencilInvertMask = stencilType == global::Autodesk.Revit.DB.ElementColorFillStencilType.Inverted ? 1U : 0U;
         // This replaces bit 31 with 1 for Inverted and 0 for any other stencil type, while bits 0
         // to 30 are kept. For example, 0x40000000 with Inverted becomes 0xC0000000.
         nodeFlags = stencilInvertMask << 31 | nodeFlags & 0x7FFFFFFFU;

@@ -110,62 +110,33 @@ namespace Autodesk.Revit.DB {
   public partial class GeometryObject { }
   public enum GNodeType { }
   public enum HorizontalAlignmentStyle { }
-  public partial interface IATFGeometrySerializationIdConverterBase { }
-  public partial interface IATFTranslationServerBase { }
-  public partial interface IAXMImporterServerBase { }
-  public partial interface IBackgroundProcessTaskCallbackDispatcherBase { }
-  public partial interface IBackgroundProcessTaskExecutorBase { }
-  public partial interface IBackgroundProcessTaskServerBase { }
   public partial interface ICentralLockedCallback { }
-  public partial interface IConnectorBase { }
   public partial interface IDuplicateTypeNamesHandler { }
-  public partial interface IDuplicateTypeNamesHandlerBase { }
   public partial interface IElementComparer { }
-  public partial interface IElementComparerBase { }
   public partial interface IExportContext { }
-  public partial interface IExportContextBaseBase { }
   public partial class IExternalResourceServer { }
-  public partial interface IExternalServerBase { }
-  public partial interface IExternalServiceBase { }
   public partial interface IFailuresPreprocessor { }
-  public partial interface IFailuresPreprocessorBase { }
   public partial class IFailuresProcessor { }
-  public partial interface IFailuresProcessorBase { }
   public partial class IFCAPIPlacementSetterWeakPtr { }
   public partial class IFCAPITmpTrfSetterWeakPtr { }
   public enum IFCVersion { }
   public partial interface IGetLocalPathForOpenCallback { }
-  public partial interface IGetLocalPathForOpenCallbackBase { }
-  public partial interface IIFCConfigurationUpgradeServerBase { }
   public enum ImageFileType { }
   public enum ImageResolution { }
   public partial class ImageType { }
-  public partial interface IModelAccessValidationServerBase { }
-  public partial interface IModelExportContextBase { }
-  public partial interface IModelExportContextWithSolidBase { }
-  public partial interface IMultiServerServiceBase { }
   public partial interface IMultiServerServiceDirectExecution { }
-  public partial interface IMultiServerServiceDirectExecutionBase { }
   public partial interface INavisworksExporter { }
-  public partial interface INavisworksExporterBase { }
   public partial class InSessionPrintSetting { }
   public partial class InternalDefinition { }
   public partial class IntersectionResult { }
   public partial interface IOnLocalLinkSharedCoordinatesSavedCallback { }
-  public partial interface IOnLocalLinkSharedCoordinatesSavedCallbackBase { }
-  public partial interface IParamDefExternalButtonValueProviderBase { }
-  public partial interface IPDFParametersProviderBase { }
   public partial class IPerformanceAdviserRule { }
-  public partial interface IPerformanceAdviserRuleBase { }
   public partial interface IPhotoRenderContext { }
-  public partial interface IPhotoRenderContextBase { }
   public partial interface IPrintSetting { }
   public partial class ISaveSharedCoordinatesCallback { }
   public partial class ISingleServerService { }
-  public partial interface ISingleServerServiceBase { }
   public partial class ITransactionFinalizer { }
   public partial interface IUpdater { }
-  public partial interface IUpdaterBase { }
   public partial interface IViewSheetSet { }
   public enum KeyBasedTreeEntryErrorType { }
   public enum LayerCategoryType { }
@@ -294,16 +265,11 @@ namespace Autodesk.Revit.DB.Events {
 }
 namespace Autodesk.Revit.DB.ExternalService {
   public partial interface IExternalData { }
-  public partial interface IExternalDataBase { }
   public partial interface IExternalService { }
   public partial interface IMultiServerServiceDirectExecution { }
   public partial class ISingleServerService { }
 }
-namespace Autodesk.Revit.DB.Geolocation {
-  public partial interface ILoadGeolocationServerBase { }
-}
 namespace Autodesk.Revit.DB.Geolocation.Services {
-  public partial interface ICreateGeolocationServerBase { }
   public partial interface IGeolocationServer { }
 }
 namespace Autodesk.Revit.DB.IFC {
@@ -368,9 +334,7 @@ namespace Autodesk.Revit.DB.Structure {
   public enum FabricSheetLayoutPattern { }
   public partial class FabricSheetType { }
   public partial class FabricWireType { }
-  public partial interface IAnalyticalAutomationCallbackBase { }
   public partial interface ICodeCheckingParameterServer { }
-  public partial interface IMemberForcesServerBase { }
   public partial interface IRebarUpdateServer { }
   public partial interface IStructuralSectionsServer { }
   public enum LoadOrientTo { }

@@ -8147,6 +8147,17 @@ partial class GuidXyzDictionaryFieldTraits {
   public override unsafe object get(global::ESEntity* p0, global::ESField* p1, global::DisplayUnitType.Enum p2) => throw new NotSupportedException();
   public override unsafe void set(global::ESEntity* p0, global::ESField* p1, object p2, global::DisplayUnitType.Enum p3) => throw new NotSupportedException();
 }
+partial class HE002454Result { 
+  internal void bgor(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal int bwpy(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
+  internal int bwqn(string p0, double p1, double p2, bool p3, global::Autodesk.Revit.DB.ConnectorProfileType p4, int p5, int p6) => throw new NotSupportedException();
+  internal int bwqn(string p0, double p1, double p2, bool p3) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ForgeSchemaClosureProxy bwzg(string p0, string p1, global::System.Collections.Generic.IDictionary<string, string> p2, global::System.Collections.Generic.IList<string> p3, string p4, bool p5, bool p6) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FormaBuildingProxy bwzo(string p0, global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CurveLoop> p1) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FormaRoadProxy bwzt(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.XYZ> p0) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionAnalysisParamsProxy ccfo(double p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7, double p8, double p9, double p10, double p11, double p12, double p13, double p14) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionAnalysisParamsProxy ccfo() => throw new NotSupportedException();
+}
 partial class HE007399Result { 
   internal global::HE002454Result HE002454;
 }
@@ -8348,7 +8359,7 @@ partial class ManagedToNativeParameter {
   internal ManagedToNativeParameter(global::Autodesk.Revit.Exceptions.FunctionId p0, string p1, object p2) { }
 }
 partial class ManagedTypesHelper { 
-  internal static global::Autodesk.Revit.DB.Structure.MemberForcesServiceData getManagedOf(object p0) => throw new NotSupportedException();
+  internal static dynamic getManagedOf(object p0) => throw new NotSupportedException();
 }
 partial class MapOfBridgeCreators { 
   internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IStructuralSectionsServerBridgeCreator p1) => throw new NotSupportedException();

@@ -30,16 +30,16 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class AlignmentCellProxy { }
   internal partial class AlphanumericRevisionSettingsProxy { }
   internal partial class AnalyticalAutomationClientManagerProxy { }
-  internal partial class AnalyticalBusDataProxy { }
+  internal partial class AnalyticalBusDataProxy : global::Autodesk.Revit.Proxy.DB.AnalyticalDistributionNodePropertyDataProxy { }
   internal partial class AnalyticalCurrentCalculationDataProxy { }
   internal partial class AnalyticalDistributionNodePropertyDataProxy { }
   internal partial class AnalyticalElementProxy { }
   internal partial class AnalyticalLoadScenarioProxy { }
   internal partial class AnalyticalLoadScenariosDataProxy { }
   internal partial class AnalyticalMemberProxy { }
-  internal partial class AnalyticalPowerDistributableNodeDataProxy { }
+  internal partial class AnalyticalPowerDistributableNodeDataProxy : global::Autodesk.Revit.Proxy.DB.AnalyticalDistributionNodePropertyDataProxy { }
   internal partial class AnalyticsScopeProxy { }
-  internal partial class AngularDimensionGeometryOptionsProxy { }
+  internal partial class AngularDimensionGeometryOptionsProxy : global::Autodesk.Revit.Proxy.DB.DimensionGeometryOptionsProxy { }
   internal partial class AngularDimensionProxy { }
   internal partial class AnnotationCleanupImageDataProxy { }
   internal partial class AnnotationCleanupOptionsProxy { }
@@ -49,7 +49,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class AnnotationLabelProxy { }
   internal partial class AnnotationMultipleAlignmentUtilsProxy { }
   internal partial class APIObjectProxy { }
-  internal partial class ArcLengthDimensionGeometryOptionsProxy { }
+  internal partial class ArcLengthDimensionGeometryOptionsProxy : global::Autodesk.Revit.Proxy.DB.DimensionGeometryOptionsProxy { }
   internal partial class AreaTagProxy { }
   internal partial class ATFBaseExportOptionsProxy { }
   internal partial class ATFGBXMLExportOptionsProxy { }
@@ -58,7 +58,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class ATFXExportOptionsProxy { }
   internal partial class ATFXImportOptionsProxy { }
   internal partial class ATFXMLImportOptionsProxy { }
-  internal partial class AugmentationGeometryObjectProxy { }
+  internal partial class AugmentationGeometryObjectProxy : global::Autodesk.Revit.Proxy.DB.ExternallyTaggedGeometryObjectProxy { }
   internal partial class AutodeskAssistantOptionsProxy { }
   internal partial class AXMImportOptionsProxy { }
   internal partial class BackgroundProcessTaskExecutorOutputProxy { }
@@ -74,9 +74,9 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class BRepBuilderEdgeGeometryProxy { }
   internal partial class BRepBuilderGeometryIdProxy { }
   internal partial class BRepBuilderPersistentIdsProxy { }
-  internal partial class BRepBuilderProxy { }
+  internal partial class BRepBuilderProxy : global::Autodesk.Revit.Proxy.DB.ShapeBuilderProxy { }
   internal partial class BRepBuilderSurfaceGeometryProxy { }
-  internal partial class CADLinkOperationsProxy { }
+  internal partial class CADLinkOperationsProxy : global::Autodesk.Revit.Proxy.DB.LinkOperationsProxy { }
   internal partial class CADLinkOptionsProxy { }
   internal partial class CancellationListenerProxy { }
   internal partial class ChangePriorityProxy { }
@@ -88,7 +88,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class ColorWithTransparencyProxy { }
   internal partial class ConfigurationReloadInfoProxy { }
   internal partial class ConicalFaceProxy { }
-  internal partial class ConicalSurfaceProxy { }
+  internal partial class ConicalSurfaceProxy : global::Autodesk.Revit.Proxy.DB.SurfaceProxy { }
   internal partial class ConnectionValidationInfoProxy { }
   internal partial class ConnectionValidationWarningProxy { }
   internal partial class ContourSettingItemProxy { }
@@ -108,7 +108,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class CustomFieldOneRowDataProxy { }
   internal partial class CustomFieldValueProxy { }
   internal partial class CylindricalFaceProxy { }
-  internal partial class CylindricalSurfaceProxy { }
+  internal partial class CylindricalSurfaceProxy : global::Autodesk.Revit.Proxy.DB.SurfaceProxy { }
   internal partial class CYVEVIAAnalyticalConnectionProxy { }
   internal partial class CYVEVIAAnalyticalConnectionTypeProxy { }
   internal partial class CYVEVIAConnectorInfoProxy { }
@@ -118,7 +118,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class DataConversionMonitorScopeProxy { }
   internal partial class DataExchangeMessageIdProxy { }
   internal partial class DataExchangeMessageSeverityProxy { }
-  internal partial class DataExchangeMessageVerbosityProxy { }
+  internal enum DataExchangeMessageVerbosityProxy { }
   internal partial class DatasmithRevitExporterOptionsProxy { }
   internal partial class DatumPlaneProxy { }
   internal partial class DefaultOpenFromCloudCallbackProxy { }
@@ -127,7 +127,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class DetailEllipseProxy { }
   internal partial class DetailLineProxy { }
   internal partial class DetailNurbSplineProxy { }
-  internal partial class DiameterDimensionGeometryOptionsProxy { }
+  internal partial class DiameterDimensionGeometryOptionsProxy : global::Autodesk.Revit.Proxy.DB.DimensionGeometryOptionsProxy { }
   internal partial class DimensionEqualityLabelFormattingProxy { }
   internal partial class DimensionGeometryOptionsProxy { }
   internal partial class DirectShapeOptionsProxy { }
@@ -140,14 +140,14 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class DocumentReloadLatestProgressChangedEventArgsProxy { }
   internal partial class DocumentSaveToCentralProgressChangedEventArgsProxy { }
   internal partial class DocumentSaveToLocalProgressChangedEventArgsProxy { }
-  internal partial class DoubleParameterValueProxy { }
-  internal partial class DuplicateTypeActionProxy { }
+  internal partial class DoubleParameterValueProxy : global::Autodesk.Revit.Proxy.DB.ParameterValueProxy { }
+  internal enum DuplicateTypeActionProxy { }
   internal partial class DuplicateTypeNamesHandlerArgsProxy { }
   internal partial class EdgeEndPointProxy { }
-  internal partial class ElementComparisonResultProxy { }
+  internal enum ElementComparisonResultProxy { }
   internal partial class ElementEpisodeRangeFilterProxy { }
   internal partial class ElementFilterProxy { }
-  internal partial class ElementIdParameterValueProxy { }
+  internal partial class ElementIdParameterValueProxy : global::Autodesk.Revit.Proxy.DB.ParameterValueProxy { }
   internal partial class ElementIdProxy { }
   internal partial class ElementIdSetFilterProxy { }
   internal partial class ElementNodeProxy { }
@@ -159,9 +159,9 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class ExportPDFSettingsProxy { }
   internal partial class ExternalDefinitionCreationOptionsProxy { }
   internal partial class ExternalGeometryIdProxy { }
-  internal partial class ExternallyTaggedBRepProxy { }
+  internal partial class ExternallyTaggedBRepProxy : global::Autodesk.Revit.Proxy.DB.ExternallyTaggedGeometryObjectProxy { }
   internal partial class ExternallyTaggedGeometryObjectProxy { }
-  internal partial class ExternallyTaggedNonBRepProxy { }
+  internal partial class ExternallyTaggedNonBRepProxy : global::Autodesk.Revit.Proxy.DB.ExternallyTaggedGeometryObjectProxy { }
   internal partial class ExternallyTaggedNonBRepsProxy { }
   internal partial class ExternalResourceBrowserDataProxy { }
   internal partial class ExternalResourceLoadContentProxy { }
@@ -199,10 +199,10 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class FaceSecondDerivativesProxy { }
   internal partial class FaceSilhouetteNodeProxy { }
   internal partial class FaceToposolidProxy { }
-  internal partial class FailureProcessingResultProxy { }
+  internal enum FailureProcessingResultProxy { }
   internal partial class FailuresAccessorProxy { }
   internal partial class FamilyProxy { }
-  internal partial class FamilySourceProxy { }
+  internal enum FamilySourceProxy { }
   internal partial class FDXBaseExportOptionsProxy { }
   internal partial class FDXExportOptionsProxy { }
   internal partial class FDXImportOptionsProxy { }
@@ -237,27 +237,27 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class HasNoValueFilterRuleProxy { }
   internal partial class HasValueFilterRuleProxy { }
   internal partial class HermiteFaceProxy { }
-  internal partial class HermiteSurfaceProxy { }
+  internal partial class HermiteSurfaceProxy : global::Autodesk.Revit.Proxy.DB.SurfaceProxy { }
   internal partial class HomeCameraProxy { }
-  internal partial interface ICentralLockedCallbackBase { }
-  internal partial interface ICloudExternalServerBase { }
-  internal partial interface ICloudModelUIServerBase { }
+  internal partial interface ICentralLockedCallbackBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface ICloudExternalServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface ICloudModelUIServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class ICloudModelUIServerNativeWrapper { }
-  internal partial interface ICustomFieldPropertiesBase { }
+  internal partial interface ICustomFieldPropertiesBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class ICustomFieldPropertiesNativeWrapper { }
-  internal partial interface ICustomFieldServerBase { }
-  internal partial interface IDataConversionMonitorBase { }
+  internal partial interface ICustomFieldServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IDataConversionMonitorBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IDataConversionMonitorNativeWrapper { }
-  internal partial interface IEntitlementExternalServerBase { }
+  internal partial interface IEntitlementExternalServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IEntitlementExternalServerNativeWrapper { }
-  internal partial interface IExportContext2DBase { }
+  internal partial interface IExportContext2DBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IExportContext2DNativeWrapper { }
   internal partial interface IExternalParameterServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IExternalParameterServerNativeWrapper { }
-  internal partial interface IExternalResourceServerBase { }
+  internal partial interface IExternalResourceServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial interface IExternalResourceServerInternalBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IExternalResourceServerInternalNativeWrapper { }
-  internal partial interface IFamilyLoadOptionsBase { }
+  internal partial interface IFamilyLoadOptionsBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IFCBuiltInCategoryKeyProxy { }
   internal partial class IFCCategoryTemplateProxy { }
   internal partial class IFCConfigurationUpgradeDataProxy { }
@@ -266,9 +266,9 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class IFCPropertySetMappingInfoProxy { }
   internal partial class IFCUserDefinedPropertyProxy { }
   internal partial class IFCUserDefinedPropertySetProxy { }
-  internal partial interface IForgeSchemaServerBase { }
+  internal partial interface IForgeSchemaServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IForgeSchemaServerNativeWrapper { }
-  internal partial interface IGeometryAugmentationServerBase { }
+  internal partial interface IGeometryAugmentationServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IGeometryAugmentationServerNativeWrapper { }
   internal partial class ImageInstanceProxy { }
   internal partial class ImagePlacementOptionsProxy { }
@@ -277,25 +277,25 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class ImportOptions3DMProxy { }
   internal partial class InCanvasControlDataProxy { }
   internal partial class InstanceNodeProxy { }
-  internal partial class IntegerParameterValueProxy { }
+  internal partial class IntegerParameterValueProxy : global::Autodesk.Revit.Proxy.DB.ParameterValueProxy { }
   internal partial class InternalOriginProxy { }
   internal partial class IntersectingElementDataProxy { }
-  internal partial interface IOpenFromCloudCallbackBase { }
+  internal partial interface IOpenFromCloudCallbackBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IOpenFromCloudCallbackNativeWrapper { }
   internal partial class IParamDefExternalButtonValueProviderNativeWrapper { }
-  internal partial interface IPrintSettingBase { }
-  internal partial interface ISaveSharedCoordinatesCallbackBase { }
-  internal partial interface ISaveSharedCoordinatesCallbackForUnloadLocallyBase { }
+  internal partial interface IPrintSettingBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface ISaveSharedCoordinatesCallbackBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface ISaveSharedCoordinatesCallbackForUnloadLocallyBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class ISaveSharedCoordinatesCallbackForUnloadLocallyNativeWrapper { }
-  internal partial interface ISiteInsertServerBase { }
-  internal partial interface ITransactionFinalizerBase { }
-  internal partial interface ITransientElementMakerBase { }
+  internal partial interface ISiteInsertServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface ITransactionFinalizerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface ITransientElementMakerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class ITransientElementMakerNativeWrapper { }
-  internal partial interface IViewSheetSetBase { }
+  internal partial interface IViewSheetSetBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class LevelAssociationDataProxy { }
   internal partial class LevelTypeProxy { }
   internal partial class LightNodeProxy { }
-  internal partial class LinearDimensionGeometryOptionsProxy { }
+  internal partial class LinearDimensionGeometryOptionsProxy : global::Autodesk.Revit.Proxy.DB.DimensionGeometryOptionsProxy { }
   internal partial class LinearDimensionProxy { }
   internal partial class LinePropertiesProxy { }
   internal partial class LineSegmentProxy { }
@@ -318,7 +318,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class MultipleValuesIndicationSettingsProxy { }
   internal partial class NavisworksExportOptionsProxy { }
   internal partial class NestedFamilyTypeReferenceProxy { }
-  internal partial class NullParameterValueProxy { }
+  internal partial class NullParameterValueProxy : global::Autodesk.Revit.Proxy.DB.ParameterValueProxy { }
   internal partial class NumberedReferenceInfoProxy { }
   internal partial class NumberingFormatSettingsProxy { }
   internal partial class NumberingFormattedParameterProxy { }
@@ -328,8 +328,8 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class NurbsSurfaceDataProxy { }
   internal partial class OBJExportOptionsProxy { }
   internal partial class OBJImportOptionsProxy { }
-  internal partial class OffsetSurfaceProxy { }
-  internal partial class OpenConflictResultProxy { }
+  internal partial class OffsetSurfaceProxy : global::Autodesk.Revit.Proxy.DB.SurfaceProxy { }
+  internal enum OpenConflictResultProxy { }
   internal partial class OpenConflictScenarioProxy { }
   internal partial class OrdinateDimensionSettingProxy { }
   internal partial class OutlineProxy { }
@@ -355,22 +355,22 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class ProjectBrowserTabInfoProxy { }
   internal partial class ProjectParameterAccessProxy { }
   internal partial class PropertyTableEntryProxy { }
-  internal partial class RadialDimensionGeometryOptionsProxy { }
+  internal partial class RadialDimensionGeometryOptionsProxy : global::Autodesk.Revit.Proxy.DB.DimensionGeometryOptionsProxy { }
   internal partial class RadialDimensionProxy { }
   internal partial class ReferenceUtilsProxy { }
   internal partial class ReleaseConditionsProxy { }
   internal partial class ReloadSwapOutInfoProxy { }
-  internal partial class RenderNodeActionProxy { }
-  internal partial class ResourceVersionStatusProxy { }
+  internal enum RenderNodeActionProxy { }
+  internal enum ResourceVersionStatusProxy { }
   internal partial class RevisionNumberingSequenceProxy { }
   internal partial class RevitLinkGraphicsSettingsProxy { }
   internal partial class RevitLinkTypeProxy { }
   internal partial class RevolutionProxy { }
   internal partial class RevolvedFaceProxy { }
-  internal partial class RevolvedSurfaceProxy { }
+  internal partial class RevolvedSurfaceProxy : global::Autodesk.Revit.Proxy.DB.SurfaceProxy { }
   internal partial class RPCNodeProxy { }
   internal partial class RuledFaceProxy { }
-  internal partial class RuledSurfaceProxy { }
+  internal partial class RuledSurfaceProxy : global::Autodesk.Revit.Proxy.DB.SurfaceProxy { }
   internal partial class SaveModifiedLinksOptionsForUnloadLocallyProxy { }
   internal partial class SaveModifiedLinksOptionsProxy { }
   internal partial class ScheduleFieldProxy { }
@@ -398,7 +398,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class STEPImportOptionsProxy { }
   internal partial class STLExportOptionsProxy { }
   internal partial class STLImportOptionsProxy { }
-  internal partial class StringParameterValueProxy { }
+  internal partial class StringParameterValueProxy : global::Autodesk.Revit.Proxy.DB.ParameterValueProxy { }
   internal partial class SubelementProxy { }
   internal partial class SurfaceProxy { }
   internal partial class SweepProxy { }
@@ -454,7 +454,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis {
   internal partial class HVACLoadBuildingTypeProxy { }
   internal partial class HVACLoadSpaceTypeProxy { }
   internal partial class HVACLoadTypeProxy { }
-  internal partial interface IPathOfTravelCalculationServerBase { }
+  internal partial interface IPathOfTravelCalculationServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class PathOfTravelCalculationServiceDataProxy { }
   internal partial class PathOfTravelProxy { }
   internal partial class RouteAnalysisSettingsProxy { }
@@ -471,7 +471,7 @@ namespace Autodesk.Revit.Proxy.DB.Architecture {
   internal partial class FasciaTypeProxy { }
   internal partial class GutterProxy { }
   internal partial class GutterTypeProxy { }
-  internal partial interface IWallPlacementPostProcessingServerBase { }
+  internal partial interface IWallPlacementPostProcessingServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IWallPlacementPostProcessingServerNativeWrapper { }
   internal partial class MultistoryStairsProxy { }
   internal partial class NonContinuousRailInfoProxy { }
@@ -496,36 +496,36 @@ namespace Autodesk.Revit.Proxy.DB.DirectContext3D {
   internal partial class DirectContext3DHandleOverridesProxy { }
   internal partial class DirectContext3DHandleSettingsProxy { }
   internal partial class EffectInstanceProxy { }
-  internal partial interface IDirectContext3DHandleServerBase { }
+  internal partial interface IDirectContext3DHandleServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IDirectContext3DHandleServerNativeWrapper { }
-  internal partial interface IDirectContext3DServerBase { }
+  internal partial interface IDirectContext3DServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IDirectContext3DServerNativeWrapper { }
   internal partial class IndexBufferProxy { }
-  internal partial class IndexLineProxy { }
-  internal partial class IndexPointProxy { }
+  internal partial class IndexLineProxy : global::Autodesk.Revit.Proxy.DB.DirectContext3D.IndexPrimitiveProxy { }
+  internal partial class IndexPointProxy : global::Autodesk.Revit.Proxy.DB.DirectContext3D.IndexPrimitiveProxy { }
   internal partial class IndexPrimitiveProxy { }
   internal partial class IndexStreamLineProxy { }
   internal partial class IndexStreamPointProxy { }
   internal partial class IndexStreamProxy { }
   internal partial class IndexStreamTriangleProxy { }
-  internal partial class IndexTriangleProxy { }
+  internal partial class IndexTriangleProxy : global::Autodesk.Revit.Proxy.DB.DirectContext3D.IndexPrimitiveProxy { }
   internal static partial class NamespaceMarker { }
   internal partial class VertexBufferProxy { }
   internal partial class VertexFormatProxy { }
-  internal partial class VertexPositionColoredProxy { }
-  internal partial class VertexPositionNormalColoredProxy { }
-  internal partial class VertexPositionNormalProxy { }
-  internal partial class VertexPositionProxy { }
+  internal partial class VertexPositionColoredProxy : global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexProxy { }
+  internal partial class VertexPositionNormalColoredProxy : global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexProxy { }
+  internal partial class VertexPositionNormalProxy : global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexProxy { }
+  internal partial class VertexPositionProxy : global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexProxy { }
   internal partial class VertexProxy { }
-  internal partial class VertexStreamPositionColoredProxy { }
-  internal partial class VertexStreamPositionNormalColoredProxy { }
-  internal partial class VertexStreamPositionNormalProxy { }
-  internal partial class VertexStreamPositionProxy { }
+  internal partial class VertexStreamPositionColoredProxy : global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexStreamProxy { }
+  internal partial class VertexStreamPositionNormalColoredProxy : global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexStreamProxy { }
+  internal partial class VertexStreamPositionNormalProxy : global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexStreamProxy { }
+  internal partial class VertexStreamPositionProxy : global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexStreamProxy { }
   internal partial class VertexStreamProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Electrical {
   internal partial class AnalyticalDemandLoadCalculationDetailsDataProxy { }
-  internal partial class AnalyticalEquipmentLoadDataProxy { }
+  internal partial class AnalyticalEquipmentLoadDataProxy : global::Autodesk.Revit.Proxy.DB.AnalyticalDistributionNodePropertyDataProxy { }
   internal partial class AnalyticalLoadClassificationDataProxy { }
   internal partial class AnalyticalPowerSourceDataProxy { }
   internal partial class AnalyticalTransferSwitchDataProxy { }
@@ -551,9 +551,9 @@ namespace Autodesk.Revit.Proxy.DB.Electrical {
   internal partial class ConduitSizesProxy { }
   internal partial class ElectricalAnalyticalLoadSetProxy { }
   internal partial class ElectricalAnalyticalNodeProxy { }
-  internal partial class ElectricalLoadAreaDataProxy { }
+  internal partial class ElectricalLoadAreaDataProxy : global::Autodesk.Revit.Proxy.SpatialElementDomainDataProxy { }
   internal partial class ElectricalPerPhaseDataProxy { }
-  internal partial interface IAnalyticalCurrentCalculationServerBase { }
+  internal partial interface IAnalyticalCurrentCalculationServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class InsulationMaterialProxy { }
   internal partial class TemperatureRatingProxy { }
 }
@@ -637,44 +637,44 @@ namespace Autodesk.Revit.Proxy.DB.ForgeDM {
   internal partial struct CloudProjectProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Geolocation {
-  internal partial class AdvancedGeolocationProxy { }
-  internal partial class BasicGeolocationProxy { }
-  internal partial class DerivedGeolocationDataProxy { }
-  internal partial class DerivedGeolocationProxy { }
-  internal partial class EngineeringGeolocationDataProxy { }
-  internal partial class EngineeringGeolocationProxy { }
+  internal partial class AdvancedGeolocationProxy : global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationBaseProxy { }
+  internal partial class BasicGeolocationProxy : global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationBaseProxy { }
+  internal partial class DerivedGeolocationDataProxy : global::Autodesk.Revit.Proxy.DB.Geolocation.Services.GeolocationDataProxy { }
+  internal partial class DerivedGeolocationProxy : global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationBaseProxy { }
+  internal partial class EngineeringGeolocationDataProxy : global::Autodesk.Revit.Proxy.DB.Geolocation.Services.GeolocationDataProxy { }
+  internal partial class EngineeringGeolocationProxy : global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationBaseProxy { }
   internal partial class GeographicalCoordinateProxy { }
   internal partial class GeolocationBaseProxy { }
   internal partial class GeolocationBoundingBoxProxy { }
   internal partial class GeolocationDefinitionProxy { }
-  internal partial class GeolocationErrorProxy { }
+  internal enum GeolocationErrorProxy { }
   internal partial class GeolocationJsonRecordProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Geolocation.Services {
-  internal partial class AdvancedGeolocationDataProxy { }
-  internal partial class BasicGeolocationDataProxy { }
-  internal partial class CreateGeolocationDataProxy { }
+  internal partial class AdvancedGeolocationDataProxy : global::Autodesk.Revit.Proxy.DB.Geolocation.Services.GeolocationDataProxy { }
+  internal partial class BasicGeolocationDataProxy : global::Autodesk.Revit.Proxy.DB.Geolocation.Services.GeolocationDataProxy { }
+  internal partial class CreateGeolocationDataProxy : global::Autodesk.Revit.Proxy.DB.Geolocation.Services.GeolocationDataProxy { }
   internal partial class GeolocationDataProxy { }
-  internal partial interface IGeolocationServerBase { }
-  internal partial class LoadGeolocationDataProxy { }
+  internal partial interface IGeolocationServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial class LoadGeolocationDataProxy : global::Autodesk.Revit.Proxy.DB.Geolocation.Services.GeolocationDataProxy { }
   internal partial class UnitConversionOptionsProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Infrastructure {
   internal partial class AlignmentServiceDataProxy { }
-  internal partial interface IAlignmentServerBase { }
+  internal partial interface IAlignmentServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
 }
 namespace Autodesk.Revit.Proxy.DB.Mechanical {
   internal partial class CYVEVIAAnalyticalSystemProxy { }
   internal partial class CYVEVIAHiddenLineSettingsProxy { }
   internal partial class DuctFittingAndAccessoryPressureDropDataProxy { }
   internal partial class DuctPressureDropDataProxy { }
-  internal partial class HVACZoneDataProxy { }
-  internal partial interface IDuctFittingAndAccessoryPressureDropServerBase { }
-  internal partial interface IDuctPressureDropServerBase { }
+  internal partial class HVACZoneDataProxy : global::Autodesk.Revit.Proxy.DB.Analysis.GenericZoneDomainDataProxy { }
+  internal partial interface IDuctFittingAndAccessoryPressureDropServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IDuctPressureDropServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class MechanicalEquipmentSetProxy { }
   internal partial class MechanicalEquipmentSetTypeProxy { }
   internal static partial class NamespaceMarker { }
-  internal partial class SystemZoneDataProxy { }
+  internal partial class SystemZoneDataProxy : global::Autodesk.Revit.Proxy.DB.Analysis.GenericZoneDomainDataProxy { }
   internal partial class SystemZoneElementTypeProxy { }
   internal partial class WaterLoopDataProxy { }
   internal partial class ZoneElementDomainDataProxy { }
@@ -714,26 +714,26 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
   internal partial class ExtElemChangeBeamSectionRegistryProxy { }
   internal partial class FabricWireItemProxy { }
   internal partial class FramingProfileServiceDataProxy { }
-  internal partial interface ICodeCheckingParameterServerBase { }
-  internal partial interface IConnectionTypeChangedServerBase { }
-  internal partial interface ICustomHandleBehaviorBase { }
+  internal partial interface ICodeCheckingParameterServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IConnectionTypeChangedServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface ICustomHandleBehaviorBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class ICustomHandleBehaviorNativeWrapper { }
-  internal partial interface IExtElemChangeBeamSectionBase { }
+  internal partial interface IExtElemChangeBeamSectionBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IExtElemChangeBeamSectionNativeWrapper { }
-  internal partial interface IFramingProfileServerBase { }
+  internal partial interface IFramingProfileServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IFramingProfileServerNativeWrapper { }
-  internal partial interface IModifyConnectionParametersServerBase { }
+  internal partial interface IModifyConnectionParametersServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IModifyConnectionParametersServerNativeWrapper { }
-  internal partial interface IRebarInterfaceBase { }
-  internal partial interface IRebarSpliceServerBase { }
+  internal partial interface IRebarInterfaceBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IRebarSpliceServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IRebarSpliceServerNativeWrapper { }
-  internal partial interface IRebarUpdateServerBase { }
+  internal partial interface IRebarUpdateServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IRebarUpdateServerNativeWrapper { }
-  internal partial interface ISteelConnectionsServerBase { }
+  internal partial interface ISteelConnectionsServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class ISteelConnectionsServerNativeWrapper { }
-  internal partial interface IStructuralConnectionsProviderBase { }
+  internal partial interface IStructuralConnectionsProviderBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IStructuralConnectionsProviderNativeWrapper { }
-  internal partial interface IStructuralSectionsServerBase { }
+  internal partial interface IStructuralSectionsServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class LineLoadTypeProxy { }
   internal partial class LoadComponentProxy { }
   internal partial class MemberForcesServiceDataProxy { }
@@ -755,7 +755,7 @@ namespace Autodesk.Revit.Proxy.DB.Structure {
   internal partial class RebarHandlePositionDataProxy { }
   internal partial class RebarHandlesDataProxy { }
   internal partial class RebarProxy { }
-  internal partial class RebarReinforcementDataProxy { }
+  internal partial class RebarReinforcementDataProxy : global::Autodesk.Revit.Proxy.DB.Structure.ReinforcementDataProxy { }
   internal partial class RebarShapeDrivenAccessorProxy { }
   internal partial class RebarShapeListeningDimensionProxy { }
   internal partial class RebarShapeTerminationsDataProxy { }
@@ -819,24 +819,24 @@ namespace Autodesk.Revit.Proxy.DB.Structure.StructuralSections {
 }
 namespace Autodesk.Revit.Proxy.DB.Visual {
   internal partial class AppearanceAssetEditScopeProxy { }
-  internal partial class AssetPropertyBooleanProxy { }
-  internal partial class AssetPropertyDistanceProxy { }
-  internal partial class AssetPropertyDoubleArray2dProxy { }
-  internal partial class AssetPropertyDoubleArray3dProxy { }
-  internal partial class AssetPropertyDoubleArray4dProxy { }
-  internal partial class AssetPropertyDoubleMatrix44Proxy { }
-  internal partial class AssetPropertyDoubleProxy { }
-  internal partial class AssetPropertyEnumProxy { }
-  internal partial class AssetPropertyFloatArrayProxy { }
-  internal partial class AssetPropertyFloatProxy { }
-  internal partial class AssetPropertyInt64Proxy { }
-  internal partial class AssetPropertyIntegerProxy { }
-  internal partial class AssetPropertyListProxy { }
+  internal partial class AssetPropertyBooleanProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyDistanceProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyDoubleArray2dProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyDoubleArray3dProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyDoubleArray4dProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyDoubleMatrix44Proxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyDoubleProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyEnumProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyFloatArrayProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyFloatProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyInt64Proxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyIntegerProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyListProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
   internal partial class AssetPropertyProxy { }
-  internal partial class AssetPropertyReferenceProxy { }
-  internal partial class AssetPropertyStringProxy { }
-  internal partial class AssetPropertyTimeProxy { }
-  internal partial class AssetPropertyUInt64Proxy { }
+  internal partial class AssetPropertyReferenceProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyStringProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyTimeProxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
+  internal partial class AssetPropertyUInt64Proxy : global::Autodesk.Revit.Proxy.DB.Visual.AssetPropertyProxy { }
   internal partial class AssetProxy { }
 }
 namespace Autodesk.Revit.Proxy.Exceptions {

@@ -2436,6 +2436,7 @@ internal partial struct HashSetBase {
   internal partial struct const_iterator { }
   internal partial struct iterator { }
 }
+internal partial class HE002454Result { }
 internal partial class HE007399Result { }
 internal partial struct hed { }
 internal partial struct HeldElement { }
@@ -5576,29 +5577,58 @@ namespace Autodesk.Revit.DB {
   internal partial class ExternalUtils { }
   internal partial class IAlignmentServerNativeWrapper { }
   internal partial class IAnalyticalCurrentCalculationServerNativeWrapper { }
+  internal partial interface IATFGeometrySerializationIdConverterBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IATFGeometrySerializationIdConverterNativeWrapper { }
+  internal partial interface IATFTranslationServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IATFTranslationServerNativeWrapper { }
+  internal partial interface IAXMImporterServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IAXMImporterServerNativeWrapper { }
+  internal partial interface IBackgroundProcessTaskCallbackDispatcherBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IBackgroundProcessTaskCallbackDispatcherNativeWrapper { }
+  internal partial interface IBackgroundProcessTaskExecutorBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IBackgroundProcessTaskExecutorNativeWrapper { }
+  internal partial interface IBackgroundProcessTaskServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IBackgroundProcessTaskServerNativeWrapper { }
   internal partial class ICloudExternalServerNativeWrapper { }
   internal partial class IConnectionTypeChangedServerNativeWrapper { }
+  internal partial interface IConnectorBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class ICustomFieldPropertiesServer { }
   internal partial class ICustomFieldServerNativeWrapper { }
+  internal partial interface IDuplicateTypeNamesHandlerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IElementComparerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IExportContextBaseBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IExportContextBaseNativeWrapper { }
+  internal partial interface IExternalServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IExternalServiceBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IFailuresPreprocessorBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IFailuresProcessorBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IFCAPIProductWrapperWeakPtr { }
+  internal partial interface IGetLocalPathForOpenCallbackBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IIFCConfigurationUpgradeServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IIFCConfigurationUpgradeServerNativeWrapper { }
   internal partial class IManagedBridgeCreator { }
+  internal partial interface IModelAccessValidationServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IModelAccessValidationServerNativeWrapper { }
+  internal partial interface IModelExportContextBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IModelExportContextNativeWrapper { }
+  internal partial interface IModelExportContextWithSolidBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IModelExportContextWithSolidNativeWrapper { }
+  internal partial interface IMultiServerServiceBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IMultiServerServiceDirectExecutionBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IMultiServerServiceDirectExecutionNativeWrapper { }
+  internal partial interface INavisworksExporterBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class InterfaceBridgeCreator { }
   internal partial class InterfaceManagedWrapperCreator { }
+  internal partial interface IOnLocalLinkSharedCoordinatesSavedCallbackBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IParamDefExternalButtonValueProviderBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IPDFParametersProviderBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IPDFParametersProviderNativeWrapper { }
+  internal partial interface IPerformanceAdviserRuleBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IPhotoRenderContextBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IPhotoRenderContextNativeWrapper { }
+  internal partial interface ISingleServerServiceBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class ISiteInsertServerNativeWrapper { }
+  internal partial interface IUpdaterBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class MapOfManagedWrapperCreators { }
   internal partial class NativeCcwPointer { }
   internal partial class NativeObjectHandle { }
@@ -5614,12 +5644,17 @@ namespace Autodesk.Revit.DB.Exceptions.ExceptionManager {
   internal static partial class NamespaceMarker { }
 }
 namespace Autodesk.Revit.DB.ExternalService {
+  internal partial interface IExternalDataBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class ILoadGeolocationServerNativeWrapper { }
 }
 namespace Autodesk.Revit.DB.GeneratedApiTypes {
   internal static partial class NamespaceMarker { }
 }
+namespace Autodesk.Revit.DB.Geolocation {
+  internal partial interface ILoadGeolocationServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+}
 namespace Autodesk.Revit.DB.Geolocation.Services {
+  internal partial interface ICreateGeolocationServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class ICreateGeolocationServerNativeWrapper { }
   internal partial class IGeolocationServerNativeWrapper { }
 }
@@ -5632,7 +5667,9 @@ namespace Autodesk.Revit.DB.PointClouds {
   internal partial class IPointSetIteratorBridgeCreator { }
 }
 namespace Autodesk.Revit.DB.Structure {
+  internal partial interface IAnalyticalAutomationCallbackBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IAnalyticalAutomationCallbackNativeWrapper { }
+  internal partial interface IMemberForcesServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IMemberForcesServerNativeWrapper { }
 }
 namespace Autodesk.Revit.DB.Structure.Analytical {

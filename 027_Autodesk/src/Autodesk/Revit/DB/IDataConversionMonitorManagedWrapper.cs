@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
         public virtual Autodesk.Revit.Proxy.DB.DataExchangeMessageVerbosityProxy GetVerbosity() { 
           Autodesk.Revit.Proxy.DB.DataExchangeMessageVerbosityProxy ret = default(Autodesk.Revit.Proxy.DB.DataExchangeMessageVerbosityProxy); 
           // The call is forwarded unchanged. A null wrapped instance throws here as well.
-          ret = (m_managedInstance as Autodesk.Revit.DB.IDataConversionMonitor).GetVerbosity(); 
+          ret = (global::Autodesk.Revit.Proxy.DB.DataExchangeMessageVerbosityProxy)((m_managedInstance as Autodesk.Revit.DB.IDataConversionMonitor).GetVerbosity()); 
           GC.KeepAlive(this); 
           return ret;
       }

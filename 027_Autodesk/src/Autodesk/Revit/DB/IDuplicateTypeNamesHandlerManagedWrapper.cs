@@ -31,7 +31,7 @@ namespace Autodesk.Revit.DB
 			DuplicateTypeAction result = managedInstance.OnDuplicateTypeNamesFound(args3);
 			// Keeps the wrapper alive until the managed callback has returned.
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.DuplicateTypeActionProxy)(result);
 		}
 
 		internal IDuplicateTypeNamesHandler getManagedIDuplicateTypeNamesHandler()

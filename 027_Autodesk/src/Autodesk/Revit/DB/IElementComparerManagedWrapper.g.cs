@@ -64,7 +64,7 @@ internal class IElementComparerManagedWrapper : IElementComparerBase
     MarshalingHelpers.fillManagedInstance( second,  ref secondUnwrapped);
     returnValue = m_managedInstance.Compare( firstUnwrapped, secondUnwrapped);
     GC.KeepAlive(this);
-    return returnValue;
+    return (global::Autodesk.Revit.Proxy.DB.ElementComparisonResultProxy)(returnValue);
   }
 
   internal IElementComparer getManagedIElementComparer()

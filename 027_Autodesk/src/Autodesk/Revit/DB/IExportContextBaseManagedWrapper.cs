@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB
 			CurveNode node3 = node2;
 			RenderNodeAction result = obj.OnCurve(node3);
 			System.GC.KeepAlive(this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		public virtual RenderNodeActionProxy OnPolyline(PolylineNodeProxy node)
@@ -34,7 +34,7 @@ namespace Autodesk.Revit.DB
 			PolylineNode node3 = node2;
 			RenderNodeAction result = obj.OnPolyline(node3);
 			System.GC.KeepAlive(this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		/// <summary>

@@ -71,7 +71,7 @@ namespace Autodesk.Revit.DB
 			ViewNode node3 = node2;
 			RenderNodeAction result = managedInstance.OnViewBegin(node3);
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		/// <summary>
@@ -97,7 +97,7 @@ namespace Autodesk.Revit.DB
 			ElementId elementId3 = elementId2;
 			RenderNodeAction result = managedInstance.OnElementBegin(elementId3);
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		public virtual void OnElementEnd(ElementIdProxy elementId)
@@ -116,7 +116,7 @@ namespace Autodesk.Revit.DB
 			InstanceNode node3 = node2;
 			RenderNodeAction result = managedInstance.OnInstanceBegin(node3);
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		/// <summary>
@@ -139,7 +139,7 @@ namespace Autodesk.Revit.DB
 			LinkNode node3 = node2;
 			RenderNodeAction result = managedInstance.OnLinkBegin(node3);
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		public virtual void OnLinkEnd(LinkNodeProxy node)
@@ -158,7 +158,7 @@ namespace Autodesk.Revit.DB
 			FaceNode node3 = node2;
 			RenderNodeAction result = managedInstance.OnFaceBegin(node3);
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		public virtual void OnFaceEnd(FaceNodeProxy node)

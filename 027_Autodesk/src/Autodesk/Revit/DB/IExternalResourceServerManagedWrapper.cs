@@ -78,7 +78,7 @@ namespace Autodesk.Revit.DB {
 			Module1.bwfc(reference, ref managed0);
 			result = (m_managedInstance as IExternalResourceServer).GetResourceVersionStatus(managed0);
 			System.GC.KeepAlive(this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.ResourceVersionStatusProxy)(result);
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

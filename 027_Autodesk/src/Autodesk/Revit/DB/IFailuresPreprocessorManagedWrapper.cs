@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB
       // Any exception from the user callback propagates straight back to the native caller.
       FailureProcessingResult processingResult = this.m_managedInstance.PreprocessFailures(accessor);
       GC.KeepAlive((object) this);
-      return processingResult;
+      return (global::Autodesk.Revit.Proxy.DB.FailureProcessingResultProxy)(processingResult);
     }
 
     internal IFailuresPreprocessor getManagedIFailuresPreprocessor() => this.m_managedInstance;

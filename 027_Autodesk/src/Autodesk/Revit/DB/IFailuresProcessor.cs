@@ -35,7 +35,7 @@ namespace Autodesk.Revit.DB
 			FailureProcessingResult result = m_managedInstance.ProcessFailures(FailuresAccessor0);
 			// Keeps this wrapper alive until the managed call has returned.
 			GC.KeepAlive(this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.FailureProcessingResultProxy)(result);
         }
 
         /// <summary>

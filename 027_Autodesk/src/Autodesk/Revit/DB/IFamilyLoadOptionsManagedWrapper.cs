@@ -61,7 +61,7 @@ namespace Autodesk.Revit.DB
 
       // Out values are taken from the add-in as returned and are not validated.
       webmilRetVal = m_managedInstance.OnSharedFamilyFound(webmilParam0, familyInUse, out webmilParam2, out tmpRef_webmilParam3);
-      source = webmilParam2;
+      source = (global::Autodesk.Revit.Proxy.DB.FamilySourceProxy)(webmilParam2);
       overwriteParameterValues = tmpRef_webmilParam3;
       System.GC.KeepAlive(this);
       return webmilRetVal;

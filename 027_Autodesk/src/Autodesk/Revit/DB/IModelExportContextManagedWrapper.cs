@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB
 			PointNode node3 = node2;
 			RenderNodeAction result = obj.OnPoint(node3);
 			System.GC.KeepAlive(this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		internal IModelExportContext getManagedIModelExportContext()

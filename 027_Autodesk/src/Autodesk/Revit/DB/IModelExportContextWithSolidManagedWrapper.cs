@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
 			SolidNode node3 = node2;
 			RenderNodeAction result = obj.OnSolidBegin(node3);
 			System.GC.KeepAlive(this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		/// <summary>

@@ -108,7 +108,7 @@ namespace Autodesk.Revit.DB
 			// Any exception thrown by the add-in callback propagates to the native caller.
 			OpenConflictResult result = m_managedInstance.OnOpenConflict(scenario);
 			System.GC.KeepAlive(this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.OpenConflictResultProxy)(result);
 		}
 
 		internal IOpenFromCloudCallback getManagedIOpenFromCloudCallback()

@@ -89,7 +89,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services
 
       System.GC.KeepAlive(this);
 
-      return csharpResult;
+      return (global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationErrorProxy)(csharpResult);
     }
     
     public virtual GeolocationErrorProxy CreateBasicGeolocation(BasicGeolocationDataProxy createGeolocationeData) {
@@ -101,7 +101,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services
 
       System.GC.KeepAlive(this);
 
-      return csharpResult;
+      return (global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationErrorProxy)(csharpResult);
     }
     
     public virtual GeolocationErrorProxy CreateDerivedGeolocation(DerivedGeolocationDataProxy createGeolocationeData) {
@@ -113,7 +113,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services
 
       System.GC.KeepAlive(this);
 
-      return csharpResult;
+      return (global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationErrorProxy)(csharpResult);
     }
     
     public virtual GeolocationErrorProxy CreateEngineeringGeolocation(EngineeringGeolocationDataProxy createGeolocationeData) {
@@ -125,7 +125,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services
 
       System.GC.KeepAlive(this);
 
-      return csharpResult;
+      return (global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationErrorProxy)(csharpResult);
     }
     
     internal ICreateGeolocationServer getManagedICreateGeolocationServer() {

@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services {
         GeolocationError ret_val = m_wraped_managedInstance.LoadDerivedGeolocation( m_wraped_loadGeolocationeData);
         // Keeps this wrapper reachable until the add-in call has returned.
         GC.KeepAlive ( this );
-        return ret_val;
+        return (global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationErrorProxy)(ret_val);
       }
     }
 
@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services {
         m_wraped_loadGeolocationData = ManagedTypesHelper.getManagedOf(loadGeolocationData);
         GeolocationError ret_val = m_wraped_managedInstance.LoadGeolocation( m_wraped_loadGeolocationData);
         GC.KeepAlive ( this );
-        return ret_val;
+        return (global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationErrorProxy)(ret_val);
       }
     }
 
