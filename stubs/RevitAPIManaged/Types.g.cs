@@ -49,7 +49,6 @@ namespace Autodesk.Revit.DB {
   public partial class BoundarySegmentArray { }
   public partial class BoundingBoxXYZ { }
   public enum BuiltInCategory { }
-  public partial class CleanUpUnmanagedResources { }
   public partial class CompoundStructure { }
   public partial class Connector { }
   public partial class ConnectorElement { }

@@ -7,3 +7,31 @@ internal enum ManagedToNativeOption
     NullAllowed,
     NullForbidden
 }
+
+/// <summary>
+/// Runs a clean-up delegate when disposed unless <see cref="Commit"/> was called first: it frees
+/// a native allocation when the code that takes ownership of it throws.
+/// </summary>
+internal sealed class CleanUpUnmanagedResources : System.IDisposable
+{
+    internal delegate void MemoryGuard();
+
+    private MemoryGuard m_cleanUp;
+
+    internal CleanUpUnmanagedResources(MemoryGuard cleanUp)
+    {
+        m_cleanUp = cleanUp;
+    }
+
+    internal void Commit()
+    {
+        m_cleanUp = null;
+    }
+
+    public void Dispose()
+    {
+        MemoryGuard cleanUp = m_cleanUp;
+        m_cleanUp = null;
+        cleanUp?.Invoke();
+    }
+}

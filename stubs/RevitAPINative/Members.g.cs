@@ -8,7 +8,6 @@ namespace Autodesk.Revit.DB.Analysis { partial class GenericZoneDomainData {
 namespace Autodesk.Revit.DB { partial class FilterElement { 
 }}
 namespace Autodesk.Revit.DB { partial interface IViewSheetSet { 
-  internal IViewSheetSet() { }
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class ZoneElementDomainData { 
 }}
@@ -250,9 +249,6 @@ namespace Autodesk.Revit.Collections { partial class StringStringMapIteratorReve
   internal bool hasIterator() => throw new NotSupportedException();
   internal unsafe void m_createIterator(object p0, global::std.heo* p1) => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit { partial class Color { 
-  internal void Dispose(bool p0) => throw new NotSupportedException();
-}}
 namespace Autodesk.Revit.Creation { partial class ItemFactoryBase { 
   internal ItemFactoryBase(global::Autodesk.Revit.Creation.Document p0) { }
 }}
@@ -432,7 +428,7 @@ namespace Autodesk.Revit.DB { partial class APIObject {
   internal unsafe void delete(global::std70.CurveByPointsIterator* p0) => throw new NotSupportedException();
   internal unsafe void delete(global::CitySetContainer* p0) => throw new NotSupportedException();
   internal void destroyCitySet(ulong p0) => throw new NotSupportedException();
-  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
+  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
   internal void freeCitySet(long p0, uint p1) => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.FamilyParameterSet generateAPIFamilyFamilyParameters() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.FamilyTypeSet generateAPIFamilyTypes() => throw new NotSupportedException();
@@ -501,9 +497,6 @@ namespace Autodesk.Revit.DB.Architecture { partial class GutterTypeSetIteratorRe
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB.Architecture { partial interface IWallPlacementPostProcessingServer { 
-  bool IsEnabled(global::Autodesk.Revit.DB.WallType p0, global::Autodesk.Revit.Proxy.DB.Architecture.WallPlacementPostProcessingEditorTypeProxy p1);
-}}
 namespace Autodesk.Revit.DB.Architecture { partial class IWallPlacementPostProcessingServerManagedWrapper { 
   internal object m_managedInstance;
 }}
@@ -517,7 +510,6 @@ namespace Autodesk.Revit.DB.Architecture { partial class IWallPlacementPostProce
   public bool IsChecked() => throw new NotSupportedException();
   public bool IsEnabled(global::Autodesk.Revit.DB.WallType p0, global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingEditorType p1) => throw new NotSupportedException();
   
-  bool global::Autodesk.Revit.DB.Architecture.IWallPlacementPostProcessingServer.IsEnabled(global::Autodesk.Revit.DB.WallType p0, global::Autodesk.Revit.Proxy.DB.Architecture.WallPlacementPostProcessingEditorTypeProxy p1) => throw new NotSupportedException();
   public void Process(global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingServiceData p0) => throw new NotSupportedException();
   
   public void ToggleCmd() => throw new NotSupportedException();
@@ -812,10 +804,6 @@ namespace Autodesk.Revit.DB { partial class CitySetIteratorReverse {
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB { partial class CleanUpUnmanagedResources { 
-  internal CleanUpUnmanagedResources(global::CleanUpUnmanagedResources.MemoryGuard p0) { }
-  internal void Commit() => throw new NotSupportedException();
-}}
 namespace Autodesk.Revit.DB { partial class ColorFillLegend { 
   internal object getProxy() => throw new NotSupportedException();
 }}
@@ -1074,7 +1062,6 @@ namespace Autodesk.Revit.DB { partial class DaylightPortalNode {
 namespace Autodesk.Revit.DB { partial class DefaultOpenFromCloudCallback { 
   public global::Autodesk.Revit.DB.OpenConflictResult OnOpenConflict(global::Autodesk.Revit.DB.OpenConflictScenario p0) => throw new NotSupportedException();
   
-  global::Autodesk.Revit.DB.OpenConflictResult global::Autodesk.Revit.DB.IOpenFromCloudCallback.OnOpenConflict(global::Autodesk.Revit.Proxy.DB.OpenConflictScenarioProxy p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Definition { 
   internal static int UnitType;
@@ -1192,13 +1179,9 @@ namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DHand
   
   public void RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.DB.DisplayStyle p1) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer.RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.Proxy.DB.DisplayStyleProxy p1) => throw new NotSupportedException();
   public bool UseInTransparentPass(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
   
   public bool UsesHandles() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB.DirectContext3D { partial interface IDirectContext3DServer { 
-  void RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.Proxy.DB.DisplayStyleProxy p1);
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DServerManagedWrapper { 
   internal IDirectContext3DServerManagedWrapper(global::Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer p0) { }
@@ -1221,7 +1204,6 @@ namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DServ
   internal IDirectContext3DServerProxy() { }
   public void RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.DB.DisplayStyle p1) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer.RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.Proxy.DB.DisplayStyleProxy p1) => throw new NotSupportedException();
   public bool UseInTransparentPass(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
   
   public bool UsesHandles() => throw new NotSupportedException();
@@ -1311,7 +1293,6 @@ namespace Autodesk.Revit.DB { partial class EdgeArrayArray {
   internal int Size;
 }}
 namespace Autodesk.Revit.DB { partial class EdgeArrayArrayIterator { 
-  internal void Dispose(bool p0) => throw new NotSupportedException();
   internal EdgeArrayArrayIterator(global::Autodesk.Revit.DB.EdgeArrayArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -1326,7 +1307,6 @@ namespace Autodesk.Revit.DB { partial class EdgeArrayArrayIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class EdgeArrayIterator { 
-  internal void Dispose(bool p0) => throw new NotSupportedException();
   internal EdgeArrayIterator(global::Autodesk.Revit.DB.EdgeArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -2192,7 +2172,7 @@ namespace Autodesk.Revit.DB { partial class ExternalResourceLoadContent {
   internal unsafe ExternalResourceLoadContent(global::ExternalResourceLoadContent* p0) { }
   internal unsafe ExternalResourceLoadContent(global::LinkLoadContent* p0) { }
   internal ExternalResourceLoadContent() { }
-  internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
+  internal void ReleaseUnmanagedResources(bool disposing) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExternalResourceReference { 
   internal int getProxy() => throw new NotSupportedException();
@@ -2203,10 +2183,10 @@ namespace Autodesk.Revit.DB { partial class ExternalResourceServerExtensions {
 namespace Autodesk.Revit.DB.ExternalService { partial class ExternalService { 
   internal unsafe ExternalService(global::ExternalService* p0, bool p1) { }
   internal unsafe ExternalService(global::ExternalService* p0) { }
-  internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
+  internal void ReleaseUnmanagedResources(bool disposing) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IExternalDataProxy { 
-  internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
+  internal void ReleaseUnmanagedResources(bool disposing) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IExternalServerManagedWrapper { 
   internal void ConvertToProxy(global::Autodesk.Revit.DB.ExternalService.ExternalServiceId p0, ref object p1) => throw new NotSupportedException();
@@ -2262,7 +2242,7 @@ namespace Autodesk.Revit.DB.ExternalService { partial interface IExternalService
   string GetVendorId();
   bool IsValidServer(global::Autodesk.Revit.DB.ExternalService.IExternalServer p0);
   void OnServersChanged(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ExternalService.ServerChangeCause p1, global::System.Collections.Generic.IList<global::System.Guid> p2);
-  global::Autodesk.Revit.DB.ExternalService.DisparityResponse OnServersDisparity(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::System.Guid> p1);
+  dynamic OnServersDisparity(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::System.Guid> p1);
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IExternalServiceManagedWrapper { 
   internal void ConvertDocumentProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
@@ -2286,7 +2266,7 @@ namespace Autodesk.Revit.DB.ExternalService { partial class IExternalServiceProx
   public bool IsValidServer(global::Autodesk.Revit.DB.ExternalService.IExternalServer p0) => throw new NotSupportedException();
   public void OnServersChanged(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ExternalService.ServerChangeCause p1, global::System.Collections.Generic.IList<global::System.Guid> p2) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.ExternalService.DisparityResponse OnServersDisparity(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::System.Guid> p1) => throw new NotSupportedException();
-  internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
+  internal void ReleaseUnmanagedResources(bool disposing) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IMultiServerServiceDirectExecutionManagedWrapper { 
   internal IMultiServerServiceDirectExecutionManagedWrapper(global::Autodesk.Revit.DB.ExternalService.IMultiServerServiceDirectExecution p0) { }
@@ -2490,7 +2470,6 @@ namespace Autodesk.Revit.DB { partial class FilterableValueProvider {
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FilterDoubleRule { 
-  public void Dispose() => throw new NotSupportedException();
   internal unsafe FilterDoubleRule(global::FilterDoubleRule* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class FilteredElementCollector { 
@@ -2533,31 +2512,12 @@ namespace Autodesk.Revit.DB { partial class FilterGlobalParameterAssociationRule
 namespace Autodesk.Revit.DB { partial class FilterIntegerRule { 
   internal unsafe FilterIntegerRule(global::FilterIntegerRule* p0, bool p1) { }
 }}
-namespace Autodesk.Revit.DB { partial class FilterInverseRule { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterNumericEquals { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterNumericGreater { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterNumericGreaterOrEqual { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterNumericLess { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterNumericLessOrEqual { 
-  public void Dispose() => throw new NotSupportedException();
-}}
 namespace Autodesk.Revit.DB { partial class FilterNumericRuleEvaluator { 
   internal unsafe FilterNumericRuleEvaluator(global::FilterNumericRuleEvaluator* p0, bool p1) { }
   internal unsafe FilterNumericRuleEvaluator(global::FilterNumericRuleEvaluator* p0) { }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FilterNumericValueRule { 
-  public void Dispose() => throw new NotSupportedException();
   internal unsafe FilterNumericValueRule(global::FilterNumericValueRule* p0, bool p1) { }
   internal FilterNumericValueRule() { }
 }}
@@ -2569,32 +2529,7 @@ namespace Autodesk.Revit.DB { partial class FilterRule {
   internal FilterRule(object p0) { }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB { partial class FilterStringBeginsWith { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterStringContains { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterStringEndsWith { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterStringEquals { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterStringGreater { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterStringGreaterOrEqual { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterStringLess { 
-  public void Dispose() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilterStringLessOrEqual { 
-  public void Dispose() => throw new NotSupportedException();
-}}
 namespace Autodesk.Revit.DB { partial class FilterStringRule { 
-  public void Dispose() => throw new NotSupportedException();
   internal unsafe FilterStringRule(global::FilterStringRule* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class FilterStringRuleEvaluator { 
@@ -2603,7 +2538,6 @@ namespace Autodesk.Revit.DB { partial class FilterStringRuleEvaluator {
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FilterValueRule { 
-  public void Dispose() => throw new NotSupportedException();
   internal FilterValueRule() { }
 }}
 namespace Autodesk.Revit.DB { partial class Floor { 
@@ -2762,7 +2696,6 @@ namespace Autodesk.Revit.DB { partial class GeometryObjectArray {
   internal int Size;
 }}
 namespace Autodesk.Revit.DB { partial class GeometryObjectArrayIterator { 
-  internal void Dispose(bool p0) => throw new NotSupportedException();
   internal GeometryObjectArrayIterator(global::Autodesk.Revit.DB.GeometryObjectArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -2995,14 +2928,10 @@ namespace Autodesk.Revit.DB { partial class ICustomFieldServerProxy {
   public string ValidateCustomFieldProperties(global::Autodesk.Revit.DB.ICustomFieldProperties p0, global::Autodesk.Revit.DB.ScheduleField p1) => throw new NotSupportedException();
   
 }}
-namespace Autodesk.Revit.DB { partial interface IDataConversionMonitor { 
-  bool ProcessMessage(global::Autodesk.Revit.Proxy.DB.DataExchangeMessageIdProxy p0, global::Autodesk.Revit.Proxy.DB.DataExchangeMessageSeverityProxy p1, global::System.Collections.Generic.IList<string> p2);
-}}
 namespace Autodesk.Revit.DB { partial class IDataConversionMonitorProxy { 
   
   public bool ProcessMessage(global::Autodesk.Revit.DB.DataExchangeMessageId p0, global::Autodesk.Revit.DB.DataExchangeMessageSeverity p1, global::System.Collections.Generic.IList<string> p2) => throw new NotSupportedException();
   
-  bool global::Autodesk.Revit.DB.IDataConversionMonitor.ProcessMessage(global::Autodesk.Revit.Proxy.DB.DataExchangeMessageIdProxy p0, global::Autodesk.Revit.Proxy.DB.DataExchangeMessageSeverityProxy p1, global::System.Collections.Generic.IList<string> p2) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial interface IDuplicateTypeNamesHandler { 
   global::Autodesk.Revit.DB.DuplicateTypeAction OnDuplicateTypeNamesFound(global::Autodesk.Revit.DB.DuplicateTypeNamesHandlerArgs p0);
@@ -3275,14 +3204,10 @@ namespace Autodesk.Revit.DB { partial class IFailuresProcessor {
   internal global::Autodesk.Revit.DB.FailureProcessingResult ProcessFailures(global::Autodesk.Revit.DB.FailuresAccessor p0) => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB { partial class IFailuresProcessorProxy { 
-  internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
-}}
 namespace Autodesk.Revit.DB { partial class IFamilyLoadOptionsProxy { 
   public bool OnFamilyFound(bool p0, ref bool p1) => throw new NotSupportedException();
   public bool OnSharedFamilyFound(global::Autodesk.Revit.DB.Family p0, bool p1, ref global::Autodesk.Revit.FamilySource p2, ref bool p3) => throw new NotSupportedException();
   
-  public bool OnSharedFamilyFound( p0, bool p1, ref global::Autodesk.Revit.FamilySource p2, ref bool p3) => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class ExporterIFC { 
@@ -3343,7 +3268,7 @@ namespace Autodesk.Revit.DB.IFC { partial class IFCSpaceBoundary {
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class IFCStairRampContainerInfo { 
-  internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
+  internal void ReleaseUnmanagedResources(bool managed) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class IFCTransformSetter { 
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
@@ -3642,7 +3567,6 @@ namespace Autodesk.Revit.DB { partial class InstanceArray {
   internal int Size;
 }}
 namespace Autodesk.Revit.DB { partial class InstanceArrayIterator { 
-  internal void Dispose(bool p0) => throw new NotSupportedException();
   internal InstanceArrayIterator(global::Autodesk.Revit.DB.InstanceArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -3698,13 +3622,9 @@ namespace Autodesk.Revit.DB { partial class IOnLocalLinkSharedCoordinatesSavedCa
   public void OnLocalLinkSharedCoordinatesSaved(global::Autodesk.Revit.DB.ExternalResourceReference p0) => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB { partial interface IOpenFromCloudCallback { 
-  global::Autodesk.Revit.DB.OpenConflictResult OnOpenConflict(global::Autodesk.Revit.Proxy.DB.OpenConflictScenarioProxy p0);
-}}
 namespace Autodesk.Revit.DB { partial class IOpenFromCloudCallbackProxy { 
   public global::Autodesk.Revit.DB.OpenConflictResult OnOpenConflict(global::Autodesk.Revit.DB.OpenConflictScenario p0) => throw new NotSupportedException();
   
-  global::Autodesk.Revit.DB.OpenConflictResult global::Autodesk.Revit.DB.IOpenFromCloudCallback.OnOpenConflict(global::Autodesk.Revit.Proxy.DB.OpenConflictScenarioProxy p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IParamDefExternalButtonValueProviderProxy { 
   public string GetParameterName(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
@@ -3782,19 +3702,19 @@ namespace Autodesk.Revit.DB { partial class ITransientElementMakerProxy {
 namespace Autodesk.Revit.DB { partial interface IUpdater { 
   void Execute(global::Autodesk.Revit.DB.UpdaterData p0);
   void Execute(object p0);
-  int GetAdditionalInformation();
-  int GetChangePriority();
+  string GetAdditionalInformation();
+  global::Autodesk.Revit.Proxy.DB.ChangePriorityProxy GetChangePriority();
   global::Autodesk.Revit.DB.UpdaterId GetUpdaterId();
-  int GetUpdaterName();
+  string GetUpdaterName();
 }}
 namespace Autodesk.Revit.DB { partial class IUpdaterProxy { 
   public void Execute(global::Autodesk.Revit.DB.UpdaterData p0) => throw new NotSupportedException();
   
   void global::Autodesk.Revit.DB.IUpdater.Execute(object p0) => throw new NotSupportedException();
-  public int GetAdditionalInformation() => throw new NotSupportedException();
-  public int GetChangePriority() => throw new NotSupportedException();
+  
+  
   public global::Autodesk.Revit.DB.UpdaterId GetUpdaterId() => throw new NotSupportedException();
-  public int GetUpdaterName() => throw new NotSupportedException();
+  
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class KeyBasedTreeEntries { 
@@ -4139,7 +4059,6 @@ namespace Autodesk.Revit.DB.Mechanical { partial class MechanicalSystemType {
   internal unsafe MechanicalSystemType(global::RbsHvacSystemType* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class SpaceSetIterator { 
-  internal void Dispose(bool p0) => throw new NotSupportedException();
   internal SpaceSetIterator(global::Autodesk.Revit.DB.Mechanical.SpaceSet p0) { }
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class SpaceSetIteratorForward { 
@@ -4389,7 +4308,6 @@ namespace Autodesk.Revit.DB { partial class Phase {
   internal unsafe global::ProjectPhase* getPhase() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class PhaseArrayIterator { 
-  internal void Dispose(bool p0) => throw new NotSupportedException();
   public bool MoveNext() => throw new NotSupportedException();
   internal PhaseArrayIterator(global::Autodesk.Revit.DB.PhaseArray p0) { }
 }}
@@ -4424,7 +4342,6 @@ namespace Autodesk.Revit.DB { partial class Plane {
   internal unsafe Plane(global::Plane* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class PlanTopologySetIterator { 
-  internal void Dispose(bool p0) => throw new NotSupportedException();
   internal PlanTopologySetIterator(global::Autodesk.Revit.DB.PlanTopologySet p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class PlanTopologySetIteratorForward { 
@@ -4597,7 +4514,7 @@ namespace Autodesk.Revit.DB.PointClouds { partial class IPointCloudAccess {
   internal int CreatePointSetIterator(object p0, double p1, object p2) => throw new NotSupportedException();
   internal int CreatePointSetIterator(object p0, object p1) => throw new NotSupportedException();
   internal void Free() => throw new NotSupportedException();
-  internal int GetColorEncoding() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy GetColorEncoding() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.Outline GetExtent() => throw new NotSupportedException();
   internal string GetName() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.XYZ GetOffset() => throw new NotSupportedException();
@@ -5152,13 +5069,9 @@ namespace Autodesk.Revit.DB.Structure { partial class IConnectionTypeChangedServ
   
   public string GetVendorId() => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB.Structure { partial interface ICustomHandleBehavior { 
-  void DragHandle(global::Autodesk.Revit.DB.Structure.Rebar p0, global::Transform p1);
-}}
 namespace Autodesk.Revit.DB.Structure { partial class ICustomHandleBehaviorProxy { 
   
   public void DragHandle(global::Autodesk.Revit.DB.Structure.Rebar p0, global::Autodesk.Revit.DB.Transform p1) => throw new NotSupportedException();
-  void global::Autodesk.Revit.DB.Structure.ICustomHandleBehavior.DragHandle(global::Autodesk.Revit.DB.Structure.Rebar p0, global::Transform p1) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.XYZ GetPositiveDirectionForTargetRebarEdge(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1, int p2) => throw new NotSupportedException();
   public bool HandleAllowsConstraintToCustomTarget() => throw new NotSupportedException();
   public bool HandleAllowsConstraintToHostEdge() => throw new NotSupportedException();
@@ -5361,7 +5274,6 @@ namespace Autodesk.Revit.DB.Structure { partial class LoadCaseSetIteratorReverse
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class LoadCombinationArrayIterator { 
-  internal void Dispose(bool p0) => throw new NotSupportedException();
   internal LoadCombinationArrayIterator(global::Autodesk.Revit.DB.Structure.LoadCombinationArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -5947,7 +5859,6 @@ namespace Autodesk.Revit.DB { partial class ValueAtPointBase {
   internal unsafe ValueAtPointBase(global::ValueAtPointBase* p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class VertexIndexPairArrayIterator { 
-  internal void Dispose(bool p0) => throw new NotSupportedException();
   public bool MoveNext() => throw new NotSupportedException();
   internal VertexIndexPairArrayIterator(global::Autodesk.Revit.DB.VertexIndexPairArray p0) { }
 }}
@@ -6018,7 +5929,6 @@ namespace Autodesk.Revit.DB { partial class ViewSheet {
   internal unsafe ViewSheet(global::DBViewDrafting* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class ViewSheetSetsIterator { 
-  internal void Dispose(bool p0) => throw new NotSupportedException();
   internal ViewSheetSetsIterator(global::Autodesk.Revit.DB.ViewSheetSets p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class ViewSheetSetsIteratorForward { 
@@ -6191,14 +6101,12 @@ namespace Autodesk.Revit.Elements { partial class DividedSurface {
 }}
 namespace Autodesk.Revit.Elements { partial class Fascia { 
   public override void AddSegment(global::Autodesk.Revit.DB.Reference p0) => throw new NotSupportedException();
-  public override void AddSegment( p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial struct GridNode { 
   internal unsafe void setGridNode(global::GridNode* p0, int p1, int p2) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class Gutter { 
   public override void AddSegment(global::Autodesk.Revit.DB.Reference p0) => throw new NotSupportedException();
-  public override void AddSegment( p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class HostedSweep { 
   public virtual void AddSegment(global::Autodesk.Revit.DB.p0 ) => throw new NotSupportedException();
@@ -6242,7 +6150,6 @@ namespace Autodesk.Revit.Elements { partial class ReferencePointArrayIteratorRev
 }}
 namespace Autodesk.Revit.Elements { partial class SlabEdge { 
   public override void AddSegment(global::Autodesk.Revit.DB.Reference p0) => throw new NotSupportedException();
-  public override void AddSegment( p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class SpotDimension { 
   internal unsafe global::AObject* getElement() => throw new NotSupportedException();
@@ -6522,7 +6429,7 @@ namespace Autodesk.Revit.Proxy.DB { partial class ATFBaseExportOptionsProxy {
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class AutodeskAssistantOptionsProxy { 
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class BackgroundProcessTaskExecutorOutputProxy { 
   internal void Dispose() => throw new NotSupportedException();
@@ -6667,16 +6574,16 @@ namespace Autodesk.Revit.Proxy.DB { partial class DefaultOpenFromCloudCallbackPr
 namespace Autodesk.Revit.Proxy.DB { partial class DesktopConnectorVerboseOptionsProxy { 
   internal static global::Autodesk.Revit.Proxy.DB.DesktopConnectorVerboseOptionsProxy Create() => throw new NotSupportedException();
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class DimensionEqualityLabelFormattingProxy { 
   internal static global::Autodesk.Revit.Proxy.DB.DimensionEqualityLabelFormattingProxy Create(int p0, string p1, global::Autodesk.Revit.DB.LabelType p2, string p3, global::Autodesk.Revit.FormatOptions p4) => throw new NotSupportedException();
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class DimensionGeometryOptionsProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class CameraProxy { 
   internal bool IsValidObject;
@@ -6708,7 +6615,7 @@ namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class IndexBufferPro
 }}
 namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class IndexPrimitiveProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class IndexStreamProxy { 
   internal bool IsValidObject;
@@ -6716,18 +6623,18 @@ namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class IndexStreamPro
 namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class VertexBufferProxy { 
   internal static global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexBufferProxy Create(int p0) => throw new NotSupportedException();
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class VertexFormatProxy { 
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class VertexProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB.DirectContext3D { partial class VertexStreamProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class DirectShapeOptionsProxy { 
   internal bool IsValidObject;
@@ -6802,11 +6709,11 @@ namespace Autodesk.Revit.Proxy.DB { partial class EntitlementExternalServiceUtil
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ExportIFCCategoryInfoProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ExportIFCCategoryKeyProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB.ExternalData { partial class CoordinationModelElementPropertyProxy { 
   internal int Dispose() => throw new NotSupportedException();
@@ -6846,6 +6753,22 @@ namespace Autodesk.Revit.Proxy.DB { partial class ExternalResourceReferenceUpdat
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ExternalResourceSubFolderProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Fabrication { partial struct DesignToFabricationConverterProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Fabrication { partial struct FabricationNetworkChangeServiceProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Fabrication { partial struct FabricationPartRouteEndProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Fabrication { partial struct FabricationPartSizeMapProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Fabrication { partial struct FabricationSaveJobOptionsProxy { 
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class FabricationAncillaryUsageProxy { 
@@ -6893,6 +6816,18 @@ namespace Autodesk.Revit.Proxy.DB { partial class FaceSecondDerivativesProxy {
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class FilterOperatorAndTextStringProxy { 
   internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial struct CloudFolderProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial struct CloudHubProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial struct CloudModelProxy { 
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial struct CloudProjectProxy { 
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ForgeSchemaClosureProxy { 
@@ -6986,19 +6921,19 @@ namespace Autodesk.Revit.Proxy.DB { partial class IDataConversionMonitorNativeWr
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class IFCBuiltInCategoryKeyProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class IFCConfigurationUpgradeDataProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class IFCPropertyMappingInfoProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class IFCPropertySetMappingInfoProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class IFCUserDefinedPropertyProxy { 
   internal int Dispose() => throw new NotSupportedException();
@@ -7029,7 +6964,6 @@ namespace Autodesk.Revit.Proxy.DB { partial class IntersectingElementDataProxy {
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial interface IOpenFromCloudCallbackBase { 
-  internal IOpenFromCloudCallbackBase() { }
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class IOpenFromCloudCallbackNativeWrapper { 
   internal void Dispose() => throw new NotSupportedException();
@@ -7043,11 +6977,11 @@ namespace Autodesk.Revit.Proxy.DB { partial class LevelAssociationDataProxy {
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class LinePropertiesProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class LineSegmentProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class LinkLoadResultProxy { 
   internal bool IsValidObject;
@@ -7101,7 +7035,7 @@ namespace Autodesk.Revit.Proxy.DB { partial class NurbsSurfaceDataProxy {
 namespace Autodesk.Revit.Proxy.DB { partial class OrdinateDimensionSettingProxy { 
   internal static global::Autodesk.Revit.Proxy.DB.OrdinateDimensionSettingProxy Create() => throw new NotSupportedException();
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ParamDefExternalButtonValueProviderRegistryProxy { 
   internal void Dispose() => throw new NotSupportedException();
@@ -7118,7 +7052,7 @@ namespace Autodesk.Revit.Proxy.DB { partial class ParameterDownloadOptionsProxy 
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ParameterSelectionResultProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
   internal ParameterSelectionResultProxy(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeSchemaClosure> p0) { }
   internal ParameterSelectionResultProxy() { }
 }}
@@ -7126,7 +7060,7 @@ namespace Autodesk.Revit.Proxy.DB { partial class ParameterValueProxy {
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class PatternPlacerProxy { 
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class PDFParameterDictionaryProxy { 
   internal void Dispose() => throw new NotSupportedException();
@@ -7138,7 +7072,7 @@ namespace Autodesk.Revit.Proxy.DB { partial class PDFParameterProxy {
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class PolylineSegmentsProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ProjectBrowserTabInfoProxy { 
   internal void Dispose() => throw new NotSupportedException();
@@ -7146,7 +7080,7 @@ namespace Autodesk.Revit.Proxy.DB { partial class ProjectBrowserTabInfoProxy {
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ProjectParameterAccessProxy { 
   internal void Dispose() => throw new NotSupportedException();
-  internal int IsValidObject;
+  internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class PropertyTableEntryProxy { 
   internal void Dispose() => throw new NotSupportedException();
@@ -7457,6 +7391,67 @@ namespace Autodesk.Revit.Proxy { partial class EmbodiedCarbonAssetProxy {
   internal void Dispose() => throw new NotSupportedException();
   internal bool IsValidObject;
 }}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct AccessDeniedExceptionProxy { 
+  internal AccessDeniedExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal AccessDeniedExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct BackgroundTaskCancelledExceptionProxy { 
+  internal BackgroundTaskCancelledExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal BackgroundTaskCancelledExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct CentralModelIncompatibleRelinquishExceptionProxy { 
+  internal CentralModelIncompatibleRelinquishExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal CentralModelIncompatibleRelinquishExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct CentralModelMissingExceptionProxy { 
+  internal CentralModelMissingExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal CentralModelMissingExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct CentralModelVersionArchivedExceptionProxy { 
+  internal CentralModelVersionArchivedExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal CentralModelVersionArchivedExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct CheckoutElementsRequestTooLargeExceptionProxy { 
+  internal CheckoutElementsRequestTooLargeExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal CheckoutElementsRequestTooLargeExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct DefaultValueExceptionProxy { 
+  internal DefaultValueExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal DefaultValueExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct DirectoryNotEmptyExceptionProxy { 
+  internal DirectoryNotEmptyExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal DirectoryNotEmptyExceptionProxy(int p0, string p1, string p2) { }
+  internal DirectoryNotEmptyExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct NetworkCommunicationExceptionProxy { 
+  internal NetworkCommunicationExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal NetworkCommunicationExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct ResourceNotFoundExceptionProxy { 
+  internal ResourceNotFoundExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal ResourceNotFoundExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct SchemaExceptionProxy { 
+  internal SchemaExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal SchemaExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct ServerInternalExceptionProxy { 
+  internal ServerInternalExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal ServerInternalExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct ServerModelCorruptedExceptionProxy { 
+  internal ServerModelCorruptedExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal ServerModelCorruptedExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct TransientElementCreationExceptionProxy { 
+  internal TransientElementCreationExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal TransientElementCreationExceptionProxy(int p0, string p1) { }
+}}
+namespace Autodesk.Revit.Proxy.Exceptions { partial struct UnauthenticatedExceptionProxy { 
+  internal UnauthenticatedExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
+  internal UnauthenticatedExceptionProxy(int p0, string p1) { }
+}}
 namespace Autodesk.Revit.Proxy { partial class NS000012 { 
   internal static global::HE007399Result HE007399;
 }}
@@ -7479,6 +7474,9 @@ namespace Autodesk.Revit.Proxy { partial class SchemaAccessOverrideProxy {
 }}
 namespace Autodesk.Revit.Proxy { partial class SpatialElementDomainDataProxy { 
   internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.UI { partial struct ModelessUIManagerProxy { 
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit { partial class RenderingQualityWeakPointerHolder { 
@@ -8149,9 +8147,9 @@ partial class GuidXyzDictionaryFieldTraits {
 }
 partial class HE002454Result { 
   internal void bgor(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
-  internal int bwpy(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
-  internal int bwqn(string p0, double p1, double p2, bool p3, global::Autodesk.Revit.DB.ConnectorProfileType p4, int p5, int p6) => throw new NotSupportedException();
-  internal int bwqn(string p0, double p1, double p2, bool p3) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy bwpy(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy bwqn(string p0, double p1, double p2, bool p3, global::Autodesk.Revit.DB.ConnectorProfileType p4, int p5, int p6) => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy bwqn(string p0, double p1, double p2, bool p3) => throw new NotSupportedException();
   internal global::Autodesk.Revit.Proxy.DB.ForgeSchemaClosureProxy bwzg(string p0, string p1, global::System.Collections.Generic.IDictionary<string, string> p2, global::System.Collections.Generic.IList<string> p3, string p4, bool p5, bool p6) => throw new NotSupportedException();
   internal global::Autodesk.Revit.Proxy.DB.FormaBuildingProxy bwzo(string p0, global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CurveLoop> p1) => throw new NotSupportedException();
   internal global::Autodesk.Revit.Proxy.DB.FormaRoadProxy bwzt(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.XYZ> p0) => throw new NotSupportedException();
@@ -8160,9 +8158,6 @@ partial class HE002454Result {
 }
 partial class HE007399Result { 
   internal global::HE002454Result HE002454;
-}
-partial struct ICustomHandleBehaviorNativeWrapper { 
-  internal void Dispose() => throw new NotSupportedException();
 }
 partial class IdleReceptorResult { 
   internal int getIdleReceptor(object p0) => throw new NotSupportedException();
@@ -8528,17 +8523,17 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern int btcg(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.ElementId> p0);
   [DllImport("RevitAPINative")] internal static extern int btdt(global::Autodesk.Revit.DB.Document p0, global::System.Guid p1, global::System.Guid p2, global::Autodesk.Revit.DB.EpisodeUsage p3);
   [DllImport("RevitAPINative")] internal static extern int btdt(global::Autodesk.Revit.DB.Document p0, global::System.Guid p1, global::System.Guid p2, global::Autodesk.Revit.DB.EpisodeUsage p3, bool p4);
-  [DllImport("RevitAPINative")] internal static extern int btpj(global::Autodesk.Revit.DB.ForgeDM.CloudProject p0, string p1, string p2);
-  [DllImport("RevitAPINative")] internal static extern int btpj(string p0, string p1);
-  [DllImport("RevitAPINative")] internal static extern int btpj(global::Autodesk.Revit.DB.ForgeDM.CloudFolder p0);
-  [DllImport("RevitAPINative")] internal static extern int btpm(string p0, string p1, string p2);
-  [DllImport("RevitAPINative")] internal static extern int btpm(global::Autodesk.Revit.DB.ForgeDM.CloudHub p0);
-  [DllImport("RevitAPINative")] internal static extern int btpp(global::Autodesk.Revit.DB.ForgeDM.CloudFolder p0, string p1, string p2, global::System.Guid p3);
-  [DllImport("RevitAPINative")] internal static extern int btpp(string p0, string p1, global::System.Guid p2);
-  [DllImport("RevitAPINative")] internal static extern int btpp(global::Autodesk.Revit.DB.ForgeDM.CloudModel p0);
-  [DllImport("RevitAPINative")] internal static extern int btpv(global::Autodesk.Revit.DB.ForgeDM.CloudHub p0, string p1, string p2, global::System.Guid p3);
-  [DllImport("RevitAPINative")] internal static extern int btpv(string p0, string p1, global::System.Guid p2);
-  [DllImport("RevitAPINative")] internal static extern int btpv(global::Autodesk.Revit.DB.ForgeDM.CloudProject p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy btpj(global::Autodesk.Revit.DB.ForgeDM.CloudProject p0, string p1, string p2);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy btpj(string p0, string p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudFolderProxy btpj(global::Autodesk.Revit.DB.ForgeDM.CloudFolder p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy btpm(string p0, string p1, string p2);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy btpm(global::Autodesk.Revit.DB.ForgeDM.CloudHub p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy btpp(global::Autodesk.Revit.DB.ForgeDM.CloudFolder p0, string p1, string p2, global::System.Guid p3);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy btpp(string p0, string p1, global::System.Guid p2);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudModelProxy btpp(global::Autodesk.Revit.DB.ForgeDM.CloudModel p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy btpv(global::Autodesk.Revit.DB.ForgeDM.CloudHub p0, string p1, string p2, global::System.Guid p3);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy btpv(string p0, string p1, global::System.Guid p2);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy btpv(global::Autodesk.Revit.DB.ForgeDM.CloudProject p0);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.CloudProjectInfoProxy btpy();
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ColorFillSchemeEntryProxy btqg(global::Autodesk.Revit.DB.StorageType p0);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.CustomFieldInformationProxy btux();
@@ -8557,7 +8552,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern int bujt();
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DataConversionMonitorScopeProxy bujz(global::Autodesk.Revit.DB.IDataConversionMonitor p0);
   [DllImport("RevitAPINative")] internal static extern int bukl();
-  [DllImport("RevitAPINative")] internal static extern int buks(global::Autodesk.Revit.DB.Document p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Fabrication.DesignToFabricationConverterProxy buks(global::Autodesk.Revit.DB.Document p0);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.IndexBufferProxy bunm(int p0);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.EffectInstanceProxy bunp(global::Autodesk.Revit.DB.DirectContext3D.VertexFormatBits p0);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.DirectContext3D.VertexFormatProxy buns(global::Autodesk.Revit.DB.DirectContext3D.VertexFormatBits p0);
@@ -9043,8 +9038,8 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceUpdatedDataForWorksharingProxy createProxy(global::Autodesk.Revit.DB.FailureDefinitionId p0);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceUpdatedDataForWorksharingProxy createProxy(global::Autodesk.Revit.DB.ExternalResourceReference p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void CreateProxyLink(global::ProxyLink* p0, global::ReferenceableClass* p1);
-  [DllImport("RevitAPINative")] internal static extern int createSaveJobOptions(bool p0);
-  [DllImport("RevitAPINative")] internal static extern int createSaveJobOptions();
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy createSaveJobOptions(bool p0);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationSaveJobOptionsProxy createSaveJobOptions();
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ConnectionValidationWarningProxy createWarning(global::Autodesk.Revit.DB.ConnectionResolution p0, global::Autodesk.Revit.DB.ConnectionWarning p1, global::Autodesk.Revit.DB.ElementId p2, global::Autodesk.Revit.DB.ElementId p3);
   [DllImport("RevitAPINative")] internal static extern bool cred(double p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void crfk(global::Element* p0, ref global::Autodesk.Revit.DB.Element p1);

@@ -13,7 +13,6 @@ namespace Autodesk.Revit.Proxy {
   internal partial class ElectricalDemandPowerCalculationDetailsDataProxy { }
   internal partial class ElectricalLoadClassificationsDataProxy { }
   internal partial class EmbodiedCarbonAssetProxy { }
-  internal partial class Exceptions { }
   internal partial class NS000012 { }
   internal partial class PDFExportOptionsProxy { }
   internal partial class ProxyUtil { }
@@ -21,7 +20,6 @@ namespace Autodesk.Revit.Proxy {
   internal partial class SchemaAccessOverrideProxy { }
   internal partial class SpatialElementDomainDataProxy { }
   internal partial class ToposolidTypeProxy { }
-  internal partial class UI { }
 }
 namespace Autodesk.Revit.Proxy.DB {
   internal partial class AccountDownloadResultProxy { }
@@ -175,7 +173,6 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class ExternalServiceIdProxy { }
   internal partial class ExtrusionProxy { }
   internal partial class ExtrusionRoofProxy { }
-  internal partial class Fabrication { }
   internal partial class FabricationAncillaryUsageProxy { }
   internal partial class FabricationConfigurationInfoProxy { }
   internal partial class FabricationConfigurationProxy { }
@@ -212,7 +209,6 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class FilterGlobalParameterAssociationRuleProxy { }
   internal partial class FilterOperatorAndTextStringProxy { }
   internal partial class FootPrintRoofProxy { }
-  internal partial class ForgeDM { }
   internal partial class ForgeSchemaClosureProxy { }
   internal partial class ForgeTypeIdProxy { }
   internal partial class FormaBuildingProxy { }
@@ -345,8 +341,6 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class PDFParameterDictionaryProxy { }
   internal partial class PDFParameterProxy { }
   internal partial class PlanarFaceProxy { }
-  internal partial class Plumbing { }
-  internal partial class PointClouds { }
   internal partial class PointNodeProxy { }
   internal partial class PolylineNodeProxy { }
   internal partial class PolylineSegmentsProxy { }
@@ -393,7 +387,6 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class SpanDirectionSymbolProxy { }
   internal partial class SSEPointVisibilitySettingsProxy { }
   internal partial class StdPostedWarningProxy { }
-  internal partial class Steel { }
   internal partial class STEPExportOptionsProxy { }
   internal partial class STEPImportOptionsProxy { }
   internal partial class STLExportOptionsProxy { }

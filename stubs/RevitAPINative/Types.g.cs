@@ -960,9 +960,6 @@ internal partial struct CldContainer {
   internal partial struct const_iterator { }
   internal partial struct iterator { }
 }
-internal partial struct CleanUpUnmanagedResources {
-  internal partial struct MemoryGuard { }
-}
 internal partial struct ClipRegion { }
 internal partial struct CloudExternalDataProxy { }
 internal partial struct CloudPath { }
@@ -2798,9 +2795,6 @@ internal partial struct LightDistributionStyle {
 internal partial struct LightFamily { }
 internal partial struct LightGroupManager { }
 internal partial struct LightGroupProxy { }
-internal partial struct Lighting {
-  internal enum Enum { }
-}
 internal partial class Lightingapi { }
 internal enum LightingSource { }
 internal partial struct LightShape { }

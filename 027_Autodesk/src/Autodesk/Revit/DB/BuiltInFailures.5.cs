@@ -10,13 +10,13 @@ namespace Autodesk.Revit.DB
     /// different identifier. Handlers matching on the old value would then stop recognising that
     /// failure.
     /// </summary>
-    public static class BuiltInFailures
+    public static partial class BuiltInFailures
     {
         /// <summary>
         /// Identifiers for failures raised while working with element groups. Add-ins compare a
         /// reported failure's identifier against these values.
         /// </summary>
-        public static class GroupFailures
+        public static partial class GroupFailures
         {
             /// <summary>
             /// Each getter only returns its fixed identifier. It does no lookup, so it cannot fail
@@ -952,7 +952,7 @@ namespace Autodesk.Revit.DB
         /// Identifiers for failures involving linked files. The two CannotOpenLinkedFile members
         /// differ only by the ServerFound and ServerNotFound cases, and each needs its own check.
         /// </summary>
-        public static class LinkFailures
+        public static partial class LinkFailures
         {
             public static FailureDefinitionId CannotOpenLinkedFileServerFound
             {

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
         /// from a fixed string on each read, so two reads give separate objects with the same
         /// content. Comparisons should not depend on reference identity.
         /// </summary>
-        public static class PerformanceFailures
+        public static partial class PerformanceFailures
         {
             /// <summary>
             /// Identifies a sketch that has multiple loops. The string must stay exactly as

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
         /// constant string. Names that differ only in spelling are still separate public members
         /// with different strings, so renaming or merging them changes which failures match.
         /// </summary>
-        public static class RebarSystemFailures
+        public static partial class RebarSystemFailures
         {
             /// <summary>
             /// Identifies area reinforcement that is outside its host. It is distinct from
