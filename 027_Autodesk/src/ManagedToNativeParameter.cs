@@ -9,10 +9,10 @@ using Autodesk.Revit.Exceptions;
 internal partial class ManagedToNativeParameter
 {
     private ManagedToNativeOption m_option;
-    private FunctionId            m_funcInfo;
+    private global::Autodesk.Revit.Exceptions.FunctionId            m_funcInfo;
     private String                m_argName;
 
-    internal ManagedToNativeParameter(FunctionId funcInfo, String argName, ManagedToNativeOption option)
+    internal ManagedToNativeParameter(global::Autodesk.Revit.Exceptions.FunctionId funcInfo, String argName, ManagedToNativeOption option)
     {
         m_option   = option;
         m_funcInfo = funcInfo;
@@ -24,7 +24,7 @@ internal partial class ManagedToNativeParameter
         get        { return m_option;   }
     }
 
-    internal FunctionId FunctionInfo
+    internal global::Autodesk.Revit.Exceptions.FunctionId FunctionInfo
     {
         get        { return m_funcInfo; }
     }

@@ -138,7 +138,7 @@ internal partial class Module1 {
                 case 1:
                     return new Arc((GraphicArc*)pNode, true);
                 case 10:
-                    return new Curve((GCurve*)pNode, true);
+                    return new global::Autodesk.Revit.DB.Curve((GCurve*)pNode, true);
                 case 15:
                     return new Autodesk.Revit.DB.Ellipse((GEllipse*)pNode, true);
                 case 22:

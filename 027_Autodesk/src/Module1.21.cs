@@ -383,17 +383,17 @@ internal partial class Module1 {
     /// Touches only bits 25, 30 and 31 of the node's first 32-bit word; every other bit is kept.
     /// Bit 25 marks a fill, bit 30 marks a known stencil and bit 31 holds the stencil side.
     /// </summary>
-    internal static unsafe void SetColorFill(GRenderNode* pNode, ElementColorFillType fillType, ElementColorFillStencilType stencilType) {
+    internal static unsafe void SetColorFill(GRenderNode* pNode, global::Autodesk.Revit.DB.ElementColorFillType fillType, global::Autodesk.Revit.DB.ElementColorFillStencilType stencilType) {
         // With a fill, the mask 0x3DFFFFFF clears bits 25, 30 and 31 and bit 25 is then set, so
         // the stencil argument is ignored. For example 0xC0000001 becomes 0x02000001.
-        if (fillType != ElementColorFillType.None) {
+        if (fillType != global::Autodesk.Revit.DB.ElementColorFillType.None) {
             *(int*)pNode = *(int*)pNode & 1040187391 | 33554432;
         } else {
             *(int*)pNode = *(int*)pNode & -33554433;
             // This is read after bit 25 has been cleared, so both stencil branches below start
             // from a word with no fill flag.
             uint flags = (uint)(*(int*)pNode);
-            if (stencilType != ElementColorFillStencilType.Unknown) {
+            if (stencilType != global::Autodesk.Revit.DB.ElementColorFillStencilType.Unknown) {
                 // Bit 30 is set first and bit 31 is then rewritten from the stencil side. For
                 // example a word of 0 ends as 0xC0000000 with Front and as 0x40000000 with any
                 // other known stencil.
@@ -401,7 +401,7 @@ internal partial class Module1 {
                 *(int*)pNode = (int)withStencil;
                 // Only Front sets bit 31. The mask 0x7FFFFFFF keeps the lower 31 bits, bit 30
                 // included, so the stored word is the flags from the step above plus the side bit.
-                uint stencilBit = stencilType == ElementColorFillStencilType.Front ? 1u : 0u;
+                uint stencilBit = stencilType == global::Autodesk.Revit.DB.ElementColorFillStencilType.Front ? 1u : 0u;
                 *(int*)pNode = (int)(stencilBit << 31) | ((int)withStencil & 2147483647);
             } else {
                 *(int*)pNode = (int)flags & 1073741823;

@@ -759,7 +759,7 @@ internal partial class Module1
         {
             return BaseLoadOn.kNoOfBaseLoadOnMethods;
         }
-        throw new InternalException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APISpace.cpp", 650, "`anonymous-namespace'::nativeToManage"), "Not supported heat load-on.");
+        throw new InternalException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APISpace.cpp", 650, "`anonymous-namespace'::nativeToManage"), "Not supported heat load-on.");
     }
 
     internal static RoomHVACDesignData.BaseLoadOn ToNativeBaseLoadOn(BaseLoadOn loadOn)
@@ -784,7 +784,7 @@ internal partial class Module1
         {
             return RoomHVACDesignData.BaseLoadOn.kNoOfBaseLoadOnMethods;
         }
-        throw new InternalException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APISpace.cpp", 666, "`anonymous-namespace'::manageToNative"), "Not supported heat load-on.");
+        throw new InternalException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APISpace.cpp", 666, "`anonymous-namespace'::manageToNative"), "Not supported heat load-on.");
     }
 
     internal unsafe static void* DeleteGkfHolder(Native.NativeSpaceSet* e, uint flags)

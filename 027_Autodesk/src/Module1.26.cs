@@ -858,12 +858,12 @@ internal partial class Module1 : System.Object
   /// 26-29. Bit 25 marks a non-stencil fill, bit 30 marks that a stencil is active, and bit 31
   /// records the stencil side.
   /// </summary>
-  internal static unsafe void SetColorFillOverrides(GRenderNode* pNode, ElementColorFillType fillType, ElementColorFillStencilType stencilType)
+  internal static unsafe void SetColorFillOverrides(GRenderNode* pNode, global::Autodesk.Revit.DB.ElementColorFillType fillType, global::Autodesk.Revit.DB.ElementColorFillStencilType stencilType)
   {
     // For a non-stencil fill, the mask 0x3DFFFFFF clears bits 25, 30 and 31 and the OR sets bit
     // 25. Example: 0xC0000001 becomes 0x02000001. For a stencil fill, bit 25 is cleared before any
     // stencil bit is touched.
-    if (fillType != ElementColorFillType.Stencil)
+    if (fillType != global::Autodesk.Revit.DB.ElementColorFillType.Stencil)
     {
       *((int*)pNode) = (*((int*)pNode) & 1040187391) | 33554432;
       return;
@@ -876,7 +876,7 @@ internal partial class Module1 : System.Object
       // write bit 25 back.
       uint currentFlags = (uint)(*((int*)pNode));
       // With no stencil, the mask 0x3FFFFFFF clears bits 30 and 31 and leaves bit 25 cleared.
-      if (stencilType != ElementColorFillStencilType.None)
+      if (stencilType != global::Autodesk.Revit.DB.ElementColorFillStencilType.None)
       {
         // Bit 30 is set first, and the following write keeps it because 0x7FFFFFFF preserves bits
         // 0-30.
@@ -884,7 +884,7 @@ internal partial class Module1 : System.Object
         *((int*)pNode) = ((int)stencilFlags);
         // Bit 31 is 1 only for Inside; every other stencil type clears it. Example: 0x02000001
         // with Inside becomes 0x00000001, then 0x40000001, then 0xC0000001.
-        uint stencilBit = (uint)(stencilType == ElementColorFillStencilType.Inside ? 1 : 0);
+        uint stencilBit = (uint)(stencilType == global::Autodesk.Revit.DB.ElementColorFillStencilType.Inside ? 1 : 0);
         *((int*)pNode) = ((int)(stencilBit << 31 | (stencilFlags & 2147483647U)));
         return;
       }

@@ -21,7 +21,7 @@ unsafe internal partial class Module1
                 }
                 else
                 {
-                    FunctionId id = new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APICurveElemTypeConverter.h", 81, "APICurveElemTypeConverter::ManagedToNative");
+                    global::Autodesk.Revit.Exceptions.FunctionId id = new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APICurveElemTypeConverter.h", 81, "APICurveElemTypeConverter::ManagedToNative");
                     // The exception reports the caller's argument name taken from convParam.
                     throw new Autodesk.Revit.Exceptions.ArgumentNullException(id, convParam.ArgName, convParam.ToString());
                 }
@@ -47,7 +47,7 @@ unsafe internal partial class Module1
                 }
                 else
                 {
-                    FunctionId id = new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIReferencePointTypeConverter.h", 81, "APIReferencePointTypeConverter::ManagedToNative");
+                    global::Autodesk.Revit.Exceptions.FunctionId id = new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIReferencePointTypeConverter.h", 81, "APIReferencePointTypeConverter::ManagedToNative");
                     throw new Autodesk.Revit.Exceptions.ArgumentNullException(id, convParam.ArgName, convParam.ToString());
                 }
             }

@@ -212,7 +212,7 @@ internal partial class Module1
 
             // If this marshalling is not optional (NullAllowed), throw an error
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIESSchemaTypeConverter.h", 77, "APIESSchemaTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIESSchemaTypeConverter.h", 77, "APIESSchemaTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 
             *nativeObj = null;
         }
@@ -244,7 +244,7 @@ internal partial class Module1
 
             // If this marshalling is not optional (NullAllowed), throw an error
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIESFieldBuilderTypeConverter.h", 72, "APIESFieldBuilderTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIESFieldBuilderTypeConverter.h", 72, "APIESFieldBuilderTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 
             *nativeObj = null;
         }
@@ -263,7 +263,7 @@ internal partial class Module1
 
             // If this marshalling is not optional (NullAllowed), throw an error
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIESSchemaBuilderTypeConverter.h", 72, "APIESSchemaBuilderTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIESSchemaBuilderTypeConverter.h", 72, "APIESSchemaBuilderTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 
             *nativeObj = null;
         }
@@ -324,7 +324,7 @@ internal partial class Module1
 
             // If this marshalling is not optional (NullAllowed), throw an error
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIElectricalDemandFactorValueTypeConverter.h", 85, "APIElectricalDemandFactorValueTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIElectricalDemandFactorValueTypeConverter.h", 85, "APIElectricalDemandFactorValueTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 
             *nativeObj = null;
         }
@@ -421,7 +421,7 @@ internal partial class Module1
 
             // If this marshalling is not optional (NullAllowed), throw an error
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIExternalResourceReferenceTypeConverter.h", 85, "APIExternalResourceReferenceTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIExternalResourceReferenceTypeConverter.h", 85, "APIExternalResourceReferenceTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 
             *nativeObj = null;
         }
@@ -504,7 +504,7 @@ internal partial class Module1
 
             // If this marshalling is not optional (NullAllowed), throw an error
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIGBRepTypeConverter.h", 99, "APIGBRepTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIGBRepTypeConverter.h", 99, "APIGBRepTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 
             *nativeObj = null;
         }
@@ -593,7 +593,7 @@ internal partial class Module1
 
             // If this marshalling is not optional (NullAllowed), throw an error
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APICopyPasteOptionsTypeConverter.h", 77, "APICopyPasteOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APICopyPasteOptionsTypeConverter.h", 77, "APICopyPasteOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 
             *nativeObj = null;
         }
@@ -614,7 +614,7 @@ internal partial class Module1
 
             // If this marshalling is not optional (NullAllowed), throw an error
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIGLineTypeConverter.h", 99, "APIGLineTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIGLineTypeConverter.h", 99, "APIGLineTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 
             *nativeObj = null;
         }
@@ -667,7 +667,7 @@ internal partial class Module1
 
             // If this marshalling is not optional (NullAllowed), throw an error
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIEnergyAnalysisDetailModelOptionsTypeConverter.h", 85, "APIEnergyAnalysisDetailModelOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIEnergyAnalysisDetailModelOptionsTypeConverter.h", 85, "APIEnergyAnalysisDetailModelOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 
             *nativeObj = null;
         }
@@ -703,7 +703,7 @@ internal partial class Module1
 
             // If this marshalling is not optional (NullAllowed), throw an error
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIEnergyAnalysisDetailModelTypeConverter.h", 85, "APIEnergyAnalysisDetailModelTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIEnergyAnalysisDetailModelTypeConverter.h", 85, "APIEnergyAnalysisDetailModelTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 
             *nativeObj = null;
         }

@@ -591,7 +591,7 @@ unsafe internal partial class Module1
 							}
 							  else
 								{
-									throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId(@"D:\Sundial\2015_px64\Source\API\ValteVio\inc\APILevelTypeConverter.h", 81, "APILevelTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+									throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId(@"D:\Sundial\2015_px64\Source\API\ValteVio\inc\APILevelTypeConverter.h", 81, "APILevelTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 								}
 						  }
 						 return;
@@ -655,7 +655,7 @@ unsafe internal partial class Module1
 							}
 							  else
 								{
-									throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId(@"D:\Sundial\2015_px64\Source\API\ValteVio\inc\APIKeyBasedTreeEntriesLoadResultsTypeConverter.h", 85, "APIKeyBasedTreeEntriesLoadResultsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+									throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId(@"D:\Sundial\2015_px64\Source\API\ValteVio\inc\APIKeyBasedTreeEntriesLoadResultsTypeConverter.h", 85, "APIKeyBasedTreeEntriesLoadResultsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 								}
 						  }
 						 return;
@@ -682,7 +682,7 @@ unsafe internal partial class Module1
 							}
 							  else
 								{
-									throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId(@"D:\Sundial\2015_px64\Source\API\ValteVio\inc\APIKeyBasedTreeEntryTypeConverter.h", 81, "APIKeyBasedTreeEntryTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+									throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId(@"D:\Sundial\2015_px64\Source\API\ValteVio\inc\APIKeyBasedTreeEntryTypeConverter.h", 81, "APIKeyBasedTreeEntryTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
 								}
 						  }
 						 return;

@@ -33,7 +33,7 @@ internal partial class Module1
 	/// 31 change, and every other bit is kept. A nonzero fill type takes precedence, and the
 	/// stencil type is then ignored.
 	/// </summary>
-	internal static unsafe void SetElementColorFill2(GRenderNode* pNode, ElementColorFillType fillType, ElementColorFillStencilType stencilType)
+	internal static unsafe void SetElementColorFill2(GRenderNode* pNode, global::Autodesk.Revit.DB.ElementColorFillType fillType, global::Autodesk.Revit.DB.ElementColorFillStencilType stencilType)
 	{
 		// Fill path. The mask clears bits 31, 30 and 25, then bit 25 is set, so stencil flags
 		// never stay on beside a fill. Example: 0xC2000001 becomes 0x02000001.
@@ -58,7 +58,7 @@ internal partial class Module1
 				*(uint*)pNode = num2;
 				// The byte is shifted into bit 31, and the 0x7FFFFFFF mask drops the old bit 31,
 				// so an earlier stipple setting never lingers.
-				byte b = (byte)((stencilType == ElementColorFillStencilType.ECST_Stipple) ? 1 : 0);
+				byte b = (byte)((stencilType == global::Autodesk.Revit.DB.ElementColorFillStencilType.ECST_Stipple) ? 1 : 0);
 				*(uint*)pNode = ((uint)b << 31) | (num2 & 0x7FFFFFFFu);
 			}
 			else

@@ -249,6 +249,54 @@ namespace Autodesk.Revit.Collections { partial class StringStringMapIteratorReve
   internal bool hasIterator() => throw new NotSupportedException();
   internal unsafe void m_createIterator(object p0, global::std.heo* p1) => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.Creation { partial class Application { 
+  internal global::Autodesk.Revit.DB.AddInId ActiveAddInId;
+  internal string AllUsersAddinsLocation;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ApplicationInitializedEventArgs> ApplicationInitialized;
+  internal global::Autodesk.Revit.DB.CitySet Cities;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.CloudSharedLocalIncompatibleEventArgs> CloudSharedLocalIncompatibleHandler;
+  internal global::Autodesk.Revit.Creation.Application Create;
+  internal string CurrentUserAddinsLocation;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentChangedEventArgs> DocumentChanged;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentClosedEventArgs> DocumentClosed;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentClosingEventArgs> DocumentClosing;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentCreatedEventArgs> DocumentCreated;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentCreatingEventArgs> DocumentCreating;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentOpenedEventArgs> DocumentOpened;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentOpeningEventArgs> DocumentOpening;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentPrintedEventArgs> DocumentPrinted;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentPrintingEventArgs> DocumentPrinting;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentSavedEventArgs> DocumentSaved;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentSavedAsEventArgs> DocumentSavedAs;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentSavingEventArgs> DocumentSaving;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentSavingAsEventArgs> DocumentSavingAs;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentSynchronizedWithCentralEventArgs> DocumentSynchronizedWithCentral;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentSynchronizingWithCentralEventArgs> DocumentSynchronizingWithCentral;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ElementTypeDuplicatedEventArgs> ElementTypeDuplicated;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ElementTypeDuplicatingEventArgs> ElementTypeDuplicating;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.FailuresProcessingEventArgs> FailuresProcessing;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.FamilyLoadedIntoDocumentEventArgs> FamilyLoadedIntoDocument;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.FamilyLoadingIntoDocumentEventArgs> FamilyLoadingIntoDocument;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.FileExportedEventArgs> FileExported;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.FileExportingEventArgs> FileExporting;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.FileImportedEventArgs> FileImported;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.FileImportingEventArgs> FileImporting;
+  internal static global::Autodesk.Revit.DB.FailureDefinitionRegistry GetFailureDefinitionRegistry() => throw new NotSupportedException();
+  internal global::System.Collections.Generic.IDictionary<string, string> GetLibraryPaths() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Enums.ProductType Product;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ProgressChangedEventArgs> ProgressChanged;
+  internal string RecordingJournalFilename;
+  internal static void RegisterFailuresProcessor(global::Autodesk.Revit.DB.IFailuresProcessor p0) => throw new NotSupportedException();
+  internal void SetLibraryPaths(global::System.Collections.Generic.IDictionary<string, string> p0) => throw new NotSupportedException();
+  internal string SharedParametersFilename;
+  internal string VersionBuild;
+  internal string VersionName;
+  internal string VersionNumber;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs> ViewPrinted;
+  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs> ViewPrinting;
+  internal void WriteJournalComment(string p0, bool p1) => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.Creation { partial class ItemFactoryBase { 
   internal ItemFactoryBase(global::Autodesk.Revit.Creation.Document p0) { }
 }}
@@ -8350,7 +8398,6 @@ partial class ManagedObjectsFactory {
   internal static void getManagedObject(object p0, ref global::Autodesk.Revit.DB.MoveConstraintSettings p1) => throw new NotSupportedException();
 }
 partial class ManagedToNativeParameter { 
-  internal ManagedToNativeParameter(global::Autodesk.Revit.Exceptions.FunctionId p0, string p1, global::ManagedToNativeOption p2) { }
   internal ManagedToNativeParameter(global::Autodesk.Revit.Exceptions.FunctionId p0, string p1, object p2) { }
 }
 partial class ManagedTypesHelper { 

@@ -20,7 +20,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// Every member of this class forwards to this wrapped application, so it must be set before
     /// any member is used. A null here would make each call throw.
     /// </summary>
-    Application m_application = null;
+    global::Autodesk.Revit.Creation.Application m_application = null;
 
     /// <summary>
     /// true if the add-in is loaded after the application has been started. 
@@ -31,7 +31,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// Just for internal
     /// </summary>
     /// <param name="app">The wrapped application.</param>
-    internal ControlledApplication(Application app)
+    internal ControlledApplication(global::Autodesk.Revit.Creation.Application app)
     {
       // The reference is stored as given and not copied, so changes made through the wrapped
       // application show up here at once.
@@ -82,7 +82,7 @@ namespace Autodesk.Revit.ApplicationServices
     internal static global::Autodesk.Revit.DB.FailureDefinitionRegistry GetFailureDefinitionRegistry()
     {
       // This is static and does not use m_application, so it works before any instance exists.
-      return Application.GetFailureDefinitionRegistry();
+      return global::Autodesk.Revit.Creation.Application.GetFailureDefinitionRegistry();
     }
 
     /// <summary>
@@ -93,7 +93,7 @@ namespace Autodesk.Revit.ApplicationServices
     {
       // This is static and is registered on the wrapped Application type as a whole, not on the
       // instance held by this wrapper.
-      Application.RegisterFailuresProcessor(processor);
+      global::Autodesk.Revit.Creation.Application.RegisterFailuresProcessor(processor);
     }
 
     /// <summary>

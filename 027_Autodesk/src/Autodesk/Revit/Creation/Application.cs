@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Creation
     /// An object that contains factory methods for the creation of various Autodesk ValteVio objects.
     /// </summary>
     /// <seealso cref="T:Autodesk.Revit.DB.Document" />
-    public class Application : APIObject
+    public partial class Application : APIObject
     {
         /// <summary>
         /// Internal only; the base receives a null native pointer, so this wrapper holds no native

@@ -29,7 +29,7 @@ namespace Autodesk.Revit.Creation
     /// <summary>
     /// The curve to define instance.
     /// </summary>
-    internal Curve m_curve;
+    internal global::Autodesk.Revit.DB.Curve m_curve;
 
     /// <summary>
     /// The level on which the instance to be placed.
@@ -49,7 +49,7 @@ namespace Autodesk.Revit.Creation
     /// <summary>
     /// The host face of the new instance.
     /// </summary>
-    internal Face m_face;
+    internal global::Autodesk.Revit.DB.Face m_face;
 
     /// <summary>
     /// The index of constructor.
@@ -75,7 +75,7 @@ namespace Autodesk.Revit.Creation
     /// <remarks>If the input face is obtained from the geometry of an existing solid or edge, 
     /// user should turn on the option "ComputeReferences" of GeometryObject to ensure the access of face reference of host element. 
     /// The face is directly used to create the new instance. After the new instance is constructed and committed, the face become invalid.</remarks>
-    internal FamilyInstanceCreationData(Face face, Line position, global::Autodesk.Revit.DB.FamilySymbol symbol)
+    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.Face face, Line position, global::Autodesk.Revit.DB.FamilySymbol symbol)
     {
       // Every field is assigned before any argument check, so a throw below never leaves a field
       // without a value; m_ctorIndex 8 marks this face-and-line overload.
@@ -95,24 +95,24 @@ namespace Autodesk.Revit.Creation
       // first of face, position and symbol.
       if (null == face)
       {
-        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 120, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "face");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 120, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "face");
       }
 
       if (null == position)
       {
-        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 122, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "position");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 122, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "position");
       }
 
       if (null == symbol)
       {
-        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 124, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "symbol");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 124, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "symbol");
       }
 
       // A face without a Reference cannot be used as a host, so it is refused here, at
       // construction, rather than when the batch is created.
       if (face.Reference == null)
       {
-        throw new Autodesk.Revit.Exceptions.ArgumentException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 126, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "The Reference of the input face is null.  If the face was obtained from Element.Geometry, make sure to turn on the option 'ComputeReferences'.", "face");
+        throw new Autodesk.Revit.Exceptions.ArgumentException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 126, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "The Reference of the input face is null.  If the face was obtained from Element.Geometry, make sure to turn on the option 'ComputeReferences'.", "face");
       }
     }
 
@@ -127,7 +127,7 @@ namespace Autodesk.Revit.Creation
     /// <remarks>If the input face is obtained from the geometry of an existing solid or edge, 
     /// user should turn on the option "ComputeReferences" of GeometryObject to ensure the access of face reference of host element. 
     /// The face is directly used to create the new instance. After the new instance is constructed and committed, the face become invalid.</remarks>
-    internal FamilyInstanceCreationData(Face face, global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.XYZ referenceDirection, global::Autodesk.Revit.DB.FamilySymbol symbol)
+    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.Face face, global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.XYZ referenceDirection, global::Autodesk.Revit.DB.FamilySymbol symbol)
     {
       // Same pattern as the face-and-line overload, with m_ctorIndex 7 for placement by a face, a
       // point and a reference direction.
@@ -145,31 +145,31 @@ namespace Autodesk.Revit.Creation
 
       if (null == face)
       {
-        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 91, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "face");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 91, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "face");
       }
 
       if (null == location)
       {
-        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 93, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "location");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 93, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "location");
       }
 
       if (null == referenceDirection)
       {
         // The exception names "direction" rather than "referenceDirection", so callers matching on
         // ParamName must use that name.
-        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 95, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "direction");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 95, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "direction");
       }
 
       if (null == symbol)
       {
-        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 97, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "symbol");
+        throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 97, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "symbol");
       }
 
       // The Reference check comes last and is only reached once face, location, referenceDirection
       // and symbol are all non-null.
       if (face.Reference == null)
       {
-        throw new Autodesk.Revit.Exceptions.ArgumentException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 99, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "The Reference of the input face is null.  If the face was obtained from Element.Geometry, make sure to turn on the option 'ComputeReferences'.", "face");
+        throw new Autodesk.Revit.Exceptions.ArgumentException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 99, "Autodesk::Revit::Creation::FamilyInstanceCreationData::FamilyInstanceCreationData"), "The Reference of the input face is null.  If the face was obtained from Element.Geometry, make sure to turn on the option 'ComputeReferences'.", "face");
       }
     }
 
@@ -260,7 +260,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="symbol">The family symbol used to create the instance.</param>
     /// <param name="level">The level on which the instance to be placed.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    internal FamilyInstanceCreationData(Curve curve, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Level level, StructuralType structuralType)
+    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.Curve curve, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Level level, StructuralType structuralType)
     {
       // m_ctorIndex 2 is the only overload that sets m_curve without a face; m_location stays
       // null.
@@ -325,7 +325,7 @@ namespace Autodesk.Revit.Creation
         // one, is accepted.
         if (double.IsNaN(value) || double.IsInfinity(value))
         {
-          throw new Autodesk.Revit.Exceptions.ArgumentException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 141, "Autodesk::Revit::Creation::FamilyInstanceCreationData::RotateAngle::set"), "Value is not a finite number.", "value");
+          throw new Autodesk.Revit.Exceptions.ArgumentException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIBatchCreationData.cpp", 141, "Autodesk::Revit::Creation::FamilyInstanceCreationData::RotateAngle::set"), "Value is not a finite number.", "value");
         }
 
         m_rotateAngle = value;

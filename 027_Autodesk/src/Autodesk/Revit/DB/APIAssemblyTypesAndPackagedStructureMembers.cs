@@ -515,7 +515,7 @@ namespace Autodesk.Revit.DB
 			// exception is thrown.
 			if ( @object == null )
 			{
-				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APITableData.cpp", 52, "Autodesk::Revit::DB::TableMergedCell::TableMergedCell"), "object");
+				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APITableData.cpp", 52, "Autodesk::Revit::DB::TableMergedCell::TableMergedCell"), "object");
 			}
 		}
 

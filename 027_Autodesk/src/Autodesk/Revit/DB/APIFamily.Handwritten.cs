@@ -28,7 +28,7 @@ namespace Autodesk.Revit.DB
         if (null == value)
         {
           throw new Autodesk.Revit.Exceptions.ArgumentNullException(
-            new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIFamilyHandwritten.cpp", 241, "Autodesk::Revit::DB::Family::FamilyCategory::set"),
+            new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIFamilyHandwritten.cpp", 241, "Autodesk::Revit::DB::Family::FamilyCategory::set"),
             "category");
         }
         // Only the category id is kept, not the Category wrapper passed in.

@@ -59,7 +59,7 @@ namespace Autodesk.Revit.DB
             // exception.
             if (IsReadOnly)
             {
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIAnnotationSymbolTypeSet.cpp", 24, "Autodesk::Revit::DB::AnnotationSymbolTypeSet::Clear"), "Collection is read-only");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIAnnotationSymbolTypeSet.cpp", 24, "Autodesk::Revit::DB::AnnotationSymbolTypeSet::Clear"), "Collection is read-only");
             }
             AnnotationSymbolTypeContainer* j = this.m_pContainer;
             // If the first 64-bit word of the block is zero, no native clear call is made.

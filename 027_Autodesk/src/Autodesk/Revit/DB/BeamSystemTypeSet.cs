@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB
             // A read-only collection is rejected before any native element is removed.
             if (IsReadOnly)
             {
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIBeamSystemTypeSet.cpp", 24, "Autodesk::Revit::DB::BeamSystemTypeSet::Clear"), "Collection is read-only");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIBeamSystemTypeSet.cpp", 24, "Autodesk::Revit::DB::BeamSystemTypeSet::Clear"), "Collection is read-only");
             }
             BeamSystemTypeContainer* j = this.m_pContainer;
             // A zero first 64-bit word in the block skips the native clear call.

@@ -50,7 +50,7 @@ namespace Autodesk.Revit.DB
     {
       // Read-only maps reject Clear before the native container is touched.
       if (IsReadOnly)
-        throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APICategoryNameMap.cpp", 25, "Autodesk::Revit::DB::CategoryNameMap::Clear"), "Collection is read-only");
+        throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APICategoryNameMap.cpp", 25, "Autodesk::Revit::DB::CategoryNameMap::Clear"), "Collection is read-only");
       NativePebble* container = m_pContainer;
       // A zero first field means there is nothing to clear, so Clear returns without any native
       // call.

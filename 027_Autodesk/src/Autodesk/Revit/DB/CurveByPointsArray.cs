@@ -15,7 +15,7 @@ namespace Autodesk.Revit.DB
 		{
 			if (IsReadOnly)
 			{
-				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APICurveByPoints.cpp", 279, "Autodesk::Revit::DB::CurveByPointsArray::Clear"), "Collection is read-only");
+				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APICurveByPoints.cpp", 279, "Autodesk::Revit::DB::CurveByPointsArray::Clear"), "Collection is read-only");
 			}
 			Module1.domv(m_pContainer);
 		}
@@ -78,7 +78,7 @@ namespace Autodesk.Revit.DB
 				}
 				else
 				{
-					FunctionId functionId = new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APICurveByPoints.cpp", 279, "Autodesk::Revit::DB::CurveByPointsArray::Item::get");
+					global::Autodesk.Revit.Exceptions.FunctionId functionId = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APICurveByPoints.cpp", 279, "Autodesk::Revit::DB::CurveByPointsArray::Item::get");
 					throw new Autodesk.Revit.Exceptions.ArgumentException(functionId, "The index is outside of the range of permitted values for this collection.", "index");
 				}
 				CurveByPoints result2 = (CurveByPoints)result;

@@ -30,7 +30,7 @@ namespace Autodesk.Revit.DB
 					CurveByPoints result = fromIterator();
 					return result;
 				}
-				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APICurveByPoints.cpp", 279, "Autodesk::Revit::DB::CurveByPointsArrayIterator::Current::get"), string.Empty);
+				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APICurveByPoints.cpp", 279, "Autodesk::Revit::DB::CurveByPointsArrayIterator::Current::get"), string.Empty);
 			}
 		}
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

@@ -45,7 +45,7 @@ namespace Autodesk.Revit.DB
 			// Read-only maps reject Clear before any native memory is touched.
 			if (IsReadOnly)
 			{
-				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIDefinitionBindingMap.cpp", 26, "Autodesk::Revit::DB::DefinitionBindingMap::Clear"), "Collection is read-only");
+				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIDefinitionBindingMap.cpp", 26, "Autodesk::Revit::DB::DefinitionBindingMap::Clear"), "Collection is read-only");
 			}
 			source = m_pContainer;
 			// m_pContainer is read without a null check; clearing runs only when its first 8 bytes

@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB
 					Binding result = fromIterator();
 					return result;
 				}
-				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIDefinitionBindingMap.cpp", 26, "Autodesk::Revit::DB::DefinitionBindingMapIterator::Current::get"), string.Empty);
+				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIDefinitionBindingMap.cpp", 26, "Autodesk::Revit::DB::DefinitionBindingMapIterator::Current::get"), string.Empty);
 			}
 		}
 		/// <summary>
@@ -73,7 +73,7 @@ namespace Autodesk.Revit.DB
 			{
 				if (!hasIterator())
 				{
-					throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIDefinitionBindingMap.cpp", 26, "Autodesk::Revit::DB::DefinitionBindingMapIterator::Key::get"), string.Empty);
+					throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIDefinitionBindingMap.cpp", 26, "Autodesk::Revit::DB::DefinitionBindingMapIterator::Key::get"), string.Empty);
 				}
 				Definition result2 = fromIteratorKey();
 				return result2;

@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB
 			{
 				if (flag == owned)
 				{
-					throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIParametersDefinitionGroup.cpp", 35, "Autodesk::Revit::DB::DefinitionGroup::DefinitionGroup"), "Illegal use of owned=true for the construction of the API object.");
+					throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIParametersDefinitionGroup.cpp", 35, "Autodesk::Revit::DB::DefinitionGroup::DefinitionGroup"), "Illegal use of owned=true for the construction of the API object.");
 				}
 				flag2 = true;
 			}

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		internal override unsafe global::SketchPlane* chooseSketchPlaneToSet(SketchPlane sketchPlane)
 		{
-			FunctionId functionId = new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurve.cpp", 70, "Autodesk::Revit::DB::DetailCurve::chooseSketchPlaneToSet");
+			global::Autodesk.Revit.Exceptions.FunctionId functionId = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurve.cpp", 70, "Autodesk::Revit::DB::DetailCurve::chooseSketchPlaneToSet");
 			string message = "A detail curve's sketch plane cannot be modified.  Instead create a new detail curve in the target view using Document.Create.NewDetailCurve(Curve, View)";
 			throw new Autodesk.Revit.Exceptions.InvalidOperationException(functionId, message);
 		}

@@ -101,7 +101,7 @@ namespace Autodesk.Revit.DB
             bool flag = this.IsReadOnly;
             if (flag)
             {
-                FunctionId functionId = new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIElementSet.cpp", 25, "Autodesk::Revit::DB::ElementSet::Clear");
+                global::Autodesk.Revit.Exceptions.FunctionId functionId = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIElementSet.cpp", 25, "Autodesk::Revit::DB::ElementSet::Clear");
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(functionId, "Collection is read-only");
             }
             pContainer = this.m_pContainer;

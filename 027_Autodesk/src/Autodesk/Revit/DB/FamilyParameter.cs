@@ -39,7 +39,7 @@ namespace Autodesk.Revit.DB
             // Callers get an InvalidOperationException instead of a null Parameter.
             if (null == parameter)
             {
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIFamilyParameter.cpp", 43, "Autodesk::Revit::DB::FamilyParameter::getParameter"), "This is an invalid family parameter.");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIFamilyParameter.cpp", 43, "Autodesk::Revit::DB::FamilyParameter::getParameter"), "This is an invalid family parameter.");
             }
             return parameter;
         }

@@ -67,7 +67,7 @@ namespace Autodesk.Revit.DB
             // A read-only set is rejected before the container is touched.
             if (this.IsReadOnly)
             {
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIFamilyParameter.cpp", 231, "Autodesk::Revit::DB::FamilyParameterSet::Clear"), "Collection is read-only");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIFamilyParameter.cpp", 231, "Autodesk::Revit::DB::FamilyParameterSet::Clear"), "Collection is read-only");
             }
 
             pContainer = m_pContainer;

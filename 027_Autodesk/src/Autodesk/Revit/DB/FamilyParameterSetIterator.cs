@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
                 {
                     return fromIterator();
                 }
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIFamilyParameter.cpp", 231, "Autodesk::Revit::DB::FamilyParameterSetIterator::Current::get"), string.Empty);
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIFamilyParameter.cpp", 231, "Autodesk::Revit::DB::FamilyParameterSetIterator::Current::get"), string.Empty);
             }
         }
 

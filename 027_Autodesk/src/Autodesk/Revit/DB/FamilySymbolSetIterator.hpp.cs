@@ -45,7 +45,7 @@ return fromIterator();
 throw new Autodesk.Revit.Exceptions.InvalidOperationException
  
 (
- new FunctionId
+ new global::Autodesk.Revit.Exceptions.FunctionId
  
 ( 
 "d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIFamilySymbolSet.cpp",  24,  "Autodesk::Revit::DB::FamilySymbolSetIterator::Current::get")

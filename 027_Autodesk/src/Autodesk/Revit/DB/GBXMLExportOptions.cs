@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
 			m_pOwnedObject = @object;
 			if (@object == null)
 			{
-				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGBXMLExportOptions.cpp", 29, "Autodesk::Revit::DB::GBXMLExportOptions::GBXMLExportOptions"), "object");
+				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGBXMLExportOptions.cpp", 29, "Autodesk::Revit::DB::GBXMLExportOptions::GBXMLExportOptions"), "object");
 			}
 		}
 

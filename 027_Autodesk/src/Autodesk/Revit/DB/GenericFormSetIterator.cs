@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB
 				}
 
                 // Is it a valid state to ask for current element, even though we have not advanced to the first one?
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIGenericFormSet.cpp", 25, "Autodesk::Revit::DB::GenericFormSetIterator::Current::get"), string.Empty);
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIGenericFormSet.cpp", 25, "Autodesk::Revit::DB::GenericFormSetIterator::Current::get"), string.Empty);
 			}
 		}
 

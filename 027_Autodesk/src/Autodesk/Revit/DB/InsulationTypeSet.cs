@@ -21,9 +21,9 @@ namespace Autodesk.Revit.DB
 				{
 					if (IsReadOnly)
 					{
-						FunctionId val = new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APIWireTypeSet.cpp", 30, "Autodesk::Revit::DB::Electrical::InsulationTypeSet::Clear");
-						InvalidOperationException exception = new InvalidOperationException(val, "Collection is read-only");
-						InvalidOperationException ex = exception;
+						global::Autodesk.Revit.Exceptions.FunctionId val = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APIWireTypeSet.cpp", 30, "Autodesk::Revit::DB::Electrical::InsulationTypeSet::Clear");
+						global::Autodesk.Revit.Exceptions.InvalidOperationException exception = new global::Autodesk.Revit.Exceptions.InvalidOperationException(val, "Collection is read-only");
+						global::Autodesk.Revit.Exceptions.InvalidOperationException ex = exception;
 						throw ex;
 					}
 					// When the first 64-bit word of the native container is zero, the native

@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
 			bool flag = @object == (global::IntegerRange*)0;
 			if (flag)
 			{
-				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIIntegerRange.cpp", 27, "Autodesk::Revit::DB::IntegerRange::IntegerRange"), "object");
+				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIIntegerRange.cpp", 27, "Autodesk::Revit::DB::IntegerRange::IntegerRange"), "object");
 			}
 		}
 
@@ -146,7 +146,7 @@ namespace Autodesk.Revit.DB
 			bool flag = @object == (global::KeyBasedTreeEntryError*)0;
 			if (flag)
 			{
-				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIKeyBasedTreeEntryError.cpp", 32, "Autodesk::Revit::DB::KeyBasedTreeEntryError::KeyBasedTreeEntryError"), "object");
+				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIKeyBasedTreeEntryError.cpp", 32, "Autodesk::Revit::DB::KeyBasedTreeEntryError::KeyBasedTreeEntryError"), "object");
 			}
 		}
 
@@ -221,7 +221,7 @@ namespace Autodesk.Revit.DB
 			bool flag = @object == (global::KeyBasedTreeEntriesLoadResults*)0;
 			if (flag)
 			{
-				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIKeyBasedTreeEntriesLoadResults.cpp", 35, "Autodesk::Revit::DB::KeyBasedTreeEntriesLoadResults::KeyBasedTreeEntriesLoadResults"), "object");
+				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIKeyBasedTreeEntriesLoadResults.cpp", 35, "Autodesk::Revit::DB::KeyBasedTreeEntriesLoadResults::KeyBasedTreeEntriesLoadResults"), "object");
 			}
 		}
 

@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB
                     return this.fromIterator();
                 }
                 
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APILevelTypeSet.cpp", 0x18, "Autodesk::Revit::DB::LevelTypeSetIterator::Current::get"), string.Empty);
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APILevelTypeSet.cpp", 0x18, "Autodesk::Revit::DB::LevelTypeSetIterator::Current::get"), string.Empty);
             }
             
         }

@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB
 		{
 			if (IsReadOnly)
 			{
-				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIMullionTypeSet.cpp", 24, "Autodesk::Revit::DB::MullionTypeSet::Clear"), "Collection is read-only");
+				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIMullionTypeSet.cpp", 24, "Autodesk::Revit::DB::MullionTypeSet::Clear"), "Collection is read-only");
 			}
 			// Storage is cleared only when the container's first word is non-zero; otherwise Clear
 			// does nothing.

@@ -24,7 +24,7 @@ namespace Autodesk.Revit.DB
             m_pOwnedObject = @object;
             if(@object == null)
             {
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIOpenOptions.cpp" , 32 , "Autodesk::Revit::DB::OpenOptions::OpenOptions"), "object");
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIOpenOptions.cpp" , 32 , "Autodesk::Revit::DB::OpenOptions::OpenOptions"), "object");
             }
         }
 
@@ -288,7 +288,7 @@ try{
             // The base constructor has already received this pointer before the null check runs.
             if(@object == null)
             {
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 80 , "Autodesk::Revit::DB::Dimension::Dimension")), "Dimension construction failed.");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 80 , "Autodesk::Revit::DB::Dimension::Dimension")), "Dimension construction failed.");
             }
             initializeManagedDimension(@object);
             constructed = true;
@@ -309,7 +309,7 @@ finally
 try{
             if(@object == null)
             {
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 70 , "Autodesk::Revit::DB::Dimension::Dimension")), "Dimension construction failed.");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 70 , "Autodesk::Revit::DB::Dimension::Dimension")), "Dimension construction failed.");
             }
             initializeManagedDimension(@object);
             constructed = true;
@@ -353,7 +353,7 @@ finally
                     Parameter angleValue = get_Parameter(BuiltInParameter.DIM_VALUE_ANGLE);
                     if(angleValue == null)
                     {
-                        throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 415 , "Autodesk::Revit::DB::Dimension::getValueParameter")), "Cannot get the BuiltInParameter DIM_VALUE_ANGLE.");
+                        throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 415 , "Autodesk::Revit::DB::Dimension::getValueParameter")), "Cannot get the BuiltInParameter DIM_VALUE_ANGLE.");
                     }
                     return angleValue;
                 case DimensionShape.ArcLength:
@@ -370,7 +370,7 @@ finally
                     Parameter lengthValue = get_Parameter(BuiltInParameter.DIM_VALUE_LENGTH);
                     if(lengthValue == null)
                     {
-                        throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 426 , "Autodesk::Revit::DB::Dimension::getValueParameter")), "Cannot get the BuiltInParameter DIM_VALUE_LENGTH.");
+                        throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDimension.cpp" , 426 , "Autodesk::Revit::DB::Dimension::getValueParameter")), "Cannot get the BuiltInParameter DIM_VALUE_LENGTH.");
                     }
                     return lengthValue;
             }
@@ -500,7 +500,7 @@ finally
                 // native storage.
                 if(IsReadOnly)
                 {
-                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArray::Clear")) ,"Collection is read-only");
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArray::Clear")) ,"Collection is read-only");
                 }
                 Module1.ctpx(this.m_pContainer);
             }
@@ -549,7 +549,7 @@ finally
                 // including 0.
                 if(index < 0 || index >= Size)
                 {
-                    throw new Autodesk.Revit.Exceptions.ArgumentException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
+                    throw new Autodesk.Revit.Exceptions.ArgumentException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
                 }
                 {
                     // Items are read straight from native storage. The first word of the container
@@ -605,7 +605,7 @@ finally
                 // again after Reset.
                 if (!hasIterator())
                 {
-                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArrayIterator::Current::get")), string.Empty);
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDimensionSegmentArray.cpp" , 25 , "Autodesk::Revit::DB::DimensionSegmentArrayIterator::Current::get")), string.Empty);
                 }
 
                 return fromIterator();
@@ -809,7 +809,7 @@ finally
                 // native storage.
                 if(IsReadOnly)
                 {
-                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArray::Clear")) ,"Collection is read-only");
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArray::Clear")) ,"Collection is read-only");
                 }
                 Module1.dool(this.m_pContainer);
             }
@@ -855,7 +855,7 @@ finally
             {
                 if(index < 0 || index >= Size)
                 {
-                    throw new Autodesk.Revit.Exceptions.ArgumentException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
+                    throw new Autodesk.Revit.Exceptions.ArgumentException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
                 }
                 {
                     // Same layout as the dimension segment collection: base address from the
@@ -910,7 +910,7 @@ finally
                 // iterator exists then.
                 if (!hasIterator())
                 {
-                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArrayIterator::Current::get")), string.Empty);
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIDetailCurveArray.cpp" , 25 , "Autodesk::Revit::DB::DetailCurveArrayIterator::Current::get")), string.Empty);
                 }
 
                 return fromIterator();
@@ -1110,7 +1110,7 @@ finally
                 // native storage.
                 if(IsReadOnly)
                 {
-                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIModelCurveArray.cpp" , 25 , "Autodesk::Revit::DB::ModelCurveArray::Clear")) ,"Collection is read-only");
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIModelCurveArray.cpp" , 25 , "Autodesk::Revit::DB::ModelCurveArray::Clear")) ,"Collection is read-only");
                 }
                 Module1.dorg(this.m_pContainer);
             }
@@ -1156,7 +1156,7 @@ finally
             {
                 if(index < 0 || index >= Size)
                 {
-                    throw new Autodesk.Revit.Exceptions.ArgumentException ((new FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIModelCurveArray.cpp" , 25 , "Autodesk::Revit::DB::ModelCurveArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
+                    throw new Autodesk.Revit.Exceptions.ArgumentException ((new global::Autodesk.Revit.Exceptions.FunctionId ("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIModelCurveArray.cpp" , 25 , "Autodesk::Revit::DB::ModelCurveArray::Item::get")), "The index is outside of the range of permitted values for this collection.", "index");
                 }
                 {
                     // Same 16-byte entry layout with the item at offset 8. Index 3 reads base +

@@ -39,7 +39,7 @@ namespace Autodesk.Revit.DB
 		{
 			if (IsReadOnly)
 			{
-				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIPanelTypeSet.cpp", 24, "Autodesk::Revit::DB::PanelTypeSet::Clear"), "Collection is read-only");
+				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIPanelTypeSet.cpp", 24, "Autodesk::Revit::DB::PanelTypeSet::Clear"), "Collection is read-only");
 			}
 			// Storage is cleared only when the container's first word is non-zero; otherwise Clear
 			// does nothing.

@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
 		{
 			if (IsReadOnly)
 			{
-				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIPhaseArray.cpp", 24, "Autodesk::Revit::DB::PhaseArray::Clear"), "Collection is read-only");
+				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIPhaseArray.cpp", 24, "Autodesk::Revit::DB::PhaseArray::Clear"), "Collection is read-only");
 			}
 			Module1.ClearPhaseArray(m_pContainer);
 		}
@@ -52,7 +52,7 @@ namespace Autodesk.Revit.DB
 				}
 				else
 				{
-					throw new Autodesk.Revit.Exceptions.ArgumentException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIPhaseArray.cpp", 24, "Autodesk::Revit::DB::PhaseArray::Item::get"), "The index is outside of the range of permitted values for this collection.", "index");
+					throw new Autodesk.Revit.Exceptions.ArgumentException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIPhaseArray.cpp", 24, "Autodesk::Revit::DB::PhaseArray::Item::get"), "The index is outside of the range of permitted values for this collection.", "index");
 				}
 			}
 		}

@@ -72,7 +72,7 @@ namespace Autodesk.Revit.DB
 			}
 			else
 			{
-				FunctionId functionId = new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanCircuit.cpp", 121, "Autodesk::Revit::DB::PlanCircuit::getPlanCircuit");
+				global::Autodesk.Revit.Exceptions.FunctionId functionId = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanCircuit.cpp", 121, "Autodesk::Revit::DB::PlanCircuit::getPlanCircuit");
 				throw new Autodesk.Revit.Exceptions.InvalidOperationException(functionId, "This Circuit does not exist!");
 			}
 			return result;
@@ -150,7 +150,7 @@ namespace Autodesk.Revit.DB
 			{
 				if (owned)
 				{
-					throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanCircuit.cpp", 40, "Autodesk::Revit::DB::PlanCircuit::PlanCircuit"), "Illegal use of owned=true for the construction of the API object.");
+					throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanCircuit.cpp", 40, "Autodesk::Revit::DB::PlanCircuit::PlanCircuit"), "Illegal use of owned=true for the construction of the API object.");
 				}
 			}
 			catch

@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB
             // A read-only collection throws here before any element is removed.
             if (IsReadOnly)
             {
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanTopologySet.cpp", 25, "Autodesk::Revit::DB::PlanTopologySet::Clear"), "Collection is read-only");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanTopologySet.cpp", 25, "Autodesk::Revit::DB::PlanTopologySet::Clear"), "Collection is read-only");
             }
             BzpHandle* j = this.m_pContainer;
             // A zero first 64-bit word in the block means the native clear call is not made.

@@ -35,7 +35,7 @@ namespace Autodesk.Revit.DB
                     return fromIterator();
                 }
 
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanTopologySet.cpp", 25, "Autodesk::Revit::DB::PlanTopologySetIterator::Current::get"), string.Empty);
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanTopologySet.cpp", 25, "Autodesk::Revit::DB::PlanTopologySetIterator::Current::get"), string.Empty);
             }
         }
 

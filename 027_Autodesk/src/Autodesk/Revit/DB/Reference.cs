@@ -145,7 +145,7 @@ namespace Autodesk.Revit.DB
                 if (newGeometry == null)
                 {
                     m_geometryObject = null;
-                    throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\geometry\\APIReference.cpp", 173, "Autodesk::Revit::DB::Reference::Refresh"), 
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\geometry\\APIReference.cpp", 173, "Autodesk::Revit::DB::Reference::Refresh"), 
                         "Unable to refresh geometry object for this Reference.  This may be because the geometry object referred to no longer exists in the current Revit geometry.");
                 }
                 else

@@ -27,7 +27,7 @@ namespace Autodesk.Revit.DB
          // release.
          if (@object == null)
             throw new Autodesk.Revit.Exceptions.ArgumentNullException(
-             new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGRenderSettings.cpp", 1168, "Autodesk::Revit::DB::RenderingImageExposureSettings::RenderingImageExposureSettings"), "object");
+             new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGRenderSettings.cpp", 1168, "Autodesk::Revit::DB::RenderingImageExposureSettings::RenderingImageExposureSettings"), "object");
       }
 
       /// <summary>

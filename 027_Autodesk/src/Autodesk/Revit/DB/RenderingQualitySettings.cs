@@ -27,7 +27,7 @@ namespace Autodesk.Revit.DB
          // release.
          if (@object == null)
             throw new Autodesk.Revit.Exceptions.ArgumentNullException(
-             new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGRenderSettings.cpp", 43, "Autodesk::Revit::DB::RenderingQualitySettings::RenderingQualitySettings"), "object");
+             new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGRenderSettings.cpp", 43, "Autodesk::Revit::DB::RenderingQualitySettings::RenderingQualitySettings"), "object");
       }
 
       /// <summary>

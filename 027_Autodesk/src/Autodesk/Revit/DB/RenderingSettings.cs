@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB
          // A null native pointer is rejected at construction.
          if (@object == null)
             throw new Autodesk.Revit.Exceptions.ArgumentNullException(
-             new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGRenderSettings.cpp", 1438, "Autodesk::Revit::DB::RenderingSettings::RenderingSettings"), "object");
+             new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGRenderSettings.cpp", 1438, "Autodesk::Revit::DB::RenderingSettings::RenderingSettings"), "object");
       }
 
       /// <summary>

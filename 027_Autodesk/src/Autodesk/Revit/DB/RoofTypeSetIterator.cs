@@ -54,7 +54,7 @@ namespace Autodesk.Revit.DB
             {
                 if (hasIterator()) return fromIterator();
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(
-                    new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIRoofTypeSet.cpp", 24,
+                    new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIRoofTypeSet.cpp", 24,
                                    "Autodesk::Revit::DB::RoofTypeSetIterator::Current::get"),
                     string.Empty);
             }

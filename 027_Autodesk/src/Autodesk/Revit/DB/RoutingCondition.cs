@@ -20,7 +20,7 @@ namespace Autodesk.Revit.DB
             // the release code sees nothing to free.
             this.m_pOwnedObject = _object;
             if ((IntPtr) ((void*) _object) == IntPtr.Zero)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIRoutingCondition.cpp", 27, "Autodesk::Revit::DB::RoutingCondition::RoutingCondition"), "object");
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIRoutingCondition.cpp", 27, "Autodesk::Revit::DB::RoutingCondition::RoutingCondition"), "object");
         }
 
         /// <summary>

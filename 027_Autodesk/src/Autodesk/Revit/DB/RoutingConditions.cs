@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
             // is freed later.
             this.m_pOwnedObject = _object;
             if ((IntPtr) ((void*) _object) == IntPtr.Zero)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIRoutingConditions.cpp", 37, "Autodesk::Revit::DB::RoutingConditions::RoutingConditions"), "object");
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIRoutingConditions.cpp", 37, "Autodesk::Revit::DB::RoutingConditions::RoutingConditions"), "object");
         }
 
         ~RoutingConditions()

@@ -53,7 +53,7 @@ namespace Autodesk.Revit.DB
                 // MoveNext or after Reset.
                 if (hasIterator()) return fromIterator();
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(
-                    new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APISlabEdgeTypeSet.cpp", 24,
+                    new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APISlabEdgeTypeSet.cpp", 24,
                                    "Autodesk::Revit::DB::SlabEdgeTypeSetIterator::Current::get"),
                     string.Empty);
             }

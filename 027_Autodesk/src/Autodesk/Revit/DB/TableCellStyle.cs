@@ -28,7 +28,7 @@ namespace Autodesk.Revit.DB
          // non-null owned object.
          if (@object == null)
             throw new Autodesk.Revit.Exceptions.ArgumentNullException(
-             new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APITableData.cpp", 958, "Autodesk::Revit::DB::TableCellStyle::TableCellStyle"), "object");
+             new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APITableData.cpp", 958, "Autodesk::Revit::DB::TableCellStyle::TableCellStyle"), "object");
       }
 
       /// <summary>

@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
 			m_pOwnedObject = @object;
 			if (@object == null)
 			{
-				FunctionId func_id = new FunctionId(@"d:\sundial\2015_px64\source\api\valtevio\gensrc\APIViewCropRegionShapeManager.cpp", 30, @"Autodesk::Revit::DB::ViewCropRegionShapeManager::ViewCropRegionShapeManager");
+				global::Autodesk.Revit.Exceptions.FunctionId func_id = new global::Autodesk.Revit.Exceptions.FunctionId(@"d:\sundial\2015_px64\source\api\valtevio\gensrc\APIViewCropRegionShapeManager.cpp", 30, @"Autodesk::Revit::DB::ViewCropRegionShapeManager::ViewCropRegionShapeManager");
 				throw new Autodesk.Revit.Exceptions.ArgumentNullException(func_id, @"object");
 			}
 		}

@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB
 			m_pOwnedObject = @object;
 			if (@object == null)
 			{
-				FunctionId func_id = new FunctionId(@"d:\sundial\2015_px64\source\api\valtevio\gensrc\APIViewDisplayBackground.cpp", 38, @"Autodesk::Revit::DB::ViewDisplayBackground::ViewDisplayBackground");
+				global::Autodesk.Revit.Exceptions.FunctionId func_id = new global::Autodesk.Revit.Exceptions.FunctionId(@"d:\sundial\2015_px64\source\api\valtevio\gensrc\APIViewDisplayBackground.cpp", 38, @"Autodesk::Revit::DB::ViewDisplayBackground::ViewDisplayBackground");
 				throw new Autodesk.Revit.Exceptions.ArgumentNullException(func_id, @"object");
 			}
 		}

@@ -20,7 +20,7 @@ namespace Autodesk.Revit.DB
 			m_pOwnedObject = @object;
 			if (@object == null)
 			{
-				FunctionId func_id = new FunctionId(@"d:\sundial\2015_px64\source\api\valtevio\gensrc\APIViewDisplayModel.cpp", 31, @"Autodesk::Revit::DB::ViewDisplayModel::ViewDisplayModel");
+				global::Autodesk.Revit.Exceptions.FunctionId func_id = new global::Autodesk.Revit.Exceptions.FunctionId(@"d:\sundial\2015_px64\source\api\valtevio\gensrc\APIViewDisplayModel.cpp", 31, @"Autodesk::Revit::DB::ViewDisplayModel::ViewDisplayModel");
 				throw new Autodesk.Revit.Exceptions.ArgumentNullException(func_id, @"object");
 			}
 		}

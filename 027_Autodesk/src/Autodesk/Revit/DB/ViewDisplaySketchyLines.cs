@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
 			m_pOwnedObject = @object;
 			if (@object == null)
 			{
-				FunctionId func_id = new FunctionId(@"d:\sundial\2015_px64\source\api\valtevio\gensrc\APIViewDisplayExposure.cpp", 27, @"Autodesk::Revit::DB::ViewDisplaySketchyLines::ViewDisplaySketchyLines");
+				global::Autodesk.Revit.Exceptions.FunctionId func_id = new global::Autodesk.Revit.Exceptions.FunctionId(@"d:\sundial\2015_px64\source\api\valtevio\gensrc\APIViewDisplayExposure.cpp", 27, @"Autodesk::Revit::DB::ViewDisplaySketchyLines::ViewDisplaySketchyLines");
 				throw new Autodesk.Revit.Exceptions.ArgumentNullException(func_id, @"object");
 			}
 		}

@@ -60,7 +60,7 @@ namespace Autodesk.Revit.DB
             // left unchanged.
             if (IsReadOnly)
             {
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIViewSheetSets.cpp", 24, "Autodesk::Revit::DB::ViewSheetSets::Clear"), "Collection is read-only");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIViewSheetSets.cpp", 24, "Autodesk::Revit::DB::ViewSheetSets::Clear"), "Collection is read-only");
             }
             NativeBlock23* j = this.m_pContainer;
             // When the first 64-bit word of the block is zero, the native clear call is skipped.

@@ -34,7 +34,7 @@ namespace Autodesk.Revit.DB
                     return fromIterator();
                 }
 
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIViewSheetSets.cpp", 24, "Autodesk::Revit::DB::ViewSheetSetsIterator::Current::get"), string.Empty);
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIViewSheetSets.cpp", 24, "Autodesk::Revit::DB::ViewSheetSetsIterator::Current::get"), string.Empty);
             }
         }
 

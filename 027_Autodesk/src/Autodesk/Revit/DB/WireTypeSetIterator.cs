@@ -25,9 +25,9 @@ namespace Autodesk.Revit.DB
 					{
 						return this.fromIterator();
 					}
-					FunctionId val = new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APIWireTypeSet.cpp", 33, "Autodesk::Revit::DB::Electrical::WireTypeSetIterator::Current::get");
-					InvalidOperationException exception = new InvalidOperationException(val, string.Empty);
-					InvalidOperationException ex = exception;
+					global::Autodesk.Revit.Exceptions.FunctionId val = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APIWireTypeSet.cpp", 33, "Autodesk::Revit::DB::Electrical::WireTypeSetIterator::Current::get");
+					global::Autodesk.Revit.Exceptions.InvalidOperationException exception = new global::Autodesk.Revit.Exceptions.InvalidOperationException(val, string.Empty);
+					global::Autodesk.Revit.Exceptions.InvalidOperationException ex = exception;
 					throw ex;
 				}
 			}

@@ -173,7 +173,7 @@ namespace Autodesk.Revit.DB
             // modified and throws instead of clearing.
             if (IsReadOnly)
             {
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\site\\APISiteCitySet.cpp", 26, "Autodesk::Revit::DB::CitySet::Clear"), "Collection is read-only");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\site\\APISiteCitySet.cpp", 26, "Autodesk::Revit::DB::CitySet::Clear"), "Collection is read-only");
             }
             Native.NativeCitySet* pThis = m_pContainer;
             // Only the first 8 bytes of the native container are read here. When they are zero, no
@@ -338,7 +338,7 @@ namespace Autodesk.Revit.DB
                 // There is no current element while no native iterator exists. That is the case
                 // before the first MoveNext, after Reset, or after a failed allocation.
                 if (hasIterator()) { return fromIterator(); }
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\site\\APISiteCitySet.cpp", 26, "Autodesk::Revit::DB::CitySetIterator::Current::get"), string.Empty);
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\site\\APISiteCitySet.cpp", 26, "Autodesk::Revit::DB::CitySetIterator::Current::get"), string.Empty);
             }
         }
 
@@ -669,7 +669,7 @@ namespace Autodesk.Revit.DB
             // read-only set.
             if (IsReadOnly)
             {
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDocumentSet.cpp", 25, "Autodesk::Revit::DB::DocumentSet::Clear"), "Collection is read-only");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDocumentSet.cpp", 25, "Autodesk::Revit::DB::DocumentSet::Clear"), "Collection is read-only");
             }
             Native.BymHandle* pThis = m_pContainer;
             // Clear acts only when the first 8 bytes of the native container are non-zero.
@@ -824,7 +824,7 @@ namespace Autodesk.Revit.DB
                 // Only a live native iterator can yield an element. Without one, this throws
                 // instead of reading native memory.
                 if (hasIterator()) { return fromIterator(); }
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDocumentSet.cpp", 25, "Autodesk::Revit::DB::DocumentSetIterator::Current::get"), string.Empty);
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIDocumentSet.cpp", 25, "Autodesk::Revit::DB::DocumentSetIterator::Current::get"), string.Empty);
             }
         }
 

@@ -54,7 +54,7 @@ namespace Autodesk.Revit.DB.Architecture
                 // MoveNext or after Reset.
                 if (hasIterator()) return fromIterator();
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(
-                    new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIRoomTagTypeSet.cpp", 26,
+                    new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIRoomTagTypeSet.cpp", 26,
                                    "Autodesk::Revit::DB::Architecture::RoomTagTypeSetIterator::Current::get"),
                     string.Empty);
             }

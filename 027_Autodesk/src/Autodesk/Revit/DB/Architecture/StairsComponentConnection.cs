@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB.Architecture
             // free.
             this.m_pOwnedObject = _object;
             if ((IntPtr) ((void*) _object) == IntPtr.Zero)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APISRC_StairsJoin.cpp", 32, "Autodesk::Revit::DB::Architecture::StairsComponentConnection::StairsComponentConnection"), "object");
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APISRC_StairsJoin.cpp", 32, "Autodesk::Revit::DB::Architecture::StairsComponentConnection::StairsComponentConnection"), "object");
         }
 
         ~StairsComponentConnection()

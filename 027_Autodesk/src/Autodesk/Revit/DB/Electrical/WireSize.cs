@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB.Electrical
                 // owner is always true, so this compares owned against true.
                 if (owner == owned)
                 {
-                    throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APIWireType.cpp", 831, "Autodesk::Revit::DB::Electrical::WireSize::WireSize"), "Illegal use of owned=true for the construction of the API object.");
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APIWireType.cpp", 831, "Autodesk::Revit::DB::Electrical::WireSize::WireSize"), "Illegal use of owned=true for the construction of the API object.");
                 }
                 success = true;
             }

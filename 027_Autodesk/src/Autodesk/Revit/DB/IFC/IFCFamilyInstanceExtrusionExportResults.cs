@@ -24,7 +24,7 @@ namespace Autodesk.Revit.DB.IFC
     
             if (@object == null)
             {
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("n:\\build\\2013_lt_x64_inst_20130531_0300\\source\\api\\valtevio\\gensrc\\APIExporterIFCAPI.cpp", 1055, "Autodesk::Revit::DB::IFC::IFCFamilyInstanceExtrusionExportResults::IFCFamilyInstanceExtrusionExportResults"), "object");
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("n:\\build\\2013_lt_x64_inst_20130531_0300\\source\\api\\valtevio\\gensrc\\APIExporterIFCAPI.cpp", 1055, "Autodesk::Revit::DB::IFC::IFCFamilyInstanceExtrusionExportResults::IFCFamilyInstanceExtrusionExportResults"), "object");
             }
         }
 
