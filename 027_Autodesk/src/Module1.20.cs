@@ -3,12 +3,12 @@ using System.Runtime.InteropServices;
 using Native.Layouts;
 using Native.Std70;
 using RebarCoverType = Autodesk.Revit.DB.Structure.RebarCoverType;
-using TrussType = Autodesk.Revit.DB.Structure.TrussType;
+using TrussType = Autodesk.Revit.Symbols.TrussType;
 using RoofType = Autodesk.Revit.DB.RoofType;
 using SlabEdgeType = Autodesk.Revit.DB.SlabEdgeType;
 using SpotDimensionType = Autodesk.Revit.DB.SpotDimensionType;
 using TextNoteType = Autodesk.Revit.DB.TextNoteType;
-using RoomTagType = Autodesk.Revit.DB.Architecture.RoomTagType;
+using RoomTagType = Autodesk.Revit.Symbols.RoomTagType;
 
 internal static partial class Module1
 {

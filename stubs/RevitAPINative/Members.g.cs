@@ -793,6 +793,7 @@ namespace Autodesk.Revit.DB { partial class CameraInfo {
 }}
 namespace Autodesk.Revit.DB { partial class CancelFamilyLoadOptions { 
   
+  bool global::Autodesk.Revit.IFamilyLoadOptions.OnSharedFamilyFound(global::Autodesk.Revit.DB.Family p0, bool p1, ref global::Autodesk.Revit.FamilySource p2, ref bool p3) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Category { 
   internal unsafe Category(object p0, global::ElementId* p1) { }
@@ -1793,7 +1794,6 @@ namespace Autodesk.Revit.DB { partial class ElementColorFillType {
 namespace Autodesk.Revit.DB { partial class ElementComparerById { 
   public global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
   
-  global::Autodesk.Revit.DB.ElementComparisonResult global::Autodesk.Revit.DB.IElementComparer.Compare(object p0, object p1) => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
@@ -1801,7 +1801,6 @@ namespace Autodesk.Revit.DB { partial class ElementComparerById {
 namespace Autodesk.Revit.DB { partial class ElementComparerByParameter { 
   public global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
   
-  global::Autodesk.Revit.DB.ElementComparisonResult global::Autodesk.Revit.DB.IElementComparer.Compare(object p0, object p1) => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
@@ -2290,7 +2289,7 @@ namespace Autodesk.Revit.DB.ExternalService { partial interface IExternalService
   string GetVendorId();
   bool IsValidServer(global::Autodesk.Revit.DB.ExternalService.IExternalServer p0);
   void OnServersChanged(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ExternalService.ServerChangeCause p1, global::System.Collections.Generic.IList<global::System.Guid> p2);
-  dynamic OnServersDisparity(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::System.Guid> p1);
+  global::Autodesk.Revit.Proxy.DB.DisparityResponseProxy OnServersDisparity(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::System.Guid> p1);
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IExternalServiceManagedWrapper { 
   internal void ConvertDocumentProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
@@ -2998,7 +2997,6 @@ namespace Autodesk.Revit.DB { partial interface IElementComparer {
 namespace Autodesk.Revit.DB { partial class IElementComparerProxy { 
   public global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
   
-  global::Autodesk.Revit.DB.ElementComparisonResult global::Autodesk.Revit.DB.IElementComparer.Compare(object p0, object p1) => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
@@ -3117,37 +3115,23 @@ namespace Autodesk.Revit.DB { partial class IExportContextManagedWrapper {
   internal IExportContextManagedWrapper() { }
   public global::Autodesk.Revit.DB.RenderNodeAction OnCurve(global::Autodesk.Revit.DB.CurveNode p0) => throw new NotSupportedException();
   
-  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnElementBegin(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.IExportContext.OnElementEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   
-  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnFaceBegin(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.IExportContext.OnFaceEnd(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
   
-  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnInstanceBegin(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.IExportContext.OnInstanceEnd(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.IExportContext.OnLight(global::Autodesk.Revit.DB.LightNode p0) => throw new NotSupportedException();
   public void OnLineSegment(global::Autodesk.Revit.DB.LineSegment p0) => throw new NotSupportedException();
   
-  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnLinkBegin(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.IExportContext.OnLinkEnd(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.IExportContext.OnMaterial(global::Autodesk.Revit.DB.MaterialNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnPolyline(global::Autodesk.Revit.DB.PolylineNode p0) => throw new NotSupportedException();
   public void OnPolylineSegments(global::Autodesk.Revit.DB.PolylineSegments p0) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.IExportContext.OnPolymesh(global::Autodesk.Revit.DB.PolymeshTopology p0) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.IExportContext.OnRPC(global::Autodesk.Revit.DB.RPCNode p0) => throw new NotSupportedException();
   public void OnText(global::Autodesk.Revit.DB.TextNode p0) => throw new NotSupportedException();
   
-  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnViewBegin(global::Autodesk.Revit.DB.ViewNode p0) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.IExportContext.OnViewEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IExportContextProxy { 
   public void Finish() => throw new NotSupportedException();
@@ -3323,7 +3307,7 @@ namespace Autodesk.Revit.DB.IFC { partial class IFCTransformSetter {
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lhe { 
   internal void Dispose() => throw new NotSupportedException();
-  internal unsafe global::ConceptualEnergyAnalysisRun* getValidPtr() => throw new NotSupportedException();
+  internal unsafe global::IFCStairRamp* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lue { 
   internal void Dispose() => throw new NotSupportedException();
@@ -3749,7 +3733,6 @@ namespace Autodesk.Revit.DB { partial class ITransientElementMakerProxy {
 }}
 namespace Autodesk.Revit.DB { partial interface IUpdater { 
   void Execute(global::Autodesk.Revit.DB.UpdaterData p0);
-  void Execute(object p0);
   string GetAdditionalInformation();
   global::Autodesk.Revit.Proxy.DB.ChangePriorityProxy GetChangePriority();
   global::Autodesk.Revit.DB.UpdaterId GetUpdaterId();
@@ -3758,7 +3741,6 @@ namespace Autodesk.Revit.DB { partial interface IUpdater {
 namespace Autodesk.Revit.DB { partial class IUpdaterProxy { 
   public void Execute(global::Autodesk.Revit.DB.UpdaterData p0) => throw new NotSupportedException();
   
-  void global::Autodesk.Revit.DB.IUpdater.Execute(object p0) => throw new NotSupportedException();
   
   
   public global::Autodesk.Revit.DB.UpdaterId GetUpdaterId() => throw new NotSupportedException();
@@ -4768,6 +4750,7 @@ namespace Autodesk.Revit.DB { partial class RevitLinkType {
 }}
 namespace Autodesk.Revit.DB { partial class RevitUIFamilyLoadOptions { 
   
+  bool global::Autodesk.Revit.IFamilyLoadOptions.OnSharedFamilyFound(global::Autodesk.Revit.DB.Family p0, bool p1, ref global::Autodesk.Revit.FamilySource p2, ref bool p3) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Revolution { 
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(global::Autodesk.Revit.DB.BuiltInParameter p0) => throw new NotSupportedException();
@@ -4881,7 +4864,6 @@ namespace Autodesk.Revit.DB { partial class Solid {
   internal unsafe global::GBRep* getNativeObjectAsConstGBRep() => throw new NotSupportedException();
   internal long getNativeObjectAsConstGeometry() => throw new NotSupportedException();
   internal long getNativeObjectAsGeometry() => throw new NotSupportedException();
-  internal unsafe Solid(global::Geometry* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class SolidCurveIntersection { 
   internal unsafe SolidCurveIntersection(global::SolidCurveIntersection* p0, bool p1) { }
@@ -6157,7 +6139,6 @@ namespace Autodesk.Revit.Elements { partial class Gutter {
   public override void AddSegment(global::Autodesk.Revit.DB.Reference p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class HostedSweep { 
-  public virtual void AddSegment(global::Autodesk.Revit.DB.p0 ) => throw new NotSupportedException();
   internal unsafe HostedSweep(global::ControlledDocAccess* p0, global::ElementId* p1) { }
 }}
 namespace Autodesk.Revit.Elements { partial class ImportInstance { 
@@ -8651,8 +8632,10 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationJsonRecordProxy bxuh();
   [DllImport("RevitAPINative")] internal static extern void byhb(global::Autodesk.Revit.DB.PointClouds.IPointCloudAccess p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern void byhb(global::Autodesk.Revit.DB.PointClouds.IPointCloudAccess p0, ref global::PointClouds.IPointCloudAccessBase p1);
+  [DllImport("RevitAPINative")] internal static extern void byhb(global::Autodesk.Revit.DB.PointClouds.IPointCloudAccess p0, ref global::Autodesk.Revit.Proxy.DB.PointClouds.IPointCloudAccessBase p1);
   [DllImport("RevitAPINative")] internal static extern void byhe(object p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern void byhe(int p0, ref global::PointClouds.IPointSetIteratorBase p1);
+  [DllImport("RevitAPINative")] internal static extern void byhe(int p0, ref global::Autodesk.Revit.Proxy.DB.PointClouds.IPointSetIteratorBase p1);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ImagePlacementOptionsProxy byip(global::Autodesk.Revit.DB.XYZ p0, global::Autodesk.Revit.Enums.BoxPlacement p1);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ImagePlacementOptionsProxy byip();
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ImageTypeOptionsProxy byiu(global::Autodesk.Revit.DB.ExternalResourceReference p0, global::Autodesk.Revit.DB.ImageTypeSource p1);

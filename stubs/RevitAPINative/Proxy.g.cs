@@ -13,7 +13,11 @@ namespace Autodesk.Revit.Proxy {
   internal partial class ElectricalDemandPowerCalculationDetailsDataProxy { }
   internal partial class ElectricalLoadClassificationsDataProxy { }
   internal partial class EmbodiedCarbonAssetProxy { }
-  internal partial class NS000012 { }
+  internal partial class NS000012 {
+    internal partial class HE007399 {
+      internal partial class HE002454 { }
+    }
+  }
   internal partial class PDFExportOptionsProxy { }
   internal partial class ProxyUtil { }
   internal partial class RevitCloudConfigADPInfoProxy { }
@@ -682,7 +686,11 @@ namespace Autodesk.Revit.Proxy.DB.Plumbing {
   internal partial struct PipePressureDropDataProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.PointClouds {
+  internal partial interface IPointCloudAccessBase { }
+  internal partial interface IPointCloudEngineBase { }
+  internal partial interface IPointSetIteratorBase { }
   internal partial struct PointCloudColorEncodingProxy { }
+  internal partial class PointCloudFilterProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Steel {
   internal partial struct SteelElementPropertiesProxy { }
@@ -850,7 +858,7 @@ namespace Autodesk.Revit.Proxy.Exceptions {
   internal partial struct UnauthenticatedExceptionProxy { }
 }
 namespace Autodesk.Revit.Proxy.UI {
-  internal partial struct IModelessUIBase { }
+  internal partial interface IModelessUIBase { }
   internal partial struct IModelessUINativeWrapper { }
   internal partial struct ModelessUIManagerProxy { }
 }

@@ -2795,6 +2795,9 @@ internal partial struct LightDistributionStyle {
 internal partial struct LightFamily { }
 internal partial struct LightGroupManager { }
 internal partial struct LightGroupProxy { }
+internal partial struct Lighting {
+  internal enum Enum { }
+}
 internal partial class Lightingapi { }
 internal enum LightingSource { }
 internal partial struct LightShape { }
@@ -4576,9 +4579,7 @@ internal partial struct PointCloudOverrides { }
 internal partial struct PointCloudOverrideSettings { }
 internal partial struct PointClouds {
   internal partial struct IPointCloudAccessBase { }
-  internal partial struct IPointCloudEngineBase { }
   internal partial struct IPointSetIteratorBase { }
-  internal partial struct PointCloudFilterProxy { }
 }
 internal partial struct PointCloudType { }
 internal partial struct PointCollection { }
@@ -5541,6 +5542,9 @@ internal partial struct ZoneElement { }
 internal partial struct ZoomFitType {
   internal enum Enum { }
 }
+namespace APIUtility {
+  internal partial struct GFilterTestDataTransformer { }
+}
 namespace ATL {
   internal partial struct CAtlReleaseManagedClassFactories { }
   internal partial struct CComBSTR { }
@@ -5712,6 +5716,9 @@ namespace Autodesk.Revit.Utility.Code {
 }
 namespace Autodesk.Utilities.Fnd {
   internal static partial class NamespaceMarker { }
+}
+namespace b {
+  internal partial class ThisModule { }
 }
 namespace CppAPIRevit {
   internal static partial class NamespaceMarker { }
@@ -6920,6 +6927,10 @@ namespace Native.Std70 {
   internal partial struct PairCursor { }
   internal partial struct Record16Cursor { }
   internal partial struct Record16Iterator { }
+}
+namespace q {
+  internal partial struct IFailuresProcessorBridgeCreatorConstructor { }
+  internal partial struct IFamilyLoadOptionsBridgeCreatorConstructor { }
 }
 namespace QUC {
   internal static partial class NamespaceMarker { }

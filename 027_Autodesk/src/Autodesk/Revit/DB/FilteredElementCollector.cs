@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Autodesk.Revit;
-using GraphicsStyleType = Autodesk.Revit.DB.GraphicsStyleType;
+using GraphicsStyleType = Autodesk.Revit.Elements.GraphicsStyleType;
 using ElementId = Autodesk.Revit.DB.ElementId;
 using Document = Autodesk.Revit.DB.Document;
 

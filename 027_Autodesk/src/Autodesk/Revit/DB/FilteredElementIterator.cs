@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Autodesk.Revit;
 using Element = Autodesk.Revit.DB.Element;
-using GraphicsStyleType = Autodesk.Revit.DB.GraphicsStyleType;
+using GraphicsStyleType = Autodesk.Revit.Elements.GraphicsStyleType;
 
 namespace Autodesk.Revit.DB
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Autodesk.Revit;
-using GraphicsStyleType = Autodesk.Revit.DB.GraphicsStyleType;
+using GraphicsStyleType = Autodesk.Revit.Elements.GraphicsStyleType;
 
 namespace Autodesk.Revit.DB
 {

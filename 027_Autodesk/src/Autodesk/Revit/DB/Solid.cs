@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Each constructor casts its native pointer to the common node type the base class keeps.
     /// </summary>
-    internal unsafe Solid(Geometry* @object, bool owned)
+    internal unsafe Solid(global::Geometry* @object, bool owned)
       : base((GNode*) @object, owned)
     {
     }

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.PointClouds
   /// <summary>
   /// IPointCloudAccessManagedWrapper
   /// </summary>
-  internal class IPointCloudAccessManagedWrapper : global::PointClouds.IPointCloudAccessBase
+  internal class IPointCloudAccessManagedWrapper : global::Autodesk.Revit.Proxy.DB.PointClouds.IPointCloudAccessBase
   {
     /// <summary>
     /// Add-in access object behind a point cloud instance. Each method converts proxies to managed
@@ -39,9 +39,9 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// CreatePointSetIterator
     /// </summary>
-    public virtual global::PointClouds.IPointSetIteratorBase CreatePointSetIterator(global::PointClouds.PointCloudFilterProxy rFilter, System.Double density, global::Autodesk.Revit.Proxy.DB.ElementIdProxy viewId)
+    public virtual global::Autodesk.Revit.Proxy.DB.PointClouds.IPointSetIteratorBase CreatePointSetIterator(global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudFilterProxy rFilter, System.Double density, global::Autodesk.Revit.Proxy.DB.ElementIdProxy viewId)
     {
-      global::PointClouds.IPointSetIteratorBase webmilRetVal;
+      global::Autodesk.Revit.Proxy.DB.PointClouds.IPointSetIteratorBase webmilRetVal;
       Autodesk.Revit.DB.ElementId webmilParam2 = null;
       // Zero-initialize
       webmilRetVal = null;
@@ -61,9 +61,9 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// CreatePointSetIterator
     /// </summary>
-    public virtual global::PointClouds.IPointSetIteratorBase CreatePointSetIterator(global::PointClouds.PointCloudFilterProxy rFilter, global::Autodesk.Revit.Proxy.DB.ElementIdProxy viewId)
+    public virtual global::Autodesk.Revit.Proxy.DB.PointClouds.IPointSetIteratorBase CreatePointSetIterator(global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudFilterProxy rFilter, global::Autodesk.Revit.Proxy.DB.ElementIdProxy viewId)
     {
-      global::PointClouds.IPointSetIteratorBase webmilRetVal;
+      global::Autodesk.Revit.Proxy.DB.PointClouds.IPointSetIteratorBase webmilRetVal;
       Autodesk.Revit.DB.ElementId webmilParam1 = null;
       // Zero-initialize
       webmilRetVal = null;
@@ -82,7 +82,7 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// ReadPoints
     /// </summary>
-    public virtual System.Int32 ReadPoints(global::PointClouds.PointCloudFilterProxy rFilter, global::Autodesk.Revit.Proxy.DB.ElementIdProxy viewId, System.IntPtr buffer, System.Int32 nBufferSize)
+    public virtual System.Int32 ReadPoints(global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudFilterProxy rFilter, global::Autodesk.Revit.Proxy.DB.ElementIdProxy viewId, System.IntPtr buffer, System.Int32 nBufferSize)
     {
       System.IntPtr webmilParam2;
       Autodesk.Revit.DB.ElementId webmilParam1 = null;

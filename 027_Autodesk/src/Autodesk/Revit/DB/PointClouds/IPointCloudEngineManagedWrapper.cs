@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.PointClouds
   /// <summary>
   /// IPointCloudEngineManagedWrapper
   /// </summary>
-  internal class IPointCloudEngineManagedWrapper : global::PointClouds.IPointCloudEngineBase
+  internal class IPointCloudEngineManagedWrapper : global::Autodesk.Revit.Proxy.DB.PointClouds.IPointCloudEngineBase
   {
     /// <summary>
     /// Add-in point cloud engine that native code calls to open point clouds by identifier.
@@ -25,9 +25,9 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// CreatePointCloudAccess
     /// </summary>
-    public virtual global::PointClouds.IPointCloudAccessBase CreatePointCloudAccess(System.String identifier)
+    public virtual global::Autodesk.Revit.Proxy.DB.PointClouds.IPointCloudAccessBase CreatePointCloudAccess(System.String identifier)
     {
-      global::PointClouds.IPointCloudAccessBase webmilRetVal = null;
+      global::Autodesk.Revit.Proxy.DB.PointClouds.IPointCloudAccessBase webmilRetVal = null;
       // The identifier is passed unchanged, and the add-in decides how to interpret it.
       Autodesk.Revit.DB.PointClouds.IPointCloudAccess webmilParam1 = m_managedInstance.CreatePointCloudAccess(identifier);
       webmilRetVal = null;

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.PointClouds
   /// <summary>
   /// IPointSetIteratorManagedWrapper
   /// </summary>
-  internal class IPointSetIteratorManagedWrapper : global::PointClouds.IPointSetIteratorBase
+  internal class IPointSetIteratorManagedWrapper : global::Autodesk.Revit.Proxy.DB.PointClouds.IPointSetIteratorBase
   {
     /// <summary>
     /// Add-in point set iterator that receives native calls.
