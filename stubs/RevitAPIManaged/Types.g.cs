@@ -113,9 +113,9 @@ namespace Autodesk.Revit.DB {
   public partial interface IDuplicateTypeNamesHandler { }
   public partial interface IElementComparer { }
   public partial interface IExportContext { }
-  public partial class IExternalResourceServer { }
+  public partial interface IExternalResourceServer { }
   public partial interface IFailuresPreprocessor { }
-  public partial class IFailuresProcessor { }
+  public partial interface IFailuresProcessor { }
   public partial class IFCAPIPlacementSetterWeakPtr { }
   public partial class IFCAPITmpTrfSetterWeakPtr { }
   public enum IFCVersion { }
@@ -129,12 +129,12 @@ namespace Autodesk.Revit.DB {
   public partial class InternalDefinition { }
   public partial class IntersectionResult { }
   public partial interface IOnLocalLinkSharedCoordinatesSavedCallback { }
-  public partial class IPerformanceAdviserRule { }
+  public partial interface IPerformanceAdviserRule { }
   public partial interface IPhotoRenderContext { }
   public partial interface IPrintSetting { }
-  public partial class ISaveSharedCoordinatesCallback { }
-  public partial class ISingleServerService { }
-  public partial class ITransactionFinalizer { }
+  public partial interface ISaveSharedCoordinatesCallback { }
+  public partial interface ISingleServerService { }
+  public partial interface ITransactionFinalizer { }
   public partial interface IUpdater { }
   public partial interface IViewSheetSet { }
   public enum KeyBasedTreeEntryErrorType { }
@@ -266,7 +266,7 @@ namespace Autodesk.Revit.DB.ExternalService {
   public partial interface IExternalData { }
   public partial interface IExternalService { }
   public partial interface IMultiServerServiceDirectExecution { }
-  public partial class ISingleServerService { }
+  public partial interface ISingleServerService { }
 }
 namespace Autodesk.Revit.DB.Geolocation.Services {
   public partial interface IGeolocationServer { }
@@ -300,9 +300,9 @@ namespace Autodesk.Revit.DB.Plumbing {
   public partial class RbsPipeSizesElemWeakPtr { }
 }
 namespace Autodesk.Revit.DB.PointClouds {
-  public partial class IPointCloudAccess { }
-  public partial class IPointCloudEngine { }
-  public partial class IPointSetIterator { }
+  public partial interface IPointCloudAccess { }
+  public partial interface IPointCloudEngine { }
+  public partial interface IPointSetIterator { }
   public enum PointCloudColorEncoding { }
   public partial class PointCloudFilter { }
   public partial class PointCollection { }

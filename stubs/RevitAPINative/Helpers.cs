@@ -35,3 +35,10 @@ internal sealed class CleanUpUnmanagedResources : System.IDisposable
         cleanUp?.Invoke();
     }
 }
+
+internal partial class Module1
+{
+    /// <summary>Registers a function for the module's exit (the C runtime's per-module atexit).</summary>
+    [System.Runtime.InteropServices.DllImport("RevitAPINative")]
+    internal static extern unsafe int _atexit_m(delegate*<void> function);
+}

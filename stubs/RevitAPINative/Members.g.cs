@@ -85,17 +85,27 @@ partial class APIDomainSwitching {
 partial class APIFactory { 
   internal static void bsoe(object p0, ref object p1) => throw new NotSupportedException();
   internal static void bsvt(object p0, ref global::Autodesk.Revit.DB.Events.DocumentSavingEventArgs p1) => throw new NotSupportedException();
+  internal static void bsvt(global::Autodesk.Revit.Proxy.DB.Events.DocumentSavingEventArgsProxy p0, ref global::Autodesk.Revit.DB.Events.DocumentSavingEventArgs p1) => throw new NotSupportedException();
   internal static void bsvu(object p0, ref global::Autodesk.Revit.DB.Events.DocumentSavedEventArgs p1) => throw new NotSupportedException();
+  internal static void bsvu(global::Autodesk.Revit.Proxy.DB.Events.DocumentSavedEventArgsProxy p0, ref global::Autodesk.Revit.DB.Events.DocumentSavedEventArgs p1) => throw new NotSupportedException();
   internal static void bsvv(object p0, ref global::Autodesk.Revit.DB.Events.DocumentSavingAsEventArgs p1) => throw new NotSupportedException();
+  internal static void bsvv(global::Autodesk.Revit.Proxy.DB.Events.DocumentSavingAsEventArgsProxy p0, ref global::Autodesk.Revit.DB.Events.DocumentSavingAsEventArgs p1) => throw new NotSupportedException();
   internal static void bsvw(object p0, ref global::Autodesk.Revit.DB.Events.DocumentSavedAsEventArgs p1) => throw new NotSupportedException();
+  internal static void bsvw(global::Autodesk.Revit.Proxy.DB.Events.DocumentSavedAsEventArgsProxy p0, ref global::Autodesk.Revit.DB.Events.DocumentSavedAsEventArgs p1) => throw new NotSupportedException();
   internal static void bsvx(object p0, ref global::Autodesk.Revit.DB.Events.DocumentPrintingEventArgs p1) => throw new NotSupportedException();
+  internal static void bsvx(global::Autodesk.Revit.Proxy.DB.Events.DocumentPrintingEventArgsProxy p0, ref global::Autodesk.Revit.DB.Events.DocumentPrintingEventArgs p1) => throw new NotSupportedException();
   internal static void bsvy(object p0, ref global::Autodesk.Revit.DB.Events.DocumentPrintedEventArgs p1) => throw new NotSupportedException();
+  internal static void bsvy(global::Autodesk.Revit.Proxy.DB.Events.DocumentPrintedEventArgsProxy p0, ref global::Autodesk.Revit.DB.Events.DocumentPrintedEventArgs p1) => throw new NotSupportedException();
   internal static void bsvz(object p0, ref global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs p1) => throw new NotSupportedException();
+  internal static void bsvz(global::Autodesk.Revit.Proxy.DB.Events.ViewPrintingEventArgsProxy p0, ref global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs p1) => throw new NotSupportedException();
   internal static void bswa(object p0, ref global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs p1) => throw new NotSupportedException();
+  internal static void bswa(global::Autodesk.Revit.Proxy.DB.Events.ViewPrintedEventArgsProxy p0, ref global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs p1) => throw new NotSupportedException();
   internal static void bswb(object p0, ref global::Autodesk.Revit.DB.Events.DocumentClosingEventArgs p1) => throw new NotSupportedException();
+  internal static void bswb(global::Autodesk.Revit.Proxy.DB.Events.DocumentClosingEventArgsProxy p0, ref global::Autodesk.Revit.DB.Events.DocumentClosingEventArgs p1) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.SchemaAccessOverrideProxy bvkd(global::System.Guid p0, string p1) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.EmbodiedCarbonAssetProxy bvni(string p0) => throw new NotSupportedException();
   internal static void bxmo(object p0, ref global::Autodesk.Revit.DB.FailuresAccessor p1) => throw new NotSupportedException();
+  internal static void bxmo(global::Autodesk.Revit.Proxy.DB.FailuresAccessorProxy p0, ref global::Autodesk.Revit.DB.FailuresAccessor p1) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.PDFExportOptionsProxy cacb() => throw new NotSupportedException();
   internal static object cbyd(global::Autodesk.Revit.DB.ExportResolution p0) => throw new NotSupportedException();
   internal static object cbyd() => throw new NotSupportedException();
@@ -410,7 +420,6 @@ namespace Autodesk.Revit.DB.Analysis { partial class IPathOfTravelCalculationSer
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class IPathOfTravelCalculationServerProxy { 
   public void Calculate(global::Autodesk.Revit.DB.Analysis.PathOfTravelCalculationServiceData p0) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
@@ -469,6 +478,7 @@ namespace Autodesk.Revit.DB { partial class APIObject {
   internal APIObject(global::Autodesk.Revit.Proxy.DB.TemporaryViewModesProxy p0) { }
   internal APIObject(object p0) { }
   internal APIObject(object p0, bool p1) { }
+  internal APIObject(global::Autodesk.Revit.Proxy.DB.Steel.SteelElementPropertiesProxy p0) { }
   internal void clearCitySet(object p0) => throw new NotSupportedException();
   internal unsafe void delete(global::std.ReferencePointReverseIterator* p0) => throw new NotSupportedException();
   internal unsafe void delete(global::std70.ReferencePointIterator* p0) => throw new NotSupportedException();
@@ -553,13 +563,10 @@ namespace Autodesk.Revit.DB.Architecture { partial class IWallPlacementPostProce
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  
   public string GetVendorId() => throw new NotSupportedException();
   public bool IsChecked() => throw new NotSupportedException();
   public bool IsEnabled(global::Autodesk.Revit.DB.WallType p0, global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingEditorType p1) => throw new NotSupportedException();
-  
   public void Process(global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingServiceData p0) => throw new NotSupportedException();
-  
   public void ToggleCmd() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class MultistoryStairs { 
@@ -654,17 +661,14 @@ namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundPro
   internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskCallbackDispatcherProxy { 
-  
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetInputSchemaId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   public global::System.Guid GetOutputSchemaId() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  
   public string GetVendorId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskStatus ProcessOutput(global::System.Guid p0, global::Autodesk.Revit.DB.Document p1, global::Autodesk.Revit.DB.ExtensibleStorage.Entity p2, global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskStatus p3) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskExecutorManagedWrapper { 
   internal void ConvertDocumentProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
@@ -676,17 +680,14 @@ namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundPro
   internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskExecutorProxy { 
-  
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetInputSchemaId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   public global::System.Guid GetOutputSchemaId() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  
   public string GetVendorId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskExecutorOutput ProcessInput(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ExtensibleStorage.Entity p1) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskServerManagedWrapper { 
   internal void ConvertToProxy(global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskType p0, ref object p1) => throw new NotSupportedException();
@@ -792,7 +793,6 @@ namespace Autodesk.Revit.DB { partial class CameraInfo {
   internal unsafe CameraInfo(global::CameraInfo* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class CancelFamilyLoadOptions { 
-  
   bool global::Autodesk.Revit.IFamilyLoadOptions.OnSharedFamilyFound(global::Autodesk.Revit.DB.Family p0, bool p1, ref global::Autodesk.Revit.FamilySource p2, ref bool p3) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Category { 
@@ -1048,7 +1048,7 @@ namespace Autodesk.Revit.DB { partial class CurveElement {
 }}
 namespace Autodesk.Revit.DB { partial class CurveLoop { 
   internal unsafe CurveLoop(global::CurveLoop* p0, bool p1) { }
-  internal global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
+  public System.Collections.Generic.IEnumerator<Curve> GetEnumerator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class CurveLoopIterator { 
   public global::Autodesk.Revit.DB.Curve Current { get => throw new NotSupportedException(); }
@@ -1110,7 +1110,6 @@ namespace Autodesk.Revit.DB { partial class DaylightPortalNode {
 }}
 namespace Autodesk.Revit.DB { partial class DefaultOpenFromCloudCallback { 
   public global::Autodesk.Revit.DB.OpenConflictResult OnOpenConflict(global::Autodesk.Revit.DB.OpenConflictScenario p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial class Definition { 
   internal static int UnitType;
@@ -1212,24 +1211,18 @@ namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DHand
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DHandleServerProxy { 
   public bool CanExecute(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
-  
   public string GetApplicationId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.Outline GetBoundingBox(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
-  
+  public global::Autodesk.Revit.DB.ElementId GetHandleId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  
   public string GetSourceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool Match(global::Autodesk.Revit.DB.ElementId p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  
   public void RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.DB.DisplayStyle p1) => throw new NotSupportedException();
-  
   public bool UseInTransparentPass(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
-  
   public bool UsesHandles() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DServerManagedWrapper { 
@@ -1239,22 +1232,17 @@ namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DServ
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DServerProxy { 
   public bool CanExecute(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
-  
   public string GetApplicationId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.Outline GetBoundingBox(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  
   public string GetSourceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   internal IDirectContext3DServerProxy() { }
   public void RenderScene(global::Autodesk.Revit.DB.View p0, global::Autodesk.Revit.DB.DisplayStyle p1) => throw new NotSupportedException();
-  
   public bool UseInTransparentPass(global::Autodesk.Revit.DB.View p0) => throw new NotSupportedException();
-  
   public bool UsesHandles() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.DirectContext3D { partial class IndexPrimitive { 
@@ -1342,6 +1330,7 @@ namespace Autodesk.Revit.DB { partial class EdgeArrayArray {
   internal int Size;
 }}
 namespace Autodesk.Revit.DB { partial class EdgeArrayArrayIterator { 
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   internal EdgeArrayArrayIterator(global::Autodesk.Revit.DB.EdgeArrayArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -1356,6 +1345,7 @@ namespace Autodesk.Revit.DB { partial class EdgeArrayArrayIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class EdgeArrayIterator { 
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   internal EdgeArrayIterator(global::Autodesk.Revit.DB.EdgeArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -1550,12 +1540,10 @@ namespace Autodesk.Revit.DB.Electrical { partial class IAnalyticalCurrentCalcula
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class IAnalyticalCurrentCalculationServerProxy { 
   public bool Calculate(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Electrical.AnalyticalCurrentCalculationData p1) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  
   public string GetVendorId() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class InsulationTypeSet { 
@@ -1793,14 +1781,12 @@ namespace Autodesk.Revit.DB { partial class ElementColorFillType {
 }}
 namespace Autodesk.Revit.DB { partial class ElementComparerById { 
   public global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementComparerByParameter { 
   public global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
@@ -2192,10 +2178,6 @@ namespace Autodesk.Revit.DB.ExternalData { partial class ExtendedPropertiesLinkL
 }}
 namespace Autodesk.Revit.DB { partial class ExternalDefinition { 
   internal unsafe ExternalDefinition(global::ExternalParam* p0) { }
-  internal override bool get_InternalVisible() => throw new NotSupportedException();
-  public override string get_Name() => throw new NotSupportedException();
-  public override global::Autodesk.Revit.DB.BuiltInParameterGroup get_ParameterGroup() => throw new NotSupportedException();
-  public override global::Autodesk.Revit.Parameters.ParameterType get_ParameterType() => throw new NotSupportedException();
   internal override unsafe global::ParamTypeSpec* getParamTypeSpec(global::ParamTypeSpec* p0) => throw new NotSupportedException();
   internal global::System.Guid GUID;
   internal override bool InternalVisible { get => throw new NotSupportedException(); }
@@ -2289,7 +2271,7 @@ namespace Autodesk.Revit.DB.ExternalService { partial interface IExternalService
   string GetVendorId();
   bool IsValidServer(global::Autodesk.Revit.DB.ExternalService.IExternalServer p0);
   void OnServersChanged(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ExternalService.ServerChangeCause p1, global::System.Collections.Generic.IList<global::System.Guid> p2);
-  global::Autodesk.Revit.Proxy.DB.DisparityResponseProxy OnServersDisparity(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::System.Guid> p1);
+  dynamic OnServersDisparity(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::System.Guid> p1);
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IExternalServiceManagedWrapper { 
   internal void ConvertDocumentProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
@@ -2331,7 +2313,6 @@ namespace Autodesk.Revit.DB.ExternalService { partial class IMultiServerServiceM
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IMultiServerServiceProxy { 
   public bool CanExecute(global::Autodesk.Revit.DB.ExternalService.IExternalServer p0, global::Autodesk.Revit.DB.Document p1, global::Autodesk.Revit.DB.ExternalService.IExternalData p2) => throw new NotSupportedException();
-  
   public bool Execute(global::Autodesk.Revit.DB.ExternalService.IExternalServer p0, global::Autodesk.Revit.DB.Document p1, global::Autodesk.Revit.DB.ExternalService.IExternalData p2) => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
@@ -2667,13 +2648,9 @@ namespace Autodesk.Revit.DB.Geolocation.Services { partial class ICreateGeolocat
 }}
 namespace Autodesk.Revit.DB.Geolocation.Services { partial class ICreateGeolocationServerProxy { 
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError CreateAdvancedGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.AdvancedGeolocationData p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError CreateBasicGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.BasicGeolocationData p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError CreateDerivedGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.DerivedGeolocationData p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError CreateEngineeringGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.EngineeringGeolocationData p0) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
@@ -2702,9 +2679,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services { partial class ILoadGeolocatio
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError LoadDerivedGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.LoadGeolocationData p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.Geolocation.GeolocationError LoadGeolocation(global::Autodesk.Revit.DB.Geolocation.Services.LoadGeolocationData p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial class GeomCombination { 
   internal unsafe GeomCombination(global::FamilyGeomCombination* p0, bool p1) { }
@@ -2743,6 +2718,7 @@ namespace Autodesk.Revit.DB { partial class GeometryObjectArray {
   internal int Size;
 }}
 namespace Autodesk.Revit.DB { partial class GeometryObjectArrayIterator { 
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   internal GeometryObjectArrayIterator(global::Autodesk.Revit.DB.GeometryObjectArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -2852,7 +2828,6 @@ namespace Autodesk.Revit.DB { partial class IATFGeometrySerializationIdConverter
 }}
 namespace Autodesk.Revit.DB { partial class IATFGeometrySerializationIdConverterProxy { 
   public string GetExternalId(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial class IATFTranslationServerManagedWrapper { 
   internal IATFTranslationServerManagedWrapper(global::Autodesk.Revit.DB.IATFTranslationServer p0) { }
@@ -2867,7 +2842,6 @@ namespace Autodesk.Revit.DB { partial class IATFTranslationServerProxy {
   public string GetVendorId() => throw new NotSupportedException();
   public bool Translate(global::ATFTranslationServiceGeometryData p0) => throw new NotSupportedException();
   public bool Translate(global::Autodesk.Revit.DB.ATFTranslationServiceData p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial class IAXMImporterServerManagedWrapper { 
   internal IAXMImporterServerManagedWrapper(global::Autodesk.Revit.DB.IAXMImporterServer p0) { }
@@ -2881,7 +2855,6 @@ namespace Autodesk.Revit.DB { partial class IAXMImporterServerProxy {
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool ImportAXM(global::Autodesk.Revit.AXMImporterServiceData p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial interface ICentralLockedCallback { 
   bool ShouldWaitForLockAvailability();
@@ -2908,14 +2881,12 @@ namespace Autodesk.Revit.DB { partial class ICloudExternalServerManagedWrapper {
 namespace Autodesk.Revit.DB { partial class ICloudExternalServerProxy { 
   public bool EnsureGatewayClientInitialized() => throw new NotSupportedException();
   public void Execute(global::Autodesk.Revit.CloudProjectInfo p0) => throw new NotSupportedException();
-  
   public global::System.Collections.Generic.IDictionary<string, string> GetCloudGUIDsByCloudModelInfo(string p0, string p1, string p2, string p3) => throw new NotSupportedException();
   public void GetCloudModelInfo(bool p0, string p1, global::System.Guid p2, global::System.Guid p3, out string p4, out string p5, out string p6, out string p7, out string p8, out string p9) => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeDM.CloudHub> GetHubs() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   public void GetProjectInfoFromFolderLocationInformation(string p0, string p1, global::Autodesk.Revit.CloudProjectInfo p2) => throw new NotSupportedException();
-  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeDM.CloudProject> GetProjects(string p0, string p1) => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Collections.Generic.IList<string> GetRegions() => throw new NotSupportedException();
@@ -2925,7 +2896,6 @@ namespace Autodesk.Revit.DB { partial class ICloudExternalServerProxy {
   public bool HasCloudModelAccounts() => throw new NotSupportedException();
   public bool IsValidUrn(string p0) => throw new NotSupportedException();
   public void PublishModel(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ModelPath p1) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial class ICloudModelUIServerManagedWrapper { 
   internal ICloudModelUIServerManagedWrapper(global::Autodesk.Revit.DB.ICloudModelUIServer p0) { }
@@ -2943,10 +2913,9 @@ namespace Autodesk.Revit.DB { partial class ICloudModelUIServerProxy {
 }}
 namespace Autodesk.Revit.DB { partial class ICustomFieldPropertiesProxy { 
   public bool AreEqualTo(global::Autodesk.Revit.DB.ICustomFieldProperties p0) => throw new NotSupportedException();
-  
 }}
-namespace Autodesk.Revit.DB { partial class ICustomFieldPropertiesServer { 
-  internal static global::Wrapper_Result _wrapper_;
+namespace Autodesk.Revit.DB { partial interface ICustomFieldPropertiesServer { 
+  global::Wrapper_Result _wrapper_ { get; set; }
 }}
 namespace Autodesk.Revit.DB { partial class ICustomFieldServerManagedWrapper { 
   internal ICustomFieldServerManagedWrapper(global::Autodesk.Revit.DB.ICustomFieldServer p0) { }
@@ -2954,14 +2923,10 @@ namespace Autodesk.Revit.DB { partial class ICustomFieldServerManagedWrapper {
 }}
 namespace Autodesk.Revit.DB { partial class ICustomFieldServerProxy { 
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldGraphics> GetCustomFieldGraphics(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldOneRowData> p0, global::Autodesk.Revit.DB.ScheduleField p1) => throw new NotSupportedException();
-  
-  
+  public global::Autodesk.Revit.DB.CustomFieldInformation GetCustomFieldInformation() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.CustomFieldNecessaryData GetCustomFieldNecessaryData(global::Autodesk.Revit.DB.ScheduleField p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.ICustomFieldProperties GetCustomFieldProperties(global::Autodesk.Revit.DB.ScheduleField p0) => throw new NotSupportedException();
-  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldValue> GetCustomFieldValue(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CustomFieldOneRowData> p0, global::Autodesk.Revit.DB.ScheduleField p1) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
@@ -2969,16 +2934,12 @@ namespace Autodesk.Revit.DB { partial class ICustomFieldServerProxy {
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public void InitializeCustomFieldData(global::Autodesk.Revit.DB.ScheduleField p0) => throw new NotSupportedException();
-  
   public void SetCustomFieldProperties(global::Autodesk.Revit.DB.ICustomFieldProperties p0, global::Autodesk.Revit.DB.ScheduleField p1) => throw new NotSupportedException();
-  
   public string ValidateCustomFieldProperties(global::Autodesk.Revit.DB.ICustomFieldProperties p0, global::Autodesk.Revit.DB.ScheduleField p1) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial class IDataConversionMonitorProxy { 
-  
+  public global::Autodesk.Revit.DB.DataExchangeMessageVerbosity GetVerbosity() => throw new NotSupportedException();
   public bool ProcessMessage(global::Autodesk.Revit.DB.DataExchangeMessageId p0, global::Autodesk.Revit.DB.DataExchangeMessageSeverity p1, global::System.Collections.Generic.IList<string> p2) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial interface IDuplicateTypeNamesHandler { 
   global::Autodesk.Revit.DB.DuplicateTypeAction OnDuplicateTypeNamesFound(global::Autodesk.Revit.DB.DuplicateTypeNamesHandlerArgs p0);
@@ -2989,14 +2950,12 @@ namespace Autodesk.Revit.DB { partial class IDuplicateTypeNamesHandlerProxy {
 }}
 namespace Autodesk.Revit.DB { partial interface IElementComparer { 
   global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1);
-  global::Autodesk.Revit.DB.ElementComparisonResult Compare(object p0, object p1);
   string GetDescription();
   global::System.Guid GetId();
   string GetName();
 }}
 namespace Autodesk.Revit.DB { partial class IElementComparerProxy { 
   public global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
@@ -3043,35 +3002,26 @@ namespace Autodesk.Revit.DB { partial class IExportContext2DProxy {
   internal object getProxy() => throw new NotSupportedException();
   public bool IsCanceled() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnCurve(global::Autodesk.Revit.DB.CurveNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnElementBegin(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnElementBegin2D(global::Autodesk.Revit.DB.ElementNode p0) => throw new NotSupportedException();
-  
   public void OnElementEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public void OnElementEnd2D(global::Autodesk.Revit.DB.ElementNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceBegin(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceEdge2D(global::Autodesk.Revit.DB.FaceEdgeNode p0) => throw new NotSupportedException();
-  
   public void OnFaceEnd(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceSilhouette2D(global::Autodesk.Revit.DB.FaceSilhouetteNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnInstanceBegin(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   public void OnInstanceEnd(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   public void OnLight(global::Autodesk.Revit.DB.LightNode p0) => throw new NotSupportedException();
   public void OnLineSegment(global::Autodesk.Revit.DB.LineSegment p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnLinkBegin(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnLinkEnd(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnMaterial(global::Autodesk.Revit.DB.MaterialNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnPolyline(global::Autodesk.Revit.DB.PolylineNode p0) => throw new NotSupportedException();
-  
   public void OnPolylineSegments(global::Autodesk.Revit.DB.PolylineSegments p0) => throw new NotSupportedException();
-  
   public void OnPolymesh(global::Autodesk.Revit.DB.PolymeshTopology p0) => throw new NotSupportedException();
   public void OnRPC(global::Autodesk.Revit.DB.RPCNode p0) => throw new NotSupportedException();
   public void OnText(global::Autodesk.Revit.DB.TextNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnViewBegin(global::Autodesk.Revit.DB.ViewNode p0) => throw new NotSupportedException();
   public void OnViewEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public bool Start() => throw new NotSupportedException();
@@ -3086,7 +3036,6 @@ namespace Autodesk.Revit.DB { partial class IExportContextBaseProxy {
   internal IExportContextBaseProxy() { }
   public bool IsCanceled() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnCurve(global::Autodesk.Revit.DB.CurveNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnElementBegin(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public void OnElementEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceBegin(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
@@ -3095,18 +3044,14 @@ namespace Autodesk.Revit.DB { partial class IExportContextBaseProxy {
   public void OnInstanceEnd(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   public void OnLight(global::Autodesk.Revit.DB.LightNode p0) => throw new NotSupportedException();
   public void OnLineSegment(global::Autodesk.Revit.DB.LineSegment p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnLinkBegin(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnLinkEnd(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnMaterial(global::Autodesk.Revit.DB.MaterialNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnPolyline(global::Autodesk.Revit.DB.PolylineNode p0) => throw new NotSupportedException();
-  
   public void OnPolylineSegments(global::Autodesk.Revit.DB.PolylineSegments p0) => throw new NotSupportedException();
-  
   public void OnPolymesh(global::Autodesk.Revit.DB.PolymeshTopology p0) => throw new NotSupportedException();
   public void OnRPC(global::Autodesk.Revit.DB.RPCNode p0) => throw new NotSupportedException();
   public void OnText(global::Autodesk.Revit.DB.TextNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnViewBegin(global::Autodesk.Revit.DB.ViewNode p0) => throw new NotSupportedException();
   public void OnViewEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public bool Start() => throw new NotSupportedException();
@@ -3114,24 +3059,24 @@ namespace Autodesk.Revit.DB { partial class IExportContextBaseProxy {
 namespace Autodesk.Revit.DB { partial class IExportContextManagedWrapper { 
   internal IExportContextManagedWrapper() { }
   public global::Autodesk.Revit.DB.RenderNodeAction OnCurve(global::Autodesk.Revit.DB.CurveNode p0) => throw new NotSupportedException();
-  
-  
-  
-  
-  
-  
-  
+  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnElementBegin(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
+  void global::Autodesk.Revit.DB.IExportContext.OnElementEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
+  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnFaceBegin(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
+  void global::Autodesk.Revit.DB.IExportContext.OnFaceEnd(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
+  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnInstanceBegin(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
+  void global::Autodesk.Revit.DB.IExportContext.OnInstanceEnd(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
+  void global::Autodesk.Revit.DB.IExportContext.OnLight(global::Autodesk.Revit.DB.LightNode p0) => throw new NotSupportedException();
   public void OnLineSegment(global::Autodesk.Revit.DB.LineSegment p0) => throw new NotSupportedException();
-  
-  
-  
+  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnLinkBegin(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
+  void global::Autodesk.Revit.DB.IExportContext.OnLinkEnd(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
+  void global::Autodesk.Revit.DB.IExportContext.OnMaterial(global::Autodesk.Revit.DB.MaterialNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnPolyline(global::Autodesk.Revit.DB.PolylineNode p0) => throw new NotSupportedException();
   public void OnPolylineSegments(global::Autodesk.Revit.DB.PolylineSegments p0) => throw new NotSupportedException();
-  
-  
+  void global::Autodesk.Revit.DB.IExportContext.OnPolymesh(global::Autodesk.Revit.DB.PolymeshTopology p0) => throw new NotSupportedException();
+  void global::Autodesk.Revit.DB.IExportContext.OnRPC(global::Autodesk.Revit.DB.RPCNode p0) => throw new NotSupportedException();
   public void OnText(global::Autodesk.Revit.DB.TextNode p0) => throw new NotSupportedException();
-  
-  
+  global::Autodesk.Revit.DB.RenderNodeAction global::Autodesk.Revit.DB.IExportContext.OnViewBegin(global::Autodesk.Revit.DB.ViewNode p0) => throw new NotSupportedException();
+  void global::Autodesk.Revit.DB.IExportContext.OnViewEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IExportContextProxy { 
   public void Finish() => throw new NotSupportedException();
@@ -3168,24 +3113,21 @@ namespace Autodesk.Revit.DB { partial class IExternalParameterServerProxy {
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public void ManageParameters(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ProjectParameterAccess p1) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.ParameterSelectionResult SelectParameterProhibitingDataTypes(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeTypeId> p1, global::Autodesk.Revit.DB.ProjectParameterAccess p2, global::System.Collections.Generic.IList<string> p3, bool p4) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.ParameterSelectionResult SelectParameterWithDataType(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ForgeTypeId p1, global::Autodesk.Revit.DB.ProjectParameterAccess p2, global::System.Collections.Generic.IList<string> p3, bool p4) => throw new NotSupportedException();
-  
 }}
-namespace Autodesk.Revit.DB { partial class IExternalResourceServer { 
-  internal bool AreSameResources(global::System.Collections.Generic.IDictionary<string, string> p0, global::System.Collections.Generic.IDictionary<string, string> p1) => throw new NotSupportedException();
-  internal string GetIconPath() => throw new NotSupportedException();
-  internal string GetInformationLink() => throw new NotSupportedException();
-  internal string GetInSessionPath(global::Autodesk.Revit.DB.ExternalResourceReference p0, string p1) => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.ResourceVersionStatus GetResourceVersionStatus(global::Autodesk.Revit.DB.ExternalResourceReference p0) => throw new NotSupportedException();
-  internal string GetShortName() => throw new NotSupportedException();
-  internal void GetTypeSpecificServerOperations(global::Autodesk.Revit.DB.ExternalResourceServerExtensions p0) => throw new NotSupportedException();
-  internal bool IsResourceWellFormed(global::Autodesk.Revit.DB.ExternalResourceReference p0) => throw new NotSupportedException();
-  internal void LoadResource(global::System.Guid p0, global::Autodesk.Revit.DB.ExternalResourceType p1, global::Autodesk.Revit.DB.ExternalResourceReference p2, global::Autodesk.Revit.DB.ExternalResourceLoadContext p3, global::Autodesk.Revit.DB.ExternalResourceLoadContent p4) => throw new NotSupportedException();
-  internal void SetupBrowserData(global::Autodesk.Revit.DB.ExternalResourceBrowserData p0) => throw new NotSupportedException();
-  internal bool SupportsExternalResourceType(global::Autodesk.Revit.DB.ExternalResourceType p0) => throw new NotSupportedException();
+namespace Autodesk.Revit.DB { partial interface IExternalResourceServer { 
+  bool AreSameResources(global::System.Collections.Generic.IDictionary<string, string> p0, global::System.Collections.Generic.IDictionary<string, string> p1);
+  string GetIconPath();
+  string GetInformationLink();
+  string GetInSessionPath(global::Autodesk.Revit.DB.ExternalResourceReference p0, string p1);
+  global::Autodesk.Revit.DB.ResourceVersionStatus GetResourceVersionStatus(global::Autodesk.Revit.DB.ExternalResourceReference p0);
+  string GetShortName();
+  void GetTypeSpecificServerOperations(global::Autodesk.Revit.DB.ExternalResourceServerExtensions p0);
+  bool IsResourceWellFormed(global::Autodesk.Revit.DB.ExternalResourceReference p0);
+  void LoadResource(global::System.Guid p0, global::Autodesk.Revit.DB.ExternalResourceType p1, global::Autodesk.Revit.DB.ExternalResourceReference p2, global::Autodesk.Revit.DB.ExternalResourceLoadContext p3, global::Autodesk.Revit.DB.ExternalResourceLoadContent p4);
+  void SetupBrowserData(global::Autodesk.Revit.DB.ExternalResourceBrowserData p0);
+  bool SupportsExternalResourceType(global::Autodesk.Revit.DB.ExternalResourceType p0);
 }}
 namespace Autodesk.Revit.DB { partial class IExternalResourceServerInternalManagedWrapper { 
   internal IExternalResourceServerInternalManagedWrapper(global::Autodesk.Revit.DB.IExternalResourceServerInternal p0) { }
@@ -3193,25 +3135,20 @@ namespace Autodesk.Revit.DB { partial class IExternalResourceServerInternalManag
 }}
 namespace Autodesk.Revit.DB { partial class IExternalResourceServerInternalProxy { 
   public bool CanHandleModelPath(global::Autodesk.Revit.DB.ModelPath p0, global::Autodesk.Revit.DB.ExternalResourceType p1, bool p2) => throw new NotSupportedException();
-  
   public string GetCacheRoot() => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.ExternalResourceReference GetExternalResourceReferenceFromModelPath(global::Autodesk.Revit.DB.ModelPath p0, global::Autodesk.Revit.DB.ExternalResourceType p1) => throw new NotSupportedException();
-  
   public string GetFullPathFromJournalPath(string p0) => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.ExternalResourceReferenceUpdatedDataForWorksharing GetUpdatedResourceDataForWorksharing(global::Autodesk.Revit.DB.ExternalResourceReference p0) => throw new NotSupportedException();
-  
   public string GetVendorId() => throw new NotSupportedException();
   public bool HasCustomServerNameForSessionPath() => throw new NotSupportedException();
   public bool IsHiddenInUI() => throw new NotSupportedException();
   public void PreProcessResources(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ExternalResourceLoadData> p0) => throw new NotSupportedException();
-  
   public bool ResourceNeedsUpdateForWorksharing(global::Autodesk.Revit.DB.ExternalResourceReference p0) => throw new NotSupportedException();
-  
   public bool RootBelongsToServer(string p0) => throw new NotSupportedException();
   public bool SupportBatchLoad() => throw new NotSupportedException();
 }}
@@ -3222,7 +3159,18 @@ namespace Autodesk.Revit.DB { partial class IExternalResourceServerManagedWrappe
   internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class IExternalResourceServerProxy { 
+  public bool AreSameResources(global::System.Collections.Generic.IDictionary<string, string> p0, global::System.Collections.Generic.IDictionary<string, string> p1) => throw new NotSupportedException();
+  public string GetIconPath() => throw new NotSupportedException();
+  public string GetInformationLink() => throw new NotSupportedException();
+  public string GetInSessionPath(global::Autodesk.Revit.DB.ExternalResourceReference p0, string p1) => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ResourceVersionStatus GetResourceVersionStatus(global::Autodesk.Revit.DB.ExternalResourceReference p0) => throw new NotSupportedException();
+  public string GetShortName() => throw new NotSupportedException();
+  public void GetTypeSpecificServerOperations(global::Autodesk.Revit.DB.ExternalResourceServerExtensions p0) => throw new NotSupportedException();
   internal IExternalResourceServerProxy() { }
+  public bool IsResourceWellFormed(global::Autodesk.Revit.DB.ExternalResourceReference p0) => throw new NotSupportedException();
+  public void LoadResource(global::System.Guid p0, global::Autodesk.Revit.DB.ExternalResourceType p1, global::Autodesk.Revit.DB.ExternalResourceReference p2, global::Autodesk.Revit.DB.ExternalResourceLoadContext p3, global::Autodesk.Revit.DB.ExternalResourceLoadContent p4) => throw new NotSupportedException();
+  public void SetupBrowserData(global::Autodesk.Revit.DB.ExternalResourceBrowserData p0) => throw new NotSupportedException();
+  public bool SupportsExternalResourceType(global::Autodesk.Revit.DB.ExternalResourceType p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial interface IFailuresPreprocessor { 
   global::Autodesk.Revit.DB.FailureProcessingResult PreprocessFailures(global::Autodesk.Revit.DB.FailuresAccessor p0);
@@ -3231,15 +3179,18 @@ namespace Autodesk.Revit.DB { partial class IFailuresPreprocessorProxy {
   public global::Autodesk.Revit.DB.FailureProcessingResult PreprocessFailures(global::Autodesk.Revit.DB.FailuresAccessor p0) => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB { partial class IFailuresProcessor { 
-  internal void Dismiss(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.FailureProcessingResult ProcessFailures(global::Autodesk.Revit.DB.FailuresAccessor p0) => throw new NotSupportedException();
+namespace Autodesk.Revit.DB { partial interface IFailuresProcessor { 
+  void Dismiss(global::Autodesk.Revit.DB.Document p0);
+  global::Autodesk.Revit.DB.FailureProcessingResult ProcessFailures(global::Autodesk.Revit.DB.FailuresAccessor p0);
+}}
+namespace Autodesk.Revit.DB { partial class IFailuresProcessorProxy { 
+  public void Dismiss(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.FailureProcessingResult ProcessFailures(global::Autodesk.Revit.DB.FailuresAccessor p0) => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IFamilyLoadOptionsProxy { 
   public bool OnFamilyFound(bool p0, ref bool p1) => throw new NotSupportedException();
   public bool OnSharedFamilyFound(global::Autodesk.Revit.DB.Family p0, bool p1, ref global::Autodesk.Revit.FamilySource p2, ref bool p3) => throw new NotSupportedException();
-  
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class ExporterIFC { 
@@ -3252,7 +3203,7 @@ namespace Autodesk.Revit.DB.IFC { partial class ExporterIFCUtils {
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class IFCAggregate { 
-  internal global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
+  public System.Collections.Generic.IEnumerator<IFCData> GetEnumerator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class IFCAggregateIterator { 
   public global::Autodesk.Revit.DB.IFC.IFCData Current { get => throw new NotSupportedException(); }
@@ -3307,7 +3258,7 @@ namespace Autodesk.Revit.DB.IFC { partial class IFCTransformSetter {
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lhe { 
   internal void Dispose() => throw new NotSupportedException();
-  internal unsafe global::IFCStairRamp* getValidPtr() => throw new NotSupportedException();
+  internal unsafe global::ConceptualEnergyAnalysisRun* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lue { 
   internal void Dispose() => throw new NotSupportedException();
@@ -3367,18 +3318,14 @@ namespace Autodesk.Revit.DB { partial class IForgeSchemaServerManagedWrapper {
 }}
 namespace Autodesk.Revit.DB { partial class IForgeSchemaServerProxy { 
   public global::Autodesk.Revit.DB.AccountDownloadResult GetAccountDetails(global::Autodesk.Revit.DB.ForgeTypeId p0, string p1) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.BindingsDownloadResult GetBindings(global::Autodesk.Revit.DB.ForgeTypeId p0, string p1) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.SchemaDownloadResult GetSchema(global::Autodesk.Revit.DB.ForgeTypeId p0, string p1) => throw new NotSupportedException();
-  
   public global::System.Guid GetServerId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.SymbolsDownloadResult GetSymbolIds(global::Autodesk.Revit.DB.ForgeTypeId p0, string p1) => throw new NotSupportedException();
-  
   public string GetVendorId() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IGeometryAugmentationServerManagedWrapper { 
@@ -3387,27 +3334,19 @@ namespace Autodesk.Revit.DB { partial class IGeometryAugmentationServerManagedWr
 }}
 namespace Autodesk.Revit.DB { partial class IGeometryAugmentationServerProxy { 
   public global::Autodesk.Revit.DB.ExternallyTaggedNonBReps AugmentGeometry(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.ElementId p2) => throw new NotSupportedException();
-  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ExternalGeometryId> GetAllUsableReferences(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.Transform GetCoordinateSystem(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ElementId> GetExtraAppearanceDependencies(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeTypeId> GetExtraSpecTypeDependencies(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ExternalGeometryId> GetMovableReferences(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  
   public void GetMoveConstraints(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.ElementId p2, global::Autodesk.Revit.DB.ExternalGeometryId p3, global::Autodesk.Revit.DB.MoveConstraintSettings p4) => throw new NotSupportedException();
-  
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool ValidateElement(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial interface IGetLocalPathForOpenCallback { 
   string GetLocalPathForOpen(global::Autodesk.Revit.DB.ExternalResourceReference p0);
@@ -3428,7 +3367,6 @@ namespace Autodesk.Revit.DB { partial class IIFCConfigurationUpgradeServerProxy 
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool PerformUpgrade(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.IFCConfigurationUpgradeData p1) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial class ImageInstance { 
   internal object getProxy() => throw new NotSupportedException();
@@ -3451,7 +3389,6 @@ namespace Autodesk.Revit.DB { partial class IModelAccessValidationServerProxy {
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool IsAllowedToAccess(global::Autodesk.Revit.DB.ModelPath p0) => throw new NotSupportedException();
-  
   public bool IsAllowedToInitiate(string p0, global::System.Guid p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IModelExportContextManagedWrapper { 
@@ -3463,7 +3400,6 @@ namespace Autodesk.Revit.DB { partial class IModelExportContextProxy {
   internal object getProxy() => throw new NotSupportedException();
   public bool IsCanceled() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnCurve(global::Autodesk.Revit.DB.CurveNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnElementBegin(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public void OnElementEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceBegin(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
@@ -3472,20 +3408,15 @@ namespace Autodesk.Revit.DB { partial class IModelExportContextProxy {
   public void OnInstanceEnd(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   public void OnLight(global::Autodesk.Revit.DB.LightNode p0) => throw new NotSupportedException();
   public void OnLineSegment(global::Autodesk.Revit.DB.LineSegment p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnLinkBegin(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnLinkEnd(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnMaterial(global::Autodesk.Revit.DB.MaterialNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnPoint(global::Autodesk.Revit.DB.PointNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnPolyline(global::Autodesk.Revit.DB.PolylineNode p0) => throw new NotSupportedException();
-  
   public void OnPolylineSegments(global::Autodesk.Revit.DB.PolylineSegments p0) => throw new NotSupportedException();
-  
   public void OnPolymesh(global::Autodesk.Revit.DB.PolymeshTopology p0) => throw new NotSupportedException();
   public void OnRPC(global::Autodesk.Revit.DB.RPCNode p0) => throw new NotSupportedException();
   public void OnText(global::Autodesk.Revit.DB.TextNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnViewBegin(global::Autodesk.Revit.DB.ViewNode p0) => throw new NotSupportedException();
   public void OnViewEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public bool Start() => throw new NotSupportedException();
@@ -3498,7 +3429,6 @@ namespace Autodesk.Revit.DB { partial class IModelExportContextWithSolidProxy {
   internal object getProxy() => throw new NotSupportedException();
   public bool IsCanceled() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnCurve(global::Autodesk.Revit.DB.CurveNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnElementBegin(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public void OnElementEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnFaceBegin(global::Autodesk.Revit.DB.FaceNode p0) => throw new NotSupportedException();
@@ -3507,24 +3437,17 @@ namespace Autodesk.Revit.DB { partial class IModelExportContextWithSolidProxy {
   public void OnInstanceEnd(global::Autodesk.Revit.DB.InstanceNode p0) => throw new NotSupportedException();
   public void OnLight(global::Autodesk.Revit.DB.LightNode p0) => throw new NotSupportedException();
   public void OnLineSegment(global::Autodesk.Revit.DB.LineSegment p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnLinkBegin(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnLinkEnd(global::Autodesk.Revit.DB.LinkNode p0) => throw new NotSupportedException();
   public void OnMaterial(global::Autodesk.Revit.DB.MaterialNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnPoint(global::Autodesk.Revit.DB.PointNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnPolyline(global::Autodesk.Revit.DB.PolylineNode p0) => throw new NotSupportedException();
-  
   public void OnPolylineSegments(global::Autodesk.Revit.DB.PolylineSegments p0) => throw new NotSupportedException();
-  
   public void OnPolymesh(global::Autodesk.Revit.DB.PolymeshTopology p0) => throw new NotSupportedException();
   public void OnRPC(global::Autodesk.Revit.DB.RPCNode p0) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.RenderNodeAction OnSolidBegin(global::Autodesk.Revit.DB.SolidNode p0) => throw new NotSupportedException();
-  
   public void OnSolidEnd(global::Autodesk.Revit.DB.SolidNode p0) => throw new NotSupportedException();
-  
   public void OnText(global::Autodesk.Revit.DB.TextNode p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.RenderNodeAction OnViewBegin(global::Autodesk.Revit.DB.ViewNode p0) => throw new NotSupportedException();
   public void OnViewEnd(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   public bool Start() => throw new NotSupportedException();
@@ -3561,22 +3484,15 @@ namespace Autodesk.Revit.DB.Infrastructure { partial class IAlignmentServerManag
 namespace Autodesk.Revit.DB.Infrastructure { partial class IAlignmentServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
   public void GetInSessionDefaultLabelSetTypeId(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
-  
   public string GetName() => throw new NotSupportedException();
   public void GetOrCreateDefaultLabelSetType(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
-  
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  
   public void GetValuesByDistance(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
-  
   public void GetValuesByPoint(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
-  
   public void GetValuesByStation(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
-  
   public string GetVendorId() => throw new NotSupportedException();
   public void SetInSessionDefaultLabelSetTypeId(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial class InsertableObject { 
   internal InsertableObject() { }
@@ -3586,7 +3502,6 @@ namespace Autodesk.Revit.DB { partial class InSessionPrintSetting {
   internal global::PrintParametersResult PrintParameters;
 }}
 namespace Autodesk.Revit.DB { partial class InSessionViewSheetSet { 
-  internal static void setInSessionWithViewSet(global::Autodesk.Revit.DB.ViewSet p0) => throw new NotSupportedException();
   internal void setInSessionWithViewSet(global::Autodesk.Revit.DB.ViewSet p0) => throw new NotSupportedException();
   internal void setInSessionWithViewSet(object p0) => throw new NotSupportedException();
 }}
@@ -3599,6 +3514,7 @@ namespace Autodesk.Revit.DB { partial class InstanceArray {
   internal int Size;
 }}
 namespace Autodesk.Revit.DB { partial class InstanceArrayIterator { 
+  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
   internal InstanceArrayIterator(global::Autodesk.Revit.DB.InstanceArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -3656,39 +3572,40 @@ namespace Autodesk.Revit.DB { partial class IOnLocalLinkSharedCoordinatesSavedCa
 }}
 namespace Autodesk.Revit.DB { partial class IOpenFromCloudCallbackProxy { 
   public global::Autodesk.Revit.DB.OpenConflictResult OnOpenConflict(global::Autodesk.Revit.DB.OpenConflictScenario p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial class IParamDefExternalButtonValueProviderProxy { 
   public string GetParameterName(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  
-  
+  public global::Autodesk.Revit.DB.UpdaterId GetProviderId() => throw new NotSupportedException();
   public string GetProviderName() => throw new NotSupportedException();
   public string GetStringRepresentation(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.ElementId p2) => throw new NotSupportedException();
-  
   public bool ShouldBeListed(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB { partial class IPDFParametersProviderNativeWrapper { 
   internal void Dispose() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IPDFParametersProviderProxy { 
   public void OnPageSize(global::Autodesk.Revit.DB.ElementId p0, global::Autodesk.Revit.DB.BoundingBoxUV p1) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.PDFParameter ProvideParameter(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, int p2, global::Autodesk.Revit.DB.ElementId p3, global::Autodesk.Revit.DB.Transform p4) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.PDFParameter ProvideParameter(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.ElementId p2, global::Autodesk.Revit.DB.ElementId p3) => throw new NotSupportedException();
-  
 }}
-namespace Autodesk.Revit.DB { partial class IPerformanceAdviserRule { 
-  internal void ExecuteElementCheck(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
-  internal void FinalizeCheck(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
-  internal string GetDescription() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.ElementFilter GetElementFilter(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
-  internal string GetName() => throw new NotSupportedException();
-  internal void InitCheck(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
-  internal bool WillCheckElements() => throw new NotSupportedException();
+namespace Autodesk.Revit.DB { partial interface IPerformanceAdviserRule { 
+  void ExecuteElementCheck(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Element p1);
+  void FinalizeCheck(global::Autodesk.Revit.DB.Document p0);
+  string GetDescription();
+  global::Autodesk.Revit.DB.ElementFilter GetElementFilter(global::Autodesk.Revit.DB.Document p0);
+  string GetName();
+  void InitCheck(global::Autodesk.Revit.DB.Document p0);
+  bool WillCheckElements();
 }}
 namespace Autodesk.Revit.DB { partial class IPerformanceAdviserRuleProxy { 
+  public void ExecuteElementCheck(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
+  public void FinalizeCheck(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
+  public string GetDescription() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ElementFilter GetElementFilter(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
+  public string GetName() => throw new NotSupportedException();
+  public void InitCheck(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
+  public bool WillCheckElements() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IPhotoRenderContextManagedWrapper { 
   internal IPhotoRenderContextManagedWrapper(global::Autodesk.Revit.DB.IPhotoRenderContext p0) { }
@@ -3699,13 +3616,15 @@ namespace Autodesk.Revit.DB { partial class IPhotoRenderContextProxy {
 namespace Autodesk.Revit.DB { partial interface IPrintSetting { 
   global::Autodesk.Revit.PrintParameters PrintParameters { get; set; }
 }}
-namespace Autodesk.Revit.DB { partial class ISaveSharedCoordinatesCallback { 
-  internal global::Autodesk.Revit.DB.SaveModifiedLinksOptions GetSaveModifiedLinksOption(global::Autodesk.Revit.DB.RevitLinkType p0) => throw new NotSupportedException();
-  internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
+namespace Autodesk.Revit.DB { partial interface ISaveSharedCoordinatesCallback { 
+  global::Autodesk.Revit.DB.SaveModifiedLinksOptions GetSaveModifiedLinksOption(global::Autodesk.Revit.DB.RevitLinkType p0);
 }}
 namespace Autodesk.Revit.DB { partial class ISaveSharedCoordinatesCallbackForUnloadLocallyProxy { 
   public global::Autodesk.Revit.DB.SaveModifiedLinksOptionsForUnloadLocally GetSaveModifiedLinksOptionForUnloadLocally(global::Autodesk.Revit.DB.RevitLinkType p0) => throw new NotSupportedException();
-  
+}}
+namespace Autodesk.Revit.DB { partial class ISaveSharedCoordinatesCallbackProxy { 
+  public global::Autodesk.Revit.DB.SaveModifiedLinksOptions GetSaveModifiedLinksOption(global::Autodesk.Revit.DB.RevitLinkType p0) => throw new NotSupportedException();
+  internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ISiteInsertServerManagedWrapper { 
   internal int m_managedInstance;
@@ -3718,14 +3637,16 @@ namespace Autodesk.Revit.DB { partial class ISiteInsertServerProxy {
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool Insert(global::Autodesk.Revit.DB.SiteInsertServiceData p0) => throw new NotSupportedException();
-  
   public bool ShowLinkTopoAccuracyUpgradeTaskDlg() => throw new NotSupportedException();
   public bool UpdateSiteData(global::Autodesk.Revit.DB.SiteInsertServiceData p0) => throw new NotSupportedException();
-  
 }}
-namespace Autodesk.Revit.DB { partial class ITransactionFinalizer { 
-  internal void OnCommitted(global::Autodesk.Revit.DB.Document p0, string p1) => throw new NotSupportedException();
-  internal void OnRolledBack(global::Autodesk.Revit.DB.Document p0, string p1) => throw new NotSupportedException();
+namespace Autodesk.Revit.DB { partial interface ITransactionFinalizer { 
+  void OnCommitted(global::Autodesk.Revit.DB.Document p0, string p1);
+  void OnRolledBack(global::Autodesk.Revit.DB.Document p0, string p1);
+}}
+namespace Autodesk.Revit.DB { partial class ITransactionFinalizerProxy { 
+  public void OnCommitted(global::Autodesk.Revit.DB.Document p0, string p1) => throw new NotSupportedException();
+  public void OnRolledBack(global::Autodesk.Revit.DB.Document p0, string p1) => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ITransientElementMakerProxy { 
@@ -3734,21 +3655,20 @@ namespace Autodesk.Revit.DB { partial class ITransientElementMakerProxy {
 namespace Autodesk.Revit.DB { partial interface IUpdater { 
   void Execute(global::Autodesk.Revit.DB.UpdaterData p0);
   string GetAdditionalInformation();
-  global::Autodesk.Revit.Proxy.DB.ChangePriorityProxy GetChangePriority();
+  global::Autodesk.Revit.DB.ChangePriority GetChangePriority();
   global::Autodesk.Revit.DB.UpdaterId GetUpdaterId();
   string GetUpdaterName();
 }}
 namespace Autodesk.Revit.DB { partial class IUpdaterProxy { 
   public void Execute(global::Autodesk.Revit.DB.UpdaterData p0) => throw new NotSupportedException();
-  
-  
-  
+  public string GetAdditionalInformation() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ChangePriority GetChangePriority() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.UpdaterId GetUpdaterId() => throw new NotSupportedException();
-  
+  public string GetUpdaterName() => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class KeyBasedTreeEntries { 
-  internal global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
+  public System.Collections.Generic.IEnumerator<KeyBasedTreeEntry> GetEnumerator() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.KeyBasedTreeEntriesIterator GetKeyBasedTreeEntriesIteratorInternal() => throw new NotSupportedException();
   internal unsafe KeyBasedTreeEntries(global::KeyBasedTreeEntries* p0, bool p1) { }
   internal unsafe KeyBasedTreeEntries(global::KeyBasedTreeEntries* p0) { }
@@ -4051,7 +3971,6 @@ namespace Autodesk.Revit.DB.Mechanical { partial class IDuctFittingAndAccessoryP
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class IDuctFittingAndAccessoryPressureDropServerProxy { 
   public bool Calculate(global::Autodesk.Revit.DB.Mechanical.DuctFittingAndAccessoryPressureDropData p0) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.ExtensibleStorage.Schema GetDataSchema() => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
@@ -4059,7 +3978,6 @@ namespace Autodesk.Revit.DB.Mechanical { partial class IDuctFittingAndAccessoryP
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool IsApplicable(global::Autodesk.Revit.DB.Mechanical.DuctFittingAndAccessoryPressureDropData p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class IDuctPressureDropServerManagedWrapper { 
   internal IDuctPressureDropServerManagedWrapper(global::Autodesk.Revit.DB.Mechanical.IDuctPressureDropServer p0) { }
@@ -4067,7 +3985,6 @@ namespace Autodesk.Revit.DB.Mechanical { partial class IDuctPressureDropServerMa
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class IDuctPressureDropServerProxy { 
   public void Calculate(global::Autodesk.Revit.DB.Mechanical.DuctPressureDropData p0) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public string GetHtmlDescription() => throw new NotSupportedException();
   public string GetInformationLink() => throw new NotSupportedException();
@@ -4089,6 +4006,7 @@ namespace Autodesk.Revit.DB.Mechanical { partial class MechanicalSystemType {
   internal unsafe MechanicalSystemType(global::RbsHvacSystemType* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class SpaceSetIterator { 
+  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
   internal SpaceSetIterator(global::Autodesk.Revit.DB.Mechanical.SpaceSet p0) { }
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class SpaceSetIteratorForward { 
@@ -4338,6 +4256,7 @@ namespace Autodesk.Revit.DB { partial class Phase {
   internal unsafe global::ProjectPhase* getPhase() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class PhaseArrayIterator { 
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   public bool MoveNext() => throw new NotSupportedException();
   internal PhaseArrayIterator(global::Autodesk.Revit.DB.PhaseArray p0) { }
 }}
@@ -4372,6 +4291,7 @@ namespace Autodesk.Revit.DB { partial class Plane {
   internal unsafe Plane(global::Plane* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class PlanTopologySetIterator { 
+  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
   internal PlanTopologySetIterator(global::Autodesk.Revit.DB.PlanTopologySet p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class PlanTopologySetIteratorForward { 
@@ -4393,7 +4313,7 @@ namespace Autodesk.Revit.DB.Plumbing { partial class FluidTemperatureSetIterator
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class FluidType { 
-  internal global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
+  public System.Collections.Generic.IEnumerator<FluidTemperature> GetEnumerator() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.Plumbing.FluidTemperatureSetIterator GetFluidTemperatureSetIteratorInternal() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial interface IPipeFittingAndAccessoryPressureDropServer { 
@@ -4474,7 +4394,7 @@ namespace Autodesk.Revit.DB.Plumbing { partial class PipeConnectionIterator {
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class PipeConnections { 
-  internal global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
+  public System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<global::Autodesk.Revit.DB.ElementId, global::Autodesk.Revit.DB.Plumbing.PipeSchedules>> GetEnumerator() => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class PipeFittingAndAccessoryConnectorData { 
@@ -4504,7 +4424,7 @@ namespace Autodesk.Revit.DB.Plumbing { partial class PipeScheduleIterator {
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class PipeSchedules { 
-  internal global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
+  public System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<global::Autodesk.Revit.DB.ElementId, global::Autodesk.Revit.DB.Plumbing.PipeSizes>> GetEnumerator() => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class PipeSizeIterator { 
@@ -4513,7 +4433,7 @@ namespace Autodesk.Revit.DB.Plumbing { partial class PipeSizeIterator {
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class PipeSizes { 
-  internal global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
+  public System.Collections.Generic.IEnumerator<CYVEVIASize> GetEnumerator() => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class PipeSizeSettingIterator { 
@@ -4522,7 +4442,7 @@ namespace Autodesk.Revit.DB.Plumbing { partial class PipeSizeSettingIterator {
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class PipeSizeSettings { 
-  internal global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
+  public System.Collections.Generic.IEnumerator<System.Collections.Generic.KeyValuePair<global::Autodesk.Revit.DB.ElementId, global::Autodesk.Revit.DB.Plumbing.PipeConnections>> GetEnumerator() => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class PipeType { 
@@ -4538,33 +4458,33 @@ namespace Autodesk.Revit.DB.Plumbing { partial class RbsPipeSizesElemWeakPtr {
   internal void Dispose() => throw new NotSupportedException();
   internal unsafe global::RbsPipeSizesElem* getValidPtr() => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB.PointClouds { partial class IPointCloudAccess { 
-  internal int CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, double p1, global::Autodesk.Revit.DB.ElementId p2) => throw new NotSupportedException();
-  internal int CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  internal int CreatePointSetIterator(object p0, double p1, object p2) => throw new NotSupportedException();
-  internal int CreatePointSetIterator(object p0, object p1) => throw new NotSupportedException();
-  internal void Free() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy GetColorEncoding() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.Outline GetExtent() => throw new NotSupportedException();
-  internal string GetName() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.XYZ GetOffset() => throw new NotSupportedException();
-  internal double GetUnitsToFeetConversionFactor() => throw new NotSupportedException();
-  internal int ReadPoints(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1, global::System.IntPtr p2, int p3) => throw new NotSupportedException();
-  internal int ReadPoints(object p0, object p1, global::System.IntPtr p2, int p3) => throw new NotSupportedException();
+namespace Autodesk.Revit.DB.PointClouds { partial interface IPointCloudAccess { 
+  int CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, double p1, global::Autodesk.Revit.DB.ElementId p2);
+  int CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1);
+  int CreatePointSetIterator(object p0, double p1, object p2);
+  int CreatePointSetIterator(object p0, object p1);
+  void Free();
+  global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy GetColorEncoding();
+  global::Autodesk.Revit.DB.Outline GetExtent();
+  string GetName();
+  global::Autodesk.Revit.DB.XYZ GetOffset();
+  double GetUnitsToFeetConversionFactor();
+  int ReadPoints(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1, global::System.IntPtr p2, int p3);
+  int ReadPoints(object p0, object p1, global::System.IntPtr p2, int p3);
 }}
 namespace Autodesk.Revit.DB.PointClouds { partial class IPointCloudAccessBridgeCreator { 
   internal static void create() => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB.PointClouds { partial class IPointCloudEngine { 
-  internal global::Autodesk.Revit.DB.PointClouds.IPointCloudAccess CreatePointCloudAccess(string p0) => throw new NotSupportedException();
-  internal void Free() => throw new NotSupportedException();
+namespace Autodesk.Revit.DB.PointClouds { partial interface IPointCloudEngine { 
+  global::Autodesk.Revit.DB.PointClouds.IPointCloudAccess CreatePointCloudAccess(string p0);
+  void Free();
 }}
 namespace Autodesk.Revit.DB.PointClouds { partial class IPointCloudEngineBridgeCreator { 
   internal static void create() => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB.PointClouds { partial class IPointSetIterator { 
-  internal void Free() => throw new NotSupportedException();
-  internal int ReadPoints(global::System.IntPtr p0, int p1) => throw new NotSupportedException();
+namespace Autodesk.Revit.DB.PointClouds { partial interface IPointSetIterator { 
+  void Free();
+  int ReadPoints(global::System.IntPtr p0, int p1);
 }}
 namespace Autodesk.Revit.DB.PointClouds { partial class IPointSetIteratorBridgeCreator { 
   internal static void create() => throw new NotSupportedException();
@@ -4749,7 +4669,6 @@ namespace Autodesk.Revit.DB { partial class RevitLinkType {
   internal unsafe global::RvtLinkSymbol* getNativeObjectAsRvtLinkSymbol() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class RevitUIFamilyLoadOptions { 
-  
   bool global::Autodesk.Revit.IFamilyLoadOptions.OnSharedFamilyFound(global::Autodesk.Revit.DB.Family p0, bool p1, ref global::Autodesk.Revit.FamilySource p2, ref bool p3) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Revolution { 
@@ -5023,7 +4942,6 @@ namespace Autodesk.Revit.DB.Structure { partial class AreaLoadTypeSetIteratorRev
 }}
 namespace Autodesk.Revit.DB.Structure { partial class BendingDetailCustomFieldProperties { 
   public bool AreEqualTo(global::Autodesk.Revit.DB.ICustomFieldProperties p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB.Structure { partial class CodeCheckingParameterServiceData { 
   internal unsafe CodeCheckingParameterServiceData(global::CodeCheckingParameterServiceData* p0, bool p1) { }
@@ -5057,13 +4975,10 @@ namespace Autodesk.Revit.DB.Structure { partial class IAnalyticalAutomationCallb
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IAnalyticalAutomationCallbackProxy { 
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Curve> GetComputedReferencesForInPlan(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ElementId> p1, double p2) => throw new NotSupportedException();
-  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Structure.ToleranceParam> GetToleranceParams(global::Autodesk.Revit.DB.Document p0, out bool p1) => throw new NotSupportedException();
-  
   public bool IsDynamoRunning() => throw new NotSupportedException();
   public bool IsOperationAborted() => throw new NotSupportedException();
   public bool RunPhysicalToAnalyticalScript(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ElementId> p1, global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Structure.ToleranceParam> p2, bool p3) => throw new NotSupportedException();
-  
   public void UpdateStatusWindowMessage(string p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial interface ICodeCheckingParameterServer { 
@@ -5091,16 +5006,13 @@ namespace Autodesk.Revit.DB.Structure { partial class IConnectionTypeChangedServ
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IConnectionTypeChangedServerProxy { 
   public bool ConnectionTypeChanged(global::Autodesk.Revit.DB.Structure.ConnectionTypeChangedServiceData p0) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  
   public string GetVendorId() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class ICustomHandleBehaviorProxy { 
-  
   public void DragHandle(global::Autodesk.Revit.DB.Structure.Rebar p0, global::Autodesk.Revit.DB.Transform p1) => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.XYZ GetPositiveDirectionForTargetRebarEdge(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1, int p2) => throw new NotSupportedException();
   public bool HandleAllowsConstraintToCustomTarget() => throw new NotSupportedException();
@@ -5114,7 +5026,6 @@ namespace Autodesk.Revit.DB.Structure { partial class ICustomHandleBehaviorProxy
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IExtElemChangeBeamSectionProxy { 
   public bool ChangeSection(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IFramingProfileServerManagedWrapper { 
   internal IFramingProfileServerManagedWrapper(global::Autodesk.Revit.DB.Structure.IFramingProfileServer p0) { }
@@ -5122,7 +5033,6 @@ namespace Autodesk.Revit.DB.Structure { partial class IFramingProfileServerManag
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IFramingProfileServerProxy { 
   public bool FramingProfileUpdate(global::Autodesk.Revit.DB.Structure.FramingProfileServiceData p0) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
@@ -5139,10 +5049,8 @@ namespace Autodesk.Revit.DB.Structure { partial class IMemberForcesServerProxy {
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  
   public string GetVendorId() => throw new NotSupportedException();
   public bool MemberForcesUpdate(global::Autodesk.Revit.DB.Structure.MemberForcesServiceData p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IModifyConnectionParametersServerManagedWrapper { 
   internal IModifyConnectionParametersServerManagedWrapper(global::Autodesk.Revit.DB.Structure.IModifyConnectionParametersServer p0) { }
@@ -5156,13 +5064,10 @@ namespace Autodesk.Revit.DB.Structure { partial class IModifyConnectionParameter
   public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool ModifyConnectionParameters(global::Autodesk.Revit.DB.Structure.ModifyConnectionParametersServiceData p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IRebarInterfaceProxy { 
   public global::Autodesk.Revit.DB.XYZ GetDefaultInteriorDirForSegment(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1, int p2) => throw new NotSupportedException();
-  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ElementId> SplitRebar(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::System.Collections.Generic.ISet<int> p2, bool p3, bool p4) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IRebarSpliceServerManagedWrapper { 
   internal IRebarSpliceServerManagedWrapper(object p0) { }
@@ -5170,23 +5075,16 @@ namespace Autodesk.Revit.DB.Structure { partial class IRebarSpliceServerManagedW
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IRebarSpliceServerProxy { 
   public bool CanKeepSpliceConnectionAtEnd(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
-  
   public string GetVendorId() => throw new NotSupportedException();
   public void SetPreferredConstraint(global::Autodesk.Revit.DB.Structure.RebarConstraint p0) => throw new NotSupportedException();
-  
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ElementId> SpliceRebar(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.Structure.RebarSpliceOptions p2, global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Structure.RebarSpliceGeometry> p3) => throw new NotSupportedException();
-  
   public bool TransformLapPosition(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, int p2, global::Autodesk.Revit.DB.ElementId p3, int p4, global::Autodesk.Revit.DB.Transform p5) => throw new NotSupportedException();
-  
   public global::Autodesk.Revit.DB.ElementId UnifyRebars(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.ElementId p2) => throw new NotSupportedException();
-  
   public void UpdateShiftedBarInSplice(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, int p2) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB.Structure { partial interface IRebarUpdateServer { 
   bool GenerateCurves(global::Autodesk.Revit.DB.Structure.RebarCurvesData p0);
@@ -5218,7 +5116,6 @@ namespace Autodesk.Revit.DB.Structure { partial class ISteelConnectionsServerMan
 }}
 namespace Autodesk.Revit.DB.Structure { partial class ISteelConnectionsServerProxy { 
   public bool GenerateGraphics(global::Autodesk.Revit.DB.Structure.SteelConnectionsServiceData p0) => throw new NotSupportedException();
-  
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
@@ -5228,13 +5125,9 @@ namespace Autodesk.Revit.DB.Structure { partial class ISteelConnectionsServerPro
 }}
 namespace Autodesk.Revit.DB.Structure { partial class IStructuralConnectionsProviderProxy { 
   public bool GetAvailableConnectionTypes(global::Autodesk.Revit.DB.Structure.StructuralConnectionsProviderData p0) => throw new NotSupportedException();
-  
   public bool GetConnectionTypeVisibility(global::Autodesk.Revit.DB.Structure.StructuralConnectionTypeInfoData p0) => throw new NotSupportedException();
-  
   public bool GetTypeCodeCheckingStatus(global::Autodesk.Revit.DB.Structure.StructuralConnectionTypeInfoData p0) => throw new NotSupportedException();
-  
   public bool GetTypeInfo(global::Autodesk.Revit.DB.Structure.StructuralConnectionTypeInfoData p0) => throw new NotSupportedException();
-  
 }}
 namespace Autodesk.Revit.DB.Structure { partial interface IStructuralSectionsServer { 
   bool StructuralSectionsUpdate(global::Autodesk.Revit.DB.Structure.StructuralSectionsServiceData p0);
@@ -5304,6 +5197,7 @@ namespace Autodesk.Revit.DB.Structure { partial class LoadCaseSetIteratorReverse
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class LoadCombinationArrayIterator { 
+  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
   internal LoadCombinationArrayIterator(global::Autodesk.Revit.DB.Structure.LoadCombinationArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -5687,6 +5581,7 @@ namespace Autodesk.Revit.DB.Structure { partial class SWIGTYPE_p_AnalyticalModel
 }}
 namespace Autodesk.Revit.DB.Structure { partial class SWIGTYPE_p_RevitApplication { 
   internal unsafe SWIGTYPE_p_RevitApplication(void* p0) { }
+  internal SWIGTYPE_p_RevitApplication(object p0) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class Truss { 
   internal void setElementType(global::Autodesk.Revit.Symbols.TrussType p0, string p1) => throw new NotSupportedException();
@@ -5889,6 +5784,7 @@ namespace Autodesk.Revit.DB { partial class ValueAtPointBase {
   internal unsafe ValueAtPointBase(global::ValueAtPointBase* p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class VertexIndexPairArrayIterator { 
+  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
   public bool MoveNext() => throw new NotSupportedException();
   internal VertexIndexPairArrayIterator(global::Autodesk.Revit.DB.VertexIndexPairArray p0) { }
 }}
@@ -5959,6 +5855,7 @@ namespace Autodesk.Revit.DB { partial class ViewSheet {
   internal unsafe ViewSheet(global::DBViewDrafting* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class ViewSheetSetsIterator { 
+  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
   internal ViewSheetSetsIterator(global::Autodesk.Revit.DB.ViewSheetSets p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class ViewSheetSetsIteratorForward { 
@@ -6196,6 +6093,12 @@ namespace Autodesk.Revit.Exceptions { partial class ApplicationException {
   internal unsafe ApplicationException(global::ApplicationException* p0) { }
   internal ApplicationException() { }
   internal ApplicationException(object p0) { }
+  internal ApplicationException(global::Autodesk.Revit.Proxy.Exceptions.AccessDeniedExceptionProxy p0) { }
+  internal ApplicationException(global::Autodesk.Revit.Proxy.Exceptions.UnauthenticatedExceptionProxy p0) { }
+  internal ApplicationException(global::Autodesk.Revit.Proxy.Exceptions.ResourceNotFoundExceptionProxy p0) { }
+  internal ApplicationException(global::Autodesk.Revit.Proxy.Exceptions.BackgroundTaskCancelledExceptionProxy p0) { }
+  internal ApplicationException(global::Autodesk.Revit.Proxy.Exceptions.ServerInternalExceptionProxy p0) { }
+  internal ApplicationException(global::Autodesk.Revit.Proxy.Exceptions.NetworkCommunicationExceptionProxy p0) { }
 }}
 namespace Autodesk.Revit.Exceptions { partial class ArgumentException { 
   internal ArgumentException() { }
@@ -6992,7 +6895,8 @@ namespace Autodesk.Revit.Proxy.DB { partial class IntersectingElementDataProxy {
   internal void Dispose() => throw new NotSupportedException();
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.DB { partial interface IOpenFromCloudCallbackBase { 
+namespace Autodesk.Revit.Proxy.DB { partial class IOpenFromCloudCallbackBase { 
+  internal IOpenFromCloudCallbackBase() { }
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class IOpenFromCloudCallbackNativeWrapper { 
   internal void Dispose() => throw new NotSupportedException();
@@ -7423,67 +7327,91 @@ namespace Autodesk.Revit.Proxy { partial class EmbodiedCarbonAssetProxy {
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct AccessDeniedExceptionProxy { 
   internal AccessDeniedExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal AccessDeniedExceptionProxy(int p0, string p1) { }
+  internal AccessDeniedExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct BackgroundTaskCancelledExceptionProxy { 
   internal BackgroundTaskCancelledExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal BackgroundTaskCancelledExceptionProxy(int p0, string p1) { }
+  internal BackgroundTaskCancelledExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct CentralModelIncompatibleRelinquishExceptionProxy { 
   internal CentralModelIncompatibleRelinquishExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal CentralModelIncompatibleRelinquishExceptionProxy(int p0, string p1) { }
+  internal CentralModelIncompatibleRelinquishExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct CentralModelMissingExceptionProxy { 
   internal CentralModelMissingExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal CentralModelMissingExceptionProxy(int p0, string p1) { }
+  internal CentralModelMissingExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct CentralModelVersionArchivedExceptionProxy { 
   internal CentralModelVersionArchivedExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal CentralModelVersionArchivedExceptionProxy(int p0, string p1) { }
+  internal CentralModelVersionArchivedExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct CheckoutElementsRequestTooLargeExceptionProxy { 
   internal CheckoutElementsRequestTooLargeExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal CheckoutElementsRequestTooLargeExceptionProxy(int p0, string p1) { }
+  internal CheckoutElementsRequestTooLargeExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct DefaultValueExceptionProxy { 
   internal DefaultValueExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal DefaultValueExceptionProxy(int p0, string p1) { }
+  internal DefaultValueExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct DirectoryNotEmptyExceptionProxy { 
   internal DirectoryNotEmptyExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal DirectoryNotEmptyExceptionProxy(int p0, string p1, string p2) { }
   internal DirectoryNotEmptyExceptionProxy(int p0, string p1) { }
+  internal DirectoryNotEmptyExceptionProxy(object p0, string p1, string p2) { }
+  internal DirectoryNotEmptyExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct NetworkCommunicationExceptionProxy { 
   internal NetworkCommunicationExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal NetworkCommunicationExceptionProxy(int p0, string p1) { }
+  internal NetworkCommunicationExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct ResourceNotFoundExceptionProxy { 
   internal ResourceNotFoundExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal ResourceNotFoundExceptionProxy(int p0, string p1) { }
+  internal ResourceNotFoundExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct SchemaExceptionProxy { 
   internal SchemaExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal SchemaExceptionProxy(int p0, string p1) { }
+  internal SchemaExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct ServerInternalExceptionProxy { 
   internal ServerInternalExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal ServerInternalExceptionProxy(int p0, string p1) { }
+  internal ServerInternalExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct ServerModelCorruptedExceptionProxy { 
   internal ServerModelCorruptedExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal ServerModelCorruptedExceptionProxy(int p0, string p1) { }
+  internal ServerModelCorruptedExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct TransientElementCreationExceptionProxy { 
   internal TransientElementCreationExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal TransientElementCreationExceptionProxy(int p0, string p1) { }
+  internal TransientElementCreationExceptionProxy(object p0, string p1) { }
 }}
 namespace Autodesk.Revit.Proxy.Exceptions { partial struct UnauthenticatedExceptionProxy { 
   internal UnauthenticatedExceptionProxy(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) { }
   internal UnauthenticatedExceptionProxy(int p0, string p1) { }
+  internal UnauthenticatedExceptionProxy(object p0, string p1) { }
 }}
-namespace Autodesk.Revit.Proxy { partial class NS000012 { 
-  internal static global::HE007399Result HE007399;
-}}
+namespace Autodesk.Revit.Proxy { partial class NS000012 { partial class HE007399 { partial class HE002454 { 
+  internal static void bgor(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationNetworkChangeServiceProxy bwpy(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy bwqn(string p0, double p1, double p2, bool p3, global::Autodesk.Revit.DB.ConnectorProfileType p4, int p5, int p6) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy bwqn(string p0, double p1, double p2, bool p3) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ForgeSchemaClosureProxy bwzg(string p0, string p1, global::System.Collections.Generic.IDictionary<string, string> p2, global::System.Collections.Generic.IList<string> p3, string p4, bool p5, bool p6) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.FormaBuildingProxy bwzo(string p0, global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.CurveLoop> p1) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.FormaRoadProxy bwzt(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.XYZ> p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionAnalysisParamsProxy ccfo(double p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7, double p8, double p9, double p10, double p11, double p12, double p13, double p14) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralSectionAnalysisParamsProxy ccfo() => throw new NotSupportedException();
+}}}}
 namespace Autodesk.Revit.Proxy { partial class PDFExportOptionsProxy { 
   internal void Dispose() => throw new NotSupportedException();
   internal bool IsValidObject;
@@ -7831,6 +7759,7 @@ partial class Common {
   internal static unsafe void DeferDeleteDuctSizeSettingIterator(object p0, global::DuctSizeSettingIterator* p1) => throw new NotSupportedException();
   internal static unsafe int DeferredDeleter(global::RevitApplication* p0) => throw new NotSupportedException();
   internal static unsafe object DeferredDeleter(void* p0) => throw new NotSupportedException();
+  internal static int DeferredDeleter(object p0) => throw new NotSupportedException();
   internal static unsafe void delete(void* p0) => throw new NotSupportedException();
   internal static unsafe void DestroyContainer(global::Native.Layouts.NativeContainer* p0) => throw new NotSupportedException();
   internal static unsafe void DestroyDuctSizes(global::RbsDuctSizes* p0) => throw new NotSupportedException();
@@ -7877,6 +7806,8 @@ partial struct Curve {
 partial class Curve_Static { 
   internal static void setCurveSubcategory(global::Autodesk.Revit.DB.CurveByPoints p0, global::Autodesk.Revit.DB.BuiltInParameter p1, int p2) => throw new NotSupportedException();
   internal static void setCurveSubcategory(global::Autodesk.Revit.DB.ModelCurve p0, global::Autodesk.Revit.DB.BuiltInParameter p1, int p2) => throw new NotSupportedException();
+  internal static void setCurveSubcategory(global::Autodesk.Revit.DB.CurveByPoints p0, global::Autodesk.Revit.DB.BuiltInParameter p1, object p2) => throw new NotSupportedException();
+  internal static void setCurveSubcategory(global::Autodesk.Revit.DB.ModelCurve p0, global::Autodesk.Revit.DB.BuiltInParameter p1, object p2) => throw new NotSupportedException();
 }
 partial class CurveElem_Static { 
   internal static unsafe int getReferenceType(global::CurveElem* p0) => throw new NotSupportedException();
@@ -7907,6 +7838,7 @@ partial class Deps {
   internal static unsafe void _GarbageCollectorMgr(object p0, global::KeyBasedTreeEntryError* p1) => throw new NotSupportedException();
   internal static unsafe void _GarbageCollectorMgr(object p0, global::KeyBasedTreeEntriesLoadResults* p1) => throw new NotSupportedException();
   internal static unsafe object _garbageCollectorOf(global::RevitApplication* p0) => throw new NotSupportedException();
+  internal static int _garbageCollectorOf(object p0) => throw new NotSupportedException();
   internal static unsafe global::LightType* _WeakPointerGetManagedInstance(global::ProxyLink* p0) => throw new NotSupportedException();
   internal static unsafe void delete(void* p0) => throw new NotSupportedException();
   internal static unsafe void validateManagedInstance(global::NativeBlock0344* p0) => throw new NotSupportedException();
@@ -7965,6 +7897,7 @@ partial class DoubleListFieldTraits {
 }
 partial struct ElectricalSetting { 
   internal static unsafe global::RbsWireSizesElem* getWireSizesElem(global::ADocument* p0) => throw new NotSupportedException();
+  internal static unsafe global::RbsWireSizesElem* getWireSizesElem(object p0) => throw new NotSupportedException();
 }
 partial class ElementColorFillStencilType { 
   internal static global::ElementColorFillStencilType ECST_Stipple;
@@ -8047,10 +7980,6 @@ partial class EntityListFieldTraits {
   public override unsafe object get(global::ESEntity* p0, global::ESField* p1, global::DisplayUnitType.Enum p2) => throw new NotSupportedException();
   public override unsafe void set(global::ESEntity* p0, global::ESField* p1, object p2, global::DisplayUnitType.Enum p3) => throw new NotSupportedException();
 }
-partial class EnumResult { 
-  internal int Cancelled;
-  internal int Succeeded;
-}
 partial struct ExportLineweightTable { 
   internal static unsafe void dtor(global::ExportLineweightTable* p0) => throw new NotSupportedException();
   internal static unsafe void operator_delete(void* p0) => throw new NotSupportedException();
@@ -8115,6 +8044,7 @@ partial class Global {
   internal static unsafe void* GetAPIContext() => throw new NotSupportedException();
   internal static int GetDividedSurfaceRuntimeClass() => throw new NotSupportedException();
   internal static unsafe object GetPostCleanup(void* p0) => throw new NotSupportedException();
+  internal static int GetPostCleanup(object p0) => throw new NotSupportedException();
   internal static int GetTilePatternTypeRuntimeClass() => throw new NotSupportedException();
   internal static unsafe bool IsKindOf(global::AObject* p0, object p1) => throw new NotSupportedException();
   internal static unsafe void operator_delete(void* p0) => throw new NotSupportedException();
@@ -8250,13 +8180,19 @@ partial class InteropHelpers {
   internal static global::Autodesk.Revit.Proxy.DB.IFCPropertyMappingInfoProxy CreateIFCPropertyMappingInfoProxy(bool p0, string p1, global::Autodesk.Revit.DB.ElementId p2, string p3) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.IFCPropertyMappingInfoProxy CreateIFCPropertyMappingInfoProxy() => throw new NotSupportedException();
   internal static void ToDocument(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal static void ToDocument(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal static void ToExternalResourceLoadDataList(global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ExternalResourceLoadDataProxy> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ExternalResourceLoadData> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal static void ToExternalResourceReference(object p0, ref global::Autodesk.Revit.DB.ExternalResourceReference p1) => throw new NotSupportedException();
+  internal static void ToExternalResourceReference(global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceProxy p0, ref global::Autodesk.Revit.DB.ExternalResourceReference p1) => throw new NotSupportedException();
   internal static void ToExternalResourceType(object p0, ref global::Autodesk.Revit.DB.ExternalResourceType p1) => throw new NotSupportedException();
+  internal static void ToExternalResourceType(global::Autodesk.Revit.Proxy.DB.ExternalResourceTypeProxy p0, ref global::Autodesk.Revit.DB.ExternalResourceType p1) => throw new NotSupportedException();
   internal static void ToForgeTypeId(object p0, ref global::Autodesk.Revit.DB.ForgeTypeId p1) => throw new NotSupportedException();
+  internal static void ToForgeTypeId(global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy p0, ref global::Autodesk.Revit.DB.ForgeTypeId p1) => throw new NotSupportedException();
   internal static void ToForgeTypeIdList(global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeTypeId> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal static void ToModelPath(object p0, ref global::Autodesk.Revit.DB.ModelPath p1) => throw new NotSupportedException();
+  internal static void ToModelPath(global::Autodesk.Revit.Proxy.DB.ModelPathProxy p0, ref global::Autodesk.Revit.DB.ModelPath p1) => throw new NotSupportedException();
   internal static void ToProjectParameterAccess(object p0, ref global::Autodesk.Revit.DB.ProjectParameterAccess p1) => throw new NotSupportedException();
+  internal static void ToProjectParameterAccess(global::Autodesk.Revit.Proxy.DB.ProjectParameterAccessProxy p0, ref global::Autodesk.Revit.DB.ProjectParameterAccess p1) => throw new NotSupportedException();
   internal static void ToStringList(global::System.Collections.Generic.IList<string> p0, ref global::System.Collections.Generic.IList<string> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
 }
 partial class IntFloatDictionaryFieldTraits { 
@@ -8355,6 +8291,14 @@ partial class ManagedObjectConverter {
   internal static void ToManaged(object p0, ref global::Autodesk.Revit.DB.Structure.StructuralConnectionsProviderData p1) => throw new NotSupportedException();
   internal static void ToManaged(object p0, ref global::Autodesk.Revit.DB.Structure.StructuralConnectionTypeInfoData p1) => throw new NotSupportedException();
   internal static void ToManaged(object p0, ref global::Autodesk.Revit.DB.RevitLinkType p1) => throw new NotSupportedException();
+  internal static void ToManaged(global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionsProviderDataProxy p0, ref global::Autodesk.Revit.DB.Structure.StructuralConnectionsProviderData p1) => throw new NotSupportedException();
+  internal static void ToManaged(global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionTypeInfoDataProxy p0, ref global::Autodesk.Revit.DB.Structure.StructuralConnectionTypeInfoData p1) => throw new NotSupportedException();
+  internal static void ToManaged(global::Autodesk.Revit.Proxy.DB.Structure.RebarHandlesDataProxy p0, ref global::Autodesk.Revit.DB.Structure.RebarHandlesData p1) => throw new NotSupportedException();
+  internal static void ToManaged(global::Autodesk.Revit.Proxy.DB.Structure.RebarHandleNameDataProxy p0, ref global::Autodesk.Revit.DB.Structure.RebarHandleNameData p1) => throw new NotSupportedException();
+  internal static void ToManaged(global::Autodesk.Revit.Proxy.DB.Structure.RebarCurvesDataProxy p0, ref global::Autodesk.Revit.DB.Structure.RebarCurvesData p1) => throw new NotSupportedException();
+  internal static void ToManaged(global::Autodesk.Revit.Proxy.DB.Structure.RebarTrimExtendDataProxy p0, ref global::Autodesk.Revit.DB.Structure.RebarTrimExtendData p1) => throw new NotSupportedException();
+  internal static void ToManaged(global::Autodesk.Revit.Proxy.DB.Structure.RebarHandlePositionDataProxy p0, ref global::Autodesk.Revit.DB.Structure.RebarHandlePositionData p1) => throw new NotSupportedException();
+  internal static void ToManaged(global::Autodesk.Revit.Proxy.DB.RevitLinkTypeProxy p0, ref global::Autodesk.Revit.DB.RevitLinkType p1) => throw new NotSupportedException();
 }
 partial class ManagedObjectsFactory { 
   internal static global::Autodesk.Revit.Proxy.DB.AccountDownloadResultProxy createAccountDownloadResultProxy(string p0) => throw new NotSupportedException();
@@ -8377,12 +8321,27 @@ partial class ManagedObjectsFactory {
   internal static void getManagedObject(object p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
   internal static void getManagedObject(object p0, ref global::Autodesk.Revit.DB.ExternalGeometryId p1) => throw new NotSupportedException();
   internal static void getManagedObject(object p0, ref global::Autodesk.Revit.DB.MoveConstraintSettings p1) => throw new NotSupportedException();
+  internal static void getManagedObject(global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy p0, ref global::Autodesk.Revit.DB.ForgeTypeId p1) => throw new NotSupportedException();
+  internal static void getManagedObject(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal static void getManagedObject(global::Autodesk.Revit.Proxy.DB.ElementIdProxy p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  internal static void getManagedObject(global::Autodesk.Revit.Proxy.DB.ExternalGeometryIdProxy p0, ref global::Autodesk.Revit.DB.ExternalGeometryId p1) => throw new NotSupportedException();
+  internal static void getManagedObject(global::Autodesk.Revit.Proxy.DB.MoveConstraintSettingsProxy p0, ref global::Autodesk.Revit.DB.MoveConstraintSettings p1) => throw new NotSupportedException();
 }
 partial class ManagedToNativeParameter { 
   internal ManagedToNativeParameter(global::Autodesk.Revit.Exceptions.FunctionId p0, string p1, object p2) { }
 }
 partial class ManagedTypesHelper { 
   internal static dynamic getManagedOf(object p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.DB.Structure.MemberForcesServiceData getManagedOf(global::Autodesk.Revit.Proxy.DB.Structure.MemberForcesServiceDataProxy p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.DB.Geolocation.Services.LoadGeolocationData getManagedOf(global::Autodesk.Revit.Proxy.DB.Geolocation.Services.LoadGeolocationDataProxy p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.DB.ExternalResourceReference getManagedOf(global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceProxy p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.DB.Document getManagedOf(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.DB.IFCConfigurationUpgradeData getManagedOf(global::Autodesk.Revit.Proxy.DB.IFCConfigurationUpgradeDataProxy p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.DB.ModelPath getManagedOf(global::Autodesk.Revit.Proxy.DB.ModelPathProxy p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.DB.NavisworksExportOptions getManagedOf(global::Autodesk.Revit.Proxy.DB.NavisworksExportOptionsProxy p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.DB.ElementId getManagedOf(global::Autodesk.Revit.Proxy.DB.ElementIdProxy p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.DB.Transform getManagedOf(global::Autodesk.Revit.Proxy.DB.TransformProxy p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.DB.BoundingBoxUV getManagedOf(global::Autodesk.Revit.Proxy.DB.BoundingBoxUVProxy p0) => throw new NotSupportedException();
 }
 partial class MapOfBridgeCreators { 
   internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IStructuralSectionsServerBridgeCreator p1) => throw new NotSupportedException();
@@ -8406,8 +8365,10 @@ partial class MapOfBridgeCreators {
   internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICentralLockedCallbackBridgeCreator p1) => throw new NotSupportedException();
   internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IFailuresPreprocessorBridgeCreator p1) => throw new NotSupportedException();
   internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IExternalServerBridgeCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IManagedBridgeCreator p1) => throw new NotSupportedException();
 }
 partial class MapOfManagedWrapperCreators { 
+  internal static void @add(global::System.Type p0, global::Autodesk.Revit.DB.ITransientElementMakerInterfaceWrapperCreator p1) => throw new NotSupportedException();
   internal static void add(global::System.Type p0, global::Autodesk.Revit.UI.IModelessUIInterfaceWrapperCreator p1) => throw new NotSupportedException();
   internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ITransientElementMakerInterfaceWrapperCreator p1) => throw new NotSupportedException();
 }
@@ -8415,6 +8376,9 @@ partial class MarshalingHelpers {
   internal static void fillManagedInstance(object p0, ref global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
   internal static void fillManagedInstance(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal static void fillManagedInstance(object p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  internal static void fillManagedInstance(global::Autodesk.Revit.Proxy.DB.ElementProxy p0, ref global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
+  internal static void fillManagedInstance(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal static void fillManagedInstance(global::Autodesk.Revit.Proxy.DB.ElementIdProxy p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
 }
 partial struct MassInstanceUtils { 
   internal static global::OperatorResult Operator;
@@ -8466,8 +8430,6 @@ partial class Module {
 }
 partial class Module1 { 
   [DllImport("RevitAPINative")] internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
-  [DllImport("RevitAPINative")] internal static extern unsafe void _atexit_m(delegate*<void> p0);
-  [DllImport("RevitAPINative")] internal static extern void _atexit_m(object p0);
   [DllImport("RevitAPINative")] internal static extern void _com_issue_error(int p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::NativeBlock0875* @new(ulong p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::NativeBlock0892* @new(int p0);
@@ -8528,10 +8490,13 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void AttachProxyLink(global::ProxyLink* p0, global::ReferenceableClass* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void bcyu(global::crs.cfv* p0);
   [DllImport("RevitAPINative")] internal static extern void bdfh(object p0, ref global::Autodesk.Revit.DB.Family p1);
+  [DllImport("RevitAPINative")] internal static extern void bdfh(global::Autodesk.Revit.Proxy.DB.FamilyProxy p0, ref global::Autodesk.Revit.DB.Family p1);
   [DllImport("RevitAPINative")] internal static extern unsafe int begin(global::NativeSet* p0);
   [DllImport("RevitAPINative")] internal static extern void bfzp(global::System.Collections.Generic.IList<string> p0, ref global::System.Collections.Generic.IList<string> p1, out global::_api_publictype_tag_ilist p2);
   [DllImport("RevitAPINative")] internal static extern void bgor(object p0, ref global::Autodesk.Revit.DB.Document p1);
+  [DllImport("RevitAPINative")] internal static extern void bgor(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1);
   [DllImport("RevitAPINative")] internal static extern void bgrt(object p0, ref global::Autodesk.Revit.DB.ElementId p1);
+  [DllImport("RevitAPINative")] internal static extern void bgrt(global::Autodesk.Revit.Proxy.DB.ElementIdProxy p0, ref global::Autodesk.Revit.DB.ElementId p1);
   [DllImport("RevitAPINative")] internal static extern void bgtm(global::System.Collections.Generic.IDictionary<string, string> p0, ref global::System.Collections.Generic.IDictionary<string, string> p1, global::_api_publictype_tag_idictionary p2);
   internal static bool bmdc;
   internal static unsafe global::NativeRidge* bmdd;
@@ -8611,12 +8576,19 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternalResourceSubFolderProxy bvuf();
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ExternallyTaggedNonBRepsProxy bvve();
   [DllImport("RevitAPINative")] internal static extern void bwfc(object p0, ref global::Autodesk.Revit.DB.ExternalResourceReference p1);
+  [DllImport("RevitAPINative")] internal static extern void bwfc(global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceProxy p0, ref global::Autodesk.Revit.DB.ExternalResourceReference p1);
   [DllImport("RevitAPINative")] internal static extern void bwgw(object p0, ref global::Autodesk.Revit.DB.ExternalResourceType p1);
+  [DllImport("RevitAPINative")] internal static extern void bwgw(global::Autodesk.Revit.Proxy.DB.ExternalResourceTypeProxy p0, ref global::Autodesk.Revit.DB.ExternalResourceType p1);
   [DllImport("RevitAPINative")] internal static extern void bwgx(object p0, ref global::Autodesk.Revit.DB.ExternalResourceLoadContent p1);
+  [DllImport("RevitAPINative")] internal static extern void bwgx(global::Autodesk.Revit.Proxy.DB.ExternalResourceLoadContentProxy p0, ref global::Autodesk.Revit.DB.ExternalResourceLoadContent p1);
   [DllImport("RevitAPINative")] internal static extern void bwgy(object p0, ref global::Autodesk.Revit.DB.ExternalResourceLoadContext p1);
+  [DllImport("RevitAPINative")] internal static extern void bwgy(global::Autodesk.Revit.Proxy.DB.ExternalResourceLoadContextProxy p0, ref global::Autodesk.Revit.DB.ExternalResourceLoadContext p1);
   [DllImport("RevitAPINative")] internal static extern void bwrc(object p0, ref global::Autodesk.Revit.DB.Structure.FramingProfileServiceData p1);
+  [DllImport("RevitAPINative")] internal static extern void bwrc(global::Autodesk.Revit.Proxy.DB.Structure.FramingProfileServiceDataProxy p0, ref global::Autodesk.Revit.DB.Structure.FramingProfileServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void bwrg(object p0, ref global::Autodesk.Revit.DB.Structure.ModifyConnectionParametersServiceData p1);
+  [DllImport("RevitAPINative")] internal static extern void bwrg(global::Autodesk.Revit.Proxy.DB.Structure.ModifyConnectionParametersServiceDataProxy p0, ref global::Autodesk.Revit.DB.Structure.ModifyConnectionParametersServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void bwse(object p0, ref global::Autodesk.Revit.DB.Structure.SteelConnectionsServiceData p1);
+  [DllImport("RevitAPINative")] internal static extern void bwse(global::Autodesk.Revit.Proxy.DB.Structure.SteelConnectionsServiceDataProxy p0, ref global::Autodesk.Revit.DB.Structure.SteelConnectionsServiceData p1);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormaRoadPolylineClampGroupProxy bwzw(global::Autodesk.Revit.DB.FormaRoadPolylineClampGroup p0);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormaRoadPolylineClampGroupProxy bwzw(global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.UV>> p0, global::Autodesk.Revit.DB.FormaTriangleMesh p1);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormaRoadTriangulationResultProxy bwzz(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.UV> p0, global::System.Collections.Generic.IList<int> p1);
@@ -8628,6 +8600,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.FormattedTextProxy bxar();
   [DllImport("RevitAPINative")] internal static extern unsafe void* bxlq();
   [DllImport("RevitAPINative")] internal static extern unsafe object bxps(void* p0);
+  [DllImport("RevitAPINative")] internal static extern int bxps(object p0);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationBaseProxy bxtz();
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationJsonRecordProxy bxuh();
   [DllImport("RevitAPINative")] internal static extern void byhb(global::Autodesk.Revit.DB.PointClouds.IPointCloudAccess p0, ref object p1);
@@ -8636,6 +8609,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern void byhe(object p0, ref object p1);
   [DllImport("RevitAPINative")] internal static extern void byhe(int p0, ref global::PointClouds.IPointSetIteratorBase p1);
   [DllImport("RevitAPINative")] internal static extern void byhe(int p0, ref global::Autodesk.Revit.Proxy.DB.PointClouds.IPointSetIteratorBase p1);
+  [DllImport("RevitAPINative")] internal static extern void byhe(object p0, ref global::Autodesk.Revit.Proxy.DB.PointClouds.IPointSetIteratorBase p1);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ImagePlacementOptionsProxy byip(global::Autodesk.Revit.DB.XYZ p0, global::Autodesk.Revit.Enums.BoxPlacement p1);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ImagePlacementOptionsProxy byip();
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.ImageTypeOptionsProxy byiu(global::Autodesk.Revit.DB.ExternalResourceReference p0, global::Autodesk.Revit.DB.ImageTypeSource p1);
@@ -8645,17 +8619,29 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern object bykv(int p0);
   [DllImport("RevitAPINative")] internal static extern object bykv();
   [DllImport("RevitAPINative")] internal static extern void byyd(object p0, ref global::Autodesk.Revit.DB.ATFTranslationServiceData p1);
+  [DllImport("RevitAPINative")] internal static extern void byyd(global::Autodesk.Revit.Proxy.ATFTranslationServiceDataProxy p0, ref global::Autodesk.Revit.DB.ATFTranslationServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void byye(object p0, ref global::ATFTranslationServiceGeometryData p1);
+  [DllImport("RevitAPINative")] internal static extern void byye(global::Autodesk.Revit.Proxy.ATFTranslationServiceGeometryDataProxy p0, ref global::ATFTranslationServiceGeometryData p1);
   [DllImport("RevitAPINative")] internal static extern void byyg(object p0, ref global::Autodesk.Revit.AXMImporterServiceData p1);
+  [DllImport("RevitAPINative")] internal static extern void byyg(global::Autodesk.Revit.Proxy.AXMImporterServiceDataProxy p0, ref global::Autodesk.Revit.AXMImporterServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void bzar(object p0, ref global::Autodesk.Revit.DB.ElementNode p1);
+  [DllImport("RevitAPINative")] internal static extern void bzar(global::Autodesk.Revit.Proxy.DB.ElementNodeProxy p0, ref global::Autodesk.Revit.DB.ElementNode p1);
   [DllImport("RevitAPINative")] internal static extern void bzas(object p0, ref global::Autodesk.Revit.DB.FaceEdgeNode p1);
+  [DllImport("RevitAPINative")] internal static extern void bzas(global::Autodesk.Revit.Proxy.DB.FaceEdgeNodeProxy p0, ref global::Autodesk.Revit.DB.FaceEdgeNode p1);
   [DllImport("RevitAPINative")] internal static extern void bzat(object p0, ref global::Autodesk.Revit.DB.FaceSilhouetteNode p1);
+  [DllImport("RevitAPINative")] internal static extern void bzat(global::Autodesk.Revit.Proxy.DB.FaceSilhouetteNodeProxy p0, ref global::Autodesk.Revit.DB.FaceSilhouetteNode p1);
   [DllImport("RevitAPINative")] internal static extern void bzbb(object p0, ref global::Autodesk.Revit.DB.ExternalResourceBrowserData p1);
+  [DllImport("RevitAPINative")] internal static extern void bzbb(global::Autodesk.Revit.Proxy.DB.ExternalResourceBrowserDataProxy p0, ref global::Autodesk.Revit.DB.ExternalResourceBrowserData p1);
   [DllImport("RevitAPINative")] internal static extern void bzbc(object p0, ref global::Autodesk.Revit.DB.ExternalResourceServerExtensions p1);
+  [DllImport("RevitAPINative")] internal static extern void bzbc(global::Autodesk.Revit.Proxy.DB.ExternalResourceServerExtensionsProxy p0, ref global::Autodesk.Revit.DB.ExternalResourceServerExtensions p1);
   [DllImport("RevitAPINative")] internal static extern void bzcz(object p0, ref global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p1);
+  [DllImport("RevitAPINative")] internal static extern void bzcz(global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudFilterProxy p0, ref global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p1);
   [DllImport("RevitAPINative")] internal static extern void bzdv(object p0, ref global::Autodesk.Revit.DB.Structure.StructuralSectionsServiceData p1);
+  [DllImport("RevitAPINative")] internal static extern void bzdv(global::Autodesk.Revit.Proxy.DB.Structure.StructuralSectionsServiceDataProxy p0, ref global::Autodesk.Revit.DB.Structure.StructuralSectionsServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void bzdy(object p0, ref global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingServiceData p1);
+  [DllImport("RevitAPINative")] internal static extern void bzdy(global::Autodesk.Revit.Proxy.DB.Architecture.WallPlacementPostProcessingServiceDataProxy p0, ref global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void bzdz(object p0, ref global::Autodesk.Revit.DB.WallType p1);
+  [DllImport("RevitAPINative")] internal static extern void bzdz(global::Autodesk.Revit.Proxy.DB.WallTypeProxy p0, ref global::Autodesk.Revit.DB.WallType p1);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.LinkLoadResultProxy bzja(global::Autodesk.Revit.DB.LinkLoadResult p0);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.LinkLoadResultProxy bzja();
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.CYVEVIANetworkIteratorProxy bzpi(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Analysis.CYVEVIAAnalyticalSegment p1);
@@ -8703,6 +8689,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Structure.StructuralSections.StructuralElementDefinitionDataProxy ccfs();
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.Analysis.SystemsAnalysisOptionsProxy ccmn();
   [DllImport("RevitAPINative")] internal static extern void ccxg(object p0, ref global::Autodesk.Revit.DB.SiteInsertServiceData p1);
+  [DllImport("RevitAPINative")] internal static extern void ccxg(global::Autodesk.Revit.Proxy.DB.SiteInsertServiceDataProxy p0, ref global::Autodesk.Revit.DB.SiteInsertServiceData p1);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.TextRangeProxy cdbr(int p0, int p1);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.TextRangeProxy cdbr();
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.Proxy.DB.TextRangeProxy cdbr(global::Autodesk.Revit.DB.TextRange p0);
@@ -9741,6 +9728,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void dmsi(global::CoVisitor* p0, global::Autodesk.Revit.DB.GeometryElement p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::Autodesk.Revit.DB.GeometryElement dmsq(global::GNode* p0, bool p1);
   [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.DB.GeometryObject dmsq(int p0, bool p1);
+  [DllImport("RevitAPINative")] internal static extern global::Autodesk.Revit.DB.GeometryObject dmsq(object p0, bool p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void dmzq(global::NativeHandle14* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void dnho(global::NativeStruct54* p0, uint p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void domv(global::NativeArray* p0);
@@ -10368,6 +10356,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void ehwy(object p0, global::DuplicateTypeNamesHandlerArgs* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void* eicx();
   [DllImport("RevitAPINative")] internal static extern unsafe object eigy(void* p0);
+  [DllImport("RevitAPINative")] internal static extern int eigy(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiht(global::Native.Layouts.NativeCseHandle* p0, global::Native.Layouts.NativeCseHandle.iterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eihu(global::Native.Layouts.NativeCseHandle* p0, global::Native.Layouts.NativeCseHandle.iterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eiik(global::NativeSlot007* p0, global::NativeSlot007* p1);
@@ -10760,11 +10749,15 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::IUpdater* evbq(global::ProxyLink* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ReferenceableClass* evbu(global::ReferenceableClass* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void evbv(global::ProxyLink* p0, global::ReferenceableClass* p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe void evbv(global::ProxyLink* p0, object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void evcl(void* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe sbyte* evcm(uint p0, uint p1, long p2);
   [DllImport("RevitAPINative")] internal static extern unsafe sbyte* evcm(uint p0, ulong p1, sbyte* p2);
+  [DllImport("RevitAPINative")] internal static extern unsafe sbyte* evcm(uint p0, uint p1, object p2);
+  [DllImport("RevitAPINative")] internal static extern unsafe void* evcm(uint p0, ulong p1, object p2);
   [DllImport("RevitAPINative")] internal static extern unsafe int evcw(global::AString* p0);
   [DllImport("RevitAPINative")] internal static extern int evcw(int p0);
+  [DllImport("RevitAPINative")] internal static extern int evcw(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void eveo(void* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void evep(global::IndexPlusElementId* p0, global::IndexPlusElementId* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eveq(global::IndexPlusElementId* p0);
@@ -10824,12 +10817,15 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* evhu(global::ARuntimeClass* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe bool evhv(global::AObject* p0, global::ARuntimeClass* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe bool evhv(global::AObject* p0, int p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe bool evhv(global::AObject* p0, object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void* evhz();
   [DllImport("RevitAPINative")] internal static extern long evie(long p0);
   [DllImport("RevitAPINative")] internal static extern unsafe bool eviy(global::ARuntimeClass* p0, global::ARuntimeClass* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe bool eviy(global::ARuntimeClass* p0, int p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe bool eviy(global::ARuntimeClass* p0, object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eviz(global::Native.NativeObject* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::SketchPlane* evjt(int p0, global::ADocument* p1, bool p2);
+  [DllImport("RevitAPINative")] internal static extern unsafe global::SketchPlane* evjt(object p0, object p1, bool p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void evkz(global::CurveLoop* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::RevitApplication* evni();
   [DllImport("RevitAPINative")] internal static extern unsafe void evno(global::FormatOptions* p0);
@@ -10852,6 +10848,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void evrb(void* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int evrh(global::RevitApplication* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe object evrh(void* p0);
+  [DllImport("RevitAPINative")] internal static extern int evrh(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void evrp(global::AddInId* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void evry(global::CitiesList* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void evwb(void* p0);
@@ -10874,6 +10871,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* evzf();
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* evzg();
   [DllImport("RevitAPINative")] internal static extern unsafe sbyte* evzh(global::ARuntimeClass* p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe sbyte* evzh(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* evzi();
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* evzj();
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* evzk();
@@ -10906,11 +10904,14 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* ewbb();
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* ewbd();
   [DllImport("RevitAPINative")] internal static extern unsafe byte* ewbf(global::ESEntity* p0, global::ESField* p1, global::ARuntimeClass* p2, object p3);
+  [DllImport("RevitAPINative")] internal static extern unsafe byte* ewbf(global::ESEntity* p0, global::ESField* p1, global::ARuntimeClass* p2, global::ESContainerType.Enum p3);
   [DllImport("RevitAPINative")] internal static extern unsafe byte* ewbg(global::ESEntity* p0, global::ESField* p1, global::ARuntimeClass* p2, object p3);
+  [DllImport("RevitAPINative")] internal static extern unsafe byte* ewbg(global::ESEntity* p0, global::ESField* p1, global::ARuntimeClass* p2, global::ESContainerType.Enum p3);
   [DllImport("RevitAPINative")] internal static extern unsafe global::AllProjectPhasesInfo* ewbh(global::ADocument* p0, global::Autodesk.Revit.DB.AppInfoType p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::GeoLocation* ewbj(global::ADocument* p0, global::Element* p1, global::ElementId p2);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ParamElemExternal* ewbj(global::ADocument* p0, global::Element* p1, global::Autodesk.Revit.DB.ElementId p2);
   [DllImport("RevitAPINative")] internal static extern unsafe bool ewbl(global::ElemRecAccess* p0, global::ARuntimeClass* p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe bool ewbl(global::ElemRecAccess* p0, object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::AObject* ewbm(global::ADocument* p0, global::Autodesk.Revit.DB.AppInfoType p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ewcc(global::GraphicArc* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* ewdn();
@@ -10928,10 +10929,12 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void ewwa(global::ElementId* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* ewxb(global::Autodesk.Revit.DB.ADataType p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* ewxb(int p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* ewxb(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int ewxc(global::AString* p0, object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ewxp(global::FilteredElementIdIterator* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void ewxq(global::FilteredElementCollector* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::Autodesk.Revit.DB.Err ewxx(global::Element* p0, object p1, global::ParameterValue* p2);
+  [DllImport("RevitAPINative")] internal static extern unsafe global::Autodesk.Revit.DB.Err ewxx(global::Element* p0, global::Autodesk.Revit.DB.ElementId p1, global::ParameterValue* p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void* ewyh(uint p0, ulong p1, object p2, sbyte* p3, int p4);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ExternalParamDatabase* ewza(global::ExternalParamGroup* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* ewzq();
@@ -11348,8 +11351,10 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern object GetCurveByPoints(long p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int GetDeferredDeleteManager(global::RevitApplication* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe object GetDeferredDeleteManager(void* p0);
+  [DllImport("RevitAPINative")] internal static extern int GetDeferredDeleteManager(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int GetDeferredDeleter(global::RevitApplication* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe object GetDeferredDeleter(void* p0);
+  [DllImport("RevitAPINative")] internal static extern int GetDeferredDeleter(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int GetDequeStorage(global::Native.Layouts.GroundConductorSizeSetNative* p0);
   internal static int getDesignOptionIDs;
   [DllImport("RevitAPINative")] internal static extern unsafe object GetDetailCurve(global::itf* p0);
@@ -11391,6 +11396,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::ReferenceableClass* getNativeRef(global::ReferenceableClass* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int GetObjectReleaser(global::RevitApplication* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe object GetObjectReleaser(void* p0);
+  [DllImport("RevitAPINative")] internal static extern int GetObjectReleaser(object p0);
   [DllImport("RevitAPINative")] internal static extern int GetObserverHub01();
   [DllImport("RevitAPINative")] internal static extern int GetObserverHub02();
   [DllImport("RevitAPINative")] internal static extern int GetObserverHub03();
@@ -11437,6 +11443,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::RevitApplication* getRevitApplication();
   [DllImport("RevitAPINative")] internal static extern unsafe global::RevitApplication* GetRevitApplication();
   [DllImport("RevitAPINative")] internal static extern unsafe object getRevitDocumentIdFromUiApp(void* p0);
+  [DllImport("RevitAPINative")] internal static extern int getRevitDocumentIdFromUiApp(object p0);
   internal static int getRoomIDs;
   internal static int getRoomTagIDs;
   [DllImport("RevitAPINative")] internal static extern unsafe int GetSetStorage(global::Native.Layouts.VoltageTypeSetNative* p0);
@@ -11447,6 +11454,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe int GetTagStorage(global::Native.Layouts.NativeSpaceTagTypeBase* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void* getThisApplication();
   [DllImport("RevitAPINative")] internal static extern unsafe object GetTransactionManager(void* p0);
+  [DllImport("RevitAPINative")] internal static extern int GetTransactionManager(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::CopyPasteOptions* getValidPtr(global::ProxyLink* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe object GetVertexIndexPairFromHandle(global::VertexIndexPairHandle* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int GetWorksetIdValue(global::PartitionId* p0);
@@ -11935,6 +11943,7 @@ partial class Module1 {
 partial class ModuleProxy { 
   internal static global::Autodesk.Revit.Proxy.DB.Infrastructure.AlignmentServiceDataProxy createDefault_AlignmentServiceData() => throw new NotSupportedException();
   internal static void GetNativeDocument(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal static void GetNativeDocument(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal static void GetNativeElementId_set(global::System.Collections.Generic.ISet<global::Autodesk.Revit.Proxy.DB.ElementIdProxy> p0, ref global::System.Collections.Generic.ISet<global::Autodesk.Revit.DB.ElementId> p1, global::_api_publictype_tag_iset p2) => throw new NotSupportedException();
   internal static void GetNativeToleranceParam_ilist(global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ToleranceParamProxy> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Structure.ToleranceParam> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal static void newBackwardCurveProxyIList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Curve> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.CurveProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
@@ -12038,6 +12047,7 @@ partial class NativeMethods {
   internal static unsafe void BeamSystemTypeSetBegin(global::Native.Layouts.NativeBeamSystemTypeCollection* p0, global::Native.Layouts.NativeBeamSystemTypeCollection.iterator* p1) => throw new NotSupportedException();
   internal static unsafe void BeamSystemTypeSetReverseBegin(global::Native.Layouts.NativeBeamSystemTypeCollection* p0, global::Native.Layouts.SizedBlock16_09* p1) => throw new NotSupportedException();
   internal static unsafe object BleedGetAnalyticalProperties(void* p0) => throw new NotSupportedException();
+  internal static int BleedGetAnalyticalProperties(object p0) => throw new NotSupportedException();
   internal static unsafe void BleedIntrnlOnSAnalyticalPropertiesCell(object p0, global::AnalyticalPropertiesCell* p1) => throw new NotSupportedException();
   internal static void ClearSpotDimensionTypeItems(object p0) => throw new NotSupportedException();
   internal static void ClearTextNoteTypeItems(object p0) => throw new NotSupportedException();
@@ -12129,6 +12139,7 @@ partial class NativeMethods {
   internal static unsafe global::ARuntimeClass* GetContFootingTypeRuntimeClass() => throw new NotSupportedException();
   internal static unsafe void* getCPtrFromApplication() => throw new NotSupportedException();
   internal static unsafe object getDeferredDeleter(void* p0) => throw new NotSupportedException();
+  internal static int getDeferredDeleter(object p0) => throw new NotSupportedException();
   internal static unsafe int GetDllManager(global::RevitApplication* p0) => throw new NotSupportedException();
   internal static unsafe global::ARuntimeClass* GetHostObjAttrRuntimeClass() => throw new NotSupportedException();
   internal static unsafe int GetImplementationPointer(global::RevitApplication* p0) => throw new NotSupportedException();
@@ -12137,14 +12148,18 @@ partial class NativeMethods {
   internal static unsafe global::RebarConstraintsManager* GetProxyLinkTarget(global::ProxyLink* p0) => throw new NotSupportedException();
   internal static unsafe global::RevitApplication* GetRevitApplication() => throw new NotSupportedException();
   internal static double GetRoomBaseOffset(int p0) => throw new NotSupportedException();
+  internal static double GetRoomBaseOffset(object p0) => throw new NotSupportedException();
   internal static double GetRoomLimitOffset(int p0) => throw new NotSupportedException();
+  internal static double GetRoomLimitOffset(object p0) => throw new NotSupportedException();
   internal static unsafe int GetSpotDimensionTypeItems(global::Native.Layouts.IndexBase* p0) => throw new NotSupportedException();
   internal static unsafe int GetTextNoteTypeItems(global::Native.Layouts.CacheBase* p0) => throw new NotSupportedException();
   internal static unsafe int GetTrussTypeItems(global::Native.Layouts.NativeSlotAi* p0) => throw new NotSupportedException();
   internal static unsafe int GetUndisposedObjectHandler(global::RevitApplication* p0) => throw new NotSupportedException();
   internal static unsafe object GetUndisposedObjectHandler(void* p0) => throw new NotSupportedException();
+  internal static int GetUndisposedObjectHandler(object p0) => throw new NotSupportedException();
   internal static unsafe int GetWallTypeItems(global::Native.Layouts.NativeSlotJ* p0) => throw new NotSupportedException();
   internal static unsafe void HermiteFace_getParams(int p0, int p1, global::DoubleVector* p2) => throw new NotSupportedException();
+  internal static unsafe void HermiteFace_getParams(object p0, int p1, global::DoubleVector* p2) => throw new NotSupportedException();
   internal static unsafe void InitForwardIterator(global::NativeCategorySet* p0, global::NativeCategorySet.iterator* p1) => throw new NotSupportedException();
   internal static unsafe void InitReverseIterator(global::NativeCategorySet* p0, global::Block16Record07* p1) => throw new NotSupportedException();
   internal static unsafe bool IsBeamSystemTypeSetEmpty(global::Native.Layouts.NativeBeamSystemTypeCollection* p0) => throw new NotSupportedException();
@@ -12154,6 +12169,7 @@ partial class NativeMethods {
   internal static unsafe bool IsKindOf(global::AObject* p0, global::ARuntimeClass* p1) => throw new NotSupportedException();
   internal static unsafe bool IsModelVisibility(global::FamElemVisibility* p0) => throw new NotSupportedException();
   internal static bool isMullionLockable_CurtainFamiliesAPI(int p0) => throw new NotSupportedException();
+  internal static bool isMullionLockable_CurtainFamiliesAPI(object p0) => throw new NotSupportedException();
   internal static unsafe bool IsShownInCoarse(global::FamElemVisibility* p0) => throw new NotSupportedException();
   internal static unsafe bool IsShownInFine(global::FamElemVisibility* p0) => throw new NotSupportedException();
   internal static unsafe bool IsShownInFrontBack(global::FamElemVisibility* p0) => throw new NotSupportedException();
@@ -12307,6 +12323,7 @@ partial class NativeModule {
   internal static unsafe int GetCurtainSystemTypeSetData(global::NativeSlotL* p0) => throw new NotSupportedException();
   internal static unsafe int getDeferredDeleter(global::RevitApplication* p0) => throw new NotSupportedException();
   internal static unsafe object getDeferredDeleter(void* p0) => throw new NotSupportedException();
+  internal static int getDeferredDeleter(object p0) => throw new NotSupportedException();
   internal static unsafe int GetDimensionTypeSetData(global::NativeSlotN* p0) => throw new NotSupportedException();
   internal static unsafe int GetGCPool(global::RevitApplication* p0) => throw new NotSupportedException();
   internal static unsafe int GetGeomCombinationTree(global::NativeSlotH* p0) => throw new NotSupportedException();
@@ -12319,6 +12336,7 @@ partial class NativeModule {
   internal static unsafe int GetSheetSetElements(global::NativeSheetSetCollection* p0) => throw new NotSupportedException();
   internal static int GetStringBuffer(object p0) => throw new NotSupportedException();
   internal static unsafe global::StyleSettings* GetStyleSettings(int p0) => throw new NotSupportedException();
+  internal static unsafe global::StyleSettings* GetStyleSettings(object p0) => throw new NotSupportedException();
   internal static void GroundWireSizeSetClear(object p0) => throw new NotSupportedException();
   internal static unsafe bool GroundWireSizeSetIsEmpty(global::Native.Layouts.GroundConductorSizeSetNative* p0) => throw new NotSupportedException();
   internal static unsafe void GroundWireSizeSetSafeDeletor(global::Native.Layouts.GroundConductorSizeSetNative* p0) => throw new NotSupportedException();
@@ -12391,6 +12409,7 @@ partial struct NativeStruct46 {
 partial class ObjectFactoryUtils { 
   internal static object flhn(long p0) => throw new NotSupportedException();
   internal static object flhv(int p0) => throw new NotSupportedException();
+  internal static object flhv(object p0) => throw new NotSupportedException();
   internal static unsafe object getExternalApplication(global::MFCApp* p0) => throw new NotSupportedException();
   internal static unsafe object getExternalDocument(global::MFCDoc* p0) => throw new NotSupportedException();
 }
@@ -12467,9 +12486,40 @@ partial class ProxyConverter {
   internal static void Convert(object p0, out global::Autodesk.Revit.DB.Events.DocumentSynchronizingWithCentralEventArgs p1) => throw new NotSupportedException();
   internal static void Convert(object p0, out global::Autodesk.Revit.DB.Events.ViewsExportingByContextEventArgs p1) => throw new NotSupportedException();
   internal static void Convert(object p0, out global::Autodesk.Revit.DB.Events.FileExportingEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.FailuresProcessingEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.FailuresProcessingEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentChangedEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentChangedEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentSavingAsEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentSavingAsEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentSavedAsEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentSavedAsEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentPrintingEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentPrintingEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentPrintedEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentPrintedEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.ViewPrintingEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.ViewPrintedEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentSavedEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentSavedEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.LoadLinkExceptionEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.LoadLinkExceptionEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.ApplicationInitializedEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.ApplicationInitializedEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.ExtendedApiToConfigureEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.ExtendedApiToConfigureEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentSavingEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentSavingEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentClosedEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentClosedEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentCreatingEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentCreatingEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.FileImportingEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.FileImportingEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.FileExportedEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.FileExportedEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.ViewExportingEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.ViewExportingEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentCreatedEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentCreatedEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.FileExportingEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.FileExportingEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.FileImportedEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.FileImportedEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.ViewsExportingByContextEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.ViewsExportingByContextEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.ViewExportedEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.ViewExportedEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.ViewsExportedByContextEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.ViewsExportedByContextEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentOpeningEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentOpeningEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentOpenedEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentOpenedEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentSynchronizingWithCentralEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentSynchronizingWithCentralEventArgs p1) => throw new NotSupportedException();
+  internal static void Convert(global::Autodesk.Revit.Proxy.DB.Events.DocumentClosingEventArgsProxy p0, out global::Autodesk.Revit.DB.Events.DocumentClosingEventArgs p1) => throw new NotSupportedException();
   internal static void ConvertFrom(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal static void ConvertFrom(object p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
   internal static void ConvertFrom(object p0, ref global::Autodesk.Revit.DB.Structure.Rebar p1) => throw new NotSupportedException();
+  internal static void ConvertFrom(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal static void ConvertFrom(global::Autodesk.Revit.Proxy.DB.ElementIdProxy p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  internal static void ConvertFrom(global::Autodesk.Revit.Proxy.DB.Structure.RebarProxy p0, ref global::Autodesk.Revit.DB.Structure.Rebar p1) => throw new NotSupportedException();
 }
 partial class ProxyCreator { 
   internal static global::Autodesk.Revit.Proxy.DB.AlphanumericRevisionSettingsProxy custom_AlphanumericRevisionSettings(global::System.Collections.Generic.IList<string> p0, string p1, string p2) => throw new NotSupportedException();
@@ -12508,6 +12558,7 @@ partial class ProxyFactory {
 }
 partial class ProxyHelpers { 
   internal static void ConvertICustomFieldPropertiesBaseToICustomFieldProperties(object p0, ref global::Autodesk.Revit.DB.ICustomFieldProperties p1) => throw new NotSupportedException();
+  internal static void ConvertICustomFieldPropertiesBaseToICustomFieldProperties(global::Autodesk.Revit.Proxy.DB.ICustomFieldPropertiesBase p0, ref global::Autodesk.Revit.DB.ICustomFieldProperties p1) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.Structure.BarTerminationsDataProxy MakeBarTerminationsDataProxyWithSmartAutoRelease(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
   internal static int MakeBasicGeolocationProxyWithSmartAutoRelease() => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.Structure.BendingDetailCustomFieldPropertiesProxy MakeBendingDetailCustomFieldPropertiesProxyWithSmartAutoRelease(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
@@ -12526,6 +12577,8 @@ partial struct ProxyLink {
 partial class ProxyUtils { 
   internal static void Proxy2ProxyInterface(object p0, ref global::Autodesk.Revit.DB.FailuresAccessor p1) => throw new NotSupportedException();
   internal static void Proxy2ProxyInterface(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal static void Proxy2ProxyInterface(global::Autodesk.Revit.Proxy.DB.FailuresAccessorProxy p0, ref global::Autodesk.Revit.DB.FailuresAccessor p1) => throw new NotSupportedException();
+  internal static void Proxy2ProxyInterface(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
 }
 partial struct RebarRoundingManager { 
   internal unsafe RebarRoundingManager(global::RebarRoundingManager* p0, bool p1) { }
@@ -12761,22 +12814,39 @@ partial class UvListFieldTraits {
 }
 partial class ValteVio { 
   internal static void ConvertCurveNode(object p0, ref global::Autodesk.Revit.DB.CurveNode p1) => throw new NotSupportedException();
+  internal static void ConvertCurveNode(global::Autodesk.Revit.Proxy.DB.CurveNodeProxy p0, ref global::Autodesk.Revit.DB.CurveNode p1) => throw new NotSupportedException();
   internal static void ConvertDuplicateTypeNamesHandlerArgs(object p0, ref global::Autodesk.Revit.DB.DuplicateTypeNamesHandlerArgs p1) => throw new NotSupportedException();
+  internal static void ConvertDuplicateTypeNamesHandlerArgs(global::Autodesk.Revit.Proxy.DB.DuplicateTypeNamesHandlerArgsProxy p0, ref global::Autodesk.Revit.DB.DuplicateTypeNamesHandlerArgs p1) => throw new NotSupportedException();
   internal static void ConvertElementId(object p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  internal static void ConvertElementId(global::Autodesk.Revit.Proxy.DB.ElementIdProxy p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
   internal static void ConvertFaceNode(object p0, ref global::Autodesk.Revit.DB.FaceNode p1) => throw new NotSupportedException();
+  internal static void ConvertFaceNode(global::Autodesk.Revit.Proxy.DB.FaceNodeProxy p0, ref global::Autodesk.Revit.DB.FaceNode p1) => throw new NotSupportedException();
   internal static void ConvertInstanceNode(object p0, ref global::Autodesk.Revit.DB.InstanceNode p1) => throw new NotSupportedException();
+  internal static void ConvertInstanceNode(global::Autodesk.Revit.Proxy.DB.InstanceNodeProxy p0, ref global::Autodesk.Revit.DB.InstanceNode p1) => throw new NotSupportedException();
   internal static void ConvertLightNode(object p0, ref global::Autodesk.Revit.DB.LightNode p1) => throw new NotSupportedException();
+  internal static void ConvertLightNode(global::Autodesk.Revit.Proxy.DB.LightNodeProxy p0, ref global::Autodesk.Revit.DB.LightNode p1) => throw new NotSupportedException();
   internal static void ConvertLineSegment(object p0, ref global::Autodesk.Revit.DB.LineSegment p1) => throw new NotSupportedException();
+  internal static void ConvertLineSegment(global::Autodesk.Revit.Proxy.DB.LineSegmentProxy p0, ref global::Autodesk.Revit.DB.LineSegment p1) => throw new NotSupportedException();
   internal static void ConvertLinkNode(object p0, ref global::Autodesk.Revit.DB.LinkNode p1) => throw new NotSupportedException();
+  internal static void ConvertLinkNode(global::Autodesk.Revit.Proxy.DB.LinkNodeProxy p0, ref global::Autodesk.Revit.DB.LinkNode p1) => throw new NotSupportedException();
   internal static void ConvertMaterialNode(object p0, ref global::Autodesk.Revit.DB.MaterialNode p1) => throw new NotSupportedException();
+  internal static void ConvertMaterialNode(global::Autodesk.Revit.Proxy.DB.MaterialNodeProxy p0, ref global::Autodesk.Revit.DB.MaterialNode p1) => throw new NotSupportedException();
   internal static void ConvertPointNode(object p0, ref global::Autodesk.Revit.DB.PointNode p1) => throw new NotSupportedException();
+  internal static void ConvertPointNode(global::Autodesk.Revit.Proxy.DB.PointNodeProxy p0, ref global::Autodesk.Revit.DB.PointNode p1) => throw new NotSupportedException();
   internal static void ConvertPolylineNode(object p0, ref global::Autodesk.Revit.DB.PolylineNode p1) => throw new NotSupportedException();
+  internal static void ConvertPolylineNode(global::Autodesk.Revit.Proxy.DB.PolylineNodeProxy p0, ref global::Autodesk.Revit.DB.PolylineNode p1) => throw new NotSupportedException();
   internal static void ConvertPolylineSegments(object p0, ref global::Autodesk.Revit.DB.PolylineSegments p1) => throw new NotSupportedException();
+  internal static void ConvertPolylineSegments(global::Autodesk.Revit.Proxy.DB.PolylineSegmentsProxy p0, ref global::Autodesk.Revit.DB.PolylineSegments p1) => throw new NotSupportedException();
   internal static void ConvertPolymeshTopology(object p0, ref global::Autodesk.Revit.DB.PolymeshTopology p1) => throw new NotSupportedException();
+  internal static void ConvertPolymeshTopology(global::Autodesk.Revit.Proxy.DB.PolymeshTopologyProxy p0, ref global::Autodesk.Revit.DB.PolymeshTopology p1) => throw new NotSupportedException();
   internal static void ConvertRPCNode(object p0, ref global::Autodesk.Revit.DB.RPCNode p1) => throw new NotSupportedException();
+  internal static void ConvertRPCNode(global::Autodesk.Revit.Proxy.DB.RPCNodeProxy p0, ref global::Autodesk.Revit.DB.RPCNode p1) => throw new NotSupportedException();
   internal static void ConvertSolidNode(object p0, ref global::Autodesk.Revit.DB.SolidNode p1) => throw new NotSupportedException();
+  internal static void ConvertSolidNode(global::Autodesk.Revit.Proxy.DB.SolidNodeProxy p0, ref global::Autodesk.Revit.DB.SolidNode p1) => throw new NotSupportedException();
   internal static void ConvertTextNode(object p0, ref global::Autodesk.Revit.DB.TextNode p1) => throw new NotSupportedException();
+  internal static void ConvertTextNode(global::Autodesk.Revit.Proxy.DB.TextNodeProxy p0, ref global::Autodesk.Revit.DB.TextNode p1) => throw new NotSupportedException();
   internal static void ConvertViewNode(object p0, ref global::Autodesk.Revit.DB.ViewNode p1) => throw new NotSupportedException();
+  internal static void ConvertViewNode(global::Autodesk.Revit.Proxy.DB.ViewNodeProxy p0, ref global::Autodesk.Revit.DB.ViewNode p1) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.Structure.ConstraintToRebarEdgePropertiesProxy CreateConstraintToRebarEdgePropertiesProxy(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.Structure.ConstraintToRebarEdgePropertiesProxy CreateConstraintToRebarEdgePropertiesProxy(global::Autodesk.Revit.DB.Structure.TargetRebarEdge p0) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.Analysis.CriticalPathCollectorProxy CreateCriticalPathCollectorProxy(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.Analysis.CYVEVIANetworkSegmentId p1) => throw new NotSupportedException();
@@ -12789,16 +12859,26 @@ partial class ValteVio {
   internal static global::Autodesk.Revit.Proxy.DB.Structure.TargetRebarEdgeProxy CreateTargetRebarEdgeProxy(global::Autodesk.Revit.DB.Structure.Rebar p0, int p1) => throw new NotSupportedException();
   internal static unsafe global::RevitApplication* ExternalRevitApplicationStorage() => throw new NotSupportedException();
   internal static void ToManagedDocument(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
+  internal static void ToManagedDocument(global::Autodesk.Revit.Proxy.DB.DocumentProxy p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal static void ToManagedElementId(object p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
+  internal static void ToManagedElementId(global::Autodesk.Revit.Proxy.DB.ElementIdProxy p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
   internal static void ToManagedPathOfTravelCalculationServiceData(object p0, ref global::Autodesk.Revit.DB.Analysis.PathOfTravelCalculationServiceData p1) => throw new NotSupportedException();
+  internal static void ToManagedPathOfTravelCalculationServiceData(global::Autodesk.Revit.Proxy.DB.Analysis.PathOfTravelCalculationServiceDataProxy p0, ref global::Autodesk.Revit.DB.Analysis.PathOfTravelCalculationServiceData p1) => throw new NotSupportedException();
   internal static void ToManagedPipeFittingAndAccessoryPressureDropData(object p0, ref global::Autodesk.Revit.DB.Plumbing.PipeFittingAndAccessoryPressureDropData p1) => throw new NotSupportedException();
+  internal static void ToManagedPipeFittingAndAccessoryPressureDropData(global::Autodesk.Revit.Proxy.DB.Plumbing.PipeFittingAndAccessoryPressureDropDataProxy p0, ref global::Autodesk.Revit.DB.Plumbing.PipeFittingAndAccessoryPressureDropData p1) => throw new NotSupportedException();
   internal static void ToManagedPipePlumbingFixtureFlowData(object p0, ref global::Autodesk.Revit.DB.Plumbing.PipePlumbingFixtureFlowData p1) => throw new NotSupportedException();
+  internal static void ToManagedPipePlumbingFixtureFlowData(global::Autodesk.Revit.Proxy.DB.Plumbing.PipePlumbingFixtureFlowDataProxy p0, ref global::Autodesk.Revit.DB.Plumbing.PipePlumbingFixtureFlowData p1) => throw new NotSupportedException();
   internal static void ToManagedPipePressureDropData(object p0, ref global::Autodesk.Revit.DB.Plumbing.PipePressureDropData p1) => throw new NotSupportedException();
+  internal static void ToManagedPipePressureDropData(global::Autodesk.Revit.Proxy.DB.Plumbing.PipePressureDropDataProxy p0, ref global::Autodesk.Revit.DB.Plumbing.PipePressureDropData p1) => throw new NotSupportedException();
   internal static void ToManagedRebar(object p0, ref global::Autodesk.Revit.DB.Structure.Rebar p1) => throw new NotSupportedException();
+  internal static void ToManagedRebar(global::Autodesk.Revit.Proxy.DB.Structure.RebarProxy p0, ref global::Autodesk.Revit.DB.Structure.Rebar p1) => throw new NotSupportedException();
   internal static void ToManagedRebarConstraint(object p0, ref global::Autodesk.Revit.DB.Structure.RebarConstraint p1) => throw new NotSupportedException();
+  internal static void ToManagedRebarConstraint(global::Autodesk.Revit.Proxy.DB.Structure.RebarConstraintProxy p0, ref global::Autodesk.Revit.DB.Structure.RebarConstraint p1) => throw new NotSupportedException();
   internal static void ToManagedRebarSpliceGeometryList(global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.Structure.RebarSpliceGeometryProxy> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Structure.RebarSpliceGeometry> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal static void ToManagedRebarSpliceOptions(object p0, ref global::Autodesk.Revit.DB.Structure.RebarSpliceOptions p1) => throw new NotSupportedException();
+  internal static void ToManagedRebarSpliceOptions(global::Autodesk.Revit.Proxy.DB.Structure.RebarSpliceOptionsProxy p0, ref global::Autodesk.Revit.DB.Structure.RebarSpliceOptions p1) => throw new NotSupportedException();
   internal static void ToManagedTransform(object p0, ref global::Autodesk.Revit.DB.Transform p1) => throw new NotSupportedException();
+  internal static void ToManagedTransform(global::Autodesk.Revit.Proxy.DB.TransformProxy p0, ref global::Autodesk.Revit.DB.Transform p1) => throw new NotSupportedException();
   internal static void ToProxyElementIdList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ElementId> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ElementIdProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
 }
 partial class ValteVioCppCli { 
@@ -12821,6 +12901,7 @@ partial class ValteVioNative {
   internal static unsafe void freeTableCellStyleHelper(void* p0) => throw new NotSupportedException();
   internal static unsafe void* getCurrentRevitApplication() => throw new NotSupportedException();
   internal static unsafe object getRelevantRevitApplication(void* p0) => throw new NotSupportedException();
+  internal static int getRelevantRevitApplication(object p0) => throw new NotSupportedException();
   internal static unsafe global::TableCellStyleHelper* referenceNoAssert(global::ProxyLink* p0) => throw new NotSupportedException();
   internal static unsafe void RemoveCommandId(object p0, global::TableCellStyleHelper* p1) => throw new NotSupportedException();
   internal static unsafe void RemoveCommandId(object p0, global::TableMergedCell* p1) => throw new NotSupportedException();
@@ -12904,6 +12985,14 @@ partial class ValteVioPreviewCpp {
   internal static unsafe void whenCsDisposed(int p0, global::Autodesk.Revit.DB.LinkLoadResult* p1) => throw new NotSupportedException();
   internal static unsafe void whenCsDisposed(int p0, global::TessellatedBuildIssue* p1) => throw new NotSupportedException();
   internal static unsafe void whenCsDisposed(int p0, global::LineSeg* p1) => throw new NotSupportedException();
+  internal static unsafe void whenCsDisposed(object p0, global::LightGroupManager* p1) => throw new NotSupportedException();
+  internal static unsafe void whenCsDisposed(object p0, global::LightGroupProxy* p1) => throw new NotSupportedException();
+  internal static unsafe void whenCsDisposed(object p0, global::TessellatedFace* p1) => throw new NotSupportedException();
+  internal static unsafe void whenCsDisposed(object p0, global::TessellatedBuildIssue* p1) => throw new NotSupportedException();
+  internal static unsafe void whenCsDisposed(object p0, global::LineSeg* p1) => throw new NotSupportedException();
+  internal static unsafe void whenCsDisposed(object p0, global::LinePattern* p1) => throw new NotSupportedException();
+  internal static unsafe void whenCsDisposed(object p0, global::MassInstanceUtils* p1) => throw new NotSupportedException();
+  internal static unsafe void whenCsDisposed(object p0, global::Autodesk.Revit.DB.LinkLoadResult* p1) => throw new NotSupportedException();
 }
 partial class ValteVioPreviewSettings { 
   internal static unsafe global::RevitApplication* GetCPPPtr() => throw new NotSupportedException();

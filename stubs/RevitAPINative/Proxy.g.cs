@@ -280,7 +280,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class IntegerParameterValueProxy : global::Autodesk.Revit.Proxy.DB.ParameterValueProxy { }
   internal partial class InternalOriginProxy { }
   internal partial class IntersectingElementDataProxy { }
-  internal partial interface IOpenFromCloudCallbackBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial class IOpenFromCloudCallbackBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IOpenFromCloudCallbackNativeWrapper { }
   internal partial class IParamDefExternalButtonValueProviderNativeWrapper { }
   internal partial interface IPrintSettingBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }

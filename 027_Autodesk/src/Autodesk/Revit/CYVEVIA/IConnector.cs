@@ -10,7 +10,6 @@ using System.Security.Permissions;
 namespace Autodesk.Revit.CYVEVIA
 {
     using Transform = global::Autodesk.Revit.DB.Transform;
-    using Domain = global::Autodesk.Revit.DB.Domain;
 	// ===========================================================================
 	// ===========================================================================
 	// ===========================================================================

@@ -111,6 +111,7 @@ namespace Autodesk.Revit.DB
 }
 namespace Autodesk.Revit.DB
 {
+#if REPEAT_DECLARATION // repeat of ExternalResourceTypes in ExternalResourceTypes.cs
 	public static class ExternalResourceTypes
 	{
 		public static class BuiltInExternalResourceTypes
@@ -122,4 +123,5 @@ namespace Autodesk.Revit.DB
 			public static ExternalResourceType RevitLink => new ExternalResourceType("0x5e6433a2, 0x9679, 0x4d1f, 0x94, 0x3e, 0xc5, 0x21, 0x5f, 0x77, 0x2b, 0x8a");
 		}
 	}
+#endif
 }

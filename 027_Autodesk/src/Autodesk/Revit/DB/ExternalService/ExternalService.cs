@@ -149,6 +149,7 @@ namespace Autodesk.Revit.DB.ExternalService
 	/// Each property returns a new identifier on every call, so compare them with == rather than by
 	/// reference.
 	/// </summary>
+#if REPEAT_DECLARATION // repeat of ExternalServices in ExternalServices.cs
 	public static class ExternalServices
 	{
 		public static class BuiltInExternalServices
@@ -184,4 +185,5 @@ namespace Autodesk.Revit.DB.ExternalService
 			public static ExternalServiceId StructuralSectionsService => new ExternalServiceId("0xC42C9B55, 0xC491, 0x4611, 0x97, 0xE9, 0x9E, 0x61, 0x79, 0x58, 0xE1, 0x3E");
 		}
 	}
+#endif
 }
