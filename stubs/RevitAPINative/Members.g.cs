@@ -2271,7 +2271,7 @@ namespace Autodesk.Revit.DB.ExternalService { partial interface IExternalService
   string GetVendorId();
   bool IsValidServer(global::Autodesk.Revit.DB.ExternalService.IExternalServer p0);
   void OnServersChanged(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ExternalService.ServerChangeCause p1, global::System.Collections.Generic.IList<global::System.Guid> p2);
-  dynamic OnServersDisparity(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::System.Guid> p1);
+  global::Autodesk.Revit.DB.ExternalService.DisparityResponse OnServersDisparity(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::System.Guid> p1);
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class IExternalServiceManagedWrapper { 
   internal void ConvertDocumentProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
@@ -2321,7 +2321,6 @@ namespace Autodesk.Revit.DB.ExternalService { partial class IMultiServerServiceP
   internal IMultiServerServiceProxy() { }
   public bool IsValidServer(global::Autodesk.Revit.DB.ExternalService.IExternalServer p0) => throw new NotSupportedException();
   public void OnServersChanged(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ExternalService.ServerChangeCause p1, global::System.Collections.Generic.IList<global::System.Guid> p2) => throw new NotSupportedException();
-  public global::Autodesk.Revit.DB.ExternalService.DisparityResponse OnServersDisparity(global::Autodesk.Revit.DB.Document p0, global::System.Collections.Generic.IList<global::System.Guid> p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.ExternalService { partial class ISingleServerServiceManagedWrapper { 
   internal ISingleServerServiceManagedWrapper(global::Autodesk.Revit.DB.ExternalService.ISingleServerService p0) { }
@@ -3812,80 +3811,7 @@ namespace Autodesk.Revit.DB { partial class LogicalOrFilter {
   internal unsafe LogicalOrFilter(global::LogicalOrFilter* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class MapOfManagedWrapperCreators { 
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.ISteelConnectionsServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IModifyConnectionParametersServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IFramingProfileServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
   internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.InterfaceManagedWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IAnalyticalAutomationCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.PointClouds.IPointSetIteratorInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.PointClouds.IPointCloudEngineInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.PointClouds.IPointCloudAccessInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.ICodeCheckingParameterServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IConnectionTypeChangedServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.BackgroundProcessTask.IBackgroundProcessTaskServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.BackgroundProcessTask.IBackgroundProcessTaskExecutorInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.BackgroundProcessTask.IBackgroundProcessTaskCallbackDispatcherInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.ICustomHandleBehaviorInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IExtElemChangeBeamSectionInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IMemberForcesServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IRebarInterfaceInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IRebarUpdateServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IStructuralConnectionsProviderInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Electrical.IAnalyticalCurrentCalculationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.DirectContext3D.IDirectContext3DHandleServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IExternalDataInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IExternalServiceInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IMultiServerServiceDirectExecutionInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IMultiServerServiceInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IExternalServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.ISingleServerServiceInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IAXMImporterServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICentralLockedCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICloudExternalServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICloudModelUIServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IConnectorInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICustomFieldPropertiesInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICustomFieldServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IDataConversionMonitorInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IATFGeometrySerializationIdConverterInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IElementComparerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IEntitlementExternalServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IExportContext2DInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IExportContextBaseInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IExportContextInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IExternalResourceServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IFailuresProcessorInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IDuplicateTypeNamesHandlerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Geolocation.Services.ILoadGeolocationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Geolocation.Services.ICreateGeolocationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IGetLocalPathForOpenCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IIFCConfigurationUpgradeServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IModelAccessValidationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IATFTranslationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IModelExportContextWithSolidInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.INavisworksExporterInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Infrastructure.IAlignmentServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Geolocation.Services.IGeolocationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IModelExportContextInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IOnLocalLinkSharedCoordinatesSavedCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IOpenFromCloudCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IParamDefExternalButtonValueProviderInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IFamilyLoadOptionsInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IPerformanceAdviserRuleInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IPhotoRenderContextInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IPrintSettingInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ISaveSharedCoordinatesCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ISaveSharedCoordinatesCallbackForUnloadLocallyInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ISiteInsertServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ITransactionFinalizerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IUpdaterInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IViewSheetSetInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IPDFParametersProviderInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Mechanical.IDuctFittingAndAccessoryPressureDropServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Mechanical.IDuctPressureDropServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IGeometryAugmentationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IForgeSchemaServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class MaterialNode { 
   internal long getNativeObjectAsMaterialNode() => throw new NotSupportedException();
@@ -4464,7 +4390,7 @@ namespace Autodesk.Revit.DB.PointClouds { partial interface IPointCloudAccess {
   int CreatePointSetIterator(object p0, double p1, object p2);
   int CreatePointSetIterator(object p0, object p1);
   void Free();
-  global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy GetColorEncoding();
+  global::Autodesk.Revit.DB.PointClouds.PointCloudColorEncoding GetColorEncoding();
   global::Autodesk.Revit.DB.Outline GetExtent();
   string GetName();
   global::Autodesk.Revit.DB.XYZ GetOffset();
@@ -6836,6 +6762,10 @@ namespace Autodesk.Revit.Proxy.DB { partial class GeometryTypeConversionPrioriti
   internal int Dispose() => throw new NotSupportedException();
   internal bool IsValidObject;
 }}
+namespace Autodesk.Revit.Proxy.DB { partial class GlobalParametersManagerProxy { 
+  internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
 namespace Autodesk.Revit.Proxy.DB { partial class GroupLoadOptionsProxy { 
   internal static global::Autodesk.Revit.Proxy.DB.GroupLoadOptionsProxy Create() => throw new NotSupportedException();
   internal void Dispose() => throw new NotSupportedException();
@@ -8370,7 +8300,6 @@ partial class MapOfBridgeCreators {
 partial class MapOfManagedWrapperCreators { 
   internal static void @add(global::System.Type p0, global::Autodesk.Revit.DB.ITransientElementMakerInterfaceWrapperCreator p1) => throw new NotSupportedException();
   internal static void add(global::System.Type p0, global::Autodesk.Revit.UI.IModelessUIInterfaceWrapperCreator p1) => throw new NotSupportedException();
-  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ITransientElementMakerInterfaceWrapperCreator p1) => throw new NotSupportedException();
 }
 partial class MarshalingHelpers { 
   internal static void fillManagedInstance(object p0, ref global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();

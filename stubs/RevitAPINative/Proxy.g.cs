@@ -232,6 +232,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class GeometryConversionOptionsProxy { }
   internal partial class GeometryTypeConversionPrioritiesProxy { }
   internal partial class GetHubsRequestedEventArgsProxy { }
+  internal partial class GlobalParametersManagerProxy { }
   internal partial class GridTypeProxy { }
   internal partial class GroupLoadOptionsProxy { }
   internal partial class HasNoValueFilterRuleProxy { }
@@ -678,9 +679,9 @@ namespace Autodesk.Revit.Proxy.DB.Mechanical {
   internal partial class ZoneEquipmentProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Plumbing {
-  internal partial struct IPipeFittingAndAccessoryPressureDropServerBase { }
-  internal partial struct IPipePlumbingFixtureFlowServerBase { }
-  internal partial struct IPipePressureDropServerBase { }
+  internal partial interface IPipeFittingAndAccessoryPressureDropServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IPipePlumbingFixtureFlowServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IPipePressureDropServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial struct PipeFittingAndAccessoryPressureDropDataProxy { }
   internal partial struct PipePlumbingFixtureFlowDataProxy { }
   internal partial struct PipePressureDropDataProxy { }
