@@ -141,7 +141,7 @@ unsafe internal partial class Module1
       ComponentRepeaterIterator* num = *(ComponentRepeaterIterator**)e;
       if (num != null)
       {
-        DestroyComponentRepeaterIterator(num);
+        DestroyComponentRepeaterIterator(num, default);
         delete((void*) num);
       }
     }
@@ -162,7 +162,7 @@ unsafe internal partial class Module1
       ComponentRepeaterIterator* num = *(ComponentRepeaterIterator**)e;
       if (num != null)
       {
-        DestroyComponentRepeaterIterator(num);
+        DestroyComponentRepeaterIterator(num, default);
         delete((void*) num);
       }
     }
@@ -308,7 +308,7 @@ unsafe internal partial class Module1
       GLine* num = *(GLine**)e;
       if (num != null)
       {
-        DestroyGLine(num);
+        DestroyGLine(num, default);
         FreeGLine((void*) num);
       }
     }

@@ -141,7 +141,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ConvertViewCropRegionShapeManagerFromNative( ViewCropRegionShapeManager* nativeObj, ref Autodesk.Revit.DB.ViewCropRegionShapeManager managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertViewCropRegionShapeManagerFromNative(nativeObj, ref managedObj);
+        ConvertViewCropRegionShapeManagerFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewDuplicateOptionToNative(ref Autodesk.Revit.DB.ViewDuplicateOption managedObj, ViewDuplicateOption.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
@@ -189,12 +189,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ConvertOverrideGraphicSettingsFromNative( OverrideGraphicSettings* nativeObj, ref Autodesk.Revit.DB.OverrideGraphicSettings managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertOverrideGraphicSettingsFromNative(nativeObj, ref managedObj);
+        ConvertOverrideGraphicSettingsFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewDisplayBackgroundFromNative( ViewDisplayBackground* nativeObj, ref Autodesk.Revit.DB.ViewDisplayBackground managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertViewDisplayBackgroundFromNative(nativeObj, ref managedObj);
+        ConvertViewDisplayBackgroundFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewDisplayBackgroundToNative(ref Autodesk.Revit.DB.ViewDisplayBackground managedObj, ViewDisplayBackground** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -204,7 +204,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertViewDisplaySketchyLinesFromNative( ViewDisplaySketchyLines* nativeObj, ref Autodesk.Revit.DB.ViewDisplaySketchyLines managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertViewDisplaySketchyLinesFromNative(nativeObj, ref managedObj);
+        ConvertViewDisplaySketchyLinesFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewDisplaySketchyLinesToNative(ref Autodesk.Revit.DB.ViewDisplaySketchyLines managedObj, ViewDisplaySketchyLines** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -214,7 +214,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertViewDisplayModelFromNative( ViewDisplayModel* nativeObj, ref Autodesk.Revit.DB.ViewDisplayModel managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertViewDisplayModelFromNative(nativeObj, ref managedObj);
+        ConvertViewDisplayModelFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewDisplayModelToNative(ref Autodesk.Revit.DB.ViewDisplayModel managedObj, ViewDisplayModel** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -240,7 +240,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertRenderingSettingsFromNative( GRenderSettings* nativeObj, ref Autodesk.Revit.DB.RenderingSettings managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertRenderingSettingsFromNative(nativeObj, ref managedObj);
+        ConvertRenderingSettingsFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertRenderingSettingsToNative(ref Autodesk.Revit.DB.RenderingSettings managedObj, GRenderSettings** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -250,7 +250,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertViewOrientation3DFromNative( ViewOrientation3D* nativeObj, ref Autodesk.Revit.DB.ViewOrientation3D managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertViewOrientation3DFromNative(nativeObj, ref managedObj);
+        ConvertViewOrientation3DFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewOrientation3DToNative(ref Autodesk.Revit.DB.ViewOrientation3D managedObj, ViewOrientation3D** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -274,7 +274,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertPlanViewRangeFromNative( PlanViewRange* nativeObj, ref Autodesk.Revit.DB.PlanViewRange managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertPlanViewRangeFromNative(nativeObj, ref managedObj);
+        ConvertPlanViewRangeFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertPlanViewRangeToNative(ref Autodesk.Revit.DB.PlanViewRange managedObj, PlanViewRange** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -499,7 +499,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ConvertXYZFromNative( XYZ** nativeObj, ref Autodesk.Revit.DB.XYZ managedObj,  _api_type_tag_xyz __unnamed002)
     {
-        ConvertXYZFromNative(*((long*)nativeObj), ref managedObj);
+        ConvertXYZFromNative(*((long*)nativeObj), ref managedObj, default);
     }
 
     internal unsafe static void ConvertDWGImportOptionsToNative(ref Autodesk.Revit.DB.DWGImportOptions managedObj, DWGImportOptions** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -589,7 +589,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertDisplacementElementToNative(ref Autodesk.Revit.DB.DisplacementElement managedObj, DisplacementElement** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
     {
-        ConvertDisplacementElementToNative(managedObj, nativeObj, convParam);
+        ConvertDisplacementElementToNative(managedObj, nativeObj, convParam, default);
     }
 
     internal unsafe static void ConvertDisplacementPathStyleFromNative( DisplacementPathStyle.Enum* nativeObj, ref Autodesk.Revit.DB.DisplacementPathStyle managedObj,  _api_type_tag_enum __unnamed002)
@@ -628,7 +628,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ConvertUnitsFromNative( AUnits* nativeObj, ref Autodesk.Revit.DB.Units managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertUnitsFromNative(nativeObj, ref managedObj);
+        ConvertUnitsFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertUnitsToNative(ref Autodesk.Revit.DB.Units managedObj, AUnits** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -677,7 +677,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ConvertFailureMessageKeyFromNative( FailureMessageKey* nativeObj, ref Autodesk.Revit.DB.FailureMessageKey managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertFailureMessageKeyFromNative(nativeObj, ref managedObj);
+        ConvertFailureMessageKeyFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertMassGBXMLExportOptionsToNative(ref Autodesk.Revit.DB.Analysis.MassGBXMLExportOptions managedObj, MassGBXMLExportOptions** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)

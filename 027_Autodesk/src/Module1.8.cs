@@ -187,7 +187,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertElementIdToNative(Autodesk.Revit.DB.ElementId managedObj, ElementId* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_elementid tag)
     {
-        ConvertElementIdToNative(managedObj, nativeObj, convParam);
+        ConvertElementIdToNative(managedObj, nativeObj, convParam, default);
     }
 
     internal static unsafe ARuntimeClass* GetElementIdClass()
@@ -327,7 +327,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertStringToNative(string managedObj, AString* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_astring tag)
     {
-        ConvertStringToNative(managedObj, nativeObj, convParam);
+        ConvertStringToNative(managedObj, nativeObj, convParam, default);
     }
 
     /// <summary>
@@ -365,7 +365,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertGuidFromNative(GUIDvalue* nativeObj, ref System.Guid managedObj, _api_type_tag_guidvalue tag)
     {
-        ConvertGuidFromNative(nativeObj, ref managedObj);
+        ConvertGuidFromNative(nativeObj, ref managedObj, default);
     }
 
     internal static unsafe void ConvertBoolToNative(ref bool managedObj, bool* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_implicit tag)
@@ -408,7 +408,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertGuidToNative(ref System.Guid managedObj, GUIDvalue* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_guidvalue tag)
     {
-        ConvertGuidToNative(ref managedObj, nativeObj, convParam);
+        ConvertGuidToNative(ref managedObj, nativeObj, convParam, default);
     }
 
     /// <summary>
@@ -689,7 +689,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertUvToNative(Autodesk.Revit.DB.UV managedObj, UV* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_uv tag)
     {
-        ConvertUvToNative(managedObj, nativeObj, convParam);
+        ConvertUvToNative(managedObj, nativeObj, convParam, default);
     }
 
     /// <summary>

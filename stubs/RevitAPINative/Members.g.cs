@@ -3257,7 +3257,7 @@ namespace Autodesk.Revit.DB.IFC { partial class IFCTransformSetter {
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lhe { 
   internal void Dispose() => throw new NotSupportedException();
-  internal unsafe global::ConceptualEnergyAnalysisRun* getValidPtr() => throw new NotSupportedException();
+  internal unsafe global::IFCStairRamp* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lue { 
   internal void Dispose() => throw new NotSupportedException();
@@ -8912,6 +8912,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertSpatialElementToNative(global::Autodesk.Revit.DB.SpatialElement p0, global::RoomElem** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertStairsConnectionToManaged(global::StairsLogicJoin* p0, ref global::Autodesk.Revit.DB.Architecture.StairsComponentConnection p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertStructuralSectionToManaged(global::NativeStructuralSectionHandle* p0, ref global::Autodesk.Revit.DB.Structure.StructuralSections.StructuralSection p1);
+  [DllImport("RevitAPINative")] internal static extern void ConvertXYZFromNative(long p0, ref global::Autodesk.Revit.DB.XYZ p1, global::_api_type_tag_xyz p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void CopyAllocInfo(global::TreeNodeAllocator.AllocationInfo* p0, global::TreeNodeAllocator.AllocationInfo* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void CopyBlock(global::NativeBlock129* p0, global::NativeBlock129* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void CopyChunk(global::NativeBlock1010* p0, global::NativeBlock1010* p1);

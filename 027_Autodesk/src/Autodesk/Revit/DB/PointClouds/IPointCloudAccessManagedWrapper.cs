@@ -160,7 +160,7 @@ namespace Autodesk.Revit.DB.PointClouds
     public virtual global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy GetColorEncoding()
     {
       // The encoding value already has the proxy type, so no conversion is needed.
-      global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy webmilRetVal = m_managedInstance.GetColorEncoding();
+      global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy webmilRetVal = (global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy)(m_managedInstance.GetColorEncoding());
       System.GC.KeepAlive(this);
       return webmilRetVal;
     }
