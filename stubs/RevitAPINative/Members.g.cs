@@ -3257,7 +3257,7 @@ namespace Autodesk.Revit.DB.IFC { partial class IFCTransformSetter {
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lhe { 
   internal void Dispose() => throw new NotSupportedException();
-  internal unsafe global::IFCStairRamp* getValidPtr() => throw new NotSupportedException();
+  internal unsafe global::ConceptualEnergyAnalysisRun* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lue { 
   internal void Dispose() => throw new NotSupportedException();
@@ -6997,6 +6997,9 @@ namespace Autodesk.Revit.Proxy.DB { partial class SolidCurveIntersectionEnumerat
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class StdPostedWarningProxy { 
   internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB.Steel { partial class SteelElementPropertiesProxy { 
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB.Structure { partial class AnalyticalNodeDataProxy { 

@@ -53,7 +53,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class APIObjectProxy { }
   internal partial class ArcLengthDimensionGeometryOptionsProxy : global::Autodesk.Revit.Proxy.DB.DimensionGeometryOptionsProxy { }
   internal partial class AreaTagProxy { }
-  internal partial class ATFBaseExportOptionsProxy { }
+  internal enum ATFBaseExportOptionsProxy { }
   internal partial class ATFGBXMLExportOptionsProxy { }
   internal partial class ATFIFCImportOptionsProxy { }
   internal partial class ATFImportOptionsWithLoggingProxy { }
@@ -65,7 +65,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class AXMImportOptionsProxy { }
   internal partial class BackgroundProcessTaskExecutorOutputProxy { }
   internal partial class BackgroundProcessTaskServiceProxy { }
-  internal partial class BackgroundProcessTaskStatusProxy { }
+  internal enum BackgroundProcessTaskStatusProxy { }
   internal partial class BackgroundProcessTaskTypeProxy { }
   internal partial class BalusterInfoProxy { }
   internal partial class BeamMatchedTagsProxy { }
@@ -81,7 +81,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class CADLinkOperationsProxy : global::Autodesk.Revit.Proxy.DB.LinkOperationsProxy { }
   internal partial class CADLinkOptionsProxy { }
   internal partial class CancellationListenerProxy { }
-  internal partial class ChangePriorityProxy { }
+  internal enum ChangePriorityProxy { }
   internal partial class ClosestPointsPairBetweenTwoCurvesProxy { }
   internal partial class ColorFillLegendProxy { }
   internal partial class ColorFillSchemeEntryProxy { }
@@ -118,8 +118,8 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class CYVEVIANetworkSegmentIdProxy { }
   internal partial class DarkSiteSettingsProxy { }
   internal partial class DataConversionMonitorScopeProxy { }
-  internal partial class DataExchangeMessageIdProxy { }
-  internal partial class DataExchangeMessageSeverityProxy { }
+  internal enum DataExchangeMessageIdProxy { }
+  internal enum DataExchangeMessageSeverityProxy { }
   internal enum DataExchangeMessageVerbosityProxy { }
   internal partial class DatasmithRevitExporterOptionsProxy { }
   internal partial class DatumPlaneProxy { }
@@ -136,8 +136,8 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class DirectShapeReferenceOptionsProxy { }
   internal partial class DirectShapeTypeOptionsProxy { }
   internal partial class DisableAnalyticalModelCBProxy { }
-  internal partial class DisparityResponseProxy { }
-  internal partial class DisplayStyleProxy { }
+  internal enum DisparityResponseProxy { }
+  internal enum DisplayStyleProxy { }
   internal partial class DocumentProxy { }
   internal partial class DocumentReloadLatestProgressChangedEventArgsProxy { }
   internal partial class DocumentSaveToCentralProgressChangedEventArgsProxy { }
@@ -331,7 +331,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class OBJImportOptionsProxy { }
   internal partial class OffsetSurfaceProxy : global::Autodesk.Revit.Proxy.DB.SurfaceProxy { }
   internal enum OpenConflictResultProxy { }
-  internal partial class OpenConflictScenarioProxy { }
+  internal enum OpenConflictScenarioProxy { }
   internal partial class OrdinateDimensionSettingProxy { }
   internal partial class OutlineProxy { }
   internal partial class ParamDefExternalButtonValueProviderRegistryProxy { }
@@ -370,13 +370,13 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class RPCNodeProxy { }
   internal partial class RuledFaceProxy { }
   internal partial class RuledSurfaceProxy : global::Autodesk.Revit.Proxy.DB.SurfaceProxy { }
-  internal partial class SaveModifiedLinksOptionsForUnloadLocallyProxy { }
-  internal partial class SaveModifiedLinksOptionsProxy { }
+  internal enum SaveModifiedLinksOptionsForUnloadLocallyProxy { }
+  internal enum SaveModifiedLinksOptionsProxy { }
   internal partial class ScheduleFieldProxy { }
   internal partial class ScheduleHeightsOnSheetProxy { }
   internal partial class ScheduleItemProxy { }
   internal partial class SchemaDownloadResultProxy { }
-  internal partial class ServerChangeCauseProxy { }
+  internal enum ServerChangeCauseProxy { }
   internal partial class ShapeBuilderProxy { }
   internal partial class ShapeImporterProxy { }
   internal partial class SharedParameterElementProxy { }
@@ -480,7 +480,7 @@ namespace Autodesk.Revit.Proxy.DB.Architecture {
   internal partial class TopographyLinkLoadOptionProxy { }
   internal partial class TopographyLinkProxy { }
   internal partial class TopographyLinkTypeProxy { }
-  internal partial class WallPlacementPostProcessingEditorTypeProxy { }
+  internal enum WallPlacementPostProcessingEditorTypeProxy { }
   internal partial class WallPlacementPostProcessingServiceDataProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.BackgroundProcessTask {
@@ -622,17 +622,17 @@ namespace Autodesk.Revit.Proxy.DB.ExternalService {
   internal static partial class NamespaceMarker { }
 }
 namespace Autodesk.Revit.Proxy.DB.Fabrication {
-  internal partial struct DesignToFabricationConverterProxy { }
-  internal partial struct FabricationNetworkChangeServiceProxy { }
-  internal partial struct FabricationPartRouteEndProxy { }
-  internal partial struct FabricationPartSizeMapProxy { }
-  internal partial struct FabricationSaveJobOptionsProxy { }
+  internal partial class DesignToFabricationConverterProxy { }
+  internal partial class FabricationNetworkChangeServiceProxy { }
+  internal partial class FabricationPartRouteEndProxy { }
+  internal partial class FabricationPartSizeMapProxy { }
+  internal partial class FabricationSaveJobOptionsProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.ForgeDM {
-  internal partial struct CloudFolderProxy { }
-  internal partial struct CloudHubProxy { }
-  internal partial struct CloudModelProxy { }
-  internal partial struct CloudProjectProxy { }
+  internal partial class CloudFolderProxy { }
+  internal partial class CloudHubProxy { }
+  internal partial class CloudModelProxy { }
+  internal partial class CloudProjectProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Geolocation {
   internal partial class AdvancedGeolocationProxy : global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationBaseProxy { }
@@ -694,7 +694,7 @@ namespace Autodesk.Revit.Proxy.DB.PointClouds {
   internal partial class PointCloudFilterProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Steel {
-  internal partial struct SteelElementPropertiesProxy { }
+  internal partial class SteelElementPropertiesProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Structure {
   internal partial class AcceptImportedElementsProxy { }
@@ -861,7 +861,7 @@ namespace Autodesk.Revit.Proxy.Exceptions {
 namespace Autodesk.Revit.Proxy.UI {
   internal partial interface IModelessUIBase { }
   internal partial struct IModelessUINativeWrapper { }
-  internal partial struct ModelessUIManagerProxy { }
+  internal partial class ModelessUIManagerProxy { }
 }
 namespace Proxy.DB {
   internal partial class CustomFieldGraphicsProxy { }

@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB
                  Module1.bfzp( entityIds, ref local_entityIds_0, out entityIds_ilistTemp); 
                  // A null wrapped instance makes this call throw NullReferenceException, because
                  // the constructor accepts null without checking.
-                 ret = (m_managedInstance as Autodesk.Revit.DB.IDataConversionMonitor).ProcessMessage(messageId,messageSeverity,local_entityIds_0); 
+                 ret = (m_managedInstance as Autodesk.Revit.DB.IDataConversionMonitor).ProcessMessage((global::Autodesk.Revit.DB.DataExchangeMessageId)(messageId),(global::Autodesk.Revit.DB.DataExchangeMessageSeverity)(messageSeverity),local_entityIds_0); 
                  GC.KeepAlive(this); 
                  return ret;
         }

@@ -106,7 +106,7 @@ namespace Autodesk.Revit.DB
 			Autodesk.Revit.Proxy.DB.OpenConflictScenarioProxy scenario)
 		{
 			// Any exception thrown by the add-in callback propagates to the native caller.
-			OpenConflictResult result = m_managedInstance.OnOpenConflict(scenario);
+			OpenConflictResult result = m_managedInstance.OnOpenConflict((global::Autodesk.Revit.DB.OpenConflictScenario)(scenario));
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.OpenConflictResultProxy)(result);
 		}

@@ -34,7 +34,7 @@ internal partial class IWallPlacementPostProcessingServerManagedWrapper(
     // The wall type is converted to a managed WallType, but the editor type proxy is passed on as
     // it is.
     Module1.bzdz(wallType, ref wallType1);
-    int num = (this.m_managedInstance as IWallPlacementPostProcessingServer).IsEnabled(wallType1, editorType) ? 1 : 0;
+    int num = (this.m_managedInstance as IWallPlacementPostProcessingServer).IsEnabled(wallType1, (global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingEditorType)(editorType)) ? 1 : 0;
     GC.KeepAlive((object) this);
     return num != 0;
   }

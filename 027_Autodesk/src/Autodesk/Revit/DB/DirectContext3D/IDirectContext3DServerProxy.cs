@@ -80,7 +80,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         {
             Autodesk.Revit.DB.View dBViewManagedView = null;
             Autodesk.Revit.Utility.proxyToViewPtr(dBView, ref dBViewManagedView);
-            (m_managedInstance as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer).RenderScene(dBViewManagedView, displayStyle);
+            (m_managedInstance as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer).RenderScene(dBViewManagedView, (global::Autodesk.Revit.DB.DisplayStyle)(displayStyle));
             GC.KeepAlive(this);
         }
         internal Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer getManagedIDirectContext3DServer()
