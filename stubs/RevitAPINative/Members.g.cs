@@ -563,6 +563,7 @@ namespace Autodesk.Revit.DB.Architecture { partial class IWallPlacementPostProce
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool IsChecked() => throw new NotSupportedException();
   public bool IsEnabled(global::Autodesk.Revit.DB.WallType p0, global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingEditorType p1) => throw new NotSupportedException();
@@ -633,7 +634,7 @@ namespace Autodesk.Revit.DB { partial class AssemblyMemberDifference {
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ATFIFCImportOptions { 
-  internal unsafe void* m_proxy;
+  internal object m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class ATFImportOptions { 
   internal object m_proxy;
@@ -661,12 +662,14 @@ namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundPro
   internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskCallbackDispatcherProxy { 
+  public global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskType GetBackgroundProcessTaskType() => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetInputSchemaId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   public global::System.Guid GetOutputSchemaId() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskStatus ProcessOutput(global::System.Guid p0, global::Autodesk.Revit.DB.Document p1, global::Autodesk.Revit.DB.ExtensibleStorage.Entity p2, global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskStatus p3) => throw new NotSupportedException();
 }}
@@ -680,12 +683,14 @@ namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundPro
   internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskExecutorProxy { 
+  public global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskType GetBackgroundProcessTaskType() => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public global::System.Guid GetInputSchemaId() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   public global::System.Guid GetOutputSchemaId() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskExecutorOutput ProcessInput(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ExtensibleStorage.Entity p1) => throw new NotSupportedException();
 }}
@@ -1218,6 +1223,7 @@ namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DHand
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetSourceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool Match(global::Autodesk.Revit.DB.ElementId p0, global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
@@ -1238,6 +1244,7 @@ namespace Autodesk.Revit.DB.DirectContext3D { partial class IDirectContext3DServ
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetSourceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   internal IDirectContext3DServerProxy() { }
@@ -1544,6 +1551,7 @@ namespace Autodesk.Revit.DB.Electrical { partial class IAnalyticalCurrentCalcula
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class InsulationTypeSet { 
@@ -3487,6 +3495,7 @@ namespace Autodesk.Revit.DB.Infrastructure { partial class IAlignmentServerProxy
   public void GetOrCreateDefaultLabelSetType(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public void GetValuesByDistance(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
   public void GetValuesByPoint(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
   public void GetValuesByStation(global::Autodesk.Revit.DB.Infrastructure.AlignmentServiceData p0) => throw new NotSupportedException();
@@ -3812,6 +3821,79 @@ namespace Autodesk.Revit.DB { partial class LogicalOrFilter {
 }}
 namespace Autodesk.Revit.DB { partial class MapOfManagedWrapperCreators { 
   internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.InterfaceManagedWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.ISteelConnectionsServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IModifyConnectionParametersServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IFramingProfileServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IAnalyticalAutomationCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.PointClouds.IPointSetIteratorInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.PointClouds.IPointCloudEngineInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.PointClouds.IPointCloudAccessInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.BackgroundProcessTask.IBackgroundProcessTaskServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.BackgroundProcessTask.IBackgroundProcessTaskExecutorInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.BackgroundProcessTask.IBackgroundProcessTaskCallbackDispatcherInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.ICodeCheckingParameterServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IConnectionTypeChangedServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.ICustomHandleBehaviorInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IExtElemChangeBeamSectionInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IMemberForcesServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IRebarInterfaceInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IRebarUpdateServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Electrical.IAnalyticalCurrentCalculationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Structure.IStructuralConnectionsProviderInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.DirectContext3D.IDirectContext3DHandleServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.ISingleServerServiceInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IMultiServerServiceInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IMultiServerServiceDirectExecutionInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IExternalDataInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IExternalServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ExternalService.IExternalServiceInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Geolocation.Services.ILoadGeolocationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Geolocation.Services.ICreateGeolocationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Geolocation.Services.IGeolocationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IATFGeometrySerializationIdConverterInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IATFTranslationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICentralLockedCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICloudExternalServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICloudModelUIServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IConnectorInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICustomFieldPropertiesInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ICustomFieldServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IDataConversionMonitorInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IDuplicateTypeNamesHandlerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IAXMImporterServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IElementComparerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IEntitlementExternalServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IExportContext2DInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IExportContextBaseInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IExportContextInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IExternalResourceServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IFailuresProcessorInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IFamilyLoadOptionsInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IGetLocalPathForOpenCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IIFCConfigurationUpgradeServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IModelAccessValidationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IModelExportContextInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IModelExportContextWithSolidInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.INavisworksExporterInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Infrastructure.IAlignmentServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IOnLocalLinkSharedCoordinatesSavedCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IOpenFromCloudCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IParamDefExternalButtonValueProviderInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IPDFParametersProviderInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IPerformanceAdviserRuleInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IPhotoRenderContextInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IPrintSettingInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ISaveSharedCoordinatesCallbackInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ISaveSharedCoordinatesCallbackForUnloadLocallyInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ISiteInsertServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.ITransactionFinalizerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IUpdaterInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IViewSheetSetInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Mechanical.IDuctFittingAndAccessoryPressureDropServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.Mechanical.IDuctPressureDropServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IForgeSchemaServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
+  internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IGeometryAugmentationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class MaterialNode { 
   internal long getNativeObjectAsMaterialNode() => throw new NotSupportedException();
@@ -4936,6 +5018,7 @@ namespace Autodesk.Revit.DB.Structure { partial class IConnectionTypeChangedServ
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class ICustomHandleBehaviorProxy { 
@@ -4975,6 +5058,7 @@ namespace Autodesk.Revit.DB.Structure { partial class IMemberForcesServerProxy {
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public bool MemberForcesUpdate(global::Autodesk.Revit.DB.Structure.MemberForcesServiceData p0) => throw new NotSupportedException();
 }}
@@ -5005,6 +5089,7 @@ namespace Autodesk.Revit.DB.Structure { partial class IRebarSpliceServerProxy {
   public string GetName() => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ExternalService.ExternalServiceId GetServiceId() => throw new NotSupportedException();
   public string GetVendorId() => throw new NotSupportedException();
   public void SetPreferredConstraint(global::Autodesk.Revit.DB.Structure.RebarConstraint p0) => throw new NotSupportedException();
   public global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ElementId> SpliceRebar(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1, global::Autodesk.Revit.DB.Structure.RebarSpliceOptions p2, global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Structure.RebarSpliceGeometry> p3) => throw new NotSupportedException();
@@ -5695,7 +5780,7 @@ namespace Autodesk.Revit.DB { partial class UpdaterData {
 }}
 namespace Autodesk.Revit.DB { partial class UpdaterId { 
   internal global::Autodesk.Revit.Proxy.DB.UpdaterIdProxy getProxy() => throw new NotSupportedException();
-  internal int m_proxy;
+  internal object m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class UpdaterRegistry { 
   internal unsafe UpdaterRegistry(global::UpdaterRegistry* p0, bool p1) { }
@@ -6283,9 +6368,6 @@ namespace Autodesk.Revit.Proxy.DB.Architecture { partial class WallPlacementPost
   internal void Dispose() => throw new NotSupportedException();
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.DB { partial class ATFBaseExportOptionsProxy { 
-  internal bool IsValidObject;
-}}
 namespace Autodesk.Revit.Proxy.DB { partial class AutodeskAssistantOptionsProxy { 
   internal bool IsValidObject;
 }}
@@ -6613,20 +6695,20 @@ namespace Autodesk.Revit.Proxy.DB { partial class ExternalResourceReferenceUpdat
 namespace Autodesk.Revit.Proxy.DB { partial class ExternalResourceSubFolderProxy { 
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.DB.Fabrication { partial struct DesignToFabricationConverterProxy { 
+namespace Autodesk.Revit.Proxy.DB.Fabrication { partial class DesignToFabricationConverterProxy { 
   internal void Dispose() => throw new NotSupportedException();
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.DB.Fabrication { partial struct FabricationNetworkChangeServiceProxy { 
+namespace Autodesk.Revit.Proxy.DB.Fabrication { partial class FabricationNetworkChangeServiceProxy { 
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.DB.Fabrication { partial struct FabricationPartRouteEndProxy { 
+namespace Autodesk.Revit.Proxy.DB.Fabrication { partial class FabricationPartRouteEndProxy { 
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.DB.Fabrication { partial struct FabricationPartSizeMapProxy { 
+namespace Autodesk.Revit.Proxy.DB.Fabrication { partial class FabricationPartSizeMapProxy { 
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.DB.Fabrication { partial struct FabricationSaveJobOptionsProxy { 
+namespace Autodesk.Revit.Proxy.DB.Fabrication { partial class FabricationSaveJobOptionsProxy { 
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class FabricationAncillaryUsageProxy { 
@@ -6676,16 +6758,16 @@ namespace Autodesk.Revit.Proxy.DB { partial class FilterOperatorAndTextStringPro
   internal void Dispose() => throw new NotSupportedException();
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial struct CloudFolderProxy { 
+namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial class CloudFolderProxy { 
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial struct CloudHubProxy { 
+namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial class CloudHubProxy { 
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial struct CloudModelProxy { 
+namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial class CloudModelProxy { 
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial struct CloudProjectProxy { 
+namespace Autodesk.Revit.Proxy.DB.ForgeDM { partial class CloudProjectProxy { 
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ForgeSchemaClosureProxy { 
@@ -7366,7 +7448,7 @@ namespace Autodesk.Revit.Proxy { partial class SpatialElementDomainDataProxy {
   internal void Dispose() => throw new NotSupportedException();
   internal bool IsValidObject;
 }}
-namespace Autodesk.Revit.Proxy.UI { partial struct ModelessUIManagerProxy { 
+namespace Autodesk.Revit.Proxy.UI { partial class ModelessUIManagerProxy { 
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit { partial class RenderingQualityWeakPointerHolder { 
@@ -7494,7 +7576,7 @@ namespace Autodesk.Revit.Utility { partial class AssetProperties {
   internal AssetProperties(object p0) { }
 }}
 namespace Autodesk.Revit.Utility { partial class Util { 
-  internal static int GetFormatedGUIDString(string p0) => throw new NotSupportedException();
+  internal static string GetFormatedGUIDString(string p0) => throw new NotSupportedException();
   internal static unsafe int GetStringFromAString(global::AString* p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit { partial class ValueAtPointBaseWeakRef { 
@@ -10688,9 +10770,9 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe sbyte* evcm(uint p0, ulong p1, sbyte* p2);
   [DllImport("RevitAPINative")] internal static extern unsafe sbyte* evcm(uint p0, uint p1, object p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void* evcm(uint p0, ulong p1, object p2);
-  [DllImport("RevitAPINative")] internal static extern unsafe int evcw(global::AString* p0);
-  [DllImport("RevitAPINative")] internal static extern int evcw(int p0);
-  [DllImport("RevitAPINative")] internal static extern int evcw(object p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe char* evcw(global::AString* p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe char* evcw(int p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe char* evcw(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void eveo(void* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void evep(global::IndexPlusElementId* p0, global::IndexPlusElementId* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eveq(global::IndexPlusElementId* p0);
@@ -10768,7 +10850,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern void evoe();
   [DllImport("RevitAPINative")] internal static extern void evpn(long p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void evpn(void* p0);
-  [DllImport("RevitAPINative")] internal static extern unsafe int evpy(global::PostEventArgs* p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe global::EventStatus.Enum evpy(global::PostEventArgs* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::CircuitId* evqa(ulong p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void evqb(global::CircuitId* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe bool evqc(global::CircuitId* p0, global::CircuitId* p1);
@@ -10864,6 +10946,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* ewxb(int p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ARuntimeClass* ewxb(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int ewxc(global::AString* p0, object p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe int ewxc(global::AString* p0, char* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ewxp(global::FilteredElementIdIterator* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void ewxq(global::FilteredElementCollector* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::Autodesk.Revit.DB.Err ewxx(global::Element* p0, object p1, global::ParameterValue* p2);
@@ -11024,7 +11107,7 @@ partial class Module1 {
   internal static global::Autodesk.Revit.DB.ElementId FamilyCategoryId;
   [DllImport("RevitAPINative")] internal static extern unsafe void FamilyPointPlacementReference_dtor(global::FamilyPointPlacementReference* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int FamilyPointPlacementReference_getData(global::FamilyPointPlacementReference* p0);
-  [DllImport("RevitAPINative")] internal static extern int FamilyPointPlacementReference_getName(object p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe char* FamilyPointPlacementReference_getName(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int FamilyPointPlacementReference_getTransform(global::FamilyPointPlacementReference* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void FamilySizeTableFromNative(global::FamilySizeTable* p0, ref global::Autodesk.Revit.DB.FamilySizeTable p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void fanw(global::DWFImportOptions* p0);
@@ -11276,7 +11359,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::RevitApplication* getApplication();
   [DllImport("RevitAPINative")] internal static extern unsafe global::RevitApplication* GetApplication();
   [DllImport("RevitAPINative")] internal static extern unsafe int GetArrayStorage(global::Native.Layouts.NativeTemperatureRatingTypeSet* p0);
-  [DllImport("RevitAPINative")] internal static extern unsafe int GetAStringBuffer(global::AString* p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe char* GetAStringBuffer(global::AString* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int GetCategoryTree(global::Native.Layouts.NativeCategorySet* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe object GetCombinableElement(global::NativeCombinableElementRef* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::RevitApplication* getCurrentApplication();
@@ -12267,7 +12350,7 @@ partial class NativeModule {
   internal static unsafe global::RevitApplication* GetRevitApplication() => throw new NotSupportedException();
   internal static unsafe global::RevitApplication* GetRunningApplication() => throw new NotSupportedException();
   internal static unsafe int GetSheetSetElements(global::NativeSheetSetCollection* p0) => throw new NotSupportedException();
-  internal static int GetStringBuffer(object p0) => throw new NotSupportedException();
+  internal static unsafe char* GetStringBuffer(object p0) => throw new NotSupportedException();
   internal static unsafe global::StyleSettings* GetStyleSettings(int p0) => throw new NotSupportedException();
   internal static unsafe global::StyleSettings* GetStyleSettings(object p0) => throw new NotSupportedException();
   internal static void GroundWireSizeSetClear(object p0) => throw new NotSupportedException();

@@ -42,7 +42,7 @@ namespace Autodesk.Revit.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(true);
                 }
             }
             try

@@ -44,7 +44,7 @@ namespace Autodesk.Revit.DB
                     }
                     finally
                     {
-                        base.Dispose(A_0: true);
+                        base.Dispose(true);
                     }
                 }
                 try

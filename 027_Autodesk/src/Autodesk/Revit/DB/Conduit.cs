@@ -32,7 +32,7 @@ namespace Autodesk.Revit.DB
                     }
                     finally
                     {
-                        base.Dispose(A_0: true);
+                        base.Dispose(true);
                     }
                 }
                 try

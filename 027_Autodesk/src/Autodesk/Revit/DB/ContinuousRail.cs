@@ -48,7 +48,7 @@ namespace Autodesk.Revit.DB
                     }
                     finally
                     {
-                        base.Dispose(A_0: true);
+                        base.Dispose(true);
                     }
                 }
                 try

@@ -120,7 +120,7 @@ namespace Autodesk.Revit.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(true);
                 }
             }
             try
@@ -241,7 +241,7 @@ namespace Autodesk.Revit.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(true);
                 }
             }
             try
