@@ -589,7 +589,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertDisplacementElementToNative(ref Autodesk.Revit.DB.DisplacementElement managedObj, DisplacementElement** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
     {
-        ConvertDisplacementElementToNative(managedObj, nativeObj, convParam, default);
+        ConvertDisplacementElementToNative(ref managedObj, nativeObj, convParam, default);
     }
 
     internal unsafe static void ConvertDisplacementPathStyleFromNative( DisplacementPathStyle.Enum* nativeObj, ref Autodesk.Revit.DB.DisplacementPathStyle managedObj,  _api_type_tag_enum __unnamed002)

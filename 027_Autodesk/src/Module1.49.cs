@@ -191,7 +191,7 @@ internal partial class Module1
 
 	internal static unsafe void ExternalServerToNative(ref Autodesk.Revit.DB.ExternalService.IExternalServer managedObj, IExternalServer** nativeObj, ManagedToNativeParameter convParam)
 	{
-		MarshalExternalServerToNative(managedObj, nativeObj, convParam, default);
+		MarshalExternalServerToNative(ref managedObj, nativeObj, convParam, default);
 	}
 
 	internal static unsafe void DisparityResponseFromNative(DisparityResponse.Enum* nativeObj, ref Autodesk.Revit.DB.ExternalService.DisparityResponse managedObj)

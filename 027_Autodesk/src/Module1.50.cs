@@ -91,7 +91,7 @@ unsafe internal partial class Module1
 				
 				internal static unsafe void WritePointSetIterator(ref Autodesk.Revit.DB.PointClouds.IPointSetIterator managedObj, IPointSetIterator** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_interface __unnamed003)
 				{
-						PointSetIteratorToNative(managedObj, nativeObj, convParam) ;
+						PointSetIteratorToNative(ref managedObj, nativeObj, convParam) ;
 				}
 				
 				internal static unsafe void WritePointCloudColorEncoding(ref Autodesk.Revit.DB.PointClouds.PointCloudColorEncoding managedObj, PointCloudColorEncoding.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum __unnamed003)
@@ -261,22 +261,22 @@ unsafe internal partial class Module1
 
 				internal static unsafe void WriteInitialFluxIntensity(ref Autodesk.Revit.DB.Lighting.InitialFluxIntensity managedObj, InitialFluxIntensity** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_refclass __unnamed003)
 				{
-						InitialFluxIntensityToNative(managedObj, nativeObj, convParam) ;
+						InitialFluxIntensityToNative(ref managedObj, nativeObj, convParam) ;
 				}
 				
 				internal static unsafe void WriteInitialIlluminanceIntensity(ref Autodesk.Revit.DB.Lighting.InitialIlluminanceIntensity managedObj, InitialIlluminanceIntensity** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_refclass __unnamed003)
 				{
-						InitialIlluminanceIntensityToNative(managedObj, nativeObj, convParam) ;
+						InitialIlluminanceIntensityToNative(ref managedObj, nativeObj, convParam) ;
 				}
 				
 				internal static unsafe void WriteInitialLuminousIntensity(ref Autodesk.Revit.DB.Lighting.InitialLuminousIntensity managedObj, InitialLuminousIntensity** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_refclass __unnamed003)
 				{
-						InitialLuminousIntensityToNative(managedObj, nativeObj, convParam) ;
+						InitialLuminousIntensityToNative(ref managedObj, nativeObj, convParam) ;
 				}
 				
 				internal static unsafe void WriteInitialWattageIntensity(ref Autodesk.Revit.DB.Lighting.InitialWattageIntensity managedObj, InitialWattageIntensity** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_refclass __unnamed003)
 				{
-						InitialWattageIntensityToNative(managedObj, nativeObj, convParam) ;
+						InitialWattageIntensityToNative(ref managedObj, nativeObj, convParam) ;
 				}
 				
 				/// <summary>

@@ -1114,7 +1114,7 @@ internal partial class Module1
 		global::ManagedToNativeParameter convParam,
 		global::_api_type_tag_schedulefieldid __unnamed003)
 	{
-		Module1.ConvertScheduleFieldIdToNative(managedObj,
+		Module1.ConvertScheduleFieldIdToNative(ref managedObj,
 			nativeObj,
 			convParam);
 	}
@@ -1181,7 +1181,7 @@ internal partial class Module1
 				if (convParam.Option != ManagedToNativeOption.NullAllowed)
 				{
 					throw
-						(new System.ArgumentNullException(
+						(new Autodesk.Revit.Exceptions.ArgumentNullException(
 							(new global::Autodesk.Revit.Exceptions.FunctionId(
 								@"D:\Sundial\2015_px64\Source\API\ValteVio\inc\APIWorksharingSaveAsOptionsTypeConverter.h",
 								85,

@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB {
   public partial class ControlledDocAccess { }
   public partial class CurtainCellSet { }
   public partial class CurtainCellSetIterator { }
-  public partial class Curve { }
+  public partial class Curve : GeometryObject { }
   public partial class CurveArray { }
   public partial class CurveLoopWeakRef { }
   public enum CYVEVIASystemClassification { }
@@ -69,8 +69,8 @@ namespace Autodesk.Revit.DB {
   public partial class ElementArrayIterator { }
   public partial class ElementArrayIteratorForward { }
   public partial class ElementArrayIteratorReverse { }
-  public partial class ElementColorFillStencilType { }
-  public partial class ElementColorFillType { }
+  public enum ElementColorFillStencilType { }
+  public enum ElementColorFillType { }
   public partial class ElementSetIterator { }
   public enum ElementTypeGroup { }
   public partial class ElementTypeKey { }

@@ -904,7 +904,7 @@ namespace Autodesk.Revit.DB { partial class Connector {
   internal void DisconnectFrom(global::Autodesk.Revit.DB.Connector p0) => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.Domain Domain;
   internal unsafe global::Connector* getNativeObjectAsConnector() => throw new NotSupportedException();
-  internal global::OwnerResult Owner;
+  internal global::Autodesk.Revit.DB.Element Owner;
   internal int Shape;
 }}
 namespace Autodesk.Revit.DB { partial class ConnectorElement { 
@@ -1009,6 +1009,7 @@ namespace Autodesk.Revit.DB { partial class CurveArrArrayIteratorReverse {
 namespace Autodesk.Revit.DB { partial class CurveArray { 
   internal unsafe global::NativeHandle05* container() => throw new NotSupportedException();
   internal int Size;
+  public global::Autodesk.Revit.DB.Curve this[int index] { get => throw new NotSupportedException(); }
 }}
 namespace Autodesk.Revit.DB { partial class CurveArrayIterator { 
   internal CurveArrayIterator(global::Autodesk.Revit.DB.CurveArray p0) { }
@@ -1755,6 +1756,7 @@ namespace Autodesk.Revit.DB { partial class Element {
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(object p0) => throw new NotSupportedException();
   protected virtual global::Autodesk.Revit.DB.BoundingBoxXYZ getBoundingBox(global::Autodesk.Revit.DB.View view) => throw new NotSupportedException();
   internal global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Parameter> GetParameters(string p0) => throw new NotSupportedException();
+  internal int Id;
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArray { 
@@ -1773,19 +1775,6 @@ namespace Autodesk.Revit.DB { partial class ElementArrayIteratorReverse {
 namespace Autodesk.Revit.DB { partial class ElementBinding { 
   internal ElementBinding(global::Autodesk.Revit.DB.CategorySet p0) { }
   internal ElementBinding() { }
-}}
-namespace Autodesk.Revit.DB { partial class ElementColorFillStencilType { 
-  internal static global::Autodesk.Revit.DB.ElementColorFillStencilType ECST_Stipple;
-  internal static global::Autodesk.Revit.DB.ElementColorFillStencilType Front;
-  internal static global::Autodesk.Revit.DB.ElementColorFillStencilType Inside;
-  internal static global::Autodesk.Revit.DB.ElementColorFillStencilType Inverse;
-  internal static global::Autodesk.Revit.DB.ElementColorFillStencilType Inverted;
-  internal static global::Autodesk.Revit.DB.ElementColorFillStencilType None;
-  internal static global::Autodesk.Revit.DB.ElementColorFillStencilType Unknown;
-}}
-namespace Autodesk.Revit.DB { partial class ElementColorFillType { 
-  internal static global::Autodesk.Revit.DB.ElementColorFillType None;
-  internal static global::Autodesk.Revit.DB.ElementColorFillType Stencil;
 }}
 namespace Autodesk.Revit.DB { partial class ElementComparerById { 
   public global::Autodesk.Revit.DB.ElementComparisonResult Compare(global::Autodesk.Revit.DB.Element p0, global::Autodesk.Revit.DB.Element p1) => throw new NotSupportedException();
@@ -3265,7 +3254,7 @@ namespace Autodesk.Revit.DB.IFC { partial class IFCTransformSetter {
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lhe { 
   internal void Dispose() => throw new NotSupportedException();
-  internal unsafe global::ConceptualEnergyAnalysisRun* getValidPtr() => throw new NotSupportedException();
+  internal unsafe global::IFCStairRamp* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.IFC { partial class lue { 
   internal void Dispose() => throw new NotSupportedException();
@@ -7914,17 +7903,6 @@ partial struct ElectricalSetting {
   internal static unsafe global::RbsWireSizesElem* getWireSizesElem(global::ADocument* p0) => throw new NotSupportedException();
   internal static unsafe global::RbsWireSizesElem* getWireSizesElem(object p0) => throw new NotSupportedException();
 }
-partial class ElementColorFillStencilType { 
-  internal static global::ElementColorFillStencilType ECST_Stipple;
-  internal static global::ElementColorFillStencilType Front;
-  internal static global::ElementColorFillStencilType Inside;
-  internal static global::ElementColorFillStencilType None;
-  internal static global::ElementColorFillStencilType Unknown;
-}
-partial class ElementColorFillType { 
-  internal static global::ElementColorFillType None;
-  internal static global::ElementColorFillType Stencil;
-}
 partial class ElementIdBoolDictionaryFieldTraits { 
   public override unsafe object get(global::ESEntity* p0, global::ESField* p1, global::DisplayUnitType.Enum p2) => throw new NotSupportedException();
   public override unsafe void set(global::ESEntity* p0, global::ESField* p1, object p2, global::DisplayUnitType.Enum p3) => throw new NotSupportedException();
@@ -9111,7 +9089,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe bool csmi(global::NativeRbContainer.const_iterator* p0, global::NativeRbContainer.const_iterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void csmj(global::Native.Layouts.NativeRbContainer.const_iterator* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int csql(global::NativeHandle3* p0, global::ElementId* p1, int p2);
-  internal static int cstc;
+  [DllImport("RevitAPINative")] internal static extern void cstc();
   [DllImport("RevitAPINative")] internal static extern unsafe void csxf(global::Native.Layouts.bhr* p0, bool p1, ulong p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void csyw(string p0, global::AString* p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void csza(global::Autodesk.Revit.DB.ElementId p0, ElementId* p1, global::ManagedToNativeParameter p2);
@@ -10166,7 +10144,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void ebos(object p0, global::CanExportExtrusionInfo* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ebux(global::bbg* p0, global::bbg* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eciy(global::ApplicationException* p0, ref global::Autodesk.Revit.Exceptions.ApplicationException p1);
-  internal static int ecjh;
+  [DllImport("RevitAPINative")] internal static extern void ecjh();
   [DllImport("RevitAPINative")] internal static extern unsafe void ecjn(global::ARuntimeClass* p0, void* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eclj(global::NativeKgiContainer* p0, global::NativeKgiContainer.iterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eclk(global::NativeKgiContainer* p0, global::NativeKgiContainer.iterator* p1);
@@ -12449,9 +12427,6 @@ partial class Operators {
   internal static unsafe global::NativeCategoryData.iterator* NewObject(uint p0) => throw new NotSupportedException();
   internal static unsafe global::NativeCurveArrArrayIterator* NewObject(int p0) => throw new NotSupportedException();
 }
-partial class OwnerResult { 
-  internal global::IdResult Id;
-}
 partial struct PartitionId { 
   internal int getIntValue() => throw new NotSupportedException();
 }
@@ -12628,13 +12603,6 @@ partial class RevitServicesGlobalInterface {
   internal unsafe void setThisObjectToNullInGarbageList(object p0, global::IFCFileWriteOptions* p1) => throw new NotSupportedException();
   internal unsafe void setThisObjectToNullInGarbageList(object p0, global::IFCExportBodyParams* p1) => throw new NotSupportedException();
 }
-partial struct RoomHVACDesignData { partial struct BaseLoadOn { 
-  internal static global::RoomHVACDesignData.BaseLoadOn kNoOfBaseLoadOnMethods;
-  internal static global::RoomHVACDesignData.BaseLoadOn kUseActual;
-  internal static global::RoomHVACDesignData.BaseLoadOn kUseCalculated;
-  internal static global::RoomHVACDesignData.BaseLoadOn kUseDefault;
-  internal static global::RoomHVACDesignData.BaseLoadOn kUseEntered;
-}}
 partial class RuntimeApplication { 
   internal static unsafe global::RevitApplication* getRuntimeApplication() => throw new NotSupportedException();
 }

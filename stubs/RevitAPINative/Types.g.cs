@@ -1848,8 +1848,8 @@ internal partial struct ElectricalSystemType {
 internal partial struct Element { }
 internal partial struct ElementCategoryFilter { }
 internal partial struct ElementClassFilter { }
-internal partial class ElementColorFillStencilType { }
-internal partial class ElementColorFillType { }
+internal enum ElementColorFillStencilType { }
+internal enum ElementColorFillType { }
 internal partial struct ElementComparerById { }
 internal partial struct ElementComparerByIdData { }
 internal partial struct ElementComparerByParameter { }
@@ -4339,7 +4339,6 @@ internal partial struct Outline { }
 internal partial struct OutlineProxy { }
 internal partial struct OverrideGraphicSettings { }
 internal partial struct OwnerKey { }
-internal partial class OwnerResult { }
 internal partial struct PackedLongRecord09 { }
 internal partial struct PackedLongRecord12 { }
 internal partial struct PackedLongRecord14 { }
@@ -4922,7 +4921,7 @@ internal partial struct RoomBoundarySegment { }
 internal partial struct RoomElem { }
 internal partial struct RoomFilter { }
 internal partial struct RoomHVACDesignData {
-  internal partial struct BaseLoadOn { }
+  internal enum BaseLoadOn { }
 }
 internal partial struct RoomTag { }
 internal partial struct RoomTagFilter { }
