@@ -63,15 +63,16 @@ namespace Autodesk.Revit.DB {
   public partial class DefinitionGroups { }
   public partial class Definitions { }
   public enum DimensionStyleType { }
+  public enum DisplayUnitType { DUT_UNDEFINED }
   public partial class Document { }
   public partial class DoubleArray { }
   public partial class DWFExportOptions { }
-  public partial class ElementArrayIterator { }
-  public partial class ElementArrayIteratorForward { }
-  public partial class ElementArrayIteratorReverse { }
-  public enum ElementColorFillStencilType { }
-  public enum ElementColorFillType { }
-  public partial class ElementSetIterator { }
+  public partial class ElementArrayIterator : APIObject, System.Collections.IEnumerator { }
+  public partial class ElementArrayIteratorForward : ElementArrayIterator { }
+  public partial class ElementArrayIteratorReverse : ElementArrayIterator { }
+  public enum ElementColorFillStencilType { ECST_Stipple, Front, Inside, Inverse, Inverted, None, Unknown }
+  public enum ElementColorFillType { None, Stencil }
+  public partial class ElementSetIterator : APIObject, System.Collections.IEnumerator { }
   public enum ElementTypeGroup { }
   public partial class ElementTypeKey { }
   public enum EndCapCondition { }
@@ -95,8 +96,8 @@ namespace Autodesk.Revit.DB {
   public enum FailureProcessingResult { }
   public enum FailureResolutionType { }
   public enum FailureSeverity { }
-  public partial class FamilyParameterSetIteratorForward { }
-  public partial class FamilyParameterSetIteratorReverse { }
+  public partial class FamilyParameterSetIteratorForward : FamilyParameterSetIterator { }
+  public partial class FamilyParameterSetIteratorReverse : FamilyParameterSetIterator { }
   public enum FamilyPlacementType { }
   public enum FamilySizeTableErrorType { }
   public enum FilledRegionBackground { }

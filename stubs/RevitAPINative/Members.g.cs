@@ -1756,15 +1756,16 @@ namespace Autodesk.Revit.DB { partial class Element {
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(object p0) => throw new NotSupportedException();
   protected virtual global::Autodesk.Revit.DB.BoundingBoxXYZ getBoundingBox(global::Autodesk.Revit.DB.View view) => throw new NotSupportedException();
   internal global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Parameter> GetParameters(string p0) => throw new NotSupportedException();
-  internal int Id;
+  internal global::IdResult Id;
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArray { 
   internal void Append(global::Autodesk.Revit.DB.Element p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArrayIterator { 
-  internal global::Autodesk.Revit.DB.Element Current;
+  public object Current { get => throw new NotSupportedException(); }
   internal bool MoveNext() => throw new NotSupportedException();
+  public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArrayIteratorForward { 
   internal ElementArrayIteratorForward(global::Autodesk.Revit.DB.ElementArray p0) { }
@@ -1843,10 +1844,13 @@ namespace Autodesk.Revit.DB { partial class ElementSet {
   internal void setAutoDestruct(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementSetIterator { 
+  public object Current { get => throw new NotSupportedException(); }
   private protected virtual void deleteIterator() => throw new NotSupportedException();
   protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   internal ElementSetIterator(global::Autodesk.Revit.DB.ElementSet p0) { }
+  public bool MoveNext() => throw new NotSupportedException();
   private protected virtual void newIterator() => throw new NotSupportedException();
+  public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementSetIteratorForward { 
   internal unsafe global::NativeSet* container() => throw new NotSupportedException();
@@ -2161,7 +2165,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage { partial class Field {
   internal unsafe Field(global::ESField* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.ExtensibleStorage { partial class Schema { 
-  internal int getProxy() => throw new NotSupportedException();
+  internal object getProxy() => throw new NotSupportedException();
   internal unsafe Schema(global::ESSchema* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.ExternalData { partial class ExtendedParameterElement { 
@@ -2201,7 +2205,7 @@ namespace Autodesk.Revit.DB { partial class ExternalResourceLoadContent {
   internal void ReleaseUnmanagedResources(bool disposing) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExternalResourceReference { 
-  internal int getProxy() => throw new NotSupportedException();
+  internal object getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExternalResourceServerExtensions { 
   internal unsafe ExternalResourceServerExtensions(global::ExternalResourceServerExtensions* p0, bool p1) { }
@@ -2431,10 +2435,20 @@ namespace Autodesk.Revit.DB { partial class FamilyParameterSet {
   internal bool IsReadOnly;
 }}
 namespace Autodesk.Revit.DB { partial class FamilyParameterSetIteratorForward { 
+  private protected override void deleteIterator() => throw new NotSupportedException();
   internal FamilyParameterSetIteratorForward(global::Autodesk.Revit.DB.FamilyParameterSet p0) { }
+  private protected override global::Autodesk.Revit.DB.FamilyParameter fromIterator() => throw new NotSupportedException();
+  private protected override bool hasIterator() => throw new NotSupportedException();
+  private protected override bool incrementIterator() => throw new NotSupportedException();
+  private protected override void newIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FamilyParameterSetIteratorReverse { 
+  private protected override void deleteIterator() => throw new NotSupportedException();
   internal FamilyParameterSetIteratorReverse(global::Autodesk.Revit.DB.FamilyParameterSet p0) { }
+  private protected override global::Autodesk.Revit.DB.FamilyParameter fromIterator() => throw new NotSupportedException();
+  private protected override bool hasIterator() => throw new NotSupportedException();
+  private protected override bool incrementIterator() => throw new NotSupportedException();
+  private protected override void newIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FamilySizeTableManager { 
   internal unsafe FamilySizeTableManager(global::FamilySizeTableManager* p0, bool p1) { }
@@ -3624,7 +3638,7 @@ namespace Autodesk.Revit.DB { partial class ISaveSharedCoordinatesCallbackProxy 
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ISiteInsertServerManagedWrapper { 
-  internal int m_managedInstance;
+  internal object m_managedInstance;
 }}
 namespace Autodesk.Revit.DB { partial class ISiteInsertServerProxy { 
   public string GetDescription() => throw new NotSupportedException();
@@ -6117,7 +6131,7 @@ namespace Autodesk.Revit.Exceptions { partial class ElectricalSystemSet {
 }}
 namespace Autodesk.Revit.Exceptions { partial class FunctionId { 
   internal FunctionId(string p0, uint p1, string p2) { }
-  internal int getProxy() => throw new NotSupportedException();
+  internal object getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Exceptions { partial class InternalException { 
   internal InternalException(global::FunctionId p0, string p1) { }
@@ -6355,6 +6369,9 @@ namespace Autodesk.Revit.Proxy.DB.Architecture { partial class TopographyLinkLoa
 }}
 namespace Autodesk.Revit.Proxy.DB.Architecture { partial class WallPlacementPostProcessingServiceDataProxy { 
   internal void Dispose() => throw new NotSupportedException();
+  internal bool IsValidObject;
+}}
+namespace Autodesk.Revit.Proxy.DB { partial class ATFBaseExportOptionsProxy { 
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class AutodeskAssistantOptionsProxy { 
@@ -11703,6 +11720,8 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void PointCloudEngineToNative(global::Autodesk.Revit.DB.PointClouds.IPointCloudEngine p0, global::IPointCloudEngine** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void PointSetIteratorToManaged(global::IPointSetIterator* p0, ref global::Autodesk.Revit.DB.PointClouds.IPointSetIterator p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void postDisposeWidget(object p0, global::AddInId* p1);
+  [DllImport("RevitAPINative")] internal static extern void proxyToElementIdPtr(global::Autodesk.Revit.Proxy.DB.ElementIdProxy p0, ref global::Autodesk.Revit.DB.ElementId p1);
+  [DllImport("RevitAPINative")] internal static extern void proxyToViewPtr(global::Autodesk.Revit.Proxy.DB.ViewProxy p0, ref global::Autodesk.Revit.DB.View p1);
   [DllImport("RevitAPINative")] internal static extern double putInRange(double p0, double p1, double p2, long p3);
   [DllImport("RevitAPINative")] internal static extern double putInRange(double p0, double p1, double p2, object p3);
   [DllImport("RevitAPINative")] internal static extern int QueryAllProjectPhasesInfoClass();

@@ -53,7 +53,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class APIObjectProxy { }
   internal partial class ArcLengthDimensionGeometryOptionsProxy : global::Autodesk.Revit.Proxy.DB.DimensionGeometryOptionsProxy { }
   internal partial class AreaTagProxy { }
-  internal enum ATFBaseExportOptionsProxy { IsValidObject }
+  internal partial class ATFBaseExportOptionsProxy { }
   internal partial class ATFGBXMLExportOptionsProxy { }
   internal partial class ATFIFCImportOptionsProxy { }
   internal partial class ATFImportOptionsWithLoggingProxy { }

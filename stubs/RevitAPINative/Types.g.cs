@@ -1848,8 +1848,8 @@ internal partial struct ElectricalSystemType {
 internal partial struct Element { }
 internal partial struct ElementCategoryFilter { }
 internal partial struct ElementClassFilter { }
-internal enum ElementColorFillStencilType { }
-internal enum ElementColorFillType { }
+internal enum ElementColorFillStencilType { ECST_Stipple, Front, Inside, None, Unknown }
+internal enum ElementColorFillType { None, Stencil }
 internal partial struct ElementComparerById { }
 internal partial struct ElementComparerByIdData { }
 internal partial struct ElementComparerByParameter { }
@@ -4921,7 +4921,7 @@ internal partial struct RoomBoundarySegment { }
 internal partial struct RoomElem { }
 internal partial struct RoomFilter { }
 internal partial struct RoomHVACDesignData {
-  internal enum BaseLoadOn { }
+  internal enum BaseLoadOn { kNoOfBaseLoadOnMethods, kUseActual, kUseCalculated, kUseDefault, kUseEntered }
 }
 internal partial struct RoomTag { }
 internal partial struct RoomTagFilter { }
@@ -5706,8 +5706,6 @@ namespace Autodesk.Revit.UI.Selection {
   internal static partial class NamespaceMarker { }
 }
 namespace Autodesk.Revit.Utility {
-  internal partial class proxyToElementIdPtr { }
-  internal partial class proxyToViewPtr { }
   internal partial class Util { }
 }
 namespace Autodesk.Revit.Utility.Code {

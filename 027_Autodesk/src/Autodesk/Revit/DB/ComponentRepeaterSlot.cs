@@ -51,7 +51,7 @@ namespace Autodesk.Revit.DB
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(false);
             }
         }
     }

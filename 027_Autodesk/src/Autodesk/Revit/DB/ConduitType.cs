@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: false);
+                    base.Dispose(false);
                 }
             }
         }

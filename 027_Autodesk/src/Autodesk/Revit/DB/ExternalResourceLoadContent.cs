@@ -129,7 +129,7 @@ namespace Autodesk.Revit.DB
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(false);
             }
         }
     }
@@ -250,7 +250,7 @@ namespace Autodesk.Revit.DB
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(false);
             }
         }
     }

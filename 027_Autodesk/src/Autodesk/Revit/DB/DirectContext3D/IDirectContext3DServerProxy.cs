@@ -29,7 +29,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
             Autodesk.Revit.DB.View dBViewManaged = null;
             // Converts the native view proxy into a managed View before the add-in sees it; the
             // result can stay null.
-            Autodesk.Revit.Utility.proxyToViewPtr(dBView, ref dBViewManaged);
+            global::Module1.proxyToViewPtr(dBView, ref dBViewManaged);
             // If m_managedInstance does not implement IDirectContext3DServer, the cast yields null
             // and this line throws.
             _ret = (m_managedInstance as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer).CanExecute(dBViewManaged);
@@ -71,7 +71,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         {
             var _ret = false;
             Autodesk.Revit.DB.View dBViewManaged = null;
-            Autodesk.Revit.Utility.proxyToViewPtr(dBView, ref dBViewManaged);
+            global::Module1.proxyToViewPtr(dBView, ref dBViewManaged);
             _ret = (m_managedInstance as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer).UseInTransparentPass(dBViewManaged);
             GC.KeepAlive(this);
             return _ret;
@@ -79,7 +79,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         public virtual void RenderScene(Autodesk.Revit.Proxy.DB.ViewProxy dBView, Autodesk.Revit.Proxy.DB.DisplayStyleProxy displayStyle)
         {
             Autodesk.Revit.DB.View dBViewManagedView = null;
-            Autodesk.Revit.Utility.proxyToViewPtr(dBView, ref dBViewManagedView);
+            global::Module1.proxyToViewPtr(dBView, ref dBViewManagedView);
             (m_managedInstance as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer).RenderScene(dBViewManagedView, (global::Autodesk.Revit.DB.DisplayStyle)(displayStyle));
             GC.KeepAlive(this);
         }
@@ -136,9 +136,9 @@ namespace Autodesk.Revit.DB.DirectContext3D
             Autodesk.Revit.DB.ElementId handleIdManagedElementId = null;
             // Both ids are converted before Match is called, and the argument order stays handle
             // first, then instance.
-            Autodesk.Revit.Utility.proxyToElementIdPtr(handleId, ref handleIdManagedElementId);
+            global::Module1.proxyToElementIdPtr(handleId, ref handleIdManagedElementId);
             Autodesk.Revit.DB.ElementId instanceIdManagedElementId = null;
-            Autodesk.Revit.Utility.proxyToElementIdPtr(instanceId, ref instanceIdManagedElementId);
+            global::Module1.proxyToElementIdPtr(instanceId, ref instanceIdManagedElementId);
             _ret = (m_managedInstance as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DHandleServer).Match(handleIdManagedElementId, instanceIdManagedElementId);
             GC.KeepAlive(this);
             return _ret;
