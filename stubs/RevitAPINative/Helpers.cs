@@ -42,3 +42,17 @@ internal partial class Module1
     [System.Runtime.InteropServices.DllImport("RevitAPINative")]
     internal static extern unsafe int _atexit_m(delegate*<void> function);
 }
+
+/// <summary>Turns lists of managed API objects and their native proxies into each other.</summary>
+internal partial class ManagedObjectsFactory
+{
+    internal static void getAllManagedObjectsFromList<TManaged, TProxy>(System.Collections.Generic.IList<TManaged> managedObjects, ref System.Collections.Generic.IList<TProxy> proxies, _api_publictype_tag_ilist tag) => throw new System.NotSupportedException();
+}
+
+namespace Autodesk.Revit.DB
+{
+    internal partial class ExternalUtils
+    {
+        internal static T GetActualItem<T>(object item) => throw new System.NotSupportedException();
+    }
+}

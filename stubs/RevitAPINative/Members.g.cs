@@ -50,7 +50,7 @@ partial class AnnotationSymbolTypeSetSupport {
   internal static unsafe void RBegin(global::NativeFlag* p0, global::SizedBlock16_04* p1) => throw new NotSupportedException();
 }
 partial struct AObject { 
-  internal int isKindOf(object p0) => throw new NotSupportedException();
+  internal bool isKindOf(object p0) => throw new NotSupportedException();
 }
 partial class api { 
   internal static unsafe void delete(void* p0) => throw new NotSupportedException();
@@ -321,6 +321,9 @@ namespace Autodesk.Revit { partial class CurveAPIUtils {
   internal static global::Autodesk.Revit.DB.NurbSpline CreateNurbSpline(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.XYZ> p0, global::System.Collections.Generic.IList<double> p1) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.DB.NurbSpline CreateNurbSpline(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.XYZ> p0, global::System.Collections.Generic.IList<double> p1, global::System.Collections.Generic.IList<double> p2, int p3, bool p4, bool p5) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.DB.Line CreateUnboundLine(global::Autodesk.Revit.DB.XYZ p0, global::Autodesk.Revit.DB.XYZ p1) => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.CYVEVIA { partial class DemandFactorDataSet { 
+  public System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.CYVEVIA { partial class DuctConnector { 
   public global::Autodesk.Revit.DB.Transform CoordinateSystem { get => throw new NotSupportedException(); }
@@ -634,13 +637,13 @@ namespace Autodesk.Revit.DB { partial class AssemblyMemberDifference {
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ATFIFCImportOptions { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.ATFIFCImportOptionsProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class ATFImportOptions { 
   internal object m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class ATFImportOptionsWithLogging { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.ATFImportOptionsWithLoggingProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class AXMImportOptions { 
   internal object getProxy() => throw new NotSupportedException();
@@ -1065,7 +1068,7 @@ namespace Autodesk.Revit.DB { partial class CurveLoopWeakRef {
   internal unsafe global::CurveLoop* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class CurveNode { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.CurveNodeProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class CustomFieldGraphics { 
   internal static global::Utils_Result _utils_;
@@ -1098,7 +1101,7 @@ namespace Autodesk.Revit.DB { partial class CYVEVIACurveType {
   internal CYVEVIACurveType() { }
 }}
 namespace Autodesk.Revit.DB { partial class CYVEVIAFamilyConnectorInfo { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.CYVEVIAFamilyConnectorInfoProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class CYVEVIASystem { 
   internal CYVEVIASystem() { }
@@ -1826,7 +1829,7 @@ namespace Autodesk.Revit.DB { partial class ElementLogicalFilter {
   internal ElementLogicalFilter() { }
 }}
 namespace Autodesk.Revit.DB { partial class ElementNode { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.ElementNodeProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class ElementPhaseStatusFilter { 
   internal unsafe ElementPhaseStatusFilter(global::ElementPhaseStatusFilter* p0, bool p1) { }
@@ -2159,7 +2162,7 @@ namespace Autodesk.Revit.DB { partial class ExportPatternTableIterator {
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExportPDFSettings { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.ExportPDFSettingsProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB.ExtensibleStorage { partial class Field { 
   internal unsafe Field(global::ESField* p0, bool p1) { }
@@ -2326,10 +2329,6 @@ namespace Autodesk.Revit.DB.ExternalService { partial class IMultiServerServiceP
 namespace Autodesk.Revit.DB.ExternalService { partial class ISingleServerServiceManagedWrapper { 
   internal ISingleServerServiceManagedWrapper(global::Autodesk.Revit.DB.ExternalService.ISingleServerService p0) { }
 }}
-namespace Autodesk.Revit.DB { partial class ExternalUtils { 
-  internal static global::Autodesk.Revit.DB.View GetActualItem(object p0) => throw new NotSupportedException();
-  internal static global::Autodesk.Revit.DB.View GetActualItem(global::Autodesk.Revit.Proxy.DB.ViewProxy p0) => throw new NotSupportedException();
-}}
 namespace Autodesk.Revit.DB { partial class Extrusion { 
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(global::Autodesk.Revit.DB.BuiltInParameter p0) => throw new NotSupportedException();
   internal object getProxy() => throw new NotSupportedException();
@@ -2369,16 +2368,16 @@ namespace Autodesk.Revit.DB { partial class FaceDetailNode {
   internal FaceDetailNode(global::Autodesk.Revit.Proxy.DB.FaceSilhouetteNodeProxy p0) { }
   internal FaceDetailNode(global::FaceSilhouetteNodeProxy p0) { }
   internal FaceDetailNode(global::FaceEdgeNodeProxy p0) { }
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.FaceDetailNodeProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class FaceEdgeNode { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.FaceEdgeNodeProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class FaceNode { 
   internal long getNativeObjectAsFaceNode() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FaceSilhouetteNode { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.FaceSilhouetteNodeProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class FaceSplitter { 
   internal unsafe FaceSplitter(global::FaceSplitter* p0, bool p1) { }
@@ -2545,7 +2544,7 @@ namespace Autodesk.Revit.DB { partial class FilterElementIdRule {
   internal unsafe FilterElementIdRule(global::FilterElementIdRule* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class FilterGlobalParameterAssociationRule { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.FilterGlobalParameterAssociationRuleProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class FilterIntegerRule { 
   internal unsafe FilterIntegerRule(global::FilterIntegerRule* p0, bool p1) { }
@@ -3513,8 +3512,8 @@ namespace Autodesk.Revit.DB { partial class InSessionPrintSetting {
   internal global::PrintParametersResult PrintParameters;
 }}
 namespace Autodesk.Revit.DB { partial class InSessionViewSheetSet { 
-  internal void setInSessionWithViewSet(global::Autodesk.Revit.DB.ViewSet p0) => throw new NotSupportedException();
-  internal void setInSessionWithViewSet(object p0) => throw new NotSupportedException();
+  internal static void setInSessionWithViewSet(global::Autodesk.Revit.DB.ViewSet p0) => throw new NotSupportedException();
+  internal static void setInSessionWithViewSet(object p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Instance { 
   internal Instance() { }
@@ -3747,6 +3746,7 @@ namespace Autodesk.Revit.DB { partial class LevelTypeSetIteratorReverse {
 namespace Autodesk.Revit.DB.Lighting { partial class InitialColor { 
   internal unsafe InitialColor(global::InitialColor* p0, bool p1) { }
   internal unsafe InitialColor(global::InitialColor* p0) { }
+  internal void ReleaseUnmanagedResources(bool disposing) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Lighting { partial class InitialIntensity { 
   internal unsafe InitialIntensity(global::InitialIntensity* p0, bool p1) { }
@@ -4107,7 +4107,7 @@ namespace Autodesk.Revit.DB { partial class ModelCurveArrayIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ModelCurveNode { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.ModelCurveNodeProxy m_proxy;
   internal ModelCurveNode(object p0) { }
   internal ModelCurveNode(global::Autodesk.Revit.Proxy.DB.CurveNodeProxy p0) { }
   internal ModelCurveNode(global::Autodesk.Revit.Proxy.DB.PointNodeProxy p0) { }
@@ -4213,6 +4213,7 @@ namespace Autodesk.Revit.DB { partial class PaperSizeSetIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class PaperSourceSet { 
   internal unsafe global::PaperSourceContainer* container() => throw new NotSupportedException();
+  public System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class PaperSourceSetIterator { 
   internal PaperSourceSetIterator(global::Autodesk.Revit.DB.PaperSourceSet p0) { }
@@ -4329,7 +4330,7 @@ namespace Autodesk.Revit.DB.Plumbing { partial class FluidType {
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial interface IPipeFittingAndAccessoryPressureDropServer { 
   bool Calculate(global::Autodesk.Revit.DB.Plumbing.PipeFittingAndAccessoryPressureDropData p0);
-  int GetDataSchema();
+  global::Autodesk.Revit.DB.ExtensibleStorage.Schema GetDataSchema();
   bool IsApplicable(global::Autodesk.Revit.DB.Plumbing.PipeFittingAndAccessoryPressureDropData p0);
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class IPipeFittingAndAccessoryPressureDropServerManagedWrapper { 
@@ -4521,7 +4522,7 @@ namespace Autodesk.Revit.DB { partial class PointLocationOnCurve {
   internal unsafe PointLocationOnCurve(global::PointLocationOnCurve* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class PointNode { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.PointNodeProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class PointOnEdge { 
   internal override unsafe bool apply(global::ADocument* p0, global::ReferencePoint* p1) => throw new NotSupportedException();
@@ -4545,7 +4546,7 @@ namespace Autodesk.Revit.DB { partial class PolyLine {
   internal unsafe global::GPolyLine* getGPolyLineForWrite() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class PolylineNode { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.PolylineNodeProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class PolymeshFacet { 
   internal static unsafe void ggpv(global::PolymeshFacet* p0, ref global::PolymeshFacet p1) => throw new NotSupportedException();
@@ -4804,7 +4805,7 @@ namespace Autodesk.Revit.DB { partial class SolidCurveIntersectionEnumerator {
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class SolidNode { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.SolidNodeProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class SpanDirectionSymbol { 
   internal object getProxy() => throw new NotSupportedException();
@@ -5687,7 +5688,7 @@ namespace Autodesk.Revit.DB { partial class TextElementType {
   internal TextElementType() { }
 }}
 namespace Autodesk.Revit.DB { partial class TextNode { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.TextNodeProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class TextNote { 
   internal void setElementType(global::Autodesk.Revit.DB.TextNoteType p0, string p1) => throw new NotSupportedException();
@@ -5783,7 +5784,7 @@ namespace Autodesk.Revit.DB { partial class UpdaterData {
 }}
 namespace Autodesk.Revit.DB { partial class UpdaterId { 
   internal global::Autodesk.Revit.Proxy.DB.UpdaterIdProxy getProxy() => throw new NotSupportedException();
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.UpdaterIdProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class UpdaterRegistry { 
   internal unsafe UpdaterRegistry(global::UpdaterRegistry* p0, bool p1) { }
@@ -6214,7 +6215,7 @@ namespace Autodesk.Revit { partial class PolyloopWeakHandle {
   internal unsafe global::Polyloop* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit { partial class PrintParameters { 
-  internal object m_proxy;
+  internal global::Autodesk.Revit.Proxy.DB.PrintParametersProxy m_proxy;
   internal void setCacheData() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Proxy { partial class AXMImporterServiceDataProxy { 
@@ -7583,7 +7584,7 @@ namespace Autodesk.Revit.Utility { partial class AssetProperties {
 }}
 namespace Autodesk.Revit.Utility { partial class Util { 
   internal static string GetFormatedGUIDString(string p0) => throw new NotSupportedException();
-  internal static unsafe int GetStringFromAString(global::AString* p0) => throw new NotSupportedException();
+  internal static unsafe char* GetStringFromAString(global::AString* p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit { partial class ValueAtPointBaseWeakRef { 
   internal unsafe global::ValueAtPointBase* getValidPtr() => throw new NotSupportedException();
@@ -8290,6 +8291,12 @@ partial class LoadTypeBaseSetResult {
   internal unsafe bool empty(global::LinkListBase* p0) => throw new NotSupportedException();
   internal unsafe void rbegin(global::LinkListBase* p0, global::SizedBlock16_41* p1) => throw new NotSupportedException();
 }
+partial struct Lookup { 
+  internal static unsafe void* _WeakPointerListRemove(global::NativeBlock0262* p0, uint p1) => throw new NotSupportedException();
+  internal static unsafe void* _WeakPointerListRemove(global::NativeBlock0344* p0, uint p1) => throw new NotSupportedException();
+  internal static unsafe void* _WeakPointerListRemove(global::NativeBlock0313* p0, uint p1) => throw new NotSupportedException();
+  internal static unsafe void* _WeakPointerListRemove(global::NativeBlock0303* p0, uint p1) => throw new NotSupportedException();
+}
 partial class ManagedObjectConverter { 
   internal static global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionMatchTypeProxy CreateStructuralConnectionMatchTypeProxy(global::System.Guid p0, global::System.Collections.Generic.IList<global::System.Collections.Generic.IList<int>> p1) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionMatchTypeProxy CreateStructuralConnectionMatchTypeProxy(global::System.Guid p0) => throw new NotSupportedException();
@@ -8323,9 +8330,6 @@ partial class ManagedObjectsFactory {
   internal static global::Autodesk.Revit.Proxy.DB.SchemaDownloadResultProxy createSchemaDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadStatus p0) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.SymbolsDownloadResultProxy createSymbolsDownloadResultProxy(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeTypeId> p0) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.SymbolsDownloadResultProxy createSymbolsDownloadResultProxy(global::Autodesk.Revit.DB.ParameterDownloadStatus p0, string p1) => throw new NotSupportedException();
-  internal static void getAllManagedObjectsFromList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ElementId> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ElementIdProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
-  internal static void getAllManagedObjectsFromList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ForgeTypeId> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
-  internal static void getAllManagedObjectsFromList(global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.ExternalGeometryId> p0, ref global::System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ExternalGeometryIdProxy> p1, global::_api_publictype_tag_ilist p2) => throw new NotSupportedException();
   internal static void getManagedObject(object p0, ref global::Autodesk.Revit.DB.ForgeTypeId p1) => throw new NotSupportedException();
   internal static void getManagedObject(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
   internal static void getManagedObject(object p0, ref global::Autodesk.Revit.DB.ElementId p1) => throw new NotSupportedException();
@@ -11577,7 +11581,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsCategorySetEmpty(global::Native.Layouts.NativeCategorySet* p0);
   [DllImport("RevitAPINative")] internal static extern bool IsConformal(object p0, long p1, long p2);
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsEmptyCategoryMap(global::Native.Layouts.NativeCategoryData* p0);
-  [DllImport("RevitAPINative")] internal static extern unsafe int isKindOf(global::CObject* p0, object p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe bool isKindOf(global::CObject* p0, object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsKindOf(global::AObject* p0, object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsLevelSetEmpty(global::LevelNativeSet* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsLoadCaseSetEmpty(global::Native.Layouts.NativeLoadCaseSet* p0);

@@ -687,9 +687,9 @@ namespace Autodesk.Revit.Proxy.DB.Plumbing {
   internal partial struct PipePressureDropDataProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.PointClouds {
-  internal partial interface IPointCloudAccessBase { }
-  internal partial interface IPointCloudEngineBase { }
-  internal partial interface IPointSetIteratorBase { }
+  internal partial interface IPointCloudAccessBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IPointCloudEngineBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
+  internal partial interface IPointSetIteratorBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial struct PointCloudColorEncodingProxy { }
   internal partial class PointCloudFilterProxy { }
 }
@@ -859,7 +859,7 @@ namespace Autodesk.Revit.Proxy.Exceptions {
   internal partial struct UnauthenticatedExceptionProxy { }
 }
 namespace Autodesk.Revit.Proxy.UI {
-  internal partial interface IModelessUIBase { }
+  internal partial interface IModelessUIBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial struct IModelessUINativeWrapper { }
   internal partial class ModelessUIManagerProxy { }
 }

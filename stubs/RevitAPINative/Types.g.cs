@@ -1375,7 +1375,7 @@ internal partial struct CurveByPointsUtils { }
 internal partial struct CurveByPointsUtilsWeakLink { }
 internal partial struct CurveByPointsVector { }
 internal partial struct CurveElem {
-  internal partial struct ReferenceType { }
+  internal enum ReferenceType { }
 }
 internal partial class CurveElem_Static { }
 internal partial struct CurveElementFilter { }
@@ -2877,6 +2877,7 @@ internal partial struct LongRecord36 { }
 internal partial struct LongRecord42 { }
 internal partial struct LongRecord66 { }
 internal partial struct LongRecord82 { }
+internal partial struct Lookup { }
 internal partial struct LoopFrame { }
 internal partial struct LossFactor { }
 internal partial struct lxl { }
@@ -5603,7 +5604,7 @@ namespace Autodesk.Revit.DB {
   internal partial interface IGetLocalPathForOpenCallbackBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial interface IIFCConfigurationUpgradeServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IIFCConfigurationUpgradeServerNativeWrapper { }
-  internal partial class IManagedBridgeCreator { }
+  internal partial interface IManagedBridgeCreator { }
   internal partial interface IModelAccessValidationServerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial class IModelAccessValidationServerNativeWrapper { }
   internal partial interface IModelExportContextBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }

@@ -55,7 +55,7 @@ namespace Autodesk.Revit
 				NativeBlock0303* num = this.m_weakPtr;
 				if (num != (NativeBlock0303*)0)
 				{
-					void* num2 = Lookup._WeakPointerListRemove(num, 1u);
+					void* num2 = global::Lookup._WeakPointerListRemove(num, 1u);
 				}
 			}
 			finally

@@ -55,7 +55,7 @@ namespace Autodesk.Revit
 				NativeBlock0313* num = this.m_weakPtr;
 				if (num != (NativeBlock0313*)0)
 				{
-					void* num2 = Lookup._WeakPointerListRemove(num, 1u);
+					void* num2 = global::Lookup._WeakPointerListRemove(num, 1u);
 				}
 			}
 			finally

@@ -54,7 +54,7 @@ namespace Autodesk.Revit
 				NativeBlock0344* num = this.m_weakPtr;
 				if (num != (NativeBlock0344*)0)
 				{
-					void* num2 = Lookup._WeakPointerListRemove(num, 1u);
+					void* num2 = global::Lookup._WeakPointerListRemove(num, 1u);
 				}
 			}
 			finally

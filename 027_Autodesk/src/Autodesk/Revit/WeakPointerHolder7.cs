@@ -47,7 +47,7 @@ namespace Autodesk.Revit
 				if (num != (NativeBlock0262*)0)
 				{
 					// The return value is not used; only the removal matters.
-					void* num2 = Lookup._WeakPointerListRemove(num, 1u);
+					void* num2 = global::Lookup._WeakPointerListRemove(num, 1u);
 				}
 			}
 			finally

@@ -36,7 +36,7 @@ namespace Autodesk.Revit.Creation
         /// Protects the class from being directly instantiated.
         /// </summary>
         internal unsafe ItemFactoryBase(Autodesk.Revit.DB.Document pDocument) 
-            : base(null)
+            : base((void*)null)
         {
             // Factories reach their document only through getDocument, which derived factories can
             // override.

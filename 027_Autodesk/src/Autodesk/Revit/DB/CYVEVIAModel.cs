@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
         /// Internal Constructor from the owning family instance.
         /// </summary>
         /// <param name="familyInstance">The owner.</param>
-        internal unsafe CYVEVIAModel(FamilyInstance familyInstance) : base(null)
+        internal unsafe CYVEVIAModel(FamilyInstance familyInstance) : base((void*)null)
         {
             // No native object is passed to APIObject. The owning family instance is stored
             // instead, and subclasses reach it through getFamInst.

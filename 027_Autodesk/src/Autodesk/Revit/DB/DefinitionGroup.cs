@@ -16,7 +16,7 @@ namespace Autodesk.Revit.DB
 		/// Only non-owned construction is allowed; owned=true throws once the base has been built.
 		/// </summary>
 		internal unsafe DefinitionGroup(ExternalParamGroup* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
-			: base(null, owned)
+			: base((void*)null, owned)
 		{
 			bool flag = true;
 			m_pExternalParamGroup = @object;

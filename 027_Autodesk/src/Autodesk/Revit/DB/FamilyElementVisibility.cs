@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB
         /// Constructs FamilyElementVisibility object from Internal FamElemVisibility object.
         /// </summary>
         internal unsafe FamilyElementVisibility(FamElemVisibility* visibilityParams)
-            : base(null)
+            : base((void*)null)
         {
             // The flag maps inverted: true gives enum value 0 and false gives 1, so the order of
             // the enum members matters here.

@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB
         /// Constructs a FamilyParameter from ParameterElement
         /// </summary>
         internal unsafe FamilyParameter(ADocument* pADoc, global::ElementId* paramId)
-            : base(null)
+            : base((void*)null)
         {
             // Both fields are set together, so getADocument matches the document the Parameter
             // came from.

@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Constructor
         /// </summary>
-        internal unsafe FamilyPointPlacementReference(global::FamilyPointPlacementReference* pData, ControlledDocAccess* pCDA) : base(null, true)
+        internal unsafe FamilyPointPlacementReference(global::FamilyPointPlacementReference* pData, ControlledDocAccess* pCDA) : base((void*)null, true)
         {
             // This object takes ownership of pData and deletes it on release. pCDA is only stored,
             // and is cleared on release without being released.

@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB
 		/// inner catch frees the 4-byte allocation and the outer catch disposes the base, so a
 		/// failed constructor leaves nothing allocated.
 		/// </summary>
-		internal unsafe PlanCircuit(global::PlanCircuit* pPlanCircuit) : base(null)
+		internal unsafe PlanCircuit(global::PlanCircuit* pPlanCircuit) : base((void*)null)
 		{
 			m_pPlanCircuit = pPlanCircuit;
 			try
@@ -143,7 +143,7 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// owned=true is always rejected, and the base is disposed before the exception escapes.
 		/// </summary>
-		internal unsafe PlanCircuit(global::PlanCircuit* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(null, owned)
+		internal unsafe PlanCircuit(global::PlanCircuit* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((void*)null, owned)
 		{
 			m_pPlanCircuit = @object;
 			try

@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB
    /// The angle described in the displayed project that the current project is
    /// rotated from true north measured clockwise.</param>
     public unsafe ProjectPosition(double ew, double ns, double elevation, double angle)
-    : base(null)
+    : base((void*)null)
     {
       m_ew = ew;
       m_ns = ns;

@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
         /// Constructs the settings of a document.
         /// </summary>
         /// <param name="pADoc">A pointer to the document from Revit.</param>
-        internal unsafe Settings(ADocument* pADoc) : base(null)
+        internal unsafe Settings(ADocument* pADoc) : base((void*)null)
         {
             m_pADoc = pADoc;
         }

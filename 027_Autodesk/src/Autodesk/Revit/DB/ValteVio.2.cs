@@ -43,7 +43,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }
@@ -126,7 +126,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -135,7 +135,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }
@@ -202,7 +202,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -211,7 +211,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }
@@ -276,7 +276,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -285,7 +285,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }
@@ -350,7 +350,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -359,7 +359,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }
@@ -424,7 +424,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -433,7 +433,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }
