@@ -462,7 +462,7 @@ internal partial class Module1
     
     internal static unsafe sbyte* ReturnNullPointer(void* pointer) => null;
     
-    internal static unsafe void* AllocateMemory(digInt nSize) => evcm(1U, nSize, null);
+    internal static unsafe void* AllocateMemory(digInt nSize) => evcm(1U, nSize, (sbyte*)null);
     
     internal static unsafe void FreeMemory(void* p) => evcl(p);
     
@@ -483,7 +483,7 @@ internal partial class Module1
     
     internal static unsafe sbyte* ReturnNullPointerAlt(void* pointer) => null;
     
-    internal static unsafe void* AllocateMemoryAlt(digInt nSize) => evcm(1U, nSize, null);
+    internal static unsafe void* AllocateMemoryAlt(digInt nSize) => evcm(1U, nSize, (sbyte*)null);
     
     internal static unsafe void FreeMemoryAlt(void* p) => evcl(p);
     
@@ -519,7 +519,7 @@ internal partial class Module1
     
     internal static unsafe sbyte* ReturnNullPointerSet3(void* pointer) => null;
     
-    internal static unsafe void* AllocateMemorySet3(digInt nSize) => evcm(1U, nSize, null);
+    internal static unsafe void* AllocateMemorySet3(digInt nSize) => evcm(1U, nSize, (sbyte*)null);
     
     internal static unsafe void FreeMemorySet3(void* p) => evcl(p);
     
@@ -559,7 +559,7 @@ internal partial class Module1
     
     internal static unsafe sbyte* ReturnNullPointerSet4(void* pointer) => null;
     
-    internal static unsafe void* AllocateMemorySet4(digInt nSize) => evcm(1U, nSize, null);
+    internal static unsafe void* AllocateMemorySet4(digInt nSize) => evcm(1U, nSize, (sbyte*)null);
     
     internal static unsafe void FreeMemorySet4(void* p) => evcl(p);
     
@@ -583,7 +583,7 @@ internal partial class Module1
     
     internal static unsafe sbyte* ReturnNullPointerSet5(void* pointer) => null;
     
-    internal static unsafe void* AllocateMemorySet5(digInt nSize) => evcm(1U, nSize, null);
+    internal static unsafe void* AllocateMemorySet5(digInt nSize) => evcm(1U, nSize, (sbyte*)null);
     
     internal static unsafe void FreeMemorySet5(void* p) => evcl(p);
     

@@ -914,12 +914,12 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static djt.iterator* ForwardIteratorC(djt.iterator* _Arg)
+	internal unsafe static global::djt.iterator* ForwardIteratorC(global::djt.iterator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static djt.iterator* ForwardIteratorD(djt.iterator* _Arg)
+	internal unsafe static global::djt.iterator* ForwardIteratorD(global::djt.iterator* _Arg)
 	{
 		return _Arg;
 	}
@@ -964,12 +964,12 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static dkg.iterator* ForwardIteratorM(dkg.iterator* _Arg)
+	internal unsafe static global::dkg.iterator* ForwardIteratorM(global::dkg.iterator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static dkg.iterator* ForwardIteratorN(dkg.iterator* _Arg)
+	internal unsafe static global::dkg.iterator* ForwardIteratorN(global::dkg.iterator* _Arg)
 	{
 		return _Arg;
 	}
@@ -984,22 +984,22 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static dng.iterator* ForwardIteratorQ(dng.iterator* _Arg)
+	internal unsafe static global::dng.iterator* ForwardIteratorQ(global::dng.iterator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static dng.iterator* ForwardIteratorR(dng.iterator* _Arg)
+	internal unsafe static global::dng.iterator* ForwardIteratorR(global::dng.iterator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static dni.iterator* ForwardIteratorS(dni.iterator* _Arg)
+	internal unsafe static global::dni.iterator* ForwardIteratorS(global::dni.iterator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static dni.iterator* ForwardIteratorT(dni.iterator* _Arg)
+	internal unsafe static global::dni.iterator* ForwardIteratorT(global::dni.iterator* _Arg)
 	{
 		return _Arg;
 	}

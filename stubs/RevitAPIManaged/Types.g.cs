@@ -2,11 +2,11 @@
 #pragma warning disable
 using System;
 namespace Autodesk.Revit {
-  public partial class AppInfoElementIterator { }
+  public partial class AppInfoElementIterator : ElementIterator { }
   public partial class Application { }
   public partial class ButtonData { }
   public partial class Document { }
-  public partial class ElementFilterIterator { }
+  public partial class ElementFilterIterator : ElementIterator { }
   public partial class ElementIdSet { }
   public partial class ElementIterator { }
   public partial class ExportPaperFormat { }
@@ -40,6 +40,7 @@ namespace Autodesk.Revit.DB {
   public enum ArrayAnchorMember { }
   public enum AssemblyDetailViewOrientation { }
   public partial class ATFTranslationServiceData { }
+  public partial class ATFTranslationServiceGeometryData { }
   public enum AttachmentType { }
   public enum BackgroundImageFit { }
   public enum BackgroundStyle { }
@@ -373,8 +374,8 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections {
   public enum StructuralSectionShape { }
 }
 namespace Autodesk.Revit.DB.Visual {
-  public partial class AssetSetIterator { }
-  public partial class AssetSetIteratorReverse { }
+  public partial class AssetSetIterator : APIObject, System.Collections.IEnumerator { }
+  public partial class AssetSetIteratorReverse : AssetSetIterator { }
 }
 namespace Autodesk.Revit.Events {
   public partial class DialogBoxData { }

@@ -42,7 +42,7 @@ partial struct ADocument {
   internal static unsafe bool checkIdForGlobal(object p0, object p1, global::ElementId* p2) => throw new NotSupportedException();
 }
 partial class AllRefsResult { 
-  internal global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
+  public global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
 }
 partial class AnnotationSymbolTypeSetSupport { 
   internal static unsafe void Begin(global::NativeFlag* p0, global::NativeFlag.iterator* p1) => throw new NotSupportedException();
@@ -50,7 +50,7 @@ partial class AnnotationSymbolTypeSetSupport {
   internal static unsafe void RBegin(global::NativeFlag* p0, global::SizedBlock16_04* p1) => throw new NotSupportedException();
 }
 partial struct AObject { 
-  internal bool isKindOf(object p0) => throw new NotSupportedException();
+  internal int isKindOf(object p0) => throw new NotSupportedException();
 }
 partial class api { 
   internal static unsafe void delete(void* p0) => throw new NotSupportedException();
@@ -365,10 +365,10 @@ namespace Autodesk.Revit.DB { partial class ACADExportOptions {
   internal ACADExportOptions() { }
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class BuildingOperatingDaySchedule { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingDayScheduleProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class BuildingOperatingYearSchedule { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Analysis.BuildingOperatingYearScheduleProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class ConceptualEnergyAnalysisRun { 
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
@@ -405,16 +405,16 @@ namespace Autodesk.Revit.DB.Analysis { partial class FieldDomainPoints {
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class GenericZone { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Analysis.GenericZoneProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class HVACLoadBuildingType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Analysis.HVACLoadBuildingTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class HVACLoadSpaceType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Analysis.HVACLoadSpaceTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class HVACLoadType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Analysis.HVACLoadTypeProxy getProxy() => throw new NotSupportedException();
   internal HVACLoadType() { }
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class IPathOfTravelCalculationServerManagedWrapper { 
@@ -431,25 +431,25 @@ namespace Autodesk.Revit.DB.Analysis { partial class IPathOfTravelCalculationSer
   public string GetVendorId() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class PathOfTravel { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Analysis.PathOfTravelProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class Polyloop { 
   internal unsafe Polyloop(global::Polyloop* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class RouteAnalysisSettings { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Analysis.RouteAnalysisSettingsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class ViewHVACLoadsReport { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Analysis.ViewHVACLoadsReportProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Analysis { partial class ViewSystemsAnalysisReport { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Analysis.ViewSystemsAnalysisReportProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class AngularDimension { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.AngularDimensionProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class AnnotationLabel { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.AnnotationLabelProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class AnnotationSymbol { 
   internal void setElementType(global::Autodesk.Revit.DB.AnnotationSymbolType p0, string p1) => throw new NotSupportedException();
@@ -498,7 +498,7 @@ namespace Autodesk.Revit.DB { partial class APIObject {
   internal unsafe global::Category* getCategoryForWrite() => throw new NotSupportedException();
   internal int getCategoryTable() => throw new NotSupportedException();
   internal unsafe int getCitySet(global::CitySetContainer* p0) => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.APIObjectProxy getProxy() => throw new NotSupportedException();
   public virtual bool IsReadOnly { get => throw new NotSupportedException(); }
   internal bool IsReadOnlyInternal;
   internal bool IsValid;
@@ -518,11 +518,11 @@ namespace Autodesk.Revit.DB.Architecture { partial class BuildingPad {
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class Fascia { 
   public override void AddSegment(global::Autodesk.Revit.DB.Reference p0) => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Architecture.FasciaProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class FasciaType { 
   internal unsafe FasciaType(global::FasciaAttr* p0, bool p1) { }
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Architecture.FasciaTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class FasciaTypeSetIterator { 
   internal FasciaTypeSetIterator(global::Autodesk.Revit.DB.Architecture.FasciaTypeSet p0) { }
@@ -539,10 +539,10 @@ namespace Autodesk.Revit.DB.Architecture { partial class FasciaTypeSetIteratorRe
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class Gutter { 
   public override void AddSegment(global::Autodesk.Revit.DB.Reference p0) => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Architecture.GutterProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class GutterType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Architecture.GutterTypeProxy getProxy() => throw new NotSupportedException();
   internal unsafe GutterType(global::GutterAttr* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class GutterTypeSetIterator { 
@@ -574,14 +574,14 @@ namespace Autodesk.Revit.DB.Architecture { partial class IWallPlacementPostProce
   public void ToggleCmd() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class MultistoryStairs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Architecture.MultistoryStairsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class NumberSystemType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Architecture.NumberSystemTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class Room { 
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(global::Autodesk.Revit.DB.BuiltInParameter p0) => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Architecture.RoomProxy getProxy() => throw new NotSupportedException();
   internal int getRoomElem() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class RoomTagTypeSetIterator { 
@@ -601,13 +601,13 @@ namespace Autodesk.Revit.DB.Architecture { partial class SiteSubRegion {
   internal unsafe SiteSubRegion(global::SiteSubRegion* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class TopographyLink { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Architecture.TopographyLinkProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Architecture { partial class TopographyLinkType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Architecture.TopographyLinkTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class AreaTag { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.AreaTagProxy getProxy() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.SpatialElement SpatialElement;
 }}
 namespace Autodesk.Revit.DB { partial class AreaTagTypeSet { 
@@ -646,14 +646,14 @@ namespace Autodesk.Revit.DB { partial class ATFImportOptionsWithLogging {
   internal global::Autodesk.Revit.Proxy.DB.ATFImportOptionsWithLoggingProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class AXMImportOptions { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.AXMImportOptionsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class BackgroundProcessTaskExecutorOutput { 
   internal global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskExecutorOutputProxy CreateBackgroundProcessTaskExecutorOutputProxy(global::Autodesk.Revit.DB.ExtensibleStorage.Entity p0, global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskStatus p1) => throw new NotSupportedException();
   internal int CreateBackgroundProcessTaskExecutorOutputProxy(object p0, global::Autodesk.Revit.DB.BackgroundProcessTask.BackgroundProcessTaskStatus p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class BackgroundProcessTaskType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.BackgroundProcessTask { partial class IBackgroundProcessTaskCallbackDispatcherManagedWrapper { 
   internal void ConvertDocumentProxyFromProxy(object p0, ref global::Autodesk.Revit.DB.Document p1) => throw new NotSupportedException();
@@ -788,7 +788,7 @@ namespace Autodesk.Revit.DB { partial class BindingMap {
 namespace Autodesk.Revit.DB { partial class Blend { 
   internal unsafe Blend(global::BlendElem* p0, bool p1) { }
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(global::Autodesk.Revit.DB.BuiltInParameter p0) => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.BlendProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class BoundingBoxUV { 
   internal unsafe void setFromEnvelope(global::Envelope* p0) => throw new NotSupportedException();
@@ -862,10 +862,10 @@ namespace Autodesk.Revit.DB { partial class CitySetIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ColorFillLegend { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ColorFillLegendProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ColorFillScheme { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ColorFillSchemeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ColumnAttachment { 
   internal unsafe ColumnAttachment(global::ColumnAttachment* p0, bool p1) { }
@@ -973,7 +973,7 @@ namespace Autodesk.Revit.DB { partial class CurtainSystemBase {
 }}
 namespace Autodesk.Revit.DB { partial class CurtainSystemType { 
   internal unsafe CurtainSystemType(global::CurtaSystemAttr* p0, bool p1) { }
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.CurtainSystemTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class CurtainSystemTypeSetIterator { 
   internal CurtainSystemTypeSetIterator(global::Autodesk.Revit.DB.CurtainSystemTypeSet p0) { }
@@ -1031,7 +1031,7 @@ namespace Autodesk.Revit.DB { partial class CurveArrayIteratorReverse {
 namespace Autodesk.Revit.DB { partial class CurveByPoints { 
   internal global::DocumentResult Document;
   internal unsafe global::CurveElem* getCurveElem() => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.CurveByPointsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class CurveByPointsArrayIterator { 
   internal CurveByPointsArrayIterator(global::Autodesk.Revit.DB.CurveByPointsArray p0) { }
@@ -1084,10 +1084,10 @@ namespace Autodesk.Revit.DB { partial class CylindricalHelix {
   internal unsafe global::GCylindricalHelix* getGCylindricalHelix() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class CYVEVIAAnalyticalConnection { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.CYVEVIAAnalyticalConnectionProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class CYVEVIAAnalyticalConnectionType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.CYVEVIAAnalyticalConnectionTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class CYVEVIAConnectorInfo { 
   internal CYVEVIAConnectorInfo() { }
@@ -1111,7 +1111,7 @@ namespace Autodesk.Revit.DB { partial class CYVEVIASystemType {
   internal unsafe CYVEVIASystemType(global::RbsSystemType* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class DatumPlane { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.DatumPlaneProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class DaylightPortalNode { 
   internal unsafe DaylightPortalNode(global::DaylightPortalNode* p0, bool p1) { }
@@ -1148,7 +1148,7 @@ namespace Autodesk.Revit.DB { partial class Definitions {
   protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class DetailArc { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.DetailArcProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class DetailCurveArrayIterator { 
   internal DetailCurveArrayIterator(global::Autodesk.Revit.DB.DetailCurveArray p0) { }
@@ -1165,13 +1165,13 @@ namespace Autodesk.Revit.DB { partial class DetailCurveArrayIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class DetailEllipse { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.DetailEllipseProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class DetailLine { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.DetailLineProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class DetailNurbSpline { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.DetailNurbSplineProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Dimension { 
   internal unsafe Dimension(global::Autodesk.Revit.DB.ControlledDocAccess* p0, global::ElementId* p1) { }
@@ -1287,7 +1287,7 @@ namespace Autodesk.Revit.DB { partial class DirectShapeType {
   internal long getNativeObjectAsDirectShapeType() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class DisableAnalyticalModelCB { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.DisableAnalyticalModelCBProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Document { 
   internal unsafe Document(global::ADocument* p0) { }
@@ -1314,7 +1314,7 @@ namespace Autodesk.Revit.DB { partial class DocumentSetIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class DoubleArray { 
   internal unsafe global::DoubleVector* container() => throw new NotSupportedException();
-  internal global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
+  public global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
   internal bool IsReadOnlyInternal;
 }}
 namespace Autodesk.Revit.DB { partial class DuplicateTypeNamesHandlerArgs { 
@@ -1385,7 +1385,7 @@ namespace Autodesk.Revit.DB.Electrical { partial class AnalyticalDistributionNod
   internal AnalyticalDistributionNodePropertyData() { }
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class AnalyticalLoadScenario { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.AnalyticalLoadScenarioProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class AnalyticalPowerDistributableNodeData { 
   internal AnalyticalPowerDistributableNodeData(object p0) { }
@@ -1422,7 +1422,7 @@ namespace Autodesk.Revit.DB.Electrical { partial class CableTrayRun {
   internal unsafe CableTrayRun(global::CableTrayRun* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CableTraySettings { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Electrical.CableTraySettingsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CableTraySizeIterator { 
   internal global::Autodesk.Revit.DB.CYVEVIASize GetCurrent() => throw new NotSupportedException();
@@ -1431,19 +1431,19 @@ namespace Autodesk.Revit.DB.Electrical { partial class CableTraySizeIterator {
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CableTraySizes { 
   internal global::System.Collections.Generic.IEnumerator<global::Autodesk.Revit.DB.CYVEVIASize> GetCableTraySizesIterator() => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Electrical.CableTraySizesProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CableType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Electrical.CableTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CircuitNamingScheme { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Electrical.CircuitNamingSchemeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CircuitNamingSchemeSettings { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Electrical.CircuitNamingSchemeSettingsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class ConductorSizesSetting { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Electrical.ConductorSizesSettingProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class Conduit { 
   internal unsafe Conduit(global::Conduit* p0, bool p1) { }
@@ -1452,7 +1452,7 @@ namespace Autodesk.Revit.DB.Electrical { partial class ConduitRun {
   internal unsafe ConduitRun(global::ConduitRun* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class ConduitSettings { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Electrical.ConduitSettingsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class ConduitSizeIterator { 
   internal global::Autodesk.Revit.DB.Electrical.ConduitSize GetCurrent() => throw new NotSupportedException();
@@ -1470,7 +1470,7 @@ namespace Autodesk.Revit.DB.Electrical { partial class ConduitSizeSettingIterato
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class ConduitSizeSettings { 
   internal global::System.Collections.Generic.IEnumerator<global::System.Collections.Generic.KeyValuePair<string, global::Autodesk.Revit.DB.Electrical.ConduitSizes>> GetConduitSizeSettingsIterator() => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Electrical.ConduitSizeSettingsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CorrectionFactorSet { 
   internal unsafe global::Native.NativeCorrectionFactorSet* container() => throw new NotSupportedException();
@@ -1505,7 +1505,7 @@ namespace Autodesk.Revit.DB.Electrical { partial class ElectricalAnalyticalLoadS
   internal object m_proxy;
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class ElectricalAnalyticalNode { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Electrical.ElectricalAnalyticalNodeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class ElectricalSetting { 
   internal unsafe ElectricalSetting(global::ElectricalSetting* p0, bool p1) { }
@@ -1767,7 +1767,7 @@ namespace Autodesk.Revit.DB { partial class ElementArray {
 }}
 namespace Autodesk.Revit.DB { partial class ElementArrayIterator { 
   public object Current { get => throw new NotSupportedException(); }
-  internal bool MoveNext() => throw new NotSupportedException();
+  public bool MoveNext() => throw new NotSupportedException();
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArrayIteratorForward { 
@@ -1798,7 +1798,7 @@ namespace Autodesk.Revit.DB { partial class ElementComparerData {
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementEpisodeRangeFilter { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ElementEpisodeRangeFilterProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementFilter { 
   internal unsafe ElementFilter(global::ElementFilter* p0, bool p1) { }
@@ -1813,7 +1813,7 @@ namespace Autodesk.Revit.DB { partial class ElementId {
   internal global::Autodesk.Revit.Proxy.DB.ElementIdProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementIdSetFilter { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ElementIdSetFilterProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementIntersectsElementFilter { 
   internal unsafe ElementIntersectsElementFilter(global::ElementIntersectsElementFilter* p0, bool p1) { }
@@ -1905,10 +1905,10 @@ namespace Autodesk.Revit.DB.Events { partial class CloudResourceNavigationEventA
   internal object getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class CreateRelatedFileProgressChangedEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.CreateRelatedFileProgressChangedEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class DataTransferProgressChangedEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.DataTransferProgressChangedEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class DocumentClosedEventArgs { 
   internal unsafe DocumentClosedEventArgs(global::DocumentClosedEventArgs* p0, bool p1) { }
@@ -1932,25 +1932,25 @@ namespace Autodesk.Revit.DB.Events { partial class DocumentPrintingEventArgs {
   internal unsafe DocumentPrintingEventArgs(global::DocumentPrintingEventArgs* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Events { partial class DocumentReadyToSaveToCentralEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.DocumentReadyToSaveToCentralEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class DocumentReloadedLatestEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.DocumentReloadedLatestEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class DocumentReloadingLatestEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.DocumentReloadingLatestEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class DocumentReloadLatestProgressChangedEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.DocumentReloadLatestProgressChangedEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class DocumentSavedEventArgs { 
   internal unsafe DocumentSavedEventArgs(global::DocumentSavedEventArgs* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Events { partial class DocumentSaveToCentralProgressChangedEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.DocumentSaveToCentralProgressChangedEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class DocumentSaveToLocalProgressChangedEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.DocumentSaveToLocalProgressChangedEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class DocumentSavingAsEventArgs { 
   internal unsafe DocumentSavingAsEventArgs(global::DocumentSavingAsEventArgs* p0, bool p1) { }
@@ -1968,28 +1968,28 @@ namespace Autodesk.Revit.DB.Events { partial class ElementTypeDuplicatingEventAr
   internal unsafe ElementTypeDuplicatingEventArgs(global::ElementTypeDuplicatingEventArgs* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Events { partial class ExtendedApiToConfigureEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ExtendedApiToConfigureEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class ExternalDataInstanceAddedIntoDocumentEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceAddedIntoDocumentEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class ExternalDataInstanceAddingIntoDocumentEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceAddingIntoDocumentEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class ExternalDataInstanceRemovedFromDocumentEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceRemovedFromDocumentEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class ExternalDataInstanceRemovingFromDocumentEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ExternalDataInstanceRemovingFromDocumentEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class ExternalDataTypeServerFailureResolutionExecutingEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ExternalDataTypeServerFailureResolutionExecutingEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class ExternalDataTypeUpdatedDataSourceIntoDocumentEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ExternalDataTypeUpdatedDataSourceIntoDocumentEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class ExternalDataTypeUpdatingDataSourceIntoDocumentEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ExternalDataTypeUpdatingDataSourceIntoDocumentEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class FailuresProcessingEventArgs { 
   internal unsafe FailuresProcessingEventArgs(global::FailuresProcessingEventArgs* p0, bool p1) { }
@@ -2013,22 +2013,22 @@ namespace Autodesk.Revit.DB.Events { partial class FileImportingEventArgs {
   internal unsafe FileImportingEventArgs(global::FileImportingEventArgs* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Events { partial class LinkedResourceOpenedEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.LinkedResourceOpenedEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class LinkedResourceOpeningEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.LinkedResourceOpeningEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class LoadLinkExceptionEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.LoadLinkExceptionEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class PositionsSavedEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.PositionsSavedEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class ProgressChangedEventArgs { 
   internal unsafe ProgressChangedEventArgs(global::ProgressChangedEventArgs* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Events { partial class ProjectBrowserDataChangedEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ProjectBrowserDataChangedEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class RevitEventArgs { 
   internal bool Cancel;
@@ -2079,10 +2079,10 @@ namespace Autodesk.Revit.DB.Events { partial class ValteVioSingleEventArgs {
   internal ValteVioSingleEventArgs(object p0) { }
 }}
 namespace Autodesk.Revit.DB.Events { partial class ViewExportedEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ViewExportedEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class ViewExportingEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ViewExportingEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class ViewPrintedEventArgs { 
   internal unsafe ViewPrintedEventArgs(global::ViewPrintedEventArgs* p0, bool p1) { }
@@ -2091,13 +2091,13 @@ namespace Autodesk.Revit.DB.Events { partial class ViewPrintingEventArgs {
   internal unsafe ViewPrintingEventArgs(global::ViewPrintingEventArgs* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Events { partial class ViewsExportedByContextEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ViewsExportedByContextEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class ViewsExportingByContextEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.ViewsExportingByContextEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Events { partial class WorksharedOperationProgressChangedEventArgs { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Events.WorksharedOperationProgressChangedEventArgsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExporterIFCRegistryWeakPtr { 
   internal void Dispose() => throw new NotSupportedException();
@@ -2168,11 +2168,11 @@ namespace Autodesk.Revit.DB.ExtensibleStorage { partial class Field {
   internal unsafe Field(global::ESField* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.ExtensibleStorage { partial class Schema { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ExtensibleStorage.SchemaProxy getProxy() => throw new NotSupportedException();
   internal unsafe Schema(global::ESSchema* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.ExternalData { partial class ExtendedParameterElement { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ExternalData.ExtendedParameterElementProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.ExternalData { partial class ExtendedPropertiesLink { 
   internal object m_proxy;
@@ -2208,7 +2208,7 @@ namespace Autodesk.Revit.DB { partial class ExternalResourceLoadContent {
   internal void ReleaseUnmanagedResources(bool disposing) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExternalResourceReference { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ExternalResourceReferenceProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExternalResourceServerExtensions { 
   internal unsafe ExternalResourceServerExtensions(global::ExternalResourceServerExtensions* p0, bool p1) { }
@@ -2331,29 +2331,29 @@ namespace Autodesk.Revit.DB.ExternalService { partial class ISingleServerService
 }}
 namespace Autodesk.Revit.DB { partial class Extrusion { 
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(global::Autodesk.Revit.DB.BuiltInParameter p0) => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ExtrusionProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExtrusionAnalyzer { 
   internal unsafe ExtrusionAnalyzer(global::ExtrusionAnalyzer* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class ExtrusionRoof { 
   internal unsafe ExtrusionRoof(global::Roof* p0, bool p1) { }
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ExtrusionRoofProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FabricationConfiguration { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FabricationConfigurationProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FabricationPart { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FabricationPartProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FabricationPartInsulationLining { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FabricationPartInsulationLiningProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FabricationPartType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FabricationPartTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FabricationServiceSettings { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FabricationServiceSettingsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Face { 
   internal Face() { }
@@ -2383,7 +2383,7 @@ namespace Autodesk.Revit.DB { partial class FaceSplitter {
   internal unsafe FaceSplitter(global::FaceSplitter* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class FaceToposolid { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FaceToposolidProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FaceWall { 
   internal unsafe FaceWall(global::FaceWall* p0, bool p1) { }
@@ -2484,13 +2484,13 @@ namespace Autodesk.Revit.DB { partial class FamilyTypeSetIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class FDXBaseExportOptions { 
   internal FDXBaseExportOptions() { }
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FDXBaseExportOptionsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FDXExportOptions { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FDXExportOptionsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FDXJSONExportOptions { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FDXJSONExportOptionsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FillGrid { 
   internal unsafe FillGrid(global::FillGrid* p0, bool p1) { }
@@ -2596,11 +2596,11 @@ namespace Autodesk.Revit.DB { partial class FloorTypeSetIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class FootPrintRoof { 
   internal unsafe FootPrintRoof(global::ProfileRoof* p0, bool p1) { }
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FootPrintRoofProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Form { 
   internal unsafe Form(global::FormElem* p0, bool p1) { }
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.FormProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FormArrayIterator { 
   internal FormArrayIterator(global::Autodesk.Revit.DB.FormArray p0) { }
@@ -2620,7 +2620,7 @@ namespace Autodesk.Revit.DB { partial class GenericForm {
   internal unsafe GenericForm(global::GenSweep* p0, bool p1) { }
   internal unsafe GenericForm(global::GenSweep* p0) { }
   internal GenericForm() { }
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.GenericFormProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class GenericFormSet { 
   internal bool getAutoDestruct() => throw new NotSupportedException();
@@ -2692,7 +2692,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services { partial class ILoadGeolocatio
 }}
 namespace Autodesk.Revit.DB { partial class GeomCombination { 
   internal unsafe GeomCombination(global::FamilyGeomCombination* p0, bool p1) { }
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.GeomCombinationProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class GeomCombinationSetIteratorForward { 
   private protected override global::Autodesk.Revit.DB.GeomCombination fromIterator() => throw new NotSupportedException();
@@ -2754,7 +2754,7 @@ namespace Autodesk.Revit.DB { partial class Grid {
   internal void setElementType(global::Autodesk.Revit.DB.GridType p0, string p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class GridType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.GridTypeProxy getProxy() => throw new NotSupportedException();
   internal unsafe GridType(global::GridAttributes* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class GridTypeSetIterator { 
@@ -2799,10 +2799,10 @@ namespace Autodesk.Revit.DB { partial class GuidEnum {
   internal GuidEnum(global::Autodesk.Revit.Proxy.DB.BackgroundProcessTaskTypeProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class HasNoValueFilterRule { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.HasNoValueFilterRuleProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class HasValueFilterRule { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.HasValueFilterRuleProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class HermiteSpline { 
   internal unsafe HermiteSpline(global::GHermiteSpline* p0, bool p1) { }
@@ -2851,6 +2851,7 @@ namespace Autodesk.Revit.DB { partial class IATFTranslationServerProxy {
   public string GetVendorId() => throw new NotSupportedException();
   public bool Translate(global::ATFTranslationServiceGeometryData p0) => throw new NotSupportedException();
   public bool Translate(global::Autodesk.Revit.DB.ATFTranslationServiceData p0) => throw new NotSupportedException();
+  public bool Translate(global::Autodesk.Revit.DB.ATFTranslationServiceGeometryData p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IAXMImporterServerManagedWrapper { 
   internal IAXMImporterServerManagedWrapper(global::Autodesk.Revit.DB.IAXMImporterServer p0) { }
@@ -2924,7 +2925,7 @@ namespace Autodesk.Revit.DB { partial class ICustomFieldPropertiesProxy {
   public bool AreEqualTo(global::Autodesk.Revit.DB.ICustomFieldProperties p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial interface ICustomFieldPropertiesServer { 
-  global::Wrapper_Result _wrapper_ { get; set; }
+  static global::Wrapper_Result _wrapper_ { get; set; }
 }}
 namespace Autodesk.Revit.DB { partial class ICustomFieldServerManagedWrapper { 
   internal ICustomFieldServerManagedWrapper(global::Autodesk.Revit.DB.ICustomFieldServer p0) { }
@@ -3313,13 +3314,13 @@ namespace Autodesk.Revit.DB { partial class IFCAPITmpTrfSetterWeakPtr {
   internal unsafe global::IFCAPITmpTrfSetter* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IFCCategoryTemplate { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.IFCCategoryTemplateProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IFCParameterTemplate { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.IFCParameterTemplateProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IFCUserDefinedPropertySet { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.IFCUserDefinedPropertySetProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IForgeSchemaServerManagedWrapper { 
   internal IForgeSchemaServerManagedWrapper(global::Autodesk.Revit.DB.IForgeSchemaServer p0) { }
@@ -3378,7 +3379,7 @@ namespace Autodesk.Revit.DB { partial class IIFCConfigurationUpgradeServerProxy 
   public bool PerformUpgrade(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.IFCConfigurationUpgradeData p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ImageInstance { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ImageInstanceProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ImageType { 
   internal unsafe ImageType(global::ImageSymbol* p0, bool p1) { }
@@ -3462,7 +3463,7 @@ namespace Autodesk.Revit.DB { partial class IModelExportContextWithSolidProxy {
   public bool Start() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ImportOptions3DM { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ImportOptions3DMProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial interface INavisworksExporter { 
   void Export(global::Autodesk.Revit.DB.Document p0, string p1, string p2, global::Autodesk.Revit.DB.NavisworksExportOptions p3);
@@ -3512,8 +3513,8 @@ namespace Autodesk.Revit.DB { partial class InSessionPrintSetting {
   internal global::PrintParametersResult PrintParameters;
 }}
 namespace Autodesk.Revit.DB { partial class InSessionViewSheetSet { 
-  internal static void setInSessionWithViewSet(global::Autodesk.Revit.DB.ViewSet p0) => throw new NotSupportedException();
-  internal static void setInSessionWithViewSet(object p0) => throw new NotSupportedException();
+  internal void setInSessionWithViewSet(global::Autodesk.Revit.DB.ViewSet p0) => throw new NotSupportedException();
+  internal void setInSessionWithViewSet(object p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Instance { 
   internal Instance() { }
@@ -3553,7 +3554,7 @@ namespace Autodesk.Revit.DB { partial class InternalDefinition {
   internal unsafe InternalDefinition(global::ParamDef* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class InternalOrigin { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.InternalOriginProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class IntersectionResultArray { 
   internal bool IsReadOnly;
@@ -3727,7 +3728,7 @@ namespace Autodesk.Revit.DB { partial class Level {
   internal void setElementType(global::Autodesk.Revit.DB.LevelType p0, string p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class LevelType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.LevelTypeProxy getProxy() => throw new NotSupportedException();
   internal unsafe LevelType(global::LevelAttributes* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class LevelTypeSetIterator { 
@@ -3793,7 +3794,7 @@ namespace Autodesk.Revit.DB { partial class LineAndTextAttrSymbol {
   internal LineAndTextAttrSymbol() { }
 }}
 namespace Autodesk.Revit.DB { partial class LinearDimension { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.LinearDimensionProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class LinePattern { 
   internal unsafe LinePattern(global::LinePattern* p0, bool p1) { }
@@ -3812,6 +3813,9 @@ namespace Autodesk.Revit.DB { partial class Location {
   internal Location(global::Autodesk.Revit.DB.Element p0) { }
   internal Location() { }
   internal Location(object p0) { }
+}}
+namespace Autodesk.Revit.DB { partial class LocationCurve { 
+  internal global::System.Collections.Generic.List<global::Autodesk.Revit.DB.Element> this[int end] { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
 }}
 namespace Autodesk.Revit.DB { partial class LocationPointImpl { 
   internal LocationPointImpl(global::Autodesk.Revit.DB.Location p0) { }
@@ -3915,10 +3919,10 @@ namespace Autodesk.Revit.DB { partial class MaterialSetIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class CYVEVIAAnalyticalSystem { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Mechanical.CYVEVIAAnalyticalSystemProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class CYVEVIAHiddenLineSettings { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Mechanical.CYVEVIAHiddenLineSettingsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class CYVEVIASection { 
   internal unsafe CYVEVIASection(global::RbsSection* p0, bool p1) { }
@@ -4005,10 +4009,10 @@ namespace Autodesk.Revit.DB.Mechanical { partial class IDuctPressureDropServerPr
   public string GetVendorId() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class MechanicalEquipmentSet { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Mechanical.MechanicalEquipmentSetProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class MechanicalEquipmentSetType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Mechanical.MechanicalEquipmentSetTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class MechanicalSystem { 
   internal unsafe MechanicalSystem(global::RbsHvacSystem* p0, bool p1) { }
@@ -4044,10 +4048,10 @@ namespace Autodesk.Revit.DB.Mechanical { partial class SpaceTagTypeSetIteratorRe
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class SystemZoneElementType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Mechanical.SystemZoneElementTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class ZoneEquipment { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Mechanical.ZoneEquipmentProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class MeshArrayIterator { 
   internal MeshArrayIterator(global::Autodesk.Revit.DB.MeshArray p0) { }
@@ -4067,12 +4071,12 @@ namespace Autodesk.Revit.DB { partial class MeshFromGeometryOperationResult {
   internal unsafe MeshFromGeometryOperationResult(global::MeshFromGeometryOperationResult* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class ModelArc { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ModelArcProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ModelCurve { 
   internal global::DocumentResult Document;
   internal unsafe global::CurveElem* getCurveElem() => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ModelCurveProxy getProxy() => throw new NotSupportedException();
   internal ModelCurve() { }
 }}
 namespace Autodesk.Revit.DB { partial class ModelCurveArrArrayIterator { 
@@ -4114,16 +4118,16 @@ namespace Autodesk.Revit.DB { partial class ModelCurveNode {
   internal ModelCurveNode(global::Autodesk.Revit.Proxy.DB.PolylineNodeProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class ModelEllipse { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ModelEllipseProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ModelHermiteSpline { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ModelHermiteSplineProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ModelLine { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ModelLineProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ModelNurbSpline { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ModelNurbSplineProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ModelPath { 
   internal unsafe ModelPath(global::ModelPath* p0, bool p1) { }
@@ -4135,7 +4139,7 @@ namespace Autodesk.Revit.DB { partial class ModelText {
 }}
 namespace Autodesk.Revit.DB { partial class Mullion { 
   internal int getFamilyInstance() => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.MullionProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class MullionTypeSetIterator { 
   internal MullionTypeSetIterator(global::Autodesk.Revit.DB.MullionTypeSet p0) { }
@@ -4151,13 +4155,13 @@ namespace Autodesk.Revit.DB { partial class MullionTypeSetIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class MultipleValuesIndicationSettings { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.MultipleValuesIndicationSettingsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class NativeObjectHandle { 
   internal unsafe global::AnalyticalPropertiesCell* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class NestedFamilyTypeReference { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.NestedFamilyTypeReferenceProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class NumberingSchemaType { 
   internal global::System.Guid Guid;
@@ -4169,10 +4173,10 @@ namespace Autodesk.Revit.DB { partial class ObjectFactory {
   internal unsafe object createInstance_CRuntimeClass(global::CRuntimeClass* p0, void* p1, global::APIHelper* p2) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class OBJExportOptions { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.OBJExportOptionsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class OBJImportOptions { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.OBJImportOptionsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Options { 
   internal bool getAutoDestruct() => throw new NotSupportedException();
@@ -4240,11 +4244,11 @@ namespace Autodesk.Revit.DB { partial class Parameter {
   internal void Set(object p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ParameterElement { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ParameterElementProxy getProxy() => throw new NotSupportedException();
   internal ParameterElement() { }
 }}
 namespace Autodesk.Revit.DB { partial class ParameterValuePresenceRule { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ParameterValuePresenceRuleProxy getProxy() => throw new NotSupportedException();
   internal ParameterValuePresenceRule() { }
 }}
 namespace Autodesk.Revit.DB { partial class Part { 
@@ -4254,7 +4258,7 @@ namespace Autodesk.Revit.DB { partial class PartMakerMethodToDivideVolumes {
   internal unsafe PartMakerMethodToDivideVolumes(global::PartMakerMethodToDivideVolumes* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class Path3d { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Path3dProxy getProxy() => throw new NotSupportedException();
   internal unsafe Path3d(global::Path3d* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class PerformanceAdviser { 
@@ -4586,7 +4590,7 @@ namespace Autodesk.Revit.DB { partial class RadialArray {
   internal unsafe RadialArray(global::RadialArray* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class RadialDimension { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.RadialDimensionProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class RadialDimensionGeometryOptions { 
   internal RadialDimensionGeometryOptions(object p0) { }
@@ -4669,7 +4673,7 @@ namespace Autodesk.Revit.DB { partial class RepeatingReferenceSource {
   internal unsafe RepeatingReferenceSource(global::RepeatingReferenceSource* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class RevisionNumberingSequence { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.RevisionNumberingSequenceProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class RevitLinkLoadResult { 
   internal unsafe RevitLinkLoadResult(global::LinkLoadResult* p0) { }
@@ -4685,7 +4689,7 @@ namespace Autodesk.Revit.DB { partial class RevitUIFamilyLoadOptions {
 }}
 namespace Autodesk.Revit.DB { partial class Revolution { 
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(global::Autodesk.Revit.DB.BuiltInParameter p0) => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.RevolutionProxy getProxy() => throw new NotSupportedException();
   internal unsafe Revolution(global::RevolutionElem* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class RoofBase { 
@@ -4739,13 +4743,13 @@ namespace Autodesk.Revit.DB { partial class ServerPath {
   internal unsafe global::ServerPath* getNativeObjectAsServerPath() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class SharedParameterElement { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.SharedParameterElementProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class SheetCollection { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.SheetCollectionProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Sketch { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.SketchProxy getProxy() => throw new NotSupportedException();
   internal unsafe Sketch(global::Sketch* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class SketchBase { 
@@ -4753,7 +4757,7 @@ namespace Autodesk.Revit.DB { partial class SketchBase {
   internal SketchBase(global::Autodesk.Revit.Proxy.DB.SketchProxy p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class SketchEditScope { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.SketchEditScopeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class SketchPlane { 
   internal unsafe global::SketchPlane* chooseSketchPlaneForModelElement(bool p0) => throw new NotSupportedException();
@@ -4761,10 +4765,10 @@ namespace Autodesk.Revit.DB { partial class SketchPlane {
 }}
 namespace Autodesk.Revit.DB { partial class SlabEdge { 
   public override void AddSegment(global::Autodesk.Revit.DB.Reference p0) => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.SlabEdgeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class SlabEdgeType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.SlabEdgeTypeProxy getProxy() => throw new NotSupportedException();
   internal unsafe SlabEdgeType(global::EdgeSlabAttr* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class SlabEdgeTypeSetIterator { 
@@ -4808,7 +4812,7 @@ namespace Autodesk.Revit.DB { partial class SolidNode {
   internal global::Autodesk.Revit.Proxy.DB.SolidNodeProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class SpanDirectionSymbol { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.SpanDirectionSymbolProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class SpatialElement { 
   internal unsafe global::RoomElem* getNativeObjectAsRoomElem() => throw new NotSupportedException();
@@ -4854,20 +4858,20 @@ namespace Autodesk.Revit.DB { partial class SpotDimensionTypeSetIteratorReverse 
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class SSEPointVisibilitySettings { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.SSEPointVisibilitySettingsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Steel { partial class SteelElementProperties { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Steel.SteelElementPropertiesProxy getProxy() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Proxy.DB.APIObjectProxy m_proxy;
 }}
 namespace Autodesk.Revit.DB { partial class STEPImportOptions { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.STEPImportOptionsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class STLExportOptions { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.STLExportOptionsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class STLImportOptions { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.STLImportOptionsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class StringStringMapIterator { 
   internal unsafe global::std.heo* @new(int p0) => throw new NotSupportedException();
@@ -4886,14 +4890,14 @@ namespace Autodesk.Revit.DB { partial class StructuralAsset {
   internal unsafe StructuralAsset(global::StructuralAsset* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AcceptImportedElements { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.AcceptImportedElementsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalElement { 
   internal AnalyticalElement() { }
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.AnalyticalElementProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalMember { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.AnalyticalMemberProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalModel { 
   internal AnalyticalModel() { }
@@ -4923,21 +4927,21 @@ namespace Autodesk.Revit.DB.Structure { partial class AnalyticalModelSweptProfil
   internal unsafe AnalyticalModelSweptProfile(global::AnalyticalModelSweptProfile* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalOpening { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.AnalyticalOpeningProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalPanel { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.AnalyticalPanelProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalSurfaceBase { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.AnalyticalSurfaceBaseProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AnalyticalToPhysicalAssociationManager { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.AnalyticalToPhysicalAssociationManagerProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AreaLoadType { 
   internal unsafe AreaLoadType(global::Autodesk.Revit.DB.Structure.AreaLoadType* p0, bool p1) { }
   internal unsafe AreaLoadType(global::AreaLoadType* p0, bool p1) { }
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.AreaLoadTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class AreaLoadTypeSetIterator { 
   internal AreaLoadTypeSetIterator(global::Autodesk.Revit.DB.Structure.AreaLoadTypeSet p0) { }
@@ -5159,7 +5163,7 @@ namespace Autodesk.Revit.DB.Structure { partial class IStructuralSectionsServerP
   public bool StructuralSectionsUpdate(global::Autodesk.Revit.DB.Structure.StructuralSectionsServiceData p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class LineLoadType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.LineLoadTypeProxy getProxy() => throw new NotSupportedException();
   internal unsafe LineLoadType(global::LineLoadType* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class LineLoadTypeSetIterator { 
@@ -5265,7 +5269,7 @@ namespace Autodesk.Revit.DB.Structure { partial class LoadUsageArrayIteratorReve
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class PointLoadType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.PointLoadTypeProxy getProxy() => throw new NotSupportedException();
   internal unsafe PointLoadType(global::PointLoadType* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class PointLoadTypeSet { 
@@ -5303,7 +5307,7 @@ namespace Autodesk.Revit.DB.Structure { partial class RebarBarTypeSetIteratorRev
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class RebarBendingDetailType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.RebarBendingDetailTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class RebarConstrainedHandle { 
   internal unsafe RebarConstrainedHandle(global::RebarConstrainedHandle* p0, bool p1) { }
@@ -5312,7 +5316,7 @@ namespace Autodesk.Revit.DB.Structure { partial class RebarConstraintsManager {
   internal unsafe RebarConstraintsManager(global::RebarConstraintsManager* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class RebarContainer { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.RebarContainerProxy getProxy() => throw new NotSupportedException();
   internal global::System.Collections.Generic.IEnumerator<global::Autodesk.Revit.DB.Structure.RebarContainerItem> GetRebarContainerIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class RebarContainerIterator { 
@@ -5321,10 +5325,10 @@ namespace Autodesk.Revit.DB.Structure { partial class RebarContainerIterator {
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class RebarContainerType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.RebarContainerTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class RebarCoupler { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.RebarCouplerProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class RebarCoverType { 
   internal unsafe global::CoverType* getNativeObjectAsCoverType() => throw new NotSupportedException();
@@ -5397,16 +5401,16 @@ namespace Autodesk.Revit.DB.Structure { partial class RebarShapeVertex {
   internal unsafe RebarShapeVertex(global::RebarShapeVertex* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Structure { partial class StructuralConnectionApprovalType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionApprovalTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class StructuralConnectionHandler { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionHandlerProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class StructuralConnectionHandlerType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionHandlerTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class StructuralConnectionSettings { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionSettingsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure.StructuralSections { partial class StructuralSection { 
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
@@ -5631,11 +5635,11 @@ namespace Autodesk.Revit.DB { partial class Surface {
 }}
 namespace Autodesk.Revit.DB { partial class Sweep { 
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(global::Autodesk.Revit.DB.BuiltInParameter p0) => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.SweepProxy getProxy() => throw new NotSupportedException();
   internal unsafe Sweep(global::SweepElem* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class SweptBlend { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.SweptBlendProxy getProxy() => throw new NotSupportedException();
   internal unsafe SweptBlend(global::SweptBlendElem* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class SymbolicCurveArrayIterator { 
@@ -5683,7 +5687,7 @@ namespace Autodesk.Revit.DB { partial class TextElement {
   internal TextElement() { }
 }}
 namespace Autodesk.Revit.DB { partial class TextElementType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.TextElementTypeProxy getProxy() => throw new NotSupportedException();
   internal unsafe TextElementType(global::TextElementAttributes* p0, bool p1) { }
   internal TextElementType() { }
 }}
@@ -5695,7 +5699,7 @@ namespace Autodesk.Revit.DB { partial class TextNote {
   internal unsafe TextNote(global::TextNote* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class TextNoteType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.TextNoteTypeProxy getProxy() => throw new NotSupportedException();
   internal unsafe TextNoteType(global::TextNoteAttributes* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class TextNoteTypeSet { 
@@ -5723,10 +5727,10 @@ namespace Autodesk.Revit.DB { partial class ThermalProperties {
   internal unsafe ThermalProperties(global::AnalyticalPropertiesCell* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class Toposolid { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ToposolidProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ToposolidType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.ToposolidTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Transaction { 
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
@@ -5742,7 +5746,7 @@ namespace Autodesk.Revit.DB { partial class TransactWithCentralOptions {
 }}
 namespace Autodesk.Revit.DB { partial class Transform { 
   internal unsafe global::NativeTransform* getNativeObjectAsTrf() => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.TransformProxy getProxy() => throw new NotSupportedException();
   internal int getTrf() => throw new NotSupportedException();
   internal static int Identity;
   internal Transform(object p0) { }
@@ -5834,7 +5838,7 @@ namespace Autodesk.Revit.DB { partial class ViewDrafting {
   internal ViewDrafting() { }
 }}
 namespace Autodesk.Revit.DB { partial class ViewNavigationToolSettings { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ViewNavigationToolSettingsProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ViewNode { 
   internal long getNativeObjectAsViewNode() => throw new NotSupportedException();
@@ -5846,7 +5850,7 @@ namespace Autodesk.Revit.DB { partial class Viewport {
   internal long getNativeObjectAsViewport() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ViewPosition { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.ViewPositionProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ViewSet { 
   internal bool getAutoDestruct() => throw new NotSupportedException();
@@ -5884,12 +5888,12 @@ namespace Autodesk.Revit.DB { partial class ViewSheetSetsIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class VisibleInViewFilter { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.VisibleInViewFilterProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Visual { partial class Asset { 
   internal unsafe Asset(global::RenderingAsset* p0) { }
   internal unsafe global::RenderingAsset* getNativeObjectAsRenderingAsset() => throw new NotSupportedException();
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.Visual.AssetProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Visual { partial class AssetProperty { 
   internal unsafe AssetProperty(global::AProperty* p0, bool p1) { }
@@ -5901,8 +5905,12 @@ namespace Autodesk.Revit.DB.Visual { partial class AssetSet {
 }}
 namespace Autodesk.Revit.DB.Visual { partial class AssetSetIterator { 
   internal AssetSetIterator(global::Autodesk.Revit.DB.Visual.AssetSet p0) { }
+  internal AssetSetIterator() { }
+  public object Current { get => throw new NotSupportedException(); }
   private protected virtual void deleteIterator() => throw new NotSupportedException();
   protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
+  public bool MoveNext() => throw new NotSupportedException();
+  public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Visual { partial class AssetSetIteratorForward { 
   internal bool hasIterator() => throw new NotSupportedException();
@@ -5914,10 +5922,10 @@ namespace Autodesk.Revit.DB { partial class Wall {
   internal long getNativeObjectAsVWall() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class WallFoundation { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.WallFoundationProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class WallFoundationType { 
-  internal object getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.Proxy.DB.WallFoundationTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class WallTypeSet { 
   internal bool getAutoDestruct() => throw new NotSupportedException();
@@ -6373,6 +6381,7 @@ namespace Autodesk.Revit.Proxy.DB.Architecture { partial class WallPlacementPost
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ATFBaseExportOptionsProxy { 
+  public void Dispose() => throw new NotSupportedException();
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class AutodeskAssistantOptionsProxy { 
@@ -6593,7 +6602,7 @@ namespace Autodesk.Revit.Proxy.DB { partial class DirectShapeTypeOptionsProxy {
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class DocumentProxy { 
-  internal int getCurrentPublicEventHandler() => throw new NotSupportedException();
+  internal object getCurrentPublicEventHandler() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class EdgeEndPointProxy { 
   internal int Dispose() => throw new NotSupportedException();
@@ -8472,6 +8481,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::ATL.IAtlStringMgr* AfxGetStringManager();
   [DllImport("RevitAPINative")] internal static extern void AfxThrowMemoryException();
   [DllImport("RevitAPINative")] internal static extern void AfxThrowOleException(int p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe void* AllocateMemory(uint p0, ulong p1, long p2);
   [DllImport("RevitAPINative")] internal static extern unsafe sbyte* AllocateNative(uint p0, uint p1, long p2);
   [DllImport("RevitAPINative")] internal static extern unsafe sbyte* AllocateRaw(uint p0, uint p1, long p2);
   [DllImport("RevitAPINative")] internal static extern unsafe sbyte* AllocateZeroedBlock(uint p0, uint p1, void* p2);
@@ -8635,6 +8645,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern void byyd(global::Autodesk.Revit.Proxy.ATFTranslationServiceDataProxy p0, ref global::Autodesk.Revit.DB.ATFTranslationServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void byye(object p0, ref global::ATFTranslationServiceGeometryData p1);
   [DllImport("RevitAPINative")] internal static extern void byye(global::Autodesk.Revit.Proxy.ATFTranslationServiceGeometryDataProxy p0, ref global::ATFTranslationServiceGeometryData p1);
+  [DllImport("RevitAPINative")] internal static extern void byye(global::Autodesk.Revit.Proxy.ATFTranslationServiceGeometryDataProxy p0, ref global::Autodesk.Revit.DB.ATFTranslationServiceGeometryData p1);
   [DllImport("RevitAPINative")] internal static extern void byyg(object p0, ref global::Autodesk.Revit.AXMImporterServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void byyg(global::Autodesk.Revit.Proxy.AXMImporterServiceDataProxy p0, ref global::Autodesk.Revit.AXMImporterServiceData p1);
   [DllImport("RevitAPINative")] internal static extern void bzar(object p0, ref global::Autodesk.Revit.DB.ElementNode p1);
@@ -9149,7 +9160,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void cuql(global::Native.Layouts.cvt* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void cuqx(global::Native.Layouts.NativeCircuitSetBase* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void curf(global::Native.Layouts.cwv* p0);
-  internal static object Current;
+  public static object Current;
   [DllImport("RevitAPINative")] internal static extern unsafe void CurveAPIUtils_DestructObject(global::CurveAPIUtils* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void cusf(global::Native.Layouts.czx* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void cusr(global::Native.Layouts.daz* p0);
@@ -10758,7 +10769,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void eurj(object p0, global::WorksetConfiguration* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void eurr(object p0, global::WorksharingSaveAsOptions* p1);
   [DllImport("RevitAPINative")] internal static extern void evar(object p0);
-  [DllImport("RevitAPINative")] internal static extern unsafe void* evat();
+  [DllImport("RevitAPINative")] internal static extern object evat();
   [DllImport("RevitAPINative")] internal static extern void evau();
   [DllImport("RevitAPINative")] internal static extern unsafe global::IUpdater* evbq(global::ProxyLink* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ReferenceableClass* evbu(global::ReferenceableClass* p0);
@@ -10768,7 +10779,6 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe sbyte* evcm(uint p0, uint p1, long p2);
   [DllImport("RevitAPINative")] internal static extern unsafe sbyte* evcm(uint p0, ulong p1, sbyte* p2);
   [DllImport("RevitAPINative")] internal static extern unsafe sbyte* evcm(uint p0, uint p1, object p2);
-  [DllImport("RevitAPINative")] internal static extern unsafe void* evcm(uint p0, ulong p1, object p2);
   [DllImport("RevitAPINative")] internal static extern unsafe char* evcw(global::AString* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe char* evcw(int p0);
   [DllImport("RevitAPINative")] internal static extern unsafe char* evcw(object p0);
@@ -11581,7 +11591,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsCategorySetEmpty(global::Native.Layouts.NativeCategorySet* p0);
   [DllImport("RevitAPINative")] internal static extern bool IsConformal(object p0, long p1, long p2);
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsEmptyCategoryMap(global::Native.Layouts.NativeCategoryData* p0);
-  [DllImport("RevitAPINative")] internal static extern unsafe bool isKindOf(global::CObject* p0, object p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe int isKindOf(global::CObject* p0, object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsKindOf(global::AObject* p0, object p1);
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsLevelSetEmpty(global::LevelNativeSet* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe bool IsLoadCaseSetEmpty(global::Native.Layouts.NativeLoadCaseSet* p0);

@@ -53,7 +53,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class APIObjectProxy { }
   internal partial class ArcLengthDimensionGeometryOptionsProxy : global::Autodesk.Revit.Proxy.DB.DimensionGeometryOptionsProxy { }
   internal partial class AreaTagProxy { }
-  internal partial class ATFBaseExportOptionsProxy { }
+  internal partial class ATFBaseExportOptionsProxy : System.IDisposable { }
   internal partial class ATFGBXMLExportOptionsProxy { }
   internal partial class ATFIFCImportOptionsProxy { }
   internal partial class ATFImportOptionsWithLoggingProxy { }
@@ -303,7 +303,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class LinkLoadResultProxy { }
   internal partial class LinkNodeProxy { }
   internal partial class LinkOperationsProxy { }
-  internal partial class LocationCurveProxy { }
+  internal partial class LocationCurveProxy : global::Autodesk.Revit.Proxy.DB.APIObjectProxy { }
   internal partial class MaterialNodeProxy { }
   internal partial class MemberForcesProxy { }
   internal partial class ModelArcProxy { }
@@ -405,7 +405,7 @@ namespace Autodesk.Revit.Proxy.DB {
   internal partial class SymbolsDownloadResultProxy { }
   internal partial class TagByExampleOptionsProxy { }
   internal partial class TemporaryGraphicsManagerProxy { }
-  internal partial class TemporaryViewModesProxy { }
+  internal partial class TemporaryViewModesProxy : global::Autodesk.Revit.Proxy.DB.APIObjectProxy { }
   internal partial class TextElementTypeProxy { }
   internal partial class TextNodeProxy { }
   internal partial class TextNoteOptionsProxy { }
@@ -860,7 +860,7 @@ namespace Autodesk.Revit.Proxy.Exceptions {
 }
 namespace Autodesk.Revit.Proxy.UI {
   internal partial interface IModelessUIBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
-  internal partial struct IModelessUINativeWrapper { }
+  internal partial class IModelessUINativeWrapper { }
   internal partial class ModelessUIManagerProxy { }
 }
 namespace Proxy.DB {

@@ -1572,19 +1572,6 @@ internal partial struct DjhHandle { }
 internal partial struct DjiHandle { }
 internal partial struct DjjHandle { }
 internal partial struct DjkHandle { }
-internal partial struct djt {
-  internal partial struct iterator { }
-}
-internal partial struct dkd { }
-internal partial struct dkg {
-  internal partial struct iterator { }
-}
-internal partial struct dng {
-  internal partial struct iterator { }
-}
-internal partial struct dni {
-  internal partial struct iterator { }
-}
 internal partial struct dnk {
   internal partial struct iterator { }
 }

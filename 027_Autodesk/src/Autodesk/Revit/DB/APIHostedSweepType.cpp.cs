@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
             global::Element *pElem = getNativeObjectAsElement();
             // Returns null if there is no native element or it is not of SweepHostAttr kind. The
             // cast happens only after that check.
-            if ((pElem != null) && ((AObject*)pElem)->isKindOf(SweepHostAttr.GetRuntimeClass()))
+            if ((pElem != null) && ((AObject*)pElem)->isKindOf(SweepHostAttr.GetRuntimeClass()) != 0)
 	            return (SweepHostAttr*)pElem;
             return null;
         }
