@@ -22,7 +22,7 @@ internal class APITypeMapAPIOnlyElements
 
     // The tags of those spatial kinds map to SpatialElementTag, not to the base of the element
     // they tag.
-    s_elementTypeExceptions.Add(typeof(Autodesk.Revit.DB.AreaTag), typeof(Autodesk.Revit.DB.SpatialElementTag));
+    s_elementTypeExceptions.Add(typeof(global::Autodesk.Revit.Elements.AreaTag), typeof(Autodesk.Revit.DB.SpatialElementTag));
     s_elementTypeExceptions.Add(typeof(global::Autodesk.Revit.Elements.RoomTag), typeof(Autodesk.Revit.DB.SpatialElementTag));
     s_elementTypeExceptions.Add(typeof(global::Autodesk.Revit.Elements.SpaceTag), typeof(Autodesk.Revit.DB.SpatialElementTag));
 

@@ -751,7 +751,7 @@ internal partial class Module1
     
     internal static unsafe object Control_ControlIconElem_Creator(ControlIconElem* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
     {
-        return new Autodesk.Revit.DB.Control(pNativeObj, owned);
+        return new global::Autodesk.Revit.Elements.Control(pNativeObj, owned);
     }
 
     internal static unsafe void* DestroyCopyPasteOptions(CopyPasteOptions* _this, uint __flags)

@@ -191,6 +191,7 @@ namespace Autodesk.Revit.DB {
   public enum ViewDuplicateOption { }
   public enum ViewFamily { }
   public enum ViewportRotation { }
+  public enum VirtualPrinterType { Unknown }
   public enum WallLocationLine { }
   public enum WallSweepType { }
   public partial class WeakElementReference { }

@@ -142,8 +142,8 @@ internal sealed class dne : NativeFieldTraits { internal dne(APIESPublicFieldTra
 internal sealed class dnf : NativeFieldTraits { internal dnf(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(dnf), t) { } }
 internal sealed class dnh : NativeFieldTraits { internal dnh(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(dnh), t) { } }
 internal sealed class dnj : NativeFieldTraits { internal dnj(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(dnj), t) { } }
-internal sealed class djt : NativeFieldTraits { internal djt(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(djt), t) { } }
-internal sealed class dkd : NativeFieldTraits { internal dkd(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(dkd), t) { } }
-internal sealed class dkg : NativeFieldTraits { internal dkg(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(dkg), t) { } }
-internal sealed class dng : NativeFieldTraits { internal dng(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(dng), t) { } }
-internal sealed class dni : NativeFieldTraits { internal dni(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(dni), t) { } }
+internal sealed class djt : NativeFieldTraits { internal djt(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(djt), t) { } internal struct iterator { } }
+internal sealed class dkd : NativeFieldTraits { internal dkd(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(dkd), t) { } internal struct iterator { } }
+internal sealed class dkg : NativeFieldTraits { internal dkg(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(dkg), t) { } internal struct iterator { } }
+internal sealed class dng : NativeFieldTraits { internal dng(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(dng), t) { } internal struct iterator { } }
+internal sealed class dni : NativeFieldTraits { internal dni(APIESPublicFieldTraitType t = APIESPublicFieldTraitType.RefType) : base(typeof(dni), t) { } internal struct iterator { } }

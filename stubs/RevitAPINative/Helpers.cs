@@ -56,3 +56,10 @@ namespace Autodesk.Revit.DB
         internal static T GetActualItem<T>(object item) => throw new System.NotSupportedException();
     }
 }
+
+namespace Autodesk.Revit.DB
+{
+    // The wrapper of an export context is handed to the native side as a proxy interface like
+    // every other managed wrapper.
+    internal partial class IExportContextManagedWrapper : ProxyInterfaceBase { }
+}

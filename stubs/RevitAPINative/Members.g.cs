@@ -606,10 +606,6 @@ namespace Autodesk.Revit.DB.Architecture { partial class TopographyLink {
 namespace Autodesk.Revit.DB.Architecture { partial class TopographyLinkType { 
   internal global::Autodesk.Revit.Proxy.DB.Architecture.TopographyLinkTypeProxy getProxy() => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB { partial class AreaTag { 
-  internal global::Autodesk.Revit.Proxy.DB.AreaTagProxy getProxy() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.SpatialElement SpatialElement;
-}}
 namespace Autodesk.Revit.DB { partial class AreaTagTypeSet { 
   internal unsafe global::Native.NativeContainer* container() => throw new NotSupportedException();
 }}
@@ -937,9 +933,6 @@ namespace Autodesk.Revit.DB { partial class ContFootingTypeSetIteratorReverse {
   private protected override global::Autodesk.Revit.DB.ContFootingType fromIterator() => throw new NotSupportedException();
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class Control { 
-  internal unsafe Control(global::ControlIconElem* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class CurtainCellSetIterator { 
   internal unsafe global::std.ick* @new(int p0) => throw new NotSupportedException();
@@ -2924,8 +2917,8 @@ namespace Autodesk.Revit.DB { partial class ICloudModelUIServerProxy {
 namespace Autodesk.Revit.DB { partial class ICustomFieldPropertiesProxy { 
   public bool AreEqualTo(global::Autodesk.Revit.DB.ICustomFieldProperties p0) => throw new NotSupportedException();
 }}
-namespace Autodesk.Revit.DB { partial interface ICustomFieldPropertiesServer { 
-  static global::Wrapper_Result _wrapper_ { get; set; }
+namespace Autodesk.Revit.DB { partial class ICustomFieldPropertiesServer { 
+  internal static global::Wrapper_Result _wrapper_;
 }}
 namespace Autodesk.Revit.DB { partial class ICustomFieldServerManagedWrapper { 
   internal ICustomFieldServerManagedWrapper(global::Autodesk.Revit.DB.ICustomFieldServer p0) { }
@@ -3513,8 +3506,8 @@ namespace Autodesk.Revit.DB { partial class InSessionPrintSetting {
   internal global::PrintParametersResult PrintParameters;
 }}
 namespace Autodesk.Revit.DB { partial class InSessionViewSheetSet { 
-  internal void setInSessionWithViewSet(global::Autodesk.Revit.DB.ViewSet p0) => throw new NotSupportedException();
-  internal void setInSessionWithViewSet(object p0) => throw new NotSupportedException();
+  internal static void setInSessionWithViewSet(global::Autodesk.Revit.DB.ViewSet p0) => throw new NotSupportedException();
+  internal static void setInSessionWithViewSet(object p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Instance { 
   internal Instance() { }
@@ -4343,7 +4336,7 @@ namespace Autodesk.Revit.DB.Plumbing { partial class IPipeFittingAndAccessoryPre
 }}
 namespace Autodesk.Revit.DB.Plumbing { partial class IPipeFittingAndAccessoryPressureDropServerProxy { 
   public bool Calculate(global::Autodesk.Revit.DB.Plumbing.PipeFittingAndAccessoryPressureDropData p0) => throw new NotSupportedException();
-  public int GetDataSchema() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.ExtensibleStorage.Schema GetDataSchema() => throw new NotSupportedException();
   public string GetDescription() => throw new NotSupportedException();
   public string GetName() => throw new NotSupportedException();
   public global::System.Guid GetServerId() => throw new NotSupportedException();
@@ -6020,6 +6013,7 @@ namespace Autodesk.Revit { partial class ElementIterator {
   internal void ReleaseSymbolIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class Control { 
+  internal unsafe Control(global::ControlIconElem* p0, bool p1) { }
   internal unsafe global::AObject* getElement() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Elements { partial class CurveByPointsArrayIterator { 
@@ -7582,6 +7576,14 @@ namespace Autodesk.Revit { partial class ThermalAssetWeakRef {
 namespace Autodesk.Revit { partial class TransactWithCentralOptionsWeakHandle { 
   internal unsafe global::TransactWithCentralOptions* getValidPtr() => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit { partial class TypeFilterFactory { 
+  private static unsafe global::Autodesk.Revit.ElementIdSet getDesignOptionIDs(global::ADocument* pADoc) => throw new NotSupportedException();
+  private static unsafe global::Autodesk.Revit.ElementIdSet getFamilyIDs(global::ADocument* pADoc) => throw new NotSupportedException();
+  private static unsafe global::Autodesk.Revit.ElementIdSet getGridIDs(global::ADocument* pADoc) => throw new NotSupportedException();
+  private static unsafe global::Autodesk.Revit.ElementIdSet getPhaseIDs(global::ADocument* pADoc) => throw new NotSupportedException();
+  private static unsafe global::Autodesk.Revit.ElementIdSet getRoomIDs(global::ADocument* pADoc) => throw new NotSupportedException();
+  private static unsafe global::Autodesk.Revit.ElementIdSet getRoomTagIDs(global::ADocument* pADoc) => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.UI { partial class IModelessUIProxy { 
   public void AccessGranted() => throw new NotSupportedException();
   public void SelectionChanged() => throw new NotSupportedException();
@@ -9037,6 +9039,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void CopyPasteOptions_DestructObject(global::CopyPasteOptions* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void CopyQueue(global::NativeBlock173* p0, global::NativeBlock173* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void CopyRange(global::LayerModifierSource* p0, global::LayerModifierSource* p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe global::RbsSystemEdge** CopyRbsSystemEdges(global::Autodesk.Revit.DB.NativeCcwPointer p0, global::Autodesk.Revit.DB.NativeCcwPointer p1, global::RbsSystemEdge** p2, global::NativeDkuAllocator* p3, global::_Nonscalar_ptr_iterator_tag p4);
   [DllImport("RevitAPINative")] internal static extern unsafe void CopySet(global::NativeBlock183* p0, global::NativeBlock183* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void CopySlot(global::NativeBlock143* p0, global::NativeBlock143* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void CopySource(global::NativeBlock1110* p0, global::NativeBlock1110* p1);

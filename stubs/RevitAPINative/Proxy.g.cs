@@ -690,7 +690,7 @@ namespace Autodesk.Revit.Proxy.DB.PointClouds {
   internal partial interface IPointCloudAccessBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial interface IPointCloudEngineBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial interface IPointSetIteratorBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
-  internal partial struct PointCloudColorEncodingProxy { }
+  internal enum PointCloudColorEncodingProxy { }
   internal partial class PointCloudFilterProxy { }
 }
 namespace Autodesk.Revit.Proxy.DB.Steel {

@@ -5577,7 +5577,7 @@ namespace Autodesk.Revit.DB {
   internal partial class ICloudExternalServerNativeWrapper { }
   internal partial class IConnectionTypeChangedServerNativeWrapper { }
   internal partial interface IConnectorBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
-  internal partial interface ICustomFieldPropertiesServer { }
+  internal partial class ICustomFieldPropertiesServer { }
   internal partial class ICustomFieldServerNativeWrapper { }
   internal partial interface IDuplicateTypeNamesHandlerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }
   internal partial interface IElementComparerBase : global::Autodesk.Revit.DB.ProxyInterfaceBase { }

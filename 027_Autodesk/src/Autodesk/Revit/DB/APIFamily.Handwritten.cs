@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Sets the category the family is contained within.
     /// </summary>
-    public Category FamilyCategory
+    public unsafe Category FamilyCategory
     {
       set
       {

@@ -1,6 +1,5 @@
 namespace Autodesk.Revit.DB
 {
-    using Area = global::Autodesk.Revit.Elements.Area;
   /// <summary>
   /// A tag displaying an area.
   /// </summary>

@@ -666,6 +666,7 @@ public enum PrintRange
     Current,
     Visible,
     Select,
+    View,
 }
 
 public enum PrinterResolution

@@ -58,7 +58,7 @@ internal class IElementComparerManagedWrapper : IElementComparerBase
   {
     Autodesk.Revit.DB.Element secondUnwrapped = null;
     Autodesk.Revit.DB.Element firstUnwrapped = null;
-    ElementComparisonResult returnValue = null;
+    ElementComparisonResult returnValue = default;
     MarshalingHelpers.fillManagedInstance( first,  ref firstUnwrapped);
     secondUnwrapped = null;
     MarshalingHelpers.fillManagedInstance( second,  ref secondUnwrapped);

@@ -34,10 +34,10 @@ namespace Autodesk.Revit.DB
       // Native callback entry point. It forwards the decision to the add-in and copies its out
       // value back.
       bool webmilRetVal;
-      bool tmpRef_webmilParam1;
+      bool tmpRef_webmilParam1 = false;
 
       // Exceptions thrown by the add-in propagate to the native caller unhandled.
-      webmilRetVal = m_managedInstance.OnFamilyFound(familyInUse, out tmpRef_webmilParam1);
+      webmilRetVal = m_managedInstance.OnFamilyFound(familyInUse, ref tmpRef_webmilParam1);
       overwriteParameterValues = tmpRef_webmilParam1;
       System.GC.KeepAlive(this);
       return webmilRetVal;
@@ -57,10 +57,10 @@ namespace Autodesk.Revit.DB
       // Project is only the initial value. The out parameter overwrites it when the add-in
       // returns.
       global::Autodesk.Revit.FamilySource webmilParam2 = FamilySource.Project;
-      bool tmpRef_webmilParam3;
+      bool tmpRef_webmilParam3 = false;
 
       // Out values are taken from the add-in as returned and are not validated.
-      webmilRetVal = m_managedInstance.OnSharedFamilyFound(webmilParam0, familyInUse, out webmilParam2, out tmpRef_webmilParam3);
+      webmilRetVal = m_managedInstance.OnSharedFamilyFound(webmilParam0, familyInUse, ref webmilParam2, ref tmpRef_webmilParam3);
       source = (global::Autodesk.Revit.Proxy.DB.FamilySourceProxy)(webmilParam2);
       overwriteParameterValues = tmpRef_webmilParam3;
       System.GC.KeepAlive(this);

@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB
     internal void setCacheViews()
     {
       // Pushes the cached m_views into the in-session view sheet set.
-      this.setInSessionWithViewSet(this.m_views);
+      setInSessionWithViewSet(this.m_views);
     }
   }
 }

@@ -3,7 +3,6 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.DB
 {
-    using VirtualPrinterType = global::Autodesk.Revit.Enums.VirtualPrinterType;
   public partial class PrintManager : APIObject
   {
     unsafe ADocument* m_pADoc;

@@ -55,13 +55,13 @@ namespace Autodesk.Revit.DB.Analysis
 			global::ConceptualEnergyAnalysisRun* pOwnedObject = this.m_pOwnedObject;
 			// A non-null owned pointer wins; otherwise the pointer comes from the referenced
 			// object.
-			return (pOwnedObject != null) ? pOwnedObject : m_wpRefObject.getValidPtr();
+			return (pOwnedObject != null) ? pOwnedObject : (global::ConceptualEnergyAnalysisRun*)m_wpRefObject.getValidPtr();
 		}
 
 		internal unsafe global::ConceptualEnergyAnalysisRun* getNativeObjectAsConceptualEnergyAnalysisRun()
 		{
 			global::ConceptualEnergyAnalysisRun* pOwnedObject = this.m_pOwnedObject;
-			return (pOwnedObject != null) ? pOwnedObject : m_wpRefObject.getValidPtr();
+			return (pOwnedObject != null) ? pOwnedObject : (global::ConceptualEnergyAnalysisRun*)m_wpRefObject.getValidPtr();
 		}
 	}
 }
