@@ -7594,7 +7594,6 @@ namespace Autodesk.Revit.Utility { partial class AssetProperties {
   internal AssetProperties(object p0) { }
 }}
 namespace Autodesk.Revit.Utility { partial class Util { 
-  internal static string GetFormatedGUIDString(string p0) => throw new NotSupportedException();
   internal static unsafe char* GetStringFromAString(global::AString* p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit { partial class ValueAtPointBaseWeakRef { 

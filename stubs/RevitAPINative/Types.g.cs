@@ -5693,9 +5693,6 @@ namespace Autodesk.Revit.UI.Events {
 namespace Autodesk.Revit.UI.Selection {
   internal static partial class NamespaceMarker { }
 }
-namespace Autodesk.Revit.Utility {
-  internal partial class Util { }
-}
 namespace Autodesk.Revit.Utility.Code {
   internal static partial class NamespaceMarker { }
 }
