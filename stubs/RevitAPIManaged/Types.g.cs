@@ -11,11 +11,6 @@ namespace Autodesk.Revit {
   public partial class ElementIterator { }
   public partial class ExportPaperFormat { }
   public partial class ExternalCommandData { }
-  public partial class SWIGTYPE_p_AnalyticalModelSketchComponent { }
-  public partial class SWIGTYPE_p_AnalyticalModelSupport { }
-  public partial class SWIGTYPE_p_FailureDefinitionRegistry { }
-  public partial class SWIGTYPE_p_IFailuresProcessor { }
-  public partial class SWIGTYPE_p_ProxyLink { }
 }
 namespace Autodesk.Revit.Attributes {
   public partial class ReinforcementAbbreviationTagType { }
@@ -238,6 +233,7 @@ namespace Autodesk.Revit.DB.Architecture {
 namespace Autodesk.Revit.DB.Electrical {
   public partial class CorrectionFactorSet { }
   public partial class ElectricalSetting { }
+  public partial class ElectricalSystemSet { }
 }
 namespace Autodesk.Revit.DB.Events {
   public partial class CloudResourceNavigationEventArgs { }
@@ -380,9 +376,6 @@ namespace Autodesk.Revit.DB.Visual {
 }
 namespace Autodesk.Revit.Events {
   public partial class DialogBoxData { }
-}
-namespace Autodesk.Revit.Exceptions {
-  public partial class ElectricalSystemSet { }
 }
 namespace Autodesk.Revit.Geometry {
   public partial class UV { }

@@ -934,6 +934,9 @@ namespace Autodesk.Revit.DB { partial class ContFootingTypeSetIteratorReverse {
   private protected override bool hasIterator() => throw new NotSupportedException();
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB { partial class Control { 
+  internal unsafe Control(global::ControlIconElem* p0, bool p1) { }
+}}
 namespace Autodesk.Revit.DB { partial class CurtainCellSetIterator { 
   internal unsafe global::std.ick* @new(int p0) => throw new NotSupportedException();
   internal int container() => throw new NotSupportedException();
@@ -1506,8 +1509,11 @@ namespace Autodesk.Revit.DB.Electrical { partial class ElectricalSetting {
 namespace Autodesk.Revit.DB.Electrical { partial class ElectricalSystem { 
   internal unsafe global::RbsElectricalSystem* getRbsElectricalSystem() => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB.Electrical { partial class ElectricalSystemSet { 
+  internal unsafe global::NativeElectricalSystemContainer* container() => throw new NotSupportedException();
+}}
 namespace Autodesk.Revit.DB.Electrical { partial class ElectricalSystemSetIterator { 
-  internal ElectricalSystemSetIterator(global::Autodesk.Revit.Exceptions.ElectricalSystemSet p0) { }
+  internal ElectricalSystemSetIterator(global::Autodesk.Revit.DB.Electrical.ElectricalSystemSet p0) { }
   internal ElectricalSystemSetIterator(object p0) { }
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class ElectricalSystemSetIteratorForward { 
@@ -3895,6 +3901,9 @@ namespace Autodesk.Revit.DB { partial class MapOfManagedWrapperCreators {
   internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IForgeSchemaServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
   internal static void add(global::System.Type p0, global::Autodesk.Revit.DB.IGeometryAugmentationServerInterfaceWrapperCreator p1) => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB { partial class Material { 
+  internal unsafe Material(global::ControlledDocAccess* p0, global::ElementId* p1) { }
+}}
 namespace Autodesk.Revit.DB { partial class MaterialNode { 
   internal long getNativeObjectAsMaterialNode() => throw new NotSupportedException();
 }}
@@ -6128,9 +6137,6 @@ namespace Autodesk.Revit.Exceptions { partial class ArgumentNullException {
 }}
 namespace Autodesk.Revit.Exceptions { partial class CentralModelException { 
   internal CentralModelException(object p0) { }
-}}
-namespace Autodesk.Revit.Exceptions { partial class ElectricalSystemSet { 
-  internal unsafe global::NativeElectricalSystemContainer* container() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.Exceptions { partial class FunctionId { 
   internal FunctionId(string p0, uint p1, string p2) { }
@@ -11409,11 +11415,16 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe object GetLoadCombinationFromHandle(global::LoadCombinationHandle* p0);
   [DllImport("RevitAPINative")] internal static extern object GetLoadUsage(long p0);
   [DllImport("RevitAPINative")] internal static extern int getMaterialBehavior(int p0);
+  [DllImport("RevitAPINative")] internal static extern int getMaterialBehavior(object p0);
   [DllImport("RevitAPINative")] internal static extern unsafe int GetMaterialItems(global::Native.Layouts.NativeMaterialCollection* p0);
   [DllImport("RevitAPINative")] internal static extern double getMaterialValueX1(int p0);
+  [DllImport("RevitAPINative")] internal static extern double getMaterialValueX1(object p0);
   [DllImport("RevitAPINative")] internal static extern double getMaterialValueX2(int p0);
+  [DllImport("RevitAPINative")] internal static extern double getMaterialValueX2(object p0);
   [DllImport("RevitAPINative")] internal static extern double getMaterialValueX3(int p0);
+  [DllImport("RevitAPINative")] internal static extern double getMaterialValueX3(object p0);
   [DllImport("RevitAPINative")] internal static extern double getMaterialValueX4(int p0);
+  [DllImport("RevitAPINative")] internal static extern double getMaterialValueX4(object p0);
   [DllImport("RevitAPINative")] internal static extern object GetMesh(long p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::API.IData* getMFCAppAPIData(global::MFCApp* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe object GetModelCurve(global::itu* p0);
@@ -11838,14 +11849,23 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void setBegin(global::Native.Layouts.NativeFamilySymbolSet* p0, global::Native.Layouts.NativeFamilySymbolSet.iterator* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ModelPath* setContentsFilePath(string p0);
   [DllImport("RevitAPINative")] internal static extern void setMaterialBehavior(int p0, int p1);
+  [DllImport("RevitAPINative")] internal static extern void setMaterialBehavior(object p0, int p1);
   [DllImport("RevitAPINative")] internal static extern void setMaterialValueY1(int p0, double p1);
+  [DllImport("RevitAPINative")] internal static extern void setMaterialValueY1(object p0, double p1);
   [DllImport("RevitAPINative")] internal static extern void setMaterialValueY2(int p0, double p1);
+  [DllImport("RevitAPINative")] internal static extern void setMaterialValueY2(object p0, double p1);
   [DllImport("RevitAPINative")] internal static extern void setMaterialValueY3(int p0, double p1);
+  [DllImport("RevitAPINative")] internal static extern void setMaterialValueY3(object p0, double p1);
   [DllImport("RevitAPINative")] internal static extern void setMaterialValueY4(int p0, double p1);
+  [DllImport("RevitAPINative")] internal static extern void setMaterialValueY4(object p0, double p1);
   [DllImport("RevitAPINative")] internal static extern void setMaterialValueZ1(int p0, double p1);
+  [DllImport("RevitAPINative")] internal static extern void setMaterialValueZ1(object p0, double p1);
   [DllImport("RevitAPINative")] internal static extern void setMaterialValueZ2(int p0, double p1);
+  [DllImport("RevitAPINative")] internal static extern void setMaterialValueZ2(object p0, double p1);
   [DllImport("RevitAPINative")] internal static extern void setMaterialValueZ3(int p0, double p1);
+  [DllImport("RevitAPINative")] internal static extern void setMaterialValueZ3(object p0, double p1);
   [DllImport("RevitAPINative")] internal static extern void setMaterialValueZ4(int p0, double p1);
+  [DllImport("RevitAPINative")] internal static extern void setMaterialValueZ4(object p0, double p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void setReverseBegin(global::Native.Layouts.NativeFamilySymbolSet* p0, global::Native.Layouts.SizedBlock16_22* p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void setWeakPtrNativeRefObject(global::ProxyLink* p0, global::ReferenceableClass* p1);
   [DllImport("RevitAPINative")] internal static extern int spotElevationClass();

@@ -5545,11 +5545,16 @@ namespace Autodesk.Revit {
   internal partial class DBExports { }
   internal partial class Disposable { }
   internal partial class RevitWrapper { }
+  internal partial class SWIGTYPE_p_AnalyticalModelSketchComponent { }
+  internal partial class SWIGTYPE_p_AnalyticalModelSupport { }
+  internal partial class SWIGTYPE_p_FailureDefinitionRegistry { }
+  internal partial class SWIGTYPE_p_IFailuresProcessor { }
   internal partial class SWIGTYPE_p_NativeBlock0123 { }
   internal partial class SWIGTYPE_p_NativeStruct02 { }
   internal partial class SWIGTYPE_p_NativeStruct03 { }
   internal partial class SWIGTYPE_p_NativeStruct04 { }
   internal partial class SWIGTYPE_p_NativeStruct56 { }
+  internal partial class SWIGTYPE_p_ProxyLink { }
 }
 namespace Autodesk.Revit.ApplicationServices {
   internal partial class Application { }

@@ -42,19 +42,20 @@ namespace Autodesk.Revit.DB
     /// Returns null instead of throwing when there is no native element or it is not a control icon
     /// element.
     /// </summary>
-    internal ACEComponents.ControlIconElem getNativeObjectAsControlIconElem()
+    internal unsafe ACEComponents.ControlIconElem* getNativeObjectAsControlIconElem()
     {
-      var elem = getNativeObjectAsElement();
-      // The null test is redundant with the is check, since is already yields false for null.
-      return elem != null && elem is ACEComponents.ControlIconElem
-        ? (ACEComponents.ControlIconElem)elem
+      // The native element is a control icon only when its runtime class says so, as in the
+      // older Autodesk.Revit.Elements.Control.getControlElem.
+      AObject* elem = (AObject*)getNativeObjectAsElement();
+      return elem != null && elem->isKindOf(ControlIconElem.GetClassRTTI()) != 0
+        ? (ACEComponents.ControlIconElem*)elem
         : null;
     }
 
     /// <summary>
     /// Same result as the cast helper, so callers must handle null.
     /// </summary>
-    internal ACEComponents.ControlIconElem getControlElem()
+    internal unsafe ACEComponents.ControlIconElem* getControlElem()
     {
       return getNativeObjectAsControlIconElem();
     }

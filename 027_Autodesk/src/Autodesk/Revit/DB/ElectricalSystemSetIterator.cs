@@ -9,7 +9,6 @@ namespace Autodesk.Revit.DB
 {
 	namespace Electrical
 	{
-    using ElectricalSystemSet = global::Autodesk.Revit.Exceptions.ElectricalSystemSet;
 		/// <summary>
 		/// Enumerator over a native electrical system set; subclasses supply the direction through
 		/// the abstract iterator hooks.

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents a material as a share resource, which wraps the Material object in native.
   /// </summary>
-  public class Material : Element
+  public partial class Material : Element
   {
     #region Constructor
     internal unsafe Material(MaterialElem* @object, [MarshalAs(UnmanagedType.U1)] bool owned)

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Elements
     /// Material that is a concrete material
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("D571124B-EB8F-4bc8-B27C-FC2773A3188B")]
-    public partial class MaterialConcrete : global::Autodesk.Revit.Structural.Enums.Material
+    public partial class MaterialConcrete : global::Autodesk.Revit.DB.Material
     {
         /// <summary>
         /// Creates a new MaterialConcrete and populates the name-map.

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Elements
     /// Type of material referred to as a generic material.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("7E29A64E-223D-4182-A2E1-5A1E17DBFBBF")]
-    public partial class MaterialGeneric : global::Autodesk.Revit.Structural.Enums.Material
+    public partial class MaterialGeneric : global::Autodesk.Revit.DB.Material
     {
         /// <summary>
         /// Creates a new MaterialGeneric and populates the name-map.

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.Elements
     /// Default basic material type.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("F86E76AD-B1A6-4b9a-83EE-B55A9909B771")]
-    public class MaterialOther : global::Autodesk.Revit.Structural.Enums.Material
+    public class MaterialOther : global::Autodesk.Revit.DB.Material
     {
         /// <summary>
         /// Creates a new MaterialOther and populates the name-map.

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Elements
     /// Type of material that represents a steel material.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("2C4F4CEA-05B4-46b6-800C-2A39344F8F66")]
-    public partial class MaterialSteel : global::Autodesk.Revit.Structural.Enums.Material
+    public partial class MaterialSteel : global::Autodesk.Revit.DB.Material
     {
         /// <summary>
         /// Creates a new MaterialSteel and populates the name-map.

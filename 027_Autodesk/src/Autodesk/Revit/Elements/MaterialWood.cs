@@ -8,7 +8,7 @@ namespace Autodesk.Revit.Elements
     /// Type of material that represents a wood material.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("3967F6E1-8FFB-4377-9FDE-FCF0A291D593")]
-    public class MaterialWood : global::Autodesk.Revit.Structural.Enums.Material
+    public class MaterialWood : global::Autodesk.Revit.DB.Material
     {
         /// <summary>
         /// Creates a new MaterialWood and populates the name-map.

@@ -7,7 +7,6 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Electrical
 {
-    using ElectricalSystemSet = global::Autodesk.Revit.Exceptions.ElectricalSystemSet;
     /// <summary>
     /// Walks a wire type set forwards. The native iterator is 16 bytes and is owned by this object
     /// until deleteIterator frees it.
