@@ -23,7 +23,7 @@ namespace Autodesk.Revit.Exceptions
         protected ArgumentNullException(SerializationInfo info, StreamingContext context) : base(info, context) { }
 
         internal ArgumentNullException(FunctionId functionId, string paramName)
-            : base(functionId, "The input argument \"" + paramName + "\" of function `" + functionId.Function + "` or one item in the collection is null.", paramName) { }
+            : base(functionId, "Value cannot be null.", paramName) { }
 
         internal ArgumentNullException(FunctionId functionId, string paramName, string message) : base(functionId, message, paramName) { }
     }
