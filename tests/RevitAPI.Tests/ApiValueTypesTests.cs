@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Autodesk.Revit.DB;
 using Xunit;
 using RevitArgumentException = Autodesk.Revit.Exceptions.ArgumentException;
@@ -49,6 +51,25 @@ namespace RevitAPI.Tests
             var index = Assert.Throws<RevitArgumentOutOfRangeException>(() => XYZ.Zero[3]);
             Assert.Equal("idx", index.ParamName);
             Assert.StartsWith("idx can be only 0, 1, 2.", index.Message);
+        }
+    }
+
+    public class HostExceptionTests
+    {
+        [Fact]
+        public void ArgumentErrorKeepsNameAndNativeLocationAcrossSerialization()
+        {
+            var thrown = Assert.Throws<RevitArgumentException>(() => new XYZ(double.NaN, 0, 0));
+            var stream = new MemoryStream();
+            var formatter = new BinaryFormatter();
+            formatter.Serialize(stream, thrown);
+            stream.Position = 0;
+
+            var copy = (RevitArgumentException)formatter.Deserialize(stream);
+            Assert.Equal("x", copy.ParamName);
+            Assert.Equal(31, copy.FunctionId.Line);
+            Assert.Equal(thrown.FunctionId.File, copy.FunctionId.File);
+            Assert.Equal("Autodesk::Revit::DB::XYZ::XYZ", copy.FunctionId.Function);
         }
     }
 
