@@ -1174,6 +1174,7 @@ namespace Autodesk.Revit.DB { partial class Dimension {
   internal Dimension(global::Autodesk.Revit.Proxy.DB.AngularDimensionProxy p0) { }
   internal Dimension(global::Autodesk.Revit.Proxy.DB.LinearDimensionProxy p0) { }
   internal Dimension(global::Autodesk.Revit.Proxy.DB.RadialDimensionProxy p0) { }
+  internal unsafe Dimension(global::ControlledDocAccess* p0, global::ElementId* p1) { }
   internal Dimension(object p0) { }
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(global::Autodesk.Revit.DB.BuiltInParameter p0) => throw new NotSupportedException();
   internal unsafe void initializeManagedDimension(global::Dimension* p0) => throw new NotSupportedException();
@@ -1890,6 +1891,7 @@ namespace Autodesk.Revit.DB { partial class ElementType {
   internal ElementType(global::Autodesk.Revit.Proxy.DB.FabricationPartTypeProxy p0) { }
   internal ElementType(global::Autodesk.Revit.Proxy.DB.Mechanical.SystemZoneElementTypeProxy p0) { }
   internal ElementType(global::Autodesk.Revit.Proxy.DB.Mechanical.MechanicalEquipmentSetTypeProxy p0) { }
+  internal unsafe ElementType(global::ControlledDocAccess* p0, global::ElementId* p1) { }
   internal ElementType(object p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class Ellipse { 
@@ -4678,7 +4680,6 @@ namespace Autodesk.Revit.DB { partial class RevisionNumberingSequence {
   internal global::Autodesk.Revit.Proxy.DB.RevisionNumberingSequenceProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class RevitLinkLoadResult { 
-  internal unsafe RevitLinkLoadResult(global::LinkLoadResult* p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class RevitLinkOperations { 
   internal unsafe RevitLinkOperations(global::RevitLinkOperations* p0, bool p1) { }
@@ -5829,7 +5830,6 @@ namespace Autodesk.Revit.DB { partial class View {
   internal void SetActiveWorkPlaneVisibility(bool p0) => throw new NotSupportedException();
   internal void SetVisibility(global::Autodesk.Revit.DB.Category p0, bool p1) => throw new NotSupportedException();
   internal View() { }
-  internal unsafe View(global::ControlledDocAccess* p0, global::ElementId* p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class View3D { 
   internal unsafe global::DBView3d* getNativeObjectAsDBView3d() => throw new NotSupportedException();
@@ -6001,6 +6001,7 @@ namespace Autodesk.Revit { partial class Disposable {
   internal static unsafe void delete(global::LinePattern* p0) => throw new NotSupportedException();
   internal static unsafe void delete(global::MassInstanceUtils* p0) => throw new NotSupportedException();
   internal static unsafe void delete(global::Autodesk.Revit.DB.LinkLoadResult* p0) => throw new NotSupportedException();
+  internal static unsafe void delete(global::LinkLoadResult* p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit { partial class Document { 
   internal global::Autodesk.Revit.Proxy.DB.DocumentProxy m_proxy;
@@ -8943,6 +8944,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void ConstructRj(global::NativeRjPointer* p0, global::NativeRjPointer* p1);
   [DllImport("RevitAPINative")] internal static extern int contFootingTypeClass();
   [DllImport("RevitAPINative")] internal static extern unsafe void ControlledDocAccess_release(global::Autodesk.Revit.DB.ControlledDocAccess* p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe void ControlledDocAccess_release(global::ControlledDocAccess* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertAreaReinforcementToNative(global::Autodesk.Revit.DB.Structure.AreaReinforcement p0, global::AreaReinforcement** p1, global::ManagedToNativeParameter p2);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertAssemblyDifference(global::NativeBlob030* p0, ref global::Autodesk.Revit.DB.AssemblyDifference p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void ConvertAssemblyInstanceToNative(global::Autodesk.Revit.DB.AssemblyInstance p0, global::AssemblyInstance** p1, global::ManagedToNativeParameter p2);
@@ -10554,6 +10556,7 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe void emwh(global::NativeBlock0293* p0, uint p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::Element* enbw(void* p0, global::ElementId p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void encg(global::Autodesk.Revit.DB.ControlledDocAccess* p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe void encg(global::ControlledDocAccess* p0);
   [DllImport("RevitAPINative")] internal static extern unsafe void enhr(global::LongRecord30* p0, ref global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void enpj(global::NativeBlock0043* p0, uint p1);
   [DllImport("RevitAPINative")] internal static extern unsafe void enpk(global::NativeBlock0774* p0, uint p1);
@@ -12408,6 +12411,7 @@ partial class NativeModule {
   internal static unsafe global::ElementComparerData* newElementComparerByParameterData(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   internal static unsafe void RebarShapeSetReverseBegin(global::NativeRebarShapeSet* p0, global::Block16Record01* p1) => throw new NotSupportedException();
   internal static unsafe global::Autodesk.Revit.DB.GeometryObject ResolveReferenceGeometry(global::Autodesk.Revit.DB.ControlledDocAccess* p0, global::Pick* p1) => throw new NotSupportedException();
+  internal static unsafe global::Autodesk.Revit.DB.GeometryObject ResolveReferenceGeometry(global::ControlledDocAccess* p0, global::Pick* p1) => throw new NotSupportedException();
   internal static unsafe void RoofTypeSetBegin(global::NativeRoofTypeBase* p0, global::NativeRoofTypeBase.iterator* p1) => throw new NotSupportedException();
   internal static unsafe bool RoofTypeSetEmpty(global::NativeRoofTypeBase* p0) => throw new NotSupportedException();
   internal static unsafe void RoofTypeSetReverseBegin(global::NativeRoofTypeBase* p0, global::SizedBlock16_36* p1) => throw new NotSupportedException();
@@ -12470,6 +12474,7 @@ partial class OperatorResult {
   internal unsafe void delete(global::LineSeg* p0) => throw new NotSupportedException();
   internal unsafe void delete(global::MassInstanceUtils* p0) => throw new NotSupportedException();
   internal unsafe void delete(global::Autodesk.Revit.DB.LinkLoadResult* p0) => throw new NotSupportedException();
+  internal unsafe void delete(global::LinkLoadResult* p0) => throw new NotSupportedException();
   internal unsafe global::LineLightShape* NewLineLightShape(global::Autodesk.Revit.DB.Lighting.LineLightShape p0) => throw new NotSupportedException();
   internal unsafe global::LineLightShape* NewLineLightShape(double p0) => throw new NotSupportedException();
   internal unsafe global::LineLightShape* NewLineLightShape() => throw new NotSupportedException();
@@ -13032,6 +13037,7 @@ partial class ValteVioPreviewCpp {
   internal static unsafe void whenCsDisposed(object p0, global::LinePattern* p1) => throw new NotSupportedException();
   internal static unsafe void whenCsDisposed(object p0, global::MassInstanceUtils* p1) => throw new NotSupportedException();
   internal static unsafe void whenCsDisposed(object p0, global::Autodesk.Revit.DB.LinkLoadResult* p1) => throw new NotSupportedException();
+  internal static unsafe void whenCsDisposed(int p0, global::LinkLoadResult* p1) => throw new NotSupportedException();
 }
 partial class ValteVioPreviewSettings { 
   internal static unsafe global::RevitApplication* GetCPPPtr() => throw new NotSupportedException();

@@ -134,7 +134,7 @@ namespace Autodesk
 					/// <summary>
 					/// See the documentation for the C++ PipeMaterialTypeAPIObject. 
 					/// </summary>
-					internal unsafe PipeMaterialType(ControlledDocAccess* doc, global::ElementId* id)
+					internal unsafe PipeMaterialType(global::ControlledDocAccess* doc, global::ElementId* id)
 						: base(doc, id)
 					{ 
 					}
@@ -733,7 +733,7 @@ namespace Autodesk
                 /// This builds the wrapper from a document and element id rather than from a native
                 /// pointer.
                 /// </summary>
-                internal unsafe TopographySurface(ControlledDocAccess* doc, global::ElementId* id)
+                internal unsafe TopographySurface(global::ControlledDocAccess* doc, global::ElementId* id)
                     : base(doc, id)
                 { 
                 }
@@ -771,7 +771,7 @@ namespace Autodesk
                 {
                 }
 
-                internal unsafe ProjectUnit(ControlledDocAccess* doc, global::ElementId* id)
+                internal unsafe ProjectUnit(global::ControlledDocAccess* doc, global::ElementId* id)
                     : base(doc, id)
                 { 
                 }

@@ -48,12 +48,12 @@ namespace Autodesk.Revit
         m_weakPtr = null;
       }
     }
-    internal unsafe CurveAPIUtils* getValidPtr()
+    internal unsafe global::CurveAPIUtils* getValidPtr()
     {
       // The handle is checked before acquiring, and the acquired pointer is checked again, so the
       // native object may have gone even when the handle is set.
       NativeMethods.validateManagedInstance(m_weakPtr);
-      CurveAPIUtils* pCurveUtils = (CurveAPIUtils*)NativeMethods.AcquireSharedPointer((ProxyLink*)m_weakPtr);
+      global::CurveAPIUtils* pCurveUtils = (global::CurveAPIUtils*)NativeMethods.AcquireSharedPointer((ProxyLink*)m_weakPtr);
       NativeMethods.validateNativeInstance(pCurveUtils);
 
       return pCurveUtils;

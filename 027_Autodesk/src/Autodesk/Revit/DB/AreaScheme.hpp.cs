@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB
         {
         }
 
-        internal AreaScheme( ControlledDocAccess* doc, global::ElementId* id
+        internal AreaScheme( global::ControlledDocAccess* doc, global::ElementId* id
             )
             : base( doc, id)
         {

@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB
 		{
 		}
 
-		internal unsafe BasePoint(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+		internal unsafe BasePoint(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
 		{
 		}
 

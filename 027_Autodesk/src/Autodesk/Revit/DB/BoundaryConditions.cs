@@ -20,7 +20,7 @@ namespace Autodesk.Revit.DB
         /// Builds the wrapper from a document access and element id instead of a direct native
         /// pointer.
         /// </summary>
-        internal unsafe BoundaryConditions(ControlledDocAccess* doc, global::ElementId* id)
+        internal unsafe BoundaryConditions(global::ControlledDocAccess* doc, global::ElementId* id)
             : base(doc, id)
         {
         }

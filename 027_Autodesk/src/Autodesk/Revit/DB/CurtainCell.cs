@@ -15,7 +15,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Internal API
         /// </summary>
-        private unsafe ControlledDocAccess* m_pCDA;
+        private unsafe global::ControlledDocAccess* m_pCDA;
         /// <summary>
         /// The U element id of the curtain cell.
         /// </summary>

@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// The ControlledDocAccess object associated with this grid.
         /// </summary>
-        private unsafe ControlledDocAccess* m_pCDA;
+        private unsafe global::ControlledDocAccess* m_pCDA;
         #endregion
 
         #region Methods

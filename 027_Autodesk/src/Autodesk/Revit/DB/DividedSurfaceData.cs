@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     [Obsolete("This class is obsolete in Revit 2014.  Use 'DividedSurface::GetReferencesWithDividedSurfaces' and 'DividedSurface::GetDividedSurfaceForReference' instead.")]
     public class DividedSurfaceData : APIObject
     {
-        internal unsafe ControlledDocAccess* m_pCda;
+        internal unsafe global::ControlledDocAccess* m_pCda;
 
         internal unsafe global::ElementId* m_pId;
 
@@ -37,7 +37,7 @@ namespace Autodesk.Revit.DB
             return result;
         }
 
-        internal unsafe ControlledDocAccess* getCDA()
+        internal unsafe global::ControlledDocAccess* getCDA()
         {
             return this.m_pCda;
         }

@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// reference to controlled doc access
         /// </summary>
-        unsafe ControlledDocAccess* m_pCDA = null;
+        unsafe global::ControlledDocAccess* m_pCDA = null;
         #endregion
 
         #region Constructor & Destructor
@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Constructor
         /// </summary>
-        internal unsafe FamilyPointPlacementReference(global::FamilyPointPlacementReference* pData, ControlledDocAccess* pCDA) : base((void*)null, true)
+        internal unsafe FamilyPointPlacementReference(global::FamilyPointPlacementReference* pData, global::ControlledDocAccess* pCDA) : base((void*)null, true)
         {
             // This object takes ownership of pData and deletes it on release. pCDA is only stored,
             // and is cleared on release without being released.
@@ -100,7 +100,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Interal method to get the native object pointer
         /// </summary>
-        protected unsafe ControlledDocAccess* getCDA()
+        private protected unsafe global::ControlledDocAccess* getCDA()
         {
             return m_pCDA;
         }

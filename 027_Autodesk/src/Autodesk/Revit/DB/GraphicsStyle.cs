@@ -28,7 +28,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Identifies the element by document and id instead of by a native pointer.
     /// </summary>
-    internal unsafe GraphicsStyle(ControlledDocAccess* doc, global::ElementId* id)
+    internal unsafe GraphicsStyle(global::ControlledDocAccess* doc, global::ElementId* id)
       : base( doc, id)
     {
     }

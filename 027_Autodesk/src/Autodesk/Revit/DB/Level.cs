@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
     {
     }
 
-    internal unsafe Level(ControlledDocAccess* doc, global::ElementId* id)
+    internal unsafe Level(global::ControlledDocAccess* doc, global::ElementId* id)
        : base(doc, id)
     {
     }

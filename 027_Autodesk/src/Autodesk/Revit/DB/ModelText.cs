@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB
         {
         }
 
-        internal unsafe ModelText(ControlledDocAccess * doc, global::ElementId * id) : base( doc, id)
+        internal unsafe ModelText(global::ControlledDocAccess * doc, global::ElementId * id) : base( doc, id)
         {
         }
 

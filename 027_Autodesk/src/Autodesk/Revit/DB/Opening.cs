@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB
         /// This builds the wrapper from a document access and an element id. The other constructors
         /// take an OpeningBase pointer.
         /// </summary>
-        unsafe internal Opening(ControlledDocAccess* doc, global::ElementId* id)
+        unsafe internal Opening(global::ControlledDocAccess* doc, global::ElementId* id)
             : base(doc, id)
         {
         }

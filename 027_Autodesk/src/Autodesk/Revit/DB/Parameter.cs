@@ -48,7 +48,7 @@ namespace Autodesk.Revit.DB
         /// the explicit path.
         /// </summary>
         readonly WeakElementReference m_wpRefObject;
-        private unsafe ControlledDocAccess * m_pCDA;
+        private unsafe global::ControlledDocAccess * m_pCDA;
         private unsafe global::ElementId * m_pParamId;
 
         #region Class implementation
@@ -143,7 +143,7 @@ namespace Autodesk.Revit.DB
         }
 
 
-        internal unsafe ControlledDocAccess * getCDA()
+        internal unsafe global::ControlledDocAccess * getCDA()
         {
             return m_pCDA;
         }

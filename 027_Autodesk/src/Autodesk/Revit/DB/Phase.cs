@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB
     {
     }
 
-    internal unsafe Phase(ControlledDocAccess* doc, global::ElementId* id)
+    internal unsafe Phase(global::ControlledDocAccess* doc, global::ElementId* id)
        : base(doc, id)
     {
     }

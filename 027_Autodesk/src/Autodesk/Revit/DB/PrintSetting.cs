@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB
       /// <summary>
       /// This builds the wrapper from a document and element id, not from a native pointer.
       /// </summary>
-      internal unsafe PrintSetting(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+      internal unsafe PrintSetting(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
       {
       }
    }

@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Builds the wrapper from a document access and element id rather than a native pointer.
         /// </summary>
-        unsafe internal ProjectInfo(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+        unsafe internal ProjectInfo(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
         { }
     }
 }

@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
 		{
 		}
 
-		internal unsafe PropertyLine(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+		internal unsafe PropertyLine(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
 		{
 		}
 	}

@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB
     public unsafe partial class Reference : APIObject
     {
         private Pick* m_pPick;
-        private ControlledDocAccess* m_pCDA;
+        private global::ControlledDocAccess* m_pCDA;
         private double m_proximity;
         private GeometryObject m_geometryObject;
         private NativeTransform* m_pTrf;
@@ -69,7 +69,7 @@ namespace Autodesk.Revit.DB
                 }
             }
             // The document access and transform are freed whether or not the pick was owned.
-            ControlledDocAccess* cda = m_pCDA;
+            global::ControlledDocAccess* cda = m_pCDA;
             if (cda != null)
             {
                 NativeModule.DeleteControlledDocAccess((void*) cda);
@@ -122,7 +122,7 @@ namespace Autodesk.Revit.DB
         }
 
         // Returns the CDA used to resolve this Reference
-        internal ControlledDocAccess* getCDA()
+        internal global::ControlledDocAccess* getCDA()
         {
             return m_pCDA;
         }

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     /// </summary>
     public partial class ReferencePlane : Element
     {
-        unsafe internal ReferencePlane(ControlledDocAccess* doc, global::ElementId* id)
+        unsafe internal ReferencePlane(global::ControlledDocAccess* doc, global::ElementId* id)
             : base(doc, id)
         {
         }

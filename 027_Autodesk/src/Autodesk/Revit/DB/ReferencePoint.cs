@@ -16,7 +16,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Wraps an element by document and id rather than by a native object pointer.
         /// </summary>
-        internal unsafe ReferencePoint(ControlledDocAccess* doc, global::ElementId* id)
+        internal unsafe ReferencePoint(global::ControlledDocAccess* doc, global::ElementId* id)
           : base(doc, id)
         {
         }

@@ -14,13 +14,13 @@ namespace Autodesk.Revit.DB
     public partial class RevitLinkLoadResult : IDisposable
     {
         
-        unsafe private LinkLoadResult* m_pOwnedObject;
+        unsafe private global::LinkLoadResult* m_pOwnedObject;
 
         /// <summary>
         /// The pointer is stored before the null check. A null argument throws
         /// ArgumentNullException, and the stored value is then null, so releasing it does nothing.
         /// </summary>
-        unsafe internal RevitLinkLoadResult(LinkLoadResult* @object)
+        unsafe internal RevitLinkLoadResult(global::LinkLoadResult* @object)
         {
             m_pOwnedObject = @object;
             if(@object == null)
@@ -43,12 +43,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         unsafe protected virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            LinkLoadResult* thePtr = m_pOwnedObject;
+            global::LinkLoadResult* thePtr = m_pOwnedObject;
             if(thePtr != null)
             {
                 if(disposing==true)
                 {
-                    LinkLoadResult* tmpPtr = thePtr;
+                    global::LinkLoadResult* tmpPtr = thePtr;
                     // Operator delete comes before the disposable delete on the same pointer.
                     global::LinkLoadResult.Operator.delete(tmpPtr);
                     global::Autodesk.Revit.Disposable.delete(tmpPtr);
@@ -68,12 +68,12 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Returns null after disposal.
         /// </summary>
-        unsafe protected LinkLoadResult* getNativeObject()
+        unsafe private protected global::LinkLoadResult* getNativeObject()
         {
             return m_pOwnedObject;
         }
 
-        unsafe internal LinkLoadResult* getNativeObjectAsLinkLoadResult() { return (LinkLoadResult*) getNativeObject(); }
+        unsafe internal global::LinkLoadResult* getNativeObjectAsLinkLoadResult() { return (global::LinkLoadResult*) getNativeObject(); }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)

@@ -65,7 +65,7 @@ namespace Autodesk.Revit.DB
     {
         internal unsafe SiteLocation(GeoSite* siteLocation, bool owned) : base((global::ElementType*)siteLocation, owned) { }
         internal unsafe SiteLocation(GeoSite* siteLocation) : base((global::ElementType*)siteLocation) { }
-        internal unsafe SiteLocation(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id) { }
+        internal unsafe SiteLocation(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id) { }
 
         /// <summary>
         /// Returns null when there is no native element or it is not a GeoSite, so callers must

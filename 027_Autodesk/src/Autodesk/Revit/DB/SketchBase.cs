@@ -29,7 +29,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Constructs object via a ControlledDocAccess pointer and an element id.
         /// </summary>
-        internal unsafe SketchBase(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id) { }
+        internal unsafe SketchBase(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id) { }
         #endregion
         #endregion
     }

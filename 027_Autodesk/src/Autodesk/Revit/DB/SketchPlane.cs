@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Wraps an element by document and id rather than by a native object pointer.
         /// </summary>
-        internal unsafe SketchPlane(ControlledDocAccess* doc, global::ElementId* id)
+        internal unsafe SketchPlane(global::ControlledDocAccess* doc, global::ElementId* id)
           : base(doc, id)
         {
         }

@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
 		{
 		}
 
-		internal unsafe SpatialElement(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+		internal unsafe SpatialElement(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
 		{
 		}
 	}

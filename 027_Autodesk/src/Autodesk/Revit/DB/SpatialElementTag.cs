@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Wraps an element by document and id rather than by a native object pointer.
         /// </summary>
-        internal unsafe SpatialElementTag(ControlledDocAccess* doc, global::ElementId* id)
+        internal unsafe SpatialElementTag(global::ControlledDocAccess* doc, global::ElementId* id)
           : base(doc, id)
         {
         }

@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
         {
         }
 
-        unsafe internal SpotDimension(ControlledDocAccess* doc, global::ElementId* id)
+        unsafe internal SpotDimension(global::ControlledDocAccess* doc, global::ElementId* id)
             : base(doc, id)
         {
         }

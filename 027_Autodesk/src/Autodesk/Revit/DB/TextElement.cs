@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB
         /// This builds the wrapper from a document access and an element id rather than a native
         /// TextElement pointer.
         /// </summary>
-        unsafe internal TextElement(ControlledDocAccess* doc, global::ElementId* id)
+        unsafe internal TextElement(global::ControlledDocAccess* doc, global::ElementId* id)
             : base(doc, id)
         {
         }

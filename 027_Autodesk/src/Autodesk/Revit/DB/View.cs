@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
     /// </summary>
     public partial class View : Element
     {
-        internal unsafe View(ControlledDocAccess* doc, global::ElementId* id) 
+        internal unsafe View(global::ControlledDocAccess* doc, global::ElementId* id) 
             : base(doc, id)
         {
         }

@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB
     {
     }
 
-    internal unsafe ViewSheetSet( ControlledDocAccess* doc, global::ElementId* id ) : base( doc, id )
+    internal unsafe ViewSheetSet( global::ControlledDocAccess* doc, global::ElementId* id ) : base( doc, id )
     {
     }
 

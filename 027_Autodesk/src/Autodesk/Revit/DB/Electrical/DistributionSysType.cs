@@ -28,7 +28,7 @@ namespace Autodesk.Revit.DB.Electrical
 		/// <summary>
 		/// Binds to a distribution system element through its document and id.
 		/// </summary>
-		internal unsafe DistributionSysType(ControlledDocAccess* doc, global::ElementId* id)
+		internal unsafe DistributionSysType(global::ControlledDocAccess* doc, global::ElementId* id)
 			: base(doc, id)
 		{
 		}

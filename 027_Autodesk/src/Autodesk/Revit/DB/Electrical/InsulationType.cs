@@ -23,7 +23,7 @@ namespace Autodesk.Revit.DB.Electrical
         /// <summary>
         /// Builds the wrapper from a document access and element id rather than a native pointer.
         /// </summary>
-        unsafe internal InsulationType(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+        unsafe internal InsulationType(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
         { }
     }
 }

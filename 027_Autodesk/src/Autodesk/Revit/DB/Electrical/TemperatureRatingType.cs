@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB.Electrical
     {
     }
 
-    internal unsafe TemperatureRatingType(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+    internal unsafe TemperatureRatingType(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
     {
     }
 

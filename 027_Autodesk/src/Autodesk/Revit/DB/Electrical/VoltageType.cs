@@ -27,7 +27,7 @@ namespace Autodesk.Revit.DB.Electrical
 		/// <summary>
 		/// Binds to an element by document and id rather than by a native pointer.
 		/// </summary>
-		internal unsafe VoltageType(ControlledDocAccess* doc, global::ElementId* id)
+		internal unsafe VoltageType(global::ControlledDocAccess* doc, global::ElementId* id)
 			: base(doc, id)
 		{
 		}

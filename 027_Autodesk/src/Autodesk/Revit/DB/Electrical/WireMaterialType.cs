@@ -27,7 +27,7 @@ namespace Autodesk.Revit.DB.Electrical
     /// <summary>
     /// Builds the wrapper from a document access and an element id instead of a native pointer.
     /// </summary>
-    internal unsafe WireMaterialType(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+    internal unsafe WireMaterialType(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
     {
     }
   }

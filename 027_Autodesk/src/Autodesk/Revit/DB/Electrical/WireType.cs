@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB.Electrical
         /// <summary>
         /// Builds the wrapper from a document access and element id rather than a native pointer.
         /// </summary>
-        unsafe internal WireType(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+        unsafe internal WireType(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
         { }
     }
 }

@@ -24,7 +24,7 @@ namespace Autodesk.Revit.DB.Mechanical
         {
         }
 
-        unsafe internal CYVEVIABuildingConstruction(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+        unsafe internal CYVEVIABuildingConstruction(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
         {
         }
 

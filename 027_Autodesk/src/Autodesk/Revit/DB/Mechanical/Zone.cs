@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB.Mechanical
         {
         }
 
-        unsafe internal Zone(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+        unsafe internal Zone(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
         { }
     }
 }

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB.Structure
   /// </summary>
   public class BoundaryConditions : Element
   {
-    internal unsafe BoundaryConditions(ControlledDocAccess* doc, global::ElementId* id)
+    internal unsafe BoundaryConditions(global::ControlledDocAccess* doc, global::ElementId* id)
       : base(doc, id)
     {
     }

@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB.Structure
 		{
 		}
 
-		internal unsafe LoadCase(ControlledDocAccess* doc, global::ElementId* id)
+		internal unsafe LoadCase(global::ControlledDocAccess* doc, global::ElementId* id)
 			: base(doc, id)
 		{
 		}

@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB.Structure
         /// This builds the wrapper from a document access and an element id. The other two
         /// constructors wrap an existing LoadCombinationElem pointer.
         /// </summary>
-        unsafe internal LoadCombination(ControlledDocAccess* doc, global::ElementId* id)
+        unsafe internal LoadCombination(global::ControlledDocAccess* doc, global::ElementId* id)
             : base(doc, id)
         {
         }

@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB.Structure
         /// This builds the type wrapper from a document access and an element id instead of a
         /// native pointer.
         /// </summary>
-        unsafe internal LoadTypeBase(ControlledDocAccess* doc, global::ElementId* id)
+        unsafe internal LoadTypeBase(global::ControlledDocAccess* doc, global::ElementId* id)
             : base(doc, id)
         {
         }

@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB.Structure
 		{
 		}
 
-		internal unsafe LoadUsage(ControlledDocAccess* doc, global::ElementId* id)
+		internal unsafe LoadUsage(global::ControlledDocAccess* doc, global::ElementId* id)
 			: base(doc, id)
 		{
 		}

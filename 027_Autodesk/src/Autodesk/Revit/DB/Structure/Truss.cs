@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB.Structure
     /// </summary>
     public partial class Truss : Element
     {
-        unsafe internal Truss(ControlledDocAccess* doc, global::ElementId* id)
+        unsafe internal Truss(global::ControlledDocAccess* doc, global::ElementId* id)
             : base(doc, id)
         {
         }

@@ -93,7 +93,7 @@ namespace Autodesk.Revit.DB
         /// This wraps an element looked up by document access and element id rather than by a
         /// direct pointer.
         /// </summary>
-        internal unsafe BeamSystem( ControlledDocAccess* doc, global::ElementId* id ): base( doc, id ) {}
+        internal unsafe BeamSystem( global::ControlledDocAccess* doc, global::ElementId* id ): base( doc, id ) {}
 
         internal unsafe BeamSystem( JoistSystem* @object, [MarshalAs( UnmanagedType.U1 )] bool owned ): base( (global::Element*)( @object ), owned ) {}
 
@@ -826,7 +826,7 @@ namespace Autodesk.Revit.DB
         /// This wraps an element looked up by document access and element id rather than by a
         /// direct pointer.
         /// </summary>
-        internal unsafe CYVEVIASystem( ControlledDocAccess* doc, global::ElementId* id ): base( doc, id ) {}
+        internal unsafe CYVEVIASystem( global::ControlledDocAccess* doc, global::ElementId* id ): base( doc, id ) {}
 
         internal unsafe CYVEVIASystem( RbsSystem* @object, [MarshalAs( UnmanagedType.U1 )] bool owned ): base( (global::Element*)( @object ), owned ) {}
 
