@@ -31,6 +31,7 @@ namespace Autodesk.Revit.DB {
   public enum AlternateUnits { }
   public partial class APIObject { }
   public partial class AppInfoType { }
+  public partial class Area : SpatialElement { }
   public partial class AreaTagTypeSet { }
   public enum ArrayAnchorMember { }
   public enum AssemblyDetailViewOrientation { }

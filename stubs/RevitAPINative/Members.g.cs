@@ -606,6 +606,10 @@ namespace Autodesk.Revit.DB.Architecture { partial class TopographyLink {
 namespace Autodesk.Revit.DB.Architecture { partial class TopographyLinkType { 
   internal global::Autodesk.Revit.Proxy.DB.Architecture.TopographyLinkTypeProxy getProxy() => throw new NotSupportedException();
 }}
+namespace Autodesk.Revit.DB { partial class AreaTag { 
+  internal global::Autodesk.Revit.Proxy.DB.AreaTagProxy getProxy() => throw new NotSupportedException();
+  internal global::Autodesk.Revit.DB.SpatialElement SpatialElement;
+}}
 namespace Autodesk.Revit.DB { partial class AreaTagTypeSet { 
   internal unsafe global::Native.NativeContainer* container() => throw new NotSupportedException();
 }}
@@ -4820,6 +4824,7 @@ namespace Autodesk.Revit.DB { partial class SpanDirectionSymbol {
 namespace Autodesk.Revit.DB { partial class SpatialElement { 
   internal unsafe global::RoomElem* getNativeObjectAsRoomElem() => throw new NotSupportedException();
   internal SpatialElement(object p0) { }
+  internal SpatialElement() { }
 }}
 namespace Autodesk.Revit.DB { partial class SpatialElementBoundarySubface { 
   internal unsafe SpatialElementBoundarySubface(global::SpatialElementBoundarySubface* p0, bool p1) { }
@@ -4839,6 +4844,7 @@ namespace Autodesk.Revit.DB { partial class SpatialElementGeometryResults {
   internal unsafe SpatialElementGeometryResults(global::SpatialElementGeometryResults* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class SpatialElementTag { 
+  internal global::Autodesk.Revit.DB.ElementType getElementType() => throw new NotSupportedException();
   internal void setElementType(global::Autodesk.Revit.DB.ElementType p0, string p1) => throw new NotSupportedException();
   internal SpatialElementTag(object p0) { }
 }}
@@ -12271,6 +12277,7 @@ partial class NativeMethods {
   internal static unsafe void validateManagedInstance(global::NativeStruct19* p0) => throw new NotSupportedException();
   internal static unsafe void validateNativeInstance(void* p0) => throw new NotSupportedException();
   internal static unsafe void validateNativeInstance(global::Autodesk.Revit.CurveAPIUtils* p0) => throw new NotSupportedException();
+  internal static unsafe void validateNativeInstance(global::CurveAPIUtils* p0) => throw new NotSupportedException();
 }
 partial class NativeModule { 
   internal static unsafe global::Block16Record01* @new(ulong p0) => throw new NotSupportedException();
@@ -13038,6 +13045,7 @@ partial class ValteVioPreviewCpp {
   internal static unsafe void whenCsDisposed(object p0, global::MassInstanceUtils* p1) => throw new NotSupportedException();
   internal static unsafe void whenCsDisposed(object p0, global::Autodesk.Revit.DB.LinkLoadResult* p1) => throw new NotSupportedException();
   internal static unsafe void whenCsDisposed(int p0, global::LinkLoadResult* p1) => throw new NotSupportedException();
+  internal static unsafe void whenCsDisposed(object p0, global::LinkLoadResult* p1) => throw new NotSupportedException();
 }
 partial class ValteVioPreviewSettings { 
   internal static unsafe global::RevitApplication* GetCPPPtr() => throw new NotSupportedException();

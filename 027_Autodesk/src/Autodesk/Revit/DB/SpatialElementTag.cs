@@ -29,11 +29,16 @@ namespace Autodesk.Revit.DB
         }
 
         /// <summary>
-        /// Internal setter only; the message is the error text used when the type does not suit
+        /// The setter checks the type; the message is the error text used when the type does not suit
         /// this tag.
         /// </summary>
         internal ElementType SpatialElementTagType
         {
+            // AreaTag.AreaTagType reads the type back; the element's type is held natively.
+            get
+            {
+                return this.getElementType();
+            }
             set
             {
                 this.setElementType(value, "Spatial element tag type is not valid for this spatial element tag.");
