@@ -3,6 +3,8 @@ using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
+using DocumentClosingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentClosingEventArgsProxy;
+using Document = global::Autodesk.Revit.Document;
 
 internal class DocumentDocumentClosingEventHelper
 {

@@ -3,6 +3,8 @@ using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
+using DocumentPrintingEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentPrintingEventArgsProxy;
+using Document = global::Autodesk.Revit.Document;
 
 internal class DocumentDocumentPrintingEventHelper
 {

@@ -3,6 +3,8 @@ using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.DB.Events;
 using QUC;
 using System;
+using DocumentSavedEventArgsProxy = global::Autodesk.Revit.Proxy.DB.Events.DocumentSavedEventArgsProxy;
+using Document = global::Autodesk.Revit.Document;
 
 internal class DocumentDocumentSavedEventHelper
 {

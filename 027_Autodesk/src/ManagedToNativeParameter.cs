@@ -6,13 +6,13 @@ using Autodesk.Revit.Exceptions;
 /// Records which argument of which function was checked, so a null-argument failure can report its
 /// origin.
 /// </summary>
-internal class ManagedToNativeParameter
+internal partial class ManagedToNativeParameter
 {
     private ManagedToNativeOption m_option;
-    private FunctionId            m_funcInfo;
+    private global::Autodesk.Revit.Exceptions.FunctionId            m_funcInfo;
     private String                m_argName;
 
-    internal ManagedToNativeParameter(FunctionId funcInfo, String argName, ManagedToNativeOption option)
+    internal ManagedToNativeParameter(global::Autodesk.Revit.Exceptions.FunctionId funcInfo, String argName, ManagedToNativeOption option)
     {
         m_option   = option;
         m_funcInfo = funcInfo;
@@ -24,7 +24,7 @@ internal class ManagedToNativeParameter
         get        { return m_option;   }
     }
 
-    internal FunctionId FunctionInfo
+    internal global::Autodesk.Revit.Exceptions.FunctionId FunctionInfo
     {
         get        { return m_funcInfo; }
     }

@@ -1,6 +1,17 @@
 using Autodesk.Revit.DB;
 using Native.Layouts;
 using Native.Std70;
+using GeometryObject = global::Autodesk.Revit.DB.GeometryObject;
+using GeometryElement = global::Autodesk.Revit.DB.GeometryElement;
+using GNodeType = global::Autodesk.Revit.DB.GNodeType;
+using Arc = global::Autodesk.Revit.DB.Arc;
+using HermiteSpline = global::Autodesk.Revit.DB.HermiteSpline;
+using Line = global::Autodesk.Revit.DB.Line;
+using NurbSpline = global::Autodesk.Revit.DB.NurbSpline;
+using Point = global::Autodesk.Revit.DB.Point;
+using Profile = global::Autodesk.Revit.DB.Profile;
+using PolyLine = global::Autodesk.Revit.DB.PolyLine;
+using Mesh = global::Autodesk.Revit.DB.Mesh;
 
 internal partial class Module1 {
     /// <summary>
@@ -30,7 +41,7 @@ internal partial class Module1 {
     /// Only three bits of the node's first 32-bit word are touched: 0x2000000 (fill), 0x40000000
     /// (stencil on) and bit 31 (set for stencil type 1). Every other bit is preserved on all paths.
     /// </summary>
-    internal static unsafe void SetRenderNodeFillFlags(GRenderNode* pNode, ElementColorFillType fillType, ElementColorFillStencilType stencilType) {
+    internal static unsafe void SetRenderNodeFillFlags(GRenderNode* pNode, global::Autodesk.Revit.DB.ElementColorFillType fillType, global::Autodesk.Revit.DB.ElementColorFillStencilType stencilType) {
         if ((int)fillType != 0) {
             *(int*)pNode = *(int*)pNode & 0x3DFFFFFF | 0x2000000;
         }
@@ -127,7 +138,7 @@ internal partial class Module1 {
                 case 1:
                     return new Arc((GraphicArc*)pNode, true);
                 case 10:
-                    return new Curve((GCurve*)pNode, true);
+                    return new global::Autodesk.Revit.DB.Curve((GCurve*)pNode, true);
                 case 15:
                     return new Autodesk.Revit.DB.Ellipse((GEllipse*)pNode, true);
                 case 22:

@@ -5,6 +5,10 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
+using LoadCase = global::Autodesk.Revit.DB.Structure.LoadCase;
+using LoadUsage = global::Autodesk.Revit.DB.Structure.LoadUsage;
+using LoadCombination = global::Autodesk.Revit.DB.Structure.LoadCombination;
+using View = global::Autodesk.Revit.DB.View;
 
 internal partial class Module1 {
     /// <summary>
@@ -26,9 +30,9 @@ internal partial class Module1 {
     /// left by Free. The cast throws InvalidCastException if the handle holds another type.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe PointLoadType GetPointLoadType(NativeBlock24* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.PointLoadType GetPointLoadType(NativeBlock24* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (PointLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.PointLoadType)handle.Target;
     }
     [DebuggerStepThrough]
     [SecurityCritical]
@@ -38,9 +42,9 @@ internal partial class Module1 {
         *(long*)self = 0L;
     }
     [SecuritySafeCritical]
-    internal static unsafe LineLoadType GetLineLoadType(NativeBlock192* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.LineLoadType GetLineLoadType(NativeBlock192* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (LineLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.LineLoadType)handle.Target;
     }
     [DebuggerStepThrough]
     [SecurityCritical]
@@ -50,9 +54,9 @@ internal partial class Module1 {
         *(long*)self = 0L;
     }
     [SecuritySafeCritical]
-    internal static unsafe AreaLoadType GetAreaLoadType(NativeBlock18* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.AreaLoadType GetAreaLoadType(NativeBlock18* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (AreaLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.AreaLoadType)handle.Target;
     }
     [SecuritySafeCritical]
     internal static unsafe LoadCase GetLoadCase(NativeBlock202* self) {
@@ -200,30 +204,30 @@ internal partial class Module1 {
         return result;
     }
     [SecuritySafeCritical]
-    internal static unsafe LoadTypeBase GetLoadTypeBase(NativeBlock22* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.LoadTypeBase GetLoadTypeBase(NativeBlock22* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (LoadTypeBase)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.LoadTypeBase)handle.Target;
     }
     [SecuritySafeCritical]
-    internal static unsafe PointLoadType ReadPointLoadType(NativeBlock24* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.PointLoadType ReadPointLoadType(NativeBlock24* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (PointLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.PointLoadType)handle.Target;
     }
     [SecuritySafeCritical]
-    internal static unsafe LineLoadType ReadLineLoadType(NativeBlock192* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.LineLoadType ReadLineLoadType(NativeBlock192* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (LineLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.LineLoadType)handle.Target;
     }
     [SecuritySafeCritical]
-    internal static unsafe AreaLoadType ReadAreaLoadType(NativeBlock18* self) {
+    internal static unsafe global::Autodesk.Revit.DB.Structure.AreaLoadType ReadAreaLoadType(NativeBlock18* self) {
         GCHandle handle = (GCHandle)(IntPtr)(*(long*)self);
-        return (AreaLoadType)handle.Target;
+        return (global::Autodesk.Revit.DB.Structure.AreaLoadType)handle.Target;
     }
     /// <summary>
     /// Allocates a normal, unpinned GCHandle, which keeps t reachable until the matching Free. The
     /// handle's integer value goes into the first 8 bytes.
     /// </summary>
-    internal static unsafe NativeBlock22* InitLoadTypeBaseHandle(NativeBlock22* self, LoadTypeBase t) {
+    internal static unsafe NativeBlock22* InitLoadTypeBaseHandle(NativeBlock22* self, global::Autodesk.Revit.DB.Structure.LoadTypeBase t) {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(t);
         *(long*)self = (long)pointer;
         return self;
@@ -240,7 +244,7 @@ internal partial class Module1 {
         *(long*)self = (long)pointer;
         return self;
     }
-    internal static unsafe NativeBlock24* InitPointLoadTypeHandle(NativeBlock24* self, PointLoadType t) {
+    internal static unsafe NativeBlock24* InitPointLoadTypeHandle(NativeBlock24* self, global::Autodesk.Revit.DB.Structure.PointLoadType t) {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(t);
         *(long*)self = (long)pointer;
         return self;
@@ -253,7 +257,7 @@ internal partial class Module1 {
         *(long*)self = (long)pointer;
         return self;
     }
-    internal static unsafe NativeBlock192* InitLineLoadTypeHandle(NativeBlock192* self, LineLoadType t) {
+    internal static unsafe NativeBlock192* InitLineLoadTypeHandle(NativeBlock192* self, global::Autodesk.Revit.DB.Structure.LineLoadType t) {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(t);
         *(long*)self = (long)pointer;
         return self;
@@ -266,7 +270,7 @@ internal partial class Module1 {
         *(long*)self = (long)pointer;
         return self;
     }
-    internal static unsafe NativeBlock18* InitAreaLoadTypeHandle(NativeBlock18* self, AreaLoadType t) {
+    internal static unsafe NativeBlock18* InitAreaLoadTypeHandle(NativeBlock18* self, global::Autodesk.Revit.DB.Structure.AreaLoadType t) {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(t);
         *(long*)self = (long)pointer;
         return self;
@@ -379,17 +383,17 @@ internal partial class Module1 {
     /// Touches only bits 25, 30 and 31 of the node's first 32-bit word; every other bit is kept.
     /// Bit 25 marks a fill, bit 30 marks a known stencil and bit 31 holds the stencil side.
     /// </summary>
-    internal static unsafe void SetColorFill(GRenderNode* pNode, ElementColorFillType fillType, ElementColorFillStencilType stencilType) {
+    internal static unsafe void SetColorFill(GRenderNode* pNode, global::Autodesk.Revit.DB.ElementColorFillType fillType, global::Autodesk.Revit.DB.ElementColorFillStencilType stencilType) {
         // With a fill, the mask 0x3DFFFFFF clears bits 25, 30 and 31 and bit 25 is then set, so
         // the stencil argument is ignored. For example 0xC0000001 becomes 0x02000001.
-        if (fillType != ElementColorFillType.None) {
+        if (fillType != global::Autodesk.Revit.DB.ElementColorFillType.None) {
             *(int*)pNode = *(int*)pNode & 1040187391 | 33554432;
         } else {
             *(int*)pNode = *(int*)pNode & -33554433;
             // This is read after bit 25 has been cleared, so both stencil branches below start
             // from a word with no fill flag.
             uint flags = (uint)(*(int*)pNode);
-            if (stencilType != ElementColorFillStencilType.Unknown) {
+            if (stencilType != global::Autodesk.Revit.DB.ElementColorFillStencilType.Unknown) {
                 // Bit 30 is set first and bit 31 is then rewritten from the stencil side. For
                 // example a word of 0 ends as 0xC0000000 with Front and as 0x40000000 with any
                 // other known stencil.
@@ -397,7 +401,7 @@ internal partial class Module1 {
                 *(int*)pNode = (int)withStencil;
                 // Only Front sets bit 31. The mask 0x7FFFFFFF keeps the lower 31 bits, bit 30
                 // included, so the stored word is the flags from the step above plus the side bit.
-                uint stencilBit = stencilType == ElementColorFillStencilType.Front ? 1u : 0u;
+                uint stencilBit = stencilType == global::Autodesk.Revit.DB.ElementColorFillStencilType.Front ? 1u : 0u;
                 *(int*)pNode = (int)(stencilBit << 31) | ((int)withStencil & 2147483647);
             } else {
                 *(int*)pNode = (int)flags & 1073741823;

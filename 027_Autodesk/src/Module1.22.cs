@@ -9,6 +9,10 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Autodesk.Revit.DB.Visual;
 using Autodesk.Revit.DB.Analysis;
+using BaseLoadOn = global::Autodesk.Revit.DB.Electrical.BaseLoadOn;
+using City = global::Autodesk.Revit.DB.City;
+using ProjectLocation = global::Autodesk.Revit.DB.ProjectLocation;
+using InternalException = global::Autodesk.Revit.Exceptions.InternalException;
 
 internal partial class Module1
 {
@@ -428,7 +432,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static GeoLocation* CreateGeoLocation(ADocument* e, GeoLocation* pElement, ElementId forcedId)
+    internal unsafe static GeoLocation* CreateGeoLocation(ADocument* e, GeoLocation* pElement, global::Autodesk.Revit.DB.ElementId forcedId)
     {
         return (GeoLocation*)ewbj((ADocument*)(void*)e, (Element*)(void*)pElement, forcedId);
     }
@@ -755,7 +759,7 @@ internal partial class Module1
         {
             return BaseLoadOn.kNoOfBaseLoadOnMethods;
         }
-        throw new InternalException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APISpace.cpp", 650, "`anonymous-namespace'::nativeToManage"), "Not supported heat load-on.");
+        throw new InternalException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APISpace.cpp", 650, "`anonymous-namespace'::nativeToManage"), "Not supported heat load-on.");
     }
 
     internal static RoomHVACDesignData.BaseLoadOn ToNativeBaseLoadOn(BaseLoadOn loadOn)
@@ -780,7 +784,7 @@ internal partial class Module1
         {
             return RoomHVACDesignData.BaseLoadOn.kNoOfBaseLoadOnMethods;
         }
-        throw new InternalException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APISpace.cpp", 666, "`anonymous-namespace'::manageToNative"), "Not supported heat load-on.");
+        throw new InternalException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APISpace.cpp", 666, "`anonymous-namespace'::manageToNative"), "Not supported heat load-on.");
     }
 
     internal unsafe static void* DeleteGkfHolder(Native.NativeSpaceSet* e, uint flags)

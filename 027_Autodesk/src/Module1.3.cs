@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 using digInt = System.UInt64;
+using ElementTypeKey = global::Autodesk.Revit.DB.ElementTypeKey;
 
 internal partial class Module1
 {
@@ -374,7 +375,7 @@ internal partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsRevitFamilyLoadOptions(Autodesk.Revit.DB.IFamilyLoadOptions options) => options is Autodesk.Revit.DB.RevitUIFamilyLoadOptions;
+    internal static bool IsRevitFamilyLoadOptions(global::Autodesk.Revit.IFamilyLoadOptions options) => options is Autodesk.Revit.DB.RevitUIFamilyLoadOptions;
     
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsValidFileName(string name) => (!string.IsNullOrEmpty(name) && (name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) == -1));
@@ -419,7 +420,7 @@ internal partial class Module1
         return ewbl(era, nclass);
     }
     
-    internal static unsafe void SetElementColorFill(GRenderNode* pNode, ElementColorFillType fillType, ElementColorFillStencilType stencilType)
+    internal static unsafe void SetElementColorFill(GRenderNode* pNode, global::Autodesk.Revit.DB.ElementColorFillType fillType, global::Autodesk.Revit.DB.ElementColorFillStencilType stencilType)
     {
         if (fillType != 0)
         {
@@ -435,7 +436,7 @@ internal partial class Module1
                 // rewritten on its own, so the earlier value of bit 31 is dropped.
                 uint withStencil = flags | 1073741824U;
                 *(int*) pNode = (int) withStencil;
-                byte inverse = (stencilType == ElementColorFillStencilType.Inverse) ? (byte) 1 : (byte) 0;
+                byte inverse = (stencilType == global::Autodesk.Revit.DB.ElementColorFillStencilType.Inverse) ? (byte) 1 : (byte) 0;
                 *(int*) pNode = (inverse << 31) | ((int) withStencil & int.MaxValue);
             }
             else
@@ -461,7 +462,7 @@ internal partial class Module1
     
     internal static unsafe sbyte* ReturnNullPointer(void* pointer) => null;
     
-    internal static unsafe void* AllocateMemory(digInt nSize) => evcm(1U, nSize, null);
+    internal static unsafe void* AllocateMemory(digInt nSize) => evcm(1U, nSize, (sbyte*)null);
     
     internal static unsafe void FreeMemory(void* p) => evcl(p);
     
@@ -482,7 +483,7 @@ internal partial class Module1
     
     internal static unsafe sbyte* ReturnNullPointerAlt(void* pointer) => null;
     
-    internal static unsafe void* AllocateMemoryAlt(digInt nSize) => evcm(1U, nSize, null);
+    internal static unsafe void* AllocateMemoryAlt(digInt nSize) => evcm(1U, nSize, (sbyte*)null);
     
     internal static unsafe void FreeMemoryAlt(void* p) => evcl(p);
     
@@ -518,7 +519,7 @@ internal partial class Module1
     
     internal static unsafe sbyte* ReturnNullPointerSet3(void* pointer) => null;
     
-    internal static unsafe void* AllocateMemorySet3(digInt nSize) => evcm(1U, nSize, null);
+    internal static unsafe void* AllocateMemorySet3(digInt nSize) => evcm(1U, nSize, (sbyte*)null);
     
     internal static unsafe void FreeMemorySet3(void* p) => evcl(p);
     
@@ -558,7 +559,7 @@ internal partial class Module1
     
     internal static unsafe sbyte* ReturnNullPointerSet4(void* pointer) => null;
     
-    internal static unsafe void* AllocateMemorySet4(digInt nSize) => evcm(1U, nSize, null);
+    internal static unsafe void* AllocateMemorySet4(digInt nSize) => evcm(1U, nSize, (sbyte*)null);
     
     internal static unsafe void FreeMemorySet4(void* p) => evcl(p);
     
@@ -582,7 +583,7 @@ internal partial class Module1
     
     internal static unsafe sbyte* ReturnNullPointerSet5(void* pointer) => null;
     
-    internal static unsafe void* AllocateMemorySet5(digInt nSize) => evcm(1U, nSize, null);
+    internal static unsafe void* AllocateMemorySet5(digInt nSize) => evcm(1U, nSize, (sbyte*)null);
     
     internal static unsafe void FreeMemorySet5(void* p) => evcl(p);
     
@@ -599,7 +600,7 @@ internal partial class Module1
     internal static unsafe void FreeWithFillSet5(void* p, WithFill* fill) => evcl(p);
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ElementSystemHasNoId(ElementSystemBase* self, ElementId id) => false;
+    internal static unsafe bool ElementSystemHasNoId(ElementSystemBase* self, global::Autodesk.Revit.DB.ElementId id) => false;
     
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsElementSystemEmpty(ElementSystemBase* self) => false;

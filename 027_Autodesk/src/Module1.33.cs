@@ -21,9 +21,9 @@ unsafe internal partial class Module1
                 }
                 else
                 {
-                    FunctionId id = new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APICurveElemTypeConverter.h", 81, "APICurveElemTypeConverter::ManagedToNative");
+                    global::Autodesk.Revit.Exceptions.FunctionId id = new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APICurveElemTypeConverter.h", 81, "APICurveElemTypeConverter::ManagedToNative");
                     // The exception reports the caller's argument name taken from convParam.
-                    throw new ArgumentNullException(id, convParam.ArgName, convParam.ToString());
+                    throw new Autodesk.Revit.Exceptions.ArgumentNullException(id, convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -47,8 +47,8 @@ unsafe internal partial class Module1
                 }
                 else
                 {
-                    FunctionId id = new FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIReferencePointTypeConverter.h", 81, "APIReferencePointTypeConverter::ManagedToNative");
-                    throw new ArgumentNullException(id, convParam.ArgName, convParam.ToString());
+                    global::Autodesk.Revit.Exceptions.FunctionId id = new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIReferencePointTypeConverter.h", 81, "APIReferencePointTypeConverter::ManagedToNative");
+                    throw new Autodesk.Revit.Exceptions.ArgumentNullException(id, convParam.ArgName, convParam.ToString());
                 }
             }
         }
@@ -141,7 +141,7 @@ unsafe internal partial class Module1
       ComponentRepeaterIterator* num = *(ComponentRepeaterIterator**)e;
       if (num != null)
       {
-        DestroyComponentRepeaterIterator(num);
+        DestroyComponentRepeaterIterator(num, default);
         delete((void*) num);
       }
     }
@@ -162,7 +162,7 @@ unsafe internal partial class Module1
       ComponentRepeaterIterator* num = *(ComponentRepeaterIterator**)e;
       if (num != null)
       {
-        DestroyComponentRepeaterIterator(num);
+        DestroyComponentRepeaterIterator(num, default);
         delete((void*) num);
       }
     }
@@ -308,7 +308,7 @@ unsafe internal partial class Module1
       GLine* num = *(GLine**)e;
       if (num != null)
       {
-        DestroyGLine(num);
+        DestroyGLine(num, default);
         FreeGLine((void*) num);
       }
     }

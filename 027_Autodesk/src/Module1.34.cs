@@ -1,9 +1,11 @@
 internal partial class Module1
 {
-  [System.Runtime.InteropServices.DllImport("", EntryPoint="?g_fnDlgt@Support@ValteVio@Autodesk@@0PAUFP_UpdateClipEntry@ClipTool@RevitUI@3@TClipToolInternal@ValteVioUI@3@PAVClipTool@53@PAVViewFrame@53@@ZEA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true), 
+#if REPEAT_DECLARATION
+  [System.Runtime.InteropServices.DllImport("RevitAPI", EntryPoint="?g_fnDlgt@Support@ValteVio@Autodesk@@0PAUFP_UpdateClipEntry@ClipTool@RevitUI@3@TClipToolInternal@ValteVioUI@3@PAVClipTool@53@PAVViewFrame@53@@ZEA", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true), 
    System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), 
    System.Security.SuppressUnmanagedCodeSecurity]
   internal static unsafe extern void* evie(sbyte* p0);
+#endif
   /// <summary>
   /// Copies the 8-byte pointer exactly as it is. Unlike CopyResolvedPointer, the value is not
   /// passed through evie.
@@ -578,10 +580,10 @@ internal partial class Module1
   /// flag and bit 31 the stencil-inverted flag. All other bits are kept. For example, a word of
   /// 0xC0000000 becomes 0x02000000 when a fill is given.
   /// </summary>
-  internal static unsafe void SetRenderNodeFillColor (GRenderNode* pNode, ElementColorFillType fillType, ElementColorFillStencilType stencilType)
+  internal static unsafe void SetRenderNodeFillColor (GRenderNode* pNode, global::Autodesk.Revit.DB.ElementColorFillType fillType, global::Autodesk.Revit.DB.ElementColorFillStencilType stencilType)
   {
     uint nodeFlags;
-    if (fillType != ElementColorFillType.None)
+    if (fillType != global::Autodesk.Revit.DB.ElementColorFillType.None)
     {
       // 1040187391 is 0x3DFFFFFF, which clears bits 31, 30 and 25. Bit 25 (0x02000000) is then
       // set, so a fill always clears both stencil bits.
@@ -592,12 +594,12 @@ internal partial class Module1
       // -33554433 is ~0x02000000, so only the fill bit is cleared here and the stencil bits are
       // decided below.
       nodeFlags = (uint) (*(int*) pNode & -33554433);
-      if (stencilType != ElementColorFillStencilType.None)
+      if (stencilType != global::Autodesk.Revit.DB.ElementColorFillStencilType.None)
       {
         // Setting bit 30 (0x40000000) marks a stencil. Bit 31 is then rewritten by the next two
         // steps.
         nodeFlags = nodeFlags | 1073741824U;
-        uint stencilInvertMask = stencilType == ElementColorFillStencilType.Inverted ? 1U : 0U;
+        uint stencilInvertMask = stencilType == global::Autodesk.Revit.DB.ElementColorFillStencilType.Inverted ? 1U : 0U;
         // This replaces bit 31 with 1 for Inverted and 0 for any other stencil type, while bits 0
         // to 30 are kept. For example, 0x40000000 with Inverted becomes 0xC0000000.
         nodeFlags = stencilInvertMask << 31 | nodeFlags & 0x7FFFFFFFU;
@@ -655,7 +657,7 @@ internal partial class Module1
   internal static unsafe object ViewSection_DBViewSection_Creator (DBViewSection* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)
   {
     object m;
-    m = new Autodesk.Revit.DB.ViewSection(pNativeObj, owned);
+    m = new global::Autodesk.Revit.Elements.ViewSection(pNativeObj, owned);
     return m;
   }
   internal static unsafe object View_DBView_Creator (DBView* pNativeObj, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned)

@@ -23,7 +23,7 @@ internal partial class @Module1
             // the converter that raised it.
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISATExportOptionsTypeConverter.h", 77, "APISATExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISATExportOptionsTypeConverter.h", 77, "APISATExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -186,7 +186,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIPickTypeConverter.h", 96, "APIPickTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIPickTypeConverter.h", 96, "APIPickTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -232,7 +232,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIAUnitsTypeConverter.h", 75, "APIAUnitsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIAUnitsTypeConverter.h", 75, "APIAUnitsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -252,7 +252,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIFailureMessageKeyTypeConverter.h", 72, "APIFailureMessageKeyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIFailureMessageKeyTypeConverter.h", 72, "APIFailureMessageKeyTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -270,7 +270,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIFailureMessageTypeConverter.h", 77, "APIFailureMessageTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIFailureMessageTypeConverter.h", 77, "APIFailureMessageTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -288,7 +288,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIGBXMLExportOptionsTypeConverter.h", 85, "APIGBXMLExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIGBXMLExportOptionsTypeConverter.h", 85, "APIGBXMLExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -306,7 +306,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIIFCExportOptionsTypeConverter.h", 85, "APIIFCExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIIFCExportOptionsTypeConverter.h", 85, "APIIFCExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -324,7 +324,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIImageExportOptionsTypeConverter.h", 77, "APIImageExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIImageExportOptionsTypeConverter.h", 77, "APIImageExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -342,7 +342,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIMassGBXMLExportOptionsTypeConverter.h", 85, "APIMassGBXMLExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIMassGBXMLExportOptionsTypeConverter.h", 85, "APIMassGBXMLExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -360,7 +360,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APINavisworksExportOptionsTypeConverter.h", 85, "APINavisworksExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APINavisworksExportOptionsTypeConverter.h", 85, "APINavisworksExportOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -378,7 +378,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIReloadLatestOptionsTypeConverter.h", 77, "APIReloadLatestOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIReloadLatestOptionsTypeConverter.h", 77, "APIReloadLatestOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -396,7 +396,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISaveAsOptionsTypeConverter.h", 85, "APISaveAsOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISaveAsOptionsTypeConverter.h", 85, "APISaveAsOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -414,7 +414,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISaveOptionsTypeConverter.h", 72, "APISaveOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISaveOptionsTypeConverter.h", 72, "APISaveOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -432,7 +432,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISynchronizeWithCentralOptionsTypeConverter.h", 77, "APISynchronizeWithCentralOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APISynchronizeWithCentralOptionsTypeConverter.h", 77, "APISynchronizeWithCentralOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -450,7 +450,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APITransactWithCentralOptionsTypeConverter.h", 81, "APITransactWithCentralOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APITransactWithCentralOptionsTypeConverter.h", 81, "APITransactWithCentralOptionsTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;
@@ -487,7 +487,7 @@ internal partial class @Module1
             }
             if (convParam.Option != ManagedToNativeOption.NullAllowed)
             {
-                throw new global::Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIElementFilterTypeConverter.h", 81, "APIElementFilterTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("D:\\Sundial\\2015_px64\\Source\\API\\ValteVio\\inc\\APIElementFilterTypeConverter.h", 81, "APIElementFilterTypeConverter::ManagedToNative"), convParam.ArgName, convParam.ToString());
             }
             *nativeObj = null;
             return;

@@ -13,7 +13,7 @@ internal partial class Module1
     /// drops the per-call permission stack walk, so any rule about who may call this has to live in
     /// the managed callers.
     /// </summary>
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("RevitAPI", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void evci( AString* p0);
@@ -141,7 +141,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ConvertViewCropRegionShapeManagerFromNative( ViewCropRegionShapeManager* nativeObj, ref Autodesk.Revit.DB.ViewCropRegionShapeManager managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertViewCropRegionShapeManagerFromNative(nativeObj, ref managedObj);
+        ConvertViewCropRegionShapeManagerFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewDuplicateOptionToNative(ref Autodesk.Revit.DB.ViewDuplicateOption managedObj, ViewDuplicateOption.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
@@ -189,12 +189,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ConvertOverrideGraphicSettingsFromNative( OverrideGraphicSettings* nativeObj, ref Autodesk.Revit.DB.OverrideGraphicSettings managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertOverrideGraphicSettingsFromNative(nativeObj, ref managedObj);
+        ConvertOverrideGraphicSettingsFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewDisplayBackgroundFromNative( ViewDisplayBackground* nativeObj, ref Autodesk.Revit.DB.ViewDisplayBackground managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertViewDisplayBackgroundFromNative(nativeObj, ref managedObj);
+        ConvertViewDisplayBackgroundFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewDisplayBackgroundToNative(ref Autodesk.Revit.DB.ViewDisplayBackground managedObj, ViewDisplayBackground** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -204,7 +204,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertViewDisplaySketchyLinesFromNative( ViewDisplaySketchyLines* nativeObj, ref Autodesk.Revit.DB.ViewDisplaySketchyLines managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertViewDisplaySketchyLinesFromNative(nativeObj, ref managedObj);
+        ConvertViewDisplaySketchyLinesFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewDisplaySketchyLinesToNative(ref Autodesk.Revit.DB.ViewDisplaySketchyLines managedObj, ViewDisplaySketchyLines** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -214,7 +214,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertViewDisplayModelFromNative( ViewDisplayModel* nativeObj, ref Autodesk.Revit.DB.ViewDisplayModel managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertViewDisplayModelFromNative(nativeObj, ref managedObj);
+        ConvertViewDisplayModelFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewDisplayModelToNative(ref Autodesk.Revit.DB.ViewDisplayModel managedObj, ViewDisplayModel** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -240,7 +240,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertRenderingSettingsFromNative( GRenderSettings* nativeObj, ref Autodesk.Revit.DB.RenderingSettings managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertRenderingSettingsFromNative(nativeObj, ref managedObj);
+        ConvertRenderingSettingsFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertRenderingSettingsToNative(ref Autodesk.Revit.DB.RenderingSettings managedObj, GRenderSettings** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -250,7 +250,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertViewOrientation3DFromNative( ViewOrientation3D* nativeObj, ref Autodesk.Revit.DB.ViewOrientation3D managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertViewOrientation3DFromNative(nativeObj, ref managedObj);
+        ConvertViewOrientation3DFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertViewOrientation3DToNative(ref Autodesk.Revit.DB.ViewOrientation3D managedObj, ViewOrientation3D** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -274,7 +274,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertPlanViewRangeFromNative( PlanViewRange* nativeObj, ref Autodesk.Revit.DB.PlanViewRange managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertPlanViewRangeFromNative(nativeObj, ref managedObj);
+        ConvertPlanViewRangeFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertPlanViewRangeToNative(ref Autodesk.Revit.DB.PlanViewRange managedObj, PlanViewRange** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -363,12 +363,12 @@ internal partial class Module1
         ConvertExportFontTableToNative(managedObj, nativeObj, convParam);
     }
 
-    internal unsafe static void ConvertLineScalingFromNative( LineScaling.Enum* nativeObj, ref Autodesk.Revit.DB.LineScaling managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertLineScalingFromNative( LineScaling.Enum* nativeObj, ref global::Autodesk.Revit.Enums.LineScaling managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.LineScaling)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.LineScaling)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertLineScalingToNative(ref Autodesk.Revit.DB.LineScaling managedObj, LineScaling.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertLineScalingToNative(ref global::Autodesk.Revit.Enums.LineScaling managedObj, LineScaling.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }
@@ -403,22 +403,22 @@ internal partial class Module1
         *((int*)nativeObj) = (int)managedObj;
     }
 
-    internal unsafe static void ConvertExportUnitFromNative( ExportUnit.Enum* nativeObj, ref Autodesk.Revit.DB.ExportUnit managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertExportUnitFromNative( ExportUnit.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ExportUnit managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.ExportUnit)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.ExportUnit)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertExportUnitToNative(ref Autodesk.Revit.DB.ExportUnit managedObj, ExportUnit.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertExportUnitToNative(ref global::Autodesk.Revit.Enums.ExportUnit managedObj, ExportUnit.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }
 
-    internal unsafe static void ConvertACADVersionFromNative( ACADVersion.Enum* nativeObj, ref Autodesk.Revit.DB.ACADVersion managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertACADVersionFromNative( ACADVersion.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ACADVersion managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.ACADVersion)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.ACADVersion)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertACADVersionToNative(ref Autodesk.Revit.DB.ACADVersion managedObj, ACADVersion.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertACADVersionToNative(ref global::Autodesk.Revit.Enums.ACADVersion managedObj, ACADVersion.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }
@@ -462,32 +462,32 @@ internal partial class Module1
         ConvertExportLineweightTableToNative(managedObj, nativeObj, convParam);
     }
 
-    internal unsafe static void ConvertImportUnitFromNative( ImportUnit.Enum* nativeObj, ref Autodesk.Revit.DB.ImportUnit managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertImportUnitFromNative( ImportUnit.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ImportUnit managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.ImportUnit)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.ImportUnit)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertImportUnitToNative(ref Autodesk.Revit.DB.ImportUnit managedObj, ImportUnit.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
-    {
-        *((int*)nativeObj) = (int)managedObj;
-    }
-
-    internal unsafe static void ConvertImportColorModeFromNative( ImportColorMode.Enum* nativeObj, ref Autodesk.Revit.DB.ImportColorMode managedObj,  _api_type_tag_enum __unnamed002)
-    {
-        managedObj = (Autodesk.Revit.DB.ImportColorMode)(*((int*)nativeObj));
-    }
-
-    internal unsafe static void ConvertImportColorModeToNative(ref Autodesk.Revit.DB.ImportColorMode managedObj, ImportColorMode.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertImportUnitToNative(ref global::Autodesk.Revit.Enums.ImportUnit managedObj, ImportUnit.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }
 
-    internal unsafe static void ConvertImportPlacementFromNative( ImportPlacement.Enum* nativeObj, ref Autodesk.Revit.DB.ImportPlacement managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertImportColorModeFromNative( ImportColorMode.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ImportColorMode managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.ImportPlacement)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.ImportColorMode)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertImportPlacementToNative(ref Autodesk.Revit.DB.ImportPlacement managedObj, ImportPlacement.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertImportColorModeToNative(ref global::Autodesk.Revit.Enums.ImportColorMode managedObj, ImportColorMode.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    {
+        *((int*)nativeObj) = (int)managedObj;
+    }
+
+    internal unsafe static void ConvertImportPlacementFromNative( ImportPlacement.Enum* nativeObj, ref global::Autodesk.Revit.Enums.ImportPlacement managedObj,  _api_type_tag_enum __unnamed002)
+    {
+        managedObj = (global::Autodesk.Revit.Enums.ImportPlacement)(*((int*)nativeObj));
+    }
+
+    internal unsafe static void ConvertImportPlacementToNative(ref global::Autodesk.Revit.Enums.ImportPlacement managedObj, ImportPlacement.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }
@@ -499,7 +499,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ConvertXYZFromNative( XYZ** nativeObj, ref Autodesk.Revit.DB.XYZ managedObj,  _api_type_tag_xyz __unnamed002)
     {
-        ConvertXYZFromNative(*((long*)nativeObj), ref managedObj);
+        ConvertXYZFromNative(*((long*)nativeObj), ref managedObj, default);
     }
 
     internal unsafe static void ConvertDWGImportOptionsToNative(ref Autodesk.Revit.DB.DWGImportOptions managedObj, DWGImportOptions** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -527,12 +527,12 @@ internal partial class Module1
         ConvertSkpImportOptionsToNative(managedObj, nativeObj, convParam);
     }
 
-    internal unsafe static void ConvertSpacingRuleLayoutFromNative( SpacingRuleLayout.Enum* nativeObj, ref Autodesk.Revit.DB.SpacingRuleLayout managedObj,  _api_type_tag_enum __unnamed002)
+    internal unsafe static void ConvertSpacingRuleLayoutFromNative( SpacingRuleLayout.Enum* nativeObj, ref global::Autodesk.Revit.Enums.SpacingRuleLayout managedObj,  _api_type_tag_enum __unnamed002)
     {
-        managedObj = (Autodesk.Revit.DB.SpacingRuleLayout)(*((int*)nativeObj));
+        managedObj = (global::Autodesk.Revit.Enums.SpacingRuleLayout)(*((int*)nativeObj));
     }
 
-    internal unsafe static void ConvertSpacingRuleLayoutToNative(ref Autodesk.Revit.DB.SpacingRuleLayout managedObj, SpacingRuleLayout.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
+    internal unsafe static void ConvertSpacingRuleLayoutToNative(ref global::Autodesk.Revit.Enums.SpacingRuleLayout managedObj, SpacingRuleLayout.Enum* nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_enum __unnamed003)
     {
         *((int*)nativeObj) = (int)managedObj;
     }
@@ -589,7 +589,7 @@ internal partial class Module1
 
     internal unsafe static void ConvertDisplacementElementToNative(ref Autodesk.Revit.DB.DisplacementElement managedObj, DisplacementElement** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
     {
-        ConvertDisplacementElementToNative(managedObj, nativeObj, convParam);
+        ConvertDisplacementElementToNative(ref managedObj, nativeObj, convParam, default);
     }
 
     internal unsafe static void ConvertDisplacementPathStyleFromNative( DisplacementPathStyle.Enum* nativeObj, ref Autodesk.Revit.DB.DisplacementPathStyle managedObj,  _api_type_tag_enum __unnamed002)
@@ -628,7 +628,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ConvertUnitsFromNative( AUnits* nativeObj, ref Autodesk.Revit.DB.Units managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertUnitsFromNative(nativeObj, ref managedObj);
+        ConvertUnitsFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertUnitsToNative(ref Autodesk.Revit.DB.Units managedObj, AUnits** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)
@@ -677,7 +677,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ConvertFailureMessageKeyFromNative( FailureMessageKey* nativeObj, ref Autodesk.Revit.DB.FailureMessageKey managedObj,  _api_type_tag_refclass __unnamed002)
     {
-        ConvertFailureMessageKeyFromNative(nativeObj, ref managedObj);
+        ConvertFailureMessageKeyFromNative(nativeObj, ref managedObj, default);
     }
 
     internal unsafe static void ConvertMassGBXMLExportOptionsToNative(ref Autodesk.Revit.DB.Analysis.MassGBXMLExportOptions managedObj, MassGBXMLExportOptions** nativeObj,  ManagedToNativeParameter convParam,  _api_type_tag_refclass __unnamed003)

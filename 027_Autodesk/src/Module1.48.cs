@@ -6,6 +6,7 @@ using ExternalService = Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit.DB.PointClouds;
 using Autodesk.Revit.DB.Analysis;
 using System.Runtime.InteropServices;
+using RevitLinkType = global::Autodesk.Revit.DB.RevitLinkType;
 
 internal unsafe partial class Module1
 {
@@ -337,7 +338,7 @@ internal unsafe partial class Module1
 
   internal static object ImportInstance_ImportInstance_Creator( ImportInstance* pNativeObj, [MarshalAs( UnmanagedType.U1 )] bool owned)
   {
-    return new Autodesk.Revit.DB.ImportInstance(pNativeObj, owned);
+    return new global::Autodesk.Revit.Elements.ImportInstance(pNativeObj, owned);
   }
 
   internal static object IndependentTag_IndependentTag_Creator( IndependentTag* pNativeObj, [MarshalAs( UnmanagedType.U1 )] bool owned)

@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using Native.Layouts;
+using AppInfoType = global::Autodesk.Revit.DB.AppInfoType;
 
 internal partial class Module1
 {
@@ -109,6 +110,7 @@ internal partial class Module1
     {
         return QueryLoadNatureElemClass();
     }
+#if REPEAT_DECLARATION
 
     /// <summary>
     /// Same guarded cast: null input or a class mismatch gives null. The class descriptor is the
@@ -122,6 +124,7 @@ internal partial class Module1
         }
         return null;
     }
+#endif
 
     /// <summary>
     /// Same guarded cast: null input or a class mismatch gives null.
@@ -184,7 +187,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertElementIdToNative(Autodesk.Revit.DB.ElementId managedObj, ElementId* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_elementid tag)
     {
-        ConvertElementIdToNative(managedObj, nativeObj, convParam);
+        ConvertElementIdToNative(managedObj, nativeObj, convParam, default);
     }
 
     internal static unsafe ARuntimeClass* GetElementIdClass()
@@ -324,7 +327,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertStringToNative(string managedObj, AString* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_astring tag)
     {
-        ConvertStringToNative(managedObj, nativeObj, convParam);
+        ConvertStringToNative(managedObj, nativeObj, convParam, default);
     }
 
     /// <summary>
@@ -362,7 +365,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertGuidFromNative(GUIDvalue* nativeObj, ref System.Guid managedObj, _api_type_tag_guidvalue tag)
     {
-        ConvertGuidFromNative(nativeObj, ref managedObj);
+        ConvertGuidFromNative(nativeObj, ref managedObj, default);
     }
 
     internal static unsafe void ConvertBoolToNative(ref bool managedObj, bool* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_implicit tag)
@@ -405,7 +408,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertGuidToNative(ref System.Guid managedObj, GUIDvalue* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_guidvalue tag)
     {
-        ConvertGuidToNative(ref managedObj, nativeObj, convParam);
+        ConvertGuidToNative(ref managedObj, nativeObj, convParam, default);
     }
 
     /// <summary>
@@ -495,6 +498,7 @@ internal partial class Module1
     {
         return QueryRuntimeClassZl();
     }
+#if REPEAT_DECLARATION
 
     /// <summary>
     /// Same guarded cast: null input or a class mismatch gives null. The descriptor it tests
@@ -508,6 +512,7 @@ internal partial class Module1
         }
         return null;
     }
+#endif
 
     /// <summary>
     /// Uses the same query as CastToParamElemExternal, so the getter and the cast agree on the
@@ -672,7 +677,7 @@ internal partial class Module1
     /// A default-constructed tag is enough, because only its type is used. The non-scalar tag
     /// steers the call to the five-argument copy overload for element pointers.
     /// </summary>
-    internal static unsafe RbsSystemEdge** CopyRbsSystemEdges(NativeCcwPointer _First, NativeCcwPointer _Last, RbsSystemEdge** _Dest, NativeDkuAllocator* _Al)
+    internal static unsafe RbsSystemEdge** CopyRbsSystemEdges(global::Autodesk.Revit.DB.NativeCcwPointer _First, global::Autodesk.Revit.DB.NativeCcwPointer _Last, RbsSystemEdge** _Dest, NativeDkuAllocator* _Al)
     {
         _Nonscalar_ptr_iterator_tag category = default(_Nonscalar_ptr_iterator_tag);
         return CopyRbsSystemEdges(_First, _Last, _Dest, _Al, category);
@@ -684,7 +689,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertUvToNative(Autodesk.Revit.DB.UV managedObj, UV* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_uv tag)
     {
-        ConvertUvToNative(managedObj, nativeObj, convParam);
+        ConvertUvToNative(managedObj, nativeObj, convParam, default);
     }
 
     /// <summary>

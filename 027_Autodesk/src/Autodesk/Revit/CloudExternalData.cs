@@ -3,7 +3,7 @@ using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit
 {
-  internal class CloudExternalData : IExternalData, IDisposable
+  internal class CloudExternalData : global::Autodesk.Revit.DB.ExternalService.IExternalData, IDisposable
   {
     #region Methods
 

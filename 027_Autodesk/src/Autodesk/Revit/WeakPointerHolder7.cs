@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit
 {
-	internal unsafe class WeakPointerHolder7 : IDisposable
+	internal unsafe partial class WeakPointerHolder7 : IDisposable
 	{
 		private NativeBlock0262* m_weakPtr;
 
@@ -47,7 +47,7 @@ namespace Autodesk.Revit
 				if (num != (NativeBlock0262*)0)
 				{
 					// The return value is not used; only the removal matters.
-					void* num2 = Lookup._WeakPointerListRemove(num, 1u);
+					void* num2 = global::Lookup._WeakPointerListRemove(num, 1u);
 				}
 			}
 			finally

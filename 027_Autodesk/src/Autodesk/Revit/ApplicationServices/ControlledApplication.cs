@@ -7,6 +7,9 @@ using Autodesk.Revit.Creation;
 
 namespace Autodesk.Revit.ApplicationServices
 {
+    using ProductType = global::Autodesk.Revit.Enums.ProductType;
+    using DefinitionFile = global::Autodesk.Revit.DB.DefinitionFile;
+    using CitySet = global::Autodesk.Revit.DB.CitySet;
   /// <summary>
   /// Represents a controlled application plug-in. A controlled application is able to 
   /// open/close/create documents without user intervention.
@@ -17,7 +20,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// Every member of this class forwards to this wrapped application, so it must be set before
     /// any member is used. A null here would make each call throw.
     /// </summary>
-    Application m_application = null;
+    global::Autodesk.Revit.Creation.Application m_application = null;
 
     /// <summary>
     /// true if the add-in is loaded after the application has been started. 
@@ -28,7 +31,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// Just for internal
     /// </summary>
     /// <param name="app">The wrapped application.</param>
-    internal ControlledApplication(Application app)
+    internal ControlledApplication(global::Autodesk.Revit.Creation.Application app)
     {
       // The reference is stored as given and not copied, so changes made through the wrapped
       // application show up here at once.
@@ -48,7 +51,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// Internal only, so add-ins cannot subscribe. Like the public events below, the handler is
     /// stored on the wrapped application, not on this wrapper.
     /// </summary>
-    internal event EventHandler<CloudSharedLocalIncompatibleEventArgs> CloudSharedLocalIncompatibleHandler
+    internal event EventHandler<global::Autodesk.Revit.DB.Events.CloudSharedLocalIncompatibleEventArgs> CloudSharedLocalIncompatibleHandler
     {
       add
       {
@@ -76,21 +79,21 @@ namespace Autodesk.Revit.ApplicationServices
     /// Gets the currently active FailureDefinitionRegistry.
     /// </summary>
     /// <returns>The currently active FailureDefinitionRegistry.</returns>
-    public static FailureDefinitionRegistry GetFailureDefinitionRegistry()
+    internal static global::Autodesk.Revit.DB.FailureDefinitionRegistry GetFailureDefinitionRegistry()
     {
       // This is static and does not use m_application, so it works before any instance exists.
-      return Application.GetFailureDefinitionRegistry();
+      return global::Autodesk.Revit.Creation.Application.GetFailureDefinitionRegistry();
     }
 
     /// <summary>
     /// Registers a processor which is able to handle failures during validation of a Document.
     /// </summary>
     /// <param name="processor">The processor which will be used to handle failures.</param>
-    public static void RegisterFailuresProcessor(IFailuresProcessor processor)
+    internal static void RegisterFailuresProcessor(global::Autodesk.Revit.DB.IFailuresProcessor processor)
     {
       // This is static and is registered on the wrapped Application type as a whole, not on the
       // instance held by this wrapper.
-      Application.RegisterFailuresProcessor(processor);
+      global::Autodesk.Revit.Creation.Application.RegisterFailuresProcessor(processor);
     }
 
     /// <summary>
@@ -698,7 +701,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// <summary>
     /// The add-in id of the currently running add-in.
     /// </summary>
-    public AddInId ActiveAddInId
+    internal global::Autodesk.Revit.DB.AddInId ActiveAddInId
     {
       get
       {

@@ -12,10 +12,11 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.Creation
 {
+    using APIObject = global::Autodesk.Revit.DB.APIObject;
     /// <summary>
     /// The base class of item factories.
     /// </summary>
-    public class ItemFactoryBase : APIObject
+    public partial class ItemFactoryBase : APIObject
     {
         /// <summary>
         /// If the direction is perpendicular to the plane normal, then it's a valid dimension direction.
@@ -35,7 +36,7 @@ namespace Autodesk.Revit.Creation
         /// Protects the class from being directly instantiated.
         /// </summary>
         internal unsafe ItemFactoryBase(Autodesk.Revit.DB.Document pDocument) 
-            : base(null)
+            : base((void*)null)
         {
             // Factories reach their document only through getDocument, which derived factories can
             // override.

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// A tag displaying an area.
   /// </summary>
-  public class AreaTag : SpatialElementTag
+  public partial class AreaTag : SpatialElementTag
   {
     internal AreaTag(object proxy) : base(proxy)
     {

@@ -44,7 +44,7 @@ namespace Autodesk.Revit.DB
                     }
                     finally
                     {
-                        base.Dispose(A_0: true);
+                        base.Dispose(true);
                     }
                 }
                 try
@@ -53,7 +53,7 @@ namespace Autodesk.Revit.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: false);
+                    base.Dispose(false);
                 }
             }
         }

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Represents a CYVEVIA Conduit element.
         /// </summary>
-        public class Conduit : CableTrayConduitBase
+        public partial class Conduit : CableTrayConduitBase
         {
             protected virtual void ReleaseUnmanagedResources(bool disposing)
             {
@@ -32,7 +32,7 @@ namespace Autodesk.Revit.DB
                     }
                     finally
                     {
-                        base.Dispose(A_0: true);
+                        base.Dispose(true);
                     }
                 }
                 try
@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: false);
+                    base.Dispose(false);
                 }
             }
         }

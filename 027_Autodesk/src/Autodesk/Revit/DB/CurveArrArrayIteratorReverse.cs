@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
   /// Reverse counterpart of CurveArrArrayIteratorForward, with the same 8-byte single-iterator
   /// ownership.
   /// </summary>
-  internal class CurveArrArrayIteratorReverse : CurveArrArrayIterator
+  internal partial class CurveArrArrayIteratorReverse : CurveArrArrayIterator
   {
     unsafe Block8Record33* m_pIterator;
 
@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
 
     }
 
-    private protected override void newIterator()
+    internal override void newIterator()
     {
       unsafe
       {
@@ -76,7 +76,7 @@ namespace Autodesk.Revit.DB
       }
     }
 
-    private protected override void deleteIterator()
+    internal override void deleteIterator()
     {
       unsafe
       {

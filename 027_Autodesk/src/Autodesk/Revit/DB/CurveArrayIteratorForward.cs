@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
   /// Forward iterator over a curve array. It owns one 8-byte native iterator between newIterator
   /// and deleteIterator.
   /// </summary>
-  internal class CurveArrayIteratorForward : CurveArrayIterator
+  internal partial class CurveArrayIteratorForward : CurveArrayIterator
   {
     unsafe NativeCurveArrayIterator* m_pIterator;
 
@@ -33,7 +33,7 @@ namespace Autodesk.Revit.DB
 
     }
 
-    private protected override void newIterator()
+    internal override void newIterator()
     {
       unsafe
       {
@@ -76,7 +76,7 @@ namespace Autodesk.Revit.DB
       }
     }
 
-    private protected override void deleteIterator()
+    internal override void deleteIterator()
     {
       unsafe
       {

@@ -101,7 +101,7 @@ namespace Autodesk.Revit.DB
             bool flag = this.IsReadOnly;
             if (flag)
             {
-                FunctionId functionId = new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIElementSet.cpp", 25, "Autodesk::Revit::DB::ElementSet::Clear");
+                global::Autodesk.Revit.Exceptions.FunctionId functionId = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIElementSet.cpp", 25, "Autodesk::Revit::DB::ElementSet::Clear");
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(functionId, "Collection is read-only");
             }
             pContainer = this.m_pContainer;
@@ -166,7 +166,7 @@ namespace Autodesk.Revit.DB
             return this.m_pContainer;
         }
     }
-    internal class ElementSetIteratorForward : ElementSetIterator
+    internal partial class ElementSetIteratorForward : ElementSetIterator
     {
         /// <summary>
         /// Pointer to the unmanaged object.
@@ -276,7 +276,7 @@ namespace Autodesk.Revit.DB
             }
         }
     }
-    internal class ElementSetIteratorReverse : ElementSetIterator
+    internal partial class ElementSetIteratorReverse : ElementSetIterator
     {
         /// <summary>
         /// Pointer to the unmanaged object.

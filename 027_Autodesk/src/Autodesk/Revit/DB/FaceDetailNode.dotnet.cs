@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
     }
   }
   /// <summary>Face edge node provides the properties related to nonplanar detailing geometry. </summary>
-  public class FaceEdgeNode : global::Autodesk.Revit.DB.FaceDetailNode
+  public partial class FaceEdgeNode : global::Autodesk.Revit.DB.FaceDetailNode
   {
     /// <summary>For internal use only.</summary>
     internal FaceEdgeNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.FaceEdgeNodeProxy)
@@ -27,7 +27,7 @@ namespace Autodesk.Revit.DB
     }
   }
   /// <summary>Face silhouette node provides the properties related to nonplanar detailing geometry. </summary>
-  public class FaceSilhouetteNode : global::Autodesk.Revit.DB.FaceDetailNode
+  public partial class FaceSilhouetteNode : global::Autodesk.Revit.DB.FaceDetailNode
   {
     /// <summary>For internal use only.</summary>
     internal FaceSilhouetteNode(object proxy) : base(proxy as global::Autodesk.Revit.Proxy.DB.FaceSilhouetteNodeProxy)

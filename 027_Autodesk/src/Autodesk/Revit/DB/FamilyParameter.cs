@@ -16,7 +16,7 @@ namespace Autodesk.Revit.DB
     /// Wraps a Parameter built from a document pointer and element id, and keeps the document
     /// pointer for callers.
     /// </summary>
-    public class FamilyParameter : APIObject
+    public partial class FamilyParameter : APIObject
     {
         private Parameter m_Parameter;
         private unsafe ADocument* m_pADocument;
@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB
         /// Constructs a FamilyParameter from ParameterElement
         /// </summary>
         internal unsafe FamilyParameter(ADocument* pADoc, global::ElementId* paramId)
-            : base(null)
+            : base((void*)null)
         {
             // Both fields are set together, so getADocument matches the document the Parameter
             // came from.
@@ -39,7 +39,7 @@ namespace Autodesk.Revit.DB
             // Callers get an InvalidOperationException instead of a null Parameter.
             if (null == parameter)
             {
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIFamilyParameter.cpp", 43, "Autodesk::Revit::DB::FamilyParameter::getParameter"), "This is an invalid family parameter.");
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIFamilyParameter.cpp", 43, "Autodesk::Revit::DB::FamilyParameter::getParameter"), "This is an invalid family parameter.");
             }
             return parameter;
         }

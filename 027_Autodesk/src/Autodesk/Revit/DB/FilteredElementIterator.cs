@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Autodesk.Revit;
 using Element = Autodesk.Revit.DB.Element;
-using GraphicsStyleType = Autodesk.Revit.DB.GraphicsStyleType;
+using GraphicsStyleType = Autodesk.Revit.Elements.GraphicsStyleType;
 
 namespace Autodesk.Revit.DB
 {
@@ -89,7 +89,7 @@ bool disposing)
             m_referenceToCollector = refToCollector;
         }
 
-        unsafe protected global::FilteredElementIterator* getNativeObject()
+        unsafe private protected global::FilteredElementIterator* getNativeObject()
         {
             return m_pOwnedObject;
         }

@@ -25,7 +25,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         ///     Returns the native container of the collection.
         /// </summary>
-		private protected unsafe NativeBlock04* container() { return m_pContainer.container(); }
+		private protected unsafe NativeBlock04* container() { return (global::NativeBlock04*)(m_pContainer.container()); }
         /// <summary>
         ///     For use in member functions that create and maintain the member iterators.
         /// </summary>
@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB
 				}
 
                 // Is it a valid state to ask for current element, even though we have not advanced to the first one?
-                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIGenericFormSet.cpp", 25, "Autodesk::Revit::DB::GenericFormSetIterator::Current::get"), string.Empty);
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIGenericFormSet.cpp", 25, "Autodesk::Revit::DB::GenericFormSetIterator::Current::get"), string.Empty);
 			}
 		}
 

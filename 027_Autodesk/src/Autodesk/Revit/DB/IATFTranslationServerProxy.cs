@@ -4,11 +4,12 @@ using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
 
 /// <summary>
 /// Presents a native translation server to managed callers through IATFTranslationServer.
 /// </summary>
-internal class IATFTranslationServerProxy : IExternalServerProxy, IATFTranslationServer
+internal partial class IATFTranslationServerProxy : IExternalServerProxy, IATFTranslationServer
 {
     internal IATFTranslationServerProxy(object pNativeWrapper)
         : base(pNativeWrapper as IATFTranslationServerNativeWrapper)

@@ -4,11 +4,12 @@ using Autodesk.Revit.Proxy;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB;
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
 
 /// <summary>
 /// Presents a native AXM importer to managed callers through IAXMImporterServer.
 /// </summary>
-internal class IAXMImporterServerProxy : IExternalServerProxy, IAXMImporterServer
+internal partial class IAXMImporterServerProxy : IExternalServerProxy, IAXMImporterServer
 {
     internal IAXMImporterServerProxy(object pNativeWrapper)
         : base(pNativeWrapper as IAXMImporterServerNativeWrapper)

@@ -2,18 +2,20 @@ namespace Autodesk.Revit.DB
 {
   using Autodesk.Revit.DB;
   using Autodesk.Revit.Proxy.DB;
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
+    using ModelPathProxy = global::Autodesk.Revit.Proxy.DB.ModelPathProxy;
 
   /// <summary>
   /// Managed view of a native cloud server.
   /// </summary>
-  internal class ICloudExternalServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICloudExternalServer
+  internal partial class ICloudExternalServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICloudExternalServer
   {
     internal ICloudExternalServerProxy(object pNativeWrapper)
-      : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.ICloudExternalServerNativeWrapper)
+      : base(pNativeWrapper as global::Autodesk.Revit.DB.ICloudExternalServerNativeWrapper)
     { }
     
     internal ICloudExternalServerNativeWrapper getProxyAsICloudExternalServerBase() {
-      return getProxy() as Autodesk.Revit.Proxy.DB.ICloudExternalServerNativeWrapper;
+      return getProxy() as global::Autodesk.Revit.DB.ICloudExternalServerNativeWrapper;
     }
   }
   
@@ -21,7 +23,7 @@ namespace Autodesk.Revit.DB
   /// Forwards native cloud calls to the add-in, converting arguments in and list or dictionary
   /// results back out.
   /// </summary>
-  internal class ICloudExternalServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.ICloudExternalServerBase
+  internal partial class ICloudExternalServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.ICloudExternalServerBase
   {
     public virtual void Execute(Autodesk.Revit.Proxy.CloudProjectInfoProxy pCloudData) {
       CloudProjectInfo pCloudDataRef = null;
@@ -122,8 +124,8 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// The add-in's hub list is converted to hub proxies before return.
     /// </summary>
-    public virtual System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy> GetHubs() {
-      System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy> psHubsRef = null;
+    public virtual System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy> GetHubs() {
+      System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudHubProxy> psHubsRef = null;
       System.Collections.Generic.IList<Autodesk.Revit.DB.ForgeDM.CloudHub> csharpResult = (m_managedInstance as ICloudExternalServer).GetHubs();
       psHubsRef = null;
       _api_publictype_tag_ilist _tempTag50 = default(_api_publictype_tag_ilist);
@@ -137,8 +139,8 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Same conversion as GetHubs, for projects in the given hub and region.
     /// </summary>
-    public virtual System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy> GetProjects(string hubId, string region) {
-      System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy> psProjectsRef = null;
+    public virtual System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy> GetProjects(string hubId, string region) {
+      System.Collections.Generic.IList<global::Autodesk.Revit.Proxy.DB.ForgeDM.CloudProjectProxy> psProjectsRef = null;
       System.Collections.Generic.IList<Autodesk.Revit.DB.ForgeDM.CloudProject> csharpResult = (m_managedInstance as ICloudExternalServer).GetProjects(hubId, region);
       psProjectsRef = null;
       _api_publictype_tag_ilist _tempTag52 = default(_api_publictype_tag_ilist);

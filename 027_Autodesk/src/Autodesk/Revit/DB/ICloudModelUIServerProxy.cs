@@ -13,11 +13,12 @@ using Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit;
 namespace Autodesk.Revit.DB
 {
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
 	/// <summary>
     /// Provides additional UI-related services for an ExternalServer.
     /// </summary>
     /// <remarks>This interface is intended to be implemented by an ExternalService that uses UI.</remarks>
-    internal class ICloudModelUIServerProxy : IExternalServerProxy, ICloudModelUIServer
+    internal partial class ICloudModelUIServerProxy : IExternalServerProxy, ICloudModelUIServer
     {
         /// <summary>
         /// Intended for use by Revit.

@@ -7,14 +7,14 @@ namespace Autodesk.Revit.DB
   /// Managed view of a native custom field server; returns null from the getter if the held proxy
   /// is of another type.
   /// </summary>
-  internal class ICustomFieldServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICustomFieldServer
+  internal partial class ICustomFieldServerProxy : Autodesk.Revit.DB.ExternalService.IExternalServerProxy, ICustomFieldServer
   {
     internal ICustomFieldServerProxy(object pNativeWrapper)
-      : base(pNativeWrapper as Autodesk.Revit.Proxy.DB.ICustomFieldServerNativeWrapper)
+      : base(pNativeWrapper as global::Autodesk.Revit.DB.ICustomFieldServerNativeWrapper)
     { }
     
     internal ICustomFieldServerNativeWrapper getProxyAsICustomFieldServerBase() {
-      return getProxy() as Autodesk.Revit.Proxy.DB.ICustomFieldServerNativeWrapper;
+      return getProxy() as global::Autodesk.Revit.DB.ICustomFieldServerNativeWrapper;
     }
   }
 }

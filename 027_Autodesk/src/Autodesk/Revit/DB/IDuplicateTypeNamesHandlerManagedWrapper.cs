@@ -3,6 +3,8 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using DuplicateTypeNamesHandlerArgsProxy = global::Autodesk.Revit.Proxy.DB.DuplicateTypeNamesHandlerArgsProxy;
+    using DuplicateTypeActionProxy = global::Autodesk.Revit.Proxy.DB.DuplicateTypeActionProxy;
 	/// <summary>
 	/// Adapts a caller's IDuplicateTypeNamesHandler to the proxy-side callback interface used
 	/// during copy.
@@ -29,7 +31,7 @@ namespace Autodesk.Revit.DB
 			DuplicateTypeAction result = managedInstance.OnDuplicateTypeNamesFound(args3);
 			// Keeps the wrapper alive until the managed callback has returned.
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.DuplicateTypeActionProxy)(result);
 		}
 
 		internal IDuplicateTypeNamesHandler getManagedIDuplicateTypeNamesHandler()

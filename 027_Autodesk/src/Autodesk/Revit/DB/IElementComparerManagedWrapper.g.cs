@@ -4,6 +4,8 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB {
+    using ElementProxy = global::Autodesk.Revit.Proxy.DB.ElementProxy;
+    using ElementComparisonResultProxy = global::Autodesk.Revit.Proxy.DB.ElementComparisonResultProxy;
 //
 //  class IElementComparerManagedWrapper
 //
@@ -56,13 +58,13 @@ internal class IElementComparerManagedWrapper : IElementComparerBase
   {
     Autodesk.Revit.DB.Element secondUnwrapped = null;
     Autodesk.Revit.DB.Element firstUnwrapped = null;
-    ElementComparisonResult returnValue = null;
+    ElementComparisonResult returnValue = default;
     MarshalingHelpers.fillManagedInstance( first,  ref firstUnwrapped);
     secondUnwrapped = null;
     MarshalingHelpers.fillManagedInstance( second,  ref secondUnwrapped);
     returnValue = m_managedInstance.Compare( firstUnwrapped, secondUnwrapped);
     GC.KeepAlive(this);
-    return returnValue;
+    return (global::Autodesk.Revit.Proxy.DB.ElementComparisonResultProxy)(returnValue);
   }
 
   internal IElementComparer getManagedIElementComparer()

@@ -13,10 +13,11 @@ using Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit;
 namespace Autodesk.Revit.DB
 {
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
     /// <summary>
     /// Provides access to the Entitlement Application Service.
     /// </summary>
-    internal class IEntitlementExternalServerManagedWrapper : IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.IEntitlementExternalServerBase
+    internal partial class IEntitlementExternalServerManagedWrapper : IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.IEntitlementExternalServerBase
     {
         /// <summary>
 		/// For a server that provides an entitlement based service of Managed Worksharing for Revit Cloud Model, 

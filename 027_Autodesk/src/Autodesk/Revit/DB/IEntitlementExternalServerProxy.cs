@@ -13,10 +13,11 @@ using Autodesk.Revit.DB.ExternalService;
 using Autodesk.Revit;
 namespace Autodesk.Revit.DB
 {
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
 	/// <summary>
     /// Provides access to the Entitlement Application Service.
     /// </summary>
-    internal class IEntitlementExternalServerProxy : IExternalServerProxy, IEntitlementExternalServer
+    internal partial class IEntitlementExternalServerProxy : IExternalServerProxy, IEntitlementExternalServer
     {
         /// <summary>
         /// Intended for use by Revit.

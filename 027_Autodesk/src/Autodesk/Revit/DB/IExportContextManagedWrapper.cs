@@ -4,11 +4,21 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using ViewNodeProxy = global::Autodesk.Revit.Proxy.DB.ViewNodeProxy;
+    using RenderNodeActionProxy = global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy;
+    using ElementIdProxy = global::Autodesk.Revit.Proxy.DB.ElementIdProxy;
+    using InstanceNodeProxy = global::Autodesk.Revit.Proxy.DB.InstanceNodeProxy;
+    using LinkNodeProxy = global::Autodesk.Revit.Proxy.DB.LinkNodeProxy;
+    using FaceNodeProxy = global::Autodesk.Revit.Proxy.DB.FaceNodeProxy;
+    using RPCNodeProxy = global::Autodesk.Revit.Proxy.DB.RPCNodeProxy;
+    using LightNodeProxy = global::Autodesk.Revit.Proxy.DB.LightNodeProxy;
+    using MaterialNodeProxy = global::Autodesk.Revit.Proxy.DB.MaterialNodeProxy;
+    using PolymeshTopologyProxy = global::Autodesk.Revit.Proxy.DB.PolymeshTopologyProxy;
 	/// <summary>
 	/// Forwards export callbacks from the native side to a caller's IExportContext. Each node proxy
 	/// is converted to its managed type before the call.
 	/// </summary>
-	internal class IExportContextManagedWrapper : Autodesk.Revit.Proxy.DB.IExportContextBase
+	internal partial class IExportContextManagedWrapper : global::Autodesk.Revit.DB.IExportContextBase
 	{
 		/// <summary>
 		/// Subclasses cast this field to derived interfaces. The creators only build a subclass
@@ -61,7 +71,7 @@ namespace Autodesk.Revit.DB
 			ViewNode node3 = node2;
 			RenderNodeAction result = managedInstance.OnViewBegin(node3);
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		/// <summary>
@@ -87,7 +97,7 @@ namespace Autodesk.Revit.DB
 			ElementId elementId3 = elementId2;
 			RenderNodeAction result = managedInstance.OnElementBegin(elementId3);
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		public virtual void OnElementEnd(ElementIdProxy elementId)
@@ -106,7 +116,7 @@ namespace Autodesk.Revit.DB
 			InstanceNode node3 = node2;
 			RenderNodeAction result = managedInstance.OnInstanceBegin(node3);
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		/// <summary>
@@ -129,7 +139,7 @@ namespace Autodesk.Revit.DB
 			LinkNode node3 = node2;
 			RenderNodeAction result = managedInstance.OnLinkBegin(node3);
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		public virtual void OnLinkEnd(LinkNodeProxy node)
@@ -148,7 +158,7 @@ namespace Autodesk.Revit.DB
 			FaceNode node3 = node2;
 			RenderNodeAction result = managedInstance.OnFaceBegin(node3);
 			GC.KeepAlive((object)this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		public virtual void OnFaceEnd(FaceNodeProxy node)

@@ -3,12 +3,13 @@ namespace Autodesk.Revit.DB
     using Autodesk.Revit.DB.ExternalService;
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
 
     /// <summary>
     /// Resource-server proxy; owned or weak access to the native server is inherited from
     /// IExternalServerProxy.
     /// </summary>
-    internal class IExternalResourceServerProxy : IExternalServerProxy, IExternalResourceServer
+    internal partial class IExternalResourceServerProxy : IExternalServerProxy, IExternalResourceServer
     {
         // Methods
         internal unsafe IExternalResourceServerProxy(global::IExternalResourceServer* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((global::IExternalServer*) @object, owned)

@@ -6,6 +6,9 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using FailuresAccessorProxy = global::Autodesk.Revit.Proxy.DB.FailuresAccessorProxy;
+    using FailureProcessingResultProxy = global::Autodesk.Revit.Proxy.DB.FailureProcessingResultProxy;
+    using DocumentProxy = global::Autodesk.Revit.Proxy.DB.DocumentProxy;
     /// <summary>
     /// The managed wrapper for an IFailuresProcessor instance.
     /// </summary>
@@ -32,7 +35,7 @@ namespace Autodesk.Revit.DB
 			FailureProcessingResult result = m_managedInstance.ProcessFailures(FailuresAccessor0);
 			// Keeps this wrapper alive until the managed call has returned.
 			GC.KeepAlive(this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.FailureProcessingResultProxy)(result);
         }
 
         /// <summary>

@@ -2,10 +2,12 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using PointNodeProxy = global::Autodesk.Revit.Proxy.DB.PointNodeProxy;
+    using RenderNodeActionProxy = global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy;
 	/// <summary>
 	/// Adds the point callback to the export-context-base wrapper.
 	/// </summary>
-	internal class IModelExportContextManagedWrapper : IExportContextBaseManagedWrapper, IModelExportContextBase
+	internal partial class IModelExportContextManagedWrapper : IExportContextBaseManagedWrapper, IModelExportContextBase
 	{
 		public virtual RenderNodeActionProxy OnPoint(PointNodeProxy node)
 		{
@@ -17,7 +19,7 @@ namespace Autodesk.Revit.DB
 			PointNode node3 = node2;
 			RenderNodeAction result = obj.OnPoint(node3);
 			System.GC.KeepAlive(this);
-			return result;
+			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		internal IModelExportContext getManagedIModelExportContext()

@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// createManagedWrapper
     /// </summary>
-    public virtual Autodesk.Revit.Proxy.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
+    public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
     {
       // Returns null for objects that are not IPrintSetting.
       Autodesk.Revit.DB.IPrintSetting printSettingObj = interfaceObject as Autodesk.Revit.DB.IPrintSetting;

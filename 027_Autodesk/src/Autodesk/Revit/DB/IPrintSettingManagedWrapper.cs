@@ -30,7 +30,7 @@ namespace Autodesk.Revit.DB
       get
       {
         // Read on each access, so native code sees whatever the add-in currently returns.
-        Autodesk.Revit.DB.PrintParameters webmilSrcObject = m_managedInstance.PrintParameters;
+        global::Autodesk.Revit.PrintParameters webmilSrcObject = m_managedInstance.PrintParameters;
         global::Autodesk.Revit.Proxy.DB.PrintParametersProxy webmilRetVal;
         if (null == webmilSrcObject)
         {

@@ -3,10 +3,11 @@ using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.DB
 {
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
     /// <summary>
     /// External server proxy for site insert. The native wrapper is passed to the base class.
     /// </summary>
-    internal class ISiteInsertServerProxy : IExternalServerProxy, ISiteInsertServer
+    internal partial class ISiteInsertServerProxy : IExternalServerProxy, ISiteInsertServer
     {
         internal ISiteInsertServerProxy(object pNativeWrapper)
            : base(pNativeWrapper as ISiteInsertServerNativeWrapper)

@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
 			bool flag = @object == (global::IntegerRange*)0;
 			if (flag)
 			{
-				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIIntegerRange.cpp", 27, "Autodesk::Revit::DB::IntegerRange::IntegerRange"), "object");
+				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIIntegerRange.cpp", 27, "Autodesk::Revit::DB::IntegerRange::IntegerRange"), "object");
 			}
 		}
 
@@ -72,7 +72,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::IntegerRange* getNativeObject()
+		private protected unsafe global::IntegerRange* getNativeObject()
 		{
 			return this.m_pOwnedObject;
 		}
@@ -146,7 +146,7 @@ namespace Autodesk.Revit.DB
 			bool flag = @object == (global::KeyBasedTreeEntryError*)0;
 			if (flag)
 			{
-				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIKeyBasedTreeEntryError.cpp", 32, "Autodesk::Revit::DB::KeyBasedTreeEntryError::KeyBasedTreeEntryError"), "object");
+				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIKeyBasedTreeEntryError.cpp", 32, "Autodesk::Revit::DB::KeyBasedTreeEntryError::KeyBasedTreeEntryError"), "object");
 			}
 		}
 
@@ -196,7 +196,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::KeyBasedTreeEntryError* getNativeObject()
+		private protected unsafe global::KeyBasedTreeEntryError* getNativeObject()
 		{
 			return this.m_pOwnedObject;
 		}
@@ -221,7 +221,7 @@ namespace Autodesk.Revit.DB
 			bool flag = @object == (global::KeyBasedTreeEntriesLoadResults*)0;
 			if (flag)
 			{
-				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIKeyBasedTreeEntriesLoadResults.cpp", 35, "Autodesk::Revit::DB::KeyBasedTreeEntriesLoadResults::KeyBasedTreeEntriesLoadResults"), "object");
+				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIKeyBasedTreeEntriesLoadResults.cpp", 35, "Autodesk::Revit::DB::KeyBasedTreeEntriesLoadResults::KeyBasedTreeEntriesLoadResults"), "object");
 			}
 		}
 
@@ -269,7 +269,7 @@ namespace Autodesk.Revit.DB
 			}
 		}
 
-		protected unsafe global::KeyBasedTreeEntriesLoadResults* getNativeObject()
+		private protected unsafe global::KeyBasedTreeEntriesLoadResults* getNativeObject()
 		{
 			return this.m_pOwnedObject;
 		}
@@ -388,7 +388,7 @@ namespace Autodesk.Revit.DB
 	/// No constructors are declared at this level, so only the implicit default one exists; release
 	/// is done by the base class.
 	/// </summary>
-	public class KeynoteTable : KeyBasedTreeEntryTable
+	public partial class KeynoteTable : KeyBasedTreeEntryTable
 	{
 		protected new virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{

@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB
 		/// inner catch frees the 4-byte allocation and the outer catch disposes the base, so a
 		/// failed constructor leaves nothing allocated.
 		/// </summary>
-		internal unsafe PlanCircuit(global::PlanCircuit* pPlanCircuit) : base(null)
+		internal unsafe PlanCircuit(global::PlanCircuit* pPlanCircuit) : base((void*)null)
 		{
 			m_pPlanCircuit = pPlanCircuit;
 			try
@@ -72,8 +72,8 @@ namespace Autodesk.Revit.DB
 			}
 			else
 			{
-				FunctionId functionId = new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanCircuit.cpp", 121, "Autodesk::Revit::DB::PlanCircuit::getPlanCircuit");
-				throw new InvalidOperationException(functionId, "This Circuit does not exist!");
+				global::Autodesk.Revit.Exceptions.FunctionId functionId = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanCircuit.cpp", 121, "Autodesk::Revit::DB::PlanCircuit::getPlanCircuit");
+				throw new Autodesk.Revit.Exceptions.InvalidOperationException(functionId, "This Circuit does not exist!");
 			}
 			return result;
 		}
@@ -143,14 +143,14 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// owned=true is always rejected, and the base is disposed before the exception escapes.
 		/// </summary>
-		internal unsafe PlanCircuit(global::PlanCircuit* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base(null, owned)
+		internal unsafe PlanCircuit(global::PlanCircuit* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((void*)null, owned)
 		{
 			m_pPlanCircuit = @object;
 			try
 			{
 				if (owned)
 				{
-					throw new InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanCircuit.cpp", 40, "Autodesk::Revit::DB::PlanCircuit::PlanCircuit"), "Illegal use of owned=true for the construction of the API object.");
+					throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIPlanCircuit.cpp", 40, "Autodesk::Revit::DB::PlanCircuit::PlanCircuit"), "Illegal use of owned=true for the construction of the API object.");
 				}
 			}
 			catch

@@ -9,10 +9,10 @@ namespace Autodesk.Revit.DB
     /// Managed wrapper over a native Pick. The base receives a zero handle, and the pick, document
     /// access and transform pointers are freed in ReleaseUnmanagedResources.
     /// </summary>
-    public unsafe class Reference : APIObject
+    public unsafe partial class Reference : APIObject
     {
         private Pick* m_pPick;
-        private ControlledDocAccess* m_pCDA;
+        private global::ControlledDocAccess* m_pCDA;
         private double m_proximity;
         private GeometryObject m_geometryObject;
         private NativeTransform* m_pTrf;
@@ -69,7 +69,7 @@ namespace Autodesk.Revit.DB
                 }
             }
             // The document access and transform are freed whether or not the pick was owned.
-            ControlledDocAccess* cda = m_pCDA;
+            global::ControlledDocAccess* cda = m_pCDA;
             if (cda != null)
             {
                 NativeModule.DeleteControlledDocAccess((void*) cda);
@@ -122,7 +122,7 @@ namespace Autodesk.Revit.DB
         }
 
         // Returns the CDA used to resolve this Reference
-        internal ControlledDocAccess* getCDA()
+        internal global::ControlledDocAccess* getCDA()
         {
             return m_pCDA;
         }
@@ -145,7 +145,7 @@ namespace Autodesk.Revit.DB
                 if (newGeometry == null)
                 {
                     m_geometryObject = null;
-                    throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\geometry\\APIReference.cpp", 173, "Autodesk::Revit::DB::Reference::Refresh"), 
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\geometry\\APIReference.cpp", 173, "Autodesk::Revit::DB::Reference::Refresh"), 
                         "Unable to refresh geometry object for this Reference.  This may be because the geometry object referred to no longer exists in the current Revit geometry.");
                 }
                 else

@@ -6,6 +6,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.DB
 {
+    using ReferencePointArray = global::Autodesk.Revit.Elements.ReferencePointArray;
     /// <summary>
     /// Base class of the iterators over the ReferencePoints of a ReferencePointArray.
     /// It also contains necessary book-keeping logic so that C# can call the native code correctly.
@@ -64,7 +65,7 @@ namespace Autodesk.Revit.DB
                 }
                 else
                 {
-                    throw new Autodesk.Revit.Exceptions.InvalidOperationException(new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIReferencePoint.cpp", 578, "Autodesk::Revit::DB::ReferencePointArrayIterator::Current::get"), string.Empty);
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIReferencePoint.cpp", 578, "Autodesk::Revit::DB::ReferencePointArrayIterator::Current::get"), string.Empty);
                 }
             }
         }
@@ -84,7 +85,7 @@ namespace Autodesk.Revit.DB
 
         private protected NativeContainer* container()
         {
-            return m_pContainer.container();
+            return (global::NativeContainer*)(m_pContainer.container());
         }
 
         protected override void Dispose(bool disposing)

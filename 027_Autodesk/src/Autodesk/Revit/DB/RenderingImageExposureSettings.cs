@@ -27,7 +27,7 @@ namespace Autodesk.Revit.DB
          // release.
          if (@object == null)
             throw new Autodesk.Revit.Exceptions.ArgumentNullException(
-             new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGRenderSettings.cpp", 1168, "Autodesk::Revit::DB::RenderingImageExposureSettings::RenderingImageExposureSettings"), "object");
+             new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGRenderSettings.cpp", 1168, "Autodesk::Revit::DB::RenderingImageExposureSettings::RenderingImageExposureSettings"), "object");
       }
 
       /// <summary>
@@ -86,7 +86,7 @@ namespace Autodesk.Revit.DB
       /// Given a C# object, return the raw pointer to the embedded native object.
       /// </summary>
       /// <returns>The raw pointer.</returns>
-      protected unsafe global::RenderingImageExposureSettings* getNativeObject()
+      private protected unsafe global::RenderingImageExposureSettings* getNativeObject()
       {
          return m_pOwnedObject;
       }

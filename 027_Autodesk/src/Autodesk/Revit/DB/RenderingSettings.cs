@@ -26,7 +26,7 @@ namespace Autodesk.Revit.DB
          // A null native pointer is rejected at construction.
          if (@object == null)
             throw new Autodesk.Revit.Exceptions.ArgumentNullException(
-             new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGRenderSettings.cpp", 1438, "Autodesk::Revit::DB::RenderingSettings::RenderingSettings"), "object");
+             new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIGRenderSettings.cpp", 1438, "Autodesk::Revit::DB::RenderingSettings::RenderingSettings"), "object");
       }
 
       /// <summary>
@@ -49,7 +49,7 @@ namespace Autodesk.Revit.DB
       /// Given a C# object, return the raw pointer to the embedded native object.
       /// </summary>
       /// <returns>The raw pointer.</returns>
-      protected unsafe GRenderSettings* getNativeObject()
+      private protected unsafe GRenderSettings* getNativeObject()
       {
          // The raw pointer is returned as stored, with no check.
          return m_pOwnedObject;

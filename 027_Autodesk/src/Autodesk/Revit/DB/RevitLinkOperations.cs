@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Wraps native link operations, either owned outright or reached through a weak reference.
 	/// </summary>
-	public class RevitLinkOperations : IDisposable
+	public partial class RevitLinkOperations : IDisposable
 	{
 		private readonly RevitLinkOperationsWeakRef m_wpRefObject;
 
@@ -60,7 +60,7 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// Falls back to the validated weak target when this instance owns nothing.
 		/// </summary>
-		protected unsafe global::RevitLinkOperations* getNativeObject()
+		private protected unsafe global::RevitLinkOperations* getNativeObject()
 		{
 			global::RevitLinkOperations* pOwned = m_pOwnedObject;
 			global::RevitLinkOperations* result;
@@ -111,6 +111,7 @@ namespace Autodesk.Revit.DB
 }
 namespace Autodesk.Revit.DB
 {
+#if REPEAT_DECLARATION // repeat of ExternalResourceTypes in ExternalResourceTypes.cs
 	public static class ExternalResourceTypes
 	{
 		public static class BuiltInExternalResourceTypes
@@ -122,4 +123,5 @@ namespace Autodesk.Revit.DB
 			public static ExternalResourceType RevitLink => new ExternalResourceType("0x5e6433a2, 0x9679, 0x4d1f, 0x94, 0x3e, 0xc5, 0x21, 0x5f, 0x77, 0x2b, 0x8a");
 		}
 	}
+#endif
 }

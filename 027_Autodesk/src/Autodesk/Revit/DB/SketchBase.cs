@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// An element that helps host in-place components. It contains a sketch of the creation form, and overrides to 
     /// change creation parameters.
     /// </summary>
-    public class SketchBase : Element
+    public partial class SketchBase : Element
     {
         #region Constructor & Destructor
         #region Constructor
@@ -29,7 +29,7 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Constructs object via a ControlledDocAccess pointer and an element id.
         /// </summary>
-        internal unsafe SketchBase(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id) { }
+        internal unsafe SketchBase(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id) { }
         #endregion
         #endregion
     }

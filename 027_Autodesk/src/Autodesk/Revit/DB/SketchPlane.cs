@@ -9,12 +9,12 @@ namespace Autodesk.Revit.DB
     /// <remarks>
     /// SketchPlane derives from Element.
     /// </remarks>
-    public class SketchPlane : Element
+    public partial class SketchPlane : Element
     {
         /// <summary>
         /// Wraps an element by document and id rather than by a native object pointer.
         /// </summary>
-        internal unsafe SketchPlane(ControlledDocAccess* doc, global::ElementId* id)
+        internal unsafe SketchPlane(global::ControlledDocAccess* doc, global::ElementId* id)
           : base(doc, id)
         {
         }

@@ -8,12 +8,12 @@ namespace Autodesk.Revit.DB
     /// <remarks>
     /// SpatialElementTag derives from Element.
     /// </remarks>
-    public class SpatialElementTag : Element
+    public partial class SpatialElementTag : Element
     {
         /// <summary>
         /// Wraps an element by document and id rather than by a native object pointer.
         /// </summary>
-        internal unsafe SpatialElementTag(ControlledDocAccess* doc, global::ElementId* id)
+        internal unsafe SpatialElementTag(global::ControlledDocAccess* doc, global::ElementId* id)
           : base(doc, id)
         {
         }
@@ -29,11 +29,16 @@ namespace Autodesk.Revit.DB
         }
 
         /// <summary>
-        /// Internal setter only; the message is the error text used when the type does not suit
+        /// The setter checks the type; the message is the error text used when the type does not suit
         /// this tag.
         /// </summary>
         internal ElementType SpatialElementTagType
         {
+            // AreaTag.AreaTagType reads the type back; the element's type is held natively.
+            get
+            {
+                return this.getElementType();
+            }
             set
             {
                 this.setElementType(value, "Spatial element tag type is not valid for this spatial element tag.");

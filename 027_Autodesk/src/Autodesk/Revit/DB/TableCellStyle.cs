@@ -28,7 +28,7 @@ namespace Autodesk.Revit.DB
          // non-null owned object.
          if (@object == null)
             throw new Autodesk.Revit.Exceptions.ArgumentNullException(
-             new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APITableData.cpp", 958, "Autodesk::Revit::DB::TableCellStyle::TableCellStyle"), "object");
+             new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APITableData.cpp", 958, "Autodesk::Revit::DB::TableCellStyle::TableCellStyle"), "object");
       }
 
       /// <summary>
@@ -92,7 +92,7 @@ namespace Autodesk.Revit.DB
       /// Given a C# object, return the raw pointer to the embedded native object.
       /// </summary>
       /// <returns>The raw pointer.</returns>
-      protected unsafe global::TableCellStyle* getNativeObject()
+      private protected unsafe global::TableCellStyle* getNativeObject()
       {
          // Returns null after disposal; callers must check before dereferencing.
          return m_pOwnedObject;

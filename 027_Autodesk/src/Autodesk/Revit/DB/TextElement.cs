@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represents a text element in the Autodesk Revit model.
     /// </summary>
-    public class TextElement : Element
+    public partial class TextElement : Element
     {
         unsafe internal TextElement(global::TextElement* @object, bool owned)
             : base((global::Element*)@object, owned)
@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB
         /// This builds the wrapper from a document access and an element id rather than a native
         /// TextElement pointer.
         /// </summary>
-        unsafe internal TextElement(ControlledDocAccess* doc, global::ElementId* id)
+        unsafe internal TextElement(global::ControlledDocAccess* doc, global::ElementId* id)
             : base(doc, id)
         {
         }

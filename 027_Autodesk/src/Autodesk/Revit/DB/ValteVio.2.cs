@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// Walks an EdgeArray from first to last; holds one native iterator cell that the base class
     /// creates and frees through newIterator and deleteIterator.
     /// </summary>
-    internal class EdgeArrayIteratorForward : EdgeArrayIterator
+    internal partial class EdgeArrayIteratorForward : EdgeArrayIterator
     {
         private unsafe Native.Std70.EdgeIteratorNative* m_pIterator;
 
@@ -43,7 +43,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }
@@ -98,7 +98,7 @@ namespace Autodesk.Revit.DB
     /// Walks an EdgeArray from last to first, with the same create and free rules as the forward
     /// iterator.
     /// </summary>
-    internal class EdgeArrayIteratorReverse : EdgeArrayIterator
+    internal partial class EdgeArrayIteratorReverse : EdgeArrayIterator
     {
         private unsafe Native.Layouts.Block8Record34* m_pIterator;
 
@@ -126,7 +126,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -135,7 +135,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }
@@ -172,7 +172,7 @@ namespace Autodesk.Revit.DB
     /// Walks an EdgeArrayArray (a collection of edge loops) from first to last; the cell handling
     /// matches EdgeArrayIteratorForward.
     /// </summary>
-    internal class EdgeArrayArrayIteratorForward : EdgeArrayArrayIterator
+    internal partial class EdgeArrayArrayIteratorForward : EdgeArrayArrayIterator
     {
         private unsafe Native.Std70.EdgeArrayIteratorNative* m_pIterator;
 
@@ -202,7 +202,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -211,7 +211,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }
@@ -248,7 +248,7 @@ namespace Autodesk.Revit.DB
     /// Walks an EdgeArrayArray from last to first; the starting value goes through Module1.evie, as
     /// in the other reverse iterators.
     /// </summary>
-    internal class EdgeArrayArrayIteratorReverse : EdgeArrayArrayIterator
+    internal partial class EdgeArrayArrayIteratorReverse : EdgeArrayArrayIterator
     {
         private unsafe Native.Layouts.Block8Record35* m_pIterator;
 
@@ -276,7 +276,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -285,7 +285,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }
@@ -320,7 +320,7 @@ namespace Autodesk.Revit.DB
     /// Walks a GeometryObjectArray from first to last; allocation, failure cleanup and freeing
     /// follow the same pattern as the edge iterators.
     /// </summary>
-    internal class GeometryObjectArrayIteratorForward : GeometryObjectArrayIterator
+    internal partial class GeometryObjectArrayIteratorForward : GeometryObjectArrayIterator
     {
         private unsafe Native.Std70.ObjectIteratorNative* m_pIterator;
 
@@ -350,7 +350,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -359,7 +359,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }
@@ -394,7 +394,7 @@ namespace Autodesk.Revit.DB
     /// Walks a GeometryObjectArray from last to first; the stored value is the container's first 8
     /// bytes passed through Module1.evie.
     /// </summary>
-    internal class GeometryObjectArrayIteratorReverse : GeometryObjectArrayIterator
+    internal partial class GeometryObjectArrayIteratorReverse : GeometryObjectArrayIterator
     {
         private unsafe Native.Layouts.Block8Record37* m_pIterator;
 
@@ -424,7 +424,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void deleteIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 Module1.delete(this.m_pIterator);
                 this.m_pIterator = null;
@@ -433,7 +433,7 @@ namespace Autodesk.Revit.DB
 
         private protected unsafe override void newIterator()
         {
-            if (base.hasIterator())
+            if (hasIterator())
             {
                 this.deleteIterator();
             }

@@ -3,7 +3,8 @@ using Autodesk.Revit;
 
 namespace Autodesk.Revit.Elements
 {
-    public class Control : Element
+    using Element = global::Autodesk.Revit.DB.Element;
+    public partial class Control : Element
     {
         private ControlShape m_ControlShape;
         private bool m_ShapeStatusInitialized;

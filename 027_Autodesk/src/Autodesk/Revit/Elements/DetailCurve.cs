@@ -3,11 +3,12 @@ namespace Autodesk.Revit.Elements
     using Autodesk.Revit;
     using Autodesk.Revit.Utility;
     using System;
+    using SketchPlane = global::Autodesk.Revit.DB.SketchPlane;
 
     /// <summary>
     /// The base class for any detail curve element.
     /// </summary>
-    public class DetailCurve : Autodesk.Revit.Elements.CurveElement
+    public partial class DetailCurve : Autodesk.Revit.Elements.CurveElement
     {
         /// <summary>
         /// Creates a new DetailCurve and populates the name-map.

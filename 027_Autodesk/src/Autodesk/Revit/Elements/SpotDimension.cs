@@ -8,7 +8,7 @@ namespace Autodesk.Revit.Elements
     /// Element that represents spot dimension in the model.
     /// </summary>
     [ClassInterface(ClassInterfaceType.AutoDual), Guid("4AFF8AD2-51B1-42c3-98E6-43DEA671F23D")]
-    public class SpotDimension : Dimension
+    public partial class SpotDimension : Dimension
     {
         /// <summary>
         /// Creates a new SpotDimension and populates the name-map.
@@ -30,7 +30,7 @@ namespace Autodesk.Revit.Elements
             AObject* element = (AObject*) this.getElement();
             SpotElevation* elevationPtr;
             // Test for null first, because isKindOf reads the object.
-            if ((element != null) && (Native.isKindOf((CObject*) element, Native.resolveRuntimeClass(Native.spotElevationClass())) != 0))
+            if ((element != null) && (global::Module1.isKindOf((CObject*) element, global::Module1.resolveRuntimeClass(global::Module1.spotElevationClass())) != 0))
             {
                 elevationPtr = (SpotElevation*) element;
             }

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB.Analysis
 {
+    using lhe = global::Autodesk.Revit.DB.IFC.lhe;
 	public partial class ConceptualEnergyAnalysisRun : IDisposable
 	{
 		private unsafe global::ConceptualEnergyAnalysisRun* m_pOwnedObject;
@@ -49,18 +50,18 @@ namespace Autodesk.Revit.DB.Analysis
 			ReleaseUnmanagedResources(false);
 		}
 
-		protected unsafe global::ConceptualEnergyAnalysisRun* getNativeObject()
+		private protected unsafe global::ConceptualEnergyAnalysisRun* getNativeObject()
 		{
 			global::ConceptualEnergyAnalysisRun* pOwnedObject = this.m_pOwnedObject;
 			// A non-null owned pointer wins; otherwise the pointer comes from the referenced
 			// object.
-			return (pOwnedObject != null) ? pOwnedObject : m_wpRefObject.getValidPtr();
+			return (pOwnedObject != null) ? pOwnedObject : (global::ConceptualEnergyAnalysisRun*)m_wpRefObject.getValidPtr();
 		}
 
 		internal unsafe global::ConceptualEnergyAnalysisRun* getNativeObjectAsConceptualEnergyAnalysisRun()
 		{
 			global::ConceptualEnergyAnalysisRun* pOwnedObject = this.m_pOwnedObject;
-			return (pOwnedObject != null) ? pOwnedObject : m_wpRefObject.getValidPtr();
+			return (pOwnedObject != null) ? pOwnedObject : (global::ConceptualEnergyAnalysisRun*)m_wpRefObject.getValidPtr();
 		}
 	}
 }

@@ -3,12 +3,13 @@ using System.Runtime.InteropServices;
 using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB.Architecture;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
 
 /// <summary>
 /// Adapts a managed wall placement post-processing server for native callers; each call converts
 /// native arguments into managed objects first.
 /// </summary>
-internal class IWallPlacementPostProcessingServerManagedWrapper(
+internal partial class IWallPlacementPostProcessingServerManagedWrapper(
   IWallPlacementPostProcessingServer managedInstance) : 
   IExternalServerManagedWrapper(managedInstance), 
   Autodesk.Revit.Proxy.DB.Architecture.IWallPlacementPostProcessingServerBase
@@ -33,7 +34,7 @@ internal class IWallPlacementPostProcessingServerManagedWrapper(
     // The wall type is converted to a managed WallType, but the editor type proxy is passed on as
     // it is.
     Module1.bzdz(wallType, ref wallType1);
-    int num = (this.m_managedInstance as IWallPlacementPostProcessingServer).IsEnabled(wallType1, editorType) ? 1 : 0;
+    int num = (this.m_managedInstance as IWallPlacementPostProcessingServer).IsEnabled(wallType1, (global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingEditorType)(editorType)) ? 1 : 0;
     GC.KeepAlive((object) this);
     return num != 0;
   }

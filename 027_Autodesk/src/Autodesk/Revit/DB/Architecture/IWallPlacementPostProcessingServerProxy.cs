@@ -1,12 +1,13 @@
 using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB.Architecture;
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
 
 /// <summary>
 /// Exposes a native wall placement post-processing server to managed callers through the managed
 /// interface.
 /// </summary>
-internal class IWallPlacementPostProcessingServerProxy : 
+internal partial class IWallPlacementPostProcessingServerProxy : 
   IExternalServerProxy,
   IWallPlacementPostProcessingServer
 {

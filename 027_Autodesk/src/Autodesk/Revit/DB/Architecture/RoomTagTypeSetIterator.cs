@@ -7,6 +7,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Architecture
 {
+    using RoomTagType = global::Autodesk.Revit.Symbols.RoomTagType;
     /// <summary>
     /// An iterator for iterating through all room tag types in a collection.
     /// </summary>
@@ -53,7 +54,7 @@ namespace Autodesk.Revit.DB.Architecture
                 // MoveNext or after Reset.
                 if (hasIterator()) return fromIterator();
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(
-                    new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIRoomTagTypeSet.cpp", 26,
+                    new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIRoomTagTypeSet.cpp", 26,
                                    "Autodesk::Revit::DB::Architecture::RoomTagTypeSetIterator::Current::get"),
                     string.Empty);
             }

@@ -4,6 +4,8 @@ using Autodesk.Revit.DB.ExternalService;
 
 namespace Autodesk.Revit.DB.DirectContext3D
 {
+    using IExternalServerProxy = global::Autodesk.Revit.DB.ExternalService.IExternalServerProxy;
+    using IExternalServerManagedWrapper = global::Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper;
     internal partial class IDirectContext3DServerProxy : IExternalServerProxy, IDirectContext3DServer
     {
         /// <summary>
@@ -27,7 +29,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
             Autodesk.Revit.DB.View dBViewManaged = null;
             // Converts the native view proxy into a managed View before the add-in sees it; the
             // result can stay null.
-            Autodesk.Revit.Utility.proxyToViewPtr(dBView, ref dBViewManaged);
+            global::Module1.proxyToViewPtr(dBView, ref dBViewManaged);
             // If m_managedInstance does not implement IDirectContext3DServer, the cast yields null
             // and this line throws.
             _ret = (m_managedInstance as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer).CanExecute(dBViewManaged);
@@ -69,7 +71,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         {
             var _ret = false;
             Autodesk.Revit.DB.View dBViewManaged = null;
-            Autodesk.Revit.Utility.proxyToViewPtr(dBView, ref dBViewManaged);
+            global::Module1.proxyToViewPtr(dBView, ref dBViewManaged);
             _ret = (m_managedInstance as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer).UseInTransparentPass(dBViewManaged);
             GC.KeepAlive(this);
             return _ret;
@@ -77,8 +79,8 @@ namespace Autodesk.Revit.DB.DirectContext3D
         public virtual void RenderScene(Autodesk.Revit.Proxy.DB.ViewProxy dBView, Autodesk.Revit.Proxy.DB.DisplayStyleProxy displayStyle)
         {
             Autodesk.Revit.DB.View dBViewManagedView = null;
-            Autodesk.Revit.Utility.proxyToViewPtr(dBView, ref dBViewManagedView);
-            (m_managedInstance as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer).RenderScene(dBViewManagedView, displayStyle);
+            global::Module1.proxyToViewPtr(dBView, ref dBViewManagedView);
+            (m_managedInstance as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer).RenderScene(dBViewManagedView, (global::Autodesk.Revit.DB.DisplayStyle)(displayStyle));
             GC.KeepAlive(this);
         }
         internal Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer getManagedIDirectContext3DServer()
@@ -98,7 +100,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         {
             s_managedWrapperCreator = new IDirectContext3DServerInterfaceWrapperCreator();
         }
-        public virtual Autodesk.Revit.DB.ExternalService.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
+        public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
         {
             var castedInterface = interfaceObject as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DServer;
             // Objects that do not implement the interface give null instead of an exception.
@@ -134,9 +136,9 @@ namespace Autodesk.Revit.DB.DirectContext3D
             Autodesk.Revit.DB.ElementId handleIdManagedElementId = null;
             // Both ids are converted before Match is called, and the argument order stays handle
             // first, then instance.
-            Autodesk.Revit.Utility.proxyToElementIdPtr(handleId, ref handleIdManagedElementId);
+            global::Module1.proxyToElementIdPtr(handleId, ref handleIdManagedElementId);
             Autodesk.Revit.DB.ElementId instanceIdManagedElementId = null;
-            Autodesk.Revit.Utility.proxyToElementIdPtr(instanceId, ref instanceIdManagedElementId);
+            global::Module1.proxyToElementIdPtr(instanceId, ref instanceIdManagedElementId);
             _ret = (m_managedInstance as Autodesk.Revit.DB.DirectContext3D.IDirectContext3DHandleServer).Match(handleIdManagedElementId, instanceIdManagedElementId);
             GC.KeepAlive(this);
             return _ret;
@@ -150,7 +152,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         {
             s_managedWrapperCreator = new IDirectContext3DHandleServerInterfaceWrapperCreator();
         }
-        public virtual Autodesk.Revit.DB.ExternalService.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
+        public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
         {
             // The handle server interface is checked separately; a plain server without handle
             // support gives null here.

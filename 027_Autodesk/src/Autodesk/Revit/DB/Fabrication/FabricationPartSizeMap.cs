@@ -1,4 +1,3 @@
-using Module1 = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454;
 
 namespace Autodesk.Revit.DB.Fabrication
 {
@@ -13,12 +12,12 @@ namespace Autodesk.Revit.DB.Fabrication
     /// Proxy holding the size data. It is null if the wrapping constructor received a different
     /// type.
     /// </summary>
-    internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy m_proxy;
+    internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy m_proxy;
 
     internal FabricationPartSizeMap(object proxy)
     {
       // The "as" cast yields null for objects that are not a FabricationPartSizeMapProxy.
-      this.m_proxy = proxy as Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy;
+      this.m_proxy = proxy as global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy;
     }
 
     /// <summary>
@@ -28,7 +27,7 @@ namespace Autodesk.Revit.DB.Fabrication
     {
       // All seven arguments go to Module1.bwqn in declaration order. Reordering the parameters
       // changes which native value each one becomes.
-      this.m_proxy = Module1.bwqn(size, widthDiameter, depth, isProductList, profileType, serviceId, paletteId);
+      this.m_proxy = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.bwqn(size, widthDiameter, depth, isProductList, profileType, serviceId, paletteId);
       System.GC.KeepAlive(this);
     }
 
@@ -37,7 +36,7 @@ namespace Autodesk.Revit.DB.Fabrication
     /// </summary>
     public FabricationPartSizeMap(string size, double widthDiameter, double depth, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isProductList)
     {
-      this.m_proxy = Module1.bwqn(size, widthDiameter, depth, isProductList);
+      this.m_proxy = Autodesk.Revit.Proxy.NS000012.HE007399.HE002454.bwqn(size, widthDiameter, depth, isProductList);
       // Keeps the wrapper alive until the proxy field has been written.
       System.GC.KeepAlive(this);
     }
@@ -58,7 +57,7 @@ namespace Autodesk.Revit.DB.Fabrication
       if (disposing)
       {
 // Reads m_proxy once for both the null check and the Dispose call.
-Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy temp1 = m_proxy;
+global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy temp1 = m_proxy;
 if (temp1 != null)
 {
 ((System.IDisposable) temp1).Dispose();
@@ -85,12 +84,12 @@ if (temp1 != null)
       }
     }
 
-internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy getProxy()
+internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy getProxy()
 {
   return this.m_proxy;
 }
 
-internal Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy getProxyAsFabricationPartSizeMapProxy()
+internal global::Autodesk.Revit.Proxy.DB.Fabrication.FabricationPartSizeMapProxy getProxyAsFabricationPartSizeMapProxy()
 {
   return this.m_proxy;
 }

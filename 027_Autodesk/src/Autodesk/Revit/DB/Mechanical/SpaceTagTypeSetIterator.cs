@@ -7,6 +7,7 @@ using Native.Layouts;
 
 namespace Autodesk.Revit.DB.Mechanical
 {
+    using SpaceTagType = global::Autodesk.Revit.Symbols.SpaceTagType;
     /// <summary>
     /// An iterator for iterating through all space tag types in a collection.
     /// </summary>
@@ -53,7 +54,7 @@ namespace Autodesk.Revit.DB.Mechanical
                 // the first MoveNext or after Reset.
                 if (hasIterator()) return fromIterator();
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(
-                    new FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APISpaceTagTypeSet.cpp", 26,
+                    new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APISpaceTagTypeSet.cpp", 26,
                                    "Autodesk::Revit::DB::Mechanical::SpaceTagTypeSetIterator::Current::get"),
                     string.Empty);
             }

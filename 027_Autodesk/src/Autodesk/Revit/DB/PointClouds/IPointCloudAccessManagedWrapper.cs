@@ -157,10 +157,10 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// GetColorEncoding
     /// </summary>
-    public virtual Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy GetColorEncoding()
+    public virtual global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy GetColorEncoding()
     {
       // The encoding value already has the proxy type, so no conversion is needed.
-      Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy webmilRetVal = m_managedInstance.GetColorEncoding();
+      global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy webmilRetVal = (global::Autodesk.Revit.Proxy.DB.PointClouds.PointCloudColorEncodingProxy)(m_managedInstance.GetColorEncoding());
       System.GC.KeepAlive(this);
       return webmilRetVal;
     }

@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// createManagedWrapper
     /// </summary>
-    public virtual Autodesk.Revit.Proxy.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
+    public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
     {
       // Returns null for objects that are not IPointCloudEngine.
       Autodesk.Revit.DB.PointClouds.IPointCloudEngine pointCloudEngineObj = interfaceObject as Autodesk.Revit.DB.PointClouds.IPointCloudEngine;

@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB.PointClouds
     /// <summary>
     /// createManagedWrapper
     /// </summary>
-    public virtual Autodesk.Revit.Proxy.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
+    public virtual global::Autodesk.Revit.DB.ProxyInterfaceBase createManagedWrapper(object interfaceObject)
     {
       // Returns null for objects that are not IPointSetIterator.
       Autodesk.Revit.DB.PointClouds.IPointSetIterator pointSetIteratorObj = interfaceObject as Autodesk.Revit.DB.PointClouds.IPointSetIterator;

@@ -6,11 +6,12 @@ using Autodesk.Revit.Proxy.DB.Structure;
 
 namespace Autodesk.Revit.DB.Structure
 {
+    using IRebarInterfaceNativeWrapper = global::Autodesk.Revit.Attributes.IRebarInterfaceNativeWrapper;
     /// <summary>
     /// Managed side of a native IRebarInterface. It holds the native wrapper and releases it on
     /// Dispose.
     /// </summary>
-    internal class IRebarInterfaceProxy : IRebarInterface, IDisposable
+    internal partial class IRebarInterfaceProxy : IRebarInterface, IDisposable
     {
         private IRebarInterfaceNativeWrapper m_proxy;
 

@@ -1,7 +1,7 @@
 namespace Autodesk.Revit.DB.Structure
 {
     /// <inheritdoc />
-    public class LoadTypeBase : ElementType
+    public partial class LoadTypeBase : ElementType
     {
         unsafe internal LoadTypeBase(global::LoadTypeBase* @object, bool owned)
             : base((global::ElementType*)@object, owned)
@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB.Structure
         /// This builds the type wrapper from a document access and an element id instead of a
         /// native pointer.
         /// </summary>
-        unsafe internal LoadTypeBase(ControlledDocAccess* doc, global::ElementId* id)
+        unsafe internal LoadTypeBase(global::ControlledDocAccess* doc, global::ElementId* id)
             : base(doc, id)
         {
         }

@@ -6,10 +6,12 @@ using Autodesk.Revit.Proxy.DB.Geolocation.Services;
 using Autodesk.Revit.DB.Geolocation;
 
 namespace Autodesk.Revit.DB.Geolocation.Services {
+    using LoadGeolocationDataProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.Services.LoadGeolocationDataProxy;
+    using GeolocationErrorProxy = global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationErrorProxy;
   /// <summary>
   /// Forwards the two native geolocation load requests to the add-in server.
   /// </summary>
-  internal class ILoadGeolocationServerManagedWrapper : IGeolocationServerManagedWrapper, ILoadGeolocationServerBase
+  internal partial class ILoadGeolocationServerManagedWrapper : IGeolocationServerManagedWrapper, ILoadGeolocationServerBase
   {
     public virtual GeolocationErrorProxy LoadDerivedGeolocation(LoadGeolocationDataProxy loadGeolocationeData)
     {
@@ -24,7 +26,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services {
         GeolocationError ret_val = m_wraped_managedInstance.LoadDerivedGeolocation( m_wraped_loadGeolocationeData);
         // Keeps this wrapper reachable until the add-in call has returned.
         GC.KeepAlive ( this );
-        return ret_val;
+        return (global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationErrorProxy)(ret_val);
       }
     }
 
@@ -38,7 +40,7 @@ namespace Autodesk.Revit.DB.Geolocation.Services {
         m_wraped_loadGeolocationData = ManagedTypesHelper.getManagedOf(loadGeolocationData);
         GeolocationError ret_val = m_wraped_managedInstance.LoadGeolocation( m_wraped_loadGeolocationData);
         GC.KeepAlive ( this );
-        return ret_val;
+        return (global::Autodesk.Revit.Proxy.DB.Geolocation.GeolocationErrorProxy)(ret_val);
       }
     }
 
