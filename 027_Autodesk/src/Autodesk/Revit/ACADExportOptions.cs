@@ -25,7 +25,7 @@ namespace Autodesk.Revit
         string _layerMapping;
         bool _sharedCoords;
 
-        internal global::Autodesk.Revit.Enums.ExportUnit TargetUnit
+        public global::Autodesk.Revit.Enums.ExportUnit TargetUnit
         {
             get { return _targetUnit; }
             set { _targetUnit = value; }
@@ -43,25 +43,25 @@ namespace Autodesk.Revit
             set { _exportingAreas = value; }
         }
 
-        internal global::Autodesk.Revit.Enums.ACADVersion FileVersion
+        public global::Autodesk.Revit.Enums.ACADVersion FileVersion
         {
             get { return _fileVersion; }
             set { _fileVersion = value; }
         }
 
-        internal global::Autodesk.Revit.Enums.LineScaling LineScaling
+        public global::Autodesk.Revit.Enums.LineScaling LineScaling
         {
             get { return _lineScaling; }
             set { _lineScaling = value; }
         }
 
-        internal global::Autodesk.Revit.Enums.SolidGeometry ExportOfSolids
+        public global::Autodesk.Revit.Enums.SolidGeometry ExportOfSolids
         {
             get { return _solidType; }
             set { _solidType = value; }
         }
 
-        internal global::Autodesk.Revit.Enums.PropOverrideMode PropOverrides
+        public global::Autodesk.Revit.Enums.PropOverrideMode PropOverrides
         {
             get { return _propOverrideMode; }
             set { _propOverrideMode = value; }

@@ -20,19 +20,19 @@ namespace Autodesk.Revit
         private bool _orientToView;
         private double _scale;
 
-        internal global::Autodesk.Revit.Enums.ImportUnit Unit
+        public global::Autodesk.Revit.Enums.ImportUnit Unit
         {
             get { return _units; }
             set { _units = value; }
         }
 
-        internal global::Autodesk.Revit.Enums.ImportColorMode ColorMode
+        public global::Autodesk.Revit.Enums.ImportColorMode ColorMode
         {
             get { return _color; }
             set { _color = value; }
         }
 
-        internal global::Autodesk.Revit.Enums.ImportPlacement Placement
+        public global::Autodesk.Revit.Enums.ImportPlacement Placement
         {
             get { return _orient; }
             set { _orient = value; }

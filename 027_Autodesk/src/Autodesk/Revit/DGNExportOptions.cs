@@ -26,7 +26,7 @@ namespace Autodesk.Revit
             set { _layerMapping = value; }
         }
 
-        internal global::Autodesk.Revit.Enums.SolidGeometry ExportOfSolids
+        public global::Autodesk.Revit.Enums.SolidGeometry ExportOfSolids
         {
             get { return _solidType; }
             set { _solidType = value; }

@@ -18,7 +18,7 @@ namespace Autodesk.Revit
             set { _View = value; }
         }
 
-        internal global::Autodesk.Revit.Geometry.XYZ RefPoint
+        public global::Autodesk.Revit.Geometry.XYZ RefPoint
         {
             get { return _RefPoint; }
             set { _RefPoint = value; }

@@ -79,7 +79,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// Gets the currently active FailureDefinitionRegistry.
     /// </summary>
     /// <returns>The currently active FailureDefinitionRegistry.</returns>
-    internal static global::Autodesk.Revit.DB.FailureDefinitionRegistry GetFailureDefinitionRegistry()
+    public static global::Autodesk.Revit.DB.FailureDefinitionRegistry GetFailureDefinitionRegistry()
     {
       // This is static and does not use m_application, so it works before any instance exists.
       return global::Autodesk.Revit.Creation.Application.GetFailureDefinitionRegistry();
@@ -89,7 +89,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// Registers a processor which is able to handle failures during validation of a Document.
     /// </summary>
     /// <param name="processor">The processor which will be used to handle failures.</param>
-    internal static void RegisterFailuresProcessor(global::Autodesk.Revit.DB.IFailuresProcessor processor)
+    public static void RegisterFailuresProcessor(global::Autodesk.Revit.DB.IFailuresProcessor processor)
     {
       // This is static and is registered on the wrapped Application type as a whole, not on the
       // instance held by this wrapper.
@@ -701,7 +701,7 @@ namespace Autodesk.Revit.ApplicationServices
     /// <summary>
     /// The add-in id of the currently running add-in.
     /// </summary>
-    internal global::Autodesk.Revit.DB.AddInId ActiveAddInId
+    public global::Autodesk.Revit.DB.AddInId ActiveAddInId
     {
       get
       {

@@ -36,7 +36,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="point">The XY coordinates for generating the area. The Z coordinate will be the level of the area plan view.</param>
     /// <remarks>The boundary of the area will be generated automatically from the moundling in the area plan view. 
     /// The created area is automatically get inserted into the document. No AreaScheme handling is needed for area creation in this case.</remarks>
-    internal AreaCreationData(ViewPlan areaView, global::Autodesk.Revit.DB.UV point)
+    public AreaCreationData(ViewPlan areaView, global::Autodesk.Revit.DB.UV point)
     {
       // Neither argument is checked, so a null view or point is kept as given.
       m_areaView = areaView;
@@ -46,7 +46,7 @@ namespace Autodesk.Revit.Creation
     /// <summary>
     /// The tag point for the newly created area element; the location can not be inside area element.
     /// </summary>
-    internal global::Autodesk.Revit.DB.UV TagPoint
+    public global::Autodesk.Revit.DB.UV TagPoint
     {
       // m_tagPoint is never set by the constructor and stays null until assigned.
       get

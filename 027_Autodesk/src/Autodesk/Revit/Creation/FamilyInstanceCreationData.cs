@@ -75,7 +75,7 @@ namespace Autodesk.Revit.Creation
     /// <remarks>If the input face is obtained from the geometry of an existing solid or edge, 
     /// user should turn on the option "ComputeReferences" of GeometryObject to ensure the access of face reference of host element. 
     /// The face is directly used to create the new instance. After the new instance is constructed and committed, the face become invalid.</remarks>
-    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.Face face, Line position, global::Autodesk.Revit.DB.FamilySymbol symbol)
+    public FamilyInstanceCreationData(global::Autodesk.Revit.DB.Face face, Line position, global::Autodesk.Revit.DB.FamilySymbol symbol)
     {
       // Every field is assigned before any argument check, so a throw below never leaves a field
       // without a value; m_ctorIndex 8 marks this face-and-line overload.
@@ -127,7 +127,7 @@ namespace Autodesk.Revit.Creation
     /// <remarks>If the input face is obtained from the geometry of an existing solid or edge, 
     /// user should turn on the option "ComputeReferences" of GeometryObject to ensure the access of face reference of host element. 
     /// The face is directly used to create the new instance. After the new instance is constructed and committed, the face become invalid.</remarks>
-    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.Face face, global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.XYZ referenceDirection, global::Autodesk.Revit.DB.FamilySymbol symbol)
+    public FamilyInstanceCreationData(global::Autodesk.Revit.DB.Face face, global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.XYZ referenceDirection, global::Autodesk.Revit.DB.FamilySymbol symbol)
     {
       // Same pattern as the face-and-line overload, with m_ctorIndex 7 for placement by a face, a
       // point and a reference direction.
@@ -182,7 +182,7 @@ namespace Autodesk.Revit.Creation
     /// doubled hosted family type (Multi-Plane).</param>
     /// <param name="host">The host element.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.XYZ referenceDirection, global::Autodesk.Revit.DB.Element host, StructuralType structuralType)
+    public FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.XYZ referenceDirection, global::Autodesk.Revit.DB.Element host, StructuralType structuralType)
     {
       // The point-based overloads check nothing and leave unlisted fields at their defaults, so a
       // null argument is kept as given; m_ctorIndex 6 is placement by a point, a host and a
@@ -204,7 +204,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="host">The host element.</param>
     /// <param name="level">The level on which the instance to be placed.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Element host, global::Autodesk.Revit.DB.Level level, StructuralType structuralType)
+    public FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Element host, global::Autodesk.Revit.DB.Level level, StructuralType structuralType)
     {
       // m_ctorIndex 5 records placement by a point, a host and a level; m_referenceDirection,
       // m_curve and m_face stay null.
@@ -224,7 +224,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="symbol">The family symbol used to create the instance.</param>
     /// <param name="host">The host element.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Element host, StructuralType structuralType)
+    public FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Element host, StructuralType structuralType)
     {
       // m_ctorIndex 4 records placement by a point and a host alone, with no level.
       m_location = location;
@@ -242,7 +242,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="symbol">The family symbol used to create the instance.</param>
     /// <param name="level">The level on which the instance to be placed.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Level level, StructuralType structuralType)
+    public FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Level level, StructuralType structuralType)
     {
       // m_ctorIndex 3 records placement by a point on a level, with no host.
       m_location = location;
@@ -260,7 +260,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="symbol">The family symbol used to create the instance.</param>
     /// <param name="level">The level on which the instance to be placed.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.Curve curve, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Level level, StructuralType structuralType)
+    public FamilyInstanceCreationData(global::Autodesk.Revit.DB.Curve curve, global::Autodesk.Revit.DB.FamilySymbol symbol, global::Autodesk.Revit.DB.Level level, StructuralType structuralType)
     {
       // m_ctorIndex 2 is the only overload that sets m_curve without a face; m_location stays
       // null.
@@ -278,7 +278,7 @@ namespace Autodesk.Revit.Creation
     /// <param name="location">The location point that defines instance.</param>
     /// <param name="symbol">The family symbol used to create the instance.</param>
     /// <param name="structuralType">The structural type of the instance to be created.</param>
-    internal FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, StructuralType structuralType)
+    public FamilyInstanceCreationData(global::Autodesk.Revit.DB.XYZ location, global::Autodesk.Revit.DB.FamilySymbol symbol, StructuralType structuralType)
     {
       // m_ctorIndex 1 records placement by a point and structural type only, with level and host
       // left null.
