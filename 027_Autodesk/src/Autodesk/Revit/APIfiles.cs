@@ -868,6 +868,7 @@ namespace Autodesk.Revit.Enums
 	[Guid("93C31207-9774-4f72-8808-B6C6F7BC5494")]
 	public enum MaterialBehaviourType
 	{
+		Other = 3,
 		Undefined = 2,
 		Orthotropic = 1,
 		Isotropic = 0,
