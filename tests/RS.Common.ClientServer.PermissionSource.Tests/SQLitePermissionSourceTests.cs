@@ -68,6 +68,27 @@ namespace RS.Common.ClientServer.PermissionSource.Tests
         }
 
         [Fact]
+        public void ModelElementOwnersAreAddedUpdatedAndDeletedInTransactions()
+        {
+            var elements = Open<ElementPermissionSQLiteDbSource>("elements.db", SourceOption.CreateNew);
+            var id = new ElementPermissionId(GUIDValue.NewGUIDValue(), new OriginalElementId(7));
+            elements.writeRecords(new TransactionId(1), null,
+                new List<PermissionRecord> { new PermissionRecord(id, new ElementPermissionInfoExt(new EpisodeId(1), new UserId(2), new UserId(2))) }, null);
+            elements.writeRecords(new TransactionId(2),
+                new List<PermissionRecord> { new PermissionRecord(id, new ElementPermissionInfoExt(new EpisodeId(2), new UserId(5), new UserId(2))) }, null, null);
+
+            bool deleted;
+            Assert.Equal(5, elements.readRecord(id, out deleted).PermInfo.Owner.asShort());
+            Assert.False(deleted);
+
+            elements.writeRecords(new TransactionId(3), null, null,
+                new List<PermissionRecord> { new PermissionRecord(id, new ElementPermissionInfoExt(new EpisodeId(3), new UserId(5), new UserId(5))) });
+            elements.readRecord(id, out deleted);
+            Assert.True(deleted);
+            elements.closePermissionSource();
+        }
+
+        [Fact]
         public void OpeningAMissingDatabaseFails()
         {
             Assert.ThrowsAny<PermissionSourceException>(() => Open<UserSQLiteDbSource>("none.db", SourceOption.Open));
