@@ -27,7 +27,7 @@ namespace CommandServiceClient
         {
             FileDownloadRequestMessage request = new FileDownloadRequestMessage(token, creationDate, sourceFile);
             ReadDataResponseMessage response = string.IsNullOrEmpty(acceleratorNode)
-                ? ProxyProvider.Instance.GetBufferedProxy<IModelService>(hostNode).Proxy.DownloadFile(request)
+                ? Buffered(hostNode).DownloadFile(request)
                 : ProxyProvider.Instance.GetBufferedProxy<ILocalService>(acceleratorNode).Proxy.DownloadFile(request);
 
             using (Stream source = response.Stream)
@@ -96,7 +96,7 @@ namespace CommandServiceClient
         public static bool IsServiceAlive(ServiceSessionToken sessionToken, String acceleratorNode, String hostNode)
         {
             return string.IsNullOrEmpty(acceleratorNode)
-                ? ProxyProvider.Instance.GetBufferedProxy<IModelService>(hostNode).Proxy.IsServiceAlive(sessionToken)
+                ? Buffered(hostNode).IsServiceAlive(sessionToken)
                 : ProxyProvider.Instance.GetBufferedProxy<ILocalService>(acceleratorNode).Proxy.IsServiceAlive(sessionToken, hostNode);
         }
 

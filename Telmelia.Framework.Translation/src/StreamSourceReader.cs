@@ -71,11 +71,9 @@ namespace Telmelia.Framework.Translation
 
         private static string ReadString(string content, ref int position)
         {
-            if (!SkipSpaceAndComments(content, ref position) || content[position] != '"')
-                throw Error(position, "'\"' expected");
-
+            Expect(content, ref position, '"');
             var text = new StringBuilder();
-            for (position++; position < content.Length; position++)
+            for (; position < content.Length; position++)
             {
                 char c = content[position];
                 if (c == '"')

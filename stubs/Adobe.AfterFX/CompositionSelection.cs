@@ -14,17 +14,17 @@ namespace Adobe.AfterFX
         public CompositionSelection(int pluginId, AEGP_SuiteHandler suites, IntPtr compositionHandle)
         {
             this.suites = suites;
-            Check(suites.CompSuite7.AEGP_GetNewCollectionFromCompSelection(pluginId, compositionHandle, out collectionHandle));
+            Utilities.Check(suites.CompSuite7.AEGP_GetNewCollectionFromCompSelection(pluginId, compositionHandle, out collectionHandle));
         }
 
         public IEnumerator<AEGP_CollectionItemV2> GetEnumerator()
         {
             int count;
-            Check(suites.CollectionSuite2.AEGP_GetCollectionNumItems(collectionHandle, out count));
+            Utilities.Check(suites.CollectionSuite2.AEGP_GetCollectionNumItems(collectionHandle, out count));
             for (var index = 0; index < count; index++)
             {
                 AEGP_CollectionItemV2 item;
-                Check(suites.CollectionSuite2.AEGP_GetCollectionItemByIndex(collectionHandle, index, out item));
+                Utilities.Check(suites.CollectionSuite2.AEGP_GetCollectionItemByIndex(collectionHandle, index, out item));
                 yield return item;
             }
         }
@@ -38,15 +38,9 @@ namespace Adobe.AfterFX
         {
             if (collectionHandle != IntPtr.Zero)
             {
-                Check(suites.CollectionSuite2.AEGP_DisposeCollection(collectionHandle));
+                Utilities.Check(suites.CollectionSuite2.AEGP_DisposeCollection(collectionHandle));
                 collectionHandle = IntPtr.Zero;
             }
-        }
-
-        private static void Check(int error)
-        {
-            if (error != 0)
-                throw new Utilities.AfterEffectsErrorException(error);
         }
     }
 }

@@ -20,23 +20,17 @@ namespace Adobe.AfterFX
         public IEnumerator<IntPtr> GetEnumerator()
         {
             IntPtr item;
-            Check(suites.ItemSuite8.AEGP_GetFirstProjItem(projectHandle, out item));
+            Utilities.Check(suites.ItemSuite8.AEGP_GetFirstProjItem(projectHandle, out item));
             while (item != IntPtr.Zero)
             {
                 yield return item;
-                Check(suites.ItemSuite8.AEGP_GetNextProjItem(projectHandle, item, out item));
+                Utilities.Check(suites.ItemSuite8.AEGP_GetNextProjItem(projectHandle, item, out item));
             }
         }
 
         IEnumerator IEnumerable.GetEnumerator()
         {
             return GetEnumerator();
-        }
-
-        private static void Check(int error)
-        {
-            if (error != 0)
-                throw new Utilities.AfterEffectsErrorException(error);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace Adobe.AfterFX
             public int Error { get; private set; }
         }
 
-        private static void Check(int error)
+        internal static void Check(int error)
         {
             if (error != 0)
                 throw new AfterEffectsErrorException(error);

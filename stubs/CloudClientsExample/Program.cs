@@ -60,11 +60,11 @@ namespace CloudClientsExample
 
                 // The service starts empty: its region list and the projects known to the account
                 // are stored where the client first looks for them.
-                await StoreWhereMissed(service, () => client.Regions.ListAsync(),
+                await service.StoreWhereMissed(() => client.Regions.ListAsync(),
                     "[{\"sdsRegionCode\":\"eu1\",\"sdsBaseUrl\":\"" + service.BaseUri + "eu1/\",\"connectRegion\":\"EU\"}]");
-                await StoreWhereMissed(service, () => client.Projects.AddAsync("harbour"),
+                await service.StoreWhereMissed(() => client.Projects.AddAsync("harbour"),
                     "[{\"id\":\"harbour\",\"name\":\"Harbour\",\"hasTenancy\":true,\"connectRegion\":\"EU\"}]");
-                await StoreWhereMissed(service, () => client.Projects.ListAsync(),
+                await service.StoreWhereMissed(() => client.Projects.ListAsync(),
                     "[{\"id\":\"harbour\",\"name\":\"Harbour\",\"hasTenancy\":true,\"connectRegion\":\"EU\"}]");
 
                 Console.WriteLine("regions: " + string.Join(", ", (await client.Regions.ListAsync()).Select(r => r.Location + " at " + r.BaseUrl)));
@@ -79,24 +79,6 @@ namespace CloudClientsExample
                 Console.WriteLine("project removed: " + await client.Projects.RemoveAsync("harbour"));
                 Console.WriteLine("projects: " + string.Join(", ", (await client.Projects.ListAsync()).Select(p => p.Id)));
             }
-        }
-
-        /// <summary>
-        /// Runs a call that finds nothing at the service yet and stores the JSON where its request
-        /// went. The client names its own paths.
-        /// </summary>
-        private static async Task StoreWhereMissed(ServiceStandIn service, Func<Task> call, string json)
-        {
-            var missed = service.Missed.Count;
-            try
-            {
-                await call();
-            }
-            catch (Exception)
-            {
-            }
-            if (service.Missed.Count > missed)
-                service.Put(service.Missed.Last(), json);
         }
     }
 }

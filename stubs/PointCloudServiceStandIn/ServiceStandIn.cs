@@ -67,6 +67,24 @@ namespace PointCloudServiceStandIn
             lock (_entries) Store(Key(path), Encoding.UTF8.GetBytes(json), "application/json", true);
         }
 
+        /// <summary>
+        /// Runs a call that finds nothing here yet and stores the JSON where its request went, so
+        /// the service holds it from then on. The client names its own paths.
+        /// </summary>
+        public async Task StoreWhereMissed(Func<Task> call, string json)
+        {
+            var missed = Missed.Count;
+            try
+            {
+                await call();
+            }
+            catch (Exception)
+            {
+            }
+            if (Missed.Count > missed)
+                Put(Missed.Last(), json);
+        }
+
         /// <summary>The body stored at a path, or null.</summary>
         public byte[] Get(string path)
         {

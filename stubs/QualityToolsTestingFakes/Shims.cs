@@ -1,9 +1,7 @@
 // Stands in for the test-isolation framework's shim runtime (namespace Microsoft.QualityTools.Testing.Fakes.Shims).
-// Without the framework's profiler no call can be detoured here: the runtime keeps the shims it is
-// given in a table, keyed by the shimmed method and the instance (null for all instances).
+// Without the framework's profiler no call can be detoured here: the runtime checks the shims it is
+// given and keeps none of them, since nothing could read them.
 using System;
-using System.Collections.Generic;
-using System.Linq;
 
 namespace Microsoft.QualityTools.Testing.Fakes.Shims
 {
@@ -22,8 +20,6 @@ namespace Microsoft.QualityTools.Testing.Fakes.Shims
 
         private sealed class CurrentProxyBehavior : IShimBehavior { }
 
-        private static readonly Dictionary<Type, IShimBehavior> attached = new Dictionary<Type, IShimBehavior>();
-
         public static IShimBehavior NotImplemented { get; } = new NotImplementedBehavior();
 
         public static IShimBehavior CurrentProxy { get; } = new CurrentProxyBehavior();
@@ -33,8 +29,6 @@ namespace Microsoft.QualityTools.Testing.Fakes.Shims
         public static void AttachToType(Type type, IShimBehavior behavior)
         {
             if (type == null) throw new ArgumentNullException(nameof(type));
-            lock (attached)
-                attached[type] = behavior ?? NotImplemented;
         }
     }
 
@@ -82,9 +76,6 @@ namespace Microsoft.QualityTools.Testing.Fakes.Shims
 
     public static class ShimRuntime
     {
-        private static readonly Dictionary<string, Delegate> shims = new Dictionary<string, Delegate>();
-        private static readonly Dictionary<object, ShimBase> bindings = new Dictionary<object, ShimBase>();
-
         public static void SetShimPublicInstance(Delegate shim, Type type, object instance, string name, Type returnType, params Type[] parameterTypes)
             => Set(shim, type, instance, name, Type.EmptyTypes, returnType, parameterTypes);
 
@@ -110,21 +101,12 @@ namespace Microsoft.QualityTools.Testing.Fakes.Shims
         {
             if (target == null) throw new ArgumentNullException(nameof(target));
             if (!typeof(TInterface).IsInterface) throw new ArgumentException(typeof(TInterface) + " is not an interface.");
-            lock (bindings)
-                bindings[target] = shim;
         }
 
         private static void Set(Delegate shim, Type type, object instance, string name, Type[] typeArguments, Type returnType, Type[] parameterTypes)
         {
             if (type == null) throw new ArgumentNullException(nameof(type));
             if (name == null) throw new ArgumentNullException(nameof(name));
-            string key = string.Join("|", type.FullName, instance == null ? "*" : System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(instance).ToString(),
-                name, string.Join(",", typeArguments.Select(t => t.FullName)), returnType?.FullName, string.Join(",", (parameterTypes ?? Type.EmptyTypes).Select(t => t.FullName)));
-            lock (shims)
-            {
-                if (shim == null) shims.Remove(key);
-                else shims[key] = shim;
-            }
         }
     }
 }

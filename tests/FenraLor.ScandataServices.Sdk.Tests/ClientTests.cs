@@ -53,29 +53,11 @@ namespace FenraLor.ScandataServices.Sdk.Tests
             return services.BuildServiceProvider().GetRequiredService<IClient>();
         }
 
-        /// <summary>
-        /// Runs a call that finds nothing at the service yet and stores the JSON where its request
-        /// went, so the service holds it from then on. The client names its own paths.
-        /// </summary>
-        private async Task SeedWhereMissed(Func<Task> call, string json)
-        {
-            var missed = service.Missed.Count;
-            try
-            {
-                await call();
-            }
-            catch (Exception)
-            {
-            }
-            if (service.Missed.Count > missed)
-                service.Put(service.Missed.Last(), json);
-        }
-
         private async Task AddHarbourProject()
         {
-            await SeedWhereMissed(() => client.Regions.ListAsync(),
+            await service.StoreWhereMissed(() => client.Regions.ListAsync(),
                 "[{\"sdsRegionCode\":\"eu1\",\"sdsBaseUrl\":\"" + service.BaseUri + "eu1/\",\"connectRegion\":\"EU\"}]");
-            await SeedWhereMissed(() => client.Projects.AddAsync("p1"), "[" + Harbour + "]");
+            await service.StoreWhereMissed(() => client.Projects.AddAsync("p1"), "[" + Harbour + "]");
             Assert.NotNull(await client.Projects.AddAsync("p1"));
         }
 
@@ -94,9 +76,9 @@ namespace FenraLor.ScandataServices.Sdk.Tests
         public async Task ProjectsAreAddedFetchedListedAndRemoved()
         {
             await AddHarbourProject();
-            await SeedWhereMissed(() => client.Projects.GetAsync("p1"), Harbour);
-            await SeedWhereMissed(() => client.Projects.ListAsync(), "[" + Harbour + "]");
-            await SeedWhereMissed(() => client.Projects.GetQuotaAsync("p1"), "[{\"quota\":100,\"quotaUsedByProject\":40}]");
+            await service.StoreWhereMissed(() => client.Projects.GetAsync("p1"), Harbour);
+            await service.StoreWhereMissed(() => client.Projects.ListAsync(), "[" + Harbour + "]");
+            await service.StoreWhereMissed(() => client.Projects.GetQuotaAsync("p1"), "[{\"quota\":100,\"quotaUsedByProject\":40}]");
 
             Assert.Equal("Harbour", (await client.Projects.GetAsync("p1")).Name);
             Assert.Contains(await client.Projects.ListAsync(), p => p.Id == "p1");
@@ -109,7 +91,7 @@ namespace FenraLor.ScandataServices.Sdk.Tests
         public async Task UserIsAuthorizedOnlyWhereTheServiceAllowsIngestion()
         {
             await AddHarbourProject();
-            await SeedWhereMissed(() => client.Projects.IsUserAuthorizedAsync("p1"), "{\"ingestionAllowed\":true}");
+            await service.StoreWhereMissed(() => client.Projects.IsUserAuthorizedAsync("p1"), "{\"ingestionAllowed\":true}");
             Assert.Equal(UserValidity.Valid, await client.Projects.IsUserAuthorizedAsync("p1"));
 
             service.Put(service.Missed.Last(), "{\"ingestionAllowed\":false,\"userValidity\":\"licenseRequired\"}");
@@ -125,8 +107,8 @@ namespace FenraLor.ScandataServices.Sdk.Tests
             await AddHarbourProject();
 
             var added = await client.Pointclouds.AddAsync("p1", new PointcloudCreationRequest { Name = "Quay wall" });
-            await SeedWhereMissed(() => client.Pointclouds.ListPreviewsAsync("p1", added.Id), "[{\"id\":\"front\"}]");
-            await SeedWhereMissed(() => client.Pointclouds.ListFilesAsync("p1", added.Id), "[{\"id\":\"f1\",\"name\":\"quay.e57\",\"size\":12}]");
+            await service.StoreWhereMissed(() => client.Pointclouds.ListPreviewsAsync("p1", added.Id), "[{\"id\":\"front\"}]");
+            await service.StoreWhereMissed(() => client.Pointclouds.ListFilesAsync("p1", added.Id), "[{\"id\":\"f1\",\"name\":\"quay.e57\",\"size\":12}]");
 
             Assert.Equal("Quay wall", (await client.Pointclouds.GetAsync("p1", added.Id)).Name);
             Assert.Equal(added.Id, Assert.Single((await client.Pointclouds.ListAsync("p1")).Items).Id);
@@ -142,8 +124,8 @@ namespace FenraLor.ScandataServices.Sdk.Tests
         public async Task TilesetsAreListedAndFetched()
         {
             await AddHarbourProject();
-            await SeedWhereMissed(() => client.Tilesets.ListAsync("p1", "pc1"), "[{\"id\":\"t1\",\"format\":\"3dtiles\"}]");
-            await SeedWhereMissed(() => client.Tilesets.GetAsync("p1", "pc1", "t1"), "{\"id\":\"t1\",\"format\":\"3dtiles\"}");
+            await service.StoreWhereMissed(() => client.Tilesets.ListAsync("p1", "pc1"), "[{\"id\":\"t1\",\"format\":\"3dtiles\"}]");
+            await service.StoreWhereMissed(() => client.Tilesets.GetAsync("p1", "pc1", "t1"), "{\"id\":\"t1\",\"format\":\"3dtiles\"}");
 
             Assert.Equal("t1", Assert.Single(await client.Tilesets.ListAsync("p1", "pc1")).Id);
             Assert.Equal("3dtiles", (await client.Tilesets.GetAsync("p1", "pc1", "t1")).Format);
@@ -155,7 +137,7 @@ namespace FenraLor.ScandataServices.Sdk.Tests
             await AddHarbourProject();
 
             var added = await client.Ingestions.AddAsync("p1", "pc1", new IngestionCreationRequest());
-            await SeedWhereMissed(() => client.Ingestions.GetAsync("p1", "pc1", added.Id), "{\"id\":\"" + added.Id + "\",\"status\":\"queued\"}");
+            await service.StoreWhereMissed(() => client.Ingestions.GetAsync("p1", "pc1", added.Id), "{\"id\":\"" + added.Id + "\",\"status\":\"queued\"}");
 
             Assert.Equal(added.Id, (await client.Ingestions.GetAsync("p1", "pc1", added.Id)).Id);
         }

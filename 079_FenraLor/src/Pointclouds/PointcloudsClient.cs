@@ -186,11 +186,6 @@ namespace Pointclouds
         }
 
         /// <summary>
-        /// A no-op sink used where the event arguments are not needed.
-        /// </summary>
-        private static void DropEventArgs(string id, object eventArgs) { }
-
-        /// <summary>
         /// Examines the exception -> inner-exception tree for TimeoutException.
         /// </summary>
         private static bool IsTimeoutException(Exception source, out string failureReason)

@@ -86,16 +86,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.OleFile
                 int read;
                 while ((read = file.Read(buffer, 0, buffer.Length)) > 0)
                 {
-                    if (read < buffer.Length)
-                    {
-                        byte[] last = new byte[read];
-                        Array.Copy(buffer, last, read);
-                        mStream.Write(last, read, IntPtr.Zero);
-                    }
-                    else
-                    {
-                        mStream.Write(buffer, read, IntPtr.Zero);
-                    }
+                    mStream.Write(buffer, read, IntPtr.Zero);
                 }
             }
             mStream.Commit(0);

@@ -106,9 +106,13 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Utils
             return new Mutex(false, strMutexName.Replace('\\', '_'));
         }
 
+        // A process keeps its name, so it is looked up once rather than at every log call.
+        private static readonly bool sIsCurrentProcessRevit =
+            string.Equals(Process.GetCurrentProcess().ProcessName, SharedConstants.RevitProcessName, StringComparison.OrdinalIgnoreCase);
+
         public static bool isCurrentProcessNameRevit()
         {
-            return string.Equals(Process.GetCurrentProcess().ProcessName, SharedConstants.RevitProcessName, StringComparison.OrdinalIgnoreCase);
+            return sIsCurrentProcessRevit;
         }
 
         /// <summary>
