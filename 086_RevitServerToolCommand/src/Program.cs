@@ -18,6 +18,7 @@ namespace RevitServerToolCommand
         // I need a delegate so I can still use AppDomain.CurrentDomain.ProcessExit after calling 
         //  disableCtrlC(true)
         private static ConsoleCtrlDelegate sCtrlDelegate;
+        private static readonly ConsoleCancelEventHandler sCancelKeyPress = (sender, e) => sCtrlDelegate(ConsoleEvents.Ctrl_C);
         /// <summary>
         /// Keeping the delegate in a static field stops the garbage collector from collecting it
         /// while native code still holds the handler.
@@ -103,7 +104,11 @@ namespace RevitServerToolCommand
             }
             else if (add)
             {
-                Console.CancelKeyPress += (sender, e) => sCtrlDelegate(ConsoleEvents.Ctrl_C);
+                Console.CancelKeyPress += sCancelKeyPress;
+            }
+            else
+            {
+                Console.CancelKeyPress -= sCancelKeyPress;
             }
         }
 
