@@ -258,7 +258,7 @@ namespace Pointclouds
                         // partial earlier attempt is replaced rather than resumed.
                         await blobClient.UploadAsync(localPath, uploadOptions, cancellationToken);
                     }
-                    catch (Exception exception) when (!(exception is OperationCanceledException))
+                    catch (Exception exception) when (!cancellationToken.IsCancellationRequested)
                     {
                         // Every failed attempt reports its reason to progress, so a file that
                         // fails and is retried still shows why.
