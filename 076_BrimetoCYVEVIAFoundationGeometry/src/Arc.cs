@@ -569,8 +569,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			Vector v = point2D - center;
 			if (v.IsNull)
 				return false;
-			double angle = isClockwise ? v.GetAngleCounterclockwise(BeginVector) : BeginVector.GetAngleCounterclockwise(v);
-			return angle <= Angle + Epsilon.AngleRadianEpsilon || angle >= MathTools.TwoPi - Epsilon.AngleRadianEpsilon;
+			return GetSweptAngle(point2D, BeginVector) <= Angle + Epsilon.AngleRadianEpsilon;
 		}
 
 		private int CompareAlongDirection(Point point1, Point point2, double radius, Vector beginVector)

@@ -814,9 +814,7 @@ public sealed partial class D3Trans : ID3Trans
     /// </summary>
     public static D3Trans? SafeCreateCoordinateSystem(in D3Point origin, in D3Vector vectorX, in D3Vector vectorY)
     {
-        if (vectorX.IsNull || vectorY.IsNull || vectorX.IsParallelTo(vectorY))
-            return null;
-        return new D3Trans(origin, vectorX, vectorY);
+        return vectorX.IsNull || vectorY.IsNull ? null : CreateFromCoordinateSystem(origin, vectorX, vectorY);
     }
 
     /// <summary>

@@ -499,11 +499,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			int count = asPolygon ? points.Count : points.Count - 1;
 			for (int i = 0; i < count; i++)
 			{
-				D3Point begin = points[i];
-				D3Vector v = points[(i + 1) % points.Count] - begin;
-				double length2 = v.DotProduct(v);
-				double t = length2 < Epsilon.NumericEpsilon ? 0.0 : Math.Max(0.0, Math.Min(1.0, (point - begin).DotProduct(v) / length2));
-				result = Math.Min(result, (begin + v * t).Distance(point));
+				result = Math.Min(result, D3Line.Distance(points[i], points[(i + 1) % points.Count], point));
 			}
 			return result;
 		}
@@ -589,7 +585,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			CollectionTools.RemoveEqual(points);
 			for (int i = points.Count - 2; i > 0; i--)
 			{
-				if (i + 1 < points.Count && Distance(new[] { points[i - 1], points[i + 1] }, points[i], false) < Epsilon.SpaceEpsilon)
+				if (i + 1 < points.Count && D3Line.Distance(points[i - 1], points[i + 1], points[i]) < Epsilon.SpaceEpsilon)
 				{
 					points.RemoveAt(i);
 				}

@@ -518,7 +518,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// <summary>
         /// Dot product with the given vector.
         /// </summary>
-        public double Dot(in Vector vector) => x * vector.x + y * vector.y;
+        public double Dot(in Vector vector) => DotProduct(vector);
 
         /// <summary>
         /// Angle between this and the given vector in radians, in the range [0, pi].

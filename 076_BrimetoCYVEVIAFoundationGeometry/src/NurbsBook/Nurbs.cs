@@ -343,23 +343,16 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.NurbsBook {
             const int degree = 3;
             int n = points.Count - 1;
             var parameters = new double[n + 1];
-            double total = 0.0;
-            for (int i = 1; i <= n; i++) {
-                total += points[i].Distance(points[i - 1]);
-                parameters[i] = total;
+            double total = GetParamArray(points, false, true, parameters);
+            if (!(total > 0.0)) {
+                for (int i = 1; i <= n; i++) parameters[i] = (double)i / n;
             }
-            for (int i = 1; i <= n; i++) {
-                parameters[i] = total > 0.0 ? parameters[i] / total : (double)i / n;
-            }
-            parameters[n] = 1.0;
 
             bool withTangents = tangentBegin.HasValue || tangentEnd.HasValue;
             knots = new List<double>();
             if (withTangents) {
                 // n + 3 control points: clamped ends and the inner parameters as inner knots.
-                for (int i = 0; i <= degree; i++) knots.Add(0.0);
-                for (int i = 1; i < n; i++) knots.Add(parameters[i]);
-                for (int i = 0; i <= degree; i++) knots.Add(1.0);
+                knots.AddRange(CalcKnotsForCubicFromParamArray(n + 1, parameters));
             }
             else {
                 if (n < degree) {
@@ -410,50 +403,20 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.NurbsBook {
         }
 
         /// <summary>
-        /// All basis functions N(i, degree) at u (or their first derivatives), by the Cox-de Boor
-        /// recursion; at the end of the knot range the last non-empty interval is used.
+        /// All basis functions N(i, degree) at u (or their first derivatives) in a row of count
+        /// columns; only the columns span - degree..span are nonzero.
         /// </summary>
         private static double[] Basis(int degree, double u, IList<double> knots, int count, bool derivative) {
-            int m = knots.Count - 1;
-            var n0 = new double[m];
-            int span = -1;
-            if (u >= knots[m]) {
-                // At the end of the range the last non-empty interval holds the point.
-                for (int i = m - 1; i >= 0 && span < 0; i--) {
-                    if (knots[i] < knots[i + 1]) span = i;
-                }
+            int span = FindSpan(count - 1, degree, u, knots);
+            var result = new double[count];
+            if (derivative) {
+                double[,] ders = DersBasisFuns(span, u, degree, 1, knots);
+                for (int j = 0; j <= degree; j++) result[span - degree + j] = ders[1, j];
             }
             else {
-                for (int i = 0; i < m && span < 0; i++) {
-                    if (knots[i] <= u && u < knots[i + 1]) span = i;
-                }
+                double[] values = ComputeBasisFuns(degree, span, u, knots);
+                for (int j = 0; j <= degree; j++) result[span - degree + j] = values[j];
             }
-            if (span < 0) {
-                // Before the range the first non-empty interval is used.
-                for (int i = 0; i < m && span < 0; i++) {
-                    if (knots[i] < knots[i + 1]) span = i;
-                }
-            }
-            n0[span] = 1.0;
-            double[] previous = n0;
-            double[] current = n0;
-            for (int p = 1; p <= degree; p++) {
-                current = new double[m - p];
-                for (int i = 0; i < m - p; i++) {
-                    double left = knots[i + p] - knots[i];
-                    double right = knots[i + p + 1] - knots[i + 1];
-                    if (derivative && p == degree) {
-                        current[i] = (left > 0.0 ? p / left * previous[i] : 0.0) - (right > 0.0 ? p / right * previous[i + 1] : 0.0);
-                    }
-                    else {
-                        current[i] = (left > 0.0 ? (u - knots[i]) / left * previous[i] : 0.0)
-                                     + (right > 0.0 ? (knots[i + p + 1] - u) / right * previous[i + 1] : 0.0);
-                    }
-                }
-                previous = current;
-            }
-            var result = new double[count];
-            Array.Copy(current, result, Math.Min(count, current.Length));
             return result;
         }
 
