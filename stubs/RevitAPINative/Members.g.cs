@@ -6136,25 +6136,16 @@ namespace Autodesk.Revit.Exceptions { partial class ApplicationException {
 namespace Autodesk.Revit.Exceptions { partial class ArgumentException { 
   internal ArgumentException() { }
   internal ArgumentException(object p0) { }
-  internal ArgumentException(global::FunctionId p0, string p1, string p2) { }
-}}
-namespace Autodesk.Revit.Exceptions { partial class ArgumentNullException { 
-  internal ArgumentNullException(global::FunctionId p0, string p1) { }
-  internal ArgumentNullException(global::FunctionId p0, string p1, string p2) { }
 }}
 namespace Autodesk.Revit.Exceptions { partial class CentralModelException { 
   internal CentralModelException(object p0) { }
 }}
 namespace Autodesk.Revit.Exceptions { partial class FunctionId { 
-  internal FunctionId(string p0, uint p1, string p2) { }
+  internal FunctionId(string p0, uint p1, string p2) : this(p0, (int)p1, p2) { }
   internal object getProxy() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.Exceptions { partial class InternalException { 
-  internal InternalException(global::FunctionId p0, string p1) { }
 }}
 namespace Autodesk.Revit.Exceptions { partial class InvalidOperationException { 
   internal InvalidOperationException(object p0) { }
-  internal InvalidOperationException(global::FunctionId p0, string p1) { }
 }}
 namespace Autodesk.Revit.Exceptions { partial class RevitServerException { 
   internal RevitServerException(object p0) { }
@@ -8048,7 +8039,6 @@ partial class FloatListFieldTraits {
 partial struct FunctionId { 
   internal int File;
   internal int Function;
-  internal FunctionId(string p0, int p1, string p2) { }
   internal int Line;
 }
 partial class Functions { 

@@ -107,11 +107,6 @@ namespace RevitAPI.Tests
             Assert.Equal(new Guid("9a34fc0c-04a8-45db-acc8-4de5503f13eb"), id.Guid);
             Assert.True(id == BuiltInFailures.GroupFailures.AdditionalElementsRequired);
             Assert.True(id != BuiltInFailures.BeamFailures.CannotBendBeamType);
-        }
-
-        [Fact]
-        public void ShortLeadingPartKeepsItsValue()
-        {
             // "0xfe07ac2" has seven digits: the missing leading zero must not shift the GUID.
             Assert.Equal(new Guid("0fe07ac2-cae6-4d79-a2f8-6fc45748c56f"),
                 BuiltInFailures.PerformanceFailures.MultipleLoopsInSketch.Guid);

@@ -93,7 +93,7 @@ namespace Autodesk.Revit.DB
                   return fromIterator();
                else
                {
-                  throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIGridTypeSet.cpp", 24, "Autodesk::Revit::DB::GridTypeSetIterator::Current::get"), string.Empty);
+                  throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIGridTypeSet.cpp", 24, "Autodesk::Revit::DB::GridTypeSetIterator::Current::get"), string.Empty);
                }
          }
       }

@@ -95,7 +95,7 @@ namespace Autodesk.Revit.DB.Architecture
                   return fromIterator();
                else
                {
-                  throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIGutterTypeSet.cpp", 26, "Autodesk::Revit::DB::Architecture::GutterTypeSetIterator::Current::get"), string.Empty);
+                  throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIGutterTypeSet.cpp", 26, "Autodesk::Revit::DB::Architecture::GutterTypeSetIterator::Current::get"), string.Empty);
                }
          }
       }

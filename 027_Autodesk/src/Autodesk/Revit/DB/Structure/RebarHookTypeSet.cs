@@ -75,7 +75,7 @@ namespace Autodesk.Revit.DB.Structure
          if (IsReadOnly)
          {
             throw new Autodesk.Revit.Exceptions.InvalidOperationException(
-               new global::FunctionId(
+               new global::Autodesk.Revit.Exceptions.FunctionId(
                "d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIRebarTypeSet.cpp"
                ,39
                ,"Autodesk::Revit::DB::Structure::RebarHookTypeSet::Clear"),
