@@ -19,7 +19,7 @@ public sealed class PolyLineProfileConverter : IProfileConverter<EBimPolyLinePro
 
         // Vertex order defines the polyline's shape and is preserved; an empty point list yields
         // an empty profile.
-        return new(polyline: source.PolyLine.Select(point => point.ToPosition()).ToList().AsReadOnly(),
+        return new(polyLine: source.PolyLine.Select(point => point.ToPosition()).ToList().AsReadOnly(),
             color: source.Color);
     }
 

@@ -42,7 +42,7 @@ namespace Galmeria.EBimSerializer.Serialize.Serializers
             {
                 // The method is resolved by name on the concrete converter type, because the base
                 // interface does not expose the typed conversion.
-                var method = serializableConverter.GetType().GetMethod(nameof(PointConverter.ConvertFrom));
+                var method = serializableConverter.GetType().GetMethod(nameof(IGraphicConverter<IEBimGraphic, ISerializableGraphic>.ConvertFrom));
 
                 if (method == null)
                 {
@@ -66,7 +66,7 @@ namespace Galmeria.EBimSerializer.Serialize.Serializers
 
             if (_dtoConverters.TryGetValue(serializableGraphic.GetType(), out var graphicConverter))
             {
-                var method = graphicConverter.GetType().GetMethod(nameof(ProfileConverter.ConvertTo));
+                var method = graphicConverter.GetType().GetMethod(nameof(IGraphicConverter<IEBimGraphic, ISerializableGraphic>.ConvertTo));
 
                 if (method == null)
                 {

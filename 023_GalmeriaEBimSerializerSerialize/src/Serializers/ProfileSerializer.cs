@@ -35,7 +35,7 @@ namespace Galmeria.EBimSerializer.Serialize.Serializers
             // than an argument exception.
             if (_profileConverters.TryGetValue(profile.GetType(), out var serializableConverter))
             {
-                var method = serializableConverter.GetType().GetMethod(nameof(ProfileConverter.ConvertFrom));
+                var method = serializableConverter.GetType().GetMethod(nameof(IProfileConverter<IEBimProfile, ISerializableProfile>.ConvertFrom));
                 if (method == null)
                 {
                     throw new MissingMethodException();
@@ -60,7 +60,7 @@ namespace Galmeria.EBimSerializer.Serialize.Serializers
             // ArgumentOutOfRangeException.
             if (_dtoConverters.TryGetValue(serializableProfile.GetType(), out var profileConverter))
             {
-                var method = profileConverter.GetType().GetMethod(nameof(ProfileConverter.ConvertTo));
+                var method = profileConverter.GetType().GetMethod(nameof(IProfileConverter<IEBimProfile, ISerializableProfile>.ConvertTo));
 
                 if (method == null)
                 {

@@ -1,0 +1,7 @@
+namespace Galmeria.ValueObjects.Common
+{
+    internal static class Units
+    {
+        internal const double MmInM = 1000d;
+    }
+}
