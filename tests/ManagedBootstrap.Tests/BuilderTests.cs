@@ -22,6 +22,24 @@ namespace ManagedBootstrap.Tests
         public IEnumerable<ICuiAction> BatchCreateActionItems() { Asked++; return new ICuiAction[0]; }
     }
 
+    // Reached only through the access point method, as it has no public constructor.
+    public class AccessPointActionCreator : ICuiActionCreator
+    {
+        public static int Asked;
+        private static readonly AccessPointActionCreator sInstance = new AccessPointActionCreator();
+        private AccessPointActionCreator() { }
+        public static AccessPointActionCreator GetInstance() { return sInstance; }
+        public IEnumerable<ICuiAction> BatchCreateActionItems() { Asked++; return new ICuiAction[0]; }
+    }
+
+    // A dynamic creator is used only through a singleton, never constructed.
+    public class ConstructibleDynamicCreator : IDynamicActionCreator
+    {
+        public static int Constructed;
+        public ConstructibleDynamicCreator() { Constructed++; }
+        public event EventHandler<ActionItemEventArgs> ActionItemCreated { add { } remove { } }
+    }
+
     public class SingletonDynamicCreator : IDynamicActionCreator
     {
         public static SingletonDynamicCreator Instance { get; } = new SingletonDynamicCreator();
@@ -46,13 +64,16 @@ namespace ManagedBootstrap.Tests
         public void PlugInTypesLoadedAfterTheBootstrapReachTheirRegistrars()
         {
             int factoryAsked = EmptyClassDescFactory.Asked, creatorAsked = EmptyActionCreator.Asked;
+            int accessPointAsked = AccessPointActionCreator.Asked;
             Loader loader = LoadBootstrapThenPlugIn();
             try
             {
                 Assert.NotNull(Builder.Instance);
                 Assert.Equal(factoryAsked + 1, EmptyClassDescFactory.Asked);
                 Assert.Equal(creatorAsked + 1, EmptyActionCreator.Asked);
+                Assert.Equal(accessPointAsked + 1, AccessPointActionCreator.Asked);
                 Assert.True(SingletonDynamicCreator.Instance.Subscribed);
+                Assert.Equal(0, ConstructibleDynamicCreator.Constructed);
             }
             finally
             {
