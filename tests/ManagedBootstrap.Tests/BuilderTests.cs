@@ -45,6 +45,47 @@ namespace ManagedBootstrap.Tests
         public static SingletonDynamicCreator Instance { get; } = new SingletonDynamicCreator();
         public event EventHandler<ActionItemEventArgs> ActionItemCreated;
         public bool Subscribed { get { return ActionItemCreated != null; } }
+        public void Create(ICuiAction action) { ActionItemCreated(this, new ActionItemEventArgs(action)); }
+    }
+
+    // Actions that a dynamic creator makes; not exported, so the loader does not announce them.
+    internal class PlainAction : ICuiAction
+    {
+        public string ActionText { get { return "Text"; } }
+        public string Category { get { return "Category"; } }
+        public string InternalActionText { get { return "Text"; } }
+        public string InternalCategory { get { return "Category"; } }
+        public string ButtonText { get { return null; } }
+        public string MenuText { get { return null; } }
+        public bool IsVisible { get { return true; } }
+        public bool IsEnabled { get { return true; } }
+        public bool IsChecked { get { return false; } }
+        public string TooltipKey { get { return null; } }
+    }
+
+    internal class Command : PlainAction, ICuiActionCommand
+    {
+        public event EventHandler CanExecuteChanged { add { } remove { } }
+        public bool CanExecute(object parameter) { return true; }
+        public void Execute(object parameter) { }
+    }
+
+    internal class Content : PlainAction, ICuiDockableContent
+    {
+        public string WindowTitle { get { return "Window"; } }
+        public Type ContentType { get { return typeof(object); } }
+        public bool InvalidateOnMoved { get { return false; } }
+        public bool DestroyOnClose { get; set; }
+        public object CreateDockableContent() { return new object(); }
+        public void SetContentDockMode(object dockableContent, DockStates.Dock dockMode) { }
+        public DockStates.Dock DockingModes { get { return DockStates.Dock.All; } }
+        public bool DocksMaximized { get { return false; } }
+        public bool NeedsKeyboardFocus { get { return false; } }
+        public bool IsMainContent { get { return false; } }
+        public event EventHandler<EventArgs> ResettingConfiguration;
+        public event EventHandler<CuiDockableContentConfigEventArgs> SavingConfiguration;
+        public event EventHandler<CuiDockableContentConfigEventArgs> LoadingConfiguration;
+        public bool Handled { get { return ResettingConfiguration != null && SavingConfiguration != null && LoadingConfiguration != null; } }
     }
 
     public class BuilderTests
@@ -74,6 +115,26 @@ namespace ManagedBootstrap.Tests
                 Assert.Equal(accessPointAsked + 1, AccessPointActionCreator.Asked);
                 Assert.True(SingletonDynamicCreator.Instance.Subscribed);
                 Assert.Equal(0, ConstructibleDynamicCreator.Constructed);
+            }
+            finally
+            {
+                loader.ShutDownAssemblies();
+            }
+        }
+
+        [Fact]
+        public void CreatedCommandsAndContentGoToTheHostsActionTablesAndOtherActionsAreLeft()
+        {
+            Loader loader = LoadBootstrapThenPlugIn();
+            try
+            {
+                var content = new Content();
+                SingletonDynamicCreator.Instance.Create(new PlainAction());
+
+                // The host's native core is absent here: reaching it is where each job ends.
+                Assert.Throws<DllNotFoundException>(() => SingletonDynamicCreator.Instance.Create(new Command()));
+                Assert.Throws<DllNotFoundException>(() => SingletonDynamicCreator.Instance.Create(content));
+                Assert.True(content.Handled);
             }
             finally
             {
