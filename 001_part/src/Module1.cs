@@ -63,7 +63,7 @@ internal static unsafe partial class  Module1
     internal static extern Interface_ID* ConstructInterfaceId(Interface_ID* p0,
     Interface_ID* p1);
 
-    [DllImport("", EntryPoint="??_G?$SceException@VOutOfRangeException@Util@MaxSDK@@XUState@Progress@b@@@b@@MEAAPEAXI@Z",
+    [DllImport("core.dll", EntryPoint="??_G?$SceException@VOutOfRangeException@Util@MaxSDK@@XUState@Progress@b@@@b@@MEAAPEAXI@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyOutOfRangeException(MaxSDK.Util.OutOfRangeException* p0);
@@ -80,69 +80,69 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroySystemErrorCategory(std._System_error_category* p0);
 
-    [DllImport("", EntryPoint="??4?$SceException@VOutOfRangeException@Util@MaxSDK@@XUState@Progress@b@@@b@@QEAAAEAV012@AEBV012@@Z",
+    [DllImport("core.dll", EntryPoint="??4?$SceException@VOutOfRangeException@Util@MaxSDK@@XUState@Progress@b@@@b@@QEAAAEAV012@AEBV012@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.OutOfRangeException* AssignOutOfRangeException(MaxSDK.Util.OutOfRangeException* p0,
     MaxSDK.Util.OutOfRangeException* p1);
 
-    [DllImport("", EntryPoint="?CreateInstance@PathConfig@@YAPEAVIPathConfigMgr@1@XZ",
+    [DllImport("core.dll", EntryPoint="?CreateInstance@PathConfig@@YAPEAVIPathConfigMgr@1@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IPathConfigMgr* CreatePathConfigManager();
 
-    [DllImport("", EntryPoint="?GetAppInstance@ResourceManager@@YAPEAUHINSTANCE__@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetAppInstance@ResourceManager@@YAPEAUHINSTANCE__@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern HINSTANCE__* GetResourceAppInstance(ResourceManager* p0);
 
-    [DllImport("", EntryPoint="?GetResourceStringPtr@ResourceManager@@YAPEA_WHPEAUHINSTANCE__@@@Z",
+    [DllImport("core.dll", EntryPoint="?GetResourceStringPtr@ResourceManager@@YAPEA_WHPEAUHINSTANCE__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetResourceStringPtr(ResourceManager* p0, int p1, HINSTANCE__* p2);
 
-    [DllImport("", EntryPoint="SHGetFileInfoW", SetLastError=true,
+    [DllImport("SHELL32.dll", EntryPoint="SHGetFileInfoW", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern ulong SHGetFileInfoW(char* p0, uint p1,
     _SHFILEINFOW* p2, uint p3, uint p4);
 
-    [DllImport("", EntryPoint="?getResMgr@@YAPEAVResourceManager@@XZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?getResMgr@@YAPEAVResourceManager@@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern ResourceManager* getResMgr();
 
-    [DllImport("", EntryPoint="DestroyIcon", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="DestroyIcon", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int DestroyIcon(HICON__* p0);
 
-    [DllImport("", EntryPoint="??$_Construct@$1??_R0PEA_W@@YAPEA_WPEA_W0@Z@std@@YAXPEAPEA_W0_W@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??$_Construct@$1??_R0PEA_W@@YAPEA_WPEA_W0@Z@std@@YAXPEAPEA_W0_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* ConstructWStr(WStr* p0, char* p1);
 
-    [DllImport("", EntryPoint="??$_Construct@$1??_R0PEA_W@@YAPEA_W0@Z@std@@YAXPEAPEA_WI@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??$_Construct@$1??_R0PEA_W@@YAPEA_W0@Z@std@@YAXPEAPEA_WI@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* ConstructWStr(WStr* p0);
 
-    [DllImport("", EntryPoint="??1?$_Ptr_base@_W@std@@QEAA@XZ", SetLastError=true,
+    [DllImport("MSVCP.dll", EntryPoint="??1?$_Ptr_base@_W@std@@QEAA@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyWStr(WStr* p0);
 
-    [DllImport("", EntryPoint="?_Myptr@_Ptr_base@std@@IEAAPEA_WXZ", SetLastError=true,
+    [DllImport("MSVCP.dll", EntryPoint="?_Myptr@_Ptr_base@std@@IEAAPEA_WXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern char* GetWStrData(WStr* p0);
 
-    [DllImport("", EntryPoint="??X?$_Ptr_base@_W@std@@QEAAAEAV01@AEBV01@@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??X?$_Ptr_base@_W@std@@QEAAAEAV01@AEBV01@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* AssignWStr(WStr* p0, WStr* p1);
 
-    [DllImport("", EntryPoint="??$_Construct@$1??_R033@DBBPEA_W1_K@Z@std@@YAXPEAPEA_WAEBQEA_W_K@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??$_Construct@$1??_R033@DBBPEA_W1_K@Z@std@@YAXPEAPEA_WAEBQEA_W_K@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* ConstructWStrFromBuffer(WStr* p0, char* p1, ulong p2);
@@ -166,17 +166,17 @@ internal static unsafe partial class  Module1
     internal static extern long SendMessage(HWND__* p0, uint p1, ulong p2,
     long p3);
 
-    [DllImport("", EntryPoint="??$_Construct@XPEA_W@std@@YAXPEA_WAEBQEA_W@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??$_Construct@XPEA_W@std@@YAXPEA_WAEBQEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* CopyConstructWStr(WStr* p0, WStr* p1);
 
-    [DllImport("", EntryPoint="?_Get_data@?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEBA?BU?$_String_const_iterator@V?$_String_val@U?$_Simple_types@_W@std@@@std@@@2@AEA_K@Z",
+    [DllImport("MSVCP.dll", EntryPoint="?_Get_data@?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEBA?BU?$_String_const_iterator@V?$_String_val@U?$_Simple_types@_W@std@@@std@@@2@AEA_K@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetWStrBuffer(WStr* p0, ulong* p1);
 
-    [DllImport("", EntryPoint="??$_Construct@_WDBA@_YAXPEA_WAEB_W_KDBA@Z@std@@YAXPEAPEA_WAEBQEA_W_K@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??$_Construct@_WDBA@_YAXPEA_WAEB_W_KDBA@Z@std@@YAXPEAPEA_WAEBQEA_W_K@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* InitWStrFromBuffer(WStr* p0, char* p1, ulong p2);
@@ -185,7 +185,7 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern FPValue* AssignFPValue(FPValue* p0, FPValue* p1);
 
-    [DllImport("", EntryPoint="?free_fpvalue@@YAXPEAUFPValue@@@Z", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?free_fpvalue@@YAXPEAUFPValue@@@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void FreeFPValue(FPValue* p0);
@@ -202,7 +202,7 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.AssetManagement.AssetId* ConstructAssetId(MaxSDK.AssetManagement.AssetId* p0);
 
-    [DllImport("", EntryPoint="??4Point3@@QEAAAEAV0@AEBV0@@Z", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="??4Point3@@QEAAAEAV0@AEBV0@@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern Point3* AssignPoint3(Point3* p0, Point3* p1);
@@ -458,193 +458,193 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern char* StringBufferAppend(a.co* p0, char* p1);
 
-    [DllImport("", EntryPoint="??_U@YAPEAX_K@Z", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="??_U@YAPEAX_K@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void*
     @new(ulong p0);
 
-    [DllImport("", EntryPoint="?getUndoMgr@@YAPEAVUndoManager@@XZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?getUndoMgr@@YAPEAVUndoManager@@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern UndoManager* getUndoMgr();
 
-    [DllImport("", EntryPoint="RegCloseKey", SetLastError=true,
+    [DllImport("ADVAPI32.dll", EntryPoint="RegCloseKey", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int RegCloseKey(HKEY__* p0);
 
-    [DllImport("", EntryPoint="?GetHostAppServices@@YAPEAVIHostAppServices@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetHostAppServices@@YAPEAVIHostAppServices@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IHostAppServices*
     GetHostAppServices();
 
-    [DllImport("", EntryPoint="?GetViewManagerInternal@@YAPEAVIViewManagerInternal@MaxGraphics@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetViewManagerInternal@@YAPEAVIViewManagerInternal@MaxGraphics@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxGraphics.IViewManagerInternal* GetViewManagerInternal();
 
-    [DllImport("", EntryPoint="?GetDisplayManagerInternal@@YAPEAVIDisplayManagerInternal@MaxGraphics@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetDisplayManagerInternal@@YAPEAVIDisplayManagerInternal@MaxGraphics@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxGraphics.IDisplayManagerInternal* GetDisplayManagerInternal();
 
-    [DllImport("", EntryPoint="?BroadcastNotification@@YAXH@Z", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?BroadcastNotification@@YAXH@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void BroadcastNotification(int notify_code);
 
-    [DllImport("", EntryPoint="?GetCurrentThreadId@@YAIXZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?GetCurrentThreadId@@YAIXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern uint GetCurrentThreadId();
 
-    [DllImport("", EntryPoint="?SetSplashLoaderProductFileName@@YAXPEA_W@Z",
+    [DllImport("core.dll", EntryPoint="?SetSplashLoaderProductFileName@@YAXPEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetSplashLoaderProductFileName(char* filePath);
 
-    [DllImport("", EntryPoint="?AppGetFrame@@YAPEAVAdApplicationFrame@@PEAUHWND__@@@Z",
+    [DllImport("core.dll", EntryPoint="?AppGetFrame@@YAPEAVAdApplicationFrame@@PEAUHWND__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern AdApplicationFrame* AppGetFrame(HWND__* hWnd);
 
-    [DllImport("", EntryPoint="?GetAllowMultiInstance@AdApplicationFrame@@QEAA_NXZ",
+    [DllImport("core.dll", EntryPoint="?GetAllowMultiInstance@AdApplicationFrame@@QEAA_NXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool GetAllowMultiInstance(AdApplicationFrame* p0);
 
-    [DllImport("", EntryPoint="?SetAllowMultiInstance@AdApplicationFrame@@QEAAXXZ",
+    [DllImport("core.dll", EntryPoint="?SetAllowMultiInstance@AdApplicationFrame@@QEAAXXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetAllowMultiInstance(AdApplicationFrame* p0);
 
-    [DllImport("", EntryPoint="?SetAppName@AdApplicationFrame@@QEAAXPEA_W@Z",
+    [DllImport("core.dll", EntryPoint="?SetAppName@AdApplicationFrame@@QEAAXPEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetAppName(AdApplicationFrame* p0, char* p1);
 
-    [DllImport("", EntryPoint="?SetIcon@AdApplicationFrame@@QEAA_NPEAUHICON__@@@Z",
+    [DllImport("core.dll", EntryPoint="?SetIcon@AdApplicationFrame@@QEAA_NPEAUHICON__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetFrameIcon(AdApplicationFrame* p0, HICON__* p1);
 
-    [DllImport("", EntryPoint="?SetResourceMenu@AdApplicationFrame@@QEAA_NPEAUHMENU__@@@Z",
+    [DllImport("core.dll", EntryPoint="?SetResourceMenu@AdApplicationFrame@@QEAA_NPEAUHMENU__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetResourceMenu(AdApplicationFrame* p0, HMENU__* p1);
 
-    [DllImport("", EntryPoint="?SetWindowHandle@AdApplicationFrame@@QEAA_NPEAUHWND__@@@Z",
+    [DllImport("core.dll", EntryPoint="?SetWindowHandle@AdApplicationFrame@@QEAA_NPEAUHWND__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetFrameWindowHandle(AdApplicationFrame* p0, HWND__* p1);
 
-    [DllImport("", EntryPoint="?SetCharSet@AdApplicationFrame@@QEAA_NW4Ad_Product_Character_Set@@@Z",
+    [DllImport("core.dll", EntryPoint="?SetCharSet@AdApplicationFrame@@QEAA_NW4Ad_Product_Character_Set@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetCharSet(AdApplicationFrame* p0,
     AdApplicationFrame.Ad_Product_Character_Set p1);
 
-    [DllImport("", EntryPoint="?SetSplashArt@AdApplicationFrame@@QEAA_NPEAUHBITMAP__@@00@Z",
+    [DllImport("core.dll", EntryPoint="?SetSplashArt@AdApplicationFrame@@QEAA_NPEAUHBITMAP__@@00@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetSplashArt(AdApplicationFrame* p0, HBITMAP__* p1,
     HBITMAP__* p2, HBITMAP__* p3);
 
-    [DllImport("", EntryPoint="?SetLogoBar@AdApplicationFrame@@QEAA_NPEAUHBITMAP__@@00@Z",
+    [DllImport("core.dll", EntryPoint="?SetLogoBar@AdApplicationFrame@@QEAA_NPEAUHBITMAP__@@00@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetLogoBar(AdApplicationFrame* p0, HBITMAP__* p1,
     HBITMAP__* p2, HBITMAP__* p3);
 
-    [DllImport("", EntryPoint="?CloseApp@AdApplicationFrame@@UEAA_NXZ",
+    [DllImport("core.dll", EntryPoint="?CloseApp@AdApplicationFrame@@UEAA_NXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool CloseApp(AdApplicationFrame* p0);
 
-    [DllImport("", EntryPoint="?SetShowSplashWhenInit@AdApplicationFrame@@QEAAX_N@Z",
+    [DllImport("core.dll", EntryPoint="?SetShowSplashWhenInit@AdApplicationFrame@@QEAAX_N@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetShowSplashWhenInit(AdApplicationFrame* p0,
     [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint="?AppSetMainWindow@AdApplicationFrame@@QEAAXPEAUHWND__@@@Z",
+    [DllImport("core.dll", EntryPoint="?AppSetMainWindow@AdApplicationFrame@@QEAAXPEAUHWND__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void AppSetMainWindow(AdApplicationFrame* p0, HWND__* p1);
 
-    [DllImport("", EntryPoint="?ProcessShortcut@AdApplicationFrame@@UEAA_NPEAUtagMSG@@@Z",
+    [DllImport("core.dll", EntryPoint="?ProcessShortcut@AdApplicationFrame@@UEAA_NPEAUtagMSG@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool ProcessShortcut(AdApplicationFrame* p0, tagMSG* p1);
 
-    [DllImport("", EntryPoint="?ProcessMsg@AdApplicationFrame@@UEAAHPEAUtagMSG@@@Z",
+    [DllImport("core.dll", EntryPoint="?ProcessMsg@AdApplicationFrame@@UEAAHPEAUtagMSG@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int ProcessMsg(AdApplicationFrame* p0, tagMSG* p1);
 
-    [DllImport("", EntryPoint="?CallWindowProc@AdApplicationFrame@@UEAAJPEAUHWND__@@IT_W2@Z",
+    [DllImport("core.dll", EntryPoint="?CallWindowProc@AdApplicationFrame@@UEAAJPEAUHWND__@@IT_W2@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern long FrameCallWindowProc(AdApplicationFrame* p0, HWND__* p1, uint p2,
     ulong p3, long p4);
 
-    [DllImport("", EntryPoint="?AppGetMainWindow@AdApplicationFrame@@QEAAPEAUHWND__@@XZ",
+    [DllImport("core.dll", EntryPoint="?AppGetMainWindow@AdApplicationFrame@@QEAAPEAUHWND__@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern HWND__* AppGetMainWindow(AdApplicationFrame* p0);
 
-    [DllImport("", EntryPoint="?SetShowSplashThenDoWork@AdApplicationFrame@@QEAAX_N@Z",
+    [DllImport("core.dll", EntryPoint="?SetShowSplashThenDoWork@AdApplicationFrame@@QEAAX_N@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetShowSplashThenDoWork(AdApplicationFrame* p0,
     [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint="?SetInitializationComplete@AdApplicationFrame@@UEAA_NPEAUHWND__@@@Z",
+    [DllImport("core.dll", EntryPoint="?SetInitializationComplete@AdApplicationFrame@@UEAA_NPEAUHWND__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetInitializationComplete(AdApplicationFrame* p0, HWND__* p1);
 
-    [DllImport("", EntryPoint="?SetHandledMessageState@AdApplicationFrame@@QEAAX_N@Z",
+    [DllImport("core.dll", EntryPoint="?SetHandledMessageState@AdApplicationFrame@@QEAAX_N@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetHandledMessageState(AdApplicationFrame* p0,
     [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint="?SetShowAllowMultiLaunchDialog@AdApplicationFrame@@QEAAX_N@Z",
+    [DllImport("core.dll", EntryPoint="?SetShowAllowMultiLaunchDialog@AdApplicationFrame@@QEAAX_N@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetShowAllowMultiLaunchDialog(AdApplicationFrame* p0,
     [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("", EntryPoint="?SetWebServicesCookiesFile@AdApplicationFrame@@QEAAXPEA_W@Z",
+    [DllImport("core.dll", EntryPoint="?SetWebServicesCookiesFile@AdApplicationFrame@@QEAAXPEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetWebServicesCookiesFile(AdApplicationFrame* p0, char* p1);
 
-    [DllImport("", EntryPoint="?SetWebServicesLoader@AdApplicationFrame@@QEAAXPEAVIWebServicesLoader@@@Z",
+    [DllImport("core.dll", EntryPoint="?SetWebServicesLoader@AdApplicationFrame@@QEAAXPEAVIWebServicesLoader@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetWebServicesLoader(AdApplicationFrame* p0,
     IWebServicesLoader* p1);
 
-    [DllImport("", EntryPoint="?getenv@@YAPEADPEAD@Z", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?getenv@@YAPEADPEAD@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern sbyte* getenv(sbyte* p0);
 
-    [DllImport("", EntryPoint="?DisplaySplashMessage@@YAXPEA_WH@Z",
+    [DllImport("core.dll", EntryPoint="?DisplaySplashMessage@@YAXPEA_WH@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void DisplaySplashMessage(char* p0, int p1);
@@ -653,56 +653,56 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void TranslateAndDispatchJaguarMessage(tagMSG* p0);
 
-    [DllImport("", EntryPoint="?acquire@IWelcomeScreenAPI@WelcomeScreen@@QEAAPEAV12@XZ",
+    [DllImport("core.dll", EntryPoint="?acquire@IWelcomeScreenAPI@WelcomeScreen@@QEAAPEAV12@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WelcomeScreen.IWelcomeScreenAPI*
     AcquireWelcomeScreenApi(WelcomeScreen.IWelcomeScreenAPI* p0);
 
-    [DllImport("", EntryPoint="?release@IWelcomeScreenAPI@WelcomeScreen@@QEAAXXZ",
+    [DllImport("core.dll", EntryPoint="?release@IWelcomeScreenAPI@WelcomeScreen@@QEAAXXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void ReleaseWelcomeScreenApi(WelcomeScreen.IWelcomeScreenAPI* p0);
 
-    [DllImport("", EntryPoint="??0Manager@WelcomeScreen@@QEAA@PEAUIWelcomeScreenAPI@1@@Z",
+    [DllImport("core.dll", EntryPoint="??0Manager@WelcomeScreen@@QEAA@PEAUIWelcomeScreenAPI@1@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WelcomeScreen.Manager*
     ConstructWelcomeScreenManager(WelcomeScreen.Manager* p0, WelcomeScreen.IWelcomeScreenAPI* p1);
 
-    [DllImport("", EntryPoint="??1Manager@WelcomeScreen@@QEAA@XZ",
+    [DllImport("core.dll", EntryPoint="??1Manager@WelcomeScreen@@QEAA@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyWelcomeScreenManager(WelcomeScreen.Manager* p0);
 
-    [DllImport("", EntryPoint="?create@Manager@WelcomeScreen@@QEAAXPEAUHWND__@@@Z",
+    [DllImport("core.dll", EntryPoint="?create@Manager@WelcomeScreen@@QEAAXPEAUHWND__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void CreateWelcomeScreen(WelcomeScreen.Manager* p0, HWND__* p1);
 
-    [DllImport("", EntryPoint="?isOpen@State@Manager@WelcomeScreen@@QEBA_NXZ",
+    [DllImport("core.dll", EntryPoint="?isOpen@State@Manager@WelcomeScreen@@QEBA_NXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool IsWelcomeScreenOpen();
 
-    [DllImport("", EntryPoint="?getCfgMgr@@YAPEAVConfigManager@@XZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?getCfgMgr@@YAPEAVConfigManager@@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern ConfigManager* getCfgMgr();
 
-    [DllImport("", EntryPoint="GetKeyState", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="GetKeyState", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern short GetKeyState(int p0);
 
-    [DllImport("", EntryPoint="RegOpenKeyExW", SetLastError=true,
+    [DllImport("ADVAPI32.dll", EntryPoint="RegOpenKeyExW", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2,
     uint p3, HKEY__** p4);
 
-    [DllImport("", EntryPoint="?HideSplashScreen@@YAXH@Z", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?HideSplashScreen@@YAXH@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void HideSplashScreen(int p0);
@@ -711,101 +711,101 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyMessageCheckerSetter(MessageCheckerSetter* p0);
 
-    [DllImport("", EntryPoint="stricmp", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="stricmp", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int stricmp(sbyte* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint="??_U@YAPEAX_K@Z", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="??_U@YAPEAX_K@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void* NewArray(ulong p0);
 
-    [DllImport("", EntryPoint="??_V@YAXPEAX@Z", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="??_V@YAXPEAX@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DeleteArray(void* p0);
 
-    [DllImport("", EntryPoint="??_V@YAXPEAX@Z", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="??_V@YAXPEAX@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DeleteCharArray(void* p0);
 
-    [DllImport("", EntryPoint="?SetSaveRequiredFlag@@YAXH_N@Z", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?SetSaveRequiredFlag@@YAXH_N@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void SetSaveRequiredFlag(int value, int sendNotification);
 
-    [DllImport("", EntryPoint="?GetResourceBmpPtr@ResourceManager@@YAPEAUHBITMAP__@@HPEAUHINSTANCE__@@@Z",
+    [DllImport("core.dll", EntryPoint="?GetResourceBmpPtr@ResourceManager@@YAPEAUHBITMAP__@@HPEAUHINSTANCE__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern HBITMAP__* GetResourceBmpPtr(ResourceManager* p0, int p1,
     HINSTANCE__* p2);
 
-    [DllImport("", EntryPoint="GetClientRect", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="GetClientRect", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int GetClientRect(HWND__* p0, tagRECT* p1);
 
-    [DllImport("", EntryPoint="??3@YAXPEAX@Z", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="??3@YAXPEAX@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void delete(void* p0);
 
-    [DllImport("", EntryPoint="?GetColorThemeFileName@@YAPEA_WXZ",
+    [DllImport("core.dll", EntryPoint="?GetColorThemeFileName@@YAPEA_WXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetColorThemeFileName();
 
-    [DllImport("", EntryPoint="??0Path@Util@MaxSDK@@QEAA@PEA_W@Z", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="??0Path@Util@MaxSDK@@QEAA@PEA_W@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.Path* ConstructPath(MaxSDK.Util.Path* p0, char* p1);
 
-    [DllImport("", EntryPoint="??0Path@Util@MaxSDK@@QEAA@PEA_W@Z", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="??0Path@Util@MaxSDK@@QEAA@PEA_W@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.Path* ConstructPath(MaxSDK.Util.Path* p0, WStr* p1);
 
-    [DllImport("", EntryPoint="??0Path@Util@MaxSDK@@QEAA@P$$QEA_W@Z",
+    [DllImport("core.dll", EntryPoint="??0Path@Util@MaxSDK@@QEAA@P$$QEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.Path* ConstructPath(MaxSDK.Util.Path* p0);
 
-    [DllImport("", EntryPoint="??1Path@Util@MaxSDK@@QEAA@XZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="??1Path@Util@MaxSDK@@QEAA@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyPath(MaxSDK.Util.Path* p0);
 
-    [DllImport("", EntryPoint="??0Path@Util@MaxSDK@@QEAA@AEBV012@@Z",
+    [DllImport("core.dll", EntryPoint="??0Path@Util@MaxSDK@@QEAA@AEBV012@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.Path*
     ConstructPathFromString(MaxSDK.Util.Path* p0, char* p1);
 
-    [DllImport("", EntryPoint="??0Path@Util@MaxSDK@@QEAA@AEBV012@@Z",
+    [DllImport("core.dll", EntryPoint="??0Path@Util@MaxSDK@@QEAA@AEBV012@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.Path* AssignPath(MaxSDK.Util.Path* p0,
     MaxSDK.Util.Path* p1);
 
-    [DllImport("", EntryPoint="??4Path@Util@MaxSDK@@QEAAAEAV012@V?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??4Path@Util@MaxSDK@@QEAAAEAV012@V?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* AssignPathString(MaxSDK.Util.Path* p0, WStr* p1);
 
-    [DllImport("", EntryPoint="?getInstance@AutoDesk360@ManagedServices@@SAPEAVIWebServicesLoader@MaxApp@@TAutoDesk@3@@Z",
+    [DllImport("core.dll", EntryPoint="?getInstance@AutoDesk360@ManagedServices@@SAPEAVIWebServicesLoader@MaxApp@@TAutoDesk@3@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IWebServicesLoader*
     GetWebServicesLoader(AutoDesk360* p0);
 
-    [DllImport("", EntryPoint="TranslateMessage", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="TranslateMessage", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int TranslateMessage(tagMSG* p0);
 
-    [DllImport("", EntryPoint="??_V@YAXPEAX@Z", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="??_V@YAXPEAX@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DeleteByteArray(void* p0);
@@ -814,64 +814,64 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern int BrowseAllFiles(WStr* p0, WStr* p1);
 
-    [DllImport("", EntryPoint="?GetAutoDesk360@ManagedServices@@YAPEAVAutoDesk360@1@XZ",
+    [DllImport("core.dll", EntryPoint="?GetAutoDesk360@ManagedServices@@YAPEAVAutoDesk360@1@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern AutoDesk360* GetAutoDesk360();
 
-    [DllImport("", EntryPoint="?GetHostAppServices@@YAPEAVIHostAppServices_AppCoreInternal@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetHostAppServices@@YAPEAVIHostAppServices_AppCoreInternal@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IHostAppServices* GetHostAppServicesInternal();
 
-    [DllImport("", EntryPoint="?MAXScriptInit@@YAXXZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?MAXScriptInit@@YAXXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void MAXScriptInit();
 
-    [DllImport("", EntryPoint="?InitMAXScriptShowWindows@@YAXXZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?InitMAXScriptShowWindows@@YAXXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void init_MAXScript_show_windows();
 
-    [DllImport("", EntryPoint="??$_Construct@$1??_R0PEA_W@@YAPEA_W01@Z@std@@YAXPEAPEA_W0@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??$_Construct@$1??_R0PEA_W@@YAPEA_W01@Z@std@@YAXPEAPEA_W0@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* ConstructWStr(WStr* p0, WStr* p1);
 
-    [DllImport("", EntryPoint="?_Get_data@?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEAA?AU?$_String_iterator@V?$_String_val@U?$_Simple_types@_W@std@@@std@@@2@AEA_K@Z",
+    [DllImport("MSVCP.dll", EntryPoint="?_Get_data@?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEAA?AU?$_String_iterator@V?$_String_val@U?$_Simple_types@_W@std@@@std@@@2@AEA_K@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetWStrMutableData(WStr* p0);
 
-    [DllImport("", EntryPoint="?size@?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEBA_KXZ",
+    [DllImport("MSVCP.dll", EntryPoint="?size@?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEBA_KXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int GetWStrLength(WStr* p0);
 
-    [DllImport("", EntryPoint="??$_Construct@XPEA_W@std@@YAXPEA_WAEBQEA_W@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??$_Construct@XPEA_W@std@@YAXPEA_WAEBQEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* AssignWStr(WStr* p0, char* p1);
 
-    [DllImport("", EntryPoint="??$_Construct@$1??_R0PEA_W@@YAPEA_W0@Z@std@@YAXPEAPEA_W0_K@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??$_Construct@$1??_R0PEA_W@@YAPEA_W0@Z@std@@YAXPEAPEA_W0_K@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* MoveConstructWStr(WStr* p0, WStr* p1);
 
-    [DllImport("", EntryPoint="?empty@?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEBA_NXZ",
+    [DllImport("MSVCP.dll", EntryPoint="?empty@?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEBA_NXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool WStrCompare(WStr* p0, WStr* p1);
 
-    [DllImport("", EntryPoint="??8?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEBA_NAEBV01@@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??8?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEBA_NAEBV01@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool WStrEquals(WStr* p0, WStr* p1);
 
-    [DllImport("", EntryPoint="GetAsyncKeyState", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="GetAsyncKeyState", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern short GetAsyncKeyState(int p0);
@@ -884,18 +884,18 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern HICON__* GetAppIcon();
 
-    [DllImport("", EntryPoint="InvalidateRect", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="InvalidateRect", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int InvalidateRect(HWND__* p0, tagRECT* p1,
     int p2);
 
-    [DllImport("", EntryPoint="?GetColorManager@@YAPEAVIColorManager@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetColorManager@@YAPEAVIColorManager@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IColorManager* GetColorManager();
 
-    [DllImport("", EntryPoint="?ShowSplashScreen@@YAXXZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?ShowSplashScreen@@YAXXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void ShowSplashScreen();
@@ -904,7 +904,7 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void FileNewClearAll();
 
-    [DllImport("", EntryPoint="Sleep", SetLastError=true,
+    [DllImport("KERNEL32.dll", EntryPoint="Sleep", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void Sleep(uint p0);
@@ -918,32 +918,32 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void RedrawPending();
 
-    [DllImport("", EntryPoint="?GetCOREInterface14@@YAPEAVInterface14@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetCOREInterface14@@YAPEAVInterface14@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern Interface14* GetCOREInterface14();
 
-    [DllImport("", EntryPoint="?GetString@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
+    [DllImport("core.dll", EntryPoint="?GetString@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int GetConfigString(ConfigManager* p0, char* p1, CfgType p2);
 
-    [DllImport("", EntryPoint="?SetString@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
+    [DllImport("core.dll", EntryPoint="?SetString@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int SetConfigString(ConfigManager* p0, char* p1, CfgType p2);
 
-    [DllImport("", EntryPoint="?SaveFile@ConfigManager@@QEAAXPEA_W@Z",
+    [DllImport("core.dll", EntryPoint="?SaveFile@ConfigManager@@QEAAXPEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SaveConfigFile(ConfigManager* p0, char* p1);
 
-    [DllImport("", EntryPoint="?GetInt@ConfigManager@@QEAAHPEA_WHW4CfgType@@@Z",
+    [DllImport("core.dll", EntryPoint="?GetInt@ConfigManager@@QEAAHPEA_WHW4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int GetConfigInt(ConfigManager* p0, char* p1, int p2, CfgType p3);
 
-    [DllImport("", EntryPoint="?GetStrings@ConfigManager@@QEAAHPEA_WPEAHW4CfgType@@@Z",
+    [DllImport("core.dll", EntryPoint="?GetStrings@ConfigManager@@QEAAHPEA_WPEAHW4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int GetConfigStrings(ConfigManager* p0, char* p1, int* p2,
@@ -953,7 +953,7 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern int FileExists(char* p0);
 
-    [DllImport("", EntryPoint="RegQueryValueExW", SetLastError=true,
+    [DllImport("ADVAPI32.dll", EntryPoint="RegQueryValueExW", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int RegQueryValueExW(HKEY__* p0, char* p1, uint* p2,
@@ -982,37 +982,37 @@ internal static unsafe partial class  Module1
     internal static extern bool ShouldProcessMessage(MessageChecker* self, tagMSG* p0,
     uint p1);
 
-    [DllImport("", EntryPoint="?GetCurrentProductID@@YA?AW4EProductID@UtilityInterface@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetCurrentProductID@@YA?AW4EProductID@UtilityInterface@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern UtilityInterface.EProductID GetCurrentProductID();
 
-    [DllImport("", EntryPoint="?GetMaxInstallDir@@YAPEA_WXZ",
+    [DllImport("core.dll", EntryPoint="?GetMaxInstallDir@@YAPEA_WXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetMaxInstallDir();
 
-    [DllImport("", EntryPoint="??4UndoManager@@QEAAXV0@@Z", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="??4UndoManager@@QEAAXV0@@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void AssignUndoManager(UndoManager* p0);
 
-    [DllImport("", EntryPoint="SetMenu", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="SetMenu", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int SetMenu(HWND__* p0, HMENU__* p1);
 
-    [DllImport("", EntryPoint="?GetActiveWindow@@YAPEAUHWND__@@XZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?GetActiveWindow@@YAPEAUHWND__@@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern HWND__* GetActiveWindow();
 
-    [DllImport("", EntryPoint="?GetCOREInterface@@YAPEAVInterface@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetCOREInterface@@YAPEAVInterface@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern Interface* GetCOREInterface();
 
-    [DllImport("", EntryPoint="BeginDeferWindowPos", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="BeginDeferWindowPos", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void* BeginDeferWindowPos(int p0);
@@ -1021,13 +1021,13 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern char* GetString(int p0);
 
-    [DllImport("", EntryPoint="LoadLibraryExW", SetLastError=true,
+    [DllImport("KERNEL32.dll", EntryPoint="LoadLibraryExW", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern HINSTANCE__* LoadLibraryExW(char* p0, void* p1,
     uint p2);
 
-    [DllImport("", EntryPoint="MapWindowPoints", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="MapWindowPoints", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int MapWindowPoints(HWND__* p0, HWND__* p1,
@@ -1037,12 +1037,12 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern Bitmap* LoadMaxThumbnail(char* p0);
 
-    [DllImport("", EntryPoint="SetWindowTextW", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="SetWindowTextW", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int SetWindowTextW(HWND__* p0, char* p1);
 
-    [DllImport("", EntryPoint="EndDeferWindowPos", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="EndDeferWindowPos", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int EndDeferWindowPos(void* p0);
@@ -1051,12 +1051,12 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern LicenseSystem* GetLicenseSystem();
 
-    [DllImport("", EntryPoint="GetWindowThreadProcessId", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="GetWindowThreadProcessId", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern uint GetWindowThreadProcessId(HWND__* p0, uint* p1);
 
-    [DllImport("", EntryPoint="GetWindow", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="GetWindow", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern HWND__* GetWindow(HWND__* p0, uint p1);
@@ -1204,265 +1204,265 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void SwapActionItems(ActionItem** p0, ActionItem** p1);
 
-    [DllImport("", EntryPoint="?toQatButton@ActionItem@@QEAAPEAUMaxIcon@@XZ",
+    [DllImport("core.dll", EntryPoint="?toQatButton@ActionItem@@QEAAPEAUMaxIcon@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxIcon* ToQatButton(ActionItem* p0);
 
-    [DllImport("", EntryPoint="GetSpecDir", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="GetSpecDir", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool GetSpecDir(int p0, char* p1, char* p2);
 
-    [DllImport("", EntryPoint="DeleteDC", SetLastError=true,
+    [DllImport("GDI32.dll", EntryPoint="DeleteDC", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int DeleteDC(HDC__* p0);
 
-    [DllImport("", EntryPoint="?empty@Path@Util@MaxSDK@@QEBA_NXZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?empty@Path@Util@MaxSDK@@QEBA_NXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool IsPathEmpty(MaxSDK.Util.Path* p0);
 
-    [DllImport("", EntryPoint="SelectObject", SetLastError=true,
+    [DllImport("GDI32.dll", EntryPoint="SelectObject", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void* SelectObject(HDC__* p0, void* p1);
 
-    [DllImport("", EntryPoint="GetIconInfo", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="GetIconInfo", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int GetIconInfo(HICON__* p0, _ICONINFO* p1);
 
-    [DllImport("", EntryPoint="GetDC", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="GetDC", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern HDC__* GetDC(HWND__* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true,
+    [DllImport("core.dll", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern IHostAppServices*
     AcquireHostAppServices(IHostAppServices* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true,
+    [DllImport("core.dll", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void ReleaseHostAppServices(IHostAppServices* p0);
 
-    [DllImport("", EntryPoint="", SetLastError=true,
+    [DllImport("core.dll", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyHostAppServices(IHostAppServices* p0);
 
-    [DllImport("", EntryPoint="CreateCompatibleDC", SetLastError=true,
+    [DllImport("GDI32.dll", EntryPoint="CreateCompatibleDC", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern HDC__* CreateCompatibleDC(HDC__* p0);
 
-    [DllImport("", EntryPoint="?GetCOREInterface12@@YAPEAVInterface12@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetCOREInterface12@@YAPEAVInterface12@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern Interface12* GetCOREInterface12();
 
-    [DllImport("", EntryPoint="ReleaseDC", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="ReleaseDC", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int ReleaseDC(HWND__* p0, HDC__* p1);
 
-    [DllImport("", EntryPoint="?AdGetThemePtr@@YAPEAUAdColorTheme@@XZ",
+    [DllImport("core.dll", EntryPoint="?AdGetThemePtr@@YAPEAUAdColorTheme@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern AdColorTheme* AdGetThemePtr();
 
-    [DllImport("", EntryPoint="?AdRegisterEventListener@@YAXPEAUAdColorTheme@@@Z",
+    [DllImport("core.dll", EntryPoint="?AdRegisterEventListener@@YAXPEAUAdColorTheme@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void AdRegisterEventListener(AdColorTheme* p0);
 
-    [DllImport("", EntryPoint="?AdUnRegisterEventListener@@YAXPEAUAdColorTheme@@@Z",
+    [DllImport("core.dll", EntryPoint="?AdUnRegisterEventListener@@YAXPEAUAdColorTheme@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void AdUnRegisterEventListener(AdColorTheme* p0);
 
-    [DllImport("", EntryPoint="?GetIconManSmallImageList@@YAPEAU_IMAGELIST@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetIconManSmallImageList@@YAPEAU_IMAGELIST@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern _IMAGELIST* GetIconManSmallImageList();
 
-    [DllImport("", EntryPoint="GetPixel", SetLastError=true,
+    [DllImport("GDI32.dll", EntryPoint="GetPixel", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern uint GetPixel(HDC__* p0, int p1, int p2);
 
-    [DllImport("", EntryPoint="towlower", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="towlower", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern ushort towlower(ushort p0);
 
-    [DllImport("", EntryPoint="GetFocus", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="GetFocus", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern HWND__* GetFocus();
 
-    [DllImport("", EntryPoint="SHGetFolderPathW", SetLastError=true,
+    [DllImport("SHELL32.dll", EntryPoint="SHGetFolderPathW", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int SHGetFolderPathW(HWND__* p0, int p1, void* p2,
     uint p3, char* p4);
 
-    [DllImport("", EntryPoint="?GetMaxInstallDir@@YAPEA_WXZ",
+    [DllImport("core.dll", EntryPoint="?GetMaxInstallDir@@YAPEA_WXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetMaxInstallPath();
 
-    [DllImport("", EntryPoint="?GetMaxDefaultLanguageCode@@YAPEA_WXZ",
+    [DllImport("core.dll", EntryPoint="?GetMaxDefaultLanguageCode@@YAPEA_WXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetMaxDefaultLanguageCode();
 
-    [DllImport("", EntryPoint="?GetMaxDefaultLanguageID@@YAGXZ",
+    [DllImport("core.dll", EntryPoint="?GetMaxDefaultLanguageID@@YAGXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern ushort GetMaxDefaultLanguageID();
 
-    [DllImport("", EntryPoint="?c_str@Path@Util@MaxSDK@@QEBAPEBGXZ",
+    [DllImport("core.dll", EntryPoint="?c_str@Path@Util@MaxSDK@@QEBAPEBGXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetPathString(MaxSDK.Util.Path* p0);
 
-    [DllImport("", EntryPoint="??4ConfigManager@@QEAAAEAV0@AEBV0@@Z",
+    [DllImport("core.dll", EntryPoint="??4ConfigManager@@QEAAAEAV0@AEBV0@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern ConfigManager* ConstructConfigManager(ConfigManager* p0, char* p1,
     char* p2, uint p3);
 
-    [DllImport("", EntryPoint="?RemoveUserSettings@ConfigManager@@QEAAXXZ",
+    [DllImport("core.dll", EntryPoint="?RemoveUserSettings@ConfigManager@@QEAAXXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void RemoveUserSettings(ConfigManager* p0);
 
-    [DllImport("", EntryPoint="?RemoveSetting@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
+    [DllImport("core.dll", EntryPoint="?RemoveSetting@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int RemoveSetting(ConfigManager* p0, char* p1);
 
-    [DllImport("", EntryPoint="?SetDefault_WithFallBack@ConfigManager@@QEAAHPEA_W0W4Cfg_Default_Type@@W4CfgType@@@Z",
+    [DllImport("core.dll", EntryPoint="?SetDefault_WithFallBack@ConfigManager@@QEAAHPEA_W0W4Cfg_Default_Type@@W4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int SetDefaultWithFallBack(ConfigManager* p0, char* p1, char* p2,
     int p3, CfgType p4);
 
-    [DllImport("", EntryPoint="?getApiRes@@YAPEA_WXZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="?getApiRes@@YAPEA_WXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern char* GetApiResource();
 
-    [DllImport("", EntryPoint="?GetInstance@IAppInternal@@SAPEAV1@XZ",
+    [DllImport("core.dll", EntryPoint="?GetInstance@IAppInternal@@SAPEAV1@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IAppInternal* GetIAppInternal();
 
-    [DllImport("", EntryPoint="?empty@?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEBA_NXZ",
+    [DllImport("MSVCP.dll", EntryPoint="?empty@?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@QEBA_NXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool IsWStrEmpty(WStr* p0);
 
-    [DllImport("", EntryPoint="SplitFilename", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="SplitFilename", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void SplitFilename(WStr* p0, WStr* p1, WStr* p2,
     WStr* p3);
 
-    [DllImport("", EntryPoint="??0MutexObject@Util@MaxSDK@@QEAA@PEB_W@Z",
+    [DllImport("core.dll", EntryPoint="??0MutexObject@Util@MaxSDK@@QEAA@PEB_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.MutexObject* ConstructMutexObject(MaxSDK.Util.MutexObject* p0,
     char* p1);
 
-    [DllImport("", EntryPoint="??1MutexObject@Util@MaxSDK@@QEAA@XZ",
+    [DllImport("core.dll", EntryPoint="??1MutexObject@Util@MaxSDK@@QEAA@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyMutexObject(MaxSDK.Util.MutexObject* p0);
 
-    [DllImport("", EntryPoint="??0AutoMutex@Util@MaxSDK@@QEAA@AEAVMutexObject@12@IAEA_N@Z",
+    [DllImport("core.dll", EntryPoint="??0AutoMutex@Util@MaxSDK@@QEAA@AEAVMutexObject@12@IAEA_N@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.AutoMutex* ConstructAutoMutex(MaxSDK.Util.AutoMutex* p0,
     MaxSDK.Util.MutexObject* p1, uint p2);
 
-    [DllImport("", EntryPoint="??1AutoMutex@Util@MaxSDK@@QEAA@XZ",
+    [DllImport("core.dll", EntryPoint="??1AutoMutex@Util@MaxSDK@@QEAA@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyAutoMutex(MaxSDK.Util.AutoMutex* p0);
 
-    [DllImport("", EntryPoint="?BmmAppendSlash@@YAXPEAVWStr@@@Z",
+    [DllImport("core.dll", EntryPoint="?BmmAppendSlash@@YAXPEAVWStr@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void AppendSlash(WStr* p0);
 
-    [DllImport("", EntryPoint="?GetExchangeStorePackageManager@@YAPEAVIExchangeStorePackageManager@@XZ",
+    [DllImport("core.dll", EntryPoint="?GetExchangeStorePackageManager@@YAPEAVIExchangeStorePackageManager@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IExchangeStorePackageManager*
     GetExchangeStorePackageManager();
 
-    [DllImport("", EntryPoint="?BMMAppendSlash@@YAXPEAVWStr@@@Z",
+    [DllImport("core.dll", EntryPoint="?BMMAppendSlash@@YAXPEAVWStr@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void BMMAppendSlash(WStr* p0);
 
-    [DllImport("", EntryPoint="?GetWindowsMenuLevel@ActionItem@@QEAAHXZ",
+    [DllImport("core.dll", EntryPoint="?GetWindowsMenuLevel@ActionItem@@QEAAHXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int GetWindowsMenuLevel(ActionItem* p0);
 
-    [DllImport("", EntryPoint="??$?9U?$char_traits@_W@std@@V?$allocator@_W@0@@std@@YA?AV?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@0@PEB_WAEBV10@@Z",
+    [DllImport("MSVCP.dll", EntryPoint="??$?9U?$char_traits@_W@std@@V?$allocator@_W@0@@std@@YA?AV?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@0@PEB_WAEBV10@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.Path*
     ConstructPath(MaxSDK.Util.Path* p0, MaxSDK.Util.Path* p1);
 
-    [DllImport("", EntryPoint="?RecentFile@UndoManager@@AEAAPEA_WH@Z",
+    [DllImport("core.dll", EntryPoint="?RecentFile@UndoManager@@AEAAPEA_WH@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetUndoEntry(UndoManager* p0, int p1);
 
-    [DllImport("", EntryPoint="?RecordingFile@UndoManager@@AEAAPEA_WH@Z",
+    [DllImport("core.dll", EntryPoint="?RecordingFile@UndoManager@@AEAAPEA_WH@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetRedoEntry(UndoManager* p0, int p1);
 
-    [DllImport("", EntryPoint="?GetTitle@UndoManager@@QEAAPEA_WHPEA_WH@Z",
+    [DllImport("core.dll", EntryPoint="?GetTitle@UndoManager@@QEAAPEA_WHPEA_WH@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetUndoTitle(UndoManager* p0, char* p1, int p2);
 
-    [DllImport("", EntryPoint="LoadStringW", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="LoadStringW", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int LoadStringW(HINSTANCE__* p0, uint p1,
     char* p2, int p3);
 
-    [DllImport("", EntryPoint="LocalFree", SetLastError=true,
+    [DllImport("KERNEL32.dll", EntryPoint="LocalFree", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void* LocalFree(void* p0);
 
-    [DllImport("", EntryPoint="??1Bitmap@@UEAA@XZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="??1Bitmap@@UEAA@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyBitmap(Bitmap* p0);
 
-    [DllImport("", EntryPoint="?_Capacity@?$_String_alloc@U?$_String_base_types@_WV?$allocator@_W@std@@@std@@@std@@QEBA_KXZ",
+    [DllImport("MSVCP.dll", EntryPoint="?_Capacity@?$_String_alloc@U?$_String_base_types@_WV?$allocator@_W@std@@@std@@@std@@QEBA_KXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern ushort GetBitmapInfo(Bitmap* p0, BitmapInfo* p1);
 
-    [DllImport("", EntryPoint="?GetBI@Bitmap@@UEAAGAEAVBitmapInfo@@H@Z",
+    [DllImport("core.dll", EntryPoint="?GetBI@Bitmap@@UEAAGAEAVBitmapInfo@@H@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern ushort GetBitmapInfoAt(Bitmap* p0, BitmapInfo* p1, int p2);
@@ -1477,17 +1477,17 @@ internal static unsafe partial class  Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool GetCacheThumbnailFromVpt();
 
-    [DllImport("", EntryPoint="?load@BitmapInfo@@QEAAPEAV1@PEA_W@Z",
+    [DllImport("core.dll", EntryPoint="?load@BitmapInfo@@QEAAPEAV1@PEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern BitmapInfo* LoadBitmapInfo(BitmapInfo* p0, char* p1);
 
-    [DllImport("", EntryPoint="??1BitmapInfo@@UEAA@XZ", SetLastError=true,
+    [DllImport("core.dll", EntryPoint="??1BitmapInfo@@UEAA@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyBitmapInfo(BitmapInfo* p0);
 
-    [DllImport("", EntryPoint="?GetThumbnail@BitmapInfo@@UEAAPEAUtagBITMAPINFO@@PEAPEAVBitmap@@@Z",
+    [DllImport("core.dll", EntryPoint="?GetThumbnail@BitmapInfo@@UEAAPEAUtagBITMAPINFO@@PEAPEAVBitmap@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern tagBITMAPINFO* GetThumbnail(Bitmap** p0);
@@ -1497,28 +1497,28 @@ internal static unsafe partial class  Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool GetSavingSaveAsFile();
 
-    [DllImport("", EntryPoint="DestroyWindow", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="DestroyWindow", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int DestroyWindow(HWND__* p0);
 
-    [DllImport("", EntryPoint="GetWindowRect", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="GetWindowRect", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int GetWindowRect(HWND__* p0, tagRECT* p1);
 
-    [DllImport("", EntryPoint="TrackPopupMenu", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="TrackPopupMenu", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int TrackPopupMenu(HMENU__* p0, uint p1, int p2,
     int p3, int p4, HWND__* p5, tagRECT* p6);
 
-    [DllImport("", EntryPoint="GetSubMenu", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="GetSubMenu", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern HMENU__* GetSubMenu(HMENU__* p0, int p1);
 
-    [DllImport("", EntryPoint="GetCursorPos", SetLastError=true,
+    [DllImport("USER32.dll", EntryPoint="GetCursorPos", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int GetCursorPos(tagPOINT* p0);
@@ -1527,7 +1527,7 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void* _getFiberPtrId();
 
-    [DllImport("", EntryPoint="_amsg_exit", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="_amsg_exit", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void _amsg_exit(int p0);
@@ -1536,17 +1536,17 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void __security_init_cookie();
 
-    [DllImport("", EntryPoint="_cexit", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="_cexit", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void _cexit();
 
-    [DllImport("", EntryPoint="_FrameUnwindFilter", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="_FrameUnwindFilter", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [DllImport("", EntryPoint="terminate", SetLastError=true,
+    [DllImport("MSVCR.dll", EntryPoint="terminate", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void terminate();

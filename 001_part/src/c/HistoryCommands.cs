@@ -1,0 +1,114 @@
+using System;
+using System.Windows.Input;
+using Autodesk.Windows;
+using Autodesk.Windows.ToolBars;
+
+namespace c
+{
+    /// <summary>
+    /// Runs the undo command of the quick access toolbar (command 40015) while there is something to
+    /// undo.
+    /// </summary>
+    internal unsafe class UndoCommandHandler : ICommand
+    {
+        internal UndoCommandHandler(ToolBarHistoryButton button)
+        {
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return Module1.GetUndoEntry(Module1.getUndoMgr(), 0) != null;
+        }
+
+        public void Execute(object parameter)
+        {
+            ApplicationCommand.Send(40015);
+        }
+    }
+
+    /// <summary>
+    /// Runs the redo command of the quick access toolbar (command 40016) while there is something to
+    /// redo.
+    /// </summary>
+    internal unsafe class RedoCommandHandler : ICommand
+    {
+        internal RedoCommandHandler(ToolBarHistoryButton button)
+        {
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return Module1.GetRedoEntry(Module1.getUndoMgr(), 0) != null;
+        }
+
+        public void Execute(object parameter)
+        {
+            ApplicationCommand.Send(40016);
+        }
+    }
+
+    /// <summary>
+    /// A menu command of the host, sent to the application window (WM_COMMAND).
+    /// </summary>
+    internal unsafe class ApplicationCommand : ICommand
+    {
+        private readonly int commandId;
+
+        internal ApplicationCommand(int commandId)
+        {
+            this.commandId = commandId;
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return true;
+        }
+
+        public void Execute(object parameter)
+        {
+            Send(commandId);
+        }
+
+        internal static void Send(int commandId)
+        {
+            HWND__* window = (HWND__*)ComponentManager.ApplicationWindow.ToPointer();
+            Module1.SendMessage(window, 0x111, (ulong)commandId, 0);
+        }
+    }
+
+    /// <summary>
+    /// One entry of the undo or redo history drop-down.
+    /// </summary>
+    internal class DropDownCommandItem
+    {
+        internal DropDownCommandItem(string text)
+        {
+            Text = text;
+        }
+
+        public string Text { get; }
+
+        public override string ToString()
+        {
+            return Text;
+        }
+    }
+}
