@@ -63,7 +63,7 @@ internal static unsafe partial class  Module1
     internal static extern Interface_ID* ConstructInterfaceId(Interface_ID* p0,
     Interface_ID* p1);
 
-    [DllImport("core.dll", EntryPoint="??_G?$SceException@VOutOfRangeException@Util@MaxSDK@@XUState@Progress@b@@@b@@MEAAPEAXI@Z",
+    [DllImport("MaxNative", EntryPoint="??_G?$SceException@VOutOfRangeException@Util@MaxSDK@@XUState@Progress@b@@@b@@MEAAPEAXI@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyOutOfRangeException(MaxSDK.Util.OutOfRangeException* p0);
@@ -80,23 +80,23 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroySystemErrorCategory(std._System_error_category* p0);
 
-    [DllImport("core.dll", EntryPoint="??4?$SceException@VOutOfRangeException@Util@MaxSDK@@XUState@Progress@b@@@b@@QEAAAEAV012@AEBV012@@Z",
+    [DllImport("MaxNative", EntryPoint="??4?$SceException@VOutOfRangeException@Util@MaxSDK@@XUState@Progress@b@@@b@@QEAAAEAV012@AEBV012@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.OutOfRangeException* AssignOutOfRangeException(MaxSDK.Util.OutOfRangeException* p0,
     MaxSDK.Util.OutOfRangeException* p1);
 
-    [DllImport("core.dll", EntryPoint="?CreateInstance@PathConfig@@YAPEAVIPathConfigMgr@1@XZ",
+    [DllImport("MaxNative", EntryPoint="?CreateInstance@PathConfig@@YAPEAVIPathConfigMgr@1@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IPathConfigMgr* CreatePathConfigManager();
 
-    [DllImport("core.dll", EntryPoint="?GetAppInstance@ResourceManager@@YAPEAUHINSTANCE__@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetAppInstance@ResourceManager@@YAPEAUHINSTANCE__@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern HINSTANCE__* GetResourceAppInstance(ResourceManager* p0);
 
-    [DllImport("core.dll", EntryPoint="?GetResourceStringPtr@ResourceManager@@YAPEA_WHPEAUHINSTANCE__@@@Z",
+    [DllImport("MaxNative", EntryPoint="?GetResourceStringPtr@ResourceManager@@YAPEA_WHPEAUHINSTANCE__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetResourceStringPtr(ResourceManager* p0, int p1, HINSTANCE__* p2);
@@ -107,7 +107,7 @@ internal static unsafe partial class  Module1
     internal static extern ulong SHGetFileInfoW(char* p0, uint p1,
     _SHFILEINFOW* p2, uint p3, uint p4);
 
-    [DllImport("core.dll", EntryPoint="?getResMgr@@YAPEAVResourceManager@@XZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?getResMgr@@YAPEAVResourceManager@@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern ResourceManager* getResMgr();
@@ -185,7 +185,7 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern FPValue* AssignFPValue(FPValue* p0, FPValue* p1);
 
-    [DllImport("core.dll", EntryPoint="?free_fpvalue@@YAXPEAUFPValue@@@Z", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?free_fpvalue@@YAXPEAUFPValue@@@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void FreeFPValue(FPValue* p0);
@@ -202,7 +202,7 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.AssetManagement.AssetId* ConstructAssetId(MaxSDK.AssetManagement.AssetId* p0);
 
-    [DllImport("core.dll", EntryPoint="??4Point3@@QEAAAEAV0@AEBV0@@Z", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="??4Point3@@QEAAAEAV0@AEBV0@@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern Point3* AssignPoint3(Point3* p0, Point3* p1);
@@ -464,7 +464,7 @@ internal static unsafe partial class  Module1
     internal static extern void*
     @new(ulong p0);
 
-    [DllImport("core.dll", EntryPoint="?getUndoMgr@@YAPEAVUndoManager@@XZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?getUndoMgr@@YAPEAVUndoManager@@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern UndoManager* getUndoMgr();
@@ -474,177 +474,177 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern int RegCloseKey(HKEY__* p0);
 
-    [DllImport("core.dll", EntryPoint="?GetHostAppServices@@YAPEAVIHostAppServices@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetHostAppServices@@YAPEAVIHostAppServices@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IHostAppServices*
     GetHostAppServices();
 
-    [DllImport("core.dll", EntryPoint="?GetViewManagerInternal@@YAPEAVIViewManagerInternal@MaxGraphics@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetViewManagerInternal@@YAPEAVIViewManagerInternal@MaxGraphics@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxGraphics.IViewManagerInternal* GetViewManagerInternal();
 
-    [DllImport("core.dll", EntryPoint="?GetDisplayManagerInternal@@YAPEAVIDisplayManagerInternal@MaxGraphics@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetDisplayManagerInternal@@YAPEAVIDisplayManagerInternal@MaxGraphics@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxGraphics.IDisplayManagerInternal* GetDisplayManagerInternal();
 
-    [DllImport("core.dll", EntryPoint="?BroadcastNotification@@YAXH@Z", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?BroadcastNotification@@YAXH@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void BroadcastNotification(int notify_code);
 
-    [DllImport("core.dll", EntryPoint="?GetCurrentThreadId@@YAIXZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?GetCurrentThreadId@@YAIXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern uint GetCurrentThreadId();
 
-    [DllImport("core.dll", EntryPoint="?SetSplashLoaderProductFileName@@YAXPEA_W@Z",
+    [DllImport("MaxNative", EntryPoint="?SetSplashLoaderProductFileName@@YAXPEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetSplashLoaderProductFileName(char* filePath);
 
-    [DllImport("core.dll", EntryPoint="?AppGetFrame@@YAPEAVAdApplicationFrame@@PEAUHWND__@@@Z",
+    [DllImport("MaxNative", EntryPoint="?AppGetFrame@@YAPEAVAdApplicationFrame@@PEAUHWND__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern AdApplicationFrame* AppGetFrame(HWND__* hWnd);
 
-    [DllImport("core.dll", EntryPoint="?GetAllowMultiInstance@AdApplicationFrame@@QEAA_NXZ",
+    [DllImport("MaxNative", EntryPoint="?GetAllowMultiInstance@AdApplicationFrame@@QEAA_NXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool GetAllowMultiInstance(AdApplicationFrame* p0);
 
-    [DllImport("core.dll", EntryPoint="?SetAllowMultiInstance@AdApplicationFrame@@QEAAXXZ",
+    [DllImport("MaxNative", EntryPoint="?SetAllowMultiInstance@AdApplicationFrame@@QEAAXXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetAllowMultiInstance(AdApplicationFrame* p0);
 
-    [DllImport("core.dll", EntryPoint="?SetAppName@AdApplicationFrame@@QEAAXPEA_W@Z",
+    [DllImport("MaxNative", EntryPoint="?SetAppName@AdApplicationFrame@@QEAAXPEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetAppName(AdApplicationFrame* p0, char* p1);
 
-    [DllImport("core.dll", EntryPoint="?SetIcon@AdApplicationFrame@@QEAA_NPEAUHICON__@@@Z",
+    [DllImport("MaxNative", EntryPoint="?SetIcon@AdApplicationFrame@@QEAA_NPEAUHICON__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetFrameIcon(AdApplicationFrame* p0, HICON__* p1);
 
-    [DllImport("core.dll", EntryPoint="?SetResourceMenu@AdApplicationFrame@@QEAA_NPEAUHMENU__@@@Z",
+    [DllImport("MaxNative", EntryPoint="?SetResourceMenu@AdApplicationFrame@@QEAA_NPEAUHMENU__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetResourceMenu(AdApplicationFrame* p0, HMENU__* p1);
 
-    [DllImport("core.dll", EntryPoint="?SetWindowHandle@AdApplicationFrame@@QEAA_NPEAUHWND__@@@Z",
+    [DllImport("MaxNative", EntryPoint="?SetWindowHandle@AdApplicationFrame@@QEAA_NPEAUHWND__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetFrameWindowHandle(AdApplicationFrame* p0, HWND__* p1);
 
-    [DllImport("core.dll", EntryPoint="?SetCharSet@AdApplicationFrame@@QEAA_NW4Ad_Product_Character_Set@@@Z",
+    [DllImport("MaxNative", EntryPoint="?SetCharSet@AdApplicationFrame@@QEAA_NW4Ad_Product_Character_Set@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetCharSet(AdApplicationFrame* p0,
     AdApplicationFrame.Ad_Product_Character_Set p1);
 
-    [DllImport("core.dll", EntryPoint="?SetSplashArt@AdApplicationFrame@@QEAA_NPEAUHBITMAP__@@00@Z",
+    [DllImport("MaxNative", EntryPoint="?SetSplashArt@AdApplicationFrame@@QEAA_NPEAUHBITMAP__@@00@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetSplashArt(AdApplicationFrame* p0, HBITMAP__* p1,
     HBITMAP__* p2, HBITMAP__* p3);
 
-    [DllImport("core.dll", EntryPoint="?SetLogoBar@AdApplicationFrame@@QEAA_NPEAUHBITMAP__@@00@Z",
+    [DllImport("MaxNative", EntryPoint="?SetLogoBar@AdApplicationFrame@@QEAA_NPEAUHBITMAP__@@00@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetLogoBar(AdApplicationFrame* p0, HBITMAP__* p1,
     HBITMAP__* p2, HBITMAP__* p3);
 
-    [DllImport("core.dll", EntryPoint="?CloseApp@AdApplicationFrame@@UEAA_NXZ",
+    [DllImport("MaxNative", EntryPoint="?CloseApp@AdApplicationFrame@@UEAA_NXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool CloseApp(AdApplicationFrame* p0);
 
-    [DllImport("core.dll", EntryPoint="?SetShowSplashWhenInit@AdApplicationFrame@@QEAAX_N@Z",
+    [DllImport("MaxNative", EntryPoint="?SetShowSplashWhenInit@AdApplicationFrame@@QEAAX_N@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetShowSplashWhenInit(AdApplicationFrame* p0,
     [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("core.dll", EntryPoint="?AppSetMainWindow@AdApplicationFrame@@QEAAXPEAUHWND__@@@Z",
+    [DllImport("MaxNative", EntryPoint="?AppSetMainWindow@AdApplicationFrame@@QEAAXPEAUHWND__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void AppSetMainWindow(AdApplicationFrame* p0, HWND__* p1);
 
-    [DllImport("core.dll", EntryPoint="?ProcessShortcut@AdApplicationFrame@@UEAA_NPEAUtagMSG@@@Z",
+    [DllImport("MaxNative", EntryPoint="?ProcessShortcut@AdApplicationFrame@@UEAA_NPEAUtagMSG@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool ProcessShortcut(AdApplicationFrame* p0, tagMSG* p1);
 
-    [DllImport("core.dll", EntryPoint="?ProcessMsg@AdApplicationFrame@@UEAAHPEAUtagMSG@@@Z",
+    [DllImport("MaxNative", EntryPoint="?ProcessMsg@AdApplicationFrame@@UEAAHPEAUtagMSG@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int ProcessMsg(AdApplicationFrame* p0, tagMSG* p1);
 
-    [DllImport("core.dll", EntryPoint="?CallWindowProc@AdApplicationFrame@@UEAAJPEAUHWND__@@IT_W2@Z",
+    [DllImport("MaxNative", EntryPoint="?CallWindowProc@AdApplicationFrame@@UEAAJPEAUHWND__@@IT_W2@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern long FrameCallWindowProc(AdApplicationFrame* p0, HWND__* p1, uint p2,
     ulong p3, long p4);
 
-    [DllImport("core.dll", EntryPoint="?AppGetMainWindow@AdApplicationFrame@@QEAAPEAUHWND__@@XZ",
+    [DllImport("MaxNative", EntryPoint="?AppGetMainWindow@AdApplicationFrame@@QEAAPEAUHWND__@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern HWND__* AppGetMainWindow(AdApplicationFrame* p0);
 
-    [DllImport("core.dll", EntryPoint="?SetShowSplashThenDoWork@AdApplicationFrame@@QEAAX_N@Z",
+    [DllImport("MaxNative", EntryPoint="?SetShowSplashThenDoWork@AdApplicationFrame@@QEAAX_N@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetShowSplashThenDoWork(AdApplicationFrame* p0,
     [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("core.dll", EntryPoint="?SetInitializationComplete@AdApplicationFrame@@UEAA_NPEAUHWND__@@@Z",
+    [DllImport("MaxNative", EntryPoint="?SetInitializationComplete@AdApplicationFrame@@UEAA_NPEAUHWND__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool SetInitializationComplete(AdApplicationFrame* p0, HWND__* p1);
 
-    [DllImport("core.dll", EntryPoint="?SetHandledMessageState@AdApplicationFrame@@QEAAX_N@Z",
+    [DllImport("MaxNative", EntryPoint="?SetHandledMessageState@AdApplicationFrame@@QEAAX_N@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetHandledMessageState(AdApplicationFrame* p0,
     [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("core.dll", EntryPoint="?SetShowAllowMultiLaunchDialog@AdApplicationFrame@@QEAAX_N@Z",
+    [DllImport("MaxNative", EntryPoint="?SetShowAllowMultiLaunchDialog@AdApplicationFrame@@QEAAX_N@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetShowAllowMultiLaunchDialog(AdApplicationFrame* p0,
     [MarshalAs(UnmanagedType.U1)] bool p1);
 
-    [DllImport("core.dll", EntryPoint="?SetWebServicesCookiesFile@AdApplicationFrame@@QEAAXPEA_W@Z",
+    [DllImport("MaxNative", EntryPoint="?SetWebServicesCookiesFile@AdApplicationFrame@@QEAAXPEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetWebServicesCookiesFile(AdApplicationFrame* p0, char* p1);
 
-    [DllImport("core.dll", EntryPoint="?SetWebServicesLoader@AdApplicationFrame@@QEAAXPEAVIWebServicesLoader@@@Z",
+    [DllImport("MaxNative", EntryPoint="?SetWebServicesLoader@AdApplicationFrame@@QEAAXPEAVIWebServicesLoader@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SetWebServicesLoader(AdApplicationFrame* p0,
     IWebServicesLoader* p1);
 
-    [DllImport("core.dll", EntryPoint="?getenv@@YAPEADPEAD@Z", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?getenv@@YAPEADPEAD@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern sbyte* getenv(sbyte* p0);
 
-    [DllImport("core.dll", EntryPoint="?DisplaySplashMessage@@YAXPEA_WH@Z",
+    [DllImport("MaxNative", EntryPoint="?DisplaySplashMessage@@YAXPEA_WH@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void DisplaySplashMessage(char* p0, int p1);
@@ -653,40 +653,40 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void TranslateAndDispatchJaguarMessage(tagMSG* p0);
 
-    [DllImport("core.dll", EntryPoint="?acquire@IWelcomeScreenAPI@WelcomeScreen@@QEAAPEAV12@XZ",
+    [DllImport("MaxNative", EntryPoint="?acquire@IWelcomeScreenAPI@WelcomeScreen@@QEAAPEAV12@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WelcomeScreen.IWelcomeScreenAPI*
     AcquireWelcomeScreenApi(WelcomeScreen.IWelcomeScreenAPI* p0);
 
-    [DllImport("core.dll", EntryPoint="?release@IWelcomeScreenAPI@WelcomeScreen@@QEAAXXZ",
+    [DllImport("MaxNative", EntryPoint="?release@IWelcomeScreenAPI@WelcomeScreen@@QEAAXXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void ReleaseWelcomeScreenApi(WelcomeScreen.IWelcomeScreenAPI* p0);
 
-    [DllImport("core.dll", EntryPoint="??0Manager@WelcomeScreen@@QEAA@PEAUIWelcomeScreenAPI@1@@Z",
+    [DllImport("MaxNative", EntryPoint="??0Manager@WelcomeScreen@@QEAA@PEAUIWelcomeScreenAPI@1@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WelcomeScreen.Manager*
     ConstructWelcomeScreenManager(WelcomeScreen.Manager* p0, WelcomeScreen.IWelcomeScreenAPI* p1);
 
-    [DllImport("core.dll", EntryPoint="??1Manager@WelcomeScreen@@QEAA@XZ",
+    [DllImport("MaxNative", EntryPoint="??1Manager@WelcomeScreen@@QEAA@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyWelcomeScreenManager(WelcomeScreen.Manager* p0);
 
-    [DllImport("core.dll", EntryPoint="?create@Manager@WelcomeScreen@@QEAAXPEAUHWND__@@@Z",
+    [DllImport("MaxNative", EntryPoint="?create@Manager@WelcomeScreen@@QEAAXPEAUHWND__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void CreateWelcomeScreen(WelcomeScreen.Manager* p0, HWND__* p1);
 
-    [DllImport("core.dll", EntryPoint="?isOpen@State@Manager@WelcomeScreen@@QEBA_NXZ",
+    [DllImport("MaxNative", EntryPoint="?isOpen@State@Manager@WelcomeScreen@@QEBA_NXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool IsWelcomeScreenOpen();
 
-    [DllImport("core.dll", EntryPoint="?getCfgMgr@@YAPEAVConfigManager@@XZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?getCfgMgr@@YAPEAVConfigManager@@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern ConfigManager* getCfgMgr();
@@ -702,7 +702,7 @@ internal static unsafe partial class  Module1
     internal static extern int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2,
     uint p3, HKEY__** p4);
 
-    [DllImport("core.dll", EntryPoint="?HideSplashScreen@@YAXH@Z", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?HideSplashScreen@@YAXH@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void HideSplashScreen(int p0);
@@ -731,12 +731,12 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void DeleteCharArray(void* p0);
 
-    [DllImport("core.dll", EntryPoint="?SetSaveRequiredFlag@@YAXH_N@Z", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?SetSaveRequiredFlag@@YAXH_N@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void SetSaveRequiredFlag(int value, int sendNotification);
 
-    [DllImport("core.dll", EntryPoint="?GetResourceBmpPtr@ResourceManager@@YAPEAUHBITMAP__@@HPEAUHINSTANCE__@@@Z",
+    [DllImport("MaxNative", EntryPoint="?GetResourceBmpPtr@ResourceManager@@YAPEAUHBITMAP__@@HPEAUHINSTANCE__@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern HBITMAP__* GetResourceBmpPtr(ResourceManager* p0, int p1,
@@ -752,38 +752,38 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void delete(void* p0);
 
-    [DllImport("core.dll", EntryPoint="?GetColorThemeFileName@@YAPEA_WXZ",
+    [DllImport("MaxNative", EntryPoint="?GetColorThemeFileName@@YAPEA_WXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetColorThemeFileName();
 
-    [DllImport("core.dll", EntryPoint="??0Path@Util@MaxSDK@@QEAA@PEA_W@Z", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="??0Path@Util@MaxSDK@@QEAA@PEA_W@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.Path* ConstructPath(MaxSDK.Util.Path* p0, char* p1);
 
-    [DllImport("core.dll", EntryPoint="??0Path@Util@MaxSDK@@QEAA@PEA_W@Z", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="??0Path@Util@MaxSDK@@QEAA@PEA_W@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.Path* ConstructPath(MaxSDK.Util.Path* p0, WStr* p1);
 
-    [DllImport("core.dll", EntryPoint="??0Path@Util@MaxSDK@@QEAA@P$$QEA_W@Z",
+    [DllImport("MaxNative", EntryPoint="??0Path@Util@MaxSDK@@QEAA@P$$QEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.Path* ConstructPath(MaxSDK.Util.Path* p0);
 
-    [DllImport("core.dll", EntryPoint="??1Path@Util@MaxSDK@@QEAA@XZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="??1Path@Util@MaxSDK@@QEAA@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyPath(MaxSDK.Util.Path* p0);
 
-    [DllImport("core.dll", EntryPoint="??0Path@Util@MaxSDK@@QEAA@AEBV012@@Z",
+    [DllImport("MaxNative", EntryPoint="??0Path@Util@MaxSDK@@QEAA@AEBV012@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.Path*
     ConstructPathFromString(MaxSDK.Util.Path* p0, char* p1);
 
-    [DllImport("core.dll", EntryPoint="??0Path@Util@MaxSDK@@QEAA@AEBV012@@Z",
+    [DllImport("MaxNative", EntryPoint="??0Path@Util@MaxSDK@@QEAA@AEBV012@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.Path* AssignPath(MaxSDK.Util.Path* p0,
@@ -794,7 +794,7 @@ internal static unsafe partial class  Module1
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* AssignPathString(MaxSDK.Util.Path* p0, WStr* p1);
 
-    [DllImport("core.dll", EntryPoint="?getInstance@AutoDesk360@ManagedServices@@SAPEAVIWebServicesLoader@MaxApp@@TAutoDesk@3@@Z",
+    [DllImport("MaxNative", EntryPoint="?getInstance@AutoDesk360@ManagedServices@@SAPEAVIWebServicesLoader@MaxApp@@TAutoDesk@3@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IWebServicesLoader*
@@ -814,22 +814,22 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern int BrowseAllFiles(WStr* p0, WStr* p1);
 
-    [DllImport("core.dll", EntryPoint="?GetAutoDesk360@ManagedServices@@YAPEAVAutoDesk360@1@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetAutoDesk360@ManagedServices@@YAPEAVAutoDesk360@1@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern AutoDesk360* GetAutoDesk360();
 
-    [DllImport("core.dll", EntryPoint="?GetHostAppServices@@YAPEAVIHostAppServices_AppCoreInternal@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetHostAppServices@@YAPEAVIHostAppServices_AppCoreInternal@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IHostAppServices* GetHostAppServicesInternal();
 
-    [DllImport("core.dll", EntryPoint="?MAXScriptInit@@YAXXZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?MAXScriptInit@@YAXXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void MAXScriptInit();
 
-    [DllImport("core.dll", EntryPoint="?InitMAXScriptShowWindows@@YAXXZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?InitMAXScriptShowWindows@@YAXXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void init_MAXScript_show_windows();
@@ -890,12 +890,12 @@ internal static unsafe partial class  Module1
     internal static extern int InvalidateRect(HWND__* p0, tagRECT* p1,
     int p2);
 
-    [DllImport("core.dll", EntryPoint="?GetColorManager@@YAPEAVIColorManager@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetColorManager@@YAPEAVIColorManager@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IColorManager* GetColorManager();
 
-    [DllImport("core.dll", EntryPoint="?ShowSplashScreen@@YAXXZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?ShowSplashScreen@@YAXXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void ShowSplashScreen();
@@ -918,32 +918,32 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void RedrawPending();
 
-    [DllImport("core.dll", EntryPoint="?GetCOREInterface14@@YAPEAVInterface14@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetCOREInterface14@@YAPEAVInterface14@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern Interface14* GetCOREInterface14();
 
-    [DllImport("core.dll", EntryPoint="?GetString@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
+    [DllImport("MaxNative", EntryPoint="?GetString@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int GetConfigString(ConfigManager* p0, char* p1, CfgType p2);
 
-    [DllImport("core.dll", EntryPoint="?SetString@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
+    [DllImport("MaxNative", EntryPoint="?SetString@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int SetConfigString(ConfigManager* p0, char* p1, CfgType p2);
 
-    [DllImport("core.dll", EntryPoint="?SaveFile@ConfigManager@@QEAAXPEA_W@Z",
+    [DllImport("MaxNative", EntryPoint="?SaveFile@ConfigManager@@QEAAXPEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void SaveConfigFile(ConfigManager* p0, char* p1);
 
-    [DllImport("core.dll", EntryPoint="?GetInt@ConfigManager@@QEAAHPEA_WHW4CfgType@@@Z",
+    [DllImport("MaxNative", EntryPoint="?GetInt@ConfigManager@@QEAAHPEA_WHW4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int GetConfigInt(ConfigManager* p0, char* p1, int p2, CfgType p3);
 
-    [DllImport("core.dll", EntryPoint="?GetStrings@ConfigManager@@QEAAHPEA_WPEAHW4CfgType@@@Z",
+    [DllImport("MaxNative", EntryPoint="?GetStrings@ConfigManager@@QEAAHPEA_WPEAHW4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int GetConfigStrings(ConfigManager* p0, char* p1, int* p2,
@@ -982,17 +982,17 @@ internal static unsafe partial class  Module1
     internal static extern bool ShouldProcessMessage(MessageChecker* self, tagMSG* p0,
     uint p1);
 
-    [DllImport("core.dll", EntryPoint="?GetCurrentProductID@@YA?AW4EProductID@UtilityInterface@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetCurrentProductID@@YA?AW4EProductID@UtilityInterface@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern UtilityInterface.EProductID GetCurrentProductID();
 
-    [DllImport("core.dll", EntryPoint="?GetMaxInstallDir@@YAPEA_WXZ",
+    [DllImport("MaxNative", EntryPoint="?GetMaxInstallDir@@YAPEA_WXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetMaxInstallDir();
 
-    [DllImport("core.dll", EntryPoint="??4UndoManager@@QEAAXV0@@Z", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="??4UndoManager@@QEAAXV0@@Z", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void AssignUndoManager(UndoManager* p0);
@@ -1002,12 +1002,12 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern int SetMenu(HWND__* p0, HMENU__* p1);
 
-    [DllImport("core.dll", EntryPoint="?GetActiveWindow@@YAPEAUHWND__@@XZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?GetActiveWindow@@YAPEAUHWND__@@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern HWND__* GetActiveWindow();
 
-    [DllImport("core.dll", EntryPoint="?GetCOREInterface@@YAPEAVInterface@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetCOREInterface@@YAPEAVInterface@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern Interface* GetCOREInterface();
@@ -1204,12 +1204,12 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void SwapActionItems(ActionItem** p0, ActionItem** p1);
 
-    [DllImport("core.dll", EntryPoint="?toQatButton@ActionItem@@QEAAPEAUMaxIcon@@XZ",
+    [DllImport("MaxNative", EntryPoint="?toQatButton@ActionItem@@QEAAPEAUMaxIcon@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxIcon* ToQatButton(ActionItem* p0);
 
-    [DllImport("core.dll", EntryPoint="GetSpecDir", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="GetSpecDir", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1220,7 +1220,7 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern int DeleteDC(HDC__* p0);
 
-    [DllImport("core.dll", EntryPoint="?empty@Path@Util@MaxSDK@@QEBA_NXZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?empty@Path@Util@MaxSDK@@QEBA_NXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1241,18 +1241,18 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern HDC__* GetDC(HWND__* p0);
 
-    [DllImport("core.dll", SetLastError=true,
+    [DllImport("MaxNative", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern IHostAppServices*
     AcquireHostAppServices(IHostAppServices* p0);
 
-    [DllImport("core.dll", SetLastError=true,
+    [DllImport("MaxNative", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void ReleaseHostAppServices(IHostAppServices* p0);
 
-    [DllImport("core.dll", SetLastError=true,
+    [DllImport("MaxNative", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyHostAppServices(IHostAppServices* p0);
@@ -1262,7 +1262,7 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern HDC__* CreateCompatibleDC(HDC__* p0);
 
-    [DllImport("core.dll", EntryPoint="?GetCOREInterface12@@YAPEAVInterface12@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetCOREInterface12@@YAPEAVInterface12@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern Interface12* GetCOREInterface12();
@@ -1272,22 +1272,22 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern int ReleaseDC(HWND__* p0, HDC__* p1);
 
-    [DllImport("core.dll", EntryPoint="?AdGetThemePtr@@YAPEAUAdColorTheme@@XZ",
+    [DllImport("MaxNative", EntryPoint="?AdGetThemePtr@@YAPEAUAdColorTheme@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern AdColorTheme* AdGetThemePtr();
 
-    [DllImport("core.dll", EntryPoint="?AdRegisterEventListener@@YAXPEAUAdColorTheme@@@Z",
+    [DllImport("MaxNative", EntryPoint="?AdRegisterEventListener@@YAXPEAUAdColorTheme@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void AdRegisterEventListener(AdColorTheme* p0);
 
-    [DllImport("core.dll", EntryPoint="?AdUnRegisterEventListener@@YAXPEAUAdColorTheme@@@Z",
+    [DllImport("MaxNative", EntryPoint="?AdUnRegisterEventListener@@YAXPEAUAdColorTheme@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void AdUnRegisterEventListener(AdColorTheme* p0);
 
-    [DllImport("core.dll", EntryPoint="?GetIconManSmallImageList@@YAPEAU_IMAGELIST@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetIconManSmallImageList@@YAPEAU_IMAGELIST@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern _IMAGELIST* GetIconManSmallImageList();
@@ -1313,54 +1313,54 @@ internal static unsafe partial class  Module1
     internal static extern int SHGetFolderPathW(HWND__* p0, int p1, void* p2,
     uint p3, char* p4);
 
-    [DllImport("core.dll", EntryPoint="?GetMaxInstallDir@@YAPEA_WXZ",
+    [DllImport("MaxNative", EntryPoint="?GetMaxInstallDir@@YAPEA_WXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetMaxInstallPath();
 
-    [DllImport("core.dll", EntryPoint="?GetMaxDefaultLanguageCode@@YAPEA_WXZ",
+    [DllImport("MaxNative", EntryPoint="?GetMaxDefaultLanguageCode@@YAPEA_WXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetMaxDefaultLanguageCode();
 
-    [DllImport("core.dll", EntryPoint="?GetMaxDefaultLanguageID@@YAGXZ",
+    [DllImport("MaxNative", EntryPoint="?GetMaxDefaultLanguageID@@YAGXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern ushort GetMaxDefaultLanguageID();
 
-    [DllImport("core.dll", EntryPoint="?c_str@Path@Util@MaxSDK@@QEBAPEBGXZ",
+    [DllImport("MaxNative", EntryPoint="?c_str@Path@Util@MaxSDK@@QEBAPEBGXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetPathString(MaxSDK.Util.Path* p0);
 
-    [DllImport("core.dll", EntryPoint="??4ConfigManager@@QEAAAEAV0@AEBV0@@Z",
+    [DllImport("MaxNative", EntryPoint="??4ConfigManager@@QEAAAEAV0@AEBV0@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern ConfigManager* ConstructConfigManager(ConfigManager* p0, char* p1,
     char* p2, uint p3);
 
-    [DllImport("core.dll", EntryPoint="?RemoveUserSettings@ConfigManager@@QEAAXXZ",
+    [DllImport("MaxNative", EntryPoint="?RemoveUserSettings@ConfigManager@@QEAAXXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void RemoveUserSettings(ConfigManager* p0);
 
-    [DllImport("core.dll", EntryPoint="?RemoveSetting@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
+    [DllImport("MaxNative", EntryPoint="?RemoveSetting@ConfigManager@@QEAAHPEA_WW4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int RemoveSetting(ConfigManager* p0, char* p1);
 
-    [DllImport("core.dll", EntryPoint="?SetDefault_WithFallBack@ConfigManager@@QEAAHPEA_W0W4Cfg_Default_Type@@W4CfgType@@@Z",
+    [DllImport("MaxNative", EntryPoint="?SetDefault_WithFallBack@ConfigManager@@QEAAHPEA_W0W4Cfg_Default_Type@@W4CfgType@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int SetDefaultWithFallBack(ConfigManager* p0, char* p1, char* p2,
     int p3, CfgType p4);
 
-    [DllImport("core.dll", EntryPoint="?getApiRes@@YAPEA_WXZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="?getApiRes@@YAPEA_WXZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern char* GetApiResource();
 
-    [DllImport("core.dll", EntryPoint="?GetInstance@IAppInternal@@SAPEAV1@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetInstance@IAppInternal@@SAPEAV1@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IAppInternal* GetIAppInternal();
@@ -1371,51 +1371,51 @@ internal static unsafe partial class  Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool IsWStrEmpty(WStr* p0);
 
-    [DllImport("core.dll", EntryPoint="SplitFilename", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="SplitFilename", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void SplitFilename(WStr* p0, WStr* p1, WStr* p2,
     WStr* p3);
 
-    [DllImport("core.dll", EntryPoint="??0MutexObject@Util@MaxSDK@@QEAA@PEB_W@Z",
+    [DllImport("MaxNative", EntryPoint="??0MutexObject@Util@MaxSDK@@QEAA@PEB_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.MutexObject* ConstructMutexObject(MaxSDK.Util.MutexObject* p0,
     char* p1);
 
-    [DllImport("core.dll", EntryPoint="??1MutexObject@Util@MaxSDK@@QEAA@XZ",
+    [DllImport("MaxNative", EntryPoint="??1MutexObject@Util@MaxSDK@@QEAA@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyMutexObject(MaxSDK.Util.MutexObject* p0);
 
-    [DllImport("core.dll", EntryPoint="??0AutoMutex@Util@MaxSDK@@QEAA@AEAVMutexObject@12@IAEA_N@Z",
+    [DllImport("MaxNative", EntryPoint="??0AutoMutex@Util@MaxSDK@@QEAA@AEAVMutexObject@12@IAEA_N@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern MaxSDK.Util.AutoMutex* ConstructAutoMutex(MaxSDK.Util.AutoMutex* p0,
     MaxSDK.Util.MutexObject* p1, uint p2);
 
-    [DllImport("core.dll", EntryPoint="??1AutoMutex@Util@MaxSDK@@QEAA@XZ",
+    [DllImport("MaxNative", EntryPoint="??1AutoMutex@Util@MaxSDK@@QEAA@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyAutoMutex(MaxSDK.Util.AutoMutex* p0);
 
-    [DllImport("core.dll", EntryPoint="?BmmAppendSlash@@YAXPEAVWStr@@@Z",
+    [DllImport("MaxNative", EntryPoint="?BmmAppendSlash@@YAXPEAVWStr@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void AppendSlash(WStr* p0);
 
-    [DllImport("core.dll", EntryPoint="?GetExchangeStorePackageManager@@YAPEAVIExchangeStorePackageManager@@XZ",
+    [DllImport("MaxNative", EntryPoint="?GetExchangeStorePackageManager@@YAPEAVIExchangeStorePackageManager@@XZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern IExchangeStorePackageManager*
     GetExchangeStorePackageManager();
 
-    [DllImport("core.dll", EntryPoint="?BMMAppendSlash@@YAXPEAVWStr@@@Z",
+    [DllImport("MaxNative", EntryPoint="?BMMAppendSlash@@YAXPEAVWStr@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern void BMMAppendSlash(WStr* p0);
 
-    [DllImport("core.dll", EntryPoint="?GetWindowsMenuLevel@ActionItem@@QEAAHXZ",
+    [DllImport("MaxNative", EntryPoint="?GetWindowsMenuLevel@ActionItem@@QEAAHXZ",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern int GetWindowsMenuLevel(ActionItem* p0);
@@ -1426,17 +1426,17 @@ internal static unsafe partial class  Module1
     internal static extern MaxSDK.Util.Path*
     ConstructPath(MaxSDK.Util.Path* p0, MaxSDK.Util.Path* p1);
 
-    [DllImport("core.dll", EntryPoint="?RecentFile@UndoManager@@AEAAPEA_WH@Z",
+    [DllImport("MaxNative", EntryPoint="?RecentFile@UndoManager@@AEAAPEA_WH@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetUndoEntry(UndoManager* p0, int p1);
 
-    [DllImport("core.dll", EntryPoint="?RecordingFile@UndoManager@@AEAAPEA_WH@Z",
+    [DllImport("MaxNative", EntryPoint="?RecordingFile@UndoManager@@AEAAPEA_WH@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetRedoEntry(UndoManager* p0, int p1);
 
-    [DllImport("core.dll", EntryPoint="?GetTitle@UndoManager@@QEAAPEA_WHPEA_WH@Z",
+    [DllImport("MaxNative", EntryPoint="?GetTitle@UndoManager@@QEAAPEA_WHPEA_WH@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern char* GetUndoTitle(UndoManager* p0, char* p1, int p2);
@@ -1452,7 +1452,7 @@ internal static unsafe partial class  Module1
     SuppressUnmanagedCodeSecurity]
     internal static extern void* LocalFree(void* p0);
 
-    [DllImport("core.dll", EntryPoint="??1Bitmap@@UEAA@XZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="??1Bitmap@@UEAA@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyBitmap(Bitmap* p0);
@@ -1462,7 +1462,7 @@ internal static unsafe partial class  Module1
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern ushort GetBitmapInfo(Bitmap* p0, BitmapInfo* p1);
 
-    [DllImport("core.dll", EntryPoint="?GetBI@Bitmap@@UEAAGAEAVBitmapInfo@@H@Z",
+    [DllImport("MaxNative", EntryPoint="?GetBI@Bitmap@@UEAAGAEAVBitmapInfo@@H@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern ushort GetBitmapInfoAt(Bitmap* p0, BitmapInfo* p1, int p2);
@@ -1477,17 +1477,17 @@ internal static unsafe partial class  Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern bool GetCacheThumbnailFromVpt();
 
-    [DllImport("core.dll", EntryPoint="?load@BitmapInfo@@QEAAPEAV1@PEA_W@Z",
+    [DllImport("MaxNative", EntryPoint="?load@BitmapInfo@@QEAAPEAV1@PEA_W@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern BitmapInfo* LoadBitmapInfo(BitmapInfo* p0, char* p1);
 
-    [DllImport("core.dll", EntryPoint="??1BitmapInfo@@UEAA@XZ", SetLastError=true,
+    [DllImport("MaxNative", EntryPoint="??1BitmapInfo@@UEAA@XZ", SetLastError=true,
     CallingConvention=CallingConvention.Cdecl), MethodImpl(MethodImplOptions.Unmanaged),
     SuppressUnmanagedCodeSecurity]
     internal static extern void DestroyBitmapInfo(BitmapInfo* p0);
 
-    [DllImport("core.dll", EntryPoint="?GetThumbnail@BitmapInfo@@UEAAPEAUtagBITMAPINFO@@PEAPEAVBitmap@@@Z",
+    [DllImport("MaxNative", EntryPoint="?GetThumbnail@BitmapInfo@@UEAAPEAUtagBITMAPINFO@@PEAPEAVBitmap@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern tagBITMAPINFO* GetThumbnail(Bitmap** p0);
