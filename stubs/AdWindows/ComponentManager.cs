@@ -18,7 +18,14 @@ namespace Autodesk.Windows
 
         public static QuickAccessToolBarSource QuickAccessToolBar { get; set; }
 
-        public static RibbonControl Ribbon { get; set; }
+        // Kept as object, so this class loads where WPF is absent (Mono) until the ribbon is asked for.
+        private static object ribbon;
+
+        public static RibbonControl Ribbon
+        {
+            get { return (RibbonControl)ribbon; }
+            set { ribbon = value; }
+        }
 
         public static ToolTipSettings ToolTipSettings { get; } = new ToolTipSettings();
 
