@@ -63,7 +63,8 @@ internal static unsafe partial class Module1
 
     /// <summary>
     /// Puts the standard button for a command on the quick access toolbar; pressing it sends the
-    /// host's menu command. Undo and redo get history buttons. Null while there is no toolbar.
+    /// host's menu command. Undo and redo get history buttons, set up by InitializeUndoButton and
+    /// InitializeRedoButton. Null while there is no toolbar.
     /// </summary>
     internal static RibbonItem adq(HostApplicationServicesImp* d, QuickAccessStandardCommands command,
     int commandId, int flags)
@@ -73,10 +74,23 @@ internal static unsafe partial class Module1
         {
             return null;
         }
-        RibbonItem item = command == QuickAccessStandardCommands.Undo || command == QuickAccessStandardCommands.Redo
-            ? new ToolBarHistoryButton()
-            : new RibbonItem();
-        item.CommandHandler = new c.ApplicationCommand(commandId);
+        RibbonItem item;
+        if (command == QuickAccessStandardCommands.Undo)
+        {
+            var undoButton = new ToolBarHistoryButton();
+            InitializeUndoButton(undoButton);
+            item = undoButton;
+        }
+        else if (command == QuickAccessStandardCommands.Redo)
+        {
+            var redoButton = new ToolBarHistoryButton();
+            InitializeRedoButton(redoButton);
+            item = redoButton;
+        }
+        else
+        {
+            item = new RibbonItem { CommandHandler = new c.ApplicationCommand(commandId) };
+        }
         toolBar.Items.Add(item);
         return item;
     }
