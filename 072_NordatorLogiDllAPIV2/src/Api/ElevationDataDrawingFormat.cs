@@ -8,14 +8,14 @@ namespace Nordator.LogiDll.API.V2.Api
         /// <summary>
         /// The enhanced metafile image format (WIN32 environment).
         /// </summary>
-        EMF = 0,
+        Edt = 0,
         /// <summary>
         /// The portable network image format.
         /// </summary>
-        PNG = 1,
+        Png = 1,
         /// <summary>
         /// The JPEG image format.
         /// </summary>
-        JPG = 2
+        Jpeg = 2
     }
 }
