@@ -8,14 +8,14 @@ namespace Nordator.LogiDll.API.V2.Api
         /// <summary>
         /// The enhanced metafile image format (WIN32 environment).
         /// </summary>
-        Edt = 0,
+        EMF = 0,
         /// <summary>
         /// The portable network image format.
         /// </summary>
-        Png = 1,
+        PNG = 1,
         /// <summary>
         /// The JPEG image format.
         /// </summary>
-        Jpeg = 2
+        JPG = 2
     }
 }

@@ -46,7 +46,7 @@ namespace Nordator.LogiDll.API.V2.Api.Wrapper
         }
 
         // ReSharper disable once InconsistentNaming
-        public bool GetElevationData(int index, ref IElevationData elevationData)
+        public bool GetElevationData(int index, out IElevationData elevationData)
         {
             AssertFeature(MethodBase.GetCurrentMethod().Name);
             // The elevationData returned is the raw COM interface and is not wrapped.

@@ -41,7 +41,7 @@ namespace Nordator.LogiDll.API.V2.Api.Wrapper
         }
 
         // ReSharper disable once InconsistentNaming
-        public bool GetExport(ref string filename, ref string message)
+        public bool GetExport(out string filename, out string message)
         {
             // The out values are assigned by the COM call before the error check runs.
             AssertFeature(MethodBase.GetCurrentMethod().Name);
