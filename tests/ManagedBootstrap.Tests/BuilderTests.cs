@@ -48,8 +48,8 @@ namespace ManagedBootstrap.Tests
         public void Create(ICuiAction action) { ActionItemCreated(this, new ActionItemEventArgs(action)); }
     }
 
-    // Actions that a dynamic creator makes; not exported, so the loader does not announce them.
-    internal class PlainAction : ICuiAction
+    // Actions that a dynamic creator makes; the loader finds no way to create them.
+    public class PlainAction : ICuiAction
     {
         public string ActionText { get { return "Text"; } }
         public string Category { get { return "Category"; } }
@@ -63,15 +63,17 @@ namespace ManagedBootstrap.Tests
         public string TooltipKey { get { return null; } }
     }
 
-    internal class Command : PlainAction, ICuiActionCommand
+    public class Command : PlainAction, ICuiActionCommand
     {
+        internal Command() { }
         public event EventHandler CanExecuteChanged { add { } remove { } }
         public bool CanExecute(object parameter) { return true; }
         public void Execute(object parameter) { }
     }
 
-    internal class Content : PlainAction, ICuiDockableContent
+    public class Content : PlainAction, ICuiDockableContent
     {
+        internal Content() { }
         public string WindowTitle { get { return "Window"; } }
         public Type ContentType { get { return typeof(object); } }
         public bool InvalidateOnMoved { get { return false; } }
@@ -86,6 +88,21 @@ namespace ManagedBootstrap.Tests
         public event EventHandler<CuiDockableContentConfigEventArgs> SavingConfiguration;
         public event EventHandler<CuiDockableContentConfigEventArgs> LoadingConfiguration;
         public bool Handled { get { return ResettingConfiguration != null && SavingConfiguration != null && LoadingConfiguration != null; } }
+    }
+
+    // The loader announces these; their singleton is asked for and gives none.
+    public class AskedCommand : Command
+    {
+        public static int Asked;
+        private AskedCommand() { }
+        public static AskedCommand Instance { get { Asked++; return null; } }
+    }
+
+    public class AskedContent : Content
+    {
+        public static int Asked;
+        private AskedContent() { }
+        public static AskedContent Instance { get { Asked++; return null; } }
     }
 
     public class BuilderTests
@@ -106,6 +123,7 @@ namespace ManagedBootstrap.Tests
         {
             int factoryAsked = EmptyClassDescFactory.Asked, creatorAsked = EmptyActionCreator.Asked;
             int accessPointAsked = AccessPointActionCreator.Asked;
+            int commandAsked = AskedCommand.Asked, contentAsked = AskedContent.Asked;
             Loader loader = LoadBootstrapThenPlugIn();
             try
             {
@@ -113,6 +131,8 @@ namespace ManagedBootstrap.Tests
                 Assert.Equal(factoryAsked + 1, EmptyClassDescFactory.Asked);
                 Assert.Equal(creatorAsked + 1, EmptyActionCreator.Asked);
                 Assert.Equal(accessPointAsked + 1, AccessPointActionCreator.Asked);
+                Assert.Equal(commandAsked + 1, AskedCommand.Asked);
+                Assert.Equal(contentAsked + 1, AskedContent.Asked);
                 Assert.True(SingletonDynamicCreator.Instance.Subscribed);
                 Assert.Equal(0, ConstructibleDynamicCreator.Constructed);
             }
