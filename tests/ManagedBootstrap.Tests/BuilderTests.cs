@@ -13,7 +13,8 @@ namespace ManagedBootstrap.Tests
     public class EmptyClassDescFactory : ClassDescFactory
     {
         public static int Asked;
-        public override IEnumerable<IntPtr> CreateClassDescs() { Asked++; return new IntPtr[0]; }
+        public static IntPtr[] ClassDescs = new IntPtr[0];
+        public override IEnumerable<IntPtr> CreateClassDescs() { Asked++; return ClassDescs; }
     }
 
     public class EmptyActionCreator : ICuiActionCreator
@@ -159,6 +160,21 @@ namespace ManagedBootstrap.Tests
             finally
             {
                 loader.ShutDownAssemblies();
+            }
+        }
+
+        [Fact]
+        public void ClassDescriptorsOfAFactoryAreRegisteredWithTheHost()
+        {
+            EmptyClassDescFactory.ClassDescs = new[] { new IntPtr(1) };
+            try
+            {
+                Assert.Throws<DllNotFoundException>(() => LoadBootstrapThenPlugIn());
+            }
+            finally
+            {
+                EmptyClassDescFactory.ClassDescs = new IntPtr[0];
+                Builder.AssemblyShutdown();
             }
         }
 
