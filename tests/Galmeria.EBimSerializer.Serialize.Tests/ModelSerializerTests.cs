@@ -167,6 +167,9 @@ namespace Galmeria.EBimSerializer.Serialize.Tests
             Assert.Equal(circle, new EBimCircleProfile(P(1.0006, 1), Distance.FromMm(500.4), Red));
             Assert.NotEqual(circle, new EBimCircleProfile(P(1.0008, 1.0008), Distance.FromM(0.5), Red));
             Assert.NotEqual(circle, new EBimCircleProfile(P(1, 1), Distance.FromMm(501.5), Red));
+            // The checksum is built from millimetres; 1083130856 is the persistent hash of 1000.
+            Assert.Equal(unchecked((1083130856 * 397 * 397 ^ 1083130856) * 397),
+                new EBimCircleProfile(P(1, 0), Distance.FromM(1), new Color(0, 0, 0, 0)).GetChecksum());
         }
 
         [Fact]
