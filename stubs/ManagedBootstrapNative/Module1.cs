@@ -33,9 +33,6 @@ internal static unsafe partial class Module1
     [DllImport(HostModule, CharSet = CharSet.Unicode)]
     internal static extern void LoadFrameConfiguration(CUIFrameMgr* frameMgr, string configFile);
 
-    [DllImport(HostModule, CharSet = CharSet.Unicode)]
-    internal static extern void ToggleContentFrame(CUIFrameMgr* frameMgr, string contentName);
-
     [DllImport(HostModule)]
     internal static extern void AddClassDesc(ClassDesc* classDesc);
 

@@ -36,7 +36,7 @@ namespace ManagedBootstrap
                 table = new ActionTablePointer(Module1.CreateManagedActionTable(action.InternalCategory, action.Category));
                 mCategoryMap.Add(action.InternalCategory, table);
             }
-            // The native action item keeps the entry alive and calls Execute through it.
+            // The native action item keeps the entry alive.
             Module1.AppendManagedActionItem(table.Get(), GCHandle.ToIntPtr(GCHandle.Alloc(entry)));
         }
     }

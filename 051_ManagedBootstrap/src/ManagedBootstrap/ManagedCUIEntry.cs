@@ -1,11 +1,10 @@
-using ManagedServices.Internal;
 using UiViewModels.Actions;
 
 namespace ManagedBootstrap
 {
     /// <summary>
     /// A managed action as it stands in an unmanaged action table: the native action item holds
-    /// the entry and calls Execute when the user picks the item.
+    /// the entry.
     /// </summary>
     internal abstract class ManagedCUIEntry
     {
@@ -15,8 +14,6 @@ namespace ManagedBootstrap
         }
 
         public ICuiAction Action { get; private set; }
-
-        public abstract void Execute();
     }
 
     /// <summary>
@@ -28,30 +25,16 @@ namespace ManagedBootstrap
             : base(command)
         {
         }
-
-        public override void Execute()
-        {
-            ICuiActionCommand command = (ICuiActionCommand)Action;
-            if (command.CanExecute(null))
-            {
-                command.Execute(null);
-            }
-        }
     }
 
     /// <summary>
-    /// Entry of dockable content: picking it opens or closes the content's window.
+    /// Entry of dockable content.
     /// </summary>
     internal class ManagedCUIContentEntry : ManagedCUIEntry
     {
         public ManagedCUIContentEntry(ICuiDockableContent content)
             : base(content)
         {
-        }
-
-        public override void Execute()
-        {
-            ManagedCUIFrameMgr.ToggleContent((ICuiDockableContent)Action);
         }
     }
 }

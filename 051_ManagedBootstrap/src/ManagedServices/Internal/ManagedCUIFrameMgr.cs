@@ -16,13 +16,5 @@ namespace ManagedServices.Internal
             content.SavingConfiguration += (sender, e) => Module1.SaveFrameConfiguration(Module1.GetCUIFrameMgr(), e.ConfigFile);
             content.LoadingConfiguration += (sender, e) => Module1.LoadFrameConfiguration(Module1.GetCUIFrameMgr(), e.ConfigFile);
         }
-
-        /// <summary>
-        /// Opens the content's frame, or closes it when it is open.
-        /// </summary>
-        public static unsafe void ToggleContent(ICuiDockableContent content)
-        {
-            Module1.ToggleContentFrame(Module1.GetCUIFrameMgr(), content.InternalActionText);
-        }
     }
 }
