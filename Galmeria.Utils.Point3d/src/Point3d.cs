@@ -18,7 +18,7 @@ namespace Galmeria.Utils.Point3d
 
         /// <summary>
         /// Maps the point as the row vector (X, Y, Z, 1) times the matrix, so the translation sits
-        /// in the fourth row; a projective row divides the result by its fourth component.
+        /// in the fourth row.
         /// </summary>
         public static Point3d operator *(Point3d point, Matrix3d matrix)
         {
@@ -26,8 +26,7 @@ namespace Galmeria.Utils.Point3d
             var x = point.X * m[0, 0] + point.Y * m[1, 0] + point.Z * m[2, 0] + m[3, 0];
             var y = point.X * m[0, 1] + point.Y * m[1, 1] + point.Z * m[2, 1] + m[3, 1];
             var z = point.X * m[0, 2] + point.Y * m[1, 2] + point.Z * m[2, 2] + m[3, 2];
-            var w = point.X * m[0, 3] + point.Y * m[1, 3] + point.Z * m[2, 3] + m[3, 3];
-            return new Point3d(x / w, y / w, z / w);
+            return new Point3d(x, y, z);
         }
     }
 }
