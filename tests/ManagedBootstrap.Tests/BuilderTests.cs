@@ -13,7 +13,8 @@ namespace ManagedBootstrap.Tests
     public class EmptyClassDescFactory : ClassDescFactory
     {
         public static int Asked;
-        public override IEnumerable<IntPtr> CreateClassDescs() { Asked++; return new IntPtr[0]; }
+        public static IntPtr[] ClassDescs = new IntPtr[0];
+        public override IEnumerable<IntPtr> CreateClassDescs() { Asked++; return ClassDescs; }
     }
 
     public class EmptyActionCreator : ICuiActionCreator
@@ -48,8 +49,8 @@ namespace ManagedBootstrap.Tests
         public void Create(ICuiAction action) { ActionItemCreated(this, new ActionItemEventArgs(action)); }
     }
 
-    // Actions that a dynamic creator makes; not exported, so the loader does not announce them.
-    internal class PlainAction : ICuiAction
+    // Actions that a dynamic creator makes; the loader finds no way to create them.
+    public class PlainAction : ICuiAction
     {
         public string ActionText { get { return "Text"; } }
         public string Category { get { return "Category"; } }
@@ -63,15 +64,17 @@ namespace ManagedBootstrap.Tests
         public string TooltipKey { get { return null; } }
     }
 
-    internal class Command : PlainAction, ICuiActionCommand
+    public class Command : PlainAction, ICuiActionCommand
     {
+        internal Command() { }
         public event EventHandler CanExecuteChanged { add { } remove { } }
         public bool CanExecute(object parameter) { return true; }
         public void Execute(object parameter) { }
     }
 
-    internal class Content : PlainAction, ICuiDockableContent
+    public class Content : PlainAction, ICuiDockableContent
     {
+        internal Content() { }
         public string WindowTitle { get { return "Window"; } }
         public Type ContentType { get { return typeof(object); } }
         public bool InvalidateOnMoved { get { return false; } }
@@ -86,6 +89,21 @@ namespace ManagedBootstrap.Tests
         public event EventHandler<CuiDockableContentConfigEventArgs> SavingConfiguration;
         public event EventHandler<CuiDockableContentConfigEventArgs> LoadingConfiguration;
         public bool Handled { get { return ResettingConfiguration != null && SavingConfiguration != null && LoadingConfiguration != null; } }
+    }
+
+    // The loader announces these; their singleton is asked for and gives none.
+    public class AskedCommand : Command
+    {
+        public static int Asked;
+        private AskedCommand() { }
+        public static AskedCommand Instance { get { Asked++; return null; } }
+    }
+
+    public class AskedContent : Content
+    {
+        public static int Asked;
+        private AskedContent() { }
+        public static AskedContent Instance { get { Asked++; return null; } }
     }
 
     public class BuilderTests
@@ -106,6 +124,7 @@ namespace ManagedBootstrap.Tests
         {
             int factoryAsked = EmptyClassDescFactory.Asked, creatorAsked = EmptyActionCreator.Asked;
             int accessPointAsked = AccessPointActionCreator.Asked;
+            int commandAsked = AskedCommand.Asked, contentAsked = AskedContent.Asked;
             Loader loader = LoadBootstrapThenPlugIn();
             try
             {
@@ -113,6 +132,8 @@ namespace ManagedBootstrap.Tests
                 Assert.Equal(factoryAsked + 1, EmptyClassDescFactory.Asked);
                 Assert.Equal(creatorAsked + 1, EmptyActionCreator.Asked);
                 Assert.Equal(accessPointAsked + 1, AccessPointActionCreator.Asked);
+                Assert.Equal(commandAsked + 1, AskedCommand.Asked);
+                Assert.Equal(contentAsked + 1, AskedContent.Asked);
                 Assert.True(SingletonDynamicCreator.Instance.Subscribed);
                 Assert.Equal(0, ConstructibleDynamicCreator.Constructed);
             }
@@ -139,6 +160,21 @@ namespace ManagedBootstrap.Tests
             finally
             {
                 loader.ShutDownAssemblies();
+            }
+        }
+
+        [Fact]
+        public void ClassDescriptorsOfAFactoryAreRegisteredWithTheHost()
+        {
+            EmptyClassDescFactory.ClassDescs = new[] { new IntPtr(1) };
+            try
+            {
+                Assert.Throws<DllNotFoundException>(() => LoadBootstrapThenPlugIn());
+            }
+            finally
+            {
+                EmptyClassDescFactory.ClassDescs = new IntPtr[0];
+                Builder.AssemblyShutdown();
             }
         }
 
