@@ -7,7 +7,7 @@ using System.Windows.Interop;
 
 namespace ManagedServices
 {
-    public static class AppSDK
+    public static partial class AppSDK
     {
         public static IntPtr GetMaxHWND()
         {

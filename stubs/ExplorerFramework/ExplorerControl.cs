@@ -1,0 +1,161 @@
+// Stands in for ExplorerFramework.Explorer and ExplorerControl of the 3D-content host: a Windows
+// Forms control with a tree list over a DataFacade, whose layout is saved and loaded as a
+// customization state.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using MaxCustomControls;
+
+namespace ExplorerFramework
+{
+    public class Explorer : UserControl
+    {
+    }
+
+    public class ExplorerTreeListHitInfo
+    {
+        public ExplorerTreeListHitInfo(Point explorerTreeListPosition)
+        {
+            ExplorerTreeListPosition = explorerTreeListPosition;
+        }
+
+        /// <summary>The point in the tree list's client coordinates.</summary>
+        public Point ExplorerTreeListPosition { get; private set; }
+    }
+
+    public class BeforeDragDropNodeEventArgs : EventArgs
+    {
+        public BeforeDragDropNodeEventArgs(Explorer sourceExplorer, Point startPoint)
+        {
+            SourceExplorer = sourceExplorer;
+            StartPoint = startPoint;
+        }
+
+        public Explorer SourceExplorer { get; private set; }
+
+        public Point StartPoint { get; private set; }
+    }
+
+    public class QueryContinueDragNodeEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>The explorer's context menu.</summary>
+    public class Menu : ContextMenuStrip
+    {
+    }
+
+    public class ExplorerControl : Explorer
+    {
+        private readonly TreeView mTreeList = new TreeView();
+        private DataFacade mDataFacade;
+
+        public ExplorerControl(DataFacade dataFacade)
+        {
+            mTreeList.Dock = DockStyle.Fill;
+            Controls.Add(mTreeList);
+            mDataFacade = dataFacade;
+            mDataFacade.NodePropertyChanged += delegate { mTreeList.Refresh(); };
+        }
+
+        public DataFacade DataFacade
+        {
+            get { return mDataFacade; }
+        }
+
+        public event EventHandler<BeforeDragDropNodeEventArgs> BeforeDragNode;
+        public event EventHandler<QueryContinueDragNodeEventArgs> QueryContinueDragNode;
+        public event EventHandler DragCancelNode;
+
+        public Size ExplorerTreeListSize
+        {
+            get { return mTreeList.ClientSize; }
+        }
+
+        /// <summary>Gives the screen point in the tree list's client coordinates.</summary>
+        public ExplorerTreeListHitInfo CalcExplorerTreeListHitInfo(Point screenPoint)
+        {
+            return new ExplorerTreeListHitInfo(mTreeList.PointToClient(screenPoint));
+        }
+
+        /// <summary>Scrolls the tree list by the given number of rows (negative is up).</summary>
+        public void ScrollTreeList(int rows)
+        {
+            TreeNode top = mTreeList.TopNode;
+            for (int i = 0; top != null && i < Math.Abs(rows); i++)
+            {
+                TreeNode next = rows < 0 ? top.PrevVisibleNode : top.NextVisibleNode;
+                if (next == null)
+                {
+                    break;
+                }
+                top = next;
+            }
+            if (top != null)
+            {
+                mTreeList.TopNode = top;
+            }
+        }
+
+        /// <summary>Starts a node drag from the given point, as the tree list does on a mouse drag.</summary>
+        protected void OnBeforeDragNode(Point startPoint)
+        {
+            BeforeDragNode?.Invoke(this, new BeforeDragDropNodeEventArgs(this, startPoint));
+        }
+
+        protected void OnQueryContinueDragNode()
+        {
+            QueryContinueDragNode?.Invoke(this, new QueryContinueDragNodeEventArgs());
+        }
+
+        protected void OnDragCancelNode()
+        {
+            DragCancelNode?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>The control's layout as named properties.</summary>
+        protected virtual IDictionary<string, string> GetLayoutProperties()
+        {
+            Dictionary<string, string> properties = new Dictionary<string, string>();
+            properties["ControlName"] = Name;
+            return properties;
+        }
+
+        protected virtual void SetLayoutProperties(IDictionary<string, string> properties)
+        {
+            string name;
+            if (properties.TryGetValue("ControlName", out name))
+            {
+                Name = name;
+            }
+        }
+
+        public virtual ICustomizationState SaveState()
+        {
+            PropertyState state = new PropertyState();
+            state.LoadProperties(GetLayoutProperties());
+            return state;
+        }
+
+        public virtual void LoadState(ICustomizationState state)
+        {
+            SetLayoutProperties(state.SaveProperties());
+        }
+
+        private class PropertyState : ICustomizationState
+        {
+            private Dictionary<string, string> mProperties = new Dictionary<string, string>();
+
+            public IDictionary<string, string> SaveProperties()
+            {
+                return new Dictionary<string, string>(mProperties);
+            }
+
+            public void LoadProperties(IDictionary<string, string> properties)
+            {
+                mProperties = new Dictionary<string, string>(properties);
+            }
+        }
+    }
+}

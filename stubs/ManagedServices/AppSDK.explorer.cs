@@ -1,0 +1,27 @@
+// Stands in for the extended-viewport members of ManagedServices.AppSDK of the 3D-content host:
+// forms placed inside a viewport window. Here that is a form that is not top-level (it has been
+// put inside another window); the active one is remembered.
+using System;
+using System.Windows.Forms;
+
+namespace ManagedServices
+{
+    public static partial class AppSDK
+    {
+        private static IntPtr sActiveExtendedViewport;
+
+        public static bool IsExtendedViewport(IntPtr hwnd)
+        {
+            Form form = Control.FromHandle(hwnd) as Form;
+            return form != null && !form.TopLevel;
+        }
+
+        public static void MakeExtendedViewportActive(IntPtr hwnd)
+        {
+            if (IsExtendedViewport(hwnd))
+            {
+                sActiveExtendedViewport = hwnd;
+            }
+        }
+    }
+}
