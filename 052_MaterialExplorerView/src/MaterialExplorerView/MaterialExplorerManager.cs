@@ -143,8 +143,8 @@ namespace MaterialExplorerView
         {
             unsafe
             {
-                // Returns false without writing when IsPathValid reports true for aConfigFilePath.
-                if (BelleForestInteropUtilities.IsPathValid(aConfigFilePath))
+                // Returns false without writing when aConfigFilePath is not a valid path.
+                if (!BelleForestInteropUtilities.IsPathValid(aConfigFilePath))
                     return false;
 
                 if (IsMaterialExplorerValid())
@@ -174,7 +174,7 @@ namespace MaterialExplorerView
         {
             unsafe
             {
-                if (BelleForestInteropUtilities.IsPathValid(aConfigFilePath))
+                if (!BelleForestInteropUtilities.IsPathValid(aConfigFilePath))
                     return false;
 
 
