@@ -6,6 +6,8 @@ namespace ExplorerFramework
 {
     public class TraversalNode
     {
+        /// <summary>The host's handle of the scene object the node shows (0 for none).</summary>
+        public ulong Handle { get; set; }
     }
 
     public class Traversal

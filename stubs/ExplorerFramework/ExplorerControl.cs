@@ -114,20 +114,104 @@ namespace ExplorerFramework
             DragCancelNode?.Invoke(this, EventArgs.Empty);
         }
 
+        public event EventHandler UserSelectionChanged;
+        public event EventHandler<ValueChangingEventArgs<string>> NameChanging;
+        public event EventHandler<ValueChangedEventArgs<string>> NameChanged;
+        public event EventHandler ViewModified;
+
+        /// <summary>The name of the explorer this control shows.</summary>
+        public string InstanceName { get; private set; }
+
+        public void SetControlName(string name)
+        {
+            InstanceName = name;
+        }
+
+        /// <summary>
+        /// A rename by the user: the handlers of NameChanging may refuse it; otherwise the name
+        /// changes and NameChanged follows. Returns whether the name changed.
+        /// </summary>
+        public bool RenameInstance(string newName)
+        {
+            ValueChangingEventArgs<string> changing = new ValueChangingEventArgs<string>(InstanceName, newName);
+            NameChanging?.Invoke(this, changing);
+            if (!changing.AllowValueChange)
+            {
+                return false;
+            }
+            string oldName = InstanceName;
+            InstanceName = newName;
+            NameChanged?.Invoke(this, new ValueChangedEventArgs<string>(oldName, newName));
+            return true;
+        }
+
+        /// <summary>Announces that the view (columns, sorting, filters) changed.</summary>
+        public void RequestViewModified()
+        {
+            ViewModified?.Invoke(this, EventArgs.Empty);
+        }
+
+        public TraversalNode[] GetSelectedNodes()
+        {
+            List<TraversalNode> nodes = new List<TraversalNode>();
+            if (mTreeList.SelectedNode != null && mTreeList.SelectedNode.Tag is TraversalNode)
+            {
+                nodes.Add((TraversalNode)mTreeList.SelectedNode.Tag);
+            }
+            return nodes.ToArray();
+        }
+
+        protected void OnUserSelectionChanged()
+        {
+            UserSelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>The column the list is sorted by (its field name) and the order.</summary>
+        public string SortFieldName { get; private set; }
+
+        public SortOrder SortOrder { get; private set; }
+
+        public void SortByColumnFieldName(string fieldName, SortOrder order)
+        {
+            SortFieldName = fieldName;
+            SortOrder = order;
+            mTreeList.Sort();
+            RequestViewModified();
+        }
+
+        /// <summary>Columns are captioned by their field names here.</summary>
+        public void SortByColumnCaption(string caption, SortOrder order)
+        {
+            SortByColumnFieldName(caption, order);
+        }
+
         /// <summary>The control's layout as named properties.</summary>
         protected virtual IDictionary<string, string> GetLayoutProperties()
         {
             Dictionary<string, string> properties = new Dictionary<string, string>();
-            properties["ControlName"] = Name;
+            if (InstanceName != null)
+            {
+                properties["InstanceName"] = InstanceName;
+            }
+            if (SortFieldName != null)
+            {
+                properties["SortField"] = SortFieldName;
+                properties["SortOrder"] = SortOrder.ToString();
+            }
             return properties;
         }
 
         protected virtual void SetLayoutProperties(IDictionary<string, string> properties)
         {
-            string name;
-            if (properties.TryGetValue("ControlName", out name))
+            string value;
+            if (properties.TryGetValue("InstanceName", out value))
             {
-                Name = name;
+                InstanceName = value;
+            }
+            if (properties.TryGetValue("SortField", out value))
+            {
+                SortFieldName = value;
+                SortOrder = (SortOrder)Enum.Parse(typeof(SortOrder), properties["SortOrder"]);
             }
         }
 

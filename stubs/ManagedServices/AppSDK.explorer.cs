@@ -16,6 +16,13 @@ namespace ManagedServices
             return form != null && !form.TopLevel;
         }
 
+        /// <summary>An extended viewport placed in the viewport panel: one inside another form.</summary>
+        public static bool IsExtendedViewportInViewportPanel(IntPtr hwnd)
+        {
+            Form form = Control.FromHandle(hwnd) as Form;
+            return IsExtendedViewport(hwnd) && form.Parent != null && form.Parent.FindForm() != null;
+        }
+
         public static void MakeExtendedViewportActive(IntPtr hwnd)
         {
             if (IsExtendedViewport(hwnd))

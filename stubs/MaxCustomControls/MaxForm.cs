@@ -20,9 +20,16 @@ namespace MaxCustomControls
             Show();
         }
 
-        /// <summary>Shows the form with its own frame, as a floating window.</summary>
+        /// <summary>The host frame the form is shown in; null until it is shown in one.</summary>
+        public ManagedServices.WinFormsCUIFrame Frame { get; private set; }
+
+        /// <summary>Shows the form in a host frame, floating until the frame is docked.</summary>
         public void ShowInFrame()
         {
+            if (Frame == null)
+            {
+                Frame = new ManagedServices.WinFormsCUIFrame(this);
+            }
             FormBorderStyle = FormBorderStyle.Sizable;
             Show();
         }

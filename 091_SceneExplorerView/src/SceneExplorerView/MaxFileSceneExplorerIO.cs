@@ -15,13 +15,13 @@ namespace SceneExplorerView
         /// <summary>
         /// Each IO object either reads or writes. The other pointer stays null.
         /// </summary>
-        public MaxFileSceneExplorerIO(ILoad *iLoad)
+        internal MaxFileSceneExplorerIO(ILoad *iLoad)
         {
             mISave = null;
             mILoad = iLoad;
         }
 
-        public MaxFileSceneExplorerIO(ISave *iSave)
+        internal MaxFileSceneExplorerIO(ISave *iSave)
         {
             mISave = iSave;
             mILoad = null;

@@ -15,7 +15,7 @@ namespace SceneExplorerView
         /// <summary>
         /// The predicate keeps the raw policy pointer, so the policy must outlive every use of it.
         /// </summary>
-        unsafe public static NodesMatchPredicate CreatePreSelectPredicate(ModalSceneExplorerConfigurationPolicy *policy)
+        unsafe internal static NodesMatchPredicate CreatePreSelectPredicate(ModalSceneExplorerConfigurationPolicy *policy)
         {
             return new NodesMatchPredicate(new ModalExplorer.PreSelectNodePredicate(policy).Evaluate);
         }

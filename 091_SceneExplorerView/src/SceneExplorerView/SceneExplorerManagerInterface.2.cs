@@ -178,7 +178,7 @@ namespace SceneExplorerView
 
         // For FnPub support, returns a pointer to an object containing function implementations and property accessors
         // for this scene explorer
-        unsafe public FPSceneExplorerInstance * GetFnPubForInstance()
+        unsafe internal FPSceneExplorerInstance * GetFnPubForInstance()
         {
             // The native object is built lazily, once, and cached until FreeFnPub runs.
             if (null == m_fnPubInstance)

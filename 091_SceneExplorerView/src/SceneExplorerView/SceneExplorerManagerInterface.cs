@@ -14,9 +14,9 @@ namespace SceneExplorerView
     using MaxCustomControls.SceneExplorerControls;
 
     [StructLayout(LayoutKind.Sequential, Size = 208)]
-    internal struct SceneExplorerManager
+    internal partial struct SceneExplorerManager
     {
-        public class ManagerProxy
+        public partial class ManagerProxy
         {
             unsafe public void HandleNameChanged(object sender, ValueChangedEventArgs<string> args)
             {

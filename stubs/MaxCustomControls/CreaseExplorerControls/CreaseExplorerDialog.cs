@@ -25,7 +25,7 @@ namespace MaxCustomControls.CreaseExplorerControls
     {
         public DefaultCreaseExplorerCustomizationState()
         {
-            Properties["ControlName"] = "Crease Explorer";
+            Properties["InstanceName"] = "Crease Explorer";
         }
     }
 

@@ -35,7 +35,7 @@ namespace MaxCustomControls.MaterialExplorerControls
     {
         public DefaultMaterialExplorerCustomizationState()
         {
-            Properties["ControlName"] = "Material Explorer";
+            Properties["InstanceName"] = "Material Explorer";
         }
     }
 }

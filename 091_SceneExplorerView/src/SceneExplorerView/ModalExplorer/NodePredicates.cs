@@ -3,7 +3,7 @@ using System;
 using ExplorerFramework;
 
 using NodesMatchPredicate = System.Predicate<ExplorerFramework.TraversalNode>;
-using PolicyFilter = ModalSceneExplorerConfigurationPolicy;
+using PolicyFilter = SceneExplorerView.ModalSceneExplorerConfigurationPolicy;
 
 namespace SceneExplorerView.ModalExplorer
 {

@@ -1,0 +1,20 @@
+// Stands in for ExplorerFramework.FilterItem of the 3D-content host: a named filter of explorer
+// nodes that can be switched on and off.
+namespace ExplorerFramework
+{
+    public class FilterItem
+    {
+        public FilterItem(string name, bool enabled, bool visibleInMenu)
+        {
+            Name = name;
+            Enabled = enabled;
+            VisibleInMenu = visibleInMenu;
+        }
+
+        public string Name { get; private set; }
+
+        public bool Enabled { get; set; }
+
+        public bool VisibleInMenu { get; private set; }
+    }
+}
