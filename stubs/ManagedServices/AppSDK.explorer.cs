@@ -1,6 +1,6 @@
 // Stands in for the extended-viewport members of ManagedServices.AppSDK of the 3D-content host:
 // forms placed inside a viewport window. Here that is a form that is not top-level (it has been
-// put inside another window); the active one is remembered.
+// put inside another window); making one active brings it to the front with the focus.
 using System;
 using System.Windows.Forms;
 
@@ -8,8 +8,6 @@ namespace ManagedServices
 {
     public static partial class AppSDK
     {
-        private static IntPtr sActiveExtendedViewport;
-
         public static bool IsExtendedViewport(IntPtr hwnd)
         {
             Form form = Control.FromHandle(hwnd) as Form;
@@ -27,7 +25,9 @@ namespace ManagedServices
         {
             if (IsExtendedViewport(hwnd))
             {
-                sActiveExtendedViewport = hwnd;
+                Control form = Control.FromHandle(hwnd);
+                form.BringToFront();
+                form.Focus();
             }
         }
     }

@@ -86,7 +86,7 @@ namespace MaterialExplorerView
             {
                 mpMaterialExplorerDADMgr = MaxSDKConverter.CreateDADMgr();
             }
-            MaxSDKConverter.UnregisterDADMgr(mpMaterialExplorerDADMgr, mMaterialExplorerDialog);
+            MaxSDKConverter.SetDADMgrDialog(mpMaterialExplorerDADMgr, mMaterialExplorerDialog);
             return (DADMgr*)mpMaterialExplorerDADMgr;
         }
 
@@ -194,14 +194,23 @@ namespace MaterialExplorerView
             }
         }
 
-        /// <summary>Sets the dialog the manager serves (null when it has closed), with no drag source.</summary>
-        public static void UnregisterDADMgr(MaterialExplorerDADMgr* manager, MaterialExplorerControls.MaterialExplorerDialog dialog)
+        /// <summary>Sets the dialog the manager serves.</summary>
+        public static void SetDADMgrDialog(MaterialExplorerDADMgr* manager, MaterialExplorerControls.MaterialExplorerDialog dialog)
         {
             if (manager != null)
             {
-                Module1.SetExplorerHandleTarget(ExplorerBlock(manager), null);
                 Module1.SetMaterialDialogHandleTarget(DialogBlock(manager), dialog);
             }
+        }
+
+        /// <summary>
+        /// The manager is left serving the given dialog (null once the dialog has closed), with no
+        /// drag going on.
+        /// </summary>
+        public static void UnregisterDADMgr(MaterialExplorerDADMgr* manager, MaterialExplorerControls.MaterialExplorerDialog dialog)
+        {
+            RegisterDADMgr(manager, null);
+            SetDADMgrDialog(manager, dialog);
         }
 
         public static void EmbedDialogInWindow(ExplorerContainer dialog, HWND__* hParent, int posX, int posY, int width, int height)
