@@ -57,6 +57,29 @@ namespace ExplorerFramework
             Controls.Add(mTreeList);
             mDataFacade = dataFacade;
             mDataFacade.NodePropertyChanged += delegate { mTreeList.Refresh(); };
+            mTreeList.AfterSelect += delegate { UserSelectionChanged?.Invoke(this, EventArgs.Empty); };
+            mTreeList.ItemDrag += HandleItemDrag;
+            mTreeList.QueryContinueDrag += HandleQueryContinueDrag;
+        }
+
+        /// <summary>A node drag starts where the mouse is and runs until a drop or a cancel.</summary>
+        private void HandleItemDrag(object sender, ItemDragEventArgs args)
+        {
+            BeforeDragNode?.Invoke(this, new BeforeDragDropNodeEventArgs(this, Control.MousePosition));
+            mTreeList.DoDragDrop(args.Item, DragDropEffects.Move | DragDropEffects.Copy);
+        }
+
+        private void HandleQueryContinueDrag(object sender, QueryContinueDragEventArgs args)
+        {
+            if (args.EscapePressed)
+            {
+                args.Action = DragAction.Cancel;
+                DragCancelNode?.Invoke(this, EventArgs.Empty);
+            }
+            else
+            {
+                QueryContinueDragNode?.Invoke(this, new QueryContinueDragNodeEventArgs());
+            }
         }
 
         public DataFacade DataFacade
@@ -98,21 +121,8 @@ namespace ExplorerFramework
             }
         }
 
-        /// <summary>Starts a node drag from the given point, as the tree list does on a mouse drag.</summary>
-        protected void OnBeforeDragNode(Point startPoint)
-        {
-            BeforeDragNode?.Invoke(this, new BeforeDragDropNodeEventArgs(this, startPoint));
-        }
 
-        protected void OnQueryContinueDragNode()
-        {
-            QueryContinueDragNode?.Invoke(this, new QueryContinueDragNodeEventArgs());
-        }
 
-        protected void OnDragCancelNode()
-        {
-            DragCancelNode?.Invoke(this, EventArgs.Empty);
-        }
 
         public event EventHandler UserSelectionChanged;
         public event EventHandler<ValueChangingEventArgs<string>> NameChanging;
@@ -161,10 +171,6 @@ namespace ExplorerFramework
             return nodes.ToArray();
         }
 
-        protected void OnUserSelectionChanged()
-        {
-            UserSelectionChanged?.Invoke(this, EventArgs.Empty);
-        }
 
         /// <summary>The column the list is sorted by (its field name) and the order.</summary>
         public string SortFieldName { get; private set; }
