@@ -5557,7 +5557,7 @@ namespace Autodesk.Revit {
   internal partial class SWIGTYPE_p_ProxyLink { }
 }
 namespace Autodesk.Revit.ApplicationServices {
-  internal partial class Application { }
+  public partial class Application { }
 }
 namespace Autodesk.Revit.Attributes {
   internal partial class IRebarInterfaceNativeWrapper { }

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.UI
     /// <summary> 
     ///   <para>This class represents a combo-box member used in a combo-box in the ribbon.      </para> 
     /// </summary> 
-    public class ComboBoxMember : RibbonItem
+    public partial class ComboBoxMember : RibbonItem
     {
         /// <summary>
         /// parentId is forwarded unchanged to RibbonItem. The item type is set afterwards, so the

@@ -13,7 +13,7 @@ namespace Autodesk.Revit.UI
     /// 
     /// 2) A handle to an Autodesk.Revit.UI.UIApplication instance.</para> 
     /// </summary> 
-    public class ExternalCommandData : APIObject
+    public partial class ExternalCommandData : APIObject
     {
         /// <summary> 
         ///   <para>[Property get] To get Autodesk.Revit.UI.UIApplication pointer, which provides access to the embedded Autodesk.Revit.ApplicationServices.Application object and the list of open documents.</para> 

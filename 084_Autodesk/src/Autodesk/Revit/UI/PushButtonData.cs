@@ -15,7 +15,7 @@ namespace Autodesk.Revit.UI
     /// performs a specific task, and the flyout lists possible secondary commands to modify the 
     /// default action.
     /// </remarks>
-    public class PushButton : RibbonButton
+    public partial class PushButton : RibbonButton
     {
         /// <summary>
         /// This returns null if the wrapped item is not an Autodesk.Windows.RibbonButton.
@@ -64,7 +64,7 @@ namespace Autodesk.Revit.UI
     /// current item. Therefore, SplitButton doesn't have image and text constructors like 
     /// PulldownButtonData.
     /// </remarks>
-    public class SplitButtonData : PulldownButtonData
+    public partial class SplitButtonData : PulldownButtonData
     {
         internal static SplitButton createSplitButton(SplitButtonData splitButtonData, string parentId)
         {

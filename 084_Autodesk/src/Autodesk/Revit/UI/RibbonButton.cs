@@ -10,7 +10,7 @@ namespace Autodesk.Revit.UI
     /// A command button is a button that is usually defined in Revit architecture API. User can use it to 
     /// create a ribbon button which is associated with a command execution. 
     /// </remarks>
-    public class RibbonButton : RibbonItem
+    public partial class RibbonButton : RibbonItem
     {
         /// <summary>
         /// The constructor is protected, so only derived button types create this class, and they

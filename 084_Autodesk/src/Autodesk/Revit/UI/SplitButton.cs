@@ -13,7 +13,7 @@ namespace Autodesk.Revit.UI
     /// the command associated with the pushbutton part as pulldown command does. 
     /// </para> 
     /// </summary> 
-    public class SplitButton : PulldownButton
+    public partial class SplitButton : PulldownButton
     {
         /// <summary>
         /// The flag and IsSynchronizedWithCurrentItem start out true together, so the list button

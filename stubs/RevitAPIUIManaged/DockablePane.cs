@@ -1,0 +1,128 @@
+// Stands in for the CAD host's dockable panes (Autodesk.Revit.UI): an add-in registers a pane with
+// its provider at start-up; the pane keeps its title, state and whether it is shown.
+
+namespace Autodesk.Revit.UI
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Windows;
+
+    public enum DockPosition
+    {
+        Floating = 0,
+        Left = 1,
+        Right = 2,
+        Top = 3,
+        Bottom = 4,
+        Tabbed = 5,
+    }
+
+    public partial class DockablePaneId
+    {
+        public DockablePaneId(Guid value)
+        {
+            Guid = value;
+        }
+
+        public Guid Guid { get; private set; }
+    }
+
+    public partial class DockablePaneState
+    {
+        public DockPosition DockPosition { get; set; }
+
+        public DockablePaneId TabBehind { get; set; }
+    }
+
+    public interface IFrameworkElementCreator
+    {
+        FrameworkElement CreateFrameworkElement();
+    }
+
+    public interface IDockablePaneProvider
+    {
+        void SetupDockablePane(DockablePaneProviderData data);
+    }
+
+    public partial class DockablePaneProviderData
+    {
+        public DockablePaneProviderData()
+        {
+            InitialState = new DockablePaneState();
+            VisibleByDefault = true;
+        }
+
+        public FrameworkElement FrameworkElement { get; set; }
+
+        public IFrameworkElementCreator FrameworkElementCreator { get; set; }
+
+        public DockablePaneState InitialState { get; set; }
+
+        public bool VisibleByDefault { get; set; }
+    }
+
+    public partial class DockablePane
+    {
+        private static readonly Dictionary<Guid, DockablePane> s_panes = new Dictionary<Guid, DockablePane>();
+
+        private DockablePane(DockablePaneId id, string title, DockablePaneProviderData data)
+        {
+            Id = id;
+            m_title = title;
+            Data = data;
+            m_shown = data.VisibleByDefault;
+        }
+
+        private string m_title;
+        private bool m_shown;
+
+        public DockablePaneId Id { get; private set; }
+
+        internal DockablePaneProviderData Data { get; private set; }
+
+        public string GetTitle()
+        {
+            return m_title;
+        }
+
+        public bool IsShown()
+        {
+            return m_shown;
+        }
+
+        public void Show()
+        {
+            m_shown = true;
+        }
+
+        public void Hide()
+        {
+            m_shown = false;
+        }
+
+        internal static void register(DockablePaneId id, string title, IDockablePaneProvider provider)
+        {
+            if (id == null || provider == null)
+                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIDockablePane.cpp", 0, "Autodesk::Revit::UI::UIControlledApplication::RegisterDockablePane"), id == null ? "id" : "provider");
+            lock (s_panes)
+            {
+                if (s_panes.ContainsKey(id.Guid))
+                    throw new Autodesk.Revit.Exceptions.ArgumentException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIDockablePane.cpp", 0, "Autodesk::Revit::UI::UIControlledApplication::RegisterDockablePane"), "A pane with this id is already registered.", "id");
+                DockablePaneProviderData data = new DockablePaneProviderData();
+                provider.SetupDockablePane(data);
+                s_panes.Add(id.Guid, new DockablePane(id, title, data));
+            }
+        }
+
+        internal static DockablePane find(DockablePaneId id)
+        {
+            lock (s_panes)
+            {
+                DockablePane pane;
+                if (id == null || !s_panes.TryGetValue(id.Guid, out pane))
+                    throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIDockablePane.cpp", 0, "Autodesk::Revit::UI::UIApplication::GetDockablePane"), "No dockable pane is registered with this id.");
+                return pane;
+            }
+        }
+    }
+}
