@@ -974,7 +974,7 @@ internal unsafe partial class Module1
         {
             // As with DestroyStdVector, the storage contents are destroyed first and then the
             // memory is freed, and only when the pointer is non-zero.
-            DestroyMapStorage(v2);
+            DestroyMapStorage((MapStorage*)v2);
             FreeMemory(*(int*)e, 1u);
         }
     }
@@ -1075,7 +1075,7 @@ internal unsafe partial class Module1
         // alone.
         if (v1 != 0)
         {
-            DestroyMapStorage(v2);
+            DestroyMapStorage((MapStorage*)v2);
             FreeMemory(*(int*)e, 1u);
         }
     }
@@ -1201,7 +1201,7 @@ internal unsafe partial class Module1
         {
             // Clearing releases the storage when present. The storage field itself is not reset to
             // zero here.
-            DestroyMapStorage(v2);
+            DestroyMapStorage((MapStorage*)v2);
             FreeMemory(*(int*)e, 1u);
         }
     }

@@ -5,7 +5,9 @@
 internal enum ManagedToNativeOption
 {
     NullAllowed,
-    NullForbidden
+    NullForbidden,
+    /// <summary>The UI API's name for NullAllowed.</summary>
+    IsSensitive = NullAllowed
 }
 
 /// <summary>

@@ -29,3 +29,11 @@ namespace Autodesk.Revit.UI
         bool IsCommandAvailable(UIApplication applicationData, CategorySet selectedCategories);
     }
 }
+
+namespace Autodesk.Revit.UI
+{
+    public interface IDropHandler
+    {
+        void Execute(UIDocument document, object data);
+    }
+}

@@ -44,9 +44,9 @@ namespace Autodesk.Revit.UI
         }
 
         /// <summary>Opens a UI view on a view of this document (the host does when it shows one).</summary>
-        internal UIView openUIView(View view)
+        internal UIView openUIView(ElementId viewId)
         {
-            UIView uiView = new UIView(view.Id);
+            UIView uiView = new UIView(viewId);
             m_views.Add(uiView);
             return uiView;
         }

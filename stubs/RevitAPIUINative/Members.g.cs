@@ -1,0 +1,116 @@
+// Stands in for the host's native core behind the wrappers: native entry points and the members of the
+// wrapper and proxy framework that this assembly calls and no part declares. None of them does work here.
+#pragma warning disable
+using System;
+using System.Runtime.InteropServices;
+namespace Autodesk.Revit.UI { partial class ExternalEvent { 
+  internal unsafe ExternalEvent(global::ExternalEvent* p0, bool p1) { }
+  internal int getNativeObjectAsExternalEvent() => throw new NotSupportedException();
+}}
+namespace Autodesk.Revit.UI { partial class TabbedDialogExtension { 
+  internal static global::Autodesk.Revit.UI.TabbedDialogExtension getByCaption(string p0) => throw new NotSupportedException();
+  internal bool isRestoreDefaultsEnabled() => throw new NotSupportedException();
+  internal unsafe void onCancel(global::AString* p0, global::AddInData* p1) => throw new NotSupportedException();
+  internal void OnLaunchHelp() => throw new NotSupportedException();
+  internal unsafe void onOK(global::AString* p0, global::AddInData* p1) => throw new NotSupportedException();
+  internal unsafe void onRestoreDefaults(global::AString* p0, global::AddInData* p1) => throw new NotSupportedException();
+}}
+partial class Module1 { 
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void _atexit_m(delegate*<void> p0);
+  [DllImport("RevitAPIUINative")] internal static extern void AddLocaleReference(int p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::ReferenceableClass* AddReference(object p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::ReferenceableClass* AddReference(global::ReferenceableClass* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::ReferenceableClass* AddReference(void* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe byte* AfxGetModuleState();
+  [DllImport("RevitAPIUINative")] internal static extern void AfxThrowMemoryException();
+  [DllImport("RevitAPIUINative")] internal static extern void AfxThrowOleException(int p0);
+  [DllImport("RevitAPIUINative")] internal static extern void AfxTryCleanup();
+  [DllImport("RevitAPIUINative")] internal static extern unsafe sbyte* AllocateMemory(uint p0, uint p1, int p2);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe int apiAppInfoForWrite(global::ADocument* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void AssignAString(global::AString* p0, global::AString* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void AssignTreeNodeInfo(global::TreeNodeAllocator.info* p0, global::TreeNodeAllocator.info* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void CancelPropertyPage(global::APropertyPage* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void ConfirmPropertyPage(global::CPropertyPage* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe bool ConstIteratorEquals(global::MapStorage.const_iterator* p0, global::MapStorage.const_iterator* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe bool ConstIteratorEquals(global::StdCompat.StdMap.const_iterator* p0, global::StdCompat.StdMap.const_iterator* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void ConvertApplicationException(global::ApplicationException* p0, ref global::Autodesk.Revit.Exceptions.ApplicationException p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void ConvertElementIdToNative(global::Autodesk.Revit.DB.ElementId p0, global::ElementId* p1, global::ManagedToNativeParameter p2);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void ConvertStringToNative(string p0, global::AString* p1, global::ManagedToNativeParameter p2);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void ConvertXyzToNative(global::Autodesk.Revit.DB.XYZ p0, global::XYZ* p1, global::ManagedToNativeParameter p2);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void ConvertXYZToNative(global::Autodesk.Revit.DB.XYZ p0, global::XYZ* p1, global::ManagedToNativeParameter p2);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void CopyMapStorage(global::StdCompat.MapStorage* p0, global::StdCompat.MapStorage* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe int DefaultWindowHandler(global::CWnd* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void DeleteCriticalSection(global::_RTL_CRITICAL_SECTION* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void DestroyAllocatorInfo(global::TreeNodeAllocator.info* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void DestroyException(global::StdCompat.exception* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void DestroySimpleString(global::ATL.sy* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void DestructDlgView(global::MFCDlgView* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void drb(global::AString* p0, global::AString* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void dvk(global::StdCompat.ByteContainer.const_iterator* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void dxo(global::StdCompat.ByteContainer* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void dym(global::ExternalApplication* p0, ref global::Autodesk.RevitAddIns.RevitAddInApplication p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void edu(global::StdCompat.SetContainer* p0, global::StdCompat.SetContainer.iterator* p1, global::AString* p2);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void edy(global::StdCompat.TreeContainer* p0, global::StdCompat.TreeContainer* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe bool eer(global::StdCompat.MapContainer.const_iterator* p0, global::StdCompat.MapContainer.const_iterator* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::StdCompat.TreeContainer._Node* efi(global::StdCompat.TreeContainer* p0, global::StdCompat.TreeContainer._Node* p1, sbyte p2);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::StdCompat.MapContainer._Node* efr(global::StdCompat.MapContainer* p0, global::AString* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void egl(global::StdCompat.MapContainer.const_iterator* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void eha(global::StdCompat.TreeContainer* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void EnableWindow(global::HWND__* p0, int p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void EndDialog(global::HWND__* p0, int p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void EnterCriticalSection(global::_RTL_CRITICAL_SECTION* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void eqd(global::TreeNodeAllocator.info* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::ReferenceableClass* eqe(global::ProxyLink* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::ReferenceableClass* eqf(global::ReferenceableClass* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void eqg(global::ProxyLink* p0, global::ReferenceableClass* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void equ(global::AString* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void erd(global::TreeNodeAllocator.info* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::StdCompat.TreeContainer* eru(uint p0, uint p1, int p2);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void esf(global::Trf4* p0, global::TrfType p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void est(global::StdCompat.TreeContainer* p0, uint p1);
+  [DllImport("RevitAPIUINative")] internal static extern int evd(int p0);
+  [DllImport("RevitAPIUINative")] internal static extern void exz(object p0, global::APIStatus p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void eyg(global::Trf4* p0, global::Trf4* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void eyh(global::Trf* p0, global::Trf* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void eyi(global::Trf* p0, global::TrfType p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void eyl(global::ATaskDialogObserver* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void eyo(global::ATaskDialog* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void eyx(global::RequestGUID* p0, global::RequestGUID* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void eyy(global::Username* p0, global::Username* p1);
+  [DllImport("RevitAPIUINative")] internal static extern void FreeMemory(int p0, uint p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void FreeMemory(void* p0, uint p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe int GdipCloneStringFormat(global::Gdiplus.GpStringFormat* p0, global::Gdiplus.GpStringFormat** p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe char* GetAStringChars(global::AString* p0);
+  [DllImport("RevitAPIUINative")] internal static extern int GetDBViewClassInfo();
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::Autodesk.Revit.UI.IDropHandler GetManagedDropHandler(global::Autodesk.Revit.UI.IDropHandlerBridge* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::Autodesk.Revit.UI.IExternalEventHandler GetManagedExternalEventHandler(global::Autodesk.Revit.UI.IExternalEventHandlerBridge* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void* GetProxyTarget(global::ProxyLink* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::AFX_MSGMAP* GetThisMessageMap();
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void GetWindowRect(global::HWND__* p0, global::tagRECT* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void IncrementConstIterator(global::MapStorage.const_iterator* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void IncrementConstIterator(global::StdCompat.StdMap.const_iterator* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void InitAllocatorInfo(global::TreeNodeAllocator.info* p0, global::TreeNodeAllocator.info* p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void InitAllocatorInfo(global::TreeNodeAllocator.info* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::Autodesk.Revit.UI.IDropHandlerBridge* InitDropHandlerBridge(global::Autodesk.Revit.UI.IDropHandlerBridge* p0, global::Autodesk.Revit.UI.IDropHandler p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::Autodesk.Revit.UI.IExternalEventHandlerBridge* InitExternalEventHandlerBridge(global::Autodesk.Revit.UI.IExternalEventHandlerBridge* p0, global::Autodesk.Revit.UI.IExternalEventHandler p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void InitSimpleString(global::ATL.sy* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void InsertByteCount(global::ByteVector* p0, global::ByteVectorPosition p1, uint p2, byte* p3);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void InterlockedIncrement(int* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe bool IsDropHandlerValid(global::IDropHandler* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe bool IsExternalEventHandlerValid(global::IExternalEventHandler* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe int IsKindOf(global::CObject* p0, global::CRuntimeClass* p1);
+  [DllImport("RevitAPIUINative")] internal static extern bool IsSnapTypeEnabled(global::SnapType p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void LeaveCriticalSection(global::_RTL_CRITICAL_SECTION* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe char* memmove(void* p0, void* p1, uint p2);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void OrphanAllIterators(global::StdCompat._Container_base0* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void ReleaseProxyLink(global::ProxyLink* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe global::CRuntimeClass* ResolveRuntimeClass(object p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void SetProxyTarget(global::ProxyLink* p0, global::ReferenceableClass* p1);
+  [DllImport("RevitAPIUINative")] internal static extern void SetSnapTypeEnabled(global::SnapType p0, bool p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe char* SysAllocStringByteLen(sbyte* p0, object p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe char* SysAllocStringByteLen(object p0, uint p1);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe int SysStringByteLen(char* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe void TidyMapStorage(global::MapStorage* p0);
+  [DllImport("RevitAPIUINative")] internal static extern unsafe int VariantCopy(global::tagVARIANT* p0, global::tagVARIANT* p1);
+}
