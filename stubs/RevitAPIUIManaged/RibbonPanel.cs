@@ -91,13 +91,7 @@ namespace Autodesk.Revit.UI
             // Every item is built before any is added, so a bad one leaves the panel unchanged.
             List<RibbonItem> stack = new List<RibbonItem>();
             foreach (RibbonItemData d in data)
-            {
-                if (d is PulldownButtonData && !(d is SplitButtonData) || d is SplitButtonData)
-                {
-                    // pulldowns stack as they are
-                }
                 stack.Add(createItem(d));
-            }
             m_items.AddRange(stack);
             return stack;
         }
