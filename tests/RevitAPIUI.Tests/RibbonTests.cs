@@ -1,0 +1,86 @@
+using System.Linq;
+using Autodesk.Revit.UI;
+using Autodesk.Revit.UI.Selection;
+using Xunit;
+using RevitArgumentException = Autodesk.Revit.Exceptions.ArgumentException;
+using RevitArgumentNullException = Autodesk.Revit.Exceptions.ArgumentNullException;
+
+namespace RevitAPIUI.Tests
+{
+    public class RibbonTests
+    {
+        private static readonly UIApplication App = new UIApplication(null);
+
+        [Fact]
+        public void AddInBuildsItsTabPanelAndButtons()
+        {
+            App.CreateRibbonTab("Tools");
+            RibbonPanel panel = App.CreateRibbonPanel("Tools", "Export");
+            var push = (PushButton)panel.AddItem(new PushButtonData("Run", "Run it", @"C:\AddIn.dll", "AddIn.RunCommand"));
+            var split = (SplitButton)panel.AddItem(new SplitButtonData("Modes", "Modes"));
+            split.AddPushButton(new PushButtonData("A", "Mode A", @"C:\AddIn.dll", "AddIn.ModeA"));
+            split.AddPushButton(new PushButtonData("B", "Mode B", @"C:\AddIn.dll", "AddIn.ModeB"));
+
+            RibbonPanel found = App.GetRibbonPanels("Tools").Single();
+            Assert.Same(panel, found);
+            Assert.Equal(new RibbonItem[] { push, split }, found.GetItems());
+            Assert.Equal("AddIn.RunCommand", push.ClassName);
+            Assert.Equal("Run it", push.ItemText);
+            Assert.Equal(RibbonItemType.SplitButton, split.ItemType);
+            Assert.Equal(new[] { "Mode A", "Mode B" }, split.GetItems().Select(b => b.ItemText));
+            Assert.Equal("Mode A", split.CurrentButton.ItemText);
+        }
+
+        [Fact]
+        public void PanelNamesAreUniquePerTabAndTabsMustExist()
+        {
+            App.CreateRibbonTab("Checks");
+            App.CreateRibbonPanel("Checks", "Main");
+            Assert.Throws<RevitArgumentException>(() => App.CreateRibbonPanel("Checks", "Main"));
+            Assert.Throws<RevitArgumentException>(() => App.CreateRibbonTab("Checks"));
+            Assert.Throws<RevitArgumentException>(() => App.CreateRibbonPanel("NoSuchTab", "Main"));
+            Assert.Throws<RevitArgumentNullException>(() => App.GetRibbonPanels((string)null));
+
+            // The built-in tab takes panels by enum and by its name alike.
+            RibbonPanel addIns = App.CreateRibbonPanel("Checks add-in panel");
+            Assert.Contains(addIns, App.GetRibbonPanels(Tab.AddIns));
+            Assert.Contains(addIns, App.GetRibbonPanels("Add-Ins"));
+            Assert.Throws<RevitArgumentException>(() => App.CreateRibbonPanel(Tab.AddIns, "Checks add-in panel"));
+        }
+
+        [Fact]
+        public void SplitButtonNotFollowingItsCurrentItemStaysOnTheFirst()
+        {
+            RibbonPanel panel = App.CreateRibbonPanel(Tab.Analyze, "Split modes");
+            var split = (SplitButton)panel.AddItem(new SplitButtonData("Split", "Split"));
+            PushButton first = split.AddPushButton(new PushButtonData("One", "One", "a.dll", "A.One"));
+            PushButton second = split.AddPushButton(new PushButtonData("Two", "Two", "a.dll", "A.Two"));
+
+            split.CurrentButton = second;
+            Assert.Same(second, split.CurrentButton);
+
+            split.IsSynchronizedWithCurrentItem = false;
+            split.CurrentButton = first;
+            split.CurrentButton = second;
+            Assert.Same(first, split.CurrentButton);
+        }
+
+        [Fact]
+        public void ButtonDataWithoutNameTextOrCommandIsRefused()
+        {
+            RibbonPanel panel = App.CreateRibbonPanel(Tab.Analyze, "Refusals");
+            Assert.Throws<RevitArgumentException>(() => panel.AddItem(new SplitButtonData("Split", "")));
+            Assert.Throws<RevitArgumentException>(() => panel.AddItem(new PushButtonData("", "Text", "a.dll", "A.B")));
+            Assert.Throws<RevitArgumentException>(() => new ToggleButtonData("Toggle", "Toggle", "a.dll", ""));
+            Assert.Empty(panel.GetItems());
+        }
+
+        [Fact]
+        public void PickingAnUnsupportedObjectTypeIsRefused()
+        {
+            var uiDocument = new UIDocument(null);
+            var error = Assert.Throws<RevitArgumentException>(() => uiDocument.Selection.PickObject(ObjectType.LinkedElement));
+            Assert.Equal("objectType", error.ParamName);
+        }
+    }
+}
