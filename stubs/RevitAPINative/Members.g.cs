@@ -5757,7 +5757,6 @@ namespace Autodesk.Revit.DB { partial class Transform {
   internal unsafe global::NativeTransform* getNativeObjectAsTrf() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Proxy.DB.TransformProxy getProxy() => throw new NotSupportedException();
   internal int getTrf() => throw new NotSupportedException();
-  internal static int Identity;
   internal Transform(object p0) { }
   internal unsafe Transform(global::NativeTransform* p0, bool p1) { }
   internal Transform(int p0) { }
