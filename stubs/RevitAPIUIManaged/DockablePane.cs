@@ -30,8 +30,6 @@ namespace Autodesk.Revit.UI
     public partial class DockablePaneState
     {
         public DockPosition DockPosition { get; set; }
-
-        public DockablePaneId TabBehind { get; set; }
     }
 
     public interface IFrameworkElementCreator

@@ -46,11 +46,6 @@ namespace Autodesk.Revit.UI
             get { return m_handler; }
         }
 
-        public bool IsPending
-        {
-            get { lock (Raised) return Raised.Contains(this); }
-        }
-
         public ExternalEventRequest Raise()
         {
             if (m_disposed)

@@ -39,8 +39,6 @@ namespace Autodesk.Revit.UI
         public ContextualHelpType HelpType { get; set; }
 
         public string HelpPath { get; set; }
-
-        public string HelpTopicUrl { get; set; }
     }
 
     public abstract partial class RibbonItemData
@@ -70,7 +68,7 @@ namespace Autodesk.Revit.UI
             m_help = contextualHelp;
         }
 
-        public ContextualHelp GetContextualHelp()
+        internal ContextualHelp GetContextualHelp()
         {
             return m_help;
         }
@@ -180,11 +178,6 @@ namespace Autodesk.Revit.UI
         public void SetContextualHelp(ContextualHelp contextualHelp)
         {
             m_help = contextualHelp;
-        }
-
-        public ContextualHelp GetContextualHelp()
-        {
-            return m_help;
         }
 
         /// <summary>Copies what every item data carries onto the item built from it.</summary>

@@ -57,31 +57,16 @@ namespace Autodesk.Revit.UI
         public TaskDialog(string title)
         {
             Title = title;
-            TitleAutoPrefix = true;
             CommonButtons = TaskDialogCommonButtons.Ok;
         }
 
         public string Title { get; set; }
 
-        public bool TitleAutoPrefix { get; set; }
-
         public string MainInstruction { get; set; }
-
-        public string MainContent { get; set; }
-
-        public string ExpandedContent { get; set; }
-
-        public string FooterText { get; set; }
-
-        public string VerificationText { get; set; }
 
         public TaskDialogIcon MainIcon { get; set; }
 
         public TaskDialogCommonButtons CommonButtons { get; set; }
-
-        public TaskDialogResult DefaultButton { get; set; }
-
-        public bool AllowCancellation { get; set; }
 
         internal IDictionary<TaskDialogCommandLinkId, string> CommandLinks
         {

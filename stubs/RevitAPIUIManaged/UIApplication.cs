@@ -43,8 +43,6 @@ namespace Autodesk.Revit.UI
 
         public event EventHandler<ApplicationClosingEventArgs> ApplicationClosing;
 
-        public event EventHandler<DialogBoxShowingEventArgs> DialogBoxShowing;
-
         public void CreateRibbonTab(string tabName)
         {
             createRibbonTab(tabName);
@@ -160,8 +158,6 @@ namespace Autodesk.Revit.UI
 
         public event EventHandler<ApplicationClosingEventArgs> ApplicationClosing;
 
-        public event EventHandler<DialogBoxShowingEventArgs> DialogBoxShowing;
-
         public void CreateRibbonTab(string tabName)
         {
             UIApplication.createRibbonTab(tabName);
@@ -240,24 +236,5 @@ namespace Autodesk.Revit.UI.Events
 
     public partial class ApplicationClosingEventArgs : EventArgs
     {
-    }
-
-    public partial class DialogBoxShowingEventArgs : EventArgs
-    {
-        internal DialogBoxShowingEventArgs(string dialogId)
-        {
-            DialogId = dialogId;
-        }
-
-        public string DialogId { get; private set; }
-
-        /// <summary>The answer a handler gives in place of the user; 0 while none has.</summary>
-        internal int Result { get; private set; }
-
-        public bool OverrideResult(int resultCode)
-        {
-            Result = resultCode;
-            return true;
-        }
     }
 }
