@@ -3,14 +3,12 @@
 using System;
 namespace Autodesk.Revit {
   public partial class AppInfoElementIterator : ElementIterator { }
-  public partial class Application { }
-  public partial class ButtonData { }
-  public partial class Document { }
+  internal partial class Application { }
+  internal partial class Document { }
   public partial class ElementFilterIterator : ElementIterator { }
   public partial class ElementIdSet { }
   public partial class ElementIterator { }
   public partial class ExportPaperFormat { }
-  public partial class ExternalCommandData { }
 }
 namespace Autodesk.Revit.Attributes {
   public partial class ReinforcementAbbreviationTagType { }

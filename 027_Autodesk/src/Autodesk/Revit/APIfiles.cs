@@ -112,6 +112,7 @@ namespace Autodesk.Revit
 		}
 	}
 
+#if REPEAT_DECLARATION
 	[Guid("B2C17B9E-54E6-4147-A320-77450D57265A")]
 	public interface IExternalApplication
 	{
@@ -155,6 +156,7 @@ namespace Autodesk.Revit
 			Cancelled = 1,
 		}
 	}
+#endif
 
 	public interface IFamilyLoadOptions
 	{
@@ -183,11 +185,13 @@ namespace Autodesk.Revit
 		Abut = 0,
 	}
 
+#if REPEAT_DECLARATION
 	public class PushButtonData : ButtonData
 	{
 		private string m_className;
 		private string m_assemblyName;
 	}
+#endif
 }
 
 namespace Autodesk.Revit.Elements
