@@ -57,12 +57,17 @@ namespace Autodesk.Revit.UI
         public TaskDialog(string title)
         {
             Title = title;
+            TitleAutoPrefix = true;
             CommonButtons = TaskDialogCommonButtons.Ok;
         }
 
         public string Title { get; set; }
 
+        public bool TitleAutoPrefix { get; set; }
+
         public string MainInstruction { get; set; }
+
+        public string MainContent { get; set; }
 
         public TaskDialogIcon MainIcon { get; set; }
 

@@ -197,6 +197,11 @@ namespace Autodesk.Revit.UI
         {
             DockablePane.register(id, title, provider);
         }
+
+        public DockablePane GetDockablePane(DockablePaneId id)
+        {
+            return DockablePane.find(id);
+        }
     }
 }
 
