@@ -228,10 +228,6 @@ namespace Autodesk.Revit.UI
 namespace Autodesk.Revit.UI.Events
 {
     using System;
-    using System.Collections.Generic;
-    using System.Windows.Media;
-    using Autodesk.Revit.UI.Events;
-    using Autodesk.Revit.Utility;
 
     public partial class ComboBoxCurrentChangedEventArgs : EventArgs
     {

@@ -208,10 +208,7 @@ namespace Autodesk.Revit.UI
 namespace Autodesk.Revit.UI.Events
 {
     using System;
-    using System.Collections.Generic;
-    using Autodesk.Revit.ApplicationServices;
     using Autodesk.Revit.DB;
-    using Autodesk.Revit.UI.Events;
 
     public partial class IdlingEventArgs : EventArgs
     {
