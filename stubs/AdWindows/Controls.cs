@@ -16,8 +16,6 @@ namespace Autodesk.Windows
 
     public partial class RibbonItem
     {
-        public bool IsVisible { get; set; } = true;
-
         public System.Windows.Input.ICommand CommandHandler { get; set; }
     }
 
