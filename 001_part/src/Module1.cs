@@ -789,7 +789,7 @@ internal static unsafe partial class  Module1
     internal static extern MaxSDK.Util.Path* AssignPath(MaxSDK.Util.Path* p0,
     MaxSDK.Util.Path* p1);
 
-    [DllImport("MSVCP.dll", EntryPoint="??4Path@Util@MaxSDK@@QEAAAEAV012@V?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@@Z",
+    [DllImport("MaxNative", EntryPoint="??4Path@Util@MaxSDK@@QEAAAEAV012@V?$basic_string@_WU?$char_traits@_W@std@@V?$allocator@_W@2@@std@@@Z",
     SetLastError=true, CallingConvention=CallingConvention.Cdecl),
     MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     internal static extern WStr* AssignPathString(MaxSDK.Util.Path* p0, WStr* p1);

@@ -1,7 +1,6 @@
 // Stands in for the native half of the 3D-content host's main program and the host's native core:
 // the native classes that the managed half reaches only through pointers (or passes on by value
 // without looking inside), left empty. Internal to this assembly, as C++/CLI emits them.
-#pragma warning disable CS0282
 
 internal struct HWND__ { }
 internal struct AdColorTheme { }
@@ -81,9 +80,7 @@ internal struct UtilityInterface
 
 internal enum CfgType { }
 
-internal enum Cfg_Default_Type { }
-
-internal enum __enative_startup_state { __uninitialized, __initializing, __initialized }
+internal enum __enative_startup_state { __uninitialized }
 
 namespace WelcomeScreen
 {

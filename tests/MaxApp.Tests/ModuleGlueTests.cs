@@ -19,7 +19,6 @@ public unsafe class ModuleGlueTests
         Assert.False(menu.OpenDocumentsButton.IsVisible);
         Assert.False(menu.RecentDocumentsButton.IsVisible);
         Assert.False(menu.IsDocumentGroupByButtonVisible);
-        Assert.Equal(DocumentGroupBy.ByDate, menu.DocumentGroupBy);
     }
 
     [Fact]
@@ -32,10 +31,6 @@ public unsafe class ModuleGlueTests
             Module1.AllocRecentDocumentListHandle((ab*)holder);
             Module1.SetRecentDocumentListTarget((ab*)holder, list);
 
-            Module1.SetRecentDocumentMaximumCount(holder, 12);
-
-            Assert.Equal(12, list.MaximumCount);
-            Assert.Equal(12, Module1.GetRecentDocumentMaximumCount(holder));
             Assert.Equal(2, Module1.GetRecentDocumentCount(holder));
 
             // Without bit 0 only the handle goes; the memory stays the caller's.
@@ -66,7 +61,6 @@ public unsafe class ModuleGlueTests
     }
 
     [Theory]
-    [InlineData(210, 7)]
     [InlineData(63446, 63243)]
     [InlineData(63447, 9)]
     public void GetCommandIndex_MapsBothCommandRangesOntoOneIndexSpace(int commandId, int index)

@@ -7,11 +7,8 @@ namespace QATServices
     /// </summary>
     internal unsafe class QATActionItemCommand
     {
-        private readonly ActionItem* actionItem;
-
         internal QATActionItemCommand(ActionItem* actionItem)
         {
-            this.actionItem = actionItem;
         }
     }
 

@@ -9,9 +9,7 @@ namespace b
     {
         internal enum State
         {
-            Uninitialized,
-            Started,
-            Completed
+            Uninitialized
         }
     }
 

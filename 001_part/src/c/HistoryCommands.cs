@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Input;
-using Autodesk.Windows;
 using Autodesk.Windows.ToolBars;
 
 namespace c
@@ -9,26 +8,15 @@ namespace c
     /// Runs the undo command of the quick access toolbar (command 40015) while there is something to
     /// undo.
     /// </summary>
-    internal unsafe class UndoCommandHandler : ICommand
+    internal unsafe class UndoCommandHandler : ApplicationCommand
     {
-        internal UndoCommandHandler(ToolBarHistoryButton button)
+        internal UndoCommandHandler(ToolBarHistoryButton button) : base(40015)
         {
         }
 
-        public event EventHandler CanExecuteChanged
-        {
-            add { CommandManager.RequerySuggested += value; }
-            remove { CommandManager.RequerySuggested -= value; }
-        }
-
-        public bool CanExecute(object parameter)
+        public override bool CanExecute(object parameter)
         {
             return Module1.GetUndoEntry(Module1.getUndoMgr(), 0) != null;
-        }
-
-        public void Execute(object parameter)
-        {
-            ApplicationCommand.Send(40015);
         }
     }
 
@@ -36,26 +24,15 @@ namespace c
     /// Runs the redo command of the quick access toolbar (command 40016) while there is something to
     /// redo.
     /// </summary>
-    internal unsafe class RedoCommandHandler : ICommand
+    internal unsafe class RedoCommandHandler : ApplicationCommand
     {
-        internal RedoCommandHandler(ToolBarHistoryButton button)
+        internal RedoCommandHandler(ToolBarHistoryButton button) : base(40016)
         {
         }
 
-        public event EventHandler CanExecuteChanged
-        {
-            add { CommandManager.RequerySuggested += value; }
-            remove { CommandManager.RequerySuggested -= value; }
-        }
-
-        public bool CanExecute(object parameter)
+        public override bool CanExecute(object parameter)
         {
             return Module1.GetRedoEntry(Module1.getUndoMgr(), 0) != null;
-        }
-
-        public void Execute(object parameter)
-        {
-            ApplicationCommand.Send(40016);
         }
     }
 
@@ -77,20 +54,14 @@ namespace c
             remove { CommandManager.RequerySuggested -= value; }
         }
 
-        public bool CanExecute(object parameter)
+        public virtual bool CanExecute(object parameter)
         {
             return true;
         }
 
         public void Execute(object parameter)
         {
-            Send(commandId);
-        }
-
-        internal static void Send(int commandId)
-        {
-            HWND__* window = (HWND__*)ComponentManager.ApplicationWindow.ToPointer();
-            Module1.SendMessage(window, 0x111, (ulong)commandId, 0);
+            Module1.SendMessage(Module1.GetApplicationWindow(null), 0x111, (ulong)commandId, 0);
         }
     }
 
