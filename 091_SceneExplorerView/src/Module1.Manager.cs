@@ -387,7 +387,10 @@ internal partial class Module1
         return result;
     }
 
-    /// <summary>Reads the explorers that SaveExplorers wrote, each under a free name.</summary>
+    /// <summary>
+    /// Reads the explorers that SaveExplorers wrote, each under a free name. A new explorer has no
+    /// name until its layout is read, so it is not taken for a clash with its own name.
+    /// </summary>
     internal static unsafe IOResult LoadExplorers(SceneExplorerManager* e, ILoad* iLoad)
     {
         int count = 0;
@@ -395,7 +398,7 @@ internal partial class Module1
         IOResult result = ReadChunkValue(iLoad, &count, sizeof(int), &read);
         for (int i = 0; i < count && result == IOResult.IO_OK; i++)
         {
-            SceneExplorerInstance instance = AddExplorerInstance(e, GetInstanceName(e, null), false);
+            SceneExplorerInstance instance = AddExplorerInstance(e, null, false);
             if (!LoadExplorerState(e, instance, iLoad))
             {
                 DisposeExplorerInstance(e, instance);
