@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using MaxCustomControls;
 
@@ -204,6 +205,12 @@ namespace ExplorerFramework
                 properties["SortField"] = SortFieldName;
                 properties["SortOrder"] = SortOrder.ToString();
             }
+            Form form = FindForm();
+            if (form != null)
+            {
+                properties["Location"] = FormatPair(form.Location.X, form.Location.Y);
+                properties["Size"] = FormatPair(form.Width, form.Height);
+            }
             return properties;
         }
 
@@ -219,6 +226,29 @@ namespace ExplorerFramework
                 SortFieldName = value;
                 SortOrder = (SortOrder)Enum.Parse(typeof(SortOrder), properties["SortOrder"]);
             }
+            Form form = FindForm();
+            if (form != null && properties.TryGetValue("Location", out value))
+            {
+                int[] xy = ParsePair(value);
+                form.Location = new Point(xy[0], xy[1]);
+            }
+            if (form != null && properties.TryGetValue("Size", out value))
+            {
+                int[] wh = ParsePair(value);
+                form.Size = new Size(wh[0], wh[1]);
+            }
+        }
+
+        /// <summary>The window's place and size are kept as "x,y" and "width,height".</summary>
+        private static string FormatPair(int first, int second)
+        {
+            return first.ToString(CultureInfo.InvariantCulture) + "," + second.ToString(CultureInfo.InvariantCulture);
+        }
+
+        private static int[] ParsePair(string value)
+        {
+            string[] parts = value.Split(',');
+            return new int[] { int.Parse(parts[0], CultureInfo.InvariantCulture), int.Parse(parts[1], CultureInfo.InvariantCulture) };
         }
 
         public virtual ICustomizationState SaveState()

@@ -1,9 +1,6 @@
 // Stands in for MaxCustomControls.MaxForm and ExplorerContainer of the 3D-content host: the
 // Windows Forms windows that hold an explorer control, shown modeless over the host's main window.
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ExplorerFramework;
@@ -76,31 +73,14 @@ namespace MaxCustomControls
             get { return mExplorerControl; }
         }
 
-        /// <summary>The state of the control, with the window's place and size.</summary>
+        /// <summary>The state of the control, which keeps the window's place and size.</summary>
         public ICustomizationState SaveState()
         {
-            IDictionary<string, string> properties = mExplorerControl.SaveState().SaveProperties();
-            properties["Location"] = Location.X.ToString(CultureInfo.InvariantCulture) + "," + Location.Y.ToString(CultureInfo.InvariantCulture);
-            properties["Size"] = Width.ToString(CultureInfo.InvariantCulture) + "," + Height.ToString(CultureInfo.InvariantCulture);
-            ExplorerCustomizationState state = new ExplorerCustomizationState();
-            state.LoadProperties(properties);
-            return state;
+            return mExplorerControl.SaveState();
         }
 
         public void LoadState(ICustomizationState state)
         {
-            IDictionary<string, string> properties = state.SaveProperties();
-            string value;
-            if (properties.TryGetValue("Location", out value))
-            {
-                int[] xy = ExplorerCustomizationState.ParsePair(value);
-                Location = new Point(xy[0], xy[1]);
-            }
-            if (properties.TryGetValue("Size", out value))
-            {
-                int[] wh = ExplorerCustomizationState.ParsePair(value);
-                Size = new Size(wh[0], wh[1]);
-            }
             mExplorerControl.LoadState(state);
         }
     }
