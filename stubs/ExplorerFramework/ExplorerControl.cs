@@ -126,8 +126,11 @@ namespace ExplorerFramework
 
 
         public event EventHandler UserSelectionChanged;
+        // A rename is the user's, in the host's own control; the stand-in has none to raise these.
+#pragma warning disable CS0067
         public event EventHandler<ValueChangingEventArgs<string>> NameChanging;
         public event EventHandler<ValueChangedEventArgs<string>> NameChanged;
+#pragma warning restore CS0067
         public event EventHandler ViewModified;
 
         /// <summary>The name of the explorer this control shows.</summary>
@@ -136,24 +139,6 @@ namespace ExplorerFramework
         public void SetControlName(string name)
         {
             InstanceName = name;
-        }
-
-        /// <summary>
-        /// A rename by the user: the handlers of NameChanging may refuse it; otherwise the name
-        /// changes and NameChanged follows. Returns whether the name changed.
-        /// </summary>
-        public bool RenameInstance(string newName)
-        {
-            ValueChangingEventArgs<string> changing = new ValueChangingEventArgs<string>(InstanceName, newName);
-            NameChanging?.Invoke(this, changing);
-            if (!changing.AllowValueChange)
-            {
-                return false;
-            }
-            string oldName = InstanceName;
-            InstanceName = newName;
-            NameChanged?.Invoke(this, new ValueChangedEventArgs<string>(oldName, newName));
-            return true;
         }
 
         /// <summary>Announces that the view (columns, sorting, filters) changed.</summary>
@@ -174,9 +159,9 @@ namespace ExplorerFramework
 
 
         /// <summary>The column the list is sorted by (its field name) and the order.</summary>
-        public string SortFieldName { get; private set; }
+        private string SortFieldName { get; set; }
 
-        public SortOrder SortOrder { get; private set; }
+        private SortOrder SortOrder { get; set; }
 
         public void SortByColumnFieldName(string fieldName, SortOrder order)
         {

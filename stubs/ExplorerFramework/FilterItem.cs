@@ -8,13 +8,10 @@ namespace ExplorerFramework
         {
             Name = name;
             Enabled = enabled;
-            VisibleInMenu = visibleInMenu;
         }
 
         public string Name { get; private set; }
 
         public bool Enabled { get; set; }
-
-        public bool VisibleInMenu { get; private set; }
     }
 }
