@@ -163,21 +163,24 @@ internal partial class Module1
         return instance;
     }
 
-    internal static unsafe SceneExplorerInstance CreateExplorerInstance(SceneExplorerManager* e, string instanceName)
+    internal static unsafe SceneExplorerInstance CreateExplorerInstance(SceneExplorerManager* e, string instanceName, bool workspaceSceneExplorer = false)
     {
-        SceneExplorerInstance instance = AddExplorerInstance(e, instanceName, false);
-        AttachDialogEvents(e, (SceneExplorerDialog)instance.InstanceDialog);
-        AttachDialogActions(e, (SceneExplorerDialog)instance.InstanceDialog);
+        SceneExplorerInstance instance = AddExplorerInstance(e, instanceName, workspaceSceneExplorer);
+        AttachDialog(e, (SceneExplorerDialog)instance.InstanceDialog);
         return instance;
     }
 
     /// <summary>Like CreateExplorerInstance, for an explorer of the workspace (which keeps its name).</summary>
     internal static unsafe SceneExplorerInstance CreateExplorerInstanceAlt(SceneExplorerManager* e, string instanceName)
     {
-        SceneExplorerInstance instance = AddExplorerInstance(e, instanceName, true);
-        AttachDialogEvents(e, (SceneExplorerDialog)instance.InstanceDialog);
-        AttachDialogActions(e, (SceneExplorerDialog)instance.InstanceDialog);
-        return instance;
+        return CreateExplorerInstance(e, instanceName, true);
+    }
+
+    /// <summary>Joins the dialog's events to the manager and adds it to the host's action table.</summary>
+    private static unsafe void AttachDialog(SceneExplorerManager* e, SceneExplorerDialog dialog)
+    {
+        AttachDialogEvents(e, dialog);
+        AttachDialogActions(e, dialog);
     }
 
     /// <summary>A new explorer, shown in a frame, with the given layout under a free name.</summary>
@@ -217,8 +220,7 @@ internal partial class Module1
             {
                 dialog.ExplorerControl.LoadState(instance.InstanceState);
             }
-            AttachDialogEvents(e, dialog);
-            AttachDialogActions(e, dialog);
+            AttachDialog(e, dialog);
         }
         else
         {
