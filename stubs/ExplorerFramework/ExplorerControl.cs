@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using MaxCustomControls;
 
@@ -125,8 +126,11 @@ namespace ExplorerFramework
 
 
         public event EventHandler UserSelectionChanged;
+        // A rename is the user's, in the host's own control; the stand-in has none to raise these.
+#pragma warning disable CS0067
         public event EventHandler<ValueChangingEventArgs<string>> NameChanging;
         public event EventHandler<ValueChangedEventArgs<string>> NameChanged;
+#pragma warning restore CS0067
         public event EventHandler ViewModified;
 
         /// <summary>The name of the explorer this control shows.</summary>
@@ -135,24 +139,6 @@ namespace ExplorerFramework
         public void SetControlName(string name)
         {
             InstanceName = name;
-        }
-
-        /// <summary>
-        /// A rename by the user: the handlers of NameChanging may refuse it; otherwise the name
-        /// changes and NameChanged follows. Returns whether the name changed.
-        /// </summary>
-        public bool RenameInstance(string newName)
-        {
-            ValueChangingEventArgs<string> changing = new ValueChangingEventArgs<string>(InstanceName, newName);
-            NameChanging?.Invoke(this, changing);
-            if (!changing.AllowValueChange)
-            {
-                return false;
-            }
-            string oldName = InstanceName;
-            InstanceName = newName;
-            NameChanged?.Invoke(this, new ValueChangedEventArgs<string>(oldName, newName));
-            return true;
         }
 
         /// <summary>Announces that the view (columns, sorting, filters) changed.</summary>
@@ -173,9 +159,9 @@ namespace ExplorerFramework
 
 
         /// <summary>The column the list is sorted by (its field name) and the order.</summary>
-        public string SortFieldName { get; private set; }
+        private string SortFieldName { get; set; }
 
-        public SortOrder SortOrder { get; private set; }
+        private SortOrder SortOrder { get; set; }
 
         public void SortByColumnFieldName(string fieldName, SortOrder order)
         {
@@ -204,6 +190,12 @@ namespace ExplorerFramework
                 properties["SortField"] = SortFieldName;
                 properties["SortOrder"] = SortOrder.ToString();
             }
+            Form form = FindForm();
+            if (form != null)
+            {
+                properties["Location"] = FormatPair(form.Location.X, form.Location.Y);
+                properties["Size"] = FormatPair(form.Width, form.Height);
+            }
             return properties;
         }
 
@@ -219,6 +211,29 @@ namespace ExplorerFramework
                 SortFieldName = value;
                 SortOrder = (SortOrder)Enum.Parse(typeof(SortOrder), properties["SortOrder"]);
             }
+            Form form = FindForm();
+            if (form != null && properties.TryGetValue("Location", out value))
+            {
+                int[] xy = ParsePair(value);
+                form.Location = new Point(xy[0], xy[1]);
+            }
+            if (form != null && properties.TryGetValue("Size", out value))
+            {
+                int[] wh = ParsePair(value);
+                form.Size = new Size(wh[0], wh[1]);
+            }
+        }
+
+        /// <summary>The window's place and size are kept as "x,y" and "width,height".</summary>
+        private static string FormatPair(int first, int second)
+        {
+            return first.ToString(CultureInfo.InvariantCulture) + "," + second.ToString(CultureInfo.InvariantCulture);
+        }
+
+        private static int[] ParsePair(string value)
+        {
+            string[] parts = value.Split(',');
+            return new int[] { int.Parse(parts[0], CultureInfo.InvariantCulture), int.Parse(parts[1], CultureInfo.InvariantCulture) };
         }
 
         public virtual ICustomizationState SaveState()
