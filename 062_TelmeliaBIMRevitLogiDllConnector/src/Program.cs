@@ -26,7 +26,7 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector
         ///     
         ///     Third argument <c>ApiVersion</c> must be a valid api version.
         ///     
-        ///     Fourth argument <c>ServiceType</c> must be one of 1 or 2.
+        ///     Fourth argument <c>ServiceType</c> must be one of 0 (net.pipe) or 1 (net.tcp).
         ///     
         ///     Fifth argument <c>ApiPath</c> must be a valid path to the API installation directory.
         /// 
@@ -82,9 +82,9 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector
 
             int apiVersionParameter = argumentReader.GetIntParameter("ApiVersion", -1);
             ApiVersion apiVersion;
-            // Parsing the number's text lets Enum.TryParse accept numeric values; a missing
-            // argument yields "-1", which is rejected only if no member has that value.
-            if (!Enum.TryParse(apiVersionParameter.ToString(), out apiVersion))
+            // Enum.TryParse accepts any number's text, so a value must also be a declared member;
+            // a missing argument yields -1, which is none.
+            if (!Enum.TryParse(apiVersionParameter.ToString(), out apiVersion) || !Enum.IsDefined(typeof(ApiVersion), apiVersion))
             {
                 Environment.ExitCode = 4;
                 LoggerSingleton.Instance.AddMessage("Invalid argument 'apiVersion'.", LoggerPriority.Debug);
@@ -94,8 +94,8 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector
 
             int serviceTypeParameter = argumentReader.GetIntParameter("ServiceType", -1);
             ServiceType serviceType;
-            // Same numeric parse as the API version; the documented values are 1 and 2.
-            if (!Enum.TryParse(serviceTypeParameter.ToString(), out serviceType))
+            // Same numeric parse and member check as the API version.
+            if (!Enum.TryParse(serviceTypeParameter.ToString(), out serviceType) || !Enum.IsDefined(typeof(ServiceType), serviceType))
             {
                 Environment.ExitCode = 5;
                 LoggerSingleton.Instance.AddMessage("Invalid argument 'serviceType'.", LoggerPriority.Debug);

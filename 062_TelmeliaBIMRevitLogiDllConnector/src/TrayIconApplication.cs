@@ -192,6 +192,14 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector
 
         public void OnNext(ConnectorServiceArgument value)
         {
+            // WCF runs the calls on the UI thread only where it keeps to the host's
+            // synchronization context; elsewhere (Mono) the forms are reached through Invoke.
+            if (_serviceContainerForm.InvokeRequired)
+            {
+                _serviceContainerForm.Invoke(new Action(() => OnNext(value)));
+                return;
+            }
+
             // While the service is executing, the form is shown and neither it nor the exit menu
             // can close, so the connection cannot be cut mid-call.
             if (value is EnteringExecuteServiceResponseArgument)
@@ -213,6 +221,12 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector
 
         public void OnError(Exception exception)
         {
+            if (_serviceContainerForm.InvokeRequired)
+            {
+                _serviceContainerForm.Invoke(new Action(() => OnError(exception)));
+                return;
+            }
+
             LoggerSingleton.Instance.AddCaller();
             LoggerSingleton.Instance.AddException(exception);
             string message = GlobalTranslation.Instance.Tx("Ein Fehler ist aufgetreten und die Verbindung wird abgebrochen.", 1000, 324);

@@ -25,7 +25,9 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.Abstraction
 
         private string GetServiceAddress(ServiceType serviceType)
         {
-            return GetServicePrefix(serviceType) + "localhost/TelmeliaValteVioService/";
+            // The loopback address, not a host name: Mono's net.tcp listens on every interface for a
+            // name, and the service is for this machine only.
+            return GetServicePrefix(serviceType) + "127.0.0.1/TelmeliaValteVioService/";
         }
 
         private string GetServiceEndpoint(string endpointTag)

@@ -44,16 +44,19 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.Abstraction
         /// </summary>
         private Binding CreateNetTcpBinding()
         {
+            // Mono hands the timeouts to its sockets as milliseconds in an int, which TimeSpan.MaxValue
+            // overflows; there the longest timeout a socket takes stands for "unlimited".
+            var maxTimeout = Type.GetType("Mono.Runtime") == null ? TimeSpan.MaxValue : TimeSpan.FromMilliseconds(int.MaxValue);
             // mode: microsoft recommends net.tcp, but net.pipe was faster (scales with unlimited byte size)
             // protection level: none, sign, encrypt and sign
             return new NetTcpBinding
             {
                 MaxReceivedMessageSize = int.MaxValue,
                 MaxBufferPoolSize = int.MaxValue,
-                OpenTimeout = TimeSpan.MaxValue,
-                CloseTimeout = TimeSpan.MaxValue,
-                SendTimeout = TimeSpan.MaxValue,
-                ReceiveTimeout = TimeSpan.MaxValue,
+                OpenTimeout = maxTimeout,
+                CloseTimeout = maxTimeout,
+                SendTimeout = maxTimeout,
+                ReceiveTimeout = maxTimeout,
                 Security = new NetTcpSecurity
                 {
                     Mode = SecurityMode.Transport,

@@ -132,7 +132,7 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.ApiV2
                 {
                     IElevationData elevationData = default;
 
-                    if (b2lImporterApi.GetElevationData(i, ref elevationData))
+                    if (b2lImporterApi.GetElevationData(i, out elevationData))
                         using (var elevationDataApi = new Nordator.LogiDll.API.V2.Api.Wrapper.ElevationData(elevationData, _apiProxy))
                         {
                             if (TryCreateElevationData(projectDataApi, elevationDataApi, out var elevationDataData))
@@ -731,10 +731,7 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.ApiV2
                     if (elevationCount == 0)
                         continue;
 
-                    // filename and exportMessage are shared across projects and passed by ref, so
-                    // a project that returns no message may leave the previous project's text in
-                    // place.
-                    if (l2bExporterApi.GetExport(ref filename, ref exportMessage))
+                    if (l2bExporterApi.GetExport(out filename, out exportMessage))
                         elevationFilenameList.Add(filename);
 
                     if (!string.IsNullOrEmpty(exportMessage))
@@ -816,7 +813,7 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.ApiV2
                 // A missing or failed preview leaves PreviewImage null and does not fail the
                 // conversion.
                 if (elevationDataDrawingApi != null &&
-                    TryCreateImageData(elevationDataDrawingApi, ElevationDataDrawingFormat.Png, true, out var imageDataData))
+                    TryCreateImageData(elevationDataDrawingApi, ElevationDataDrawingFormat.PNG, true, out var imageDataData))
                     imageData = imageDataData;
             }
 
@@ -882,13 +879,13 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.ApiV2
         {
             switch (elevationDataDrawingFormatApi)
             {
-                case ElevationDataDrawingFormat.Edt:
+                case ElevationDataDrawingFormat.EMF:
                     return ImageType.Emf;
 
-                case ElevationDataDrawingFormat.Png:
+                case ElevationDataDrawingFormat.PNG:
                     return ImageType.Png;
 
-                case ElevationDataDrawingFormat.Jpeg:
+                case ElevationDataDrawingFormat.JPG:
                     return ImageType.Jpeg;
 
                 // Any format without a mapping throws instead of returning a mislabeled image.

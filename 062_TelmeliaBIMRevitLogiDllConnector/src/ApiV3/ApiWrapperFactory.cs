@@ -77,7 +77,7 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.ApiV3
             serviceProxy.Start();
 
             // The form handle travels with the login so the service can be tied to the add-in's
-            // window; a login reporting Canceled is logged below as the service refusing this
+            // window; a login reporting Cancel is logged below as the service refusing this
             // handle.
             var aditionalLoginCredentials = new System.Collections.Generic.Dictionary<string, object>
             {
@@ -89,19 +89,19 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.ApiV3
 
             switch (loginResult.OperationCode)
             {
-                case OperationCode.Success:
+                case OperationCode.OK:
                     loginScope = loginResult.CoreObject;
                     return true;
                 // On cancel the proxy is disposed without Stop, unlike the fallback path below,
                 // which stops it first.
-                case OperationCode.Canceled:
+                case OperationCode.Cancel:
                     LoggerSingleton.Instance.AddMessage(string.Format("Api handle is not accepted by api. The handle is '{0}'.", targetFormHandle));
                     serviceProxy.Dispose();
                     serviceProxy = null;
                     return false;
                 }
 
-            // Any outcome other than Success or Canceled ends here; the whole result object is
+            // Any outcome other than OK or Cancel ends here; the whole result object is
             // written to the log, not just its code.
             LoggerSingleton.Instance.AddMessage(string.Format("Unhandled DialogResultCode '{0}'", loginResult));
             serviceProxy.Stop();

@@ -21,5 +21,16 @@ namespace Telmelia.BIM.Revit.Core.Pathes
             Directory.CreateDirectory(directory);
             return directory;
         }
+
+        /// <summary>
+        /// Returns a new file path in the session folder (the folder is created, the file is not),
+        /// with the given extension when one is given.
+        /// </summary>
+        public static string CreateUniqueTempFilename(string extension = null)
+        {
+            Directory.CreateDirectory(SessionDirectory);
+            var name = Guid.NewGuid().ToString("N");
+            return Path.Combine(SessionDirectory, string.IsNullOrEmpty(extension) ? name : name + "." + extension);
+        }
     }
 }

@@ -38,11 +38,16 @@ namespace Telmelia.BIM.Shared.Logging
             Write(priority, message);
         }
 
-        public void AddException(Exception exception)
+        /// <summary>
+        /// Logs the exception and returns the text that was logged.
+        /// </summary>
+        public string AddException(Exception exception)
         {
             if (exception == null) throw new ArgumentNullException(nameof(exception));
 
-            Write(LoggerPriority.Severe, exception.ToString());
+            var text = exception.ToString();
+            Write(LoggerPriority.Severe, text);
+            return text;
         }
 
         public void AddCaller(CallerLogMode mode = CallerLogMode.Enter, [CallerMemberName] string memberName = "")

@@ -1,0 +1,70 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using Telmelia.BIM.Revit.LogiDll.Connector;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
+using Telmelia.BIM.Revit.LogiDll.Connector.Client;
+using Telmelia.BIM.Revit.LogiDll.Connector.Service;
+using Xunit;
+
+namespace Telmelia.BIM.Revit.LogiDll.Connector.Tests
+{
+    public class ConnectorServiceTests
+    {
+        private static readonly string OutputDirectory = Path.GetDirectoryName(typeof(Program).Assembly.Location);
+
+        [Theory]
+        [InlineData(1, "EndpointTag?a ProcessId?{0} ApiVersion?3 ServiceType?1 ApiPath?/tmp")]
+        [InlineData(2, "ProcessId?{0} ApiVersion?3 ServiceType?1 ApiPath?/tmp Language?en /DEBUG")]
+        [InlineData(3, "EndpointTag?a ProcessId?0 ApiVersion?3 ServiceType?1 ApiPath?/tmp Language?en")]
+        [InlineData(4, "EndpointTag?a ProcessId?{0} ApiVersion?9 ServiceType?1 ApiPath?/tmp Language?en")]
+        [InlineData(5, "EndpointTag?a ProcessId?{0} ApiVersion?3 ServiceType?2 ApiPath?/tmp Language?en")]
+        [InlineData(6, "EndpointTag?a ProcessId?{0} ApiVersion?3 ServiceType?1 Language?en /DEBUG")]
+        [InlineData(7, "EndpointTag?a ProcessId?{0} ApiVersion?3 ServiceType?1 ApiPath?/tmp /DEBUG")]
+        public void Main_ends_with_the_exit_code_of_the_rejected_argument(int exitCode, string arguments)
+        {
+            try
+            {
+                Program.Main(string.Format(arguments, Process.GetCurrentProcess().Id).Split(' '));
+                Assert.Equal(exitCode, Environment.ExitCode);
+            }
+            finally
+            {
+                Environment.ExitCode = 0;
+            }
+        }
+
+        [Fact]
+        public void The_launched_service_answers_the_ping_of_a_connector_client()
+        {
+            var endpointTag = Guid.NewGuid().ToString("N");
+            using (var launcher = new ConnectorServiceProcessLauncher(ServiceType.NetTcp, endpointTag, OutputDirectory, new CultureInfo("en"), ApiVersion.V3))
+            {
+                Assert.True(launcher.Launch(out var processId));
+                var address = new ServiceAddressFactory().CreateServiceAddress(ServiceType.NetTcp, endpointTag);
+
+                Assert.True(new ConnectorClientFactory().TryCreateServiceProxy(address, out var client));
+                using (client)
+                    Assert.Equal(processId, client.ServiceChannel.Ping().ProcessId);
+            }
+        }
+
+        [Fact]
+        public void Projects_and_elevations_come_from_the_design_program()
+        {
+            var service = (IConnectorService)new ConnectorServiceFactory().CreateFromApiVersion(OutputDirectory, IntPtr.Zero, ApiVersion.V3, true);
+            Assert.NotNull(service.ConnectApi());
+
+            var project = service.CreateProject().ProjectData;
+            var elevation = service.CreateElevation(project.ProjectGuid).ElevationData[0];
+
+            Assert.Equal(project.ProjectGuid, elevation.ProjectData.ProjectGuid);
+            Assert.True(elevation.IsFinished);
+            Assert.Equal(project.ProjectName, service.GetProject(project.ProjectGuid).ProjectData.ProjectName);
+            Assert.Empty(service.GetElevation(new[] { Guid.NewGuid() }).ElevationData);
+            service.DisconnectApi();
+        }
+    }
+}
