@@ -67,11 +67,11 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector
             }
 
             Process mainProcess = null;
-            // Zero and negative ids, including the default -1 for a missing value, never reach
-            // GetProcessById.
+            // Zero and negative ids, including the default -1 for a missing value, are not looked
+            // up; an id of no running process leaves mainProcess null (GetProcessById would throw).
             int processId = argumentReader.GetIntParameter("ProcessId", -1);
             if (processId > 0)
-                mainProcess = Process.GetProcessById(processId);
+                mainProcess = Process.GetProcesses().FirstOrDefault(process => process.Id == processId);
             if (mainProcess == null)
             {
                 Environment.ExitCode = 3;

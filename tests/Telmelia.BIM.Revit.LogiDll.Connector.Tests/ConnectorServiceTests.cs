@@ -18,7 +18,7 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.Tests
         [Theory]
         [InlineData(1, "EndpointTag?a ProcessId?{0} ApiVersion?3 ServiceType?1 ApiPath?/tmp")]
         [InlineData(2, "ProcessId?{0} ApiVersion?3 ServiceType?1 ApiPath?/tmp Language?en /DEBUG")]
-        [InlineData(3, "EndpointTag?a ProcessId?0 ApiVersion?3 ServiceType?1 ApiPath?/tmp Language?en")]
+        [InlineData(3, "EndpointTag?a ProcessId?2147483647 ApiVersion?3 ServiceType?1 ApiPath?/tmp Language?en")]
         [InlineData(4, "EndpointTag?a ProcessId?{0} ApiVersion?9 ServiceType?1 ApiPath?/tmp Language?en")]
         [InlineData(5, "EndpointTag?a ProcessId?{0} ApiVersion?3 ServiceType?2 ApiPath?/tmp Language?en")]
         [InlineData(6, "EndpointTag?a ProcessId?{0} ApiVersion?3 ServiceType?1 Language?en /DEBUG")]
