@@ -197,16 +197,18 @@ namespace Autodesk.Revit.UI
         {
             DockablePane.register(id, title, provider);
         }
+
+        public DockablePane GetDockablePane(DockablePaneId id)
+        {
+            return DockablePane.find(id);
+        }
     }
 }
 
 namespace Autodesk.Revit.UI.Events
 {
     using System;
-    using System.Collections.Generic;
-    using Autodesk.Revit.ApplicationServices;
     using Autodesk.Revit.DB;
-    using Autodesk.Revit.UI.Events;
 
     public partial class IdlingEventArgs : EventArgs
     {
