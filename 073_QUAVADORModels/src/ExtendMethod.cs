@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using QUAVADOR.DotNetUtils.JsonUtils;
 using System;
 using System.Data;
 using System.Text.RegularExpressions;

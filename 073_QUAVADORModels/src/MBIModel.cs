@@ -11,6 +11,7 @@ namespace QUAVADOR.Models
         MBIItem CreateMBIItem(JObject jobject);
     }
 
+#if MBIITEM_KEY_VALUE // another version's MBIItem, out of the build: MBIItem.cs holds the one built
     /// <summary>
     /// Key/value item that raises PropertyValueChanged only for Value changes.
     /// </summary>
@@ -53,6 +54,7 @@ namespace QUAVADOR.Models
             }
         }
     }
+#endif
 
     public interface IVertex
     {

@@ -83,7 +83,10 @@ namespace QUAVADOR.Models.Graphs
 
                 if (!string.IsNullOrEmpty(typeStr) && Types.TryGetValue(typeStr, out var concreteType))
                 {
-                    var el = serializer.Deserialize(obj.CreateReader(), concreteType);
+                    // Populated rather than deserialized, so that this converter is not asked again
+                    // for the same object.
+                    var el = Activator.CreateInstance(concreteType);
+                    serializer.Populate(obj.CreateReader(), el);
                     if (el is GElement gel)
                     {
                         // Id is copied over explicitly because its setter is internal.
@@ -98,8 +101,15 @@ namespace QUAVADOR.Models.Graphs
 
             // A missing or unknown ElementType, or a failed subtype read, falls back to the
             // requested type.
-            return serializer.Deserialize(obj.CreateReader(), objectType);
+            var fallback = Activator.CreateInstance(objectType);
+            serializer.Populate(obj.CreateReader(), fallback);
+            return fallback;
         }
+
+        /// <summary>
+        /// Elements are written as they are; the converter only reads.
+        /// </summary>
+        public override bool CanWrite => false;
 
         public override bool CanConvert(Type objectType)
         {

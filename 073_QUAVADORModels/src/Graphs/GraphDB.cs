@@ -25,12 +25,14 @@ namespace QUAVADOR.Models.Graphs
         }
 
         /// <summary>
-        /// Point3D needs this converter so saving and loading use the same X/Y/Z form.
+        /// Point3D needs this converter so saving and loading use the same X/Y/Z form; elements are
+        /// read back as the type their ElementType names.
         /// </summary>
         JsonSerializerSettings CreateJsonSetting()
         {
             JsonSerializerSettings st = new JsonSerializerSettings();
             st.Converters.Add(new Point3DConverter());
+            st.Converters.Add(GElementConverter.CreateConverter());
             return st;
         }
 

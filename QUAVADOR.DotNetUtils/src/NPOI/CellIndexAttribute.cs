@@ -1,0 +1,18 @@
+using System;
+
+namespace QUAVADOR.DotNetUtils.NPOI
+{
+    /// <summary>
+    /// The column, counted from 0, that an Excel row model's property is read from.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class CellIndexAttribute : Attribute
+    {
+        public CellIndexAttribute(int index)
+        {
+            Index = index;
+        }
+
+        public int Index { get; }
+    }
+}
