@@ -3,7 +3,7 @@ using System;
 namespace QUAVADOR.DotNetUtils.NPOI
 {
     /// <summary>
-    /// The column, counted from 0, that an Excel row model's property is read from.
+    /// The column an Excel row model's property is read from.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
     public class CellIndexAttribute : Attribute
