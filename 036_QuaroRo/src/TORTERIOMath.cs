@@ -2,7 +2,7 @@ using System;
 
 namespace QuaroRo
 {
-    public class TORTERIOMath
+    public static class TORTERIOMath
     {
         /// <summary>
         /// Conversion factors for feet and metres; the two are used separately and are not exact
@@ -41,7 +41,7 @@ namespace QuaroRo
         /// <summary>
         /// Straight-line distance in the plane; e.g. (0,0) to (3,4) gives 5.
         /// </summary>
-        public double GetDist2d(ref TorterioPoint P1, ref TorterioPoint P2)
+        public static double GetDist2d(ref TorterioPoint P1, ref TorterioPoint P2)
         {
             return Math.Sqrt(Math.Pow((P2.X - P1.X), 2) + Math.Pow((P2.Y - P1.Y), 2));
         }
@@ -49,7 +49,7 @@ namespace QuaroRo
         /// <summary>
         /// Rechnet m zu Fuß
         /// </summary>
-        public static double MeterToFeet(double meter)
+        public static double MeterToFeet(this double meter)
         {
             return meter * TORTERIOMath.FaktorMeterToFeet;
         }
@@ -57,7 +57,7 @@ namespace QuaroRo
         /// <summary>
         /// Rechnet Fuß zu m
         /// </summary>
-        public static double FeetToMeter(double feet)
+        public static double FeetToMeter(this double feet)
         {
             return feet * TORTERIOMath.FaktorFeetToMeter;
         }
