@@ -54,7 +54,7 @@ namespace DorveTia
         GetRooms(rvtDoc, ta);
 
         //Layouts laden
-        Dictionary<string, TORTERIOLayout> layouts = GetLayouts(rvtDoc, ta);
+        Dictionary<string, TorterioLayout> layouts = GetLayouts(rvtDoc, ta);
 
         //Layouts speichern;
         SaveLayouts(rvtDoc, ta, layouts);
@@ -105,9 +105,9 @@ namespace DorveTia
     #endregion
 
     #region Get
-    public List<TORTERIOViewPort> GetViewPorts(Document doc, Transaction ta, ViewSheet layout)
+    public List<TorterioViewPort> GetViewPorts(Document doc, Transaction ta, ViewSheet layout)
     {
-      List<TORTERIOViewPort> vps = new List<TORTERIOViewPort>();
+      List<TorterioViewPort> vps = new List<TorterioViewPort>();
       foreach (ElementId vpId in layout.GetAllViewports())
       {
         Element vpEl = doc.GetElement(vpId);
@@ -116,20 +116,20 @@ namespace DorveTia
           Viewport vp = (Viewport)vpEl;
           ViewPlan viewPlan = (ViewPlan)doc.GetElement(vp.ViewId);
           ViewSheet layoutSheet = (ViewSheet)doc.GetElement(vp.SheetId);
-          TORTERIOViewPort vp2 = GetViewPort(doc, ta, viewPlan);
+          TorterioViewPort vp2 = GetViewPort(doc, ta, viewPlan);
           //86*100/3.28=2634.14
           XYZ pt2 = vp.GetBoxCenter();
           // The X and Y factors differ, so a box centre of (1, 1) becomes (303.03, 328.08).
           pt2 = new XYZ(pt2.X * 3.0303030303030303 * 100, pt2.Y * 3.2808398950131235 * 100, 0);
-          vp2.Location = new TORTERIOPoint(pt2.X, pt2.Y);
+          vp2.Position = new TorterioPoint(pt2.X, pt2.Y);
           vps.Add(vp2);
         }
       }
       return vps;
     }
-    public List<TORTERIODimension> GetDimensions(Document doc, Transaction ta, ViewPlan viewPlan)
+    public List<TorterioDimension> GetDimensions(Document doc, Transaction ta, ViewPlan viewPlan)
     {
-      List<TORTERIODimension> dims = new List<TORTERIODimension>();
+      List<TorterioDimension> dims = new List<TorterioDimension>();
       FilteredElementCollector fec = new FilteredElementCollector(doc);
       fec.OfCategory(BuiltInCategory.OST_Dimensions);
       foreach (Element el in fec.ToElements())
@@ -140,7 +140,7 @@ namespace DorveTia
           Dimension d = (Dimension)el;
           if (d.OwnerViewId == viewPlan.Id)
           {
-            TORTERIODimension dim = GetDimension(doc, ta, d);
+            TorterioDimension dim = GetDimension(doc, ta, d);
             dims.Add(dim);
           }
         }
@@ -148,10 +148,10 @@ namespace DorveTia
       return dims;
     }
 
-    public TORTERIODimension GetDimension(Document doc, Transaction ta, Dimension revitDim)
+    public TorterioDimension GetDimension(Document doc, Transaction ta, Dimension revitDim)
     {
-      TORTERIODimension dim = new TORTERIODimension();
-      List<TORTERIOPoint> pts = new List<TORTERIOPoint>();
+      TorterioDimension dim = new TorterioDimension();
+      List<TorterioPoint> pts = new List<TorterioPoint>();
       // Only references to model lines yield points, and only the first two points are used.
       if (revitDim.References != null && revitDim.References.Size >= 2)
       {
@@ -164,7 +164,7 @@ namespace DorveTia
             {
               ModelLine ml = (ModelLine)refElement;
               Line line = (Line)ml.GeometryCurve;
-              TORTERIOPoint pt = new TORTERIOPoint(CorrectExport(line.Origin.X), CorrectExport(line.Origin.Y));
+              TorterioPoint pt = new TorterioPoint(CorrectExport(line.Origin.X), CorrectExport(line.Origin.Y));
               pts.Add(pt);
             }
           }
@@ -193,9 +193,9 @@ namespace DorveTia
     /// <summary>
     /// Collects model lines from the whole document, not from one view.
     /// </summary>
-    public List<TORTERIOLine> GetLines(Document doc, Transaction ta)
+    public List<TorterioLine> GetLines(Document doc, Transaction ta)
     {
-      List<TORTERIOLine> lines = new List<TORTERIOLine>();
+      List<TorterioLine> lines = new List<TorterioLine>();
       FilteredElementCollector fec = new FilteredElementCollector(doc);
       fec.OfCategory(BuiltInCategory.OST_Lines);
       foreach (Element el in fec.ToElements())
@@ -203,16 +203,16 @@ namespace DorveTia
         if (el.GetType() == typeof(ModelLine))
         {
           ModelCurve line = (ModelCurve)el;
-          TORTERIOLine l = GetLine(doc, ta, line);
+          TorterioLine l = GetLine(doc, ta, line);
           lines.Add(l);
         }
       }
       return lines;
     }
 
-    public TORTERIOLine GetLine(Document doc, Transaction ta, ModelCurve line)
+    public TorterioLine GetLine(Document doc, Transaction ta, ModelCurve line)
     {
-      TORTERIOLine l = new TORTERIOLine();
+      TorterioLine l = new TorterioLine();
       try
       {
         if (line.LineStyle != null)
@@ -227,16 +227,16 @@ namespace DorveTia
       catch (Exception exCol)
       {
       }
-      l.EndPoint = new TORTERIOPoint(CorrectExport((((LocationCurve)line.Location).Curve.GetEndPoint(1)).X), CorrectExport((((LocationCurve)line.Location).Curve.GetEndPoint(1)).Y));
-      l.StartPoint = new TORTERIOPoint(CorrectExport((((LocationCurve)line.Location).Curve.GetEndPoint(0)).X), CorrectExport((((LocationCurve)line.Location).Curve.GetEndPoint(0)).Y));
+      l.EndPoint = new TorterioPoint(CorrectExport((((LocationCurve)line.Location).Curve.GetEndPoint(1)).X), CorrectExport((((LocationCurve)line.Location).Curve.GetEndPoint(1)).Y));
+      l.StartPoint = new TorterioPoint(CorrectExport((((LocationCurve)line.Location).Curve.GetEndPoint(0)).X), CorrectExport((((LocationCurve)line.Location).Curve.GetEndPoint(0)).Y));
       // A line weight of 25 gives a width of 0.25.
       l.Width = ((double?)line.Category.GetLineWeight(GraphicsStyleType.Projection) / 100).Value;
       return l;
     }
 
-    public List<TORTERIOAttribute> GetTexts(Document doc, Transaction ta)
+    public List<TorterioAttribut> GetTexts(Document doc, Transaction ta)
     {
-      List<TORTERIOAttribute> atts = new List<TORTERIOAttribute>();
+      List<TorterioAttribut> atts = new List<TorterioAttribut>();
       FilteredElementCollector fec = new FilteredElementCollector(doc);
       fec.OfCategory(BuiltInCategory.OST_TextNotes);
       foreach (Element el in fec.ToElements())
@@ -244,20 +244,20 @@ namespace DorveTia
         if (el.GetType() == typeof(TextNote))
         {
           TextNote att = (TextNote)el;
-          TORTERIOAttribute a = GetText(doc, ta, att);
+          TorterioAttribut a = GetText(doc, ta, att);
           atts.Add(a);
         }
       }
       return atts;
     }
 
-    public TORTERIOAttribute GetText(Document doc, Transaction ta, TextNote att)
+    public TorterioAttribut GetText(Document doc, Transaction ta, TextNote att)
     {
-      TORTERIOAttribute a = new TORTERIOAttribute();
+      TorterioAttribut a = new TorterioAttribut();
       a.Color = System.Drawing.Color.FromArgb(att.Category.LineColor.Red, att.Category.LineColor.Green, att.Category.LineColor.Blue).ToArgb();
       // Scales height by 304.8 and then divides by 10, so a height of 0.01 gives about 0.3048.
       a.Height = att.Height / 10 * 304.7999902464003;
-      a.Position = new TORTERIOPoint(CorrectExport(att.Coord.X), CorrectExport(att.Coord.Y));
+      a.Position = new TorterioPoint(CorrectExport(att.Coord.X), CorrectExport(att.Coord.Y));
       a.Text = att.Text;
 
       try
@@ -271,9 +271,9 @@ namespace DorveTia
       }
       return a;
     }
-    public List<TORTERIORoom> GetRooms(Document doc, Transaction ta)
+    public List<TorterioRoom> GetRooms(Document doc, Transaction ta)
     {
-      List<TORTERIORoom> rooms = new List<TORTERIORoom>();
+      List<TorterioRoom> rooms = new List<TorterioRoom>();
       FilteredElementCollector fec = new FilteredElementCollector(doc);
       fec.OfCategory(BuiltInCategory.OST_Rooms);
       foreach (Element el in fec.ToElements())
@@ -281,7 +281,7 @@ namespace DorveTia
         if (el.GetType() == typeof(Room))
         {
           Room att = (Room)el;
-          TORTERIORoom r = GetRoom(doc, ta, att);
+          TorterioRoom r = GetRoom(doc, ta, att);
 
           // Writes into the room itself, so an open transaction is required here.
           foreach(Parameter p in el.GetParameters("TORTERIO_XML"))
@@ -295,18 +295,18 @@ namespace DorveTia
       return rooms;
     }
 
-    public TORTERIORoom GetRoom(Document doc, Transaction ta, Room room)
+    public TorterioRoom GetRoom(Document doc, Transaction ta, Room room)
     {
-      TORTERIORoom r = new TORTERIORoom();      
+      TorterioRoom r = new TorterioRoom();      
       r.Tags = GetRoomTags(doc, ta, room);
       return r;
     }
 
-    public List<TORTERIORaumstempel> GetRoomTags(Document doc, Transaction ta, Room room)
+    public List<TorterioRoomTag> GetRoomTags(Document doc, Transaction ta, Room room)
     {
       // Only tags placed in the active view are found. The collector is rebuilt for every room.
       FilteredElementCollector fec = new FilteredElementCollector(doc, doc.ActiveView.Id);
-      List<TORTERIORaumstempel> rtags = new List<TORTERIORaumstempel>();
+      List<TorterioRoomTag> rtags = new List<TorterioRoomTag>();
       List<Element> roomTags = (List<Element>)fec.OfCategory(BuiltInCategory.OST_RoomTags).ToElements();    
 
       foreach (Element el in roomTags)
@@ -316,7 +316,7 @@ namespace DorveTia
           RoomTag tag = (RoomTag)el;
           if (tag.Room.Id == room.Id)
           {
-            TORTERIORaumstempel ts = GetRoomTag(doc, ta, tag);
+            TorterioRoomTag ts = GetRoomTag(doc, ta, tag);
             rtags.Add(ts);
           }
         }
@@ -324,23 +324,22 @@ namespace DorveTia
       return rtags;
     }
 
-    public TORTERIORaumstempel GetRoomTag(Document doc, Transaction ta, RoomTag tag)
+    public TorterioRoomTag GetRoomTag(Document doc, Transaction ta, RoomTag tag)
     {
-      TORTERIORaumstempel r = new TORTERIORaumstempel();
-      r.RaumstempelTexte = new List<TORTERIORaumstempelTxt>();
-      r.Position = new TORTERIOPoint(CorrectExport(((LocationPoint)tag.Location).Point.X), CorrectExport(((LocationPoint)tag.Location).Point.Y));
+      TorterioRoomTag r = new TorterioRoomTag();
+      r.RaumstempelTexte = new List<TorterioRoomTagText>();
+      r.Position = new TorterioPoint(CorrectExport(((LocationPoint)tag.Location).Point.X), CorrectExport(((LocationPoint)tag.Location).Point.Y));
 
       if (tag.Location != null && tag.Location is LocationPoint)
         r.Rotation = ((LocationPoint)tag.Location).Rotation;
 
-      r.ScaleX = .25;
-      r.ScaleY = .25;
+      r.Scale = new TorterioPoint(.25, .25);
       
       // Every room parameter becomes a text entry. AsString returns null for parameters that are
       // not text.
       foreach (Parameter p in tag.Room.Parameters)
       {
-        TORTERIORaumstempelTxt txt = new TORTERIORaumstempelTxt();
+        TorterioRoomTagText txt = new TorterioRoomTagText();
         txt.Name = p.Definition.Name;
         txt.TextValue = p.AsString();
         r.RaumstempelTexte.Add(txt);
@@ -348,17 +347,17 @@ namespace DorveTia
       return r;
     }
 
-    public TORTERIOViewPort GetViewPort(Document doc, Transaction ta, ViewPlan viewPlan)
+    public TorterioViewPort GetViewPort(Document doc, Transaction ta, ViewPlan viewPlan)
     {
-      TORTERIOViewPort vp = null; ;
+      TorterioViewPort vp = null; ;
       if (viewPlan != null && viewPlan.CropBox != null)
       {
-        vp = new TORTERIOViewPort();
+        vp = new TorterioViewPort();
         vp.Name = viewPlan.Name;
         // A 1:100 view gives a factor of 10, so a crop box 5 wide yields a paper width of 50.
         vp.Massstab = 1000.0 / viewPlan.Scale;
-        vp.LL = new TORTERIOPoint(CorrectExport(viewPlan.CropBox.Min.X), CorrectExport(viewPlan.CropBox.Min.Y));
-        vp.UR = new TORTERIOPoint(CorrectExport(viewPlan.CropBox.Max.X), CorrectExport(viewPlan.CropBox.Max.Y));
+        vp.LL = new TorterioPoint(CorrectExport(viewPlan.CropBox.Min.X), CorrectExport(viewPlan.CropBox.Min.Y));
+        vp.UR = new TorterioPoint(CorrectExport(viewPlan.CropBox.Max.X), CorrectExport(viewPlan.CropBox.Max.Y));
         vp.Width = (vp.UR.X - vp.LL.X);
         vp.Height = (vp.UR.Y - vp.LL.Y);
         vp.PaperHeight = vp.Height * vp.Massstab;
@@ -370,9 +369,9 @@ namespace DorveTia
       }
       return vp;
     }
-    public Dictionary<string, TORTERIOLayout> GetLayouts(Document doc, Transaction ta)
+    public Dictionary<string, TorterioLayout> GetLayouts(Document doc, Transaction ta)
     {
-      Dictionary<string, TORTERIOLayout> layouts = new Dictionary<string, TORTERIOLayout>();
+      Dictionary<string, TorterioLayout> layouts = new Dictionary<string, TorterioLayout>();
 
       FilteredElementCollector fec = new FilteredElementCollector(doc);
       fec.OfClass(typeof(ViewSheet));
@@ -380,7 +379,7 @@ namespace DorveTia
       {
         if (el.GetType() == typeof(ViewSheet))
         {
-          TORTERIOLayout l = GetLayout(doc, ta, (ViewSheet)el);
+          TorterioLayout l = GetLayout(doc, ta, (ViewSheet)el);
           // Layouts are keyed by sheet name, so two sheets with the same name throw and end the
           // export.
           layouts.Add(l.Name, l);
@@ -388,18 +387,18 @@ namespace DorveTia
       }
       return layouts;
     }
-    TORTERIOBlk GetPlk(Document doc, Transaction ta, ViewSheet layout)
+    TorterioBlock GetPlk(Document doc, Transaction ta, ViewSheet layout)
     {
-      TORTERIOBlk blk = new TORTERIOBlk("AR_PL_KOPF-A4");
-      blk.Scale = new TORTERIOPoint(1, 1);
-      blk.Attributes = new List<TORTERIOAttribute>();
+      TorterioBlock blk = new TorterioBlock("AR_PL_KOPF-A4");
+      blk.Scale = new TorterioPoint(1, 1);
+      blk.Attributes = new List<TorterioAttribut>();
 
       // Only sheet parameters in the text group become title block attributes.
       foreach (Parameter p in layout.Parameters)
       {
         if (p.Definition.ParameterGroup == BuiltInParameterGroup.PG_TEXT)
         {
-          TORTERIOAttribute att = new TORTERIOAttribute();
+          TorterioAttribut att = new TorterioAttribut();
           att.Tag = p.Definition.Name;
           att.Text = p.AsString();
           blk.Attributes.Add(att);
@@ -407,29 +406,29 @@ namespace DorveTia
       }
       return blk;
     }
-    TORTERIOLayout GetLayout(Document doc, Transaction ta, ViewSheet layout)
+    TorterioLayout GetLayout(Document doc, Transaction ta, ViewSheet layout)
     {
       
-      TORTERIOLayout l = null; ;
+      TorterioLayout l = null; ;
       try
       {
-        l = new TORTERIOLayout(layout.Name);
-        l.LayoutBlks = new List<TORTERIOBlk>();
-        l.ViewPorts = new List<TORTERIOViewPort>();
+        l = new TorterioLayout(layout.Name);
+        l.LayoutBlks = new List<TorterioBlock>();
+        l.ViewPorts = new List<TorterioViewPort>();
         l.ViewPorts = GetViewPorts(doc, ta, layout);
           
-        l.LayoutBlks = new List<TORTERIOBlk>();
-        TORTERIOBlk plk = GetPlk(doc, ta, layout);
-        TORTERIOPoint points = new TORTERIOPoint();
+        l.LayoutBlks = new List<TorterioBlock>();
+        TorterioBlock plk = GetPlk(doc, ta, layout);
+        TorterioPoint points = new TorterioPoint();
         
         // Finds the right paper edge of the rightmost viewport. A viewport at X 300 with paper
         // width 200 gives 400, and the title block then sits at X 595.
-        foreach (TORTERIOViewPort vp in l.ViewPorts)
+        foreach (TorterioViewPort vp in l.ViewPorts)
         {
-          double xMax = vp.Location.X + vp.PaperWidth / 2;
+          double xMax = vp.Position.X + vp.PaperWidth / 2;
           if (xMax > points.X) points.X = xMax;
         }
-        plk.Position = new TORTERIOPoint(points.X + PlkOffsetX, points.Y + PlkOffsetY);
+        plk.Position = new TorterioPoint(points.X + PlkOffsetX, points.Y + PlkOffsetY);
         l.LayoutBlks.Add(plk);
 
       }
@@ -441,12 +440,12 @@ namespace DorveTia
     #endregion
 
     #region Save
-    bool SaveLayouts(Document doc, Transaction ta, Dictionary<string, TORTERIOLayout> layouts)
+    bool SaveLayouts(Document doc, Transaction ta, Dictionary<string, TorterioLayout> layouts)
     {
       bool b = default;
       double offset = 0;
 
-      foreach (TORTERIOLayout layout in layouts.Values)
+      foreach (TorterioLayout layout in layouts.Values)
       {
       
 
@@ -558,7 +557,7 @@ namespace DorveTia
           {
             string xmlReadResult = parameters[0].AsString();
             if (!string.IsNullOrEmpty(xmlReadResult))
-              if (TORTERIOBase.IsXMLLayoutElement(xmlReadResult))
+              if (TorterioBase.IsXMLLayoutElement(xmlReadResult))
                 deleteIds.Add(iterator.Current.Id);
           }         
         }

@@ -55,7 +55,7 @@ namespace WelnoFen
                 // walls, so it runs on its own.
                 GetRoomsTags(doc);
 
-                Dictionary<string, QuaroRo.IshLayout> layouts = GetLayouts(doc, ta);
+                Dictionary<string, QuaroRo.TorterioLayout> layouts = GetLayouts(doc, ta);
 
                 // Runs after the old helper walls were deleted, so the previous export is replaced
                 // rather than added to.
@@ -104,8 +104,8 @@ namespace WelnoFen
                                 // skipped without parsing.
                                 if (xmlValue is object && xmlValue != string.Empty)
                                 {
-                                    QuaroRo.IshBase ishElement = QuaroRo.IshBase.GetElementFromXML(xmlValue);
-                                    if (ishElement is object && ishElement is QuaroRo.IshLayout)
+                                    QuaroRo.TorterioBase ishElement = QuaroRo.TorterioBase.GetElementFromXML(xmlValue);
+                                    if (ishElement is object && ishElement is QuaroRo.TorterioLayout)
                                         ids.Add(element.Id);
                                 }
                             }
@@ -155,7 +155,7 @@ namespace WelnoFen
         {
             try
             {
-                List<QuaroRo.IshRoom> rooms = new List<QuaroRo.IshRoom>();
+                List<QuaroRo.TorterioRoom> rooms = new List<QuaroRo.TorterioRoom>();
                 List<Element> nativeElements = RevitFunctions.GetElementsOfCategory(doc, BuiltInCategory.OST_Rooms);
                 if (nativeElements is object && nativeElements.Count > 0)
                 {
@@ -165,7 +165,7 @@ namespace WelnoFen
                         if (nativeElement.GetType() == typeof(Room))
                         {
                             Room room = (Room)nativeElement;
-                            QuaroRo.IshRoom ishRoom = GetRoom(doc, room);
+                            QuaroRo.TorterioRoom ishRoom = GetRoom(doc, room);
 
                             if (ishRoom is object)
                             {
@@ -184,12 +184,12 @@ namespace WelnoFen
             }
         }
 
-        public QuaroRo.IshRoom GetRoom(Document doc, Room room)
+        public QuaroRo.TorterioRoom GetRoom(Document doc, Room room)
         {
-            QuaroRo.IshRoom ishRoom = null;
+            QuaroRo.TorterioRoom ishRoom = null;
             try
             {
-                ishRoom = new QuaroRo.IshRoom();
+                ishRoom = new QuaroRo.TorterioRoom();
                 ishRoom.Tags = GetRoomTags(doc, room);
             }
             catch (Exception ex)
@@ -199,9 +199,9 @@ namespace WelnoFen
             return ishRoom;
         }
 
-        public List<QuaroRo.IshRoomTag> GetRoomTags(Document doc, Room room)
+        public List<QuaroRo.TorterioRoomTag> GetRoomTags(Document doc, Room room)
         {
-            List<QuaroRo.IshRoomTag> ishRoomTags = new List<QuaroRo.IshRoomTag>();
+            List<QuaroRo.TorterioRoomTag> ishRoomTags = new List<QuaroRo.TorterioRoomTag>();
             try
             {
                 // Only tags in the active view are read, so the result depends on which view is
@@ -218,7 +218,7 @@ namespace WelnoFen
                             // full tag list again.
                             if (tag.Room.Id == room.Id)
                             {
-                                QuaroRo.IshRoomTag ishRoomTag = GetRoomTag(doc, tag);
+                                QuaroRo.TorterioRoomTag ishRoomTag = GetRoomTag(doc, tag);
                                 if (ishRoomTag is object)
                                     ishRoomTags.Add(ishRoomTag);
                             }
@@ -233,17 +233,17 @@ namespace WelnoFen
             return ishRoomTags;
         }
 
-        public QuaroRo.IshRoomTag GetRoomTag(Document doc, RoomTag tag)
+        public QuaroRo.TorterioRoomTag GetRoomTag(Document doc, RoomTag tag)
         {
-            QuaroRo.IshRoomTag ishTag = null;
+            QuaroRo.TorterioRoomTag ishTag = null;
             if (tag is object)
             {
                 try
                 {
-                    ishTag = new QuaroRo.IshRoomTag();
-                    ishTag.RaumstempelTexte = new List<QuaroRo.IshRoomTagText>();
+                    ishTag = new QuaroRo.TorterioRoomTag();
+                    ishTag.RaumstempelTexte = new List<QuaroRo.TorterioRoomTagText>();
                     // Fixed tag scale of 0.25 in both directions, independent of the view scale.
-                    ishTag.Scale = new QuaroRo.IshPoint(0.25d, 0.25d);
+                    ishTag.Scale = new QuaroRo.TorterioPoint(0.25d, 0.25d);
                     if (tag.Location is object && tag.Location is LocationPoint)
                     {
                         // Rotation and position are only set for point-based tags; otherwise they
@@ -255,7 +255,7 @@ namespace WelnoFen
                     // non-string parameters give a null TextValue.
                     foreach (Parameter param in tag.Room.Parameters)
                     {
-                        var textElement = new QuaroRo.IshRoomTagText();
+                        var textElement = new QuaroRo.TorterioRoomTagText();
                         textElement.Name = param.Definition.Name;
                         textElement.TextValue = param.AsString();
                         ishTag.RaumstempelTexte.Add(textElement);
@@ -270,9 +270,9 @@ namespace WelnoFen
         }
 
         // Gibt  alle ISH-Layoutinformationen eines Dokumentes als Dictionary zurück
-        public Dictionary<string, QuaroRo.IshLayout> GetLayouts(Document doc, Transaction ta)
+        public Dictionary<string, QuaroRo.TorterioLayout> GetLayouts(Document doc, Transaction ta)
         {
-            Dictionary<string, QuaroRo.IshLayout> layouts = new Dictionary<string, QuaroRo.IshLayout>();
+            Dictionary<string, QuaroRo.TorterioLayout> layouts = new Dictionary<string, QuaroRo.TorterioLayout>();
             try
             {
                 List<Element> nativeLayouts = RevitFunctions.GetElementsOfClass(doc, typeof(ViewSheet));
@@ -284,7 +284,7 @@ namespace WelnoFen
                     {
                         if (nativeLayout is ViewSheet)
                         {
-                            QuaroRo.IshLayout layout = GetLayout(doc, ta, (ViewSheet)nativeLayout);
+                            QuaroRo.TorterioLayout layout = GetLayout(doc, ta, (ViewSheet)nativeLayout);
                             if (layout is object)
                                 layouts.Add(layout.Name, layout);
                         }
@@ -299,24 +299,24 @@ namespace WelnoFen
         }
 
         // Gibt alle ISH-Layout-Information von einem Layout als ISHLayout zurück
-        private QuaroRo.IshLayout GetLayout(Document doc, Transaction ta, ViewSheet layout)
+        private QuaroRo.TorterioLayout GetLayout(Document doc, Transaction ta, ViewSheet layout)
         {
-            QuaroRo.IshLayout ishLayout = null;
+            QuaroRo.TorterioLayout ishLayout = null;
             try
             {
-                ishLayout = new QuaroRo.IshLayout(layout.Name);
-                ishLayout.LayoutBlks = new List<QuaroRo.IshBlock>();
+                ishLayout = new QuaroRo.TorterioLayout(layout.Name);
+                ishLayout.LayoutBlks = new List<QuaroRo.TorterioBlock>();
                 ishLayout.ViewPorts = GetViewPorts(doc, ta, layout);
                 // Layout kopf
-                ishLayout.LayoutBlks = new List<QuaroRo.IshBlock>();
-                QuaroRo.IshBlock plkObj = GetPlk(doc, ta, layout);
+                ishLayout.LayoutBlks = new List<QuaroRo.TorterioBlock>();
+                QuaroRo.TorterioBlock plkObj = GetPlk(doc, ta, layout);
                 if (plkObj is object)
                 {
-                    var lastPosition = new QuaroRo.IshPoint();
+                    var lastPosition = new QuaroRo.TorterioPoint();
                     // With no viewports the title block is placed relative to X = 0.
                     if (ishLayout.ViewPorts is object && ishLayout.ViewPorts.Count > 0)
                     {
-                        foreach (QuaroRo.IshViewPort viewPort in ishLayout.ViewPorts)
+                        foreach (QuaroRo.TorterioViewPort viewPort in ishLayout.ViewPorts)
                         {
                             // Right edge of a viewport: center plus half its paper width. Example:
                             // centers at 100 and 300 with widths 80 and 40 give edges 140 and 320,
@@ -326,7 +326,7 @@ namespace WelnoFen
                                 lastPosition.X = currentPosX;
                         }
                     }
-                    plkObj.Position = new QuaroRo.IshPoint(lastPosition.X + PlkOffsetX, lastPosition.Y + PlkOffsetY);
+                    plkObj.Position = new QuaroRo.TorterioPoint(lastPosition.X + PlkOffsetX, lastPosition.Y + PlkOffsetY);
                     ishLayout.LayoutBlks.Add(plkObj);
                 }
             }
@@ -338,22 +338,22 @@ namespace WelnoFen
         }
 
         // Gibt den Planskopf des Layouts zurück
-        private QuaroRo.IshBlock GetPlk(Document doc, Transaction ta, ViewSheet layout)
+        private QuaroRo.TorterioBlock GetPlk(Document doc, Transaction ta, ViewSheet layout)
         {
-            QuaroRo.IshBlock plkObj = null;
+            QuaroRo.TorterioBlock plkObj = null;
             try
             {
                 // Every sheet gets the same A4 title block name regardless of the real sheet size.
-                plkObj = new QuaroRo.IshBlock("AR_PL_KOPF-A4");
-                plkObj.Scale = new QuaroRo.IshPoint(1d, 1d);
-                plkObj.Attributes = new List<QuaroRo.IshAttribut>();
+                plkObj = new QuaroRo.TorterioBlock("AR_PL_KOPF-A4");
+                plkObj.Scale = new QuaroRo.TorterioPoint(1d, 1d);
+                plkObj.Attributes = new List<QuaroRo.TorterioAttribut>();
 
                 foreach (Parameter param in layout.Parameters)
                 {
                     // if Plankopf Parameter
                     if ((int)param.Definition.ParameterGroup == PlkParameterGroup)
                     {
-                        var plkValue = new QuaroRo.IshAttribut();
+                        var plkValue = new QuaroRo.TorterioAttribut();
                         plkValue.Tag = param.Definition.Name;
                         plkValue.Text = param.AsString();
                         plkObj.Attributes.Add(plkValue);
@@ -368,9 +368,9 @@ namespace WelnoFen
         }
 
         // Gibt die Ansichtsfenster eines Layouts als eine Liste von ISHViewPorts zurück
-        public List<QuaroRo.IshViewPort> GetViewPorts(Document doc, Transaction ta, ViewSheet layout)
+        public List<QuaroRo.TorterioViewPort> GetViewPorts(Document doc, Transaction ta, ViewSheet layout)
         {
-            List<QuaroRo.IshViewPort> viewPortLayouts = new List<QuaroRo.IshViewPort>();
+            List<QuaroRo.TorterioViewPort> viewPortLayouts = new List<QuaroRo.TorterioViewPort>();
             try
             {
                 foreach (ElementId viewPort in layout.GetAllViewports())
@@ -383,7 +383,7 @@ namespace WelnoFen
                         // the loop in the catch below.
                         ViewPlan viewPlan = (ViewPlan)doc.GetElement(nativeViewPort.ViewId);
                         ViewSheet sheet = (ViewSheet)doc.GetElement(nativeViewPort.SheetId);
-                        QuaroRo.IshViewPort ishViewPort = GetViewPort(doc, ta, viewPlan);
+                        QuaroRo.TorterioViewPort ishViewPort = GetViewPort(doc, ta, viewPlan);
 
                         if (ishViewPort is object)
                         {
@@ -395,7 +395,7 @@ namespace WelnoFen
                                 unScaledCenterXYZ.Y * 3.280839895013123d * 100d, 0d);
 
 
-                            ishViewPort.Position = new QuaroRo.IshPoint(unScaledCenterXYZ.X, unScaledCenterXYZ.Y);
+                            ishViewPort.Position = new QuaroRo.TorterioPoint(unScaledCenterXYZ.X, unScaledCenterXYZ.Y);
                             viewPortLayouts.Add(ishViewPort);
                         }
                     }
@@ -409,16 +409,16 @@ namespace WelnoFen
         }
 
         // Nimmt ein ViewPlan entgegen und gibt ein ISH_View zurück
-        public QuaroRo.IshViewPort GetViewPort(Document doc, Transaction ta, ViewPlan viewPlan)
+        public QuaroRo.TorterioViewPort GetViewPort(Document doc, Transaction ta, ViewPlan viewPlan)
         {
-            QuaroRo.IshViewPort ishViewPort = null;
+            QuaroRo.TorterioViewPort ishViewPort = null;
             try
             {
                 if (viewPlan is object)
                 {
                     if (viewPlan.CropBox is object)
                     {
-                        ishViewPort = new QuaroRo.IshViewPort();
+                        ishViewPort = new QuaroRo.TorterioViewPort();
                         ishViewPort.Name = viewPlan.Name;
                         // Example: a view at scale 100 gives Massstab 10, and a view at scale 50
                         // gives 20.
@@ -447,9 +447,9 @@ namespace WelnoFen
         }
 
         // Gibt alle Bemaßungen in einem Grundriss zurück
-        public List<QuaroRo.IshDimension> GetDimensions(Document doc, ViewPlan viewPlan)
+        public List<QuaroRo.TorterioDimension> GetDimensions(Document doc, ViewPlan viewPlan)
         {
-            List<QuaroRo.IshDimension> dimensions = new List<QuaroRo.IshDimension>();
+            List<QuaroRo.TorterioDimension> dimensions = new List<QuaroRo.TorterioDimension>();
             try
             {
                 List<Element> nativeDimensions = RevitFunctions.GetElementsOfCategory(doc, BuiltInCategory.OST_Dimensions);
@@ -463,7 +463,7 @@ namespace WelnoFen
                             // Export only dimensions from the given viewPlan
                             if (cadDim.OwnerViewId == viewPlan.Id)
                             {
-                                QuaroRo.IshDimension ishDim = GetDimension(doc, cadDim);
+                                QuaroRo.TorterioDimension ishDim = GetDimension(doc, cadDim);
                                 if (ishDim is object)
                                     dimensions.Add(ishDim);
                             }
@@ -479,15 +479,15 @@ namespace WelnoFen
         }
 
         // Nimmt eine Bemaßung entgegen und gibt ein ISHDimension zurück
-        public QuaroRo.IshDimension GetDimension(Document doc, Dimension cadDim)
+        public QuaroRo.TorterioDimension GetDimension(Document doc, Dimension cadDim)
         {
-            QuaroRo.IshDimension dim = null;
+            QuaroRo.TorterioDimension dim = null;
             try
             {
                 if (cadDim is object)
                 {
-                    dim = new QuaroRo.IshDimension();
-                    var dimPoints = new List<QuaroRo.IshPoint>();
+                    dim = new QuaroRo.TorterioDimension();
+                    var dimPoints = new List<QuaroRo.TorterioPoint>();
                     // Dimensions with fewer than two references give no points.
                     if (cadDim.References is object & cadDim.References.Size >= 2)
                     {
@@ -500,7 +500,7 @@ namespace WelnoFen
                             {
                                 ModelLine line = (ModelLine)lineElement;
                                 Autodesk.Revit.DB.Line geoLine = (Autodesk.Revit.DB.Line)line.GeometryCurve;
-                                QuaroRo.IshPoint point = RevitFunctions.XYZToIshPoint(geoLine.Origin).CorrectPoint();
+                                QuaroRo.TorterioPoint point = RevitFunctions.XYZToIshPoint(geoLine.Origin).CorrectPoint();
                                 dimPoints.Add(point);
                             }
                         }
@@ -533,9 +533,9 @@ namespace WelnoFen
             return dim;
         }
 
-        public List<QuaroRo.IshLine> GetLines(Document doc)
+        public List<QuaroRo.TorterioLine> GetLines(Document doc)
         {
-            List<QuaroRo.IshLine> lines = new List<QuaroRo.IshLine>();
+            List<QuaroRo.TorterioLine> lines = new List<QuaroRo.TorterioLine>();
             try
             {
                 List<Element> nativeLines = RevitFunctions.GetElementsOfCategory(doc, BuiltInCategory.OST_Lines);
@@ -548,7 +548,7 @@ namespace WelnoFen
                         if (nativeLine is ModelLine)
                         {
                             ModelCurve line = (ModelCurve)nativeLine;
-                            QuaroRo.IshLine ishLine = GetLine(doc, line);
+                            QuaroRo.TorterioLine ishLine = GetLine(doc, line);
                             if (ishLine is object)
                                 lines.Add(ishLine);
                         }
@@ -562,12 +562,12 @@ namespace WelnoFen
             return lines;
         }
 
-        public QuaroRo.IshLine GetLine(Document doc, ModelCurve line)
+        public QuaroRo.TorterioLine GetLine(Document doc, ModelCurve line)
         {
-            QuaroRo.IshLine ishLine = null;
+            QuaroRo.TorterioLine ishLine = null;
             try
             {
-                ishLine = new QuaroRo.IshLine();
+                ishLine = new QuaroRo.TorterioLine();
                 // Missing style data only leaves layer, width and color unset; the end points
                 // below are still read.
                 try
@@ -603,9 +603,9 @@ namespace WelnoFen
             return ishLine;
         }
 
-        public List<QuaroRo.IshAttribut> GetTexts(Document doc)
+        public List<QuaroRo.TorterioAttribut> GetTexts(Document doc)
         {
-            List<QuaroRo.IshAttribut> texts = new List<QuaroRo.IshAttribut>();
+            List<QuaroRo.TorterioAttribut> texts = new List<QuaroRo.TorterioAttribut>();
             try
             {
                 List<Element> nativeTexts = RevitFunctions.GetElementsOfCategory(doc, BuiltInCategory.OST_TextNotes);
@@ -616,7 +616,7 @@ namespace WelnoFen
                         if (nativeText is TextNote)
                         {
                             TextNote text = (TextNote)nativeText;
-                            QuaroRo.IshAttribut ishText = GetText(doc, text);
+                            QuaroRo.TorterioAttribut ishText = GetText(doc, text);
                             if (ishText is object)
                                 texts.Add(ishText);
                         }
@@ -630,12 +630,12 @@ namespace WelnoFen
             return texts;
         }
 
-        public QuaroRo.IshAttribut GetText(Document doc, TextNote att)
+        public QuaroRo.TorterioAttribut GetText(Document doc, TextNote att)
         {
-            QuaroRo.IshAttribut ishText = new QuaroRo.IshAttribut();
+            QuaroRo.TorterioAttribut ishText = new QuaroRo.TorterioAttribut();
             try
             {
-                ishText = new QuaroRo.IshAttribut();
+                ishText = new QuaroRo.TorterioAttribut();
                 // Example: a text height of 0.01 gives 0.001 times 304.79999, about 0.3048.
                 ishText.Height = (double)(att.Height / 10d * (304.79999024640026d));
                 ishText.Position = RevitFunctions.XYZToIshPoint(att.Coord).CorrectPoint();
@@ -662,7 +662,7 @@ namespace WelnoFen
         }
 
         // Schreibt das Layout in eine leere Wand
-        private void SaveLayouts(Document doc, Transaction ta, Dictionary<string, QuaroRo.IshLayout> layouts)
+        private void SaveLayouts(Document doc, Transaction ta, Dictionary<string, QuaroRo.TorterioLayout> layouts)
         {
             try
             {

@@ -76,7 +76,7 @@ namespace WelnoFen
                         if (element is Autodesk.Revit.DB.Architecture.Room)
                         {
                             Autodesk.Revit.DB.Architecture.Room r = (Autodesk.Revit.DB.Architecture.Room)element;
-                            List<IshPoint> geom = new List<IshPoint>();
+                            List<TorterioPoint> geom = new List<TorterioPoint>();
 
                             string levelname = GetEbeneneName(r);
                             if (r.GetBoundarySegments(new SpatialElementBoundaryOptions()).Count > 0)
@@ -85,13 +85,13 @@ namespace WelnoFen
                                 {
                                     foreach (BoundarySegment segment in segmentList)
                                     {
-                                        IshPoint p = RevitFunctions.XYZToIshPoint(segment.GetCurve().GetEndPoint(0));
+                                        TorterioPoint p = RevitFunctions.XYZToIshPoint(segment.GetCurve().GetEndPoint(0));
                                         ConvertToMeter(ref p);
                                         geom.Add(p);
                                     }
                                     break;
                                 }
-                                IshPoint geomann = RevitFunctions.XYZToIshPoint(((LocationPoint)r.Location).Point);
+                                TorterioPoint geomann = RevitFunctions.XYZToIshPoint(((LocationPoint)r.Location).Point);
                                 ConvertToMeter(ref geomann);
                                 string att = GetParameterString(r);
                                 InsertItem("", doc.PathName, att, geom, geomann, 49, levelname);
@@ -136,8 +136,8 @@ namespace WelnoFen
                             if (vorhanden == true)
                             {
                                 FamilyInstance inst = (FamilyInstance)element;
-                                List<IshPoint> geom = new List<IshPoint>();
-                                IshPoint itempos = RevitFunctions.XYZToIshPoint(((LocationPoint)inst.Location).Point);
+                                List<TorterioPoint> geom = new List<TorterioPoint>();
+                                TorterioPoint itempos = RevitFunctions.XYZToIshPoint(((LocationPoint)inst.Location).Point);
                                 string levelname = GetEbeneneName(inst);
                                 ConvertToMeter(ref itempos);
                                 geom = PointToRectangle(itempos);
@@ -172,8 +172,8 @@ namespace WelnoFen
                         if (element is FamilyInstance)
                         {
                             FamilyInstance inst = (FamilyInstance)element;
-                            List<IshPoint> geom = new List<IshPoint>();
-                            IshPoint itempos = RevitFunctions.XYZToIshPoint(((LocationPoint)inst.Location).Point);
+                            List<TorterioPoint> geom = new List<TorterioPoint>();
+                            TorterioPoint itempos = RevitFunctions.XYZToIshPoint(((LocationPoint)inst.Location).Point);
                             string levelname = GetEbeneneName(inst);
                             ConvertToMeter(ref itempos);
                             geom = PointToRectangle(itempos);
@@ -194,7 +194,7 @@ namespace WelnoFen
         /// <summary>
         /// Einheiten der Koordinaten ins Metermaß umrechnen
         /// </summary>
-        private void ConvertToMeter(ref IshPoint point)
+        private void ConvertToMeter(ref TorterioPoint point)
         {
             point.X = point.X * 0.3048000000012192d;
             point.Y = point.Y * 0.3048000000012192d;
@@ -204,14 +204,14 @@ namespace WelnoFen
         /// Einen Punkt zu einem gültigen Viereck machen
         /// </summary>
         /// <param name="point">Der Punkt, der umgerechnet werden soll</param>
-        private List<IshPoint> PointToRectangle(IshPoint point)
+        private List<TorterioPoint> PointToRectangle(TorterioPoint point)
         {
-            List<IshPoint> list = new List<IshPoint>();
+            List<TorterioPoint> list = new List<TorterioPoint>();
             double e = 0.25;
-            list.Add(new IshPoint(point.X - e, point.Y + e));
-            list.Add(new IshPoint(point.X - e, point.Y - e));
-            list.Add(new IshPoint(point.X + e, point.Y - e));
-            list.Add(new IshPoint(point.X + e, point.Y + e));
+            list.Add(new TorterioPoint(point.X - e, point.Y + e));
+            list.Add(new TorterioPoint(point.X - e, point.Y - e));
+            list.Add(new TorterioPoint(point.X + e, point.Y - e));
+            list.Add(new TorterioPoint(point.X + e, point.Y + e));
             return list;
         }
 
@@ -269,7 +269,7 @@ namespace WelnoFen
         /// <param name="geomann">Geometrieanwendung als Punkt</param>
         /// <param name="gewerk">Gewerk (Raum, Fenster, Türe)</param>
         /// <param name="ebene">Ebene oder Stockwerk, auf der/dem das Element liegt</param>
-        private void InsertItem(string rkvID, string dwgName, string att, List<IshPoint> geom, IshPoint geomann, int gewerk, string ebene)
+        private void InsertItem(string rkvID, string dwgName, string att, List<TorterioPoint> geom, TorterioPoint geomann, int gewerk, string ebene)
         {
             att = att.Replace("'", "''");
             rkvID = (rkvID ?? "").Replace("'", "''");
@@ -279,7 +279,7 @@ namespace WelnoFen
             string sql = "insert into [RKV].[T_ITEMS_GEOM] (GEOM,GEOMANN,RKV_ID,DWG_NAME,ATTRIBUTES,GEWERK,EBENE) values (";
             string tmpG = "geometry::STGeomFromText('MULTIPOINT (";
 
-            foreach (IshPoint g in geom)
+            foreach (TorterioPoint g in geom)
             {
                 tmpG += "("
                         + g.X.ToString().Replace(",", ".")
