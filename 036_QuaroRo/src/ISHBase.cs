@@ -75,7 +75,7 @@ namespace QuaroRo
 
             // New objects get this assembly's version. Version is not written to XML, so read
             // objects also get the reader's version.
-            Version = My.MyProject.Application.Info.Version.ToString();
+            Version = typeof(ISHBase).Assembly.GetName().Version.ToString();
         }
 
         public ISHBase(string name) : this() => Name = name;
