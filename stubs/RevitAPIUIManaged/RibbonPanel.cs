@@ -45,11 +45,12 @@ namespace Autodesk.Revit.UI
             get { return m_tabId + "%" + Name; }
         }
 
-        private RibbonItem createItem(RibbonItemData itemData)
+        /// <summary>Builds an item whose name is taken neither on the panel nor in the stack pending with it.</summary>
+        private RibbonItem createItem(RibbonItemData itemData, IEnumerable<RibbonItem> pending)
         {
             if (null == itemData)
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIRibbonPanel.cpp", 0, "Autodesk::Revit::UI::RibbonPanel::AddItem"), "itemData");
-            foreach (RibbonItem existing in m_items)
+            foreach (RibbonItem existing in System.Linq.Enumerable.Concat(m_items, pending))
                 if (existing.Name == itemData.Name)
                     throw new Autodesk.Revit.Exceptions.ArgumentException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIRibbonPanel.cpp", 0, "Autodesk::Revit::UI::RibbonPanel::AddItem"), "An item with the name " + itemData.Name + " already exists in this panel.", "itemData");
             // SplitButtonData is a PulldownButtonData and ToggleButtonData a PushButtonData: test the
@@ -71,7 +72,7 @@ namespace Autodesk.Revit.UI
 
         public RibbonItem AddItem(RibbonItemData itemData)
         {
-            RibbonItem item = createItem(itemData);
+            RibbonItem item = createItem(itemData, new RibbonItem[0]);
             m_items.Add(item);
             return item;
         }
@@ -91,7 +92,7 @@ namespace Autodesk.Revit.UI
             // Every item is built before any is added, so a bad one leaves the panel unchanged.
             List<RibbonItem> stack = new List<RibbonItem>();
             foreach (RibbonItemData d in data)
-                stack.Add(createItem(d));
+                stack.Add(createItem(d, stack));
             m_items.AddRange(stack);
             return stack;
         }
