@@ -4,6 +4,8 @@
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("RevitAddInHost")]
+// The tests reach the ribbon control items behind the wrappers, as the ribbon does.
+[assembly: InternalsVisibleTo("RevitAPIUI.Tests")]
 
 namespace Autodesk.Revit.UI
 {

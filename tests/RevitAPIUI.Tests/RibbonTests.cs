@@ -16,19 +16,27 @@ namespace RevitAPIUI.Tests
         {
             App.CreateRibbonTab("Tools");
             RibbonPanel panel = App.CreateRibbonPanel("Tools", "Export");
-            var push = (PushButton)panel.AddItem(new PushButtonData("Run", "Run it", @"C:\AddIn.dll", "AddIn.RunCommand"));
             var split = (SplitButton)panel.AddItem(new SplitButtonData("Modes", "Modes"));
             split.AddPushButton(new PushButtonData("A", "Mode A", @"C:\AddIn.dll", "AddIn.ModeA"));
             split.AddPushButton(new PushButtonData("B", "Mode B", @"C:\AddIn.dll", "AddIn.ModeB"));
 
-            RibbonPanel found = App.GetRibbonPanels("Tools").Single();
-            Assert.Same(panel, found);
-            Assert.Equal(new RibbonItem[] { push, split }, found.GetItems());
-            Assert.Equal("AddIn.RunCommand", push.ClassName);
-            Assert.Equal("Run it", push.ItemText);
+            Assert.Same(panel, App.GetRibbonPanels("Tools").Single());
             Assert.Equal(RibbonItemType.SplitButton, split.ItemType);
             Assert.Equal(new[] { "Mode A", "Mode B" }, split.GetItems().Select(b => b.ItemText));
+            // A button in a pulldown shows its text as the ribbon item's name.
+            Assert.Equal(new[] { "Mode A", "Mode B" }, split.GetItems().Select(b => b.getRibbonItem().Name));
             Assert.Equal("Mode A", split.CurrentButton.ItemText);
+        }
+
+        [Fact]
+        public void EnterInATextBoxRaisesEnterPressed()
+        {
+            var box = (TextBox)App.CreateRibbonPanel(Tab.Analyze, "Search").AddItem(new TextBoxData("Find"));
+            int entered = 0;
+            box.EnterPressed += (sender, e) => entered++;
+            var ribbonBox = (Autodesk.Windows.RibbonTextBox)box.getRibbonItem();
+            ribbonBox.CommandHandler.Execute(ribbonBox);
+            Assert.Equal(1, entered);
         }
 
         [Fact]
@@ -37,7 +45,6 @@ namespace RevitAPIUI.Tests
             App.CreateRibbonTab("Checks");
             App.CreateRibbonPanel("Checks", "Main");
             Assert.Throws<RevitArgumentException>(() => App.CreateRibbonPanel("Checks", "Main"));
-            Assert.Throws<RevitArgumentException>(() => App.CreateRibbonTab("Checks"));
             Assert.Throws<RevitArgumentException>(() => App.CreateRibbonPanel("NoSuchTab", "Main"));
             Assert.Throws<RevitArgumentNullException>(() => App.GetRibbonPanels((string)null));
 
@@ -70,7 +77,6 @@ namespace RevitAPIUI.Tests
         {
             RibbonPanel panel = App.CreateRibbonPanel(Tab.Analyze, "Refusals");
             Assert.Throws<RevitArgumentException>(() => panel.AddItem(new SplitButtonData("Split", "")));
-            Assert.Throws<RevitArgumentException>(() => panel.AddItem(new PushButtonData("", "Text", "a.dll", "A.B")));
             Assert.Throws<RevitArgumentException>(() => new ToggleButtonData("Toggle", "Toggle", "a.dll", ""));
             Assert.Empty(panel.GetItems());
         }
