@@ -11,14 +11,6 @@ namespace Autodesk.Revit.DB
         private XYZ m_basisY = XYZ.BasisY;
         private XYZ m_basisZ = XYZ.BasisZ;
 
-        public Transform(Transform source)
-        {
-            m_origin = source.Origin;
-            m_basisX = source.BasisX;
-            m_basisY = source.BasisY;
-            m_basisZ = source.BasisZ;
-        }
-
         private Transform(XYZ origin, XYZ basisX, XYZ basisY, XYZ basisZ)
         {
             m_origin = origin;
@@ -39,11 +31,6 @@ namespace Autodesk.Revit.DB
         public XYZ BasisY { get { return m_basisY; } set { m_basisY = value; } }
 
         public XYZ BasisZ { get { return m_basisZ; } set { m_basisZ = value; } }
-
-        public static Transform CreateTranslation(XYZ vector)
-        {
-            return new Transform(vector, XYZ.BasisX, XYZ.BasisY, XYZ.BasisZ);
-        }
 
         /// <summary>Rotation by angle (radians, right-handed) about an axis through the origin.</summary>
         public static Transform CreateRotation(XYZ axis, double angle)
@@ -67,28 +54,6 @@ namespace Autodesk.Revit.DB
         public Transform Multiply(Transform right)
         {
             return new Transform(OfPoint(right.Origin), OfVector(right.BasisX), OfVector(right.BasisY), OfVector(right.BasisZ));
-        }
-
-        public static Transform operator *(Transform left, Transform right)
-        {
-            return left.Multiply(right);
-        }
-
-        public Transform Inverse
-        {
-            get
-            {
-                // Rows of the inverse of the basis matrix: cross products over the determinant.
-                double det = m_basisX.DotProduct(m_basisY.CrossProduct(m_basisZ));
-                XYZ r0 = m_basisY.CrossProduct(m_basisZ) / det;
-                XYZ r1 = m_basisZ.CrossProduct(m_basisX) / det;
-                XYZ r2 = m_basisX.CrossProduct(m_basisY) / det;
-                XYZ bx = new XYZ(r0.X, r1.X, r2.X);
-                XYZ by = new XYZ(r0.Y, r1.Y, r2.Y);
-                XYZ bz = new XYZ(r0.Z, r1.Z, r2.Z);
-                XYZ origin = -(bx * m_origin.X + by * m_origin.Y + bz * m_origin.Z);
-                return new Transform(origin, bx, by, bz);
-            }
         }
     }
 }

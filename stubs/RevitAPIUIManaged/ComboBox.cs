@@ -68,10 +68,6 @@ namespace Autodesk.Revit.UI
 
         public event EventHandler<ComboBoxCurrentChangedEventArgs> CurrentChanged;
 
-        public event EventHandler<ComboBoxDropDownOpenedEventArgs> DropDownOpened;
-
-        public event EventHandler<ComboBoxDropDownClosedEventArgs> DropDownClosed;
-
         public ImageSource Image
         {
             get { return getRibbonItem().Image; }
@@ -121,15 +117,6 @@ namespace Autodesk.Revit.UI
                 m_current = value;
                 CurrentChanged?.Invoke(this, new ComboBoxCurrentChangedEventArgs(old, value));
             }
-        }
-
-        /// <summary>The ribbon opens or closes the member list.</summary>
-        internal void raiseDropDown(bool opened)
-        {
-            if (opened)
-                DropDownOpened?.Invoke(this, new ComboBoxDropDownOpenedEventArgs());
-            else
-                DropDownClosed?.Invoke(this, new ComboBoxDropDownClosedEventArgs());
         }
     }
 
@@ -240,14 +227,6 @@ namespace Autodesk.Revit.UI.Events
         public ComboBoxMember OldValue { get; private set; }
 
         public ComboBoxMember NewValue { get; private set; }
-    }
-
-    public partial class ComboBoxDropDownOpenedEventArgs : EventArgs
-    {
-    }
-
-    public partial class ComboBoxDropDownClosedEventArgs : EventArgs
-    {
     }
 
     public partial class TextBoxEnterPressedEventArgs : EventArgs

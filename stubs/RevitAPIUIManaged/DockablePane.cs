@@ -1,5 +1,5 @@
 // Stands in for the CAD host's dockable panes (Autodesk.Revit.UI): an add-in registers a pane with
-// its provider at start-up; the pane keeps its title, state and whether it is shown.
+// its provider at start-up, which sets the pane up; the host here draws no panes.
 
 namespace Autodesk.Revit.UI
 {
@@ -63,39 +63,16 @@ namespace Autodesk.Revit.UI
     {
         private static readonly Dictionary<Guid, DockablePane> s_panes = new Dictionary<Guid, DockablePane>();
 
-        private DockablePane(DockablePaneId id, string title, DockablePaneProviderData data)
+        private DockablePane(DockablePaneId id)
         {
             Id = id;
-            m_title = title;
-            Data = data;
-            m_shown = data.VisibleByDefault;
         }
-
-        private string m_title;
-        private bool m_shown;
 
         public DockablePaneId Id { get; private set; }
 
-        internal DockablePaneProviderData Data { get; private set; }
-
-        public string GetTitle()
-        {
-            return m_title;
-        }
-
-        public bool IsShown()
-        {
-            return m_shown;
-        }
-
         public void Show()
         {
-            m_shown = true;
-        }
-
-        public void Hide()
-        {
-            m_shown = false;
+            // The host here draws no panes: there is nothing to show.
         }
 
         internal static void register(DockablePaneId id, string title, IDockablePaneProvider provider)
@@ -108,7 +85,7 @@ namespace Autodesk.Revit.UI
                     throw new Autodesk.Revit.Exceptions.ArgumentException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIDockablePane.cpp", 0, "Autodesk::Revit::UI::UIControlledApplication::RegisterDockablePane"), "A pane with this id is already registered.", "id");
                 DockablePaneProviderData data = new DockablePaneProviderData();
                 provider.SetupDockablePane(data);
-                s_panes.Add(id.Guid, new DockablePane(id, title, data));
+                s_panes.Add(id.Guid, new DockablePane(id));
             }
         }
 

@@ -1,10 +1,10 @@
 // Stands in for the CAD host's external events (Autodesk.Revit.UI): an add-in raises an event from
-// outside the API context, and the host calls its handler when it is idle.
+// outside the API context for the host to run its handler when idle. The host here runs none, so a
+// raised event stays pending.
 
 namespace Autodesk.Revit.UI
 {
     using System;
-    using System.Collections.Generic;
 
     public interface IExternalEventHandler
     {
@@ -23,46 +23,33 @@ namespace Autodesk.Revit.UI
 
     public partial class ExternalEvent : IDisposable
     {
-        /// <summary>Events raised and not yet run by the host, in the order they were raised.</summary>
-        internal static readonly List<ExternalEvent> Raised = new List<ExternalEvent>();
-
-        private IExternalEventHandler m_handler;
+        private bool m_raised;
         private bool m_disposed;
 
-        private ExternalEvent(IExternalEventHandler handler)
+        private ExternalEvent()
         {
-            m_handler = handler;
         }
 
         public static ExternalEvent Create(IExternalEventHandler handler)
         {
             if (handler == null)
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIExternalEvent.cpp", 0, "Autodesk::Revit::UI::ExternalEvent::Create"), "handler");
-            return new ExternalEvent(handler);
-        }
-
-        internal IExternalEventHandler Handler
-        {
-            get { return m_handler; }
+            return new ExternalEvent();
         }
 
         public ExternalEventRequest Raise()
         {
             if (m_disposed)
                 return ExternalEventRequest.Denied;
-            lock (Raised)
-            {
-                if (Raised.Contains(this))
-                    return ExternalEventRequest.Pending;
-                Raised.Add(this);
-            }
+            if (m_raised)
+                return ExternalEventRequest.Pending;
+            m_raised = true;
             return ExternalEventRequest.Accepted;
         }
 
         public void Dispose()
         {
             m_disposed = true;
-            lock (Raised) Raised.Remove(this);
         }
     }
 }

@@ -78,21 +78,6 @@ namespace Autodesk.Revit.UI
             : base(name, text)
         {
         }
-
-        internal static PulldownButton createPulldownButton(PulldownButtonData pulldownButtonData, string parentId)
-        {
-            if (null == pulldownButtonData)
-                throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIRibbonPulldownButton.cpp", 0, "Autodesk::Revit::UI::PulldownButtonData::createPulldownButton"), "pulldownButtonData");
-            InputValidator.checkStringNotEmpty("pulldownButtonData.Name", pulldownButtonData.Name);
-            InputValidator.checkStringNotEmpty("pulldownButtonData.Text", pulldownButtonData.Text);
-
-            PulldownButton button = new PulldownButton(new Autodesk.Windows.RibbonListButton(), parentId);
-            button.applyItemData(pulldownButtonData);
-            button.ItemText = pulldownButtonData.Text;
-            button.Image = pulldownButtonData.Image;
-            button.LargeImage = pulldownButtonData.LargeImage;
-            return button;
-        }
     }
 
     public partial class SplitButtonData

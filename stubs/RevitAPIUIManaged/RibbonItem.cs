@@ -114,11 +114,6 @@ namespace Autodesk.Revit.UI
             return m_item;
         }
 
-        internal string ParentId
-        {
-            get { return m_parentId; }
-        }
-
         public string Name
         {
             get { return m_name; }

@@ -15,6 +15,7 @@ namespace Autodesk.Revit.UI
     {
         private string m_tabId;
         private List<RibbonItem> m_items = new List<RibbonItem>();
+        /// <summary>Index of the first item on the slide-out, or -1 while the panel has none.</summary>
         private int m_slideOutIndex = -1;
 
         internal RibbonPanel(string tabId, string name)
@@ -33,12 +34,6 @@ namespace Autodesk.Revit.UI
         public bool Enabled { get; set; }
 
         public bool Visible { get; set; }
-
-        /// <summary>Index of the first item on the slide-out, or -1 while the panel has none.</summary>
-        internal int SlideOutIndex
-        {
-            get { return m_slideOutIndex; }
-        }
 
         private string itemParentId
         {
@@ -61,8 +56,6 @@ namespace Autodesk.Revit.UI
                 return PushButtonData.createButton((PushButtonData)itemData, true, itemParentId);
             if (itemData is SplitButtonData)
                 return SplitButtonData.createSplitButton((SplitButtonData)itemData, itemParentId);
-            if (itemData is PulldownButtonData)
-                return PulldownButtonData.createPulldownButton((PulldownButtonData)itemData, itemParentId);
             if (itemData is ComboBoxData)
                 return ComboBox.createComboBox((ComboBoxData)itemData, itemParentId);
             if (itemData is TextBoxData)

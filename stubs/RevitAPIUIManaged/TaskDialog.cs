@@ -73,11 +73,6 @@ namespace Autodesk.Revit.UI
 
         public TaskDialogCommonButtons CommonButtons { get; set; }
 
-        internal IDictionary<TaskDialogCommandLinkId, string> CommandLinks
-        {
-            get { return m_commandLinks; }
-        }
-
         public void AddCommandLink(TaskDialogCommandLinkId id, string mainContent)
         {
             m_commandLinks[id] = mainContent;

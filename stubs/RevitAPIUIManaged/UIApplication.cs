@@ -214,10 +214,8 @@ namespace Autodesk.Revit.UI.Events
     {
         public void SetRaiseWithoutDelay()
         {
-            RaiseWithoutDelay = true;
+            // The host here raises Idling on no timer, so there is no delay to skip.
         }
-
-        internal bool RaiseWithoutDelay { get; private set; }
     }
 
     public partial class ViewActivatedEventArgs : EventArgs

@@ -11,7 +11,6 @@ namespace Autodesk.Revit.UI
     {
         private Document m_document;
         private Selection.Selection m_selection;
-        private List<UIView> m_views = new List<UIView>();
 
         public UIDocument(Document document)
         {
@@ -40,15 +39,8 @@ namespace Autodesk.Revit.UI
 
         public IList<UIView> GetOpenUIViews()
         {
-            return new List<UIView>(m_views);
-        }
-
-        /// <summary>Opens a UI view on a view of this document (the host does when it shows one).</summary>
-        internal UIView openUIView(ElementId viewId)
-        {
-            UIView uiView = new UIView(viewId);
-            m_views.Add(uiView);
-            return uiView;
+            // The host here shows no views, so none is open.
+            return new List<UIView>();
         }
 
         public void RefreshActiveView()
@@ -77,13 +69,6 @@ namespace Autodesk.Revit.UI
         {
             m_corner1 = viewCorner1;
             m_corner2 = viewCorner2;
-        }
-
-        public void Zoom(double zoomFactor)
-        {
-            XYZ centre = (m_corner1 + m_corner2) / 2;
-            m_corner1 = centre + (m_corner1 - centre) / zoomFactor;
-            m_corner2 = centre + (m_corner2 - centre) / zoomFactor;
         }
     }
 }
