@@ -1,5 +1,5 @@
 // Stands in for the CAD host's task dialog (Autodesk.Revit.UI): a dialog keeps what the add-in puts
-// in it; the host shows it and gives the user's answer, which is Cancel while nobody answers.
+// in it. The host here answers no dialog, so Show gives Cancel.
 
 namespace Autodesk.Revit.UI
 {
@@ -78,14 +78,10 @@ namespace Autodesk.Revit.UI
             m_commandLinks[id] = mainContent;
         }
 
-        /// <summary>The host shows the dialog and sets the user's answer.</summary>
-        static partial void onShowing(TaskDialog dialog, ref TaskDialogResult result);
-
         public TaskDialogResult Show()
         {
-            TaskDialogResult result = TaskDialogResult.Cancel;
-            onShowing(this, ref result);
-            return result;
+            // The host here answers no dialog: nobody answers, which is Cancel.
+            return TaskDialogResult.Cancel;
         }
 
         public static TaskDialogResult Show(string title, string mainInstruction)

@@ -1,6 +1,6 @@
 // Stands in for the CAD host's UI document, its views and its selection (Autodesk.Revit.UI,
 // Autodesk.Revit.UI.Selection): a UI document keeps its document, active view and selected
-// element ids; picking is answered by the host.
+// element ids. The host here answers no pick, so every pick is cancelled.
 
 namespace Autodesk.Revit.UI
 {
@@ -118,17 +118,11 @@ namespace Autodesk.Revit.UI.Selection
             m_ids = new List<ElementId>(elementIds);
         }
 
-        /// <summary>The host answers a pick with the references the user picked; none means cancelled.</summary>
-        partial void onPick(ObjectType objectType, ISelectionFilter filter, string prompt, bool many, ref IList<Reference> picked);
-
         private IList<Reference> pick(ObjectType objectType, ISelectionFilter filter, string prompt, bool many)
         {
             global::Module1.GetGTargetTypeFromObjectType(objectType);
-            IList<Reference> picked = null;
-            onPick(objectType, filter, prompt, many, ref picked);
-            if (picked == null)
-                throw new Autodesk.Revit.Exceptions.OperationCanceledException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APISelection.cpp", 0, "Autodesk::Revit::UI::Selection::Selection::Pick"), "The user aborted the pick operation.");
-            return picked;
+            // The host here answers no pick: nobody picks, which is a cancelled pick.
+            throw new Autodesk.Revit.Exceptions.OperationCanceledException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APISelection.cpp", 0, "Autodesk::Revit::UI::Selection::Selection::Pick"), "The user aborted the pick operation.");
         }
 
         public Reference PickObject(ObjectType objectType)
