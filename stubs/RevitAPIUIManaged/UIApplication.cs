@@ -124,13 +124,10 @@ namespace Autodesk.Revit.UI
             return global::Module1.GetRibbonPanels(findTab(tabName));
         }
 
-        /// <summary>A tab by name; the built-in tabs are found through their enum.</summary>
+        /// <summary>A tab by name; the built-in tabs, for which GetRibbonTabByName gives null, have their names as ids.</summary>
         private static Autodesk.Windows.RibbonTab findTab(string tabName)
         {
-            Autodesk.Windows.RibbonTab tab = global::Module1.GetRibbonTabByName(tabName);
-            if (tab == null)
-                tab = global::Module1.GetRibbonTabByEnum(tabName == "Analyze" ? Tab.Analyze : Tab.AddIns);
-            return tab;
+            return global::Module1.GetRibbonTabByName(tabName) ?? UIFramework.RevitRibbonControl.RibbonControl.FindTab(tabName);
         }
     }
 
