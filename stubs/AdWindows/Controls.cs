@@ -86,8 +86,6 @@ namespace Autodesk.Windows.ToolBars
     {
         public System.Collections.IEnumerable ItemsSource { get; set; }
 
-        public bool IsEnabled { get; set; }
-
         public bool EnableUsingCommandHandler { get; set; }
 
         public event EventHandler DropDownOpening;

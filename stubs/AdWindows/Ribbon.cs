@@ -15,12 +15,6 @@ namespace Autodesk.Windows
 
     public partial class RibbonItem
     {
-        public RibbonItem()
-        {
-            IsEnabled = true;
-            IsVisible = true;
-        }
-
         public string Id { get; set; }
 
         public string Name { get; set; }
@@ -39,9 +33,9 @@ namespace Autodesk.Windows
 
         public ImageSource LargeImage { get; set; }
 
-        public bool IsEnabled { get; set; }
+        public bool IsEnabled { get; set; } = true;
 
-        public bool IsVisible { get; set; }
+        public bool IsVisible { get; set; } = true;
 
         public bool ShowText { get; set; }
 
