@@ -1,6 +1,6 @@
 // Stands in for the CAD host's UI document, its views and its selection (Autodesk.Revit.UI,
 // Autodesk.Revit.UI.Selection): a UI document keeps its document, active view and selected
-// element ids; picking is answered by the host.
+// element ids. The host here answers no pick, so every pick is cancelled.
 
 namespace Autodesk.Revit.UI
 {
@@ -11,7 +11,6 @@ namespace Autodesk.Revit.UI
     {
         private Document m_document;
         private Selection.Selection m_selection;
-        private List<UIView> m_views = new List<UIView>();
 
         public UIDocument(Document document)
         {
@@ -40,15 +39,8 @@ namespace Autodesk.Revit.UI
 
         public IList<UIView> GetOpenUIViews()
         {
-            return new List<UIView>(m_views);
-        }
-
-        /// <summary>Opens a UI view on a view of this document (the host does when it shows one).</summary>
-        internal UIView openUIView(ElementId viewId)
-        {
-            UIView uiView = new UIView(viewId);
-            m_views.Add(uiView);
-            return uiView;
+            // The host here shows no views, so none is open.
+            return new List<UIView>();
         }
 
         public void RefreshActiveView()
@@ -77,13 +69,6 @@ namespace Autodesk.Revit.UI
         {
             m_corner1 = viewCorner1;
             m_corner2 = viewCorner2;
-        }
-
-        public void Zoom(double zoomFactor)
-        {
-            XYZ centre = (m_corner1 + m_corner2) / 2;
-            m_corner1 = centre + (m_corner1 - centre) / zoomFactor;
-            m_corner2 = centre + (m_corner2 - centre) / zoomFactor;
         }
     }
 }
@@ -133,17 +118,11 @@ namespace Autodesk.Revit.UI.Selection
             m_ids = new List<ElementId>(elementIds);
         }
 
-        /// <summary>The host answers a pick with the references the user picked; none means cancelled.</summary>
-        partial void onPick(ObjectType objectType, ISelectionFilter filter, string prompt, bool many, ref IList<Reference> picked);
-
         private IList<Reference> pick(ObjectType objectType, ISelectionFilter filter, string prompt, bool many)
         {
             global::Module1.GetGTargetTypeFromObjectType(objectType);
-            IList<Reference> picked = null;
-            onPick(objectType, filter, prompt, many, ref picked);
-            if (picked == null)
-                throw new Autodesk.Revit.Exceptions.OperationCanceledException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APISelection.cpp", 0, "Autodesk::Revit::UI::Selection::Selection::Pick"), "The user aborted the pick operation.");
-            return picked;
+            // The host here answers no pick: nobody picks, which is a cancelled pick.
+            throw new Autodesk.Revit.Exceptions.OperationCanceledException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APISelection.cpp", 0, "Autodesk::Revit::UI::Selection::Selection::Pick"), "The user aborted the pick operation.");
         }
 
         public Reference PickObject(ObjectType objectType)
