@@ -42,7 +42,6 @@ namespace QuaroRo
                 case XMLElementNames.Element_RoomtagText: element = new TorterioRoomTagText(); break;
                 case XMLElementNames.Element_Room: element = new TorterioRoom(); break;
                 case XMLElementNames.Element_ViewPort: element = new TorterioViewPort(); break;
-                case XMLElementNames.Element_Wall: element = new TorterioWall(); break;
                 default: return null;
             }
             element.FillElementFromXMLNode(xmlNode);

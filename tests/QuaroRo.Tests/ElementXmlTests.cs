@@ -42,7 +42,6 @@ namespace QuaroRo.Tests
             new TorterioLayer("Waende", 3) { Description = "Wände", LineType = "Continuous", LineWeight = "35" },
             new TorterioLine { Name = "L", Color = 7, Width = 0.5, StartPoint = P(0, 1), EndPoint = P(2, 1) },
             new TorterioRoom { Name = "Raum", ID = "r1", Tags = new List<TorterioRoomTag> { Tag() } },
-            new TorterioWall { StartPoint = P(1, 1), EndPoint = P(4, 1), ConnectedWalls = new Dictionary<string, Guid> { { "3f2504e0-4f89-11d3-9a0c-0305e82c3301", new Guid("3f2504e0-4f89-11d3-9a0c-0305e82c3301") } } },
             new TorterioLayout("A0") { IsLayoutElement = true, ID = "id", LayoutBlks = new List<TorterioBlock> { Block() }, ModelBlks = new List<TorterioBlock> { Block() },
                 ViewPorts = new List<TorterioViewPort> { ViewPort() }, Layers = new List<TorterioLayer> { new TorterioLayer("0", 1) } },
         }.Select(e => new object[] { e });
