@@ -91,8 +91,8 @@ namespace QUAVADOR.Models.Tests
             var root = new LogicNode { Id = 1, RelationType = ChildrenRelationType.ParallelCon };
             var branch = new LogicNode { Id = 2 };
             branch.Elements.Add(new SgElement("E7", "Pump"));
-            root.AddChild(branch);
-            root.AddChild(new LogicNode { Id = 3, RelationType = ChildrenRelationType.AddOnSystem });
+            root.Nodes.Add(branch);
+            root.Nodes.Add(new LogicNode { Id = 3, RelationType = ChildrenRelationType.AddOnSystem });
             DrawDataServer.SaveAsFile(root);
 
             var loaded = DrawDataServer.GetLogicNode();
