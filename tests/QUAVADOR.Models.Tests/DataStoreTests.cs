@@ -20,7 +20,7 @@ namespace QUAVADOR.Models.Tests
 
         public DataStoreTests()
         {
-            File.WriteAllText(Path.Combine(AppBaseInfo.AppRunPath, "Config.ini"), "[CurProject]\r\nID = " + projectId + "\r\n");
+            File.WriteAllText(Path.Combine(AppBaseInfo.AppRunPath, "Config.ini"), "[Other]\r\nID = other\r\n[CurProject]\r\nID = " + projectId + "\r\n");
         }
 
         public void Dispose()

@@ -85,7 +85,7 @@ namespace QuaroRo.Tests
             Assert.Empty(read.ModelBlks);
 
             var tag = Assert.Single(Assert.IsType<TorterioRoom>(TorterioBase.GetElementFromXML(roomXml)).Tags);
-            Assert.Equal(("RT", 3.5, 0.25), (tag.Layer, tag.Position.X, tag.Scale.Y));
+            Assert.Equal(("RT", 3.5, 0.25, 0.75), (tag.Layer, tag.Position.X, tag.Scale.Y, tag.Rotation));
             Assert.Equal(("Nummer", "E.01"), (tag.RaumstempelTexte[0].Name, tag.RaumstempelTexte[0].TextValue));
         }
 
