@@ -58,10 +58,12 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.Tests
             Assert.NotNull(service.ConnectApi());
 
             var project = service.CreateProject().ProjectData;
+            var other = service.CreateProject().ProjectData;
             var elevation = service.CreateElevation(project.ProjectGuid).ElevationData[0];
 
             Assert.Equal(project.ProjectGuid, elevation.ProjectData.ProjectGuid);
             Assert.True(elevation.IsFinished);
+            Assert.NotEqual(project.ProjectName, other.ProjectName);
             Assert.Equal(project.ProjectName, service.GetProject(project.ProjectGuid).ProjectData.ProjectName);
             Assert.Empty(service.GetElevation(new[] { Guid.NewGuid() }).ElevationData);
             service.DisconnectApi();
