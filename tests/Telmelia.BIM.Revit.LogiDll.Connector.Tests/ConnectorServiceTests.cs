@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Threading.Tasks;
 using Telmelia.BIM.Revit.LogiDll.Connector;
 using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction;
 using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
@@ -45,9 +46,17 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.Tests
                 Assert.True(launcher.Launch(out var processId));
                 var address = new ServiceAddressFactory().CreateServiceAddress(ServiceType.NetTcp, endpointTag);
 
-                Assert.True(new ConnectorClientFactory().TryCreateServiceProxy(address, out var client));
-                using (client)
-                    Assert.Equal(processId, client.ServiceChannel.Ping().ProcessId);
+                // WCF waits without end under Mono, so the connect and ping run with a time limit
+                // (the factory's own retries take up to about 28 s).
+                var ping = Task.Run(() =>
+                {
+                    if (!new ConnectorClientFactory().TryCreateServiceProxy(address, out var client))
+                        return (int?)null;
+                    using (client)
+                        return client.ServiceChannel.Ping().ProcessId;
+                });
+                Assert.True(ping.Wait(TimeSpan.FromSeconds(60)));
+                Assert.Equal(processId, ping.Result);
             }
         }
 
