@@ -221,9 +221,11 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector
 
         public void OnError(Exception exception)
         {
+            // BeginInvoke, not Invoke: CloseConnection waits in _serviceHost.Close() for the
+            // service call that reports this error, so that call must not wait for the dialog.
             if (_serviceContainerForm.InvokeRequired)
             {
-                _serviceContainerForm.Invoke(new Action(() => OnError(exception)));
+                _serviceContainerForm.BeginInvoke(new Action(() => OnError(exception)));
                 return;
             }
 
