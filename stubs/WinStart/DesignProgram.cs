@@ -16,12 +16,12 @@ namespace WinStart
     /// </summary>
     public sealed class DesignProgramServiceProxy : IServiceProxyUi
     {
-        private readonly string _arguments;
         private LoginScope _loginScope;
 
         public DesignProgramServiceProxy(string arguments)
         {
-            _arguments = arguments ?? throw new ArgumentNullException(nameof(arguments));
+            if (arguments == null)
+                throw new ArgumentNullException(nameof(arguments));
         }
 
         public bool IsStarted { get; private set; }
@@ -56,8 +56,6 @@ namespace WinStart
 
         public LoginScope(ProjectCenter projectCenter) { _projectCenter = projectCenter; }
 
-        public bool IsLoggedIn { get; private set; } = true;
-
         public ICoreObjectHierarchyResult<IProjectUi> CreateProject() => new ObjectResult<IProjectUi>(_projectCenter.CreateProject());
 
         /// <summary>
@@ -77,7 +75,7 @@ namespace WinStart
         public ICoreObjectHierarchyResult<IElevationUi> SelectElevation()
             => _projectCenter.LastUsed?.SelectElevation() ?? new ObjectResult<IElevationUi>(null);
 
-        public void Logout() => IsLoggedIn = false;
+        public void Logout() { }
     }
 
     /// <summary>

@@ -147,7 +147,6 @@ namespace WinStart
         public bool IsAlternative { get; set; }
         public bool IsFinished { get; set; }
         public bool IsInRecycleBin { get; set; }
-        public IntPtr ApplicationHandle { get; private set; }
         public IElevationInfo Info { get; }
         public IPhase Parent => _phase;
         public Phase Phase => _phase;
@@ -209,11 +208,7 @@ namespace WinStart
 
         public IOperationInfo CanShow() => OperationInfo.Check(ErrorElevationIsAlreadyBeingEditedBySelf, Lock());
 
-        public IOperationResult SetApplicationHandle(IntPtr applicationHandle)
-        {
-            ApplicationHandle = applicationHandle;
-            return new OperationResult(OperationCode.OK);
-        }
+        public IOperationResult SetApplicationHandle(IntPtr applicationHandle) => new OperationResult(OperationCode.OK);
 
         public IBeginShowSynchronizedOperationResult BeginShow()
         {

@@ -5,7 +5,6 @@ namespace Telmelia.Lk.Api.Shared
     /// </summary>
     public enum View
     {
-        FrontView = 0,
-        BackView = 1
+        FrontView = 0
     }
 }
