@@ -14,11 +14,6 @@ namespace Autodesk.Windows
     {
     }
 
-    public partial class RibbonItem
-    {
-        public System.Windows.Input.ICommand CommandHandler { get; set; }
-    }
-
     public partial class RibbonControl : System.Windows.Controls.Control
     {
     }

@@ -37,6 +37,8 @@ namespace Autodesk.Windows
 
         public bool IsVisible { get; set; } = true;
 
+        public System.Windows.Input.ICommand CommandHandler { get; set; }
+
         public bool ShowText { get; set; }
 
         public bool ShowImage { get; set; }
