@@ -28,6 +28,16 @@ namespace Galmeria.Common.Guard
                 throw new ArgumentNullException(name);
             }
         }
+
+        /// <summary>Null, or a string or collection without items.</summary>
+        public void IsNullOrEmpty(System.Collections.IEnumerable value, string name)
+        {
+            IsNull(value, name);
+            if (!value.GetEnumerator().MoveNext())
+            {
+                throw new ArgumentException($"Argument '{name}' is empty.", name);
+            }
+        }
     }
 
     /// <summary>

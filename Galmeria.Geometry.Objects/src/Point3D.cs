@@ -5,7 +5,7 @@ namespace Galmeria.Geometry.Objects
     /// <summary>
     /// A plain point in metres, as the exchange files store it.
     /// </summary>
-    public readonly struct Point3D
+    public readonly partial struct Point3D
     {
         public Point3D(double x, double y, double z)
         {

@@ -7,7 +7,7 @@ namespace Galmeria.Geometry.Objects
     /// A point in the model, each coordinate with its unit.
     /// </summary>
     [Serializable]
-    public sealed class Position3D : IEquatable<Position3D>
+    public sealed partial class Position3D : IEquatable<Position3D>
     {
         public Position3D(Coordinate x, Coordinate y, Coordinate z)
         {

@@ -7,7 +7,7 @@ namespace Galmeria.Geometry.Objects
     /// A direction or a shift, its components in metres.
     /// </summary>
     [Serializable]
-    public sealed class Vector3D
+    public sealed partial class Vector3D
     {
         public Vector3D(double x, double y, double z)
         {

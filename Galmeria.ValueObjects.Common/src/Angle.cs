@@ -6,7 +6,7 @@ namespace Galmeria.ValueObjects.Common
     /// A plane angle, kept in degrees, the unit the exchange files use.
     /// </summary>
     [Serializable]
-    public sealed class Angle : IEquatable<Angle>
+    public sealed partial class Angle : IEquatable<Angle>
     {
         private readonly double _valueInDegrees;
 

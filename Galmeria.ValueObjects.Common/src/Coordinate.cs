@@ -6,7 +6,7 @@ namespace Galmeria.ValueObjects.Common
     /// One coordinate of a position, kept in metres like <see cref="Distance"/>.
     /// </summary>
     [Serializable]
-    public sealed class Coordinate : IEquatable<Coordinate>
+    public sealed partial class Coordinate : IEquatable<Coordinate>
     {
         private readonly double _valueInM;
 

@@ -7,7 +7,7 @@ namespace Galmeria.ValueObjects.Common
     /// metres is the one it was made from.
     /// </summary>
     [Serializable]
-    public sealed class Distance : IEquatable<Distance>
+    public sealed partial class Distance : IEquatable<Distance>
     {
         private readonly double _valueInM;
 
