@@ -37,18 +37,6 @@ namespace Galmeria.Geometry.Objects
 
         public static Vector3D operator -(Vector3D vector) => new Vector3D(-vector.X, -vector.Y, -vector.Z);
 
-        public Vector3D CrossProduct(Vector3D other)
-        {
-            return new Vector3D(Y * other.Z - Z * other.Y, Z * other.X - X * other.Z, X * other.Y - Y * other.X);
-        }
-
-        /// <summary>Angle between the vectors, from 0 to Pi.</summary>
-        public Angle AngleTo(Vector3D other)
-        {
-            var cos = (X * other.X + Y * other.Y + Z * other.Z) / (Length * other.Length);
-            return Angle.FromRadians(Math.Acos(Math.Max(-1d, Math.Min(1d, cos))));
-        }
-
         public Vector3D GetNormalized()
         {
             var length = Length;
@@ -100,5 +88,26 @@ namespace Galmeria.Geometry.Objects.Mesh
         public Point3D First { get; }
         public Point3D Second { get; }
         public Point3D Third { get; }
+    }
+}
+
+namespace Galmeria.Geometry.Extensions
+{
+    using Galmeria.Geometry.Objects;
+    using Galmeria.ValueObjects.Common;
+
+    public static class Vector3DExtensions
+    {
+        public static Vector3D CrossProduct(this Vector3D vector, Vector3D other)
+        {
+            return new Vector3D(vector.Y * other.Z - vector.Z * other.Y, vector.Z * other.X - vector.X * other.Z, vector.X * other.Y - vector.Y * other.X);
+        }
+
+        /// <summary>Angle between the vectors, from 0 to Pi.</summary>
+        public static Angle AngleTo(this Vector3D vector, Vector3D other)
+        {
+            var cos = (vector.X * other.X + vector.Y * other.Y + vector.Z * other.Z) / (vector.Length * other.Length);
+            return Angle.FromRadians(Math.Acos(Math.Max(-1d, Math.Min(1d, cos))));
+        }
     }
 }

@@ -35,7 +35,15 @@ namespace Galmeria.RBimExchangerCommon.Serializer
         TryOpenNewerVersion,
         UndefinedError,
         InvalidFileFormat,
-        WrongModelData
+        WrongModelData,
+
+        // The names the import's message handler switches on.
+        Success = Ok,
+        SerializerNotFound = UserCancel,
+        DataIsTooNew = TryOpenNewerVersion,
+        UnknownError = UndefinedError,
+        UnlocalizedDataRead = InvalidFileFormat,
+        DataIsNotFound = WrongModelData
     }
 
 }

@@ -7,7 +7,6 @@ using Galmeria.RBim.ProjectSettings;
 using Galmeria.RBim.RPlatform.Application;
 using Galmeria.RBim.RPlatform.General;
 using Galmeria.RbimExchange.Import.ProgressWindow;
-using Galmeria.RbimExchange.PipeWrapped;
 using Galmeria.RbimExchange.Resources;
 using NamedPipeWrapper;
 
