@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Galmeria.Extensions;
 using Galmeria.RBim.RPlatform.General;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
@@ -105,7 +106,7 @@ namespace Galmeria.RBim.RPlatform.Application
 
         private ApplicationInformation()
         {
-            var directory = System.IO.Path.GetDirectoryName(typeof(ApplicationInformation).Assembly.Location) ?? string.Empty;
+            var directory = typeof(ApplicationInformation).Assembly.GetDirectory() ?? string.Empty;
             DocFolder = System.IO.Path.Combine(directory, "Doc");
             XmlTablesDirectory = directory;
             FamilyTemplatesDirectory = System.IO.Path.Combine(directory, "Family Templates");

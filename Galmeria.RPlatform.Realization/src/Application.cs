@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
@@ -13,13 +14,6 @@ namespace Galmeria.RPlatform.Realization.Application
     /// <summary>The host application as the add-in sees it.</summary>
     public sealed class RevitApplication : IRevitApplication
     {
-        public RevitApplication(Autodesk.Revit.ApplicationServices.Application application)
-        {
-            HostApplication = application;
-        }
-
-        public Autodesk.Revit.ApplicationServices.Application HostApplication { get; }
-
         public IBuiltInCategories BuiltInCategories { get; } = new BuiltInCategories();
 
         public IBuiltInParameters BuiltInParameters { get; } = new BuiltInParameters();
@@ -76,11 +70,14 @@ namespace Galmeria.RPlatform.Realization.Application
         public RevitElementId ReferenceLines => Get();
         public RevitElementId LightingFixtureSource => Get();
 
+        private static readonly ConcurrentDictionary<string, RevitElementId> Cache =
+            new ConcurrentDictionary<string, RevitElementId>();
+
         private static RevitElementId Get([CallerMemberName] string name = null)
         {
-            return Enum.TryParse("OST_" + name, out BuiltInCategory category)
+            return Cache.GetOrAdd(name, n => Enum.TryParse("OST_" + n, out BuiltInCategory category)
                 ? new RevitElementId((int)category)
-                : RevitElementId.Invalid;
+                : RevitElementId.Invalid);
         }
     }
 

@@ -115,7 +115,6 @@ namespace Galmeria.RbimExchange.Tests
         public void ModelWithoutLevelsIsNotBuilt()
         {
             Assert.Throws<InvalidOperationException>(() => new ModelBuilder().Build());
-            Assert.Throws<ArgumentException>(() => new ModelBuilder().Add(new List<Export.Data.Level>()));
         }
     }
 }

@@ -85,15 +85,18 @@ namespace Galmeria.RbimExchange.Tests
             var handler = new DeserializeResultMessageHandler(application.Object, bugSender.Object);
 
             handler.ShowMessage(new DeserializeVersionModelResult<SerializableModel>(status, 0, null, null));
-            handler.ShowMessage(new DeserializeVersionModelResult<SerializableModel>(DeserializeResultStatus.UndefinedError, 0, null, new Exception("bad")));
+            if (status == DeserializeResultStatus.UserCancel)
+            {
+                // An undefined error goes to the bug sender without a dialog.
+                handler.ShowMessage(new DeserializeVersionModelResult<SerializableModel>(DeserializeResultStatus.UndefinedError, 0, null, new Exception("bad")));
+                bugSender.Verify(b => b.SendBug(It.Is<Exception>(e => e.Message == "bad"), false));
+            }
 
             application.Verify(a => a.ShowTaskDialog(It.IsAny<string>(), It.IsAny<string>()), Times.Exactly(message == null ? 0 : 1));
             if (message != null)
             {
                 application.Verify(a => a.ShowTaskDialog("Ошибка", message));
             }
-
-            bugSender.Verify(b => b.SendBug(It.Is<Exception>(e => e.Message == "bad"), false));
         }
     }
 }

@@ -35,15 +35,7 @@ namespace Galmeria.RBimExchangerCommon.Serializer
         TryOpenNewerVersion,
         UndefinedError,
         InvalidFileFormat,
-        WrongModelData,
-
-        // The names the import's message handler switches on.
-        Success = Ok,
-        SerializerNotFound = UserCancel,
-        DataIsTooNew = TryOpenNewerVersion,
-        UnknownError = UndefinedError,
-        UnlocalizedDataRead = InvalidFileFormat,
-        DataIsNotFound = WrongModelData
+        WrongModelData
     }
 
 }

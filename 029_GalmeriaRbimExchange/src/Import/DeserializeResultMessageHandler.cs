@@ -34,20 +34,20 @@ namespace Galmeria.RbimExchange.Import
             // without any dialog.
             switch (result.Status)
             {
-                case DeserializeResultStatus.DataIsNotFound:
+                case DeserializeResultStatus.WrongModelData:
                     _application.ShowTaskDialog(Strings.Ошибка, Strings.ФайлНеСодержитНеобходимыхДанных);
                     break;
-                case DeserializeResultStatus.DataIsTooNew:
+                case DeserializeResultStatus.TryOpenNewerVersion:
                     _application.ShowTaskDialog(
                         Strings.Ошибка,
                         Strings.НевозможноПрочитатьДанные_ДанныеСохраненыВБолееНовойВерсии);                    
                     break;
-                case DeserializeResultStatus.UnlocalizedDataRead:
+                case DeserializeResultStatus.InvalidFileFormat:
                     _application.ShowTaskDialog(
                         Strings.Ошибка,
                         Strings.НевозможноПрочитатьДанные_ДанныеНеверныИлиПовреждены);                      
                     break;
-                case DeserializeResultStatus.UnknownError:
+                case DeserializeResultStatus.UndefinedError:
                     // An unknown error without an exception is dropped silently.
                     if (result.Exception !=  null)
                     {
@@ -55,9 +55,9 @@ namespace Galmeria.RbimExchange.Import
                     }
 
                     break;
-                case DeserializeResultStatus.Success:
-                // Success and a missing serializer both show nothing here.
-                case DeserializeResultStatus.SerializerNotFound:
+                case DeserializeResultStatus.Ok:
+                // Success and a cancel both show nothing here.
+                case DeserializeResultStatus.UserCancel:
                     break;
                 default:
                     // Any new status value must be added here, otherwise an exception is thrown.
