@@ -36,8 +36,8 @@ namespace Autodesk.Revit.DB {
   public partial class ATFTranslationServiceData { }
   public partial class ATFTranslationServiceGeometryData { }
   public enum AttachmentType { }
-  public enum BackgroundImageFit { }
-  public enum BackgroundStyle { }
+  public enum BackgroundImageFit { Original, Stretch, FitToWidth, FitToHeight }
+  public enum BackgroundStyle { Sky, Color, Image, Sun_Sky, Custom, None, Sky_Clear, Sky_Cloudy, Sky_Cloudy_Partly, Sky_Hazy }
   public partial class BaseExportOptions { }
   public partial class BIMExportOptions { }
   public enum BooleanOperationsType { }
@@ -58,7 +58,7 @@ namespace Autodesk.Revit.DB {
   public partial class DefinitionGroups { }
   public partial class Definitions { }
   public enum DimensionStyleType { }
-  public enum DisplayUnitType { DUT_UNDEFINED }
+  public enum DisplayUnitType { DUT_UNDEFINED, DUT_METERS, DUT_CENTIMETERS, DUT_MILLIMETERS, DUT_DECIMAL_FEET, DUT_DECIMAL_INCHES, DUT_FRACTIONAL_INCHES }
   public partial class Document { }
   public partial class DoubleArray { }
   public partial class DWFExportOptions { }
@@ -88,9 +88,9 @@ namespace Autodesk.Revit.DB {
   public partial class FaceSplitter { }
   public partial class FaceWall { }
   public partial class FailureDefinition { }
-  public enum FailureProcessingResult { }
+  public enum FailureProcessingResult { Continue, ProceedWithRollBack, ProceedWithCommit }
   public enum FailureResolutionType { }
-  public enum FailureSeverity { }
+  public enum FailureSeverity { None, Warning, Error }
   public partial class FamilyParameterSetIteratorForward : FamilyParameterSetIterator { }
   public partial class FamilyParameterSetIteratorReverse : FamilyParameterSetIterator { }
   public enum FamilyPlacementType { }
@@ -178,7 +178,7 @@ namespace Autodesk.Revit.DB {
   public enum UnitSystem { }
   public partial class UV { }
   public enum VerticalAlignmentStyle { }
-  public enum ViewDetailLevel { }
+  public enum ViewDetailLevel { Undefined, Coarse, Medium, Fine }
   public enum ViewDiscipline { }
   public enum ViewDisplayBackgroundImageFlags { }
   public enum ViewDisplayBackgroundType { }

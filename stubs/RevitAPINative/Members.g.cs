@@ -224,10 +224,8 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal global::ApplicationProxy m_proxy;
   internal global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Enums.ProductType Product;
-  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ProgressChangedEventArgs> ProgressChanged;
   internal string RecordingJournalFilename;
   internal static void RegisterFailuresProcessor(global::IFailuresProcessor p0) => throw new NotSupportedException();
-  internal static void RegisterFailuresProcessor(global::Autodesk.Revit.DB.IFailuresProcessor p0) => throw new NotSupportedException();
   internal static void RegisterFailuresProcessor(object p0) => throw new NotSupportedException();
   internal static void ReleaseApplicationSingleton() => throw new NotSupportedException();
   internal void SetLibraryPaths(global::System.Collections.Generic.IDictionary<string, string> p0) => throw new NotSupportedException();
@@ -237,7 +235,6 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal string VersionNumber;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs> ViewPrinted;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs> ViewPrinting;
-  internal void WriteJournalComment(string p0, bool p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit { partial class AssemblyDifferenceWeakPointer { 
   internal unsafe global::AssemblyDifference* getValidPtr() => throw new NotSupportedException();
@@ -1294,6 +1291,7 @@ namespace Autodesk.Revit.DB { partial class Document {
   internal unsafe Document(global::ADocument* p0) { }
   internal unsafe Document(global::ADocument* p0, bool p1) { }
   internal long getNativeObjectAsADocument() => throw new NotSupportedException();
+  internal unsafe global::ADocument* getADocument() => throw new NotSupportedException();
   internal unsafe global::ControlledConstDocAccess* getNativeObjectAsControlledConstDocAccess() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Proxy.DB.DocumentProxy m_proxy;
 }}
@@ -1680,7 +1678,6 @@ namespace Autodesk.Revit.DB.Electrical { partial class WireTypeSetIteratorRevers
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Element { 
-  internal global::DocumentResult Document;
   internal unsafe Element(global::Element* p0, bool p1) { }
   internal unsafe Element(global::UnitsElem* p0, bool p1) { }
   internal unsafe Element(global::Autodesk.Revit.DB.ControlledDocAccess* p0, global::ElementId* p1) { }
@@ -1763,7 +1760,6 @@ namespace Autodesk.Revit.DB { partial class Element {
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(object p0) => throw new NotSupportedException();
   protected virtual global::Autodesk.Revit.DB.BoundingBoxXYZ getBoundingBox(global::Autodesk.Revit.DB.View view) => throw new NotSupportedException();
   internal global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Parameter> GetParameters(string p0) => throw new NotSupportedException();
-  internal global::IdResult Id;
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArray { 
@@ -5802,8 +5798,6 @@ namespace Autodesk.Revit.DB { partial class UpdaterRegistry {
   internal unsafe UpdaterRegistry(global::UpdaterRegistry* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class UV { 
-  internal UV(double p0, double p1) { }
-  internal UV() { }
 }}
 namespace Autodesk.Revit.DB { partial class ValueAtPointBase { 
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();

@@ -5622,7 +5622,7 @@ namespace Autodesk.Revit.DB {
   internal partial class MapOfManagedWrapperCreators { }
   internal partial class NativeCcwPointer { }
   internal partial class NativeObjectHandle { }
-  internal partial class PolymeshFacet { }
+  public partial class PolymeshFacet { }
 }
 namespace Autodesk.Revit.DB.Analysis {
   internal partial class IPathOfTravelCalculationServerNativeWrapper { }

@@ -1,4 +1,6 @@
 using Autodesk.Revit.Utility;
+using Asset = Autodesk.Revit.DB.Visual.Asset;
+using AssetProperty = Autodesk.Revit.DB.Visual.AssetProperty;
 using Autodesk.Revit.DB;
 using System;
 using System.Collections;

@@ -6,6 +6,9 @@ using Autodesk.Revit.DB;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Autodesk.Revit.Utility;
+using ParameterType = Autodesk.Revit.Parameters.ParameterType;
+using Asset = Autodesk.Revit.DB.Visual.Asset;
+using AssetProperty = Autodesk.Revit.DB.Visual.AssetProperty;
 using System.IO;
 
 namespace RevitConverter
@@ -336,7 +339,7 @@ namespace RevitConverter
             mSkipActionStack.Pop();
         }
 
-        void ExtractAssetProps(Autodesk.Revit.Utility.Asset todoAsset, string assetName, bool isLight)
+        void ExtractAssetProps(Asset todoAsset, string assetName, bool isLight)
         {
             try
             {
@@ -840,7 +843,7 @@ namespace RevitConverter
             }
         }
 
-        string ExtractCachedIesFile(Autodesk.Revit.Utility.Asset lightAsset)
+        string ExtractCachedIesFile(Asset lightAsset)
         {
             AssetPropertyString fileNameProperty =
                                   lightAsset["lightProfileFileName"] as AssetPropertyString;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.Utility;
+using Asset = Autodesk.Revit.DB.Visual.Asset;
+using AssetProperty = Autodesk.Revit.DB.Visual.AssetProperty;
 using Autodesk.Revit.DB;
 
 namespace RevitConverter

@@ -724,7 +724,7 @@ namespace Autodesk.Revit.Utility
     using System.Runtime.InteropServices;
     using AssetProperty = global::Autodesk.Revit.DB.Visual.AssetProperty;
 
-    public class AssetPropertyFloatArray : AssetProperty
+    public partial class AssetPropertyFloatArray : AssetProperty
     {
         internal unsafe AssetPropertyFloatArray(APropertyFloat3* @object, [MarshalAs(UnmanagedType.U1)] bool owned) : base((AProperty*) @object, owned)
         {

@@ -405,7 +405,7 @@ using Autodesk.Revit;
     /// <summary>
     /// Exports model geometry and element information.
     /// </summary>
-    public class CustomExporter : System.IDisposable {
+    public partial class CustomExporter : System.IDisposable {
       /// <summary>
       /// Owned pointer or weak reference, as in the other wrappers in this file.
       /// </summary>

@@ -151,6 +151,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         public byte Blue
         {
+           get 
+           {
+              checkColorValidity();
+              // Blue comes from bits 16-23; for 0x1E140A that is 0x1E, which is 30.
+              return (byte)((m_aColor >> 16) & 0xff); 
+           }
            set 
            {
               if (IsReadOnly)

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
    /// <summary>
    /// Adds no native state; the pointer is held and released by the BackgroundSettings base.
    /// </summary>
-   public class ImageBackgroundSettings : BackgroundSettings
+   public partial class ImageBackgroundSettings : BackgroundSettings
    {
       /// <summary>
       /// Constructor with C++ input parameter.

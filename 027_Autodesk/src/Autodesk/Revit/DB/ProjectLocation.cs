@@ -2,7 +2,7 @@ namespace Autodesk.Revit.DB
 {
   using Autodesk.Revit.Exceptions;
 
-  public class ProjectLocation : Instance
+  public partial class ProjectLocation : Instance
   {
     /// <summary>
     /// Returns null when there is no element or it is not a GeoLocation kind, so callers must check

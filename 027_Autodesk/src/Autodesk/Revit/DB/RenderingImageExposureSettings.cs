@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
    /// <summary>
    /// Defines the exposure settings used during rendering.
    /// </summary>
-   public class RenderingImageExposureSettings : IDisposable
+   public partial class RenderingImageExposureSettings : IDisposable
    {
       /// <summary>
       /// Owned native object, or null once it has been released.

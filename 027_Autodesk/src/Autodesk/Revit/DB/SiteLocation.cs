@@ -4,7 +4,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.DB
 {
-    public class SunAndShadowSettings : Element
+    public partial class SunAndShadowSettings : Element
     {
 
         internal unsafe SunAndShadowSettings(global::SunAndShadowSettings* sunAndShadowSettings, bool owned) : base((global::Element*)sunAndShadowSettings, owned) { }

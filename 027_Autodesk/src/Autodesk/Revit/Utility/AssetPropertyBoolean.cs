@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyBoolean is an encapsulation of the A/E/C schema type Sdk::APropertyBoolean.    
     /// AssetPropertyBoolean derives from AssetProperty.
     ///</remarks>
-    public class AssetPropertyBoolean : AssetProperty
+    public partial class AssetPropertyBoolean : AssetProperty
     {
         /// <summary>
         /// Native boolean property pointer cast to the base property pointer; owned decides release

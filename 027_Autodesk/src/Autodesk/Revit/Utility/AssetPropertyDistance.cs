@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyDistance is an encapsulation of the A/E/C schema type Sdk::APropertyDistance.    
     /// AssetPropertyDistance derives from AssetProperty.
     ///</remarks>
-    public class AssetPropertyDistance : AssetProperty
+    public partial class AssetPropertyDistance : AssetProperty
     {
         /// <summary>
         /// Native distance property pointer cast to the base property pointer; owned decides

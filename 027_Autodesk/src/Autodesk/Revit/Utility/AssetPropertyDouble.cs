@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyDouble is an encapsulation of the A/E/C schema type Sdk::APropertyDouble.    
     /// AssetPropertyDouble derives from AssetProperty.
     ///</remarks>
-    public class AssetPropertyDouble : AssetProperty
+    public partial class AssetPropertyDouble : AssetProperty
     {
         /// <summary>
         /// Native double property pointer cast to the base property pointer; owned decides release

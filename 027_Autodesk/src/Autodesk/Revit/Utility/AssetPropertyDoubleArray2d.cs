@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyDoubleArray2d is an encapsulation of the A/E/C schema type Sdk::APropertyDouble2.    
     /// AssetPropertyDoubleArray2d derives from AssetProperty.
     ///</remarks>    
-    public class AssetPropertyDoubleArray2d : AssetProperty
+    public partial class AssetPropertyDoubleArray2d : AssetProperty
     {
         /// <summary>
         /// Native two-value array property pointer cast to the base property pointer; owned decides

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyDoubleArray3d is an encapsulation of the A/E/C schema type Sdk::APropertyDouble3.   
     /// AssetPropertyDoubleArray3d derives from AssetProperty.
     ///</remarks>    
-    public class AssetPropertyDoubleArray3d : AssetProperty
+    public partial class AssetPropertyDoubleArray3d : AssetProperty
     {
         /// <summary>
         /// Native three-value array property pointer cast to the base property pointer; owned

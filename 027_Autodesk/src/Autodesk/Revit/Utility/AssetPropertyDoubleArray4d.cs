@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyDoubleArray4d is an encapsulation of the A/E/C schema type Sdk::APropertyDouble4.   
     /// AssetPropertyDoubleArray4d derives from AssetProperty.
     ///</remarks>    
-    public class AssetPropertyDoubleArray4d : AssetProperty
+    public partial class AssetPropertyDoubleArray4d : AssetProperty
     {
         /// <summary>
         /// Native four-value array property pointer cast to the base property pointer; owned

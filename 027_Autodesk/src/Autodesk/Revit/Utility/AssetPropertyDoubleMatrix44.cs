@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyDoubleMatrix44 is an encapsulation of the A/E/C schema type Sdk::APropertyDouble44.    
     /// AssetPropertyDoubleMatrix44 derives from AssetProperty.
     ///</remarks>    
-    public class AssetPropertyDoubleMatrix44 : AssetProperty
+    public partial class AssetPropertyDoubleMatrix44 : AssetProperty
     {
         /// <summary>
         /// Native 4 by 4 matrix property pointer cast to the base property pointer; owned decides

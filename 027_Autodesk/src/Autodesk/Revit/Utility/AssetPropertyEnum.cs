@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyEnum is an encapsulation of the A/E/C schema type Sdk::APropertyEnum.    
     /// AssetPropertyEnum derives from AssetProperty.
     ///</remarks>
-    public class AssetPropertyEnum : AssetProperty
+    public partial class AssetPropertyEnum : AssetProperty
     {
         /// <summary>
         /// Native enum property pointer cast to the base property pointer; owned decides release

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyFloat is an encapsulation of the A/E/C schema type Sdk::APropertyFloat.    
     /// AssetPropertyFloat derives from AssetProperty.
     ///</remarks>
-    public class AssetPropertyFloat : AssetProperty
+    public partial class AssetPropertyFloat : AssetProperty
     {
         /// <summary>
         /// Native float property pointer cast to the base property pointer; owned decides release

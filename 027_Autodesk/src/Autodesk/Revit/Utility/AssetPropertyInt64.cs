@@ -8,7 +8,7 @@ namespace Autodesk.Revit.Utility
   /// <summary>
   /// Describes a property of an asset of type Int64
   /// </summary>
-  public class AssetPropertyInt64 : AssetProperty
+  public partial class AssetPropertyInt64 : AssetProperty
   {
     /// <summary>
     /// The two-argument form passes the owned flag through; the single-argument form uses the base

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyInteger is an encapsulation of the A/E/C schema type Sdk::APropertyInteger.    
     /// AssetPropertyInteger derives from AssetProperty.
     ///</remarks>
-    public class AssetPropertyInteger : AssetProperty
+    public partial class AssetPropertyInteger : AssetProperty
     {
         /// <summary>
         /// Native integer property pointer cast to the base property pointer; owned decides release

@@ -11,7 +11,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyList is an encapsulation of the A/E/C schema type Sdk::APropertyList.    
     /// AssetPropertyList derives from AssetProperty.
     ///</remarks>
-    public class AssetPropertyList : AssetProperty
+    public partial class AssetPropertyList : AssetProperty
     {
         internal unsafe AssetPropertyList(APropertyList* @object, bool owned)
       : base((AProperty*)@object, owned)

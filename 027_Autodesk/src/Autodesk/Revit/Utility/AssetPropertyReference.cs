@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyReference is an encapsulation of the A/E/C schema type Sdk::APropertyReference.    
     /// AssetPropertyReference derives from AssetProperty.
     ///</remarks>
-    public class AssetPropertyReference : AssetProperty
+    public partial class AssetPropertyReference : AssetProperty
     {
         /// <summary>
         /// Native reference property pointer cast to the base property pointer; owned decides

@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyString is an encapsulation of the A/E/C schema type Sdk::APropertyString.    
     /// AssetPropertyString derives from AssetProperty.
     ///</remarks>
-    public class AssetPropertyString : AssetProperty
+    public partial class AssetPropertyString : AssetProperty
     {
         /// <summary>
         /// Native string property pointer cast to the base property pointer; owned decides release

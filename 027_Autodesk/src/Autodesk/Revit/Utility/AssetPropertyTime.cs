@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Utility
     /// AssetPropertyTime is an encapsulation of the A/E/C schema type Sdk::APropertyTime.    
     /// AssetPropertyTime derives from AssetProperty.
     ///</remarks>
-    public class AssetPropertyTime : AssetProperty
+    public partial class AssetPropertyTime : AssetProperty
     {
         /// <summary>
         /// Native time property pointer cast to the base property pointer; owned decides release

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.Utility
   /// <summary>
   /// Describes a property of an asset of type Unsigned Int64
   /// </summary>
-  public class AssetPropertyUInt64 : AssetProperty
+  public partial class AssetPropertyUInt64 : AssetProperty
   {
     /// <summary>
     /// The two-argument form passes the owned flag through; the single-argument form uses the base
