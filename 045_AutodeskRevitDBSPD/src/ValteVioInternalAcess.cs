@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB.SPD
         /// Returns an unmanaged buffer that the caller must release with Marshal.FreeHGlobal; on a
         /// zero result blobBufferSize is 0 and nothing is held.
         /// </summary>
-        public static System.IntPtr GetPropertyBlobBuffer(Autodesk.Revit.Utility.Asset pAsset, out int blobBufferSize)
+        public static System.IntPtr GetPropertyBlobBuffer(Autodesk.Revit.DB.Visual.Asset pAsset, out int blobBufferSize)
         {
             if (pAsset.AssetType != (Autodesk.Revit.Utility.AssetType)5)
             {

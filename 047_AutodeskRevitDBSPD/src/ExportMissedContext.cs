@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.Utility;
+using Asset = Autodesk.Revit.DB.Visual.Asset;
+using AssetProperty = Autodesk.Revit.DB.Visual.AssetProperty;
 
 
 namespace Autodesk.Revit.DB.SPD

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Autodesk.Revit.Utility;
+using Asset = Autodesk.Revit.DB.Visual.Asset;
+using AssetProperty = Autodesk.Revit.DB.Visual.AssetProperty;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.DB.SPD

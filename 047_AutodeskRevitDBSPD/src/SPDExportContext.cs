@@ -70,7 +70,7 @@ namespace Autodesk.Revit.DB.SPD
         }
 
         #region private functions
-        private void exportMaterial(ElementId materialId, Autodesk.Revit.Utility.Asset theAsset, bool hasOverridden)
+        private void exportMaterial(ElementId materialId, Autodesk.Revit.DB.Visual.Asset theAsset, bool hasOverridden)
         {
             SPDGeometryNode parentNode = m_nodesCache.Peek();
 
@@ -1145,7 +1145,7 @@ namespace Autodesk.Revit.DB.SPD
             m_profiler.AssetTranslationTimer.Start();
 
             SPDGeometryNode locNode = m_nodesCache.Peek();
-            Autodesk.Revit.Utility.Asset currentAsset = node.GetAsset();
+            Autodesk.Revit.DB.Visual.Asset currentAsset = node.GetAsset();
             string instanceName = currentAsset.Name;
             string newNodeName = locNode.NodeID + instanceName;
             SPDGeometryNode newNode = new SPDGeometryNode();
@@ -1216,7 +1216,7 @@ namespace Autodesk.Revit.DB.SPD
             m_profiler.AssetTranslationTimer.Start();
 
             ElementId materialId = node.MaterialId;
-            Autodesk.Revit.Utility.Asset currentAsset = null;
+            Autodesk.Revit.DB.Visual.Asset currentAsset = null;
             if (node.HasOverriddenAppearance) // Check for material override
             {
                 currentAsset = node.GetAppearanceOverride();

@@ -144,6 +144,12 @@ namespace Autodesk.Revit.DB
         {
             throw new Autodesk.Revit.Exceptions.InvalidOperationException("The CAD host's engine is not here to walk the view.");
         }
+
+        /// <summary>Walking views' geometry needs the host's engine, which is not here.</summary>
+        public void Export(IList<ElementId> viewIds)
+        {
+            throw new Autodesk.Revit.Exceptions.InvalidOperationException("The CAD host's engine is not here to walk the views.");
+        }
     }
 
     public static class UnitUtils

@@ -16,6 +16,28 @@ namespace Autodesk.Revit.DB
         public double U { get; }
 
         public double V { get; }
+
+        public double this[int index] { get { return index == 0 ? U : V; } }
+    }
+
+    public partial class DoubleArray
+    {
+        private readonly System.Collections.Generic.List<double> m_values = new System.Collections.Generic.List<double>();
+
+        public DoubleArray() { }
+
+        public int Size { get { return m_values.Count; } }
+
+        public double this[int index] { get { return m_values[index]; } set { m_values[index] = value; } }
+
+        public void Append(double value) { m_values.Add(value); }
+
+        public System.Collections.IEnumerator GetEnumerator() { return m_values.GetEnumerator(); }
+    }
+
+    public partial class ProjectPosition
+    {
+        public double Angle { get { return m_angle; } }
     }
 
     public partial class BoundingBoxUV

@@ -93,7 +93,7 @@ namespace Autodesk.Revit.DB
         private readonly List<XYZ> m_normals;
         private readonly List<UV> m_uvs;
 
-        internal PolymeshTopology(IList<XYZ> points, IList<PolymeshFacet> facets, IList<XYZ> normals, IList<UV> uvs, DistributionOfNormals distribution)
+        public PolymeshTopology(IList<XYZ> points, IList<PolymeshFacet> facets, IList<XYZ> normals, IList<UV> uvs, DistributionOfNormals distribution)
         {
             m_points = new List<XYZ>(points);
             m_facets = new List<PolymeshFacet>(facets);

@@ -1313,7 +1313,6 @@ namespace Autodesk.Revit.DB { partial class DocumentSetIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class DoubleArray { 
   internal unsafe global::DoubleVector* container() => throw new NotSupportedException();
-  public global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
   internal bool IsReadOnlyInternal;
 }}
 namespace Autodesk.Revit.DB { partial class DuplicateTypeNamesHandlerArgs { 

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// A structure presents position of project in site.
   /// </summary>
-  public class ProjectPosition : APIObject
+  public partial class ProjectPosition : APIObject
   {
     /// <summary>
     /// The offsets and elevation are stored exactly as passed, with no conversion.
