@@ -4,7 +4,6 @@ using System.Linq;
 using System.Collections.Generic;
 
 using RestSharp;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

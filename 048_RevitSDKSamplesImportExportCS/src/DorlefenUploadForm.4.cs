@@ -21,7 +21,7 @@ namespace Revit.SDK.Samples.ImportExport.CS
 {
     #region Class DorlefenUploadFormClass
 
-    public partial class DorlefenUploadForm: Form
+    public partial class DorlefenUploadForm: System.Windows.Forms.Form
     {
         /// <summary>
         /// Adds one row to the existing-files table, with columns for name, suitability, version

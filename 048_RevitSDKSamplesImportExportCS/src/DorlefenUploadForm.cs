@@ -300,7 +300,7 @@ namespace Revit.SDK.Samples.ImportExport.CS
                 foreach (UploadFile upload_file in upload_files)
                 {
                     upload_file.Bim_suitability_code = (string)cbSuitability.SelectedItem;
-                    Control[] targetDropDowns = tableNewFiles.Controls.Find("cbSuitability_" + upload_file.originalName(), true);
+                    System.Windows.Forms.Control[] targetDropDowns = tableNewFiles.Controls.Find("cbSuitability_" + upload_file.originalName(), true);
                     // The row drop-down is only updated when exactly one control matches the name;
                     // zero or duplicate matches leave the row unchanged, although the file's own
                     // code has already been set.

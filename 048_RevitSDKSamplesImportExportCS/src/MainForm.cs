@@ -12,7 +12,6 @@ using Autodesk.Revit.UI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Revit.SDK.Samples.ImportExport.CS.Export;
 
 
@@ -398,14 +397,13 @@ namespace Revit.SDK.Samples.ImportExport.CS
 
 		private void buttonBrowser_Click(object sender, EventArgs e)
 		{
-			var dialog = new CommonOpenFileDialog();
-			dialog.InitialDirectory = Properties.Settings.Default.ExportFolder;
-			dialog.IsFolderPicker = true;
-			CommonFileDialogResult result = dialog.ShowDialog();
+			var dialog = new FolderBrowserDialog();
+			dialog.SelectedPath = Properties.Settings.Default.ExportFolder;
+			DialogResult result = dialog.ShowDialog();
 
-			if (result == CommonFileDialogResult.Ok)
+			if (result == DialogResult.OK)
 			{
-				this.textBoxSaveAs.Text = dialog.FileName;
+				this.textBoxSaveAs.Text = dialog.SelectedPath;
 				updateDestinationSettings();
 				MessageBox.Show("You selected: " + Properties.Settings.Default.ExportFolder);
 			}

@@ -5,6 +5,7 @@
 // geometry) is refused.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Events;
 
@@ -113,16 +114,23 @@ namespace Autodesk.Revit.DB
     public partial class FilteredElementCollector
     {
         private readonly Document m_document;
+        private Type m_class = typeof(Element);
 
         public FilteredElementCollector(Document document)
         {
             m_document = document;
         }
 
-        /// <summary>Needs the host's element index, which is not here.</summary>
+        /// <summary>Keeps the elements of that class (or derived from it).</summary>
         public FilteredElementCollector OfClass(Type type)
         {
-            throw new Autodesk.Revit.Exceptions.InvalidOperationException("The CAD host's element index is not here.");
+            m_class = type;
+            return this;
+        }
+
+        public IList<Element> ToElements()
+        {
+            return m_document.Elements.Where(m_class.IsInstanceOfType).ToList();
         }
     }
 

@@ -69,16 +69,19 @@ namespace Autodesk.Revit.DB
         }
     }
 
+    public partial class View
+    {
+        public bool IsTemplate { get; internal set; }
+
+        public bool CanBePrinted { get; internal set; }
+    }
+
     public partial class View3D
     {
         private BoundingBoxXYZ m_sectionBox = new BoundingBoxXYZ();
         private RenderingSettings m_renderingSettings;
 
         public string ViewName { get { return Name; } }
-
-        public bool IsTemplate { get; internal set; }
-
-        public bool CanBePrinted { get; internal set; }
 
         public bool IsPerspective { get; internal set; }
 

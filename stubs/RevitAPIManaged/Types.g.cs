@@ -114,7 +114,7 @@ namespace Autodesk.Revit.DB {
   public partial interface IFailuresProcessor { }
   public partial class IFCAPIPlacementSetterWeakPtr { }
   public partial class IFCAPITmpTrfSetterWeakPtr { }
-  public enum IFCVersion { }
+  public enum IFCVersion { Default, IFC2x2, IFC2x3, IFC4 }
   public partial interface IGetLocalPathForOpenCallback { }
   public enum ImageFileType { }
   public enum ImageResolution { }

@@ -1758,7 +1758,6 @@ namespace Autodesk.Revit.DB { partial class Element {
   internal Element(object p0) { }
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(object p0) => throw new NotSupportedException();
   protected virtual global::Autodesk.Revit.DB.BoundingBoxXYZ getBoundingBox(global::Autodesk.Revit.DB.View view) => throw new NotSupportedException();
-  internal global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Parameter> GetParameters(string p0) => throw new NotSupportedException();
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArray { 
@@ -5824,7 +5823,6 @@ namespace Autodesk.Revit.DB { partial class View {
   internal unsafe global::DBView* getNativeObjectAsDBView() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.SketchPlane getSketchPlane(bool p0) => throw new NotSupportedException();
   internal bool GetVisibility(global::Autodesk.Revit.DB.Category p0) => throw new NotSupportedException();
-  internal global::IdResult Id;
   internal void SetActiveWorkPlaneVisibility(bool p0) => throw new NotSupportedException();
   internal void SetVisibility(global::Autodesk.Revit.DB.Category p0, bool p1) => throw new NotSupportedException();
   internal View() { }

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
     /// Wraps a native options object that this instance owns; Dispose frees it on the calling
     /// thread.
     /// </summary>
-    public class IFCExportOptions: IDisposable
+    public partial class IFCExportOptions: IDisposable
     {
         /// <summary>
         /// The pointer is stored before the null check. If the constructor throws, the finalizer
