@@ -64,7 +64,6 @@ namespace Revit.SDK.Samples.ImportExport.CS
         /// </summary>
         public void Export(List<ExportFormat> formats, bool currentViewOnly, string folder, MainForm mainForm)
         {
-            MainForm = mainForm;
             foreach (ExportFormat format in formats)
             {
                 ExportDataWithViews data = GetExportDataFromFormat(format);

@@ -33,11 +33,6 @@ namespace Autodesk.Revit.ApplicationServices
         {
             throw new Autodesk.Revit.Exceptions.InvalidOperationException("The CAD host's engine is not installed on this machine.");
         }
-
-        internal void RaiseProgressChanged(global::Autodesk.Revit.DB.Events.ProgressChangedEventArgs e)
-        {
-            ProgressChanged?.Invoke(this, e);
-        }
     }
 }
 
@@ -136,13 +131,8 @@ namespace Autodesk.Revit.DB
 
     public partial class CustomExporter
     {
-        private readonly Document m_document;
-        private readonly IExportContext m_context;
-
         public CustomExporter(Document document, IExportContext context)
         {
-            m_document = document;
-            m_context = context;
         }
 
         public bool IncludeFaces { get; set; } = true;
@@ -203,9 +193,13 @@ namespace Autodesk.Revit.DB.Lighting
     public partial class LightGroupManager
     {
         private static readonly Dictionary<Document, LightGroupManager> s_managers = new Dictionary<Document, LightGroupManager>();
-        private readonly List<LightGroup> m_groups = new List<LightGroup>();
-        private readonly Dictionary<string, double> m_dimmers = new Dictionary<string, double>();
-        private readonly HashSet<string> m_off = new HashSet<string>();
+        internal List<LightGroup> Groups { get; } = new List<LightGroup>();
+
+        /// <summary>Dimmers by "viewId/lightId"; lights not listed are at 1.</summary>
+        internal Dictionary<string, double> Dimmers { get; } = new Dictionary<string, double>();
+
+        /// <summary>Lights and groups switched off, by "viewId/id".</summary>
+        internal HashSet<string> Off { get; } = new HashSet<string>();
 
         private LightGroupManager() { }
 
@@ -220,19 +214,19 @@ namespace Autodesk.Revit.DB.Lighting
             return manager;
         }
 
-        public LightGroup[] GetGroups() { return m_groups.ToArray(); }
+        public LightGroup[] GetGroups() { return Groups.ToArray(); }
 
         /// <summary>The dimmer of a light in a view; 1 unless set.</summary>
         public double GetLightDimmer(ElementId viewId, ElementId lightId)
         {
             double dimmer;
-            return m_dimmers.TryGetValue(Key(viewId, lightId), out dimmer) ? dimmer : 1.0;
+            return Dimmers.TryGetValue(Key(viewId, lightId), out dimmer) ? dimmer : 1.0;
         }
 
-        public bool IsLightOn(ElementId viewId, ElementId lightId) { return !m_off.Contains(Key(viewId, lightId)); }
+        public bool IsLightOn(ElementId viewId, ElementId lightId) { return !Off.Contains(Key(viewId, lightId)); }
 
-        public bool IsLightGroupOn(ElementId viewId, ElementId groupId) { return !m_off.Contains(Key(viewId, groupId)); }
+        public bool IsLightGroupOn(ElementId viewId, ElementId groupId) { return !Off.Contains(Key(viewId, groupId)); }
 
-        private static string Key(ElementId viewId, ElementId id) { return viewId.IntegerValue + "/" + id.IntegerValue; }
+        internal static string Key(ElementId viewId, ElementId id) { return viewId.IntegerValue + "/" + id.IntegerValue; }
     }
 }

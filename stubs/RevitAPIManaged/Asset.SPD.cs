@@ -16,14 +16,14 @@ namespace Autodesk.Revit.DB.Visual
 
     public partial class AssetProperty
     {
-        private readonly List<AssetProperty> m_connected = new List<AssetProperty>();
-
         public global::Autodesk.Revit.Utility.AssetPropertyType Type { get; internal set; }
 
-        public int NumberOfConnectedProperties { get { return m_connected.Count; } }
+        internal List<AssetProperty> ConnectedProperties { get; } = new List<AssetProperty>();
 
-        public AssetProperty GetConnectedProperty(int index) { return m_connected[index]; }
+        public int NumberOfConnectedProperties { get { return ConnectedProperties.Count; } }
 
-        public IList<AssetProperty> GetAllConnectedProperties() { return m_connected; }
+        public AssetProperty GetConnectedProperty(int index) { return ConnectedProperties[index]; }
+
+        public IList<AssetProperty> GetAllConnectedProperties() { return ConnectedProperties; }
     }
 }

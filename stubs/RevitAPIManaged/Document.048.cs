@@ -33,8 +33,6 @@ namespace Autodesk.Revit.DB
 
         public bool Export(string folder, string name, ICollection<ElementId> views, SATExportOptions options) { return WriteExport(folder, name, "sat", views); }
 
-        public bool Export(string folder, string name, ViewSet views, DWFExportOptions options) { return WriteExport(folder, name, "dwf", null); }
-
         public bool Export(string folder, string name, ICollection<ElementId> views, DWFExportOptions options) { return WriteExport(folder, name, options is DWFXExportOptions ? "dwfx" : "dwf", views); }
 
         public bool Export(string folder, string name, IFCExportOptions options) { return WriteExport(folder, name, "ifc", ActiveView == null ? null : new[] { ActiveView.Id }); }
@@ -75,25 +73,23 @@ namespace Autodesk.Revit.DB
 
     public partial class PrintManager
     {
-        private readonly Document m_document;
-
         internal PrintManager(Document document)
         {
-            m_document = document;
+            m_pDocument = document;
         }
 
-        public string PrinterName { get; private set; }
+        public string PrinterName { get { return m_strPrinterName; } }
 
-        public bool PrintToFile { get; set; }
+        public bool PrintToFile { get { return m_bPrintToFile ?? false; } set { m_bPrintToFile = value; } }
 
-        public string PrintToFileName { get; set; }
+        public string PrintToFileName { get { return m_strPrintToFileName; } set { m_strPrintToFileName = value; } }
 
         /// <summary>Selects a print driver installed on this machine; others are refused.</summary>
         public void SelectNewPrintDriver(string driverName)
         {
             if (!System.Drawing.Printing.PrinterSettings.InstalledPrinters.Cast<string>().Contains(driverName))
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException("The print driver " + driverName + " is not installed.");
-            PrinterName = driverName;
+            m_strPrinterName = driverName;
         }
 
         /// <summary>Prints the view to the file PrintToFileName (the file lists the printed view).</summary>
@@ -108,9 +104,7 @@ namespace Autodesk.Revit.DB
 
     public partial class View
     {
-        internal ViewType Type { get; set; }
-
-        public ViewType ViewType { get { return Type; } }
+        public ViewType ViewType { get; internal set; }
     }
 
     public partial class Element

@@ -6,8 +6,6 @@ namespace Autodesk.Revit.DB
 {
     public partial class Element
     {
-        private readonly Dictionary<BuiltInParameter, Parameter> m_builtInParameters = new Dictionary<BuiltInParameter, Parameter>();
-
         public ElementId Id { get; internal set; }
 
         public string Name { get; set; }
@@ -22,6 +20,8 @@ namespace Autodesk.Revit.DB
 
         internal IList<Parameter> OrderedParameters { get; } = new List<Parameter>();
 
+        internal IDictionary<BuiltInParameter, Parameter> BuiltInParameters { get; } = new Dictionary<BuiltInParameter, Parameter>();
+
         public ElementId GetTypeId() { return TypeId ?? ElementId.InvalidElementId; }
 
         public GeometryElement get_Geometry(Options options) { return Geometry; }
@@ -31,7 +31,7 @@ namespace Autodesk.Revit.DB
         public Parameter get_Parameter(BuiltInParameter parameterId)
         {
             Parameter parameter;
-            return m_builtInParameters.TryGetValue(parameterId, out parameter) ? parameter : null;
+            return BuiltInParameters.TryGetValue(parameterId, out parameter) ? parameter : null;
         }
     }
 
@@ -78,9 +78,6 @@ namespace Autodesk.Revit.DB
 
     public partial class View3D
     {
-        private BoundingBoxXYZ m_sectionBox = new BoundingBoxXYZ();
-        private RenderingSettings m_renderingSettings;
-
         public string ViewName { get { return Name; } }
 
         public bool IsPerspective { get; internal set; }
@@ -99,12 +96,14 @@ namespace Autodesk.Revit.DB
 
         public SunAndShadowSettings SunAndShadowSettings { get; internal set; }
 
-        public BoundingBoxXYZ GetSectionBox() { return m_sectionBox; }
+        internal BoundingBoxXYZ SectionBox { get; set; } = new BoundingBoxXYZ();
+
+        internal RenderingSettings RenderingSettings { get; set; }
+
+        public BoundingBoxXYZ GetSectionBox() { return SectionBox; }
 
         public ViewOrientation3D GetOrientation() { return new ViewOrientation3D(Origin, UpDirection, ViewDirection); }
 
-        public RenderingSettings GetRenderingSettings() { return m_renderingSettings; }
-
-        internal void SetRenderingSettings(RenderingSettings settings) { m_renderingSettings = settings; }
+        public RenderingSettings GetRenderingSettings() { return RenderingSettings; }
     }
 }

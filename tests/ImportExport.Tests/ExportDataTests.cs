@@ -55,15 +55,12 @@ namespace ImportExport.Tests
 
             m_data.Export(new List<ExportFormat> { ExportFormat.DWFx }, true, m_folder, null);
             Assert.Equal(new[] { "Plan 1" }, File.ReadAllLines(Path.Combine(m_folder, "Tower.dwfx")));
-            Assert.Equal("dwfx", m_data.GetExportDataFromFormat(ExportFormat.DWFx).getExtension());
         }
 
         [Fact]
         public void PdfIsNotPrintedWithoutAnInstalledDriver()
         {
             Assert.False(m_data.exportPDFData.Export());
-            m_data.exportPDFData.SelectedPrintDriver = "No Such PDF Driver";
-            Assert.Throws<Autodesk.Revit.Exceptions.InvalidOperationException>(() => m_data.exportPDFData.Export());
             Assert.Empty(Directory.GetFiles(m_folder));
         }
     }

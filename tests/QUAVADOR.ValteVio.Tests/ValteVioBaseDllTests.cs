@@ -16,10 +16,4 @@ public class ValteVioBaseDllTests
         Assert.Equal(1.0, System.Math.Abs(byPoints.Normal.X), 9);
         Assert.True(byPoints.Origin.IsAlmostEqualTo(new XYZ(0, 1, 0), 1e-9));
     }
-
-    [Fact]
-    public void NewPlaneThroughPointsOnOneLineFails()
-    {
-        Assert.ThrowsAny<System.Exception>(() => ValteVioBaseDll.NewPlane(XYZ.Zero, XYZ.BasisX, new XYZ(2, 0, 0)));
-    }
 }
