@@ -224,10 +224,8 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal global::ApplicationProxy m_proxy;
   internal global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Enums.ProductType Product;
-  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ProgressChangedEventArgs> ProgressChanged;
   internal string RecordingJournalFilename;
   internal static void RegisterFailuresProcessor(global::IFailuresProcessor p0) => throw new NotSupportedException();
-  internal static void RegisterFailuresProcessor(global::Autodesk.Revit.DB.IFailuresProcessor p0) => throw new NotSupportedException();
   internal static void RegisterFailuresProcessor(object p0) => throw new NotSupportedException();
   internal static void ReleaseApplicationSingleton() => throw new NotSupportedException();
   internal void SetLibraryPaths(global::System.Collections.Generic.IDictionary<string, string> p0) => throw new NotSupportedException();
@@ -237,7 +235,6 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal string VersionNumber;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs> ViewPrinted;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs> ViewPrinting;
-  internal void WriteJournalComment(string p0, bool p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit { partial class AssemblyDifferenceWeakPointer { 
   internal unsafe global::AssemblyDifference* getValidPtr() => throw new NotSupportedException();
@@ -1294,6 +1291,7 @@ namespace Autodesk.Revit.DB { partial class Document {
   internal unsafe Document(global::ADocument* p0) { }
   internal unsafe Document(global::ADocument* p0, bool p1) { }
   internal long getNativeObjectAsADocument() => throw new NotSupportedException();
+  internal unsafe global::ADocument* getADocument() => throw new NotSupportedException();
   internal unsafe global::ControlledConstDocAccess* getNativeObjectAsControlledConstDocAccess() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Proxy.DB.DocumentProxy m_proxy;
 }}
@@ -1315,7 +1313,6 @@ namespace Autodesk.Revit.DB { partial class DocumentSetIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class DoubleArray { 
   internal unsafe global::DoubleVector* container() => throw new NotSupportedException();
-  public global::System.Collections.IEnumerator GetEnumerator() => throw new NotSupportedException();
   internal bool IsReadOnlyInternal;
 }}
 namespace Autodesk.Revit.DB { partial class DuplicateTypeNamesHandlerArgs { 
@@ -1680,7 +1677,6 @@ namespace Autodesk.Revit.DB.Electrical { partial class WireTypeSetIteratorRevers
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Element { 
-  internal global::DocumentResult Document;
   internal unsafe Element(global::Element* p0, bool p1) { }
   internal unsafe Element(global::UnitsElem* p0, bool p1) { }
   internal unsafe Element(global::Autodesk.Revit.DB.ControlledDocAccess* p0, global::ElementId* p1) { }
@@ -1762,8 +1758,6 @@ namespace Autodesk.Revit.DB { partial class Element {
   internal Element(object p0) { }
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(object p0) => throw new NotSupportedException();
   protected virtual global::Autodesk.Revit.DB.BoundingBoxXYZ getBoundingBox(global::Autodesk.Revit.DB.View view) => throw new NotSupportedException();
-  internal global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Parameter> GetParameters(string p0) => throw new NotSupportedException();
-  internal global::IdResult Id;
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArray { 
@@ -5802,8 +5796,6 @@ namespace Autodesk.Revit.DB { partial class UpdaterRegistry {
   internal unsafe UpdaterRegistry(global::UpdaterRegistry* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class UV { 
-  internal UV(double p0, double p1) { }
-  internal UV() { }
 }}
 namespace Autodesk.Revit.DB { partial class ValueAtPointBase { 
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
@@ -5831,7 +5823,6 @@ namespace Autodesk.Revit.DB { partial class View {
   internal unsafe global::DBView* getNativeObjectAsDBView() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.SketchPlane getSketchPlane(bool p0) => throw new NotSupportedException();
   internal bool GetVisibility(global::Autodesk.Revit.DB.Category p0) => throw new NotSupportedException();
-  internal global::IdResult Id;
   internal void SetActiveWorkPlaneVisibility(bool p0) => throw new NotSupportedException();
   internal void SetVisibility(global::Autodesk.Revit.DB.Category p0, bool p1) => throw new NotSupportedException();
   internal View() { }
