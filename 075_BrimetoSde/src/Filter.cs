@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using Brimeto.Sde.Ext;
 
 namespace Brimeto.Sde
 {

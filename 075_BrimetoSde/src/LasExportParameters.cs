@@ -53,7 +53,7 @@ namespace Brimeto.Sde
 		/// <summary>
 		/// Write-only: no getter is exposed for the color type.
 		/// </summary>
-		public SdeExportColorType ColorType
+		public SdeExportColorSource ColorType
 		{
 			set
 			{

@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using Brimeto.Sde.Ext;
 
 namespace Brimeto.Sde
 {

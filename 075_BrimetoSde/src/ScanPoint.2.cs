@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 
 namespace Brimeto.Sde
 {
-    using Ext = Brimeto.Sde.Ext;
 
     /// <summary>
     /// Managed wrapper over one native scan point handle; every accessor reads or writes the native

@@ -1,6 +1,6 @@
 namespace Brimeto.Sde
 {
-    public enum SdeExportColorType : long
+    public enum SdeExportColorSource : long
     {
         /// <summary>
         /// Chooses where the export takes its colour from.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace Brimeto.Sde
 {
-    using Ext = Brimeto.Sde.Ext;
 
     /// <summary>
     /// Holds a 16-byte native handle that is copied by value into each managed object.

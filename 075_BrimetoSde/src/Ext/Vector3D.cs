@@ -1,0 +1,17 @@
+namespace Brimeto.Sde.Ext
+{
+    /// <summary> A direction or displacement in 3D space. </summary>
+    public struct Vector3D
+    {
+        public Vector3D(double x, double y, double z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+
+        public double X { get; set; }
+        public double Y { get; set; }
+        public double Z { get; set; }
+    }
+}
