@@ -24,6 +24,11 @@ namespace Brimeto.Sde
         DirectX = 2,
 
         NormalMatrixPositive = 0,   // native
-        NormalMatrixNegative = 8
+        NormalMatrixNegative = 8,
+
+        /// <summary>
+        /// Colour as BGRA (read back as 0xRRGGBB ints) with a 32-bit float depth buffer.
+        /// </summary>
+        ColorAndDepth = ColorBufferBGRA | DepthBuffer32Bit
     }
 }

@@ -18,5 +18,7 @@ namespace Brimeto.Sde
         Height = 6,
         IntensityMapping = 7,
         Inspection = 8,
+        /// <summary> The name 077 uses for the points' own RGB colours. </summary>
+        TrueColor = PointRGB,
     }
 }

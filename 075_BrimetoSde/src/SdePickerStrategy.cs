@@ -8,6 +8,7 @@ namespace Brimeto.Sde
         /// </summary>
         Lowest = 2,
         Highest = 1,
-        Closest = 5
+        Closest = 5,
+        HybridDepthBasedSpatialCloser = 6
     }
 }

@@ -7,6 +7,7 @@ namespace Brimeto.Sde
         Big = 2,
         ExtraLarge = 3,
         XXL = 4,
+        Medium = Middle,
 
         /// <summary>
         /// These are aliases of the named sizes, sharing values 0 to 4.

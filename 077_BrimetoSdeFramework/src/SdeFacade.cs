@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows;
-using Tekla.Common.Geometry;
 using Brimeto.BasicTypes;
 using Brimeto.CYVEVIA.Foundation.Geometry;
 using Brimeto.Sde;

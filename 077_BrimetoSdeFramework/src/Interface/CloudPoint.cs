@@ -1,4 +1,3 @@
-using Sde.NETStandard;
 
 namespace Brimeto.SdeFramework.Interface
 {
