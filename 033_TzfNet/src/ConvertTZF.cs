@@ -230,7 +230,7 @@ namespace Tzf.Net
 
                 // Reprojects only raw, tilt-uncompensated data that has not been reprojected
                 // before.
-                bool doReproject = (compensationStatus == TZF.Net.eTiltCompensationStatus.Raw) && !reprojected;
+                bool doReproject = (compensationStatus == TZF.Net.eTiltCompensationStatus.MeasuredButNotApplied) && !reprojected;
                 bool doColorize = !stationColorized;
 
                 if (filtering)

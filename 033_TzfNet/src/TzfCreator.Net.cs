@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Cst;
 using TZF.Net;
 using Octopus.Net;
 using Brimeto.Octopus.Net;
@@ -122,6 +121,11 @@ namespace Tzf.Net
 		Transform = 0,
 		Ask_ZF_Filter,
 		Ask_FLS_Options,
-		Cancel
+		Cancel,
+		/// <summary> The names Master uses for the same requests, and the colour code after them. </summary>
+		StationTransform = Transform,
+		DataRequest_ZfsOptions = Ask_ZF_Filter,
+		DataRequest_FlsOptions = Ask_FLS_Options,
+		ColorCode = 4
 	};
 }

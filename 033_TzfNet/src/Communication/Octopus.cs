@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Cst;
 using TZF.Net;
 using Octopus.Net;
 using Brimeto.Octopus.Net;
