@@ -88,13 +88,15 @@ namespace GridImporter
         }
 
         /// <summary>
-        /// The RSP files of a project (a folder, or a project file and its folder), in the project
-        /// folder and below, in path order.
+        /// The scans' RSP files of a project (a folder, or a project file and its folder): those in
+        /// the project folder and below, the project file itself left out, in path order.
         /// </summary>
         public static List<string> GetRSPFileList(string projectPath)
         {
-            string folder = Directory.Exists(projectPath) ? projectPath : Path.GetDirectoryName(Path.GetFullPath(projectPath));
+            string project = Path.GetFullPath(projectPath);
+            string folder = Directory.Exists(project) ? project : Path.GetDirectoryName(project);
             return Directory.GetFiles(folder, "*.rsp", SearchOption.AllDirectories)
+                .Where(f => Path.GetFullPath(f) != project)
                 .OrderBy(f => f, StringComparer.Ordinal).ToList();
         }
 

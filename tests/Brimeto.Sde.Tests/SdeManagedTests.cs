@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Brimeto.Sde;
+using Brimeto.Sde.Ext;
+using Xunit;
+
+namespace Brimeto.Sde.Tests
+{
+    public class SdeManagedTests
+    {
+        [Fact]
+        public void DispatcherRunsJobsInOrderOnItsThreadAndPassesFailuresOn()
+        {
+            var dispatcher = new WorkerDispatcher("SDE-Test");
+            dispatcher.Run();
+            var seen = new List<string>();
+            int caller = Thread.CurrentThread.ManagedThreadId, worker = caller;
+            dispatcher.BeginInvoke(DispatcherPriority.Input, () => seen.Add("queued"));
+            dispatcher.Invoke(DispatcherPriority.Input, () =>
+            {
+                worker = Thread.CurrentThread.ManagedThreadId;
+                // A job started from the worker itself runs at once instead of waiting for itself.
+                dispatcher.Invoke(DispatcherPriority.Input, () => seen.Add("nested"));
+                seen.Add("waited");
+            });
+            Assert.Equal(new[] { "queued", "nested", "waited" }, seen);
+            Assert.NotEqual(caller, worker);
+
+            var failure = Assert.Throws<InvalidOperationException>(() =>
+                dispatcher.Invoke(DispatcherPriority.Input, () => throw new InvalidOperationException("native call failed")));
+            Assert.Equal("native call failed", failure.Message);
+
+            dispatcher.InvokeShutdown();
+            Assert.Throws<InvalidOperationException>(() => dispatcher.Invoke(DispatcherPriority.Input, () => { }));
+        }
+
+        [Fact]
+        public void CoordinateSystemTakesTheRotatedAxesFromTheQuaternion()
+        {
+            // A quarter turn about Z: X goes to Y, Y to -X, Z stays.
+            double h = Math.Sqrt(0.5);
+            var cs = new ScanId.CoordinateSystem(new Quaternion(0, 0, h, h));
+            AssertVector(0, 1, 0, cs.XDirection);
+            AssertVector(-1, 0, 0, cs.YDirection);
+            AssertVector(0, 0, 1, cs.ZDirection);
+
+            // A quaternion that is not unit length is the same rotation.
+            var scaled = new ScanId.CoordinateSystem(new Quaternion(0, 0, 2, 2));
+            Assert.True(ScanId.CoordinateSystem.NearlyEquals(cs, scaled));
+        }
+
+        [Fact]
+        public void GlMatrixTakesTheOffsetsAsTheTranslationEntries()
+        {
+            var modelView = Matrix3D.Identity;
+            modelView.OffsetX = 1;
+            modelView.OffsetY = 2;
+            modelView.OffsetZ = 3;
+            var gl = new Camera.GlMatrix(modelView, Matrix3D.Identity);
+            Assert.Equal(new double[] { 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 1, 2, 3, 1 }, gl.ModelView);
+
+            // Rotating a translated matrix turns its offset too.
+            modelView.Rotate(new Quaternion(0, 0, Math.Sqrt(0.5), Math.Sqrt(0.5)));
+            Assert.Equal(-2, modelView.OffsetX, 9);
+            Assert.Equal(1, modelView.OffsetY, 9);
+            Assert.Equal(3, modelView.OffsetZ, 9);
+        }
+
+        private static void AssertVector(double x, double y, double z, Vector3D v)
+        {
+            Assert.Equal(x, v.X, 9);
+            Assert.Equal(y, v.Y, 9);
+            Assert.Equal(z, v.Z, 9);
+        }
+    }
+}
