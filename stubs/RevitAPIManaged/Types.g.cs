@@ -301,7 +301,7 @@ namespace Autodesk.Revit.DB.PointClouds {
   public partial interface IPointCloudAccess { }
   public partial interface IPointCloudEngine { }
   public partial interface IPointSetIterator { }
-  public enum PointCloudColorEncoding { }
+  public enum PointCloudColorEncoding { ARGB, ABGR }
   public partial class PointCloudFilter { }
   public partial class PointCollection { }
 }

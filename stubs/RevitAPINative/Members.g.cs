@@ -1763,7 +1763,6 @@ namespace Autodesk.Revit.DB { partial class Element {
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(object p0) => throw new NotSupportedException();
   protected virtual global::Autodesk.Revit.DB.BoundingBoxXYZ getBoundingBox(global::Autodesk.Revit.DB.View view) => throw new NotSupportedException();
   internal global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Parameter> GetParameters(string p0) => throw new NotSupportedException();
-  internal global::IdResult Id;
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArray { 
@@ -4483,10 +4482,8 @@ namespace Autodesk.Revit.DB.Plumbing { partial class RbsPipeSizesElemWeakPtr {
   internal unsafe global::RbsPipeSizesElem* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.PointClouds { partial interface IPointCloudAccess { 
-  int CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, double p1, global::Autodesk.Revit.DB.ElementId p2);
-  int CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1);
-  int CreatePointSetIterator(object p0, double p1, object p2);
-  int CreatePointSetIterator(object p0, object p1);
+  global::Autodesk.Revit.DB.PointClouds.IPointSetIterator CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, double p1, global::Autodesk.Revit.DB.ElementId p2);
+  global::Autodesk.Revit.DB.PointClouds.IPointSetIterator CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1);
   void Free();
   global::Autodesk.Revit.DB.PointClouds.PointCloudColorEncoding GetColorEncoding();
   global::Autodesk.Revit.DB.Outline GetExtent();
@@ -4494,7 +4491,6 @@ namespace Autodesk.Revit.DB.PointClouds { partial interface IPointCloudAccess {
   global::Autodesk.Revit.DB.XYZ GetOffset();
   double GetUnitsToFeetConversionFactor();
   int ReadPoints(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1, global::System.IntPtr p2, int p3);
-  int ReadPoints(object p0, object p1, global::System.IntPtr p2, int p3);
 }}
 namespace Autodesk.Revit.DB.PointClouds { partial class IPointCloudAccessBridgeCreator { 
   internal static void create() => throw new NotSupportedException();
@@ -5802,8 +5798,6 @@ namespace Autodesk.Revit.DB { partial class UpdaterRegistry {
   internal unsafe UpdaterRegistry(global::UpdaterRegistry* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class UV { 
-  internal UV(double p0, double p1) { }
-  internal UV() { }
 }}
 namespace Autodesk.Revit.DB { partial class ValueAtPointBase { 
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
@@ -5831,7 +5825,6 @@ namespace Autodesk.Revit.DB { partial class View {
   internal unsafe global::DBView* getNativeObjectAsDBView() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.SketchPlane getSketchPlane(bool p0) => throw new NotSupportedException();
   internal bool GetVisibility(global::Autodesk.Revit.DB.Category p0) => throw new NotSupportedException();
-  internal global::IdResult Id;
   internal void SetActiveWorkPlaneVisibility(bool p0) => throw new NotSupportedException();
   internal void SetVisibility(global::Autodesk.Revit.DB.Category p0, bool p1) => throw new NotSupportedException();
   internal View() { }

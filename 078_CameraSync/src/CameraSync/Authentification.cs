@@ -74,7 +74,7 @@ namespace CameraSync
             // Tokens go to MemoryStorage, so they are lost when the process ends and the next
             // session must sign in again.
             var authentication = new LocalhostAuthenticator(
-                new OpenIdEndpointProvider(new Uri(pointcloudServerConfig.GetAuthority()), null),
+                new OpenIdEndpointProvider(new Uri(pointcloudServerConfig.GetAuthority()), (string)null),
                 pointcloudServerConfig.GetClientId(),
                 pointcloudServerConfig.GetScopes(),
                 null)

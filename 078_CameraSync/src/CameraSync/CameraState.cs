@@ -47,6 +47,11 @@ namespace CameraSync
         public bool IsPerspective { get; internal set; }
 
         /// <summary>
+        /// Set once UpdateCamera has filled the state from a 3D view.
+        /// </summary>
+        public bool Computed { get; internal set; }
+
+        /// <summary>
         /// Each read builds a new WPF Media3D value from the current XYZ.
         /// </summary>
         Point3D ICameraInfo.Eye => new Point3D(EyePosition.X, EyePosition.Y, EyePosition.Z);

@@ -61,19 +61,18 @@ namespace CameraSync
         private void AddModel(ScanId scanId)
         {
             ISdeFacade sdeFacade = DIContainer.ServiceProvider.GetService(typeof(ISdeFacade)) as ISdeFacade;
-            (bool, Model) res = sdeFacade.GetDisplayModel(scanId);
-            // Only models the facade reports as found are added. Scans without one are left out
-            // silently.
-            if (res.Item1)
-                sdeFacade.DisplayList.Add(res.Item2); //store cloud in display model list
+            Model res = sdeFacade.GetDisplayModel(scanId);
+            // Only a model the facade returns is added. Scans without one are left out silently.
+            if (res != null)
+                sdeFacade.DisplayList.Add(res); //store cloud in display model list
         }
 
         #region helpers
         private static XYZ GetMin(Cloud cloud)
         {
-            Tuple<SdePointInfo, SdePointInfo> bbx = cloud.GetMinMaxPoints(new System.Windows.Media.Media3D.Vector3D(1.0, 0.0, 0.0));
-            Tuple<SdePointInfo, SdePointInfo> bby = cloud.GetMinMaxPoints(new System.Windows.Media.Media3D.Vector3D(0.0, 1.0, 0.0));
-            Tuple<SdePointInfo, SdePointInfo> bbz = cloud.GetMinMaxPoints(new System.Windows.Media.Media3D.Vector3D(0.0, 0.0, 1.0));
+            Tuple<SdePointInfo, SdePointInfo> bbx = cloud.GetMinMaxPoints(new Brimeto.Sde.Ext.Vector3D(1.0, 0.0, 0.0));
+            Tuple<SdePointInfo, SdePointInfo> bby = cloud.GetMinMaxPoints(new Brimeto.Sde.Ext.Vector3D(0.0, 1.0, 0.0));
+            Tuple<SdePointInfo, SdePointInfo> bbz = cloud.GetMinMaxPoints(new Brimeto.Sde.Ext.Vector3D(0.0, 0.0, 1.0));
 
             XYZ min = new XYZ(Math.Min(bbx.Item1.Coordinates.X, bby.Item1.Coordinates.X), Math.Min(bbx.Item1.Coordinates.Y, bby.Item1.Coordinates.Y), Math.Min(bbx.Item1.Coordinates.Z, bby.Item1.Coordinates.Z));
             min = new XYZ(Math.Min(min.X, bbz.Item1.Coordinates.X), Math.Min(min.Y, bbz.Item1.Coordinates.Y), Math.Min(min.Z, bbz.Item1.Coordinates.Z));
@@ -82,9 +81,9 @@ namespace CameraSync
 
         private static XYZ GetMax(Cloud cloud)
         {
-            Tuple<SdePointInfo, SdePointInfo> bbx = cloud.GetMinMaxPoints(new System.Windows.Media.Media3D.Vector3D(1.0, 0.0, 0.0));
-            Tuple<SdePointInfo, SdePointInfo> bby = cloud.GetMinMaxPoints(new System.Windows.Media.Media3D.Vector3D(0.0, 1.0, 0.0));
-            Tuple<SdePointInfo, SdePointInfo> bbz = cloud.GetMinMaxPoints(new System.Windows.Media.Media3D.Vector3D(0.0, 0.0, 1.0));
+            Tuple<SdePointInfo, SdePointInfo> bbx = cloud.GetMinMaxPoints(new Brimeto.Sde.Ext.Vector3D(1.0, 0.0, 0.0));
+            Tuple<SdePointInfo, SdePointInfo> bby = cloud.GetMinMaxPoints(new Brimeto.Sde.Ext.Vector3D(0.0, 1.0, 0.0));
+            Tuple<SdePointInfo, SdePointInfo> bbz = cloud.GetMinMaxPoints(new Brimeto.Sde.Ext.Vector3D(0.0, 0.0, 1.0));
 
             XYZ max = new XYZ(Math.Max(bbx.Item2.Coordinates.X, bby.Item2.Coordinates.X), Math.Max(bbx.Item2.Coordinates.Y, bby.Item2.Coordinates.Y), Math.Max(bbx.Item2.Coordinates.Z, bby.Item2.Coordinates.Z));
             max = new XYZ(Math.Max(max.X, bbz.Item2.Coordinates.X), Math.Max(max.Y, bbz.Item2.Coordinates.Y), Math.Max(max.Z, bbz.Item2.Coordinates.Z));

@@ -1,6 +1,5 @@
 using Microsoft.Extensions.DependencyInjection;
 using System;
-using Brimeto.Pointcloud.Framework.Interface;
 using Brimeto.SdeFramework.Interface;
 
 namespace CameraSync

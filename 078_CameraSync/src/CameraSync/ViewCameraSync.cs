@@ -31,7 +31,7 @@ namespace CameraSync
         }
 
 
-        public CameraState CameraInfo => _cameras;
+        public override CameraState CameraInfo => _cameras;
 
         /// <summary>
         /// Returns without changes when no document is open or the active view is not a 3D view, so
@@ -72,6 +72,7 @@ namespace CameraSync
             }
 
             _cameras.IsPerspective = aView.IsPerspective;
+            _cameras.Computed = true;
         }
 
         /// <summary>

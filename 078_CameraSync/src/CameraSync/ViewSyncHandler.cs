@@ -125,7 +125,7 @@ namespace CameraSync
             TryGetViewDepth(uidoc, view, out cropTop, out cropBottom);
 
             newFunctionParams.EyePosition = ToFunctionUnit(eyePosition);
-            newFunctionParams.TargetPosition = ToFunctionUnit(target);
+            newFunctionParams.Target = ToFunctionUnit(target);
             newFunctionParams.UpDirection = upDir;
             // Height receives the frustum width, converted to meters.
             newFunctionParams.Height = ToFunctionUnit(frustumWidth);
@@ -182,7 +182,7 @@ namespace CameraSync
             farClip = newFarClip > 0 ? ToFunctionUnit(newFarClip) : farClip ;
 
             newFunctionParams.EyePosition = ToFunctionUnit(eyePosition);
-            newFunctionParams.TargetPosition = ToFunctionUnit(target);
+            newFunctionParams.Target = ToFunctionUnit(target);
             newFunctionParams.UpDirection = upDir;
 
             newFunctionParams.FOVY = fovy;
@@ -337,8 +337,8 @@ namespace CameraSync
         private void TransformFunctionViewParams(View3D viewParams, bool geoRefValid, XYZ refPos, XYZ center, int screenSizeX, int screenSizeY)
         {
             // Throws if SetDatabase was never called.
-            Rect3D globalBox = GetDatabase().BoundingBox;
-            Size3D globalBoxSize = globalBox.Size;
+            Brimeto.Sde.Ext.Rect3D globalBox = GetDatabase().BoundingBox;
+            Brimeto.Sde.Ext.Size3D globalBoxSize = globalBox.Size;
             
             XYZ globalBoxXYZ = new XYZ(globalBox.Location.X, globalBox.Location.Y, globalBox.Location.Z);
 
@@ -386,7 +386,7 @@ namespace CameraSync
             }
 
             newFunctionParams.EyePosition = eyePos;
-            newFunctionParams.TargetPosition = targetPos;
+            newFunctionParams.Target = targetPos;
             newFunctionParams.UpDirection = upDir;
             newFunctionParams.Height = frustumHeight;
             newFunctionParams.Near = frustumNear;

@@ -1,4 +1,4 @@
-using System.Windows.Media.Media3D;
+using Vector3D = Brimeto.Sde.Ext.Vector3D;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.PointClouds;
 using CameraSync;

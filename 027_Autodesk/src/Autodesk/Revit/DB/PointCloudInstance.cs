@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Point cloud instance wrapper; the owned flag is passed to Instance.
     /// </summary>
-    public class PointCloudInstance : Autodesk.Revit.DB.Instance
+    public partial class PointCloudInstance : Autodesk.Revit.DB.Instance
     {
         internal unsafe PointCloudInstance( global::PointCloudInstance* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned )
           : base((global::Instance*) @object, owned)

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Point cloud type wrapper; the owned flag is passed to ElementType.
     /// </summary>
-    public class PointCloudType : Autodesk.Revit.DB.ElementType
+    public partial class PointCloudType : Autodesk.Revit.DB.ElementType
     {
         internal unsafe PointCloudType( global::PointCloudType* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned )
           : base((global::ElementType*) @object, owned)

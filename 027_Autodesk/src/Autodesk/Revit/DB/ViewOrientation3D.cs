@@ -5,7 +5,7 @@ using System.Security;
 
 namespace Autodesk.Revit.DB
 {
-	public class ViewOrientation3D : IDisposable
+	public partial class ViewOrientation3D : IDisposable
 	{
 		private unsafe global::ViewOrientation3D* m_pOwnedObject;
 

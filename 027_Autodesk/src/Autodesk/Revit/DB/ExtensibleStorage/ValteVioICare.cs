@@ -194,7 +194,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
     /// <summary>
     /// A SchemaBuilder is used to construct new meta-data structures (schemas).
     /// </summary>
-    public class SchemaBuilder : IDisposable
+    public partial class SchemaBuilder : IDisposable
     {
         #region Internal Properties
         /// <summary>

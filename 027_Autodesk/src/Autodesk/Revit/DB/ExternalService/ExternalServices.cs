@@ -11,13 +11,13 @@ namespace Autodesk.Revit.DB.ExternalService
     /// These external services are identified by the guids.
     /// Users must use one of built-in external services.
     /// </summary>
-    public static class ExternalServices
+    public static partial class ExternalServices
     {
         /// <summary>
         /// Built-in external services.
         /// Getting the definition of external service by GUID.
         /// </summary>
-        public static class BuiltInExternalServices
+        public static partial class BuiltInExternalServices
         {
             /// <summary>
             /// Represents the snapping service.

@@ -218,7 +218,7 @@ namespace Brimeto.Revit.Pointcloud.UI
         private bool CanLoadCommandExecute()
         {
             // True only once a tileset root URL has been resolved for the selected point cloud.
-            return !this.SelectedPointCloudUrl.IsNullOrEmpty();
+            return !string.IsNullOrEmpty(this.SelectedPointCloudUrl);
         }
 
         // Main command to start import 
@@ -426,7 +426,7 @@ namespace Brimeto.Revit.Pointcloud.UI
                     this.cmbBoxPointCloud.SelectedIndex = 0;
                     this.IsPointCloudListLoaded = true;
                 }
-                this.CanLoadExecute = !this.SelectedPointCloudUrl.IsNullOrEmpty();
+                this.CanLoadExecute = !string.IsNullOrEmpty(this.SelectedPointCloudUrl);
 
                 this.IsBusy = false;
             }
@@ -443,7 +443,7 @@ namespace Brimeto.Revit.Pointcloud.UI
                 this.IsBusy = true;
                 // The URL is cleared first so Load stays disabled while the lookup runs.
                 this.SelectedPointCloudUrl = string.Empty;
-                this.CanLoadExecute = !this.SelectedPointCloudUrl.IsNullOrEmpty();
+                this.CanLoadExecute = !string.IsNullOrEmpty(this.SelectedPointCloudUrl);
 
                 if (this.cmbBoxPointCloud.SelectedItem == null)
                 {
@@ -459,7 +459,7 @@ namespace Brimeto.Revit.Pointcloud.UI
                 var root = tilesets.FirstOrDefault();
 
                 this.SelectedPointCloudUrl = root?.RootUrl.ToString();
-                this.CanLoadExecute = !this.SelectedPointCloudUrl.IsNullOrEmpty();
+                this.CanLoadExecute = !string.IsNullOrEmpty(this.SelectedPointCloudUrl);
 
                 this.IsBusy = false;
             }
@@ -475,7 +475,7 @@ namespace Brimeto.Revit.Pointcloud.UI
         /// </summary>
         private void cmbBoxImportBy_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            this.CanLoadExecute = !this.SelectedPointCloudUrl.IsNullOrEmpty();
+            this.CanLoadExecute = !string.IsNullOrEmpty(this.SelectedPointCloudUrl);
         }
 
         /// <summary>

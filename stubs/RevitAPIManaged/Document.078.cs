@@ -1,0 +1,26 @@
+// Stands in for the CAD host's document members (Autodesk.Revit.DB.Document) that the point-cloud
+// add-in calls; the document's elements live in the host's native core, absent here.
+using System;
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class Document
+    {
+        public bool IsReadOnly => throw new NotSupportedException();
+
+        public View ActiveView => throw new NotSupportedException();
+
+        public Autodesk.Revit.Creation.Document Create => throw new NotSupportedException();
+
+        public ProjectInfo ProjectInformation => throw new NotSupportedException();
+
+        public Element GetElement(ElementId id) => throw new NotSupportedException();
+
+        public ICollection<ElementId> Delete(ElementId elementId) => throw new NotSupportedException();
+
+        public bool LoadFamily(string filename, out Family family) => throw new NotSupportedException();
+
+        public void Save() => throw new NotSupportedException();
+    }
+}

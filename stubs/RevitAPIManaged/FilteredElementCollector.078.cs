@@ -1,0 +1,20 @@
+// Stands in for the CAD host's element filters (Autodesk.Revit.DB.FilteredElementCollector) that the
+// point-cloud add-in uses; the elements are the host's.
+using System;
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class FilteredElementCollector
+    {
+        public FilteredElementCollector(Document document) => throw new NotSupportedException();
+
+        public FilteredElementCollector(Document document, ElementId viewId) => throw new NotSupportedException();
+
+        public FilteredElementCollector OfClass(Type type) => throw new NotSupportedException();
+
+        public FilteredElementCollector WhereElementIsNotElementType() => throw new NotSupportedException();
+
+        public IList<Element> ToElements() => throw new NotSupportedException();
+    }
+}

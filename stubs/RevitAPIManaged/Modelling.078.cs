@@ -1,0 +1,67 @@
+// Stands in for the CAD host's modelling members that the point-cloud add-in calls (families, sketch
+// planes, model curves, parameters): the elements are made and changed in the host's native core.
+using System;
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class Family
+    {
+        public ISet<ElementId> GetFamilySymbolIds() => throw new NotSupportedException();
+    }
+
+    public partial class FamilySymbol
+    {
+        public bool IsActive { get; private set; }
+
+        public void Activate()
+        {
+            IsActive = true;
+        }
+    }
+
+    public partial class SketchPlane
+    {
+        public static SketchPlane Create(Document document, Plane plane) => throw new NotSupportedException();
+    }
+
+    public partial class Plane
+    {
+        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => throw new NotSupportedException();
+    }
+
+    public partial class Parameter
+    {
+        public bool Set(string value) => throw new NotSupportedException();
+
+        public string AsString() => throw new NotSupportedException();
+    }
+}
+
+namespace Autodesk.Revit.Creation
+{
+    using Autodesk.Revit.DB;
+
+    public partial class Document
+    {
+        public ModelCurve NewModelCurve(Curve curve, SketchPlane sketchPlane) => throw new NotSupportedException();
+
+        public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Autodesk.Revit.DB.Structure.StructuralType structuralType) => throw new NotSupportedException();
+    }
+}
+
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum StructuralType
+    {
+        NonStructural = 0
+    }
+}
+
+namespace Autodesk.Revit.DB.DirectContext3D
+{
+    public static class DrawContext
+    {
+        public static Camera GetCamera() => throw new NotSupportedException();
+    }
+}
