@@ -27,10 +27,18 @@ namespace Brimeto.Revit.Pointcloud
 
             PointCloudEngineRegistry.RegisterPointCloudEngine(Constants.engineIdentifier, new SdePointCloudEngine(), false);
 
+            RegisterPanel(application);
+            return Result.Succeeded;
+        }
+
+        /// <summary>
+        /// The host sets the panel up (SetupDockablePane) while it registers it.
+        /// </summary>
+        private static void RegisterPanel(UIControlledApplication application)
+        {
             var handler = new FormHandler();
             application.RegisterDockablePane(new DockablePaneId(TrpcsPanel.trpcsPanelId), PanelName,
                 new TrpcsPanelProvider(handler, ExternalEvent.Create(handler)));
-            return Result.Succeeded;
         }
 
         public Result OnShutdown(UIControlledApplication application)
