@@ -8,6 +8,9 @@ namespace CameraSync
     {
         public abstract CameraState CameraInfo { get; }
 
+        /// <summary> Reads the camera of the host's active 3D view into CameraInfo. </summary>
+        public abstract void UpdateCamera(Autodesk.Revit.UI.UIApplication uiapp);
+
         public CameraState GetCameraIinfo() => CameraInfo;
     }
 }

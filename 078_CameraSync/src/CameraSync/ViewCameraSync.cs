@@ -37,7 +37,7 @@ namespace CameraSync
         /// Returns without changes when no document is open or the active view is not a 3D view, so
         /// the previous camera values stay in place.
         /// </summary>
-        public void UpdateCamera(UIApplication uiapp)
+        public override void UpdateCamera(UIApplication uiapp)
         {
 
             if (uiapp.ActiveUIDocument == null)

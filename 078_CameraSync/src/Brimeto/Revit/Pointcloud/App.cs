@@ -10,8 +10,9 @@ using SdeRevitPlugin;
 namespace Brimeto.Revit.Pointcloud
 {
     /// <summary>
-    /// The add-in's entry: sets up the service container, registers the point cloud engine and the
-    /// dockable point cloud panel, and puts the command that shows the panel on the ribbon.
+    /// The add-in's entry: sets up the service container, registers the point cloud engine, keeps the
+    /// camera state in step with the active 3D view and registers the dockable point cloud panel, and
+    /// puts the command that shows the panel on the ribbon.
     /// </summary>
     public class App : IExternalApplication
     {
@@ -26,6 +27,9 @@ namespace Brimeto.Revit.Pointcloud
                 Assembly.GetExecutingAssembly().Location, typeof(ShowPanelCommand).FullName));
 
             PointCloudEngineRegistry.RegisterPointCloudEngine(Constants.engineIdentifier, new SdePointCloudEngine(), false);
+            // The engine's point sets render with the camera of the active 3D view, read whenever
+            // the host is idle.
+            application.Idling += (sender, e) => CameraSync.ServiceResolver.GetPluginService().UpdateCamera(sender as UIApplication);
 
             RegisterPanel(application);
             return Result.Succeeded;
