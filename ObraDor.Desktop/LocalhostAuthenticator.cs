@@ -200,7 +200,8 @@ namespace ObraDor.Desktop
                 if (provider == null)
                 {
                     provider = new AuthorizationCodeGrantTokenProvider(endpointProvider, clientId, RedirectUri, productName)
-                        .WithScopes(scopes);
+                        .WithScopes(scopes)
+                        .WithProofKeyForCodeExchange(AuthorizationCodeGrantTokenProvider.GenerateCodeVerifier());
                     if (storage != null)
                         provider.WithPersistentStorage(storage);
                     provider.TokenRefreshed += (sender, e) => OnTokenRefreshed?.Invoke(this, e);
