@@ -10,24 +10,9 @@ namespace Autodesk.Revit.DB
         public ISet<ElementId> GetFamilySymbolIds() => throw new NotSupportedException();
     }
 
-    public partial class FamilySymbol
-    {
-        public bool IsActive { get; private set; }
-
-        public void Activate()
-        {
-            IsActive = true;
-        }
-    }
-
     public partial class SketchPlane
     {
         public static SketchPlane Create(Document document, Plane plane) => throw new NotSupportedException();
-    }
-
-    public partial class Plane
-    {
-        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => throw new NotSupportedException();
     }
 
     public partial class Parameter
