@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -45,7 +44,7 @@ namespace ObraDor.Desktop
             return this;
         }
 
-        /// <summary> The listener's port; without one a free port is taken at the first use. </summary>
+        /// <summary> The listener's port. </summary>
         public LocalhostAuthenticator WithFixedPort(int fixedPort)
         {
             port = fixedPort;
@@ -58,7 +57,7 @@ namespace ObraDor.Desktop
             return this;
         }
 
-        public Uri RedirectUri => new Uri("http://" + loopbackAddress + ":" + Port + "/");
+        public Uri RedirectUri => new Uri("http://" + loopbackAddress + ":" + port + "/");
 
         public bool IsLoggedIn { get; private set; }
 
@@ -176,21 +175,6 @@ namespace ObraDor.Desktop
         {
             listener?.Close();
             listener = null;
-        }
-
-        private int Port
-        {
-            get
-            {
-                if (port == 0)
-                {
-                    var probe = new TcpListener(IPAddress.Loopback, 0);
-                    probe.Start();
-                    port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                    probe.Stop();
-                }
-                return port;
-            }
         }
 
         private AuthorizationCodeGrantTokenProvider Provider

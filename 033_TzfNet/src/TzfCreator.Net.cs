@@ -118,14 +118,10 @@ namespace Tzf.Net
 	/// </summary>
 	public enum DataCode : long
 	{
-		Transform = 0,
-		Ask_ZF_Filter,
-		Ask_FLS_Options,
+		StationTransform = 0,
+		DataRequest_ZfsOptions,
+		DataRequest_FlsOptions,
 		Cancel,
-		/// <summary> The names Master uses for the same requests, and the colour code after them. </summary>
-		StationTransform = Transform,
-		DataRequest_ZfsOptions = Ask_ZF_Filter,
-		DataRequest_FlsOptions = Ask_FLS_Options,
-		ColorCode = 4
+		ColorCode
 	};
 }

@@ -4,13 +4,6 @@ namespace Autodesk.Revit.DB
 {
     public partial class ViewOrientation3D
     {
-        public ViewOrientation3D(XYZ eyePosition, XYZ upDirection, XYZ forwardDirection)
-        {
-            EyePosition = eyePosition;
-            UpDirection = upDirection;
-            ForwardDirection = forwardDirection;
-        }
-
         public XYZ EyePosition { get; }
 
         public XYZ UpDirection { get; }

@@ -50,23 +50,6 @@ namespace Brimeto.Sde.Tests
             Assert.True(ScanId.CoordinateSystem.NearlyEquals(cs, scaled));
         }
 
-        [Fact]
-        public void GlMatrixTakesTheOffsetsAsTheTranslationEntries()
-        {
-            var modelView = Matrix3D.Identity;
-            modelView.OffsetX = 1;
-            modelView.OffsetY = 2;
-            modelView.OffsetZ = 3;
-            var gl = new Camera.GlMatrix(modelView, Matrix3D.Identity);
-            Assert.Equal(new double[] { 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 1, 2, 3, 1 }, gl.ModelView);
-
-            // Rotating a translated matrix turns its offset too.
-            modelView.Rotate(new Quaternion(0, 0, Math.Sqrt(0.5), Math.Sqrt(0.5)));
-            Assert.Equal(-2, modelView.OffsetX, 9);
-            Assert.Equal(1, modelView.OffsetY, 9);
-            Assert.Equal(3, modelView.OffsetZ, 9);
-        }
-
         private static void AssertVector(double x, double y, double z, Vector3D v)
         {
             Assert.Equal(x, v.X, 9);

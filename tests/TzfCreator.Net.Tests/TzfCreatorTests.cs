@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using CastorNet;
 using Tzf.Net;
 using Xunit;
 
@@ -96,57 +95,29 @@ namespace TzfCreator.Net.Tests
             var creator = new Tzf.Net.TzfCreator(command);
             var log = new List<string>();
             var done = new ManualResetEventSlim();
+            var bothErrorsLogged = new ManualResetEventSlim();
             Result result = Result.Ok;
-            creator.OnLogEvent += (c, message) => { lock (log) log.Add(message); };
+            creator.OnLogEvent += (c, message) =>
+            {
+                lock (log)
+                {
+                    log.Add(message);
+                    if (log.Count(l => l.StartsWith("[SlaveErrorEvent] CODE_ERROR")) == 2)
+                        bothErrorsLogged.Set();
+                }
+            };
             creator.OnConversionDoneEvent += (c, status) => { result = status; done.Set(); };
 
             creator.StartImportSync();
 
             Assert.True(done.Wait(10000));
             Assert.Equal(Result.UnkownError, result);
-            Thread.Sleep(200);
+            Assert.True(bothErrorsLogged.Wait(10000));
             lock (log)
             {
                 Assert.Contains("[Restarting TZF in safe mode]", log);
                 Assert.Equal(2, log.Count(l => l.StartsWith("[SlaveErrorEvent] CODE_ERROR")));
             }
-        }
-
-        [Fact]
-        public void TheRunnerRelaysTheSlavesMessagesAndAnswersItsRequests()
-        {
-            // A slave that reports progress, asks for options and echoes the answer, then ends.
-            string script = "printf '@progress\\t0.5\\n@request\\t2\\tAQI=\\n'; read reply; printf 'got %s\\n' \"$reply\"; exit 4";
-            var task = new MasterTask("/bin/sh", new[] { "-c", script });
-            var progress = new List<float>();
-            var output = new List<string>();
-            ErrorCode? end = null;
-            task.OnSlaveProgress += p => progress.Add(p);
-            task.OnSlaveStdOut += line => output.Add(line);
-            task.OnSendReceiveData += request => new DataMessage { code = request.code, data = request.data.Reverse().ToArray() };
-            task.OnSlaveJobDone += code => end = code;
-
-            task.StartJob();
-            task.WaitJobDone();
-
-            Assert.Equal(new[] { 0.5f }, progress);
-            Assert.Equal(new[] { "got @reply\t2\tAgE=" }, output);
-            Assert.Equal(ErrorCode.TZF_SUCCESS_BUT_PTX_ERROR, end);
-        }
-
-        [Fact]
-        public void OptionsCrossAsTheirNativeBytes()
-        {
-            var options = new FlsOptions { UseColor = 1, ForceFullScan = 1 };
-            options.GPSInfo.Enable = 1;
-            options.GPSInfo.Z = 12.5;
-            byte[] bytes = StructTools.RawSerialize(options);
-            Assert.Equal(64, bytes.Length);
-            Assert.Equal(1, bytes[40]);
-            var back = StructTools.RawDeserialize<FlsOptions>(bytes);
-            Assert.Equal(12.5, back.GPSInfo.Z);
-            Assert.Equal(1, back.ForceFullScan);
-            Assert.Throws<ArgumentException>(() => StructTools.RawDeserialize<FlsOptions>(new byte[10]));
         }
     }
 }

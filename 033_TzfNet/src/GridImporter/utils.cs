@@ -41,7 +41,7 @@ namespace GridImporter
                     offsets.Add(start);
                     for (long i = 0; i < 8 + points; i++)
                     {
-                        if (ReadLine(stream) == null)
+                        if (!SkipLine(stream))
                             throw new InvalidDataException("The PTX scan at " + start + " is cut short.");
                     }
                 }
@@ -104,6 +104,17 @@ namespace GridImporter
         public static string GetRSPFileScanName(string rspFile)
         {
             return Path.GetFileNameWithoutExtension(rspFile);
+        }
+
+        /// <summary> Skips one line of bytes; false at the end of the stream. </summary>
+        private static bool SkipLine(Stream stream)
+        {
+            int b = stream.ReadByte();
+            if (b < 0)
+                return false;
+            while (b >= 0 && b != '\n')
+                b = stream.ReadByte();
+            return true;
         }
 
         /// <summary> Reads one line of bytes (LF or CR LF ended); null at the end of the stream. </summary>

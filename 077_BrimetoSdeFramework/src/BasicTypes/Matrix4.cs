@@ -24,13 +24,10 @@ namespace Brimeto.BasicTypes
             m = values;
         }
 
-        public static Vector4 operator *(Matrix4 a, Vector4 v)
-        {
-            var r = new double[4];
-            for (int i = 0; i < 4; i++)
-                r[i] = a.m[i, 0] * v.X + a.m[i, 1] * v.Y + a.m[i, 2] * v.Z + a.m[i, 3] * v.W;
-            return new Vector4(r[0], r[1], r[2], r[3]);
-        }
+        public static Vector4 operator *(Matrix4 a, Vector4 v) =>
+            new Vector4(a.Row(0, v), a.Row(1, v), a.Row(2, v), a.Row(3, v));
+
+        private double Row(int i, Vector4 v) => m[i, 0] * v.X + m[i, 1] * v.Y + m[i, 2] * v.Z + m[i, 3] * v.W;
 
         public static Matrix4 operator *(Matrix4 a, Matrix4 b)
         {
