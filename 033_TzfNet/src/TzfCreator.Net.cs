@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Cst;
 using TZF.Net;
 using Octopus.Net;
 using Brimeto.Octopus.Net;
@@ -119,9 +118,10 @@ namespace Tzf.Net
 	/// </summary>
 	public enum DataCode : long
 	{
-		Transform = 0,
-		Ask_ZF_Filter,
-		Ask_FLS_Options,
-		Cancel
+		StationTransform = 0,
+		DataRequest_ZfsOptions,
+		DataRequest_FlsOptions,
+		Cancel,
+		ColorCode
 	};
 }

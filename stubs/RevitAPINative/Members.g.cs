@@ -4477,10 +4477,8 @@ namespace Autodesk.Revit.DB.Plumbing { partial class RbsPipeSizesElemWeakPtr {
   internal unsafe global::RbsPipeSizesElem* getValidPtr() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.PointClouds { partial interface IPointCloudAccess { 
-  int CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, double p1, global::Autodesk.Revit.DB.ElementId p2);
-  int CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1);
-  int CreatePointSetIterator(object p0, double p1, object p2);
-  int CreatePointSetIterator(object p0, object p1);
+  global::Autodesk.Revit.DB.PointClouds.IPointSetIterator CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, double p1, global::Autodesk.Revit.DB.ElementId p2);
+  global::Autodesk.Revit.DB.PointClouds.IPointSetIterator CreatePointSetIterator(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1);
   void Free();
   global::Autodesk.Revit.DB.PointClouds.PointCloudColorEncoding GetColorEncoding();
   global::Autodesk.Revit.DB.Outline GetExtent();
@@ -4488,7 +4486,6 @@ namespace Autodesk.Revit.DB.PointClouds { partial interface IPointCloudAccess {
   global::Autodesk.Revit.DB.XYZ GetOffset();
   double GetUnitsToFeetConversionFactor();
   int ReadPoints(global::Autodesk.Revit.DB.PointClouds.PointCloudFilter p0, global::Autodesk.Revit.DB.ElementId p1, global::System.IntPtr p2, int p3);
-  int ReadPoints(object p0, object p1, global::System.IntPtr p2, int p3);
 }}
 namespace Autodesk.Revit.DB.PointClouds { partial class IPointCloudAccessBridgeCreator { 
   internal static void create() => throw new NotSupportedException();

@@ -31,13 +31,13 @@ namespace CameraSync
         }
 
 
-        public CameraState CameraInfo => _cameras;
+        public override CameraState CameraInfo => _cameras;
 
         /// <summary>
         /// Returns without changes when no document is open or the active view is not a 3D view, so
         /// the previous camera values stay in place.
         /// </summary>
-        public void UpdateCamera(UIApplication uiapp)
+        public override void UpdateCamera(UIApplication uiapp)
         {
 
             if (uiapp.ActiveUIDocument == null)
@@ -72,6 +72,7 @@ namespace CameraSync
             }
 
             _cameras.IsPerspective = aView.IsPerspective;
+            _cameras.Computed = true;
         }
 
         /// <summary>
