@@ -9,13 +9,9 @@ namespace Autodesk.Revit.DB
     {
         public bool IsReadOnly => throw new NotSupportedException();
 
-        public View ActiveView => throw new NotSupportedException();
-
         public Autodesk.Revit.Creation.Document Create => throw new NotSupportedException();
 
         public ProjectInfo ProjectInformation => throw new NotSupportedException();
-
-        public Element GetElement(ElementId id) => throw new NotSupportedException();
 
         public ICollection<ElementId> Delete(ElementId elementId) => throw new NotSupportedException();
 

@@ -7,14 +7,8 @@ namespace Autodesk.Revit.DB
 {
     public partial class FilteredElementCollector
     {
-        public FilteredElementCollector(Document document) => throw new NotSupportedException();
-
-        public FilteredElementCollector(Document document, ElementId viewId) => throw new NotSupportedException();
-
-        public FilteredElementCollector OfClass(Type type) => throw new NotSupportedException();
+        public FilteredElementCollector(Document document, ElementId viewId) : this(document) { }
 
         public FilteredElementCollector WhereElementIsNotElementType() => throw new NotSupportedException();
-
-        public IList<Element> ToElements() => throw new NotSupportedException();
     }
 }

@@ -17,9 +17,11 @@ namespace Autodesk.Revit.DB
 
     public partial class Parameter
     {
-        public bool Set(string value) => throw new NotSupportedException();
-
-        public string AsString() => throw new NotSupportedException();
+        public bool Set(string value)
+        {
+            StringValue = value;
+            return true;
+        }
     }
 }
 

@@ -12,11 +12,4 @@ namespace Autodesk.Revit.DB
 
         public XYZ RightDirection => throw new NotSupportedException();
     }
-
-    public partial class View3D
-    {
-        public bool IsPerspective => throw new NotSupportedException();
-
-        public ViewOrientation3D GetOrientation() => throw new NotSupportedException();
-    }
 }
