@@ -1762,8 +1762,6 @@ namespace Autodesk.Revit.DB { partial class Element {
   internal Element(object p0) { }
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(object p0) => throw new NotSupportedException();
   protected virtual global::Autodesk.Revit.DB.BoundingBoxXYZ getBoundingBox(global::Autodesk.Revit.DB.View view) => throw new NotSupportedException();
-  internal global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Parameter> GetParameters(string p0) => throw new NotSupportedException();
-  internal global::IdResult Id;
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArray { 
@@ -4611,7 +4609,6 @@ namespace Autodesk.Revit.DB { partial class Reference {
 }}
 namespace Autodesk.Revit.DB { partial class ReferenceArray { 
   internal bool IsReadOnly;
-  internal int Size;
 }}
 namespace Autodesk.Revit.DB { partial class ReferenceArrayArrayIterator { 
   public bool MoveNext() => throw new NotSupportedException();
@@ -5826,12 +5823,10 @@ namespace Autodesk.Revit.DB { partial class VertexIndexPairArrayIteratorReverse 
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class View { 
-  internal global::Autodesk.Revit.DB.BoundingBoxXYZ CropBox;
   internal unsafe global::AObject* getDBView() => throw new NotSupportedException();
   internal unsafe global::DBView* getNativeObjectAsDBView() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.SketchPlane getSketchPlane(bool p0) => throw new NotSupportedException();
   internal bool GetVisibility(global::Autodesk.Revit.DB.Category p0) => throw new NotSupportedException();
-  internal global::IdResult Id;
   internal void SetActiveWorkPlaneVisibility(bool p0) => throw new NotSupportedException();
   internal void SetVisibility(global::Autodesk.Revit.DB.Category p0, bool p1) => throw new NotSupportedException();
   internal View() { }

@@ -147,10 +147,15 @@ namespace Autodesk.Revit.DB
            }
         }
         /// <summary>
-        /// Set the blue component of Color. Blue color value is from 0 to 255.
+        /// Get or set the blue component of Color. Blue color value is from 0 to 255.
         /// </summary>
         public byte Blue
         {
+           get
+           {
+              checkColorValidity();
+              return (byte)((m_aColor >> 16) & 0xff);
+           }
            set 
            {
               if (IsReadOnly)

@@ -43,16 +43,22 @@ namespace Autodesk.Revit.DB
             return Module1.evjt(sketchPlane.getNativeObjectAsSketchPlane(), this.Document.getADocument(), false);
         }
 
+        private Curve m_geometryCurve;
+
         /// <summary>
-        /// Sets the curve for this curve element.
+        /// Gets or sets the curve for this curve element.
         /// </summary>
         public Curve GeometryCurve
         {
+            get
+            {
+                return m_geometryCurve;
+            }
             set
             {
-                // The false flag is passed unchanged to the setter; this property can only be set,
-                // not read.
+                // The false flag is passed unchanged to the setter.
                 this.SetGeometryCurve(value, false);
+                m_geometryCurve = value;
             }
         }
 

@@ -1,0 +1,31 @@
+// Stands in for the CAD host's transactions as the add-ins run them (Autodesk.Revit.DB.Transaction):
+// a named transaction on a document that is started, then committed; the host's undo is absent.
+namespace Autodesk.Revit.DB
+{
+    public partial class Transaction
+    {
+        private TransactionStatus m_status;
+
+        public unsafe Transaction(Document document, string name)
+            : this((global::Transaction*)null, true)
+        {
+            m_name = name;
+        }
+
+        private readonly string m_name;
+
+        public TransactionStatus Start()
+        {
+            if (m_status == TransactionStatus.Started)
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APITransaction.cpp", 0, "Autodesk::Revit::DB::Transaction::Start"), "The transaction " + m_name + " has already been started.");
+            return m_status = TransactionStatus.Started;
+        }
+
+        public TransactionStatus Commit()
+        {
+            if (m_status != TransactionStatus.Started)
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APITransaction.cpp", 0, "Autodesk::Revit::DB::Transaction::Commit"), "The transaction " + m_name + " has not been started.");
+            return m_status = TransactionStatus.Committed;
+        }
+    }
+}
