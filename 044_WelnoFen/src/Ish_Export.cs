@@ -42,16 +42,16 @@ namespace WelnoFen
             Transaction ta = null;
             try
             {
-                ISH.ISHTools.ISHMessaging.clearMessages();
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.clearMessages();
                 // All model changes below need this open transaction, so it has to be started
                 // before anything is deleted or written.
                 RevitFunctions.StartTransaction(doc, ref ta, "Export");
-                //Delete walls with ISH_XML information
+                //Delete walls with TORTERIO_XML information
                 DeleteISHLayoutWalls(doc);
                 //Generate IDs for all text information on the layout
                 GenISH_IDS(doc.Application, doc);
 
-                // Room data goes into the rooms' own ISH_XML parameters and not into the layout
+                // Room data goes into the rooms' own TORTERIO_XML parameters and not into the layout
                 // walls, so it runs on its own.
                 GetRoomsTags(doc);
 
@@ -64,7 +64,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Export!", "Execute", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Export!", "Execute", ex);
             }
             finally
             {
@@ -73,12 +73,12 @@ namespace WelnoFen
             }
             // Messages collected by the catch blocks are shown once at the end, after the
             // transaction is closed.
-            if (ISH.ISHTools.ISHMessaging.MessageColl is object && ISH.ISHTools.ISHMessaging.MessageColl.Count > 0)
+            if (TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageColl is object && TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageColl.Count > 0)
             {
                 long dialogType = 0L;
-                ISH.ISHTools.ISHMessaging.MsgTypes msgType = ISH.ISHTools.ISHMessaging.MsgTypes.All;
-                ISH.ISHTools.F_MessagesMain loadingBox = null;
-                ISH.ISHTools.ISHMessaging.MessagesShow(dialogType, msgType, ref loadingBox);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MsgTypes msgType = TORTERIO.TORTERIOTools.TORTERIOMessaging.MsgTypes.All;
+                TORTERIO.TORTERIOTools.F_MessagesMain loadingBox = null;
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessagesShow(dialogType, msgType, ref loadingBox);
             }
         }
 
@@ -96,11 +96,11 @@ namespace WelnoFen
                         if (element is Wall)
                         {
                             Wall wall = (Wall)element;
-                            List<Parameter> parameters = (List<Parameter>)wall.GetParameters("ISH_XML");
+                            List<Parameter> parameters = (List<Parameter>)wall.GetParameters("TORTERIO_XML");
                             if (parameters is object && parameters.Count > 0)
                             {
                                 string xmlValue = parameters[0].AsString();
-                                // An empty or missing ISH_XML value marks an ordinary wall and is
+                                // An empty or missing TORTERIO_XML value marks an ordinary wall and is
                                 // skipped without parsing.
                                 if (xmlValue is object && xmlValue != string.Empty)
                                 {
@@ -118,7 +118,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Löschen der früheren Exportinformationen!", "DeleteISHLayoutWalls", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Löschen der früheren Exportinformationen!", "DeleteISHLayoutWalls", ex);
             }
         }
 
@@ -132,11 +132,11 @@ namespace WelnoFen
                 {
                     foreach (Element text in texts)
                     {
-                        // One GUID per element, shared by all of its matching ISH_ID parameters.
+                        // One GUID per element, shared by all of its matching TORTERIO_ID parameters.
                         string guidValue = Guid.NewGuid().ToString();
-                        foreach (Parameter parameter in text.GetParameters("ISH_ID"))
+                        foreach (Parameter parameter in text.GetParameters("TORTERIO_ID"))
                         {
-                            // Only ISH_ID parameters in the ID parameter group are written;
+                            // Only TORTERIO_ID parameters in the ID parameter group are written;
                             // same-named parameters in other groups are left untouched.
                             if ((int)parameter.Definition.ParameterGroup == IdParameterGroup)
                                 RevitFunctions.SetParamValue(parameter, guidValue);
@@ -146,7 +146,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Erstellen der IDs!", "SetElementID", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Erstellen der IDs!", "SetElementID", ex);
             }
         }
 
@@ -169,8 +169,8 @@ namespace WelnoFen
 
                             if (ishRoom is object)
                             {
-                                // Save as ISH_XML-Information in the room
-                                foreach (Parameter param in room.GetParameters("ISH_XML"))
+                                // Save as TORTERIO_XML-Information in the room
+                                foreach (Parameter param in room.GetParameters("TORTERIO_XML"))
                                     RevitFunctions.SetParamValue(param, ishRoom.GetXML());
                                 rooms.Add(ishRoom);
                             }
@@ -180,7 +180,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Außlesen der Räume!", "GetRoomsTags", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Außlesen der Räume!", "GetRoomsTags", ex);
             }
         }
 
@@ -194,7 +194,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Außlesen eines Raums!", "GetRoom", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Außlesen eines Raums!", "GetRoom", ex);
             }
             return ishRoom;
         }
@@ -228,7 +228,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Außlesen der Raumtexte zu einem Raum!", "GetRoomTags", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Außlesen der Raumtexte zu einem Raum!", "GetRoomTags", ex);
             }
             return ishRoomTags;
         }
@@ -263,7 +263,7 @@ namespace WelnoFen
                 }
                 catch (Exception ex)
                 {
-                    ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Außlesen eines Raumtextes!", "GetRoomTag", ex);
+                    TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Außlesen eines Raumtextes!", "GetRoomTag", ex);
                 }
             }
             return ishTag;
@@ -293,7 +293,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen der Layouts!", "GetLayouts", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen der Layouts!", "GetLayouts", ex);
             }
             return layouts;
         }
@@ -332,7 +332,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen eines Layouts!", "GetLayout", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen eines Layouts!", "GetLayout", ex);
             }
             return ishLayout;
         }
@@ -362,7 +362,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen des Plankopfs!", "GetPlk", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen des Plankopfs!", "GetPlk", ex);
             }
             return plkObj;
         }
@@ -403,7 +403,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen der Ansichtsfenster!", "GetViewPorts", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen der Ansichtsfenster!", "GetViewPorts", ex);
             }
             return viewPortLayouts;
         }
@@ -441,7 +441,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen eines Ansichtsfensters!", "GetViewPort", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen eines Ansichtsfensters!", "GetViewPort", ex);
             }
             return ishViewPort;
         }
@@ -473,7 +473,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen der Bemaßungen!", "GetDimensions", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen der Bemaßungen!", "GetDimensions", ex);
             }
             return dimensions;
         }
@@ -528,7 +528,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen einer Bemaßung!", "GetDimension", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen einer Bemaßung!", "GetDimension", ex);
             }
             return dim;
         }
@@ -557,7 +557,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen der Linien!", "GetLines", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen der Linien!", "GetLines", ex);
             }
             return lines;
         }
@@ -590,7 +590,7 @@ namespace WelnoFen
                 }
                 catch (Exception ex)
                 {
-                    ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen einer Linie!", "GetLine", ex);
+                    TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen einer Linie!", "GetLine", ex);
                 }
                 // Assumes a curve location; a line without one fails here and is reported.
                 ishLine.EndPoint = RevitFunctions.XYZToIshPoint(((LocationCurve)line.Location).Curve.GetEndPoint(1)).CorrectPoint();
@@ -598,7 +598,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen einer Linie!", "GetLine", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen einer Linie!", "GetLine", ex);
             }
             return ishLine;
         }
@@ -625,7 +625,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen der Texte!", "GetTexts", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen der Texte!", "GetTexts", ex);
             }
             return texts;
         }
@@ -651,12 +651,12 @@ namespace WelnoFen
                 }
                 catch (Exception ex)
                 {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen einses Textes!", "GetText", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen einses Textes!", "GetText", ex);
                 }
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Auslesen einses Textes!", "GetText", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Auslesen einses Textes!", "GetText", ex);
             }
             return ishText;
         }
@@ -677,9 +677,9 @@ namespace WelnoFen
                     // layout has one.
                     if (sheet.ID == null | sheet.ID == "" | sheet.ID == Guid.Empty.ToString())
                         sheet.ID = Guid.NewGuid().ToString();
-                    foreach (Parameter param in wall.GetParameters("ISH_ID"))
+                    foreach (Parameter param in wall.GetParameters("TORTERIO_ID"))
                         param.Set(sheet.ID.ToString());
-                    foreach (Parameter param in wall.GetParameters("ISH_XML"))
+                    foreach (Parameter param in wall.GetParameters("TORTERIO_XML"))
                         param.Set(sheet.GetXML());
                     // Each helper wall is moved 2 units along X so the walls do not overlap.
                     // Example: the first spans X -100 to -101, the second -98 to -99.
@@ -688,7 +688,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Speichern der Layouts!", "SaveLayouts", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Speichern der Layouts!", "SaveLayouts", ex);
             }
         }
 
@@ -713,7 +713,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Speichern der Layouts!", "Getinfo_Level", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Speichern der Layouts!", "Getinfo_Level", ex);
             }
             return level;
         }
@@ -732,7 +732,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISH.ISHTools.ISHMessaging.MessageAdd("Fehler beim Speichern des Layouts in eine Wand!", "CreateWall", ex);
+                TORTERIO.TORTERIOTools.TORTERIOMessaging.MessageAdd("Fehler beim Speichern des Layouts in eine Wand!", "CreateWall", ex);
             }
             return wall;
         }

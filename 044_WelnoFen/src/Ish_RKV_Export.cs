@@ -4,7 +4,7 @@ using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;
 using QuaroRo;
-using ISH.ISHTools;
+using TORTERIO.TORTERIOTools;
 using ISH.XMLStructure;
 
 namespace WelnoFen
@@ -25,7 +25,7 @@ namespace WelnoFen
 
             try
             {
-                ISHMessaging.clearMessages();
+                TORTERIOMessaging.clearMessages();
                 Document doc = commandData.Application.ActiveUIDocument.Document;
                 m_DS = new ISHSqlServerDS("sqlserver.example\\sql2008", "FacilityData", "sa", "<password>");
 
@@ -38,7 +38,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISHMessaging.MessageAdd("Fehler beim Export!", "Execute", ex);
+                TORTERIOMessaging.MessageAdd("Fehler beim Export!", "Execute", ex);
             }
             finally
             {
@@ -46,13 +46,13 @@ namespace WelnoFen
             }
 
 
-            if (ISHMessaging.MessageColl != null && ISHMessaging.MessageColl.Count > 0)
+            if (TORTERIOMessaging.MessageColl != null && TORTERIOMessaging.MessageColl.Count > 0)
             {
                 long MsgIdFilter = 0;
-                var MsgTypeFilter = ISHMessaging.MsgTypes.Exception | ISHMessaging.MsgTypes.Warning | ISHMessaging.MsgTypes.User;
+                var MsgTypeFilter = TORTERIOMessaging.MsgTypes.Exception | TORTERIOMessaging.MsgTypes.Warning | TORTERIOMessaging.MsgTypes.User;
                 F_MessagesMain F_MsgDiag = null;
 
-                ISHMessaging.MessagesShow(MsgIdFilter, MsgTypeFilter, ref F_MsgDiag);
+                TORTERIOMessaging.MessagesShow(MsgIdFilter, MsgTypeFilter, ref F_MsgDiag);
             }
             else
             {
@@ -103,7 +103,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISHMessaging.MessageAdd("Fehler beim Auslesen der Räume!", "GetRooms", ex);
+                TORTERIOMessaging.MessageAdd("Fehler beim Auslesen der Räume!", "GetRooms", ex);
             }
             return default;
         }
@@ -150,7 +150,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISHMessaging.MessageAdd("Fehler beim Auslesen der Fenster!", "GetWindows", ex);
+                TORTERIOMessaging.MessageAdd("Fehler beim Auslesen der Fenster!", "GetWindows", ex);
             }
 
             return default;
@@ -185,7 +185,7 @@ namespace WelnoFen
             }
             catch (Exception ex)
             {
-                ISHMessaging.MessageAdd("Fehler beim Auslesen der Türen!", "GetDoors", ex);
+                TORTERIOMessaging.MessageAdd("Fehler beim Auslesen der Türen!", "GetDoors", ex);
             }
 
             return default;

@@ -18,7 +18,7 @@ namespace WelnoFen
     {
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
-            Torterio_RKV_Export TORTERIO_RKV_Export = new Torterio_RKV_Export();
+            Ish_RKV_Export TORTERIO_RKV_Export = new Ish_RKV_Export();
             TORTERIO_RKV_Export.Execute(commandData, ref message, elements);
 
             // Succeeded is returned whatever the export routine did, so Revit never rolls back or

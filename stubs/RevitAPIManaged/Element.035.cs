@@ -17,7 +17,28 @@ namespace Autodesk.Revit.DB
 
         public ElementId OwnerViewId { get; internal set; }
 
-        public ParameterSet Parameters { get; } = new ParameterSet();
+        public Document Document { get; internal set; }
+
+        public ElementId LevelId { get; internal set; }
+
+        public bool Pinned { get; set; }
+
+        public ParameterSet Parameters { get; internal set; } = new ParameterSet();
+
+        internal ElementId m_typeId;
+
+        internal BoundingBoxXYZ m_boundingBox;
+
+        public ElementId GetTypeId()
+        {
+            return m_typeId ?? new ElementId(-1);
+        }
+
+        /// <summary>The element's box; the same in every view here.</summary>
+        public BoundingBoxXYZ get_BoundingBox(View view)
+        {
+            return m_boundingBox;
+        }
 
         public IList<Parameter> GetParameters(string name)
         {

@@ -36,6 +36,12 @@ namespace Autodesk.Revit.DB
 
     public partial class LocationPoint
     {
+        internal LocationPoint(XYZ point)
+          : base((Element)null)
+        {
+            Point = point;
+        }
+
         public XYZ Point { get; set; }
 
         public double Rotation { get; internal set; }

@@ -14,6 +14,24 @@ namespace Autodesk.Revit.DB
             return true;
         }
 
+        public bool Set(double value)
+        {
+            m_value = value;
+            return true;
+        }
+
+        public bool Set(int value)
+        {
+            m_value = value;
+            return true;
+        }
+
+        public bool Set(ElementId value)
+        {
+            m_value = value;
+            return true;
+        }
+
         public string AsString()
         {
             return m_value as string;

@@ -21,6 +21,16 @@ namespace Autodesk.Revit.DB
             return m_status = TransactionStatus.Started;
         }
 
+        public TransactionStatus GetStatus()
+        {
+            return m_status;
+        }
+
+        public TransactionStatus RollBack()
+        {
+            return m_status = TransactionStatus.RolledBack;
+        }
+
         public TransactionStatus Commit()
         {
             if (m_status != TransactionStatus.Started)

@@ -68,7 +68,7 @@ namespace Autodesk.Revit.DB {
   public enum ElementColorFillStencilType { ECST_Stipple, Front, Inside, Inverse, Inverted, None, Unknown }
   public enum ElementColorFillType { None, Stencil }
   public partial class ElementSetIterator : APIObject, System.Collections.IEnumerator { }
-  public enum ElementTypeGroup { }
+  public enum ElementTypeGroup { TextNoteType }
   public partial class ElementTypeKey { }
   public enum EndCapCondition { }
   public partial class Err { }
@@ -182,7 +182,7 @@ namespace Autodesk.Revit.DB {
   public enum ViewDiscipline { }
   public enum ViewDisplayBackgroundImageFlags { }
   public enum ViewDisplayBackgroundType { }
-  public enum ViewDuplicateOption { }
+  public enum ViewDuplicateOption { Duplicate, WithDetailing, AsDependent }
   public enum ViewFamily { }
   public enum ViewportRotation { }
   public enum VirtualPrinterType { Unknown }

@@ -1,14 +1,15 @@
 // Stands in for the CAD host's wall creation (Autodesk.Revit.DB.Wall.Create): the new wall joins the
-// document under the next free id, on the given level.
+// document under the next free id, on the given level; and for the references a dimension is built from
+// (Autodesk.Revit.DB.ReferenceArray: appended and counted).
+using System.Collections.Generic;
+
 namespace Autodesk.Revit.DB
 {
     public partial class Wall
     {
-        public ElementId LevelId { get; internal set; }
-
         public static unsafe Wall Create(Document document, Curve curve, ElementId levelId, bool structural)
         {
-            var wall = new Wall((global::VWall*)null, true) { LevelId = levelId };
+            var wall = new Wall((global::VWall*)null, true) { LevelId = levelId, Location = new LocationCurve { Curve = curve } };
             document.addElement(wall);
             return wall;
         }
@@ -22,20 +23,23 @@ namespace Autodesk.Revit.DB
             foreach (int used in m_elements.Keys)
                 if (used >= id) id = used + 1;
             element.Id = new ElementId(id);
+            element.Document = this;
             m_elements.Add(id, element);
         }
     }
 
     public partial class ReferenceArray
     {
+        internal readonly List<Reference> m_references = new List<Reference>();
+
         public int Size
         {
-            get
-            {
-                int size = 0;
-                foreach (object reference in this) size++;
-                return size;
-            }
+            get { return m_references.Count; }
+        }
+
+        public void Append(Reference reference)
+        {
+            m_references.Add(reference);
         }
     }
 }

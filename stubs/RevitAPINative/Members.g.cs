@@ -222,7 +222,7 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal static global::Autodesk.Revit.DB.FailureDefinitionRegistry GetFailureDefinitionRegistry() => throw new NotSupportedException();
   internal global::System.Collections.Generic.IDictionary<string, string> GetLibraryPaths() => throw new NotSupportedException();
   internal global::ApplicationProxy m_proxy;
-  internal global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Enums.ProductType Product;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ProgressChangedEventArgs> ProgressChanged;
   internal string RecordingJournalFilename;
@@ -293,7 +293,7 @@ namespace Autodesk.Revit.Creation { partial class Application {
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.FileImportingEventArgs> FileImporting;
   internal static global::Autodesk.Revit.DB.FailureDefinitionRegistry GetFailureDefinitionRegistry() => throw new NotSupportedException();
   internal global::System.Collections.Generic.IDictionary<string, string> GetLibraryPaths() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Enums.ProductType Product;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ProgressChangedEventArgs> ProgressChanged;
   internal string RecordingJournalFilename;
@@ -1291,6 +1291,7 @@ namespace Autodesk.Revit.DB { partial class DisableAnalyticalModelCB {
   internal global::Autodesk.Revit.Proxy.DB.DisableAnalyticalModelCBProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Document { 
+  internal unsafe global::ADocument* getADocument() => throw new NotSupportedException();
   internal unsafe Document(global::ADocument* p0) { }
   internal unsafe Document(global::ADocument* p0, bool p1) { }
   internal long getNativeObjectAsADocument() => throw new NotSupportedException();
@@ -1680,7 +1681,6 @@ namespace Autodesk.Revit.DB.Electrical { partial class WireTypeSetIteratorRevers
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Element { 
-  internal global::DocumentResult Document;
   internal unsafe Element(global::Element* p0, bool p1) { }
   internal unsafe Element(global::UnitsElem* p0, bool p1) { }
   internal unsafe Element(global::Autodesk.Revit.DB.ControlledDocAccess* p0, global::ElementId* p1) { }
@@ -4245,9 +4245,6 @@ namespace Autodesk.Revit.DB { partial class Parameter {
   internal global::ElementResult Element;
   internal global::Autodesk.Revit.DB.Parameter Id;
   internal unsafe Parameter(global::ADocument* p0, global::ElementId* p1) { }
-  internal bool Set(double p0) => throw new NotSupportedException();
-  internal bool Set(int p0) => throw new NotSupportedException();
-  internal void Set(object p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ParameterElement { 
   internal global::Autodesk.Revit.Proxy.DB.ParameterElementProxy getProxy() => throw new NotSupportedException();
@@ -5799,7 +5796,6 @@ namespace Autodesk.Revit.DB { partial class UpdaterRegistry {
   internal unsafe UpdaterRegistry(global::UpdaterRegistry* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class UV { 
-  internal UV(double p0, double p1) { }
   internal UV() { }
 }}
 namespace Autodesk.Revit.DB { partial class ValueAtPointBase { 

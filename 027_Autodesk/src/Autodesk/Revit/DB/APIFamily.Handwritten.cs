@@ -16,11 +16,17 @@ namespace Autodesk.Revit.DB
     {
     }
 
+    private Category m_familyCategory;
+
     /// <summary>
-    /// Sets the category the family is contained within.
+    /// Gets or sets the category the family is contained within.
     /// </summary>
     public unsafe Category FamilyCategory
     {
+      get
+      {
+        return m_familyCategory;
+      }
       set
       {
         // A null category is rejected before anything is assigned, so the stored category id stays
@@ -33,6 +39,7 @@ namespace Autodesk.Revit.DB
         }
         // Only the category id is kept, not the Category wrapper passed in.
         FamilyCategoryId = new ElementId(value.getCategoryId());
+        m_familyCategory = value;
       }
     }
 

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represents an AreaBoundarySegment in Revit.
     /// </summary>
-    public class BoundarySegment : APIObject
+    public partial class BoundarySegment : APIObject
     {
         unsafe private RoomBoundarySegment* m_pAreaBoundarySegment;
         private Document m_pDocument;

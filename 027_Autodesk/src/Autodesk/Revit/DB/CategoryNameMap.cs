@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents a mapping between Category IDs and Category Names.
   /// </summary>
-  public class CategoryNameMap : APIObject, System.Collections.IEnumerable
+  public partial class CategoryNameMap : APIObject, System.Collections.IEnumerable
   {
     private unsafe NativePebble* m_pContainer;
     private bool m_isReadOnly;

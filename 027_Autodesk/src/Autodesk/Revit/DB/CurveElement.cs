@@ -43,7 +43,7 @@ namespace Autodesk.Revit.DB
             return Module1.evjt(sketchPlane.getNativeObjectAsSketchPlane(), this.Document.getADocument(), false);
         }
 
-        private Curve m_geometryCurve;
+        internal Curve m_geometryCurve;
 
         /// <summary>
         /// Gets or sets the curve for this curve element.

@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Import option for dwg file.
   /// </summary>
-  public class DWGImportOptions : BaseImportOptions
+  public partial class DWGImportOptions : BaseImportOptions
   {
 
     #region Internal Constructors

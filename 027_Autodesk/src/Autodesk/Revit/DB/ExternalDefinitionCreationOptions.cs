@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB;
 /// </summary>
 [SuppressMessage("ReSharper", "RedundantExtendsListEntry")]
 #nullable enable
-public class ExternalDefinitionCreationOptions : IDisposable
+public partial class ExternalDefinitionCreationOptions : IDisposable
 {
     /// <summary>
     /// Null when the object given is not an ExternalDefinitionCreationOptionsProxy, because the

@@ -1,0 +1,82 @@
+// Stands in for the CAD host's families, rooms and placement values as the add-ins read them
+// (Autodesk.Revit.DB.Family, FamilySymbol, FamilyInstance, Architecture.Room, BoundarySegment, Curve, UV):
+// each holds its values.
+using System.Collections.Generic;
+using Autodesk.Revit.DB.Architecture;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class Family
+    {
+        internal readonly List<ElementId> m_symbolIds = new List<ElementId>();
+
+        public ISet<ElementId> GetFamilySymbolIds()
+        {
+            return new HashSet<ElementId>(m_symbolIds);
+        }
+    }
+
+    public partial class FamilySymbol
+    {
+        public bool IsActive { get; private set; }
+
+        public void Activate()
+        {
+            IsActive = true;
+        }
+    }
+
+    public partial class FamilyInstance
+    {
+        public Room FromRoom { get; internal set; }
+    }
+
+    public partial class BoundarySegment
+    {
+        internal Curve m_curve;
+
+        public Curve GetCurve()
+        {
+            return m_curve;
+        }
+    }
+
+    public partial class Curve
+    {
+        public Reference Reference { get; internal set; }
+    }
+
+    public partial class UV
+    {
+        public UV(double u, double v)
+        {
+            U = u;
+            V = v;
+        }
+
+        public double U { get; private set; }
+
+        public double V { get; private set; }
+    }
+}
+
+namespace Autodesk.Revit.DB.Architecture
+{
+    public partial class Room
+    {
+        internal readonly List<IList<BoundarySegment>> m_boundary = new List<IList<BoundarySegment>>();
+
+        public IList<IList<BoundarySegment>> GetBoundarySegments(SpatialElementBoundaryOptions options)
+        {
+            return m_boundary;
+        }
+    }
+}
+
+namespace Autodesk.Revit.ApplicationServices
+{
+    public partial class Application
+    {
+        public double ShortCurveTolerance { get; internal set; }
+    }
+}
