@@ -1,5 +1,5 @@
 // Stands in for the CAD host's transactions as the add-ins run them (Autodesk.Revit.DB.Transaction):
-// a named transaction on a document that is started, then committed; the host's undo is absent.
+// a named transaction on a document that is started, then committed or rolled back; the host's undo is absent.
 namespace Autodesk.Revit.DB
 {
     public partial class Transaction
@@ -12,7 +12,18 @@ namespace Autodesk.Revit.DB
             m_name = name;
         }
 
-        private readonly string m_name;
+        private string m_name;
+
+        public Transaction(Document document)
+            : this(document, null)
+        {
+        }
+
+        public TransactionStatus Start(string transactionName)
+        {
+            m_name = transactionName;
+            return Start();
+        }
 
         public TransactionStatus Start()
         {

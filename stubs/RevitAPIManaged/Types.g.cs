@@ -178,7 +178,7 @@ namespace Autodesk.Revit.DB {
   public enum UnitSystem { }
   public partial class UV { }
   public enum VerticalAlignmentStyle { }
-  public enum ViewDetailLevel { }
+  public enum ViewDetailLevel { Undefined, Coarse, Medium, Fine }
   public enum ViewDiscipline { }
   public enum ViewDisplayBackgroundImageFlags { }
   public enum ViewDisplayBackgroundType { }

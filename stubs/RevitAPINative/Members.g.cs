@@ -193,9 +193,8 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ApplicationInitializedEventArgs> ApplicationInitialized;
   internal global::Autodesk.Revit.DB.CitySet Cities;
   internal event global::System.EventHandler<global::CloudSharedLocalIncompatibleEventArgs> CloudSharedLocalIncompatibleHandler;
-  internal global::Autodesk.Revit.Creation.Application Create;
   internal string CurrentUserAddinsLocation;
-  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentChangedEventArgs> DocumentChanged;
+  public event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentChangedEventArgs> DocumentChanged;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentClosedEventArgs> DocumentClosed;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentClosingEventArgs> DocumentClosing;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentCreatedEventArgs> DocumentCreated;
@@ -4239,7 +4238,6 @@ namespace Autodesk.Revit.DB { partial class PaperSourceSetIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Parameter { 
-  internal double AsDouble() => throw new NotSupportedException();
   internal string AsValueString(int p0) => throw new NotSupportedException();
   internal unsafe string AsValueString(global::FormatOptions* p0) => throw new NotSupportedException();
   internal global::ElementResult Element;

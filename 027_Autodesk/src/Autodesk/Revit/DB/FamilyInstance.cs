@@ -29,12 +29,19 @@ namespace Autodesk.Revit.DB
         /// </summary>
         public FamilySymbol Symbol
         {
+            get
+            {
+                return m_symbol;
+            }
             set
             {
                 // The message is the error text used when the symbol does not suit this instance.
                 this.setElementType(value, "Family symbol is not valid for this instance.");
+                m_symbol = value;
             }
         }
+
+        internal FamilySymbol m_symbol;
 
         internal unsafe global::FamilyInstance* getNativeObjectAsFamilyInstance()
         {

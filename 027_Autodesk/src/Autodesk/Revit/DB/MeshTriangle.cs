@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Represents a triangle from a computed triangular mesh.  
     /// </summary>
-    public class MeshTriangle
+    public partial class MeshTriangle
     {
         /// <summary>
         /// Corner points of this triangle.

@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB {
     {
       // The native parameter is built from the tag and the dictionary; the dictionary is kept
       // alive no longer than this call.
-      m_proxy = ExportUtils.PDFParameterProxy( tag,  properties);
+      m_proxy = global::ExportUtils.PDFParameterProxy( tag,  properties);
       GC.KeepAlive ( this );
     }
 

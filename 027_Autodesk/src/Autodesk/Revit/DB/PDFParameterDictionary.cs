@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB {
     internal PDFParameterDictionary()
     {
       // Creates a new native dictionary; this object then owns it and releases it on dispose.
-      m_proxy = ExportUtils.PDFParameterDictionaryProxy();
+      m_proxy = global::ExportUtils.PDFParameterDictionaryProxy();
       GC.KeepAlive ( this );
     }
 

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 namespace Autodesk.Revit.DB.Mechanical
 {
-    using Space = global::Autodesk.Revit.Elements.Space;
   /// <summary>
   /// Iterates across a collection of spaces
   /// <see cref="Autodesk.Revit.DB.Mechanical.SpaceSet"/>
@@ -45,7 +44,7 @@ namespace Autodesk.Revit.DB.Mechanical
     /// Returns the item held by the iterator
     /// null if the iterator is at the end of the container.
     /// </summary>
-    private protected abstract Space fromIterator();
+    private protected abstract global::Autodesk.Revit.Elements.Space fromIterator();
   
     /// <summary>
     /// Query for the item underneath the iterator within the container.
