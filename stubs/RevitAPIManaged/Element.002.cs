@@ -150,7 +150,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    /// <summary>A document-wide id of an element for export: its unique id's trailing part (the episode's element number).</summary>
+    /// <summary>The export id of an element: a GUID made of its unique id (first 12 bytes) and its element id, the same for the same element.</summary>
     public static class ExportUtils
     {
         public static System.Guid GetExportId(Document document, ElementId elementId)

@@ -6,6 +6,17 @@ using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
 {
+    public partial class GeometryObject
+    {
+        /// <summary>The geometry element this object belongs to.</summary>
+        internal GeometryElement m_owner;
+
+        internal void setBackwardReference(GeometryElement owner)
+        {
+            m_owner = owner;
+        }
+    }
+
     public partial class Solid
     {
         public FaceArray Faces { get; } = new FaceArray();

@@ -2723,7 +2723,6 @@ namespace Autodesk.Revit.DB { partial class GeometryObject {
   internal global::Autodesk.Revit.DB.GeometryElement getTransformedGeometry(int p0, bool p1) => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.GeometryElement getTransformedGeometry(object p0, bool p1) => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.Material InternalMaterialElement;
-  internal void setBackwardReference(global::Autodesk.Revit.DB.GeometryElement p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class GeometryObjectArray { 
   internal int Size;

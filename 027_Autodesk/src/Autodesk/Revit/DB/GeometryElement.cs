@@ -16,7 +16,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Child geometry objects in the order addObject appended them.
     /// </summary>
-    private IList<GeometryObject> m_pObjects;
+    private IList<GeometryObject> m_pObjects = new List<GeometryObject>();
 
     #region Constructor
     internal unsafe GeometryElement(NativeGeometryRep* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
