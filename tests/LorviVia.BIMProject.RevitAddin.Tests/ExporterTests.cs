@@ -53,3 +53,27 @@ namespace LorviVia.BIMProject.RevitAddin.Tests
         }
     }
 }
+
+namespace LorviVia.BIMProject.RevitAddin.Tests
+{
+    using Autodesk.Revit.UI;
+    using Document = Autodesk.Revit.DB.Document;
+
+    public class CommandAvailabilityTests
+    {
+        [Fact]
+        public unsafe void The_export_is_available_only_for_an_open_project()
+        {
+            var uiApp = new UIApplication(new Autodesk.Revit.ApplicationServices.Application((global::RevitApplication*)null));
+            var availability = new LorviViaCommandAvailability();
+            Assert.False(availability.IsCommandAvailable(uiApp, null));
+
+            var project = new Document((global::ADocument*)null);
+            uiApp.ActiveUIDocument = new UIDocument(project);
+            Assert.True(availability.IsCommandAvailable(uiApp, null));
+
+            project.IsFamilyDocument = true;
+            Assert.False(availability.IsCommandAvailable(uiApp, null));
+        }
+    }
+}

@@ -29,3 +29,32 @@ namespace WelnoFen.Tests
         }
     }
 }
+
+namespace WelnoFen.Tests
+{
+    using Autodesk.Revit.DB;
+
+    public class TransactionRuleTests
+    {
+        [Fact]
+        public void A_finished_transaction_is_committed_once_and_a_new_one_commits_the_open_one()
+        {
+            Transaction t = null;
+            RevitFunctions.StartTransaction(null, ref t, "Export");
+            Transaction first = t;
+            RevitFunctions.StartTransaction(null, ref t, "CreateSheets");
+            Assert.Equal(TransactionStatus.Committed, first.GetStatus());
+
+            Transaction second = t;
+            RevitFunctions.FinishTransaction(ref t, true);
+            RevitFunctions.FinishTransaction(ref t, false);
+            Assert.Null(t);
+            Assert.Equal(TransactionStatus.Committed, second.GetStatus());
+
+            RevitFunctions.StartTransaction(null, ref t, "Export");
+            Transaction failed = t;
+            RevitFunctions.FinishTransaction(ref t, false);
+            Assert.Equal(TransactionStatus.RolledBack, failed.GetStatus());
+        }
+    }
+}
