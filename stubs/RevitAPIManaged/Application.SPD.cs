@@ -101,34 +101,6 @@ namespace Autodesk.Revit.DB
         public DetachFromCentralOption DetachFromCentralOption { get; set; }
     }
 
-    public partial class Options
-    {
-        public Options() { }
-    }
-
-    public partial class FilteredElementCollector
-    {
-        private readonly Document m_document;
-        private Type m_class = typeof(Element);
-
-        public FilteredElementCollector(Document document)
-        {
-            m_document = document;
-        }
-
-        /// <summary>Keeps the elements of that class (or derived from it).</summary>
-        public FilteredElementCollector OfClass(Type type)
-        {
-            m_class = type;
-            return this;
-        }
-
-        public IList<Element> ToElements()
-        {
-            return m_document.Elements.Where(m_class.IsInstanceOfType).ToList();
-        }
-    }
-
     public partial class CustomExporter
     {
         public CustomExporter(Document document, IExportContext context)

@@ -13,8 +13,6 @@ namespace Autodesk.Revit.DB
     {
         private PrintManager m_printManager;
 
-        public View ActiveView { get; internal set; }
-
         public PrintManager PrintManager
         {
             get { return m_printManager ?? (m_printManager = new PrintManager(this)); }
@@ -107,19 +105,8 @@ namespace Autodesk.Revit.DB
         public ViewType ViewType { get; internal set; }
     }
 
-    public partial class Element
-    {
-        /// <summary>The element's parameters of that name.</summary>
-        public IList<Parameter> GetParameters(string name)
-        {
-            return GetOrderedParameters().Where(p => p.Definition != null && p.Definition.Name == name).ToList();
-        }
-    }
-
     public partial class Parameter
     {
-        internal string StringValue { get; set; }
-
-        public string AsString() { return StringValue; }
+        internal string StringValue { get { return AsString(); } set { m_value = value; } }
     }
 }

@@ -9,12 +9,6 @@ namespace Autodesk.Revit.DB
     {
         public bool IsReadOnly => throw new NotSupportedException();
 
-        public Autodesk.Revit.Creation.Document Create => throw new NotSupportedException();
-
-        public ProjectInfo ProjectInformation => throw new NotSupportedException();
-
-        public ICollection<ElementId> Delete(ElementId elementId) => throw new NotSupportedException();
-
         public bool LoadFamily(string filename, out Family family) => throw new NotSupportedException();
 
         public void Save() => throw new NotSupportedException();

@@ -1,13 +1,9 @@
 // Stands in for the CAD host's element members (Autodesk.Revit.DB.Element) that the point-cloud
-// add-in calls: its pin is kept; its box and storage are the host's.
+// add-in calls: its extensible storage is the host's.
 namespace Autodesk.Revit.DB
 {
     public partial class Element
     {
-        public bool Pinned { get; set; }
-
-        public BoundingBoxXYZ get_BoundingBox(View view) => getBoundingBox(view);
-
         public void SetEntity(ExtensibleStorage.Entity entity) => throw new System.NotSupportedException();
 
         public ExtensibleStorage.Entity GetEntity(ExtensibleStorage.Schema schema) => throw new System.NotSupportedException();

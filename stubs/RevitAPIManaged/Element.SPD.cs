@@ -6,33 +6,15 @@ namespace Autodesk.Revit.DB
 {
     public partial class Element
     {
-        public ElementId Id { get; internal set; }
+        internal ElementId TypeId { get { return m_typeId; } set { m_typeId = value; } }
 
-        public string Name { get; set; }
-
-        public Category Category { get; internal set; }
-
-        public Document Document { get; internal set; }
-
-        internal ElementId TypeId { get; set; }
-
-        internal GeometryElement Geometry { get; set; }
+        internal GeometryElement Geometry { get { return m_geometry; } set { m_geometry = value; } }
 
         internal IList<Parameter> OrderedParameters { get; } = new List<Parameter>();
 
-        internal IDictionary<BuiltInParameter, Parameter> BuiltInParameters { get; } = new Dictionary<BuiltInParameter, Parameter>();
-
-        public ElementId GetTypeId() { return TypeId ?? ElementId.InvalidElementId; }
-
-        public GeometryElement get_Geometry(Options options) { return Geometry; }
+        internal IDictionary<BuiltInParameter, Parameter> BuiltInParameters { get { return m_builtInParameters; } }
 
         public IList<Parameter> GetOrderedParameters() { return OrderedParameters; }
-
-        public Parameter get_Parameter(BuiltInParameter parameterId)
-        {
-            Parameter parameter;
-            return BuiltInParameters.TryGetValue(parameterId, out parameter) ? parameter : null;
-        }
     }
 
     public partial class ElementType
@@ -42,18 +24,9 @@ namespace Autodesk.Revit.DB
 
     public partial class Document
     {
-        private readonly Dictionary<int, Element> m_elements = new Dictionary<int, Element>();
-
         public bool IsClosed { get; private set; }
 
         public ProjectLocation ActiveProjectLocation { get; internal set; }
-
-        /// <summary>The element of that id; null when the document holds none.</summary>
-        public Element GetElement(ElementId id)
-        {
-            Element element;
-            return id != null && m_elements.TryGetValue(id.IntegerValue, out element) ? element : null;
-        }
 
         /// <summary>Adds an element to the document under its id.</summary>
         internal void AddElement(Element element)

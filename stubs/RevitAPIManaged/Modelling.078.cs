@@ -5,23 +5,9 @@ using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
 {
-    public partial class Family
-    {
-        public ISet<ElementId> GetFamilySymbolIds() => throw new NotSupportedException();
-    }
-
     public partial class SketchPlane
     {
         public static SketchPlane Create(Document document, Plane plane) => throw new NotSupportedException();
-    }
-
-    public partial class Parameter
-    {
-        public bool Set(string value)
-        {
-            StringValue = value;
-            return true;
-        }
     }
 }
 
@@ -31,17 +17,7 @@ namespace Autodesk.Revit.Creation
 
     public partial class Document
     {
-        public ModelCurve NewModelCurve(Curve curve, SketchPlane sketchPlane) => throw new NotSupportedException();
-
         public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Autodesk.Revit.DB.Structure.StructuralType structuralType) => throw new NotSupportedException();
-    }
-}
-
-namespace Autodesk.Revit.DB.Structure
-{
-    public enum StructuralType
-    {
-        NonStructural = 0
     }
 }
 

@@ -4,20 +4,11 @@ namespace Autodesk.Revit.DB
 {
     public partial class Parameter
     {
-        internal int IntegerValue { get; set; }
+        internal int IntegerValue { get { return AsInteger(); } set { m_value = value; } }
         internal ElementId ElementIdValue { get; set; }
-
-        public Definition Definition { get; internal set; }
 
         public StorageType StorageType { get; internal set; }
 
-        public int AsInteger() { return IntegerValue; }
-
         public ElementId AsElementId() { return ElementIdValue; }
-    }
-
-    public partial class Category
-    {
-        public string Name { get; internal set; }
     }
 }

@@ -193,9 +193,8 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ApplicationInitializedEventArgs> ApplicationInitialized;
   internal global::Autodesk.Revit.DB.CitySet Cities;
   internal event global::System.EventHandler<global::CloudSharedLocalIncompatibleEventArgs> CloudSharedLocalIncompatibleHandler;
-  internal global::Autodesk.Revit.Creation.Application Create;
   internal string CurrentUserAddinsLocation;
-  internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentChangedEventArgs> DocumentChanged;
+  public event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentChangedEventArgs> DocumentChanged;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentClosedEventArgs> DocumentClosed;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentClosingEventArgs> DocumentClosing;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentCreatedEventArgs> DocumentCreated;
@@ -222,7 +221,7 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal static global::Autodesk.Revit.DB.FailureDefinitionRegistry GetFailureDefinitionRegistry() => throw new NotSupportedException();
   internal global::System.Collections.Generic.IDictionary<string, string> GetLibraryPaths() => throw new NotSupportedException();
   internal global::ApplicationProxy m_proxy;
-  internal global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Enums.ProductType Product;
   internal string RecordingJournalFilename;
   internal static void RegisterFailuresProcessor(global::IFailuresProcessor p0) => throw new NotSupportedException();
@@ -290,7 +289,7 @@ namespace Autodesk.Revit.Creation { partial class Application {
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.FileImportingEventArgs> FileImporting;
   internal static global::Autodesk.Revit.DB.FailureDefinitionRegistry GetFailureDefinitionRegistry() => throw new NotSupportedException();
   internal global::System.Collections.Generic.IDictionary<string, string> GetLibraryPaths() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Enums.ProductType Product;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ProgressChangedEventArgs> ProgressChanged;
   internal string RecordingJournalFilename;
@@ -1288,10 +1287,10 @@ namespace Autodesk.Revit.DB { partial class DisableAnalyticalModelCB {
   internal global::Autodesk.Revit.Proxy.DB.DisableAnalyticalModelCBProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Document { 
+  internal unsafe global::ADocument* getADocument() => throw new NotSupportedException();
   internal unsafe Document(global::ADocument* p0) { }
   internal unsafe Document(global::ADocument* p0, bool p1) { }
   internal long getNativeObjectAsADocument() => throw new NotSupportedException();
-  internal unsafe global::ADocument* getADocument() => throw new NotSupportedException();
   internal unsafe global::ControlledConstDocAccess* getNativeObjectAsControlledConstDocAccess() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Proxy.DB.DocumentProxy m_proxy;
 }}
@@ -2720,7 +2719,6 @@ namespace Autodesk.Revit.DB { partial class GeometryObject {
   internal global::Autodesk.Revit.DB.GeometryElement getTransformedGeometry(int p0, bool p1) => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.GeometryElement getTransformedGeometry(object p0, bool p1) => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.Material InternalMaterialElement;
-  internal void setBackwardReference(global::Autodesk.Revit.DB.GeometryElement p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class GeometryObjectArray { 
   internal int Size;
@@ -4235,15 +4233,11 @@ namespace Autodesk.Revit.DB { partial class PaperSourceSetIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Parameter { 
-  internal double AsDouble() => throw new NotSupportedException();
   internal string AsValueString(int p0) => throw new NotSupportedException();
   internal unsafe string AsValueString(global::FormatOptions* p0) => throw new NotSupportedException();
   internal global::ElementResult Element;
   internal global::Autodesk.Revit.DB.Parameter Id;
   internal unsafe Parameter(global::ADocument* p0, global::ElementId* p1) { }
-  internal bool Set(double p0) => throw new NotSupportedException();
-  internal bool Set(int p0) => throw new NotSupportedException();
-  internal void Set(object p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ParameterElement { 
   internal global::Autodesk.Revit.Proxy.DB.ParameterElementProxy getProxy() => throw new NotSupportedException();
@@ -4602,7 +4596,6 @@ namespace Autodesk.Revit.DB { partial class Reference {
 }}
 namespace Autodesk.Revit.DB { partial class ReferenceArray { 
   internal bool IsReadOnly;
-  internal int Size;
 }}
 namespace Autodesk.Revit.DB { partial class ReferenceArrayArrayIterator { 
   public bool MoveNext() => throw new NotSupportedException();
@@ -5815,7 +5808,6 @@ namespace Autodesk.Revit.DB { partial class VertexIndexPairArrayIteratorReverse 
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class View { 
-  internal global::Autodesk.Revit.DB.BoundingBoxXYZ CropBox;
   internal unsafe global::AObject* getDBView() => throw new NotSupportedException();
   internal unsafe global::DBView* getNativeObjectAsDBView() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.SketchPlane getSketchPlane(bool p0) => throw new NotSupportedException();

@@ -147,15 +147,14 @@ namespace Autodesk.Revit.DB
            }
         }
         /// <summary>
-        /// Set the blue component of Color. Blue color value is from 0 to 255.
+        /// Get or set the blue component of Color. Blue color value is from 0 to 255.
         /// </summary>
         public byte Blue
         {
-           get 
+           get
            {
               checkColorValidity();
-              // Blue comes from bits 16-23; for 0x1E140A that is 0x1E, which is 30.
-              return (byte)((m_aColor >> 16) & 0xff); 
+              return (byte)((m_aColor >> 16) & 0xff);
            }
            set 
            {
