@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Form = System.Windows.Forms.Form;
 using static RevitBranorioLink.Module_DrawElements;
 
 namespace RevitBranorioLink

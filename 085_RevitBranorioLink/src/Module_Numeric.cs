@@ -10,6 +10,24 @@ namespace RevitBranorioLink
 {
     static class Module_Numeric
     {
+        /// <summary>The largest value of the list.</summary>
+        public static float MaxValue(System.Collections.Generic.List<float> values)
+        {
+            float max = values[0];
+            foreach (float value in values)
+                if (value > max) max = value;
+            return max;
+        }
+
+        /// <summary>The smallest value of the list.</summary>
+        public static float MinValue(System.Collections.Generic.List<float> values)
+        {
+            float min = values[0];
+            foreach (float value in values)
+                if (value < min) min = value;
+            return min;
+        }
+
         /// <summary>
         /// onLine ends as -1 if the point is off the segment, 1 if it is on it at an endpoint
         /// (within ZERO), and 2 if it lies strictly between the endpoints. The test is d1 + d2 ==

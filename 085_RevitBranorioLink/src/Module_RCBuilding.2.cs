@@ -5,8 +5,7 @@ using System.IO;
 
 namespace RevitBranorioLink
 {
-	[StandardModule]
-	internal sealed class Module_RCBuilding
+	internal sealed partial class Module_RCBuilding
 	{
 		/// <summary>
 		/// Writes the whole model as one text file of sections, each opened by a title line and

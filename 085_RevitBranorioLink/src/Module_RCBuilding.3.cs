@@ -10,7 +10,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace RevitBranorioLink
 {
-    internal static partial class Module_RCBuilding
+    internal sealed partial class Module_RCBuilding
     {
         /// <summary>
         /// Writes the shared model in Module_Declaration to FileName as a sectioned text file. Each

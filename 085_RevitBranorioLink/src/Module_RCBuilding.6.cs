@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace RevitBranorioLink
 {
-    internal sealed class Module_RCBuilding
+    internal sealed partial class Module_RCBuilding
     {
         /// <summary>
         /// The bar is passed by reference to the helper and then written back to the form's field.

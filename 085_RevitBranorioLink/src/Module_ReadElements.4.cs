@@ -14,7 +14,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace RevitBranorioLink
 {
-    internal static partial class Module_ReadElements
+    internal sealed partial class Module_ReadElements
     {
 
         /// <summary>

@@ -15,7 +15,7 @@ using VBCompatibility = Microsoft.VisualBasic.CompilerServices;
 
 namespace RevitBranorioLink
 {
-    internal static partial class Module_ReadElements
+    internal sealed partial class Module_ReadElements
     {
         /// <summary>
         /// Collects every area load; free loads become AREALOADS entries, hosted loads are summed

@@ -11,7 +11,7 @@ using Autodesk.Revit.UI.Events;
 
 namespace RevitBranorioLink
 {
-    internal static class Module_ReadElements
+    internal sealed partial class Module_ReadElements
     {
 
         //----------------------------------------------------------
