@@ -1705,7 +1705,7 @@ namespace RevitBranorioLink
             IList<Element> familys = null;
             bool flag = false;
             Element eltype = default;
-            ElementCategoryFilter categoryfilter = new ElementCategoryFilter(unchecked((BuiltInCategory)-2005210)); // twicks  OST_LoadCase = -2005210
+            ElementCategoryFilter categoryfilter = new ElementCategoryFilter(unchecked((BuiltInCategory)(-2005210))); // twicks  OST_LoadCase = -2005210
             FilteredElementCollector collector;
             collector = new FilteredElementCollector(Command.rvtDoc.Document);
             familys = collector.WherePasses(categoryfilter).WhereElementIsNotElementType().ToElements();

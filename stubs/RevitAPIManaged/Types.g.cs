@@ -141,7 +141,7 @@ namespace Autodesk.Revit.DB {
   public partial class LocationPointImpl { }
   public enum MassDisplayTemporaryOverrideType { }
   public enum MaterialAspect { }
-  public enum MaterialFunctionAssignment { }
+  public enum MaterialFunctionAssignment { Structure }
   public enum MeshFromGeometryOperationIssue { }
   public enum ModifierType { }
   public enum NavisworksCoordinates { }
@@ -166,7 +166,6 @@ namespace Autodesk.Revit.DB {
   public partial class StringStringMap { }
   public partial class StringStringMapIterator { }
   public enum StructuralAssetClass { }
-  public partial class StructuralInstanceUsage { }
   public partial class StructuralWallUsage { }
   public partial class SubTransactionWeakRef { }
   public partial class Transform { }
@@ -308,7 +307,7 @@ namespace Autodesk.Revit.DB.PointClouds {
 namespace Autodesk.Revit.DB.Structure {
   public enum AnalyticalAlignmentMethod { }
   public enum AnalyticalCurveSelector { }
-  public enum AnalyticalCurveType { }
+  public enum AnalyticalCurveType { RawCurves, ActiveCurves }
   public enum AnalyticalDirection { }
   public enum AnalyticalElementSelector { }
   public enum AnalyticalFixityState { }
@@ -352,8 +351,8 @@ namespace Autodesk.Revit.DB.Structure {
   public enum StirrupTieAttachmentType { }
   public enum StructuralConnectionApplyTo { }
   public partial class StructuralConnectionTypeInfoData { }
-  public enum StructuralInstanceUsage { }
-  public enum StructuralMaterialType { }
+  public enum StructuralInstanceUsage { Column }
+  public enum StructuralMaterialType { Concrete }
   public enum StructuralWallUsage { }
   public enum SurfaceElementExtension { }
   public enum SurfaceElementProjectionZ { }

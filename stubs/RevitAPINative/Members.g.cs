@@ -193,7 +193,7 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ApplicationInitializedEventArgs> ApplicationInitialized;
   internal global::Autodesk.Revit.DB.CitySet Cities;
   internal event global::System.EventHandler<global::CloudSharedLocalIncompatibleEventArgs> CloudSharedLocalIncompatibleHandler;
-  internal global::Autodesk.Revit.Creation.Application Create;
+  public global::Autodesk.Revit.Creation.Application Create;
   internal string CurrentUserAddinsLocation;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentChangedEventArgs> DocumentChanged;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.DocumentClosedEventArgs> DocumentClosed;
@@ -1011,8 +1011,6 @@ namespace Autodesk.Revit.DB { partial class CurveArrArrayIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class CurveArray { 
   internal unsafe global::NativeHandle05* container() => throw new NotSupportedException();
-  internal int Size;
-  public global::Autodesk.Revit.DB.Curve this[int index] { get => throw new NotSupportedException(); }
 }}
 namespace Autodesk.Revit.DB { partial class CurveArrayIterator { 
   internal CurveArrayIterator(global::Autodesk.Revit.DB.CurveArray p0) { }
@@ -1336,7 +1334,7 @@ namespace Autodesk.Revit.DB { partial class Edge {
   internal unsafe global::GEdge* getNativeObjectAsConstGEdge() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class EdgeArray { 
-  internal int Size;
+  public int Size;
 }}
 namespace Autodesk.Revit.DB { partial class EdgeArrayArray { 
   internal int Size;
@@ -1763,7 +1761,6 @@ namespace Autodesk.Revit.DB { partial class Element {
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(object p0) => throw new NotSupportedException();
   protected virtual global::Autodesk.Revit.DB.BoundingBoxXYZ getBoundingBox(global::Autodesk.Revit.DB.View view) => throw new NotSupportedException();
   internal global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Parameter> GetParameters(string p0) => throw new NotSupportedException();
-  internal global::IdResult Id;
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArray { 
@@ -3729,7 +3726,6 @@ namespace Autodesk.Revit.DB { partial class LeaderArrayIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class Level { 
   internal unsafe global::Level* getLevel() => throw new NotSupportedException();
-  internal int Id;
   internal void setElementType(global::Autodesk.Revit.DB.LevelType p0, string p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class LevelType { 
@@ -4241,15 +4237,11 @@ namespace Autodesk.Revit.DB { partial class PaperSourceSetIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Parameter { 
-  internal double AsDouble() => throw new NotSupportedException();
   internal string AsValueString(int p0) => throw new NotSupportedException();
   internal unsafe string AsValueString(global::FormatOptions* p0) => throw new NotSupportedException();
   internal global::ElementResult Element;
   internal global::Autodesk.Revit.DB.Parameter Id;
   internal unsafe Parameter(global::ADocument* p0, global::ElementId* p1) { }
-  internal bool Set(double p0) => throw new NotSupportedException();
-  internal bool Set(int p0) => throw new NotSupportedException();
-  internal void Set(object p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ParameterElement { 
   internal global::Autodesk.Revit.Proxy.DB.ParameterElementProxy getProxy() => throw new NotSupportedException();
@@ -5190,7 +5182,7 @@ namespace Autodesk.Revit.DB.Structure { partial class LineLoadTypeSetIteratorRev
 }}
 namespace Autodesk.Revit.DB.Structure { partial class LoadCaseArray { 
   internal bool IsReadOnly;
-  internal int Size;
+  public int Size;
 }}
 namespace Autodesk.Revit.DB.Structure { partial class LoadCaseArrayIterator { 
   internal LoadCaseArrayIterator(global::Autodesk.Revit.DB.Structure.LoadCaseArray p0) { }

@@ -8,7 +8,7 @@ using System.Runtime.ExceptionServices;
 /// Wraps a native structural type filter; construction from a native pointer may share or take
 /// ownership.
 /// </summary>
-public class ElementStructuralTypeFilter : ElementQuickFilter
+public partial class ElementStructuralTypeFilter : ElementQuickFilter
 {
   internal unsafe ElementStructuralTypeFilter(global::ElementStructuralTypeFilter* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
    : base((global::ElementQuickFilter*)@object, owned) {

@@ -25,10 +25,11 @@ namespace Autodesk.Revit.DB
         }
 
         /// <summary>
-        /// Sets symbol used by this family instance.
+        /// Gets or sets symbol used by this family instance.
         /// </summary>
         public FamilySymbol Symbol
         {
+            get { return (FamilySymbol)OwnerDocument?.get_Element(GetTypeId()); }
             set
             {
                 // The message is the error text used when the symbol does not suit this instance.

@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Managed wrapper for native mesh geometry; the node's lifetime is handled by GeometryObject.
     /// </summary>
-    public class Mesh : GeometryObject
+    public partial class Mesh : GeometryObject
     {
         /// <summary>
         /// autoDestruct is forwarded to the base class, which decides whether the native mesh is

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Base class for all opening types. Openings allow cuts through certain elements. Walls or shafts can use openings to create holes in themselves.
     /// </summary>
-    public class Opening : Element
+    public partial class Opening : Element
     {
         unsafe internal Opening(OpeningBase* @object, bool owned)
             : base((global::Element*)@object, owned)

@@ -1,4 +1,4 @@
-namespace Autodesk.Revit.Elements
+namespace Autodesk.Revit.DB
 {
     using Autodesk.Revit;
     using Autodesk.Revit.Enums;
@@ -18,7 +18,7 @@ namespace Autodesk.Revit.Elements
         /// End-users should not use this function. 
         /// This function is used by the Create.Element handlers.
         /// </remarks>
-        internal unsafe MaterialConcrete(ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
+        internal unsafe MaterialConcrete(global::ControlledDocAccess* doc, global::ElementId* id) : base(doc, id)
         {
         }
 
@@ -32,21 +32,21 @@ namespace Autodesk.Revit.Elements
         /// <summary>
         /// Behavior type of the concrete material.
         /// </summary>
-        public unsafe MaterialBehaviourType Behavior
+        public unsafe Enums.MaterialBehaviourType Behavior
         {
             // Native code 0 maps to Isotropic and 1 to Orthotropic. Any other code maps to Other,
             // so unknown values can still be read.
             get
             {
-                MaterialBehaviourType behavior;
+                Enums.MaterialBehaviourType behavior;
                 int nativeBehavior = global::Module1.getMaterialBehavior(this.getMaterial());
                 if (nativeBehavior != 0)
                 {
-                    behavior = (nativeBehavior == 1) ? MaterialBehaviourType.Orthotropic : MaterialBehaviourType.Other;
+                    behavior = (nativeBehavior == 1) ? Enums.MaterialBehaviourType.Orthotropic : Enums.MaterialBehaviourType.Other;
                 }
                 else
                 {
-                    behavior = MaterialBehaviourType.Isotropic;
+                    behavior = Enums.MaterialBehaviourType.Isotropic;
                 }
                 return behavior;
             }
@@ -62,7 +62,7 @@ namespace Autodesk.Revit.Elements
                 {
                     // Isotropic means equal in every direction, so Y1..Y4 and Z1..Z4 are
                     // overwritten with X1..X4. For example, X1=30 gives Y1=Z1=30.
-                    case MaterialBehaviourType.Isotropic:
+                    case Enums.MaterialBehaviourType.Isotropic:
                         global::Module1.setMaterialBehavior(this.getMaterial(), 0);
                         global::Module1.setMaterialValueY1(this.getMaterial(), valueX1);
                         global::Module1.setMaterialValueY2(this.getMaterial(), valueX2);
@@ -74,7 +74,7 @@ namespace Autodesk.Revit.Elements
                         global::Module1.setMaterialValueZ4(this.getMaterial(), valueX4);
                         break;
                     // Only the flag changes; the existing Y and Z values are kept.
-                    case MaterialBehaviourType.Orthotropic:
+                    case Enums.MaterialBehaviourType.Orthotropic:
                         global::Module1.setMaterialBehavior(this.getMaterial(), 1);
                         break;
                     // Other, or any undefined value, cannot be set and throws. The native material

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
     /// <summary>
     /// An element that represents an area load.
     /// </summary>
-    public class AreaLoad : LoadBase
+    public partial class AreaLoad : LoadBase
     {
         unsafe internal AreaLoad(global::AreaLoad* @object, bool owned)
           : base((global::LoadBase*)@object, owned)

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
     /// <summary>
     /// Represents a load applied along the edge of a structural element.
     /// </summary>
-    public class LineLoad : LoadBase
+    public partial class LineLoad : LoadBase
     {
         unsafe internal LineLoad(global::LineLoad* @object, bool owned)
           : base((global::LoadBase*)@object, owned)

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB.Structure
     /// <summary>
     /// Base class of all load elements.
     /// </summary>
-    public class LoadBase : Element
+    public partial class LoadBase : Element
     {
         unsafe internal LoadBase(global::LoadBase* @object, bool owned)
           : base((global::Element*)@object, owned)

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
     /// <summary>
     /// Represents a linear combination of load cases within the model.
     /// </summary>
-    public class LoadCombination : Element
+    public partial class LoadCombination : Element
     {
         unsafe internal LoadCombination(LoadCombinationElem* @object, bool owned)
             : base((global::Element*)@object, owned)

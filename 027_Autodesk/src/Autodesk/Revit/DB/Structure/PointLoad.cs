@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB.Structure
     /// <summary>
     /// An element that represents a point load.
     /// </summary>
-    public class PointLoad : LoadBase
+    public partial class PointLoad : LoadBase
     {
         unsafe internal PointLoad(global::PointLoad* @object, bool owned)
           : base((global::LoadBase*)@object, owned)

@@ -1213,10 +1213,11 @@ namespace Autodesk.Revit.DB
         /// <seealso cref="ElementType"/>        
         public FloorType FloorType
         {
+            get { return (FloorType)OwnerDocument?.get_Element(GetTypeId()); }
             set
             {
-                // The property is write-only. The message is handed to setElementType for the case
-                // where the value is not valid for this floor.
+                // The message is handed to setElementType for the case where the value is not
+                // valid for this floor.
                 setElementType( value, "Floor type is not valid for this floor." );
             }
         }

@@ -1,0 +1,75 @@
+// Stands in for the CAD host's document as the structural link add-in (085) uses it: the elements it
+// holds (found by id, deleted), its creation factory, its settings and the family files loaded into it.
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class Document
+    {
+        private readonly Dictionary<int, Element> m_elements = new Dictionary<int, Element>();
+
+        private int m_nextId = 1;
+
+        private Creation.Document m_create;
+
+        private Settings m_settings;
+
+        public Creation.Document Create
+        {
+            get { return m_create ?? (m_create = new Creation.Document(this)); }
+        }
+
+        public Settings Settings
+        {
+            get { return m_settings ?? (m_settings = Settings.createForDocument()); }
+        }
+
+        public Element get_Element(ElementId id)
+        {
+            Element element;
+            return id != null && m_elements.TryGetValue(id.IntegerValue, out element) ? element : null;
+        }
+
+        public ICollection<ElementId> Delete(Element element)
+        {
+            var deleted = new List<ElementId>();
+            if (element != null && element.Id != null && m_elements.Remove(element.Id.IntegerValue))
+                deleted.Add(element.Id);
+            return deleted;
+        }
+
+        /// <summary>Loads the family file's type of that name; false when the file is not there.</summary>
+        public bool LoadFamilySymbol(string filename, string name)
+        {
+            if (!System.IO.File.Exists(filename))
+                return false;
+            Family family = NewElement<Family>();
+            family.Name = System.IO.Path.GetFileNameWithoutExtension(filename);
+            FamilySymbol symbol = NewElement<FamilySymbol>();
+            symbol.Name = name;
+            symbol.Family = family;
+            family.Symbols.Add(symbol);
+            return true;
+        }
+
+        /// <summary>A new element of the host's kind T (the host's native part is absent), kept in this document.</summary>
+        internal T NewElement<T>() where T : Element
+        {
+            return AddElement((T)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(T)));
+        }
+
+        /// <summary>Gives the element the next id and keeps it in this document.</summary>
+        internal T AddElement<T>(T element) where T : Element
+        {
+            element.Id = new ElementId(m_nextId++);
+            element.OwnerDocument = this;
+            m_elements[element.Id.IntegerValue] = element;
+            return element;
+        }
+
+        internal IEnumerable<Element> Elements
+        {
+            get { return m_elements.Values; }
+        }
+    }
+}
