@@ -104,7 +104,7 @@ namespace Autodesk.Revit.Creation
         public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Level level, StructuralType structuralType)
         {
             FamilyInstance instance = NewElement<FamilyInstance>(level);
-            instance.m_typeId = symbol.Id;
+            instance.TypeId = symbol.Id;
             instance.StructuralType = structuralType;
             return instance;
         }
@@ -112,14 +112,14 @@ namespace Autodesk.Revit.Creation
         public Floor NewFloor(CurveArray profile, FloorType floorType, Level level, bool structural)
         {
             Floor floor = NewElement<Floor>(level);
-            floor.m_typeId = floorType.Id;
+            floor.TypeId = floorType.Id;
             return floor;
         }
 
         public Wall NewWall(Curve curve, WallType wallType, Level level, double height, double offset, bool flip, bool structural)
         {
             Wall wall = NewElement<Wall>(level);
-            wall.m_typeId = wallType.Id;
+            wall.TypeId = wallType.Id;
             var location = (LocationCurve)FormatterServices.GetUninitializedObject(typeof(LocationCurve));
             location.Curve = curve;
             wall.Location = location;
@@ -169,7 +169,7 @@ namespace Autodesk.Revit.Creation
         public PointLoad NewPointLoad(XYZ point, XYZ force, XYZ moment, bool isReaction, PointLoadType symbol, SketchPlane plane)
         {
             PointLoad load = NewElement<PointLoad>();
-            load.m_typeId = symbol?.Id;
+            load.TypeId = symbol?.Id;
             load.Point = point;
             load.Force = force;
             return load;
@@ -178,7 +178,7 @@ namespace Autodesk.Revit.Creation
         public LineLoad NewLineLoad(XYZ point1, XYZ force1, XYZ moment1, XYZ point2, XYZ force2, XYZ moment2, bool uniformLoad, bool projected, bool isReaction, LineLoadType symbol, SketchPlane plane)
         {
             LineLoad load = NewElement<LineLoad>();
-            load.m_typeId = symbol?.Id;
+            load.TypeId = symbol?.Id;
             load.m_points = new[] { point1, point2 };
             load.Force1 = force1;
             return load;
@@ -188,7 +188,7 @@ namespace Autodesk.Revit.Creation
         public AreaLoad NewAreaLoad(Element host, XYZ force, bool isReaction, AreaLoadType symbol)
         {
             AreaLoad load = NewElement<AreaLoad>();
-            load.m_typeId = symbol?.Id;
+            load.TypeId = symbol?.Id;
             load.HostElement = host;
             load.Force1 = force;
             return load;
@@ -198,7 +198,7 @@ namespace Autodesk.Revit.Creation
         public AreaLoad NewAreaLoad(CurveArray curves, int[] refPointCurveIndexes, int[] refPointCurveEnds, XYZ force1, XYZ force2, XYZ force3, bool isReaction, AreaLoadType symbol)
         {
             AreaLoad load = NewElement<AreaLoad>();
-            load.m_typeId = symbol?.Id;
+            load.TypeId = symbol?.Id;
             var loop = new List<Curve>();
             foreach (Curve curve in curves)
                 loop.Add(curve);

@@ -6,8 +6,6 @@ namespace Autodesk.Revit.DB
 {
     public partial class Document
     {
-        private readonly Dictionary<int, Element> m_elements = new Dictionary<int, Element>();
-
         private int m_nextId = 1;
 
         private Creation.Document m_create;
@@ -55,15 +53,14 @@ namespace Autodesk.Revit.DB
         /// <summary>A new element of the host's kind T (the host's native part is absent), kept in this document.</summary>
         internal T NewElement<T>() where T : Element
         {
-            return AddElement((T)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(T)));
+            return AddNewElement((T)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(T)));
         }
 
         /// <summary>Gives the element the next id and keeps it in this document.</summary>
-        internal T AddElement<T>(T element) where T : Element
+        internal T AddNewElement<T>(T element) where T : Element
         {
             element.Id = new ElementId(m_nextId++);
-            element.OwnerDocument = this;
-            m_elements[element.Id.IntegerValue] = element;
+            AddElement(element);
             return element;
         }
 

@@ -8,16 +8,6 @@ namespace Autodesk.Revit.DB
     {
         private ParameterSet m_parameters;
 
-        internal ElementId m_typeId;
-
-        internal GeometryElement m_geometry;
-
-        public ElementId Id { get; internal set; }
-
-        public string Name { get; set; }
-
-        public Category Category { get; internal set; }
-
         public Level Level { get; internal set; }
 
         public Location Location { get; internal set; }
@@ -25,14 +15,6 @@ namespace Autodesk.Revit.DB
         public ParameterSet Parameters
         {
             get { return m_parameters ?? (m_parameters = new ParameterSet()); }
-        }
-
-        public Parameter get_Parameter(BuiltInParameter parameterId)
-        {
-            foreach (Parameter parameter in Parameters)
-                if (((InternalDefinition)parameter.Definition).BuiltInParameter == parameterId)
-                    return parameter;
-            return null;
         }
 
         public Parameter get_Parameter(string name)
@@ -43,19 +25,9 @@ namespace Autodesk.Revit.DB
             return null;
         }
 
-        public ElementId GetTypeId()
-        {
-            return m_typeId ?? ElementId.InvalidElementId;
-        }
-
         public bool CanHaveAnalyticalModel()
         {
             return this is FamilyInstance || this is Wall || this is Floor;
-        }
-
-        public GeometryElement get_Geometry(Options options)
-        {
-            return m_geometry;
         }
     }
 
@@ -66,17 +38,8 @@ namespace Autodesk.Revit.DB
         {
             var copy = (ElementType)MemberwiseClone();
             copy.Name = name;
-            copy.Id = null;
-            OwnerDocument?.AddElement(copy);
+            Document?.AddNewElement(copy);
             return copy;
         }
-    }
-}
-
-namespace Autodesk.Revit.DB
-{
-    public partial class Element
-    {
-        internal Document OwnerDocument;
     }
 }

@@ -39,7 +39,7 @@ namespace Autodesk.Revit.DB
         {
             var copy = (Material)MemberwiseClone();
             copy.Name = name;
-            OwnerDocument?.AddElement(copy);
+            Document?.AddNewElement(copy);
             return copy;
         }
     }

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
     {
         public WallType WallType
         {
-            get { return (WallType)OwnerDocument?.get_Element(GetTypeId()); }
+            get { return (WallType)Document?.get_Element(GetTypeId()); }
         }
     }
 

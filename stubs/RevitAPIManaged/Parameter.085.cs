@@ -16,28 +16,14 @@ namespace Autodesk.Revit.DB
             StorageType = storageType;
         }
 
-        public Definition Definition { get; private set; }
-
-        public StorageType StorageType { get; private set; }
-
         public double AsDouble()
         {
             return m_value is double ? (double)m_value : 0d;
         }
 
-        public int AsInteger()
-        {
-            return m_value is int ? (int)m_value : 0;
-        }
-
         public string AsString()
         {
             return m_value as string;
-        }
-
-        public ElementId AsElementId()
-        {
-            return m_value as ElementId ?? ElementId.InvalidElementId;
         }
 
         public bool Set(double value)
@@ -66,6 +52,10 @@ namespace Autodesk.Revit.DB
             if (IsReadOnly || StorageType != storageType)
                 return false;
             m_value = value;
+            if (value is int)
+                IntegerValue = (int)value;
+            else if (value is ElementId)
+                ElementIdValue = (ElementId)value;
             return true;
         }
     }

@@ -39,9 +39,4 @@ namespace Autodesk.Revit.DB
             }
         }
     }
-
-    public partial class Category
-    {
-        public string Name { get; internal set; }
-    }
 }

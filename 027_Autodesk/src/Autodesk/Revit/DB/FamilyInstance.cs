@@ -29,7 +29,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         public FamilySymbol Symbol
         {
-            get { return (FamilySymbol)OwnerDocument?.get_Element(GetTypeId()); }
+            get { return (FamilySymbol)Document?.GetElement(GetTypeId()); }
             set
             {
                 // The message is the error text used when the symbol does not suit this instance.

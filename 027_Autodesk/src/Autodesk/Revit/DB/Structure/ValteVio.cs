@@ -1213,7 +1213,7 @@ namespace Autodesk.Revit.DB
         /// <seealso cref="ElementType"/>        
         public FloorType FloorType
         {
-            get { return (FloorType)OwnerDocument?.get_Element(GetTypeId()); }
+            get { return (FloorType)Document?.GetElement(GetTypeId()); }
             set
             {
                 // The message is handed to setElementType for the case where the value is not
