@@ -231,7 +231,7 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal void SetLibraryPaths(global::System.Collections.Generic.IDictionary<string, string> p0) => throw new NotSupportedException();
   internal string SharedParametersFilename;
   internal string VersionBuild;
-  internal string VersionName;
+  public string VersionName;
   internal string VersionNumber;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs> ViewPrinted;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs> ViewPrinting;

@@ -84,11 +84,11 @@ namespace Autodesk.RaaS.RevitAddin {
             // The stamp name is the add-in assembly's last-write time in ticks, so installing a
             // rebuilt assembly makes the next run count as a first run again.
             string executablePath = Assembly.GetExecutingAssembly ().Location;
-            Int64 time = File.GetLastWriteTime ( executablePath ).Ticks;
+            Int64 time = System.IO.File.GetLastWriteTime ( executablePath ).Ticks;
             appStampFile = Path.Combine ( commonLocalAppData, time.ToString() );
             // Only the file's presence is checked; the caller receives its path and decides
             // whether to create it.
-            if ( File.Exists ( appStampFile ) ) {
+            if ( System.IO.File.Exists ( appStampFile ) ) {
                 return false;
             }
 

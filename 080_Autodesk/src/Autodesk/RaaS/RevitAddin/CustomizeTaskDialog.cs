@@ -21,7 +21,7 @@ namespace Autodesk.RaaS.RevitAddin
         /// <summary>
         /// Show error message
         /// </summary>
-        public static void ShowErrorMessage(string instruction, string expandtext)
+        public static void ShowErrorMessage(string instruction, string expandtext = null)
         {
             CustomizeTaskDialog.LaunchTaskDialog(Resources.STR_ERROR_TITLE,
                                                  instruction,

@@ -27,8 +27,13 @@ namespace Autodesk.RaaS.RevitAddin
 	/// Drives one render request from sign-in to result notices. State is static so that jobs from
 	/// several commands share one job list, one timer and one progress dialog across the session.
 	/// </summary>
-	public class RenderCommand
+	public class RenderCommand : IExternalCommand
 	{
+		Result IExternalCommand.Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
+		{
+			return Execute(commandData.Application);
+		}
+
 		/// <summary>
 		/// Every time a command is being executed, the add-in checks the account
 		/// and the number of views to make sure everything can work.
@@ -66,7 +71,7 @@ namespace Autodesk.RaaS.RevitAddin
 
 			// The exporter is initialized before the views are collected so that the export step
 			// later works against this document.
-			SPDExporter.Initialize(application.ActiveUIDocument.Document);
+			Autodesk.Revit.DB.SPD.SPDExporter.Initialize(application.ActiveUIDocument.Document);
 
 			ValteVioHelper apiHelper = new ValteVioHelper(application);
             IDictionary<string, ViewNameID> views = apiHelper.GetAll3DViews();
@@ -147,7 +152,7 @@ namespace Autodesk.RaaS.RevitAddin
             try
             {
                 string texturepaths = string.Empty;
-                result = (int)SPDExporter.Export3dViews(tempPath, selectedViewIDs, ref linklist, ref texturepaths);
+                result = (int)Autodesk.Revit.DB.SPD.SPDExporter.Export3dViews(tempPath, selectedViewIDs, ref linklist, ref texturepaths);
 
                 application.Application.WriteJournalComment("Raas: Finish exporting the views which needs to be rendered.", true);
 

@@ -7,7 +7,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.ApplicationServices;
 
 using Autodesk.RaaS.RevitAddin.Utility;
-using Autodesk.PrivateWebServices.ServicesClient.Neon.V10.ManagerV10;
 using ComponentManager = Autodesk.Windows.ComponentManager;
 
 namespace Autodesk.RaaS.RevitAddin
@@ -85,8 +84,13 @@ namespace Autodesk.RaaS.RevitAddin
     /// <summary>
     /// Opens the signed-in user's gallery, asking for sign-in first.
     /// </summary>
-    public class Go2MyGalleryCommand
+    public class Go2MyGalleryCommand : Autodesk.Revit.UI.IExternalCommand
     {
+        Autodesk.Revit.UI.Result Autodesk.Revit.UI.IExternalCommand.Execute(Autodesk.Revit.UI.ExternalCommandData commandData, ref string message, Autodesk.Revit.DB.ElementSet elements)
+        {
+            return Execute(commandData.Application);
+        }
+
         public Autodesk.Revit.UI.Result Execute(Autodesk.Revit.UI.UIApplication application)
         {
             Autodesk.Revit.AdWebServicesBaseUI awsbUI = Autodesk.Revit.AdWebServicesBaseUI.GetInstance();

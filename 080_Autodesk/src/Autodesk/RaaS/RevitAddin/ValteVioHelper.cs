@@ -139,7 +139,7 @@ namespace Autodesk.RaaS.RevitAddin
             try
             {
                 // this regenerates a 3d view, as if in 3d mode
-                SPDExporter.GetCropBoxOutline(id, ref width, ref height);
+                Autodesk.Revit.DB.SPD.SPDExporter.GetCropBoxOutline(id, ref width, ref height);
                 Trace.WriteLine(String.Format("getViewImage: {0:d}  {1:d} {2:d}", width, height, id));
 
                 // Skipping zero sides keeps AdjustImageSize from dividing by zero.
