@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Autodesk.RaaS.API;
+using Autodesk.RaaS.RevitAddin.Utility;
 using Autodesk.RaaS.RevitAddin.ViewModel;
 using Autodesk.Revit;
 using Xunit;
@@ -102,6 +103,18 @@ namespace Autodesk.RaaS.RevitAddin.Tests
                 string fileId;
                 Assert.Throws<UploadException>(() => RenderServiceEntry.UploadFile(SignedIn(), typeof(CloudRenderTests).Assembly.Location, "404", out fileId));
             }
+        }
+
+        [Fact]
+        public void RenderSizeIsWrittenForEachOfferedViewAndAnUnknownViewIsRefused()
+        {
+            string json = Job("$RAASDB_FILEURI");
+            var views = new Dictionary<string, ViewNameID> { { "{3D}", new ViewNameID(5, "{3D}") } };
+
+            string sized = RetrievedJsonModifier.SetRenderResolutionToJsonString(json, views, new RenderSetting());
+
+            Assert.Contains("\"RenderResolutionX\":800,\"RenderResolutionY\":800", sized);
+            Assert.Throws<InvalidOperationException>(() => RetrievedJsonModifier.SetRenderResolutionToJsonString(json, new Dictionary<string, ViewNameID>(), new RenderSetting()));
         }
     }
 }

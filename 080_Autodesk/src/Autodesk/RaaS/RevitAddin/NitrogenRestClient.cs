@@ -92,11 +92,13 @@ namespace Autodesk.RaaS.RevitAddin
             if (headers != null)
                 foreach (KeyValuePair<string, string> header in headers)
                     request.Headers[header.Key] = header.Value;
-            request.ContentLength = body == null ? 0 : body.Length;
-            if (body != null || method != "GET")
+            if (method != "GET")
+            {
+                request.ContentLength = body == null ? 0 : body.Length;
                 using (Stream stream = request.GetRequestStream())
                     if (body != null)
                         stream.Write(body, 0, body.Length);
+            }
             using (var response = (HttpWebResponse)request.GetResponse())
             using (Stream stream = response.GetResponseStream())
             {
