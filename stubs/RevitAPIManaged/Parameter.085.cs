@@ -9,13 +9,6 @@ namespace Autodesk.Revit.DB
     {
         private object m_value;
 
-        internal Parameter(string name, StorageType storageType, BuiltInParameter builtInId = BuiltInParameter.INVALID)
-            : base((object)null)
-        {
-            Definition = new InternalDefinition(name, builtInId);
-            StorageType = storageType;
-        }
-
         public double AsDouble()
         {
             return m_value is double ? (double)m_value : 0d;
@@ -60,50 +53,6 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    /// <summary>The definition of a parameter the host itself declares: its name and built-in id.</summary>
-    public partial class InternalDefinition : Definition
-    {
-        private readonly string m_name;
-
-        internal InternalDefinition(string name, BuiltInParameter builtInParameter)
-        {
-            m_name = name;
-            BuiltInParameter = builtInParameter;
-        }
-
-        public BuiltInParameter BuiltInParameter { get; private set; }
-
-        public override string Name
-        {
-            get { return m_name; }
-        }
-
-        public override Autodesk.Revit.Parameters.ParameterType ParameterType
-        {
-            get { return default(Autodesk.Revit.Parameters.ParameterType); }
-        }
-
-        public override BuiltInParameterGroup ParameterGroup
-        {
-            get { return default(BuiltInParameterGroup); }
-        }
-
-        internal override unsafe ParamTypeSpec* getParamTypeSpec(ParamTypeSpec* p0)
-        {
-            return p0;
-        }
-
-        internal override int CompareTo(Definition otherDef)
-        {
-            return string.CompareOrdinal(Name, otherDef.Name);
-        }
-
-        internal override bool InternalVisible
-        {
-            get { return true; }
-        }
-    }
-
     public partial class ParameterSet : APIObject, IEnumerable
     {
         private readonly List<Parameter> m_parameters = new List<Parameter>();
@@ -111,17 +60,6 @@ namespace Autodesk.Revit.DB
         internal ParameterSet()
             : base((object)null)
         {
-        }
-
-        public int Size
-        {
-            get { return m_parameters.Count; }
-        }
-
-        public bool Insert(Parameter parameter)
-        {
-            m_parameters.Add(parameter);
-            return true;
         }
 
         public IEnumerator GetEnumerator()
