@@ -61,7 +61,7 @@ namespace RevitBranorioLink
                     var opt = Command.rvtApp.Application.Create.NewGeometryOptions();
                     // Coarse detail keeps triangulation of the end faces small; the outline is
                     // built from whatever vertices that level gives.
-                    opt.DetailLevel = DetailLevels.Coarse;
+                    opt.DetailLevel = ViewDetailLevel.Coarse;
                     var geometry = element.get_Geometry(opt);
                     var collection = geometry.Objects;
                     System.Drawing.PointF[] pts = null;

@@ -41,11 +41,6 @@ namespace Autodesk.Revit.DB
         public Category Parent { get; internal set; }
     }
 
-    public partial class Settings
-    {
-        public Categories Categories { get; internal set; }
-    }
-
     public partial class CategorySet
     {
         private readonly List<Category> m_categories = new List<Category>();

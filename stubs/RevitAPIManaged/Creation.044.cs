@@ -25,18 +25,6 @@ namespace Autodesk.Revit.Creation
             return tag;
         }
 
-        public unsafe FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Level level, StructuralType structuralType)
-        {
-            var instance = new FamilyInstance((global::FamilyInstance*)null, true)
-            {
-                Location = new LocationPoint(location),
-                LevelId = ((Element)level)?.Id,
-                m_typeId = symbol.Id,
-            };
-            m_document.addElement(instance);
-            return instance;
-        }
-
         public unsafe ModelCurve NewModelCurve(Curve geometryCurve, SketchPlane sketchPlane)
         {
             var curve = new ModelLine { Location = new LocationCurve { Curve = geometryCurve } };
@@ -69,8 +57,6 @@ namespace Autodesk.Revit.DB
         {
             get { return new Autodesk.Revit.Creation.Document(this) { m_document = this }; }
         }
-
-        public Settings Settings { get; internal set; }
 
         public ElementId GetDefaultElementTypeId(ElementTypeGroup defaultTypeId)
         {
@@ -135,7 +121,7 @@ namespace Autodesk.Revit.DB
             copy.Parameters = new ParameterSet();
             foreach (Parameter parameter in Parameters)
                 copy.Parameters.Insert(parameter.copy());
-            Document.addElement(copy);
+            Document.AddNewElement(copy);
             return copy;
         }
     }

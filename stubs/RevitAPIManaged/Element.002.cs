@@ -165,11 +165,6 @@ namespace Autodesk.Revit.DB
 
     public partial class FilteredElementCollector
     {
-        public FilteredElementCollector WhereElementIsNotElementType()
-        {
-            return WherePasses(new ElementIsElementTypeFilter(true));
-        }
-
         public ICollection<ElementId> ToElementIds()
         {
             return ToElements().Select(e => e.Id).ToList();

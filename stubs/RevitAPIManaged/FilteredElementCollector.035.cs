@@ -1,7 +1,6 @@
 // Stands in for the CAD host's element collector as the add-ins start it (Autodesk.Revit.DB.FilteredElementCollector):
-// a collector over a document, or over the elements visible in one of its views; the filters it is
-// given are kept; ToElements gives the document's elements of the class asked for (or derived from it),
-// other iteration goes through the collector's own (native) iterator.
+// a collector over a document's elements, or over those of one of its views (here the document's); each
+// class or filter given narrows them; other iteration goes through the collector's own (native) iterator.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,13 +9,13 @@ namespace Autodesk.Revit.DB
 {
     public partial class FilteredElementCollector
     {
-        private readonly List<ElementFilter> m_filters = new List<ElementFilter>();
-        private Type m_class = typeof(Element);
+        private IEnumerable<Element> m_elements;
 
         public unsafe FilteredElementCollector(Document document)
             : this((global::FilteredElementCollector*)null, true)
         {
             Document = document;
+            m_elements = document.Elements;
         }
 
         public unsafe FilteredElementCollector(Document document, ElementId viewId)
@@ -31,19 +30,19 @@ namespace Autodesk.Revit.DB
 
         public FilteredElementCollector OfClass(Type type)
         {
-            m_class = type;
+            m_elements = m_elements.Where(type.IsInstanceOfType).ToList();
             return this;
         }
 
         public FilteredElementCollector WherePasses(ElementFilter filter)
         {
-            m_filters.Add(filter);
+            m_elements = m_elements.Where(filter.PassesFilter).ToList();
             return this;
         }
 
         public IList<Element> ToElements()
         {
-            return Document.Elements.Where(m_class.IsInstanceOfType).ToList();
+            return m_elements.ToList();
         }
     }
 }

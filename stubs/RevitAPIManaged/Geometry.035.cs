@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
 {
     public partial class Curve
     {
-        private readonly XYZ[] m_endPoints = new XYZ[2];
+        internal XYZ[] m_endPoints = new XYZ[2];
 
         public XYZ GetEndPoint(int index)
         {

@@ -5,7 +5,7 @@ namespace Autodesk.Revit.DB
     public partial class Parameter
     {
         internal int IntegerValue { get { return AsInteger(); } set { m_value = value; } }
-        internal ElementId ElementIdValue { get; set; }
+        internal ElementId ElementIdValue { get { return m_value as ElementId; } set { m_value = value; } }
 
         public StorageType StorageType { get; internal set; }
 

@@ -230,7 +230,7 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal void SetLibraryPaths(global::System.Collections.Generic.IDictionary<string, string> p0) => throw new NotSupportedException();
   internal string SharedParametersFilename;
   internal string VersionBuild;
-  internal string VersionName;
+  public string VersionName;
   internal string VersionNumber;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs> ViewPrinted;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs> ViewPrinting;
@@ -1007,8 +1007,6 @@ namespace Autodesk.Revit.DB { partial class CurveArrArrayIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class CurveArray { 
   internal unsafe global::NativeHandle05* container() => throw new NotSupportedException();
-  internal int Size;
-  public global::Autodesk.Revit.DB.Curve this[int index] { get => throw new NotSupportedException(); }
 }}
 namespace Autodesk.Revit.DB { partial class CurveArrayIterator { 
   internal CurveArrayIterator(global::Autodesk.Revit.DB.CurveArray p0) { }
@@ -1332,7 +1330,7 @@ namespace Autodesk.Revit.DB { partial class Edge {
   internal unsafe global::GEdge* getNativeObjectAsConstGEdge() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class EdgeArray { 
-  internal int Size;
+  public int Size;
 }}
 namespace Autodesk.Revit.DB { partial class EdgeArrayArray { 
   internal int Size;
@@ -3721,7 +3719,6 @@ namespace Autodesk.Revit.DB { partial class LeaderArrayIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class Level { 
   internal unsafe global::Level* getLevel() => throw new NotSupportedException();
-  internal int Id;
   internal void setElementType(global::Autodesk.Revit.DB.LevelType p0, string p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class LevelType { 
@@ -5174,7 +5171,7 @@ namespace Autodesk.Revit.DB.Structure { partial class LineLoadTypeSetIteratorRev
 }}
 namespace Autodesk.Revit.DB.Structure { partial class LoadCaseArray { 
   internal bool IsReadOnly;
-  internal int Size;
+  public int Size;
 }}
 namespace Autodesk.Revit.DB.Structure { partial class LoadCaseArrayIterator { 
   internal LoadCaseArrayIterator(global::Autodesk.Revit.DB.Structure.LoadCaseArray p0) { }

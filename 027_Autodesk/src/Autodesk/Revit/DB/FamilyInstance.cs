@@ -25,23 +25,17 @@ namespace Autodesk.Revit.DB
         }
 
         /// <summary>
-        /// Sets symbol used by this family instance.
+        /// Gets or sets symbol used by this family instance.
         /// </summary>
         public FamilySymbol Symbol
         {
-            get
-            {
-                return m_symbol;
-            }
+            get { return (FamilySymbol)Document?.GetElement(GetTypeId()); }
             set
             {
                 // The message is the error text used when the symbol does not suit this instance.
                 this.setElementType(value, "Family symbol is not valid for this instance.");
-                m_symbol = value;
             }
         }
-
-        internal FamilySymbol m_symbol;
 
         internal unsafe global::FamilyInstance* getNativeObjectAsFamilyInstance()
         {
