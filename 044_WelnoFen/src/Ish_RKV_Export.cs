@@ -27,7 +27,9 @@ namespace WelnoFen
             {
                 TORTERIOMessaging.clearMessages();
                 Document doc = commandData.Application.ActiveUIDocument.Document;
-                m_DS = new ISHSqlServerDS("sqlserver.example\\sql2008", "FacilityData", "sa", "<password>");
+                // The SQL server comes from the setting RkvSqlServer; without it, this machine.
+                string server = System.Configuration.ConfigurationManager.AppSettings["RkvSqlServer"] ?? "127.0.0.1";
+                m_DS = new ISHSqlServerDS(server, "FacilityData", "sa", "<password>");
 
 
                 RevitFunctions.StartTransaction(doc, ref t, "Ish_RKV_Export");

@@ -13,11 +13,10 @@ namespace WelnoFen
     public static class RevitFunctions
     {
         /// <summary>
-        /// Starts a new transaction under the name; one still open in t is committed first.
+        /// Starts a new transaction under the name.
         /// </summary>
         public static void StartTransaction(Document doc, ref Transaction t, string name)
         {
-            FinishTransaction(ref t, true);
             t = new Transaction(doc, name);
             t.Start();
         }

@@ -55,12 +55,15 @@ namespace AC.Shared.Geometry.SolidModel
             List<Coedge> coedges = Lump.Shells.SelectMany(s => s.Faces).SelectMany(f => f.Loops).SelectMany(l => l.CoedgeList).ToList();
             List<Edge> edges = coedges.Select(c => c.Edge).Distinct().ToList();
             List<Vertex> vertices = edges.SelectMany(e => new[] { e.Start, e.End }).Distinct().ToList();
+            // Both lists hold distinct items, so an item's position is its index.
+            Dictionary<Edge, int> edgeIndex = edges.Select((e, i) => new { e, i }).ToDictionary(x => x.e, x => x.i);
+            Dictionary<Vertex, int> vertexIndex = vertices.Select((v, i) => new { v, i }).ToDictionary(x => x.v, x => x.i);
 
             writer.WriteStartElement("BrepSolid");
             foreach (Vertex vertex in vertices)
                 writer.WriteElementString("V", vertex.Position.ToString());
             foreach (Edge edge in edges)
-                writer.WriteElementString("E", vertices.IndexOf(edge.Start) + " " + vertices.IndexOf(edge.End));
+                writer.WriteElementString("E", vertexIndex[edge.Start] + " " + vertexIndex[edge.End]);
             foreach (Shell shell in Lump.Shells)
             {
                 writer.WriteStartElement("Shell");
@@ -74,7 +77,7 @@ namespace AC.Shared.Geometry.SolidModel
                     }
                     foreach (Loop loop in face.Loops)
                         writer.WriteElementString("Loop", string.Join(" ",
-                            loop.CoedgeList.Select(c => (c.Sense == Coedge.Direction.FORWARD ? "+" : "-") + edges.IndexOf(c.Edge))));
+                            loop.CoedgeList.Select(c => (c.Sense == Coedge.Direction.FORWARD ? "+" : "-") + edgeIndex[c.Edge])));
                     writer.WriteEndElement();
                 }
                 writer.WriteEndElement();

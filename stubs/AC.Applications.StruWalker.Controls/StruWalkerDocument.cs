@@ -55,6 +55,9 @@ namespace AC.Applications.StruWalker.Controls
         private static void WriteModel(XmlWriter writer, StruWalkerModel model)
         {
             List<Entity> entities = model.Entities.ToList();
+            // Both lists hold distinct items, so an item's position is its index.
+            Dictionary<Entity, int> entityIndex = entities.Select((e, i) => new { e, i }).ToDictionary(x => x.e, x => x.i);
+            Dictionary<Assembly, int> assemblyIndex = model.m_assemblies.Select((a, i) => new { a, i }).ToDictionary(x => x.a, x => x.i);
             writer.WriteStartElement("Model");
             writer.WriteAttributeString("Name", model.Name ?? "");
             writer.WriteAttributeString("Source", model.Source.ToString());
@@ -69,17 +72,17 @@ namespace AC.Applications.StruWalker.Controls
             foreach (Assembly assembly in model.m_assemblies)
             {
                 writer.WriteStartElement("Assembly");
-                writer.WriteAttributeString("Id", model.m_assemblies.IndexOf(assembly).ToString(CultureInfo.InvariantCulture));
+                writer.WriteAttributeString("Id", assemblyIndex[assembly].ToString(CultureInfo.InvariantCulture));
                 if (assembly.ParentAssembly != null)
-                    writer.WriteAttributeString("Parent", model.m_assemblies.IndexOf(assembly.ParentAssembly).ToString(CultureInfo.InvariantCulture));
-                writer.WriteAttributeString("Entities", string.Join(" ", assembly.m_entities.Select(e => entities.IndexOf(e))));
+                    writer.WriteAttributeString("Parent", (assemblyIndex.TryGetValue(assembly.ParentAssembly, out int parent) ? parent : -1).ToString(CultureInfo.InvariantCulture));
+                writer.WriteAttributeString("Entities", string.Join(" ", assembly.m_entities.Select(e => entityIndex[e])));
                 WriteAttributes(writer, assembly);
                 writer.WriteEndElement();
             }
             foreach (Entity entity in entities)
             {
                 writer.WriteStartElement("Entity");
-                writer.WriteAttributeString("Id", entities.IndexOf(entity).ToString(CultureInfo.InvariantCulture));
+                writer.WriteAttributeString("Id", entityIndex[entity].ToString(CultureInfo.InvariantCulture));
                 writer.WriteAttributeString("DisplayFlags", entity.DisplayFlags.ToString());
                 if (entity.DisplayColor.HasValue)
                     writer.WriteAttributeString("DisplayColor", "#" + (entity.DisplayColor.Value.ToArgb() & 0xFFFFFF).ToString("X6"));

@@ -11,17 +11,15 @@ namespace Autodesk.Revit.Creation
 
     public partial class Document
     {
-        internal global::Autodesk.Revit.DB.Document m_document;
-
         public unsafe RoomTag NewRoomTag(LinkElementId roomId, UV point, ElementId viewId)
         {
             var tag = new RoomTag(null, null)
             {
-                Room = m_document.GetElement(roomId.HostElementId) as Room,
+                Room = getDocument().GetElement(roomId.HostElementId) as Room,
                 Location = new LocationPoint(new XYZ(point.U, point.V, 0)),
                 OwnerViewId = viewId,
             };
-            m_document.addElement(tag);
+            getDocument().addElement(tag);
             return tag;
         }
 
@@ -33,7 +31,7 @@ namespace Autodesk.Revit.Creation
                 LevelId = ((Element)level)?.Id,
                 m_typeId = symbol.Id,
             };
-            m_document.addElement(instance);
+            getDocument().addElement(instance);
             return instance;
         }
 
@@ -41,7 +39,7 @@ namespace Autodesk.Revit.Creation
         {
             var curve = new ModelLine { Location = new LocationCurve { Curve = geometryCurve } };
             curve.m_geometryCurve = geometryCurve;
-            m_document.addElement(curve);
+            getDocument().addElement(curve);
             return curve;
         }
 
@@ -53,7 +51,7 @@ namespace Autodesk.Revit.Creation
                 Location = new LocationCurve { Curve = line },
                 References = references,
             };
-            m_document.addElement(dimension);
+            getDocument().addElement(dimension);
             return dimension;
         }
     }
@@ -67,7 +65,7 @@ namespace Autodesk.Revit.DB
 
         public Autodesk.Revit.Creation.Document Create
         {
-            get { return new Autodesk.Revit.Creation.Document(this) { m_document = this }; }
+            get { return new Autodesk.Revit.Creation.Document(this); }
         }
 
         public Settings Settings { get; internal set; }

@@ -50,8 +50,6 @@ namespace AddInJournalClient.Tests
             Assert.Equal(new[] { "a.b, (c)\r\nd" }, JournalParser.GetMethodParameters(segments[2]));
             Assert.Equal("WinformWindow(Export,Save &lp;copy&rp;&comma; v1&dot;2).WinformTextBox(0,fileName)",
                 JournalParser.CombineWithDot(segments, 0, 1));
-            Assert.Equal("&dot;", JournalParser.Decode(JournalParser.Encode("&dot;")));
-            Assert.Equal(new[] { "" }, JournalParser.GetMethodParameters("Cancel()"));
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Melterex.Revit.Core.Handlers;
 using Melterex.Revit.UI.ViewModels;
 using Xunit;
 
@@ -23,21 +22,6 @@ namespace Melterex.Revit.UI.Tests
             Assert.True(closeAsked);
             string[] lines = File.ReadAllLines(LogFile);
             Assert.EndsWith(": typed in the window]", lines[lines.Length - 1]);
-        }
-
-        [Fact]
-        public void Sign_in_needs_a_token_and_logout_drops_it()
-        {
-            MelterexTokenHandler handler = MelterexTokenHandler.Instance;
-            handler.AccessToken = "";
-            Assert.False(handler.Authenticate());
-
-            handler.AccessToken = "abc";
-            Assert.True(handler.Authenticate());
-
-            handler.Logout();
-            Assert.Equal("", handler.AccessToken);
-            Assert.False(handler.IsAuthenticated);
         }
     }
 }

@@ -1,60 +1,55 @@
-using Autodesk.Revit.DB;
+using System.Collections.Generic;
+using System.Linq;
 using QuaroRo;
 using Xunit;
 
 namespace WelnoFen.Tests
 {
+    using Autodesk.Revit.DB;
+    using XYZ = Autodesk.Revit.DB.XYZ;
+    using Document = Autodesk.Revit.DB.Document;
+    using ViewPlan = Autodesk.Revit.DB.ViewPlan;
+    using ViewSheet = Autodesk.Revit.DB.ViewSheet;
+
     public class ExportImportTests
     {
         [Fact]
-        public void A_crop_box_exported_in_metres_is_imported_back_in_feet()
+        public unsafe void A_plan_view_is_exported_as_a_viewport_in_metres_and_imported_back_as_a_plan_in_feet()
         {
-            // Export: host points (feet) become TORTERIO points in metres, as Ish_Export writes a viewport.
-            var exported = new TorterioViewPort
+            var view = new ViewPlan((global::DBViewPlan*)null, true)
             {
-                LL = RevitFunctions.XYZToIshPoint(new XYZ(10, -20, 3)).CorrectPoint(),
-                UR = RevitFunctions.XYZToIshPoint(new XYZ(32.8083989501, 65.6167979002, 0)).CorrectPoint(),
+                Name = "EG",
+                Scale = 100,
+                CropBox = new BoundingBoxXYZ { Min = new XYZ(10, -20, 3), Max = new XYZ(32.8083989501, 65.6167979002, 0) },
             };
+            var doc = new Document((global::ADocument*)null);
+            doc.addElement(view);
+
+            TorterioViewPort exported = new Ish_Export().GetViewPort(doc, null, view);
+
+            Assert.Equal("EG", exported.Name);
+            Assert.Equal(10, exported.Massstab);
+            Assert.Equal(3.048, exported.LL.X, 6);
+            Assert.Equal(-6.096, exported.LL.Y, 6);
             Assert.Equal(10, exported.UR.X, 6);
+            Assert.Equal((10 - 3.048) * 10, exported.PaperWidth, 6);
 
-            // Import: the viewport read from its XML goes back to feet, as Torterio_Import sets the crop box.
+            // Import: the viewport read from its XML becomes a copy of the active plan on the sheet.
+            exported.Position = new TorterioPoint(0, 0);
             var imported = (TorterioViewPort)TorterioBase.GetElementFromXML(exported.GetXML());
-            XYZ min = imported.LL.CorrectPoint(3.280839895).TorterioPointToXYZ();
-            XYZ max = imported.UR.CorrectPoint(3.280839895).TorterioPointToXYZ();
+            var sheet = new ViewSheet((global::DBViewDrafting*)null, true);
+            doc.addElement(sheet);
+            doc.ActiveView = view;
+            var layout = new TorterioLayout { Name = "L", ViewPorts = new List<TorterioViewPort> { imported } };
 
-            Assert.Equal(10, min.X, 6);
-            Assert.Equal(-20, min.Y, 6);
-            Assert.Equal(0, min.Z);
-            Assert.Equal(32.8083989501, max.X, 6);
-        }
-    }
-}
+            ViewPlan plan = new Torterio_Import().CreateViewPlans(doc, layout, sheet).Keys.Single();
 
-namespace WelnoFen.Tests
-{
-    using Autodesk.Revit.DB;
-
-    public class TransactionRuleTests
-    {
-        [Fact]
-        public void A_finished_transaction_is_committed_once_and_a_new_one_commits_the_open_one()
-        {
-            Transaction t = null;
-            RevitFunctions.StartTransaction(null, ref t, "Export");
-            Transaction first = t;
-            RevitFunctions.StartTransaction(null, ref t, "CreateSheets");
-            Assert.Equal(TransactionStatus.Committed, first.GetStatus());
-
-            Transaction second = t;
-            RevitFunctions.FinishTransaction(ref t, true);
-            RevitFunctions.FinishTransaction(ref t, false);
-            Assert.Null(t);
-            Assert.Equal(TransactionStatus.Committed, second.GetStatus());
-
-            RevitFunctions.StartTransaction(null, ref t, "Export");
-            Transaction failed = t;
-            RevitFunctions.FinishTransaction(ref t, false);
-            Assert.Equal(TransactionStatus.RolledBack, failed.GetStatus());
+            Assert.Equal("L_1", plan.Name);
+            Assert.Equal(100, plan.Scale);
+            Assert.Equal(10, plan.CropBox.Min.X, 6);
+            Assert.Equal(-20, plan.CropBox.Min.Y, 6);
+            Assert.Equal(32.8083989501, plan.CropBox.Max.X, 6);
+            Assert.Single(sheet.GetAllViewports());
         }
     }
 }

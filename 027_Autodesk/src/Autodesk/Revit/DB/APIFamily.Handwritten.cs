@@ -37,7 +37,7 @@ namespace Autodesk.Revit.DB
             new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIFamilyHandwritten.cpp", 241, "Autodesk::Revit::DB::Family::FamilyCategory::set"),
             "category");
         }
-        // Only the category id is kept, not the Category wrapper passed in.
+        // The category id is stored, and the Category wrapper passed in is kept for the getter.
         FamilyCategoryId = new ElementId(value.getCategoryId());
         m_familyCategory = value;
       }
