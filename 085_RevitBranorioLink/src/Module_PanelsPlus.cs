@@ -316,34 +316,13 @@ public static float[,,] PANEL_FEATURES = new float[1501, 201, 6];
 
 
         /// <summary>
-        /// Sets the defaults for the other unit settings: the same engineering values as opt1,
-        /// lengths in inches, weights and stresses in the imperial units get_units names.
+        /// Sets the defaults for the other unit settings. The code gives no imperial defaults, so
+        /// opt1's metric numbers are kept; only the unit flags get_units gives for imperial are put back.
         /// </summary>
         public static void opt2()
         {
             opt1();
-            Module_Declaration.UNITS_1a = 0;
-            Module_Declaration.UNITS_2a = 0;
-            Module_Declaration.UNITS_3a = 0;
-            Module_Declaration.UNITS_5a = 1;
-
-            Panel_Initial_Thickness = Convert.ToString(6);
-            PanelRecess_Initial_Thickness = Convert.ToString(0.75);
-            Panel_Unit_Weight = Convert.ToString(150);
-            CONCRETE_COVER_30 = 0.75f;
-            Propping_Distance_to_Edge = 24;
-            Lifting_Pnt_EdgeLimitMin = 12;
-            Lifting_Pnt_EdgeLimitMax = 60;
-            Lifting_Pnt_SpacingLimitMax = 156;
-            Lifting_Pnt_SpacingLimitMin = 20;
-            Blockout_Pnt_EdgeLimit = 12;
-            Dimension_Automation_01 = 100;
-            Dimension_Automation_02 = 80;
-            Dimension_Automation_03 = 55;
-            Dimension_D1 = 60;
-            Dimension_D2 = 40;
-            Dimension_D3 = 20;
-            Gap_frames = 20;
+            Module_Declaration.UNITS_1a = Module_Declaration.UNITS_2a = Module_Declaration.UNITS_3a = 0;
         }
 
         /// <summary>

@@ -7,8 +7,7 @@
 //            replies: the storage's XML Response (namespace http://ns.autodesk.com/storage/v1)
 //   render   /raas/Render/Submit                                   POST: the job JSON; one job per rendering
 //            /raas/query.ashx?id=&type=job                         GET: {"Status","Progress"}; 404 for an unknown job
-//   web site /neon/PluginCheck.aspx?v=&uid=                        "true" when both are given, else "false"
-//            /neon/DataProxy.aspx                                  keeps the mail notice choice
+//   web site /neon/DataProxy.aspx                                  takes the mail notice choice (empty reply)
 //   accounts /accounts/oAuth/OAuthRedirect?oauth_redirect_url=     redirects to the (decoded) address
 // Storage, render and account requests must be OAuth-signed (oauth_token and oauth_signature), else 401.
 // The service does not render: a job succeeds when the file its scene names is stored and not empty,
@@ -56,9 +55,6 @@ namespace RaaSCloudStandIn
         }
 
         public string Address { get; private set; }
-
-        /// <summary>The mail notice choice last sent for each user.</summary>
-        public Dictionary<string, bool> MailNotices { get; } = new Dictionary<string, bool>();
 
         public static void Main(string[] args)
         {
@@ -111,13 +107,8 @@ namespace RaaSCloudStandIn
             string[] parts = path.Trim('/').Split('/');
             if (parts[0] == "neon")
             {
-                if (parts.Last() == "PluginCheck.aspx")
-                    Reply(response, 200, "text/plain", string.IsNullOrEmpty(request.QueryString["v"]) || string.IsNullOrEmpty(request.QueryString["uid"]) ? "false" : "true");
-                else if (parts.Last() == "DataProxy.aspx")
-                {
-                    MailNotices[request.QueryString["uid"] ?? ""] = request.QueryString["ce"] == "1";
+                if (parts.Last() == "DataProxy.aspx")
                     Reply(response, 200, "text/plain", "");
-                }
                 else
                     Reply(response, 404, "text/plain", "");
                 return;
@@ -198,12 +189,6 @@ namespace RaaSCloudStandIn
                 new XElement(Ns + "Folders", list.Where(i => i.IsFolder).Select(i => Stored("Folder", i))));
             if (error != null)
                 root.Add(new XElement(Ns + "error", error));
-            if (list.Count == 1 && list[0].ParentId != null)
-            {
-                response.Headers["x-ads-id"] = list[0].Id;
-                response.Headers["x-ads-name"] = list[0].Name;
-                response.Headers["x-ads-parentid"] = list[0].ParentId;
-            }
             Reply(response, status, "application/xml", root.ToString());
         }
 

@@ -17,8 +17,7 @@ namespace Autodesk.Revit.DB
 
         public Element get_Element(ElementId id)
         {
-            Element element;
-            return id != null && m_elements.TryGetValue(id.IntegerValue, out element) ? element : null;
+            return GetElement(id);
         }
 
         public ICollection<ElementId> Delete(Element element)

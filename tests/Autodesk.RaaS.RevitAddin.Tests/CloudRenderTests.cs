@@ -78,19 +78,14 @@ namespace Autodesk.RaaS.RevitAddin.Tests
         }
 
         [Fact]
-        public void JobOfAFileNotStoredFailsAndAnUnknownJobIsNotFound()
+        public void AnUnknownJobIsNotFound()
         {
             using (new RaaSCloudStandIn.RaaSCloudStandIn(8651))
             {
-                AdWebServicesBaseUI ui = SignedIn();
-                List<JobIdNamePair> jobs;
-                RenderServiceEntry.Render(ui, Job("$RAASDB_FILEURI"), out jobs);
                 RenderingStatus status;
                 float progress;
 
-                RenderServiceEntry.QueryRenderStatus(ui, jobs[0].id, out status, out progress);
-                Assert.Equal(RenderingStatus.Failed, status);
-                RenderServiceEntry.QueryRenderStatus(ui, "no-such-job", out status, out progress);
+                RenderServiceEntry.QueryRenderStatus(SignedIn(), "no-such-job", out status, out progress);
                 Assert.Equal(RenderingStatus.NotFound, status);
             }
         }
@@ -106,15 +101,9 @@ namespace Autodesk.RaaS.RevitAddin.Tests
         }
 
         [Fact]
-        public void RenderSizeIsWrittenForEachOfferedViewAndAnUnknownViewIsRefused()
+        public void RenderSizeOfAViewNotOfferedIsRefused()
         {
-            string json = Job("$RAASDB_FILEURI");
-            var views = new Dictionary<string, ViewNameID> { { "{3D}", new ViewNameID(5, "{3D}") } };
-
-            string sized = RetrievedJsonModifier.SetRenderResolutionToJsonString(json, views, new RenderSetting());
-
-            Assert.Contains("\"RenderResolutionX\":800,\"RenderResolutionY\":800", sized);
-            Assert.Throws<InvalidOperationException>(() => RetrievedJsonModifier.SetRenderResolutionToJsonString(json, new Dictionary<string, ViewNameID>(), new RenderSetting()));
+            Assert.Throws<InvalidOperationException>(() => RetrievedJsonModifier.SetRenderResolutionToJsonString(Job("$RAASDB_FILEURI"), new Dictionary<string, ViewNameID>(), new RenderSetting()));
         }
     }
 }

@@ -13,17 +13,6 @@ namespace SPDExporter.RequestBody
 
 namespace SPDExporter.ResponseBody
 {
-    /// <summary>One job the render service accepted: its id and the camera (view) it renders.</summary>
-    [DataContract]
-    public class SubmittedJob
-    {
-        [DataMember]
-        public string JobId;
-
-        [DataMember]
-        public string CameraName;
-    }
-
     /// <summary>A job's state as the render service reports it, with its progress from 0 to 1.</summary>
     [DataContract]
     public class JobStatus

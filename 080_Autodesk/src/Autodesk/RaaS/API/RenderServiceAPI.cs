@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using SPDExporter.ResponseBody;
@@ -24,10 +25,13 @@ namespace Autodesk.RaaS.API
     }
 
     /// <summary>A job the render service accepted for one camera.</summary>
+    [DataContract]
     public class ResponseJob
     {
+        [DataMember]
         public string JobId { get; set; }
 
+        [DataMember]
         public string CameraName { get; set; }
     }
 
@@ -43,10 +47,7 @@ namespace Autodesk.RaaS.API
             byte[] body = Encoding.UTF8.GetBytes(input);
             using (Stream stream = request.GetRequestStream())
                 stream.Write(body, 0, body.Length);
-            SubmittedJob[] submitted = Read<SubmittedJob[]>(request);
-            jobs = new List<ResponseJob>();
-            foreach (SubmittedJob job in submitted ?? new SubmittedJob[0])
-                jobs.Add(new ResponseJob { JobId = job.JobId, CameraName = job.CameraName });
+            jobs = Read<List<ResponseJob>>(request) ?? new List<ResponseJob>();
         }
 
         /// <summary>Asks the signed url for a job's state; a job the service doesn't know is NotFound.</summary>

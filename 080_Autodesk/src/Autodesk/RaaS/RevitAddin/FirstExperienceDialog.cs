@@ -5,8 +5,9 @@ using Autodesk.RaaS.RevitAddin.Properties;
 namespace Autodesk.RaaS.RevitAddin
 {
     /// <summary>
-    /// The welcome shown on the first render: the service's banner and its three steps. "Don't show
-    /// again" ends it with DialogResult.Ignore (the caller then records that it was seen), OK with OK.
+    /// The welcome shown on the first render: the service's banner and its three steps. The second
+    /// button (don't show again) ends it with DialogResult.Ignore (the caller then records that it
+    /// was seen), the first with OK. The resources hold no texts for the buttons.
     /// </summary>
     internal class FirstExperienceDialog : Form
     {
@@ -22,8 +23,8 @@ namespace Autodesk.RaaS.RevitAddin
             foreach (Image step in new[] { Resources.Revit_CloudRenderWelcome_step1_32, Resources.Revit_CloudRenderWelcome_step2_32, Resources.Revit_CloudRenderWelcome_step3_32 })
                 steps.Controls.Add(new PictureBox { Image = step, Size = new Size(32, 32) });
             steps.Controls.Add(new RaaSLabel { Text = Resources.STR_INSTALL_INSTRCTION, AutoSize = true });
-            var ok = new RaaSButton { Text = "OK", DialogResult = DialogResult.OK };
-            var dontShow = new RaaSButton { Text = "Don't show again", DialogResult = DialogResult.Ignore, AutoSize = true };
+            var ok = new RaaSButton { DialogResult = DialogResult.OK };
+            var dontShow = new RaaSButton { DialogResult = DialogResult.Ignore, AutoSize = true };
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.Add(ok);
             buttons.Controls.Add(dontShow);

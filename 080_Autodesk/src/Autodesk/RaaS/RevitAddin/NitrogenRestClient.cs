@@ -25,39 +25,33 @@ namespace Autodesk.RaaS.RevitAddin
 
         internal static StorageResponse List(AdWebServicesBaseUI adServiceUI, string user, string service, string folderId)
         {
-            return Send(adServiceUI, "GET", GetStoredItemUrl(StorageItemType.Folder, user, service, folderId, null), new List<RequestParam>(), null, null);
+            return Send(adServiceUI, HttpMethod.GET, GetStoredItemUrl(StorageItemType.Folder, user, service, folderId, null), new List<RequestParam>(), null, null);
         }
 
         internal static StorageResponse CreateFolder(string name, AdWebServicesBaseUI adServiceUI, string user, string service, string parentId, Dictionary<string, string> metaData)
         {
             string url = GetStoredItemUrl(StorageItemType.Folder, user, service, parentId, null) + "/folders";
-            StorageResponse response = Send(adServiceUI, "POST", url, new List<RequestParam> { new RequestParam("name", name) }, null, null);
-            if (metaData != null)
-                UpdateFileFolder(adServiceUI, GetStoredItemUrl(StorageItemType.Folder, user, service, response.Response.Folders[0].id, null), metaData);
-            return response;
+            return Send(adServiceUI, HttpMethod.POST, url, new List<RequestParam> { new RequestParam("name", name) }, null, null);
         }
 
         /// <summary>Creates an empty file of that name in the folder.</summary>
         internal static StorageResponse CreateFile(AdWebServicesBaseUI adServiceUI, string user, string service, string folderId, string name)
         {
             string url = GetStoredItemUrl(StorageItemType.Folder, user, service, folderId, null) + "/files";
-            return Send(adServiceUI, "POST", url, new List<RequestParam> { new RequestParam("name", name) }, null, null);
+            return Send(adServiceUI, HttpMethod.POST, url, new List<RequestParam> { new RequestParam("name", name) }, null, null);
         }
 
         /// <summary>Uploads the local file into the folder under its file name.</summary>
         internal static StorageResponse UploadFile(AdWebServicesBaseUI adServiceUI, string user, string service, string folderId, string localFilePath, Dictionary<string, string> metaData)
         {
             string url = GetStoredItemUrl(StorageItemType.Folder, user, service, folderId, null) + "/files";
-            StorageResponse response = Send(adServiceUI, "PUT", url, new List<RequestParam> { new RequestParam("name", Path.GetFileName(localFilePath)) }, System.IO.File.ReadAllBytes(localFilePath), null);
-            if (metaData != null)
-                UpdateFileFolder(adServiceUI, GetStoredItemUrl(StorageItemType.File, user, service, folderId, response.Response.Files[0].id), metaData);
-            return response;
+            return Send(adServiceUI, HttpMethod.PUT, url, new List<RequestParam> { new RequestParam("name", Path.GetFileName(localFilePath)) }, System.IO.File.ReadAllBytes(localFilePath), null);
         }
 
         /// <summary>Sets the metadata (x-ads-meta-* headers) of the file or folder at that url.</summary>
         internal static void UpdateFileFolder(AdWebServicesBaseUI adServiceUI, string itemUrl, Dictionary<string, string> metaData)
         {
-            Send(adServiceUI, "POST", itemUrl + "/meta", new List<RequestParam>(), null, metaData);
+            Send(adServiceUI, HttpMethod.POST, itemUrl + "/meta", new List<RequestParam>(), null, metaData);
         }
 
         internal static bool IsFolderExisted(string name, StorageResponse response, out string folderId)
@@ -84,15 +78,14 @@ namespace Autodesk.RaaS.RevitAddin
             return false;
         }
 
-        private static StorageResponse Send(AdWebServicesBaseUI adServiceUI, string method, string url, List<RequestParam> parameters, byte[] body, Dictionary<string, string> headers)
+        private static StorageResponse Send(AdWebServicesBaseUI adServiceUI, HttpMethod method, string url, List<RequestParam> parameters, byte[] body, Dictionary<string, string> headers)
         {
-            HttpMethod httpMethod = (HttpMethod)Enum.Parse(typeof(HttpMethod), method);
-            var request = (HttpWebRequest)WebRequest.Create(url + RenderServiceEntry.SignUrl(adServiceUI, url, ref parameters, httpMethod));
-            request.Method = method;
+            var request = (HttpWebRequest)WebRequest.Create(url + RenderServiceEntry.SignUrl(adServiceUI, url, ref parameters, method));
+            request.Method = method.ToString();
             if (headers != null)
                 foreach (KeyValuePair<string, string> header in headers)
                     request.Headers[header.Key] = header.Value;
-            if (method != "GET")
+            if (method != HttpMethod.GET)
             {
                 request.ContentLength = body == null ? 0 : body.Length;
                 using (Stream stream = request.GetRequestStream())
@@ -105,12 +98,6 @@ namespace Autodesk.RaaS.RevitAddin
                 var storageResponse = new StorageResponse { Response = (Response)s_responseSerializer.Deserialize(stream) };
                 if (!string.IsNullOrEmpty(storageResponse.Response.error))
                     throw new InvalidOperationException(storageResponse.Response.error);
-                string parentId = response.Headers[NitrogenConstants.X_ADS_PARENTID];
-                if (!string.IsNullOrEmpty(parentId))
-                {
-                    storageResponse.HasParent = true;
-                    storageResponse.ParentFolder = new StorageElement(response.Headers);
-                }
                 return storageResponse;
             }
         }

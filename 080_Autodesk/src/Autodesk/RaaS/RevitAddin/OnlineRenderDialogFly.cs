@@ -14,8 +14,8 @@ namespace Autodesk.RaaS.RevitAddin
     /// </summary>
     internal class OnlineRenderDialogFly : Form
     {
-        /// <summary>Image widths offered, in pixels.</summary>
-        private static readonly int[] s_widths = { 800, 1200, 2000 };
+        /// <summary>The pixel widths the size labels name.</summary>
+        private static readonly int[] s_widths = { 640, 1024, 1536 };
 
         private readonly List<ViewNameID> m_views;
         private readonly RenderJob m_job;
@@ -43,10 +43,10 @@ namespace Autodesk.RaaS.RevitAddin
             m_size.Items.AddRange(new object[] { Resources.STR_IMAGESIZE_SMALL_1P, Resources.STR_IMAGESIZE_MED_1P, Resources.STR_IMAGESIZE_LARGE_1P });
             m_size.SelectedIndex = 1;
 
-            m_mail = new RaaSCheckBox { Text = "E-mail me when complete", AutoSize = true, Location = new Point(12, 84) };
+            m_mail = new RaaSCheckBox { AutoSize = true, Location = new Point(12, 84) };
 
             var ok = new RaaSButton { Text = Resources.STR_RENDERONLINE, DialogResult = DialogResult.OK, Location = new Point(188, 112), Width = 90 };
-            var cancel = new RaaSButton { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(284, 112), Width = 84 };
+            var cancel = new RaaSButton { DialogResult = DialogResult.Cancel, Location = new Point(284, 112), Width = 84 };
             Controls.AddRange(new Control[] { m_cameras, m_size, m_mail, ok, cancel });
             AcceptButton = ok;
             CancelButton = cancel;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Web.Script.Serialization;
+using Autodesk.RaaS.RevitAddin.Utility;
 
 namespace Autodesk.RaaS.RevitAddin.ViewModel
 {
@@ -54,7 +54,7 @@ namespace Autodesk.RaaS.RevitAddin.ViewModel
                     { "ProductVersion", ProductVersion },
                     { "Renderings", renderings },
                 };
-                return new JavaScriptSerializer().Serialize(new Dictionary<string, object> { { "Scenes", new[] { scene } } });
+                return JSONHelper.ToJsonFromObject(new Dictionary<string, object> { { "Scenes", new[] { scene } } });
             }
         }
     }
