@@ -2,12 +2,14 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Galmeria.RBim.RPlatform.Application;
 using Galmeria.RBim.RPlatform.General;
 using Galmeria.RBim.RPlatform.Geometry;
+using Galmeria.RPlatform.Realization.Geometry;
 
 namespace Galmeria.RPlatform.Realization.Application
 {
@@ -18,16 +20,23 @@ namespace Galmeria.RPlatform.Realization.Application
 
         public IBuiltInParameters BuiltInParameters { get; } = new BuiltInParameters();
 
-        public IBuiltInFailures BuiltInFailures => throw HostLacks("failure definitions");
+        private readonly Autodesk.Revit.ApplicationServices.Application _application;
 
-        public IRevitDocument NewFamilyDocument(string templateFileName) => throw HostLacks("family documents");
+        public RevitApplication(Autodesk.Revit.ApplicationServices.Application application)
+        {
+            _application = application;
+        }
+
+        public IBuiltInFailures BuiltInFailures { get; } = new RevitBuiltInFailures();
+
+        public IRevitDocument NewFamilyDocument(string templateFileName)
+        {
+            var document = _application.NewFamilyDocument(templateFileName);
+            return document == null ? null : new RevitDocument(document, this);
+        }
 
         public void ShowTaskDialog(string title, string message) => TaskDialog.Show(title, message);
 
-        internal static NotSupportedException HostLacks(string what)
-        {
-            return new NotSupportedException($"The host's API here has no {what}.");
-        }
     }
 
     /// <summary>
@@ -81,6 +90,26 @@ namespace Galmeria.RPlatform.Realization.Application
         }
     }
 
+    /// <summary>The host's failure definitions that the import deletes as warnings.</summary>
+    public sealed class RevitBuiltInFailures : IBuiltInFailures
+    {
+        public IFailureDefinitionId InaccurateCurveBasedFamily { get; } = new RevitFailureDefinitionId(Autodesk.Revit.DB.BuiltInFailures.InaccurateFailures.InaccurateCurveBasedFamily);
+
+        public IFailureDefinitionId InaccurateReferencePlane { get; } = new RevitFailureDefinitionId(Autodesk.Revit.DB.BuiltInFailures.InaccurateFailures.InaccurateRefPlane);
+
+        public IFailureDefinitionId DuplicateInstances { get; } = new RevitFailureDefinitionId(Autodesk.Revit.DB.BuiltInFailures.OverlapFailures.DuplicateInstances);
+
+        private sealed class RevitFailureDefinitionId : IFailureDefinitionId
+        {
+            public RevitFailureDefinitionId(FailureDefinitionId id)
+            {
+                Guid = id.Guid;
+            }
+
+            public Guid Guid { get; }
+        }
+    }
+
     public sealed class BuiltInParameters : IBuiltInParameters
     {
         public RevitElementId MaterialId { get; } = new RevitElementId((int)BuiltInParameter.MATERIAL_ID_PARAM);
@@ -107,105 +136,130 @@ namespace Galmeria.RPlatform.Realization.Application
     }
 
     /// <summary>
-    /// A named transaction of the document. The host's API here keeps no undo history, so it only
-    /// keeps the order: started once, then committed once.
+    /// A named transaction of the host document (the host's Transaction). Warnings asked for are
+    /// deleted by the transaction's failures preprocessor instead of stopping the commit.
     /// </summary>
     public sealed class RevitTransaction : IRevitTransaction
     {
-        private bool _started;
-        private bool _committed;
+        private readonly Transaction _transaction;
 
-        public RevitTransaction(string name)
+        public RevitTransaction(Document document, string name)
         {
             Guard.ThrowIf.Argument.IsNullOrEmpty(name, nameof(name));
 
-            Name = name;
+            _transaction = new Transaction(document, name);
         }
 
-        public string Name { get; }
+        public void Start() => _transaction.Start();
 
-        public void Start()
-        {
-            if (_started)
-            {
-                throw new InvalidOperationException($"Transaction '{Name}' has already started.");
-            }
-
-            _started = true;
-        }
-
-        public void Commit()
-        {
-            if (!_started || _committed)
-            {
-                throw new InvalidOperationException($"Transaction '{Name}' is not running.");
-            }
-
-            _committed = true;
-        }
+        public void Commit() => _transaction.Commit();
 
         public void AddDeleteWarningFailurePreprocesor(IEnumerable<IFailureDefinitionId> failures, bool dlgBoxesFlag)
         {
-            // The host here raises no warnings to delete.
+            var options = _transaction.GetFailureHandlingOptions();
+            options.SetFailuresPreprocessor(new DeleteWarningsPreprocessor(failures.Select(f => f.Guid)));
+            options.SetForcedModalHandling(dlgBoxesFlag);
+            _transaction.SetFailureHandlingOptions(options);
         }
 
-        public void Dispose()
+        public void Dispose() => _transaction.Dispose();
+
+        private sealed class DeleteWarningsPreprocessor : IFailuresPreprocessor
         {
+            private readonly HashSet<Guid> _ids;
+
+            public DeleteWarningsPreprocessor(IEnumerable<Guid> ids)
+            {
+                _ids = new HashSet<Guid>(ids);
+            }
+
+            public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
+            {
+                foreach (var message in failuresAccessor.GetFailureMessages())
+                {
+                    if (message.GetSeverity() == FailureSeverity.Warning && _ids.Contains(message.GetFailureDefinitionId().Guid))
+                    {
+                        failuresAccessor.DeleteWarning(message);
+                    }
+                }
+
+                return FailureProcessingResult.Continue;
+            }
         }
     }
 
     /// <summary>
-    /// A host document as the add-in sees it. The host's API here holds only the document's title,
-    /// kind and application: the members that need its elements, geometry or creation
-    /// throw NotSupportedException. The storage services' texts are kept with the document for the
-    /// session.
+    /// A host document as the add-in sees it, over the host's document: its elements through the
+    /// host's collectors, creation through its creation factories, transactions through the host's.
+    /// The storage services' texts are kept with the document for the session.
     /// </summary>
     public sealed class RevitDocument : IRevitDocument, IProjectInformationStorage
     {
         private static readonly ConditionalWeakTable<Document, Dictionary<Guid, string>> Storages = new ConditionalWeakTable<Document, Dictionary<Guid, string>>();
-
-        private readonly Document _document;
 
         public RevitDocument(Document document, IRevitApplication application)
         {
             Guard.ThrowIf.Argument.IsNull(document, nameof(document));
             Guard.ThrowIf.Argument.IsNull(application, nameof(application));
 
-            _document = document;
+            HostDocument = document;
             Application = application;
         }
 
-        public string Title => _document.Title;
+        internal Document HostDocument { get; }
+
+        public string Title => HostDocument.Title;
 
         public IRevitApplication Application { get; }
 
         public string Read(Guid schemaId)
         {
-            return Storages.GetOrCreateValue(_document).TryGetValue(schemaId, out var data) ? data : null;
+            return Storages.GetOrCreateValue(HostDocument).TryGetValue(schemaId, out var data) ? data : null;
         }
 
         public void Write(Guid schemaId, string data)
         {
-            Storages.GetOrCreateValue(_document)[schemaId] = data;
+            Storages.GetOrCreateValue(HostDocument)[schemaId] = data;
         }
 
-        public IRevitView ActiveView => throw RevitApplication.HostLacks("views");
-        public IRevitFilter Filter => throw RevitApplication.HostLacks("element collectors");
-        public IRevitCreate Create => throw RevitApplication.HostLacks("element creation");
-        public IRevitFamilyManager FamilyManager => throw RevitApplication.HostLacks("family manager");
-        public IRevitFamilyItemFactory FamilyItemFactory => throw RevitApplication.HostLacks("family item factory");
-        public IRevitFamily OwnerFamily => throw RevitApplication.HostLacks("owner family");
-        public IGeometryFactory GeometryFactory => throw RevitApplication.HostLacks("geometry creation");
-        public IRevitTransaction CreateTransaction(string name) => new RevitTransaction(name);
-        public void Delete(RevitElementId id) => throw RevitApplication.HostLacks("element deletion");
-        public void SaveAs(string path, ISaveAsOptions options) => throw RevitApplication.HostLacks("document saving");
-        public void Close(bool saveModified) => throw RevitApplication.HostLacks("document closing");
-        public IRevitFamily GetFamily(string name) => throw RevitApplication.HostLacks("families");
-        public IRevitFamily LoadFamily(string path) => throw RevitApplication.HostLacks("family loading");
-        public IRevitFamily LoadFamily(IRevitDocument project) => throw RevitApplication.HostLacks("family loading");
-        public IRevitFamilyInstance GetFamilyInstance(RevitElementId id) => throw RevitApplication.HostLacks("family instances");
-        public IRevitFamilySymbol GetFamilySymbol(RevitElementId id) => throw RevitApplication.HostLacks("family symbols");
-        public IRevitGroup GetGroup(RevitElementId id) => throw RevitApplication.HostLacks("groups");
-        public IRevitMaterial GetMaterial(RevitElementId id) => throw RevitApplication.HostLacks("materials");
+        public IRevitView ActiveView => HostDocument.ActiveView == null ? null : new RevitView(HostDocument.ActiveView);
+        public IRevitFilter Filter => new RevitFilter(this);
+        public IRevitCreate Create => new RevitCreate(this);
+        public IRevitFamilyManager FamilyManager => new RevitFamilyManager(HostDocument.FamilyManager);
+        public IRevitFamilyItemFactory FamilyItemFactory => new RevitFamilyItemFactory(HostDocument.FamilyCreate);
+        public IRevitFamily OwnerFamily => HostDocument.OwnerFamily == null ? null : new RevitFamily(HostDocument.OwnerFamily, this);
+        public IGeometryFactory GeometryFactory => new RevitGeometryFactory(this);
+        public IRevitTransaction CreateTransaction(string name) => new RevitTransaction(HostDocument, name);
+        public void Delete(RevitElementId id) => HostDocument.Delete(id.ToHost());
+        public void SaveAs(string path, ISaveAsOptions options) => HostDocument.SaveAs(path, ((RevitSaveAsOptions)options).HostOptions);
+        public void Close(bool saveModified) => HostDocument.Close(saveModified);
+
+        public IRevitFamily GetFamily(string name)
+        {
+            var family = new FilteredElementCollector(HostDocument).OfClass(typeof(Family)).ToElements().FirstOrDefault(f => f.Name == name);
+            return family == null ? null : new RevitFamily((Family)family, this);
+        }
+
+        public IRevitFamily LoadFamily(string path)
+        {
+            return HostDocument.LoadFamily(path, out Family family) ? new RevitFamily(family, this) : null;
+        }
+
+        public IRevitFamily LoadFamily(IRevitDocument project)
+        {
+            var target = (RevitDocument)project;
+            var family = HostDocument.LoadFamily(target.HostDocument);
+            return family == null ? null : new RevitFamily(family, target);
+        }
+
+        public IRevitFamilyInstance GetFamilyInstance(RevitElementId id) => Wrap<FamilyInstance, IRevitFamilyInstance>(id, e => new RevitFamilyInstance(e, this));
+        public IRevitFamilySymbol GetFamilySymbol(RevitElementId id) => Wrap<FamilySymbol, IRevitFamilySymbol>(id, e => new RevitFamilySymbol(e, this));
+        public IRevitGroup GetGroup(RevitElementId id) => Wrap<Group, IRevitGroup>(id, e => new RevitGroup(e, this));
+        public IRevitMaterial GetMaterial(RevitElementId id) => Wrap<Material, IRevitMaterial>(id, e => new RevitMaterial(e, this));
+
+        private TResult Wrap<THost, TResult>(RevitElementId id, Func<THost, TResult> wrap) where THost : Element where TResult : class
+        {
+            return HostDocument.GetElement(id.ToHost()) is THost element ? wrap(element) : null;
+        }
     }
 }

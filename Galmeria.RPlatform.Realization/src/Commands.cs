@@ -146,7 +146,7 @@ namespace Galmeria.RPlatform.Realization.General
         public RevitCommandData(UIApplication application, IRevitServices revitServices)
         {
             var document = application?.ActiveUIDocument?.Document;
-            Application = new RevitApplication();
+            Application = new RevitApplication(application?.Application);
             Document = document == null ? null : new RevitDocument(document, Application);
             RevitServices = revitServices;
         }

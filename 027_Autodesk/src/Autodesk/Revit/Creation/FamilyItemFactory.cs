@@ -13,7 +13,7 @@ namespace Autodesk.Revit.Creation
   /// <summary>
   /// Allows to create family items (e.g. FamilyInstance).
   /// </summary>
-  public class FamilyItemFactory : ItemFactoryBase
+  public partial class FamilyItemFactory : ItemFactoryBase
   {
     /// <summary>
     /// The factory is tied to one document and creates items through the base against that

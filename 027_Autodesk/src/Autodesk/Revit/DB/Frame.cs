@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Owns one native frame and releases it once, on Dispose or from the finalizer.
 	/// </summary>
-	public class Frame : IDisposable
+	public partial class Frame : IDisposable
 	{
 		private unsafe global::Frame* m_pOwnedObject;
 

@@ -35,7 +35,7 @@ namespace Autodesk.Revit.DB
     public SolidCurveIntersection IntersectWithCurve(Curve curve, SolidCurveIntersectionOptions options)
     {
       // Both methods forward to SolidUtils, so they behave exactly like the static utility calls.
-      return SolidUtils.IntersectSolidWithCurve(this, curve, options);
+      return global::SolidUtils.IntersectSolidWithCurve(this, curve, options);
     }
 
     /// <summary>
@@ -44,7 +44,7 @@ namespace Autodesk.Revit.DB
     /// <returns>Instance of BoundingBoxXYZ.</returns>
     public BoundingBoxXYZ GetBoundingBox()
     {
-      return SolidUtils.GetBoundingBox(this);
+      return global::SolidUtils.GetBoundingBox(this);
     }
   }
 }

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Owns one native solid options object and releases it once, on Dispose or from the finalizer.
 	/// </summary>
-	public class SolidOptions : IDisposable
+	public partial class SolidOptions : IDisposable
 	{
 		private unsafe global::SolidOptions* m_pOwnedObject;
 

@@ -11,7 +11,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
     /// This object represents TessellatedShapeBuilder class
     /// </summary>
-    public class TessellatedShapeBuilder: IDisposable
+    public partial class TessellatedShapeBuilder: IDisposable
     {
         #region Class Members
 

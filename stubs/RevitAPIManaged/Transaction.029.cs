@@ -1,0 +1,59 @@
+// Stands in for the CAD host's transaction failure handling (Autodesk.Revit.DB.Transaction.Get/SetFailureHandlingOptions,
+// FailureHandlingOptions, the warnings a failures preprocessor deletes), kept as set.
+namespace Autodesk.Revit.DB
+{
+    public partial class Transaction
+    {
+        private FailureHandlingOptions m_failureHandlingOptions;
+
+        public FailureHandlingOptions GetFailureHandlingOptions()
+        {
+            return m_failureHandlingOptions ?? (m_failureHandlingOptions = new FailureHandlingOptions());
+        }
+
+        public void SetFailureHandlingOptions(FailureHandlingOptions options)
+        {
+            m_failureHandlingOptions = options;
+        }
+    }
+
+    public partial class FailureHandlingOptions
+    {
+        internal FailureHandlingOptions()
+        {
+        }
+
+        internal IFailuresPreprocessor FailuresPreprocessor { get; private set; }
+
+        internal bool ForcedModalHandling { get; private set; } = true;
+
+        public FailureHandlingOptions SetFailuresPreprocessor(IFailuresPreprocessor preprocessor)
+        {
+            FailuresPreprocessor = preprocessor;
+            return this;
+        }
+
+        public FailureHandlingOptions SetForcedModalHandling(bool value)
+        {
+            ForcedModalHandling = value;
+            return this;
+        }
+    }
+
+    public partial class FailuresAccessor
+    {
+        public void DeleteWarning(FailureMessageAccessor failure)
+        {
+            Messages.Remove(failure);
+        }
+    }
+
+    public partial class FailureMessageAccessor
+    {
+        internal FailureDefinitionId FailureDefinitionId { get; set; }
+
+        public FailureSeverity GetSeverity() { return Severity; }
+
+        public FailureDefinitionId GetFailureDefinitionId() { return FailureDefinitionId; }
+    }
+}
