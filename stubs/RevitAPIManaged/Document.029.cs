@@ -1,7 +1,9 @@
 // Stands in for the CAD host's document members that the model exchange add-in (029) calls
 // (Autodesk.Revit.DB.Document): a family document's family, manager and item factory are kept as the
-// host set them; writing a document to a file and loading a family document are the native core's.
+// host set them; writing a document to a file and loading a family document are the native core's. Its
+// creation factory (Autodesk.Revit.Creation.Document) keeps each new element in the document with what it was made of.
 using System;
+using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
 {
