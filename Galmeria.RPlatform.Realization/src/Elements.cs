@@ -274,7 +274,8 @@ namespace Galmeria.RPlatform.Realization.Application
         public string Number => Host.Number;
         public string RoomName => Host.Name;
         public IRevitLevel RevitLevel => Host.Level == null ? null : new RevitLevel(Host.Level, RevitDocument);
-        public abstract Distance UnboundedHeight { get; }
+        /// <summary>The host's unbounded height of rooms and spaces is their ROOM_HEIGHT parameter.</summary>
+        public Distance UnboundedHeight => Distance.FromM((Host.get_Parameter(BuiltInParameter.ROOM_HEIGHT)?.AsDouble() ?? 0).FtToM());
 
         protected abstract IList<IList<BoundarySegment>> GetHostBoundarySegments(SpatialElementBoundaryOptions options);
 
@@ -291,8 +292,6 @@ namespace Galmeria.RPlatform.Realization.Application
         {
         }
 
-        public override Distance UnboundedHeight => Distance.FromM(((Room)HostElement).UnboundedHeight.FtToM());
-
         protected override IList<IList<BoundarySegment>> GetHostBoundarySegments(SpatialElementBoundaryOptions options) => ((Room)HostElement).GetBoundarySegments(options);
     }
 
@@ -302,8 +301,6 @@ namespace Galmeria.RPlatform.Realization.Application
             : base(space, document)
         {
         }
-
-        public override Distance UnboundedHeight => Distance.FromM(((HostSpace)HostElement).UnboundedHeight.FtToM());
 
         protected override IList<IList<BoundarySegment>> GetHostBoundarySegments(SpatialElementBoundaryOptions options) => ((HostSpace)HostElement).GetBoundarySegments(options);
     }

@@ -1,5 +1,5 @@
 // Stands in for the CAD host's room and space members that the model exchange add-in (029) reads
-// (Autodesk.Revit.DB.SpatialElement.Number, Mechanical.Space): number, height and boundary kept as the host set them.
+// (Autodesk.Revit.DB.SpatialElement.Number, Mechanical.Space): number and boundary kept as the host set them.
 using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
@@ -15,8 +15,6 @@ namespace Autodesk.Revit.DB.Mechanical
     public partial class Space
     {
         internal readonly List<IList<BoundarySegment>> m_boundary = new List<IList<BoundarySegment>>();
-
-        public double UnboundedHeight { get; internal set; }
 
         public IList<IList<BoundarySegment>> GetBoundarySegments(SpatialElementBoundaryOptions options)
         {

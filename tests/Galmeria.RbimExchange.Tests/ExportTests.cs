@@ -1,29 +1,29 @@
-using System;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.IO;
-using System.Linq;
-using System.Threading;
-using Galmeria.Geometry.Objects;
-using Galmeria.Geometry.Objects.Mesh;
-using Galmeria.RBim.ProjectSettings.ExtractModelSetting;
-using Galmeria.RBim.RPlatform.General;
-using Galmeria.RBim.RPlatform.Geometry;
-using Galmeria.RBim.RPlatform.Types.Architecture;
-using Galmeria.RBim.RPlatform.Types.Mechanical;
-using Galmeria.RbimExchange.Export.Factories;
-using Galmeria.RbimExchange.Export.Services;
-using Galmeria.RbimExchange.Import.ProgressWindow;
-using Galmeria.RBimExchangerCommon.Interfaces;
-using Galmeria.RBimExchangerCommon.Serializer;
-using Galmeria.RbimSerializer;
-using Galmeria.RbimSerializer.SerializableObjects;
-using Galmeria.ValueObjects.Common;
-using Moq;
-using Xunit;
-
 namespace Galmeria.RbimExchange.Tests
 {
+    using System;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.IO;
+    using System.Linq;
+    using System.Threading;
+    using Galmeria.Geometry.Objects;
+    using Galmeria.Geometry.Objects.Mesh;
+    using Galmeria.RBim.ProjectSettings.ExtractModelSetting;
+    using Galmeria.RBim.RPlatform.General;
+    using Galmeria.RBim.RPlatform.Geometry;
+    using Galmeria.RBim.RPlatform.Types.Architecture;
+    using Galmeria.RBim.RPlatform.Types.Mechanical;
+    using Galmeria.RbimExchange.Export.Factories;
+    using Galmeria.RbimExchange.Export.Services;
+    using Galmeria.RbimExchange.Import.ProgressWindow;
+    using Galmeria.RBimExchangerCommon.Interfaces;
+    using Galmeria.RBimExchangerCommon.Serializer;
+    using Galmeria.RbimSerializer;
+    using Galmeria.RbimSerializer.SerializableObjects;
+    using Galmeria.ValueObjects.Common;
+    using Moq;
+    using Xunit;
+
     public class ExportTests
     {
         private static Position3D P(double x, double y, double z) => new Point3D(x, y, z).ToPosition();

@@ -1,25 +1,25 @@
-using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Threading;
-using Galmeria.EBimSerializer.Serialize;
-using Galmeria.EBimSerializer.Serialize.Shapes;
-using Galmeria.Geometry.Objects;
-using Galmeria.IdConformity;
-using Galmeria.RBim.RPlatform.Application;
-using Galmeria.RBim.RPlatform.General;
-using Galmeria.RBim.RPlatform.Geometry;
-using Galmeria.RBimExchangerCommon.Serializer;
-using Galmeria.EBimSerializer.Serialize.SerializableObjects;
-using Galmeria.RbimExchange.Import;
-using Galmeria.RbimExchange.Import.ProgressWindow;
-using Galmeria.ValueObjects.Common;
-using Moq;
-using Xunit;
-
 namespace Galmeria.RbimExchange.Tests
 {
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Threading;
+    using Galmeria.EBimSerializer.Serialize;
+    using Galmeria.EBimSerializer.Serialize.Shapes;
+    using Galmeria.Geometry.Objects;
+    using Galmeria.IdConformity;
+    using Galmeria.RBim.RPlatform.Application;
+    using Galmeria.RBim.RPlatform.General;
+    using Galmeria.RBim.RPlatform.Geometry;
+    using Galmeria.RBimExchangerCommon.Serializer;
+    using Galmeria.EBimSerializer.Serialize.SerializableObjects;
+    using Galmeria.RbimExchange.Import;
+    using Galmeria.RbimExchange.Import.ProgressWindow;
+    using Galmeria.ValueObjects.Common;
+    using Moq;
+    using Xunit;
+
     public class ImportTests
     {
         private static Position3D P(double x, double y, double z) => new Point3D(x, y, z).ToPosition();
