@@ -351,7 +351,7 @@ namespace Galmeria.RPlatform.Realization.Application
 
         public RevitElementId FamilyCategoryId
         {
-            get => Host.FamilyCategory?.Id.ToRevit() ?? RevitElementId.Invalid;
+            get => Host.FamilyCategoryId.ToRevit();
             set => Host.FamilyCategoryId = value.ToHost();
         }
     }
