@@ -13,7 +13,7 @@ using Galmeria.RPlatform.Realization.Geometry;
 
 namespace Galmeria.RPlatform.Realization.Application
 {
-    /// <summary>The host application as the add-in sees it.</summary>
+    /// <summary>The host application as the add-in sees it; new family documents are the host's.</summary>
     public sealed class RevitApplication : IRevitApplication
     {
         public IBuiltInCategories BuiltInCategories { get; } = new BuiltInCategories();
@@ -36,7 +36,6 @@ namespace Galmeria.RPlatform.Realization.Application
         }
 
         public void ShowTaskDialog(string title, string message) => TaskDialog.Show(title, message);
-
     }
 
     /// <summary>
