@@ -88,8 +88,8 @@ namespace Autodesk.Revit.DB {
   public partial class FaceSplitter { }
   public partial class FaceWall { }
   public partial class FailureDefinition { }
-  public enum FailureProcessingResult { }
-  public enum FailureResolutionType { }
+  public enum FailureProcessingResult { Continue, ProceedWithRollBack, ProceedWithCommit }
+  public enum FailureResolutionType { UnlockConstraints }
   public enum FailureSeverity { }
   public partial class FamilyParameterSetIteratorForward : FamilyParameterSetIterator { }
   public partial class FamilyParameterSetIteratorReverse : FamilyParameterSetIterator { }

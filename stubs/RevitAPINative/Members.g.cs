@@ -1291,6 +1291,7 @@ namespace Autodesk.Revit.DB { partial class DisableAnalyticalModelCB {
   internal global::Autodesk.Revit.Proxy.DB.DisableAnalyticalModelCBProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Document { 
+  internal unsafe global::ADocument* getADocument() => throw new NotSupportedException();
   internal unsafe Document(global::ADocument* p0) { }
   internal unsafe Document(global::ADocument* p0, bool p1) { }
   internal long getNativeObjectAsADocument() => throw new NotSupportedException();
@@ -1680,7 +1681,7 @@ namespace Autodesk.Revit.DB.Electrical { partial class WireTypeSetIteratorRevers
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Element { 
-  internal global::DocumentResult Document;
+  internal static global::Autodesk.Revit.DB.ChangeType GetChangeTypeParameter(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   internal unsafe Element(global::Element* p0, bool p1) { }
   internal unsafe Element(global::UnitsElem* p0, bool p1) { }
   internal unsafe Element(global::Autodesk.Revit.DB.ControlledDocAccess* p0, global::ElementId* p1) { }
@@ -4243,7 +4244,6 @@ namespace Autodesk.Revit.DB { partial class Parameter {
   internal string AsValueString(int p0) => throw new NotSupportedException();
   internal unsafe string AsValueString(global::FormatOptions* p0) => throw new NotSupportedException();
   internal global::ElementResult Element;
-  internal global::Autodesk.Revit.DB.Parameter Id;
   internal unsafe Parameter(global::ADocument* p0, global::ElementId* p1) { }
   internal bool Set(double p0) => throw new NotSupportedException();
   internal bool Set(int p0) => throw new NotSupportedException();

@@ -27,6 +27,11 @@ public sealed partial class ElementTypeEqualityComparer<T> : IEqualityComparer<T
     where T : Element
 {
     /// <summary>
+    /// Equal when both elements have the same element type.
+    /// </summary>
+    public bool Equals(T? x, T? y) => x?.GetElementType()?.UniqueId == y?.GetElementType()?.UniqueId;
+
+    /// <summary>
     /// Get element type hash code
     /// </summary>
     public int GetHashCode(T obj) => obj.GetElementType().UniqueId.GetHashCode();

@@ -23,6 +23,24 @@ namespace Telmelia.BIM.Revit.Core.Pathes
         }
 
         /// <summary>
+        /// The session folder of this process; created when asked for.
+        /// </summary>
+        public static string GetCurrentPluginSessionDirectory(bool create)
+        {
+            if (create)
+                Directory.CreateDirectory(SessionDirectory);
+            return SessionDirectory;
+        }
+
+        /// <summary>
+        /// Returns a new crash report file path in the session folder.
+        /// </summary>
+        public static string CreateCrashReportFilename()
+        {
+            return CreateUniqueTempFilename("crashreport.log");
+        }
+
+        /// <summary>
         /// Returns a new file path in the session folder (the folder is created, the file is not),
         /// with the given extension when one is given.
         /// </summary>

@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
 	/// <summary>
 	/// Wraps an owned native FailureMessageAccessor and has no weak-link path.
 	/// </summary>
-	public class FailureMessageAccessor : IDisposable
+	public partial class FailureMessageAccessor : IDisposable
 	{
 		private unsafe global::FailureMessageAccessor* m_pOwnedObject;
 

@@ -1,0 +1,82 @@
+using System;
+
+namespace Telmelia.BIM.Revit.Core.Settings
+{
+    /// <summary>
+    /// The user's settings of one plugin (stored per plugin in the registry).
+    /// </summary>
+    public sealed class EnvironmentSettings
+    {
+        public ApiSettings ApiSettings { get; } = new ApiSettings();
+
+        public PinElementSettings PinElementSettings { get; } = new PinElementSettings();
+
+        public PlacementSettings PlacementSettings { get; } = new PlacementSettings();
+
+        public SillHeightSettings SillHeightSettings { get; } = new SillHeightSettings();
+
+        public SynchronizationSettings SynchronizationSettings { get; } = new SynchronizationSettings();
+
+        /// <summary>
+        /// Copies every value of the other settings into these.
+        /// </summary>
+        public void ApplyFrom(EnvironmentSettings other)
+        {
+            if (other == null) throw new ArgumentNullException(nameof(other));
+            ApiSettings.ApiPath = other.ApiSettings.ApiPath;
+            ApiSettings.AutomaticApiLogin = other.ApiSettings.AutomaticApiLogin;
+            ApiSettings.ApiInOwnProcess = other.ApiSettings.ApiInOwnProcess;
+            ApiSettings.ApiUseTcpConnection = other.ApiSettings.ApiUseTcpConnection;
+            PinElementSettings.IsPinned = other.PinElementSettings.IsPinned;
+            PlacementSettings.UseMatchPlacement = other.PlacementSettings.UseMatchPlacement;
+            SillHeightSettings.SillHeightDoors = other.SillHeightSettings.SillHeightDoors;
+            SillHeightSettings.SillHeightWindows = other.SillHeightSettings.SillHeightWindows;
+            SynchronizationSettings.UseMasterDetailView = other.SynchronizationSettings.UseMasterDetailView;
+            SynchronizationSettings.ZeroInstanceElementsToAlternative = other.SynchronizationSettings.ZeroInstanceElementsToAlternative;
+        }
+    }
+
+    /// <summary>How the design program's API is reached.</summary>
+    public sealed class ApiSettings
+    {
+        /// <summary>Install folder of the design program.</summary>
+        public string ApiPath { get; set; } = string.Empty;
+
+        /// <summary>Log in on each command (true) or keep one login (false).</summary>
+        public bool AutomaticApiLogin { get; set; } = true;
+
+        /// <summary>Runs the API in the connector's own process.</summary>
+        public bool ApiInOwnProcess { get; set; } = true;
+
+        /// <summary>The own process is reached by TCP instead of a named pipe.</summary>
+        public bool ApiUseTcpConnection { get; set; }
+    }
+
+    public sealed class PinElementSettings
+    {
+        /// <summary>Created elements are pinned.</summary>
+        public bool IsPinned { get; set; }
+    }
+
+    public sealed class PlacementSettings
+    {
+        /// <summary>Placed elements take the place of a matching opening.</summary>
+        public bool UseMatchPlacement { get; set; }
+    }
+
+    /// <summary>Sill heights in millimetres given to new elements.</summary>
+    public sealed class SillHeightSettings
+    {
+        public int SillHeightDoors { get; set; }
+
+        public int SillHeightWindows { get; set; }
+    }
+
+    public sealed class SynchronizationSettings
+    {
+        public bool UseMasterDetailView { get; set; }
+
+        /// <summary>Elements with no instance left become alternatives instead of being deleted.</summary>
+        public bool ZeroInstanceElementsToAlternative { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Telmelia.BIM.Revit.Core.Units
+{
+    /// <summary>
+    /// The CAD host keeps lengths in feet; the design program in millimetres.
+    /// </summary>
+    public static class UnitConverter
+    {
+        public static double FeetToMillimeter(double feet)
+        {
+            return feet * 304.8;
+        }
+    }
+}
