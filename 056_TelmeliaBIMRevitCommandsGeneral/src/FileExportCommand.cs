@@ -100,6 +100,6 @@ public sealed class FileExportCommand : IRevitCommand
 
         return elements.Any(element =>
             FenestrationElementClassificator.ClassifyElement(element) !=
-            FenestrationElementClassification.Undefined);
+            FenestrationElementClassification.None);
     }
 }

@@ -175,9 +175,9 @@ public sealed class ElementSelectionImportViewModel : ElementSelectionViewModel<
                 classificationSubMenu.Items.Add(new ContextMenuItem(Framework.Translation.GlobalTranslation.Instance.Tx("Türelement", 1000, 52), (_, _) => { SetClassification(FenestrationElementClassification.Door); }));
             }
 
-            if (availableClassifications.Contains(FenestrationElementClassification.Facade))
+            if (availableClassifications.Contains(FenestrationElementClassification.CurtainWall))
             {
-                classificationSubMenu.Items.Add(new ContextMenuItem(Framework.Translation.GlobalTranslation.Instance.Tx("Fassadenelement", 1000, 53), (_, _) => { SetClassification(FenestrationElementClassification.Facade); }));
+                classificationSubMenu.Items.Add(new ContextMenuItem(Framework.Translation.GlobalTranslation.Instance.Tx("Fassadenelement", 1000, 53), (_, _) => { SetClassification(FenestrationElementClassification.CurtainWall); }));
             }
 
             // An empty classification submenu is left out instead of being shown with no entries.

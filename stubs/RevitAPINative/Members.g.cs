@@ -127,8 +127,8 @@ partial class APIFilterManager {
   internal static unsafe global::ElementQuickFilter* CreateCategoryFilters(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.ElementId> p0) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryIdFilter(global::Autodesk.Revit.DB.ElementId p0, bool p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryIdFilter(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
-  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0, bool p1) => throw new NotSupportedException();
-  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0) => throw new NotSupportedException();
+  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0, bool p1) => null;
+  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0) => null;
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, double p1, bool p2) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, double p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, bool p1) => throw new NotSupportedException();
@@ -2516,16 +2516,10 @@ namespace Autodesk.Revit.DB { partial class FilterDoubleRule {
 namespace Autodesk.Revit.DB { partial class FilteredElementCollector { 
   internal unsafe FilteredElementCollector(global::FilteredElementCollector* p0, bool p1) { }
   internal global::Autodesk.Revit.DB.FilteredElementIdIterator GetElementIdIteratorInternal() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.FilteredElementIterator GetElementIteratorInternal() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.FilteredElementCollector OfCategoryId(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FilteredElementIdIterator { 
   internal global::Autodesk.Revit.DB.ElementId GetCurrent() => throw new NotSupportedException();
-  public bool MoveNext() => throw new NotSupportedException();
-  public void Reset() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilteredElementIterator { 
-  internal global::Autodesk.Revit.DB.Element GetCurrent() => throw new NotSupportedException();
   public bool MoveNext() => throw new NotSupportedException();
   public void Reset() => throw new NotSupportedException();
 }}
@@ -3728,7 +3722,6 @@ namespace Autodesk.Revit.DB { partial class LeaderArrayIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class Level { 
   internal unsafe global::Level* getLevel() => throw new NotSupportedException();
-  internal int Id;
   internal void setElementType(global::Autodesk.Revit.DB.LevelType p0, string p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class LevelType { 
@@ -4240,7 +4233,6 @@ namespace Autodesk.Revit.DB { partial class PaperSourceSetIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Parameter { 
-  internal double AsDouble() => throw new NotSupportedException();
   internal string AsValueString(int p0) => throw new NotSupportedException();
   internal unsafe string AsValueString(global::FormatOptions* p0) => throw new NotSupportedException();
   internal global::ElementResult Element;

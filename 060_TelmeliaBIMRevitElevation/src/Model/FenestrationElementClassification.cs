@@ -8,7 +8,7 @@ namespace Telmelia.BIM.Revit.Elevation.Model
         /// <summary>
         /// Unknown class.
         /// </summary>
-        Unknown,
+        None,
 
         /// <summary>
         /// The <see cref="FenestrationElement"/> is door.
@@ -23,6 +23,16 @@ namespace Telmelia.BIM.Revit.Elevation.Model
         /// <summary>
         /// The <see cref="FenestrationElement"/> is curtain wall.
         /// </summary>
-        CurtainWall
+        CurtainWall,
+
+        /// <summary>
+        /// An opening without element, given the finished size.
+        /// </summary>
+        UnclassifiedOpeningFinish,
+
+        /// <summary>
+        /// An opening without element, given the outside size.
+        /// </summary>
+        UnclassifiedOpeningOutside
     }
 }

@@ -71,6 +71,14 @@ namespace Telmelia.Framework.Core.Math.Tensors
             return new Point3D(p.X - v.X, p.Y - v.Y, p.Z - v.Z);
         }
 
+        /// <summary>
+        /// The vector from b to a.
+        /// </summary>
+        public static Vector3D operator -(Point3D a, Point3D b)
+        {
+            return new Vector3D(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+        }
+
         public static Point3D operator *(Matrix3D m, Point3D p)
         {
             var moved = m * p.AsPositionVector() + m.Translation;

@@ -573,7 +573,7 @@ namespace Telmelia.BIM.Revit.Elevation.Import.L2B
             out FenestrationElementClassification defaultClassification,
             out IReadOnlyList<FenestrationElementClassification> validClassifications)
         {
-            defaultClassification = FenestrationElementClassification.Unknown;
+            defaultClassification = FenestrationElementClassification.None;
             validClassifications = null;
 
             var classificationString = elevationXml["Category"]?.InnerText;

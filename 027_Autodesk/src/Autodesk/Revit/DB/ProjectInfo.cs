@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Manages the project settings in the Revit document.
     /// </summary>    
-    public class ProjectInfo : Element
+    public partial class ProjectInfo : Element
     {
         /// <summary>
         /// The native project information is passed up as its Element base; owned is forwarded

@@ -590,7 +590,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// A filter to collect only elements of a certain class.
     /// </summary>
-    public class ElementClassFilter : ElementQuickFilter
+    public partial class ElementClassFilter : ElementQuickFilter
     {
         // This API object is not intended to be constructed directly by the user.
         internal unsafe ElementClassFilter(global::ElementClassFilter* data, [MarshalAs(UnmanagedType.U1)] bool owned)
@@ -611,7 +611,7 @@ namespace Autodesk.Revit.DB
         /// <param name="inverted">True to obtain elements that are not of the given class.</param>
         public unsafe ElementClassFilter(System.Type type, [MarshalAs(UnmanagedType.U1)] bool inverted)
             : base((global::ElementQuickFilter*)APIFilterManager.CreateClassFilter(type, inverted), true)
-        {}
+        { m_type = type; m_inverted = inverted; }
 
         /// <summary>
         /// Create a new ElementClassFilter using runtime type info.
@@ -619,7 +619,7 @@ namespace Autodesk.Revit.DB
         /// <param name="type">Runtime type to set with this filter.</param>
         public unsafe ElementClassFilter(System.Type type)
             : base((global::ElementQuickFilter*)APIFilterManager.CreateClassFilter(type), true)
-        {}
+        { m_type = type; }
 
         /// <summary>
         /// Explicit-dispose release.

@@ -1,0 +1,48 @@
+using System;
+using Autodesk.Revit.DB;
+using Telmelia.BIM.Revit.Elevation.Model;
+using Telmelia.BIM.Revit.Elevation.Model.Origin;
+
+namespace Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements
+{
+    /// <summary>
+    /// A door, window or curtain wall of the document with its class, where it came from and its size.
+    /// </summary>
+    public sealed class FenestrationElementInformation
+    {
+        public FenestrationElementInformation(Element element, FenestrationElementClassification classification,
+            IElementOrigin elementOrigin, ElementSize elementSize)
+        {
+            Element = element ?? throw new ArgumentNullException(nameof(element));
+            Classification = classification;
+            ElementOrigin = elementOrigin ?? throw new ArgumentNullException(nameof(elementOrigin));
+            ElementSize = elementSize;
+        }
+
+        public Element Element { get; }
+
+        public FenestrationElementClassification Classification { get; }
+
+        public IElementOrigin ElementOrigin { get; }
+
+        public ElementSize ElementSize { get; }
+    }
+
+    /// <summary>
+    /// Width and height in millimetres; zero when the element does not tell them.
+    /// </summary>
+    public readonly struct ElementSize
+    {
+        public ElementSize(double width, double height)
+        {
+            Width = width;
+            Height = height;
+        }
+
+        public double Width { get; }
+
+        public double Height { get; }
+
+        public bool IsValid() => Width > 0 && Height > 0;
+    }
+}

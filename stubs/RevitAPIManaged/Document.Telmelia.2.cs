@@ -1,0 +1,69 @@
+// Stands in for the CAD host's model data that the grid export writes (Autodesk.Revit.DB.Document,
+// ProjectInfo, Level, FamilySymbol, CurtainGrid, CurtainCell): project information, the cloud
+// location, level heights, the family name and the curtain cells, held by the objects.
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class Document
+    {
+        public ProjectInfo ProjectInformation { get; internal set; }
+
+        public bool IsModelInCloud { get; internal set; }
+
+        internal string m_cloudFolderId;
+
+        public string GetCloudFolderId(bool forceRefresh)
+        {
+            return m_cloudFolderId;
+        }
+    }
+
+    public partial class ProjectInfo
+    {
+        public string ClientName { get; set; }
+    }
+
+    public partial class Level
+    {
+        public double Elevation { get; set; }
+
+        public double ProjectElevation { get; internal set; }
+    }
+
+    public partial class FamilySymbol
+    {
+        public string FamilyName
+        {
+            get { return Family?.Name; }
+        }
+    }
+
+    public partial class CurtainGrid
+    {
+        internal readonly List<CurtainCell> m_cells = new List<CurtainCell>();
+
+        public ICollection<CurtainCell> GetCurtainCells()
+        {
+            return new List<CurtainCell>(m_cells);
+        }
+    }
+
+    public partial class CurtainCell
+    {
+        public CurveArrArray CurveLoops { get; internal set; }
+    }
+}
+
+namespace Autodesk.Revit.DB
+{
+    public partial class CurveArray : System.Collections.IEnumerable
+    {
+        internal readonly List<Curve> m_curves = new List<Curve>();
+
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            return m_curves.GetEnumerator();
+        }
+    }
+}
