@@ -67,3 +67,11 @@ namespace Autodesk.Revit.DB
         }
     }
 }
+
+namespace Autodesk.Revit.DB
+{
+    public partial class Category
+    {
+        internal ElementId m_id;
+    }
+}

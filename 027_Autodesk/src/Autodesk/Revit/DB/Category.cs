@@ -26,8 +26,9 @@ namespace Autodesk.Revit.DB
     {
       get
       {
-        // Builds a new ElementId from the native id on every call.
-        return new ElementId(*m_pCategoryId);
+        // Builds a new ElementId from the native id on every call; a category made without the
+        // host's native id answers the id it was given.
+        return m_pCategoryId == null ? m_id : new ElementId(*m_pCategoryId);
       }
     }
     #endregion

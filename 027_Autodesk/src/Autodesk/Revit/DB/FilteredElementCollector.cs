@@ -183,7 +183,8 @@ bool A_0)
                 }
                 finally
                 {
-                    m_wpRefObject.Dispose();
+                    // A collector made over a document without the host's native one has no handle.
+                    m_wpRefObject?.Dispose();
                 }
             }
             else

@@ -1,0 +1,7 @@
+// Stands in for the CAD host's model building: the tests of the facade add-ins lay out a document
+// (elements, types, parameters) through the DB stand-in's internal members, as the host would.
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("Telmelia.BIM.Revit.GridExport.Tests")]
+[assembly: InternalsVisibleTo("Telmelia.BIM.Revit.ElementSelection.Tests")]
+[assembly: InternalsVisibleTo("Telmelia.BIM.Revit.PluginHandler.Tests")]
