@@ -175,7 +175,7 @@ namespace Autodesk.Revit.DB {
   public partial class TriangulationInterfaceForTriangulatedSolidOrShell { }
   public partial class TriOrQuadFacet { }
   public enum UnitSymbolType { }
-  public enum UnitSystem { }
+  public enum UnitSystem { Imperial, Metric }
   public partial class UV { }
   public enum VerticalAlignmentStyle { }
   public enum ViewDetailLevel { }

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Win32;
+using Telmelia.BIM.Revit.Core.Settings.Model;
 
 namespace Telmelia.BIM.Revit.Core.Settings
 {

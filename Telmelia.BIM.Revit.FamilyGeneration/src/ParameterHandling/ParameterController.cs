@@ -101,5 +101,22 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
         public string String => HasValue ? _parameter.AsString() : null;
 
         public double Double => HasValue ? _parameter.AsDouble() : 0;
+
+        /// <summary>The spec of the parameter's value; empty when the element lacks it.</summary>
+        public ForgeTypeId ForgeTypeId => _parameter?.Definition?.GetDataType() ?? new ForgeTypeId();
+
+        public ForgeTypeId ParameterGroup => _parameter?.Definition?.GetGroupTypeId() ?? new ForgeTypeId();
+
+        public string AsDisplayableString()
+        {
+            if (!HasValue) return string.Empty;
+            switch (_parameter.StorageType)
+            {
+                case Autodesk.Revit.Parameters.StorageType.String: return _parameter.AsString();
+                case Autodesk.Revit.Parameters.StorageType.Double: return _parameter.AsDouble().ToString("0.##", System.Globalization.CultureInfo.CurrentCulture);
+                case Autodesk.Revit.Parameters.StorageType.Integer: return _parameter.AsInteger().ToString(System.Globalization.CultureInfo.CurrentCulture);
+                default: return string.Empty;
+            }
+        }
     }
 }

@@ -557,7 +557,7 @@ namespace Autodesk.Revit.DB
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
 
-    public class LabelUtils : IDisposable
+    public partial class LabelUtils : IDisposable
     {
         private readonly Autodesk.Revit.LabelUtilsWeakHandle m_wpRefObject;
         private unsafe global::LabelUtils* m_pOwnedObject;

@@ -1,6 +1,6 @@
 namespace Autodesk.Revit.DB
 {
-  public class WallType : HostObjAttributes
+  public partial class WallType : HostObjAttributes
   {
     internal unsafe WallType( global::WallType* @object, bool owned ) : base( ( HostObjAttr* )@object, owned )
     {

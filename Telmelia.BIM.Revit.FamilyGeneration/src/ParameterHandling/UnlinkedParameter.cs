@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using Autodesk.Revit.DB;
+using Telmelia.BIM.Revit.Core.Settings;
+using Telmelia.BIM.Revit.Elevation.Model;
+using Telmelia.BIM.Revit.Elevation.Model.Origin;
+
+namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
+{
+    /// <summary>
+    /// The parameters that the family generation writes to a generated family by name (not linked
+    /// to a shared parameter file).
+    /// </summary>
+    public enum UnlinkedParameterDefinitionType
+    {
+        ApiElevationInstanceGuid,
+        OpeningWidth,
+        OpeningHeight,
+        SillHeight,
+        GlassThickness,
+        GlassName,
+        LeafWidthLeft,
+        LeafHeightLeft,
+        LeafWidthRight,
+        LeafHeightRight,
+        AreaFixed,
+        AreaFixedTotal,
+        AreaOuter,
+        AreaOuterTotal,
+        AreaInner,
+        SecuritySpecificControl,
+        SecuritySpecific_RC,
+        SecuritySpecific_Angriffshemmung,
+        SecuritySpecificPanic,
+        MainDirectionLeft,
+        MainDirectionRight,
+        MaterialInterior,
+        MaterialExterior,
+        MaterialSash,
+        MaterialGlass,
+        Orientation,
+        OrientationAzimuth,
+        NorthOrSouth,
+        EastOrWest
+    }
+
+    /// <summary>Name, kind, group and editability of an unlinked parameter.</summary>
+    public sealed class UnlinkedParameterDefinition
+    {
+        public UnlinkedParameterDefinition(UnlinkedParameterDefinitionType type, string parameterName, ForgeTypeId forgeTypeId,
+            ForgeTypeId groupTypeId, bool userEditable)
+        {
+            Type = type;
+            ParameterName = parameterName ?? throw new ArgumentNullException(nameof(parameterName));
+            ForgeTypeId = forgeTypeId ?? throw new ArgumentNullException(nameof(forgeTypeId));
+            GroupTypeId = groupTypeId ?? throw new ArgumentNullException(nameof(groupTypeId));
+            UserEditable = userEditable;
+        }
+
+        public UnlinkedParameterDefinitionType Type { get; }
+
+        public string ParameterName { get; }
+
+        /// <summary>The spec of the value (length, area, text ...).</summary>
+        public ForgeTypeId ForgeTypeId { get; }
+
+        public ForgeTypeId GroupTypeId { get; }
+
+        public bool UserEditable { get; }
+    }
+
+    /// <summary>
+    /// An unlinked parameter's value before it is written: text or a number in the host's
+    /// internal units (feet, square feet).
+    /// </summary>
+    public sealed class UnlinkedParameter
+    {
+        private readonly string _text;
+
+        public UnlinkedParameter(UnlinkedParameterDefinition definition, double? value)
+        {
+            Definition = definition ?? throw new ArgumentNullException(nameof(definition));
+            HasValue = value.HasValue;
+            Double = value ?? 0;
+        }
+
+        public UnlinkedParameter(UnlinkedParameterDefinition definition, string text)
+        {
+            Definition = definition ?? throw new ArgumentNullException(nameof(definition));
+            _text = text;
+            HasValue = !string.IsNullOrEmpty(text);
+        }
+
+        public UnlinkedParameterDefinition Definition { get; }
+
+        public bool HasValue { get; }
+
+        public double Double { get; }
+
+        public string AsDisplayableString()
+        {
+            if (!HasValue) return string.Empty;
+            return _text ?? Double.ToString("0.##", CultureInfo.CurrentCulture);
+        }
+    }
+
+    /// <summary>
+    /// The unlinked parameters an imported elevation gives its family.
+    /// </summary>
+    public sealed class ElevationUnlinkedParameterFactory
+    {
+        private static readonly ForgeTypeId TextSpec = new ForgeTypeId("autodesk.spec:spec.string-2.0.0");
+        private static readonly ForgeTypeId ConstructionGroup = new ForgeTypeId("autodesk.parameter.group:construction-1.0.0");
+        private static readonly ForgeTypeId DimensionsGroup = new ForgeTypeId("autodesk.parameter.group:geometry-1.0.0");
+        private static readonly ForgeTypeId IdentityGroup = new ForgeTypeId("autodesk.parameter.group:identityData-1.0.0");
+
+        private const double MillimetersPerFoot = 304.8;
+        private const double SquareMetersPerSquareFoot = 0.09290304;
+
+        private readonly EnvironmentSettings _settings;
+
+        public ElevationUnlinkedParameterFactory(EnvironmentSettings settings)
+        {
+            _settings = settings ?? throw new ArgumentNullException(nameof(settings));
+        }
+
+        public IEnumerable<UnlinkedParameter> Create(ElevationModel elevation)
+        {
+            if (elevation == null) throw new ArgumentNullException(nameof(elevation));
+
+            yield return Length(UnlinkedParameterDefinitionType.OpeningWidth, "Breite", elevation.Width);
+            yield return Length(UnlinkedParameterDefinitionType.OpeningHeight, "Höhe", elevation.Height);
+            yield return Length(UnlinkedParameterDefinitionType.SillHeight, "Höhe Schwelle/Brüstung", SillHeight(elevation.DefaultFenestrationElementClassification));
+            yield return new UnlinkedParameter(Define(UnlinkedParameterDefinitionType.AreaOuter, "Fläche", SpecTypeId.Area, DimensionsGroup),
+                elevation.SurfaceTotal / SquareMetersPerSquareFoot);
+            yield return new UnlinkedParameter(Define(UnlinkedParameterDefinitionType.ApiElevationInstanceGuid, "Positions-GUID", TextSpec, IdentityGroup),
+                (elevation.ElementOrigin as LogiKalElementOrigin)?.InstanceGuid.ToString("B"));
+        }
+
+        private double? SillHeight(FenestrationElementClassification classification)
+        {
+            switch (classification)
+            {
+                case FenestrationElementClassification.Door: return _settings.SillHeightSettings.SillHeightDoors;
+                case FenestrationElementClassification.Window: return _settings.SillHeightSettings.SillHeightWindows;
+                default: return null;
+            }
+        }
+
+        private static UnlinkedParameter Length(UnlinkedParameterDefinitionType type, string name, double? millimeters)
+        {
+            return new UnlinkedParameter(Define(type, name, SpecTypeId.Length, type == UnlinkedParameterDefinitionType.SillHeight ? ConstructionGroup : DimensionsGroup),
+                millimeters / MillimetersPerFoot);
+        }
+
+        private static UnlinkedParameterDefinition Define(UnlinkedParameterDefinitionType type, string name, ForgeTypeId spec, ForgeTypeId group)
+        {
+            return new UnlinkedParameterDefinition(type, name, spec, group, false);
+        }
+    }
+}
