@@ -57,7 +57,7 @@ namespace Telmelia.BIM.Revit.Commands.SimpleAsBim
             // The template is chosen from a fixed rectangular vertical shape on an exact work
             // plane, not from the elevation's own shape and plane. Only the hosting behavior given
             // by the caller varies.
-            var requiredTemplate = ElevationTemplateRequirement.GetRequiredTemplateType(ElevationShape.RectangularVertical, ElevationWorkPlane.Exact, _familyHostingBehavior);
+            var requiredTemplate = ElevationTemplateRequirement.GetRequiredTemplateType(ElevationShape.Rectangular, ElevationWorkPlane.TwoDimensional, _familyHostingBehavior);
 
             // When no template matches the hosting behavior, no requirement is yielded.
             if (requiredTemplate.HasValue) {

@@ -16,9 +16,9 @@ public sealed class ElementSelectionImportViewModel : ElementSelectionViewModel<
     private readonly ParameterDescriptionGroupFactory _parameterDescriptionGroupFactory;
     private readonly Telmelia.BIM.Revit.Core.Settings.EnvironmentSettings _settings;
 
-    public ElementSelectionImportViewModel(bool allowUserSelection, ParameterDescriptionGroupFactory parameterDescriptionGroupFactory, Telmelia.BIM.Revit.Core.Settings.EnvironmentSettings settings)
+    public ElementSelectionImportViewModel(bool enableMultipleSelection, ParameterDescriptionGroupFactory parameterDescriptionGroupFactory, Telmelia.BIM.Revit.Core.Settings.EnvironmentSettings settings)
     {
-        _allowUserSelection = allowUserSelection;
+        _allowUserSelection = enableMultipleSelection;
         _parameterDescriptionGroupFactory = parameterDescriptionGroupFactory ?? throw new ArgumentNullException(nameof(parameterDescriptionGroupFactory));
         _settings = settings ?? throw new ArgumentNullException(nameof(settings));
     }

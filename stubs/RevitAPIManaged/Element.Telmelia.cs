@@ -52,6 +52,11 @@ namespace Autodesk.Revit.DB
         {
             m_value = value;
         }
+
+        internal object getValue()
+        {
+            return m_value;
+        }
     }
 
     public partial class FamilyParameter

@@ -5,3 +5,4 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Telmelia.BIM.Revit.GridExport.Tests")]
 [assembly: InternalsVisibleTo("Telmelia.BIM.Revit.ElementSelection.Tests")]
 [assembly: InternalsVisibleTo("Telmelia.BIM.Revit.PluginHandler.Tests")]
+[assembly: InternalsVisibleTo("Telmelia.BIM.Revit.Commands.SimpleAsBim.Tests")]

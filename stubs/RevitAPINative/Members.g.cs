@@ -4237,7 +4237,6 @@ namespace Autodesk.Revit.DB { partial class Parameter {
   internal unsafe string AsValueString(global::FormatOptions* p0) => throw new NotSupportedException();
   internal global::ElementResult Element;
   internal unsafe Parameter(global::ADocument* p0, global::ElementId* p1) { }
-  internal bool Set(double p0) => throw new NotSupportedException();
   internal bool Set(int p0) => throw new NotSupportedException();
   internal void Set(object p0) => throw new NotSupportedException();
 }}

@@ -197,3 +197,21 @@ namespace Telmelia.BIM.Revit.Dialogs.ElementSelection.Models
         public List<ContextMenuItem> Items { get; } = new List<ContextMenuItem>();
     }
 }
+
+namespace Telmelia.BIM.Revit.Dialogs.ElementSelection.ViewModels
+{
+    public static class ElementSelectionViewModelExtensions
+    {
+        /// <summary>Fills the list with the rows, in their order, and selects the first ticked one.</summary>
+        public static void ApplyFrom<T>(this ElementSelectionViewModel<T> viewModel, IEnumerable<T> elements)
+            where T : ElementSelectionData
+        {
+            if (viewModel == null) throw new ArgumentNullException(nameof(viewModel));
+            if (elements == null) throw new ArgumentNullException(nameof(elements));
+            viewModel.Elements.Clear();
+            foreach (var element in elements)
+                viewModel.Elements.Add(element);
+            viewModel.SelectedElement = viewModel.Elements.FirstOrDefault(element => element.Checked) ?? viewModel.Elements.FirstOrDefault();
+        }
+    }
+}

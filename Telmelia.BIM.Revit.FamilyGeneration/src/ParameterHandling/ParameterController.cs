@@ -55,6 +55,13 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
             return wrapper != null;
         }
 
+        /// <summary>An unlinked parameter, looked up by its name on the type first, then on the instance.</summary>
+        public bool TryGetParameter(UnlinkedParameterDefinitionType type, out ParameterAccessWrapper wrapper)
+        {
+            string name = UnlinkedParameterNames.Get(type);
+            return TryGetParameter(name, ParameterBinding.Type, out wrapper) || TryGetParameter(name, ParameterBinding.Instance, out wrapper);
+        }
+
         public IEnumerator<ParameterAccessWrapper> GetEnumerator()
         {
             var instance = Element.Parameters.Cast<Parameter>().Select(p => new ParameterAccessWrapper(p, ParameterBinding.Instance));

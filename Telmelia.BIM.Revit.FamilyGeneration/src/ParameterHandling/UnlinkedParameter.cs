@@ -45,6 +45,29 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
         EastOrWest
     }
 
+    /// <summary>The names the unlinked parameters have in a generated family.</summary>
+    public static class UnlinkedParameterNames
+    {
+        public const string OpeningWidth = "Breite";
+        public const string OpeningHeight = "Höhe";
+        public const string SillHeight = "Höhe Schwelle/Brüstung";
+        public const string AreaOuter = "Fläche";
+        public const string ApiElevationInstanceGuid = "Positions-GUID";
+
+        public static string Get(UnlinkedParameterDefinitionType type)
+        {
+            switch (type)
+            {
+                case UnlinkedParameterDefinitionType.OpeningWidth: return OpeningWidth;
+                case UnlinkedParameterDefinitionType.OpeningHeight: return OpeningHeight;
+                case UnlinkedParameterDefinitionType.SillHeight: return SillHeight;
+                case UnlinkedParameterDefinitionType.AreaOuter: return AreaOuter;
+                case UnlinkedParameterDefinitionType.ApiElevationInstanceGuid: return ApiElevationInstanceGuid;
+                default: return type.ToString();
+            }
+        }
+    }
+
     /// <summary>Name, kind, group and editability of an unlinked parameter.</summary>
     public sealed class UnlinkedParameterDefinition
     {
@@ -129,12 +152,12 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
         {
             if (elevation == null) throw new ArgumentNullException(nameof(elevation));
 
-            yield return Length(UnlinkedParameterDefinitionType.OpeningWidth, "Breite", elevation.Width);
-            yield return Length(UnlinkedParameterDefinitionType.OpeningHeight, "Höhe", elevation.Height);
-            yield return Length(UnlinkedParameterDefinitionType.SillHeight, "Höhe Schwelle/Brüstung", SillHeight(elevation.DefaultFenestrationElementClassification));
-            yield return new UnlinkedParameter(Define(UnlinkedParameterDefinitionType.AreaOuter, "Fläche", SpecTypeId.Area, DimensionsGroup),
+            yield return Length(UnlinkedParameterDefinitionType.OpeningWidth, UnlinkedParameterNames.OpeningWidth, elevation.Width);
+            yield return Length(UnlinkedParameterDefinitionType.OpeningHeight, UnlinkedParameterNames.OpeningHeight, elevation.Height);
+            yield return Length(UnlinkedParameterDefinitionType.SillHeight, UnlinkedParameterNames.SillHeight, SillHeight(elevation.DefaultFenestrationElementClassification));
+            yield return new UnlinkedParameter(Define(UnlinkedParameterDefinitionType.AreaOuter, UnlinkedParameterNames.AreaOuter, SpecTypeId.Area, DimensionsGroup),
                 elevation.SurfaceTotal / SquareMetersPerSquareFoot);
-            yield return new UnlinkedParameter(Define(UnlinkedParameterDefinitionType.ApiElevationInstanceGuid, "Positions-GUID", TextSpec, IdentityGroup),
+            yield return new UnlinkedParameter(Define(UnlinkedParameterDefinitionType.ApiElevationInstanceGuid, UnlinkedParameterNames.ApiElevationInstanceGuid, TextSpec, IdentityGroup),
                 (elevation.ElementOrigin as LogiKalElementOrigin)?.InstanceGuid.ToString("B"));
         }
 
