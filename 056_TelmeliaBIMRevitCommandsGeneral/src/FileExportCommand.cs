@@ -11,6 +11,7 @@ using Telmelia.BIM.Revit.Dialogs.EnhancedMessageBox;
 using Telmelia.BIM.Revit.Dialogs.ElementSelection.Views;
 using Telmelia.BIM.Revit.Dialogs.Shared;
 using Telmelia.BIM.Revit.ElementSelection;
+using Telmelia.BIM.Revit.Elevation.Model;
 using Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements;
 using Telmelia.BIM.Revit.GridExport;
 using Telmelia.BIM.Shared.MVVM.Controller;

@@ -7,7 +7,6 @@ using Microsoft.Win32;
 using Telmelia.BIM.Revit.Api;
 using Telmelia.BIM.Revit.Api.Commands;
 using Telmelia.BIM.Revit.Api.Converter;
-using Telmelia.BIM.Revit.Core.WorkProvider;
 using Telmelia.BIM.Revit.Dialogs.ElementSelection.ViewModels;
 using Telmelia.BIM.Revit.Dialogs.Shared;
 using Telmelia.BIM.Revit.ElementSelection;
@@ -21,8 +20,6 @@ using Telmelia.BIM.Shared.MVVM.Controller;
 using Telmelia.BIM.Revit.Dialogs.ElementSelection.Views;
 using Autodesk.Revit.DB;
 using Telmelia.BIM.Revit.Elevation.Model;
-using Telmelia.BIM.Revit.Core.Parameter;
-using Telmelia.BIM.Revit.ElementSelection.Control;
 using Telmelia.Framework.Translation;
 
 namespace Telmelia.BIM.Revit.Commands.General

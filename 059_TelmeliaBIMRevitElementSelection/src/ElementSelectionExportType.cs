@@ -14,4 +14,14 @@ public enum ElementSelectionExportType
     /// Edit the selection.
     /// </summary>
     Edit,
+
+    /// <summary>
+    /// Export the selection to a B2L file.
+    /// </summary>
+    B2L = Export,
+
+    /// <summary>
+    /// Export the selection to the design program together with the project's information.
+    /// </summary>
+    ExportWithProjectInformation = Export,
 }

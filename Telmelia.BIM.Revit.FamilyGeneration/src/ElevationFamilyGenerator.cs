@@ -55,7 +55,16 @@ namespace Telmelia.BIM.Revit.FamilyGeneration
         /// True when every required type was built and every placement succeeded; false when a
         /// template is missing (nothing is changed then) or a placement was cancelled.
         /// </summary>
-        public bool Generate(IElevationWorkProvider workProvider)
+        public bool Generate(params IElevationWorkProvider[] workProviders)
+        {
+            if (workProviders == null) throw new ArgumentNullException(nameof(workProviders));
+            bool generatedAll = true;
+            foreach (var workProvider in workProviders)
+                generatedAll &= Generate(workProvider);
+            return generatedAll;
+        }
+
+        private bool Generate(IElevationWorkProvider workProvider)
         {
             if (workProvider == null) throw new ArgumentNullException(nameof(workProvider));
 

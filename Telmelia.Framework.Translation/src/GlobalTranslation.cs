@@ -51,6 +51,14 @@ namespace Telmelia.Framework.Translation
         }
 
         /// <summary>
+        /// A text with placeholders #1..#n but no catalogue entry.
+        /// </summary>
+        public string Tx(string text, params object[] args)
+        {
+            return Tx(text, 0, 0, args);
+        }
+
+        /// <summary>
         /// The group and number name the text in the program's text catalogue; the lookup goes by
         /// the text itself.
         /// </summary>

@@ -104,3 +104,27 @@ namespace Autodesk.Revit.DB
         public XYZ GlobalPoint { get; internal set; }
     }
 }
+
+namespace Autodesk.Revit.ApplicationServices
+{
+    public partial class Application
+    {
+        public string Username { get; internal set; }
+
+        public string VersionBuild { get; internal set; }
+    }
+}
+
+namespace Autodesk.Revit.DB
+{
+    public partial class AddInId
+    {
+        internal string m_addInName;
+
+        /// <summary>The name the add-in's manifest gives it.</summary>
+        public string GetAddInName()
+        {
+            return m_addInName;
+        }
+    }
+}

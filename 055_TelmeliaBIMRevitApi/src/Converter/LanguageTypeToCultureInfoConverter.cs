@@ -14,7 +14,7 @@ public static class LanguageTypeToCultureInfoConverter
     /// </summary>
     /// <param name="languageType">The LanguageType to convert to CultureInfo.</param>
     /// <returns>The corresponding CultureInfo object.</returns>
-    public static CultureInfo Convert(LanguageType languageType)
+    public static CultureInfo Convert(this LanguageType languageType)
     {
         return languageType switch
         {

@@ -198,8 +198,10 @@ namespace Telmelia.BIM.Revit.Dialogs.ElementSelection.Models
     }
 }
 
-namespace Telmelia.BIM.Revit.Dialogs.ElementSelection.ViewModels
+namespace Telmelia.BIM.Revit.Dialogs.Shared
 {
+    using Telmelia.BIM.Revit.Dialogs.ElementSelection.ViewModels;
+
     public static class ElementSelectionViewModelExtensions
     {
         /// <summary>Fills the list with the rows, in their order, and selects the first ticked one.</summary>

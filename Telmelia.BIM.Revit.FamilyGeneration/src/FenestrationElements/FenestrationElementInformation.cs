@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Autodesk.Revit.DB;
 using Telmelia.BIM.Revit.Elevation.Model;
 using Telmelia.BIM.Revit.Elevation.Model.Origin;
@@ -26,6 +27,18 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements
         public IElementOrigin ElementOrigin { get; }
 
         public ElementSize ElementSize { get; }
+
+        /// <summary>
+        /// The drafting view the family generation made for the element's type: the one named
+        /// after the type.
+        /// </summary>
+        public bool TryGetDraftingView(out ViewDrafting draftingView)
+        {
+            string typeName = Element.Document?.GetElement(Element.GetTypeId())?.Name;
+            draftingView = typeName == null ? null
+                : Api.Extensions.DocumentExtensions.CollectElements<ViewDrafting>(Element.Document).FirstOrDefault(view => view.Name == typeName);
+            return draftingView != null;
+        }
     }
 
     /// <summary>

@@ -62,6 +62,12 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
             return TryGetParameter(name, ParameterBinding.Type, out wrapper) || TryGetParameter(name, ParameterBinding.Instance, out wrapper);
         }
 
+        public bool TryGetParameter(UnlinkedParameterDefinition definition, out ParameterAccessWrapper wrapper)
+        {
+            if (definition == null) throw new ArgumentNullException(nameof(definition));
+            return TryGetParameter(definition.ParameterName, ParameterBinding.Type, out wrapper) || TryGetParameter(definition.ParameterName, ParameterBinding.Instance, out wrapper);
+        }
+
         public IEnumerator<ParameterAccessWrapper> GetEnumerator()
         {
             var instance = Element.Parameters.Cast<Parameter>().Select(p => new ParameterAccessWrapper(p, ParameterBinding.Instance));

@@ -128,6 +128,29 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
         }
     }
 
+    /// <summary>The definitions of unlinked parameters: length, area or text, grouped by kind.</summary>
+    public static class UnlinkedParameterDefinitionFactory
+    {
+        private static readonly ForgeTypeId TextSpec = new ForgeTypeId("autodesk.spec:spec.string-2.0.0");
+        private static readonly ForgeTypeId DimensionsGroup = new ForgeTypeId("autodesk.parameter.group:geometry-1.0.0");
+        private static readonly ForgeTypeId MaterialsGroup = new ForgeTypeId("autodesk.parameter.group:materials-1.0.0");
+        private static readonly ForgeTypeId IdentityGroup = new ForgeTypeId("autodesk.parameter.group:identityData-1.0.0");
+
+        public static IEnumerable<UnlinkedParameterDefinition> Create(IEnumerable<UnlinkedParameterDefinitionType> types)
+        {
+            if (types == null) throw new ArgumentNullException(nameof(types));
+            foreach (var type in types)
+            {
+                string name = type.ToString();
+                ForgeTypeId spec = name.StartsWith("Area", StringComparison.Ordinal) ? SpecTypeId.Area
+                    : name.Contains("Width") || name.Contains("Height") || name.Contains("Thickness") ? SpecTypeId.Length : TextSpec;
+                ForgeTypeId group = name.StartsWith("Material", StringComparison.Ordinal) || name == "GlassName" ? MaterialsGroup
+                    : spec == TextSpec ? IdentityGroup : DimensionsGroup;
+                yield return new UnlinkedParameterDefinition(type, UnlinkedParameterNames.Get(type), spec, group, false);
+            }
+        }
+    }
+
     /// <summary>
     /// The unlinked parameters an imported elevation gives its family.
     /// </summary>

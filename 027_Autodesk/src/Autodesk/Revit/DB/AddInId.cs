@@ -6,7 +6,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents a unique identifier for an add-in.
   /// </summary>
-  public class AddInId : IDisposable
+  public partial class AddInId : IDisposable
   {
     /// <summary>
     /// Internal use only. Not for public use.
