@@ -2,6 +2,8 @@
 // (elements, types, parameters) through the DB stand-in's internal members, as the host would.
 using System.Runtime.CompilerServices;
 
+[assembly: InternalsVisibleTo("Telmelia.BIM.Revit.Api.Tests")]
+[assembly: InternalsVisibleTo("Telmelia.BIM.Revit.FamilyGeneration.Tests")]
 [assembly: InternalsVisibleTo("Telmelia.BIM.Revit.GridExport.Tests")]
 [assembly: InternalsVisibleTo("Telmelia.BIM.Revit.ElementSelection.Tests")]
 [assembly: InternalsVisibleTo("Telmelia.BIM.Revit.PluginHandler.Tests")]
