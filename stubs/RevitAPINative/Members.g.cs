@@ -2188,7 +2188,8 @@ namespace Autodesk.Revit.DB { partial class ExternalDefinition {
   internal override unsafe global::ParamTypeSpec* getParamTypeSpec(global::ParamTypeSpec* p0) => throw new NotSupportedException();
   internal global::System.Guid GUID;
   internal override bool InternalVisible { get => throw new NotSupportedException(); }
-  public override string Name { get => throw new NotSupportedException(); }
+  internal string m_name;
+  public override string Name { get => m_name; }
   public override global::Autodesk.Revit.DB.BuiltInParameterGroup ParameterGroup { get => throw new NotSupportedException(); }
   public override global::Autodesk.Revit.Parameters.ParameterType ParameterType { get => throw new NotSupportedException(); }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
@@ -5729,7 +5730,7 @@ namespace Autodesk.Revit.DB { partial class ToposolidType {
   internal global::Autodesk.Revit.Proxy.ToposolidTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Transaction { 
-  internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
+  internal void ReleaseUnmanagedResources(bool p0) { }
   internal unsafe Transaction(global::Transaction* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class TransactionGroup { 

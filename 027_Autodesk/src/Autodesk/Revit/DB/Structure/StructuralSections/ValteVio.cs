@@ -462,7 +462,8 @@ namespace Autodesk.Revit.DB
                 }
                 finally
                 {
-                    ((IDisposable)this.m_wpRefObject).Dispose();
+                    // A transaction made over a document without the host's native one has no handle.
+                    ((IDisposable)this.m_wpRefObject)?.Dispose();
                 }
             }
             else
