@@ -29,6 +29,15 @@ namespace Telmelia.BIM.Revit.PluginModels
 		ApiLogin = 17,
 		ApiLogout = 18,
 		ApiSelectProject = 19,
-		ApiDeselectProject = 20
+		ApiDeselectProject = 20,
+
+		// The names the plug-in handler's command factory gives the same modes.
+		ApiSynchronize = ApiSynchronizeElevations,
+		FileImport = L2B,
+		FileExport = B2L,
+		Settings = PluginSettings,
+		Callout = CreateCallouts,
+		License = PluginInformation,
+		Schedule = CreateSchedule
 	}
 }

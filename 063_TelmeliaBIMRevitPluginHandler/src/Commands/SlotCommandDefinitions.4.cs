@@ -1,5 +1,4 @@
 using Autodesk.Revit.Attributes;
-using Telmelia.BIM.Revit.Core.CommandUtility;
 
 namespace Telmelia.BIM.Revit.PluginHandler.Commands {
 public sealed partial class SlotCommandDefinitions {

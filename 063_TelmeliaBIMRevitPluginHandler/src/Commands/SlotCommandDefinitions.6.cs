@@ -1,7 +1,6 @@
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.UI;
 using Telmelia.BIM.Revit.Core;
-using Telmelia.BIM.Revit.Dialogs.Abstractions;
 
 namespace Telmelia.BIM.Revit.PluginHandler.Commands
 {

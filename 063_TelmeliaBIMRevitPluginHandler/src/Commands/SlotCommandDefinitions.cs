@@ -1,7 +1,6 @@
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using Telmelia.BIM.Revit.Core.Helpers;
 
 namespace Telmelia.BIM.Revit.PluginHandler.Commands
 {

@@ -4,6 +4,8 @@ namespace Telmelia.BIM.Revit.PluginHandler.Commands
 
     using Api.Extensions;
 
+    using static Api.Extensions.BranchCheckExtensions;
+
     using Autodesk.Revit.DB;
     using Autodesk.Revit.UI;
 

@@ -1,0 +1,151 @@
+using System;
+using System.IO;
+using System.Linq;
+using Autodesk.Revit.Attributes;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using Microsoft.Win32;
+using Telmelia.BIM.Revit.Commands.General;
+using Telmelia.BIM.Revit.PluginHandler.Commands;
+using Telmelia.BIM.Revit.PluginModels;
+using Telmelia.Framework.Translation;
+using Xunit;
+
+namespace Telmelia.BIM.Revit.PluginHandler.Tests
+{
+    [Transaction(TransactionMode.Manual), Regeneration(RegenerationOption.Manual)]
+    public sealed class EchoCommand : IExternalCommand
+    {
+        public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
+        {
+            message = "ran " + GetType().FullName;
+            return Result.Succeeded;
+        }
+    }
+
+    public sealed class UnattributedCommand : IExternalCommand
+    {
+        public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements) => Result.Succeeded;
+    }
+
+    public class PluginHandlerTests
+    {
+        private const string Installations = @"Software\NORDATOR\RevitPluginHandler\Installations";
+
+        [Fact]
+        public void OnStartup_builds_the_shipped_definitions_buttons_each_on_a_slot_resolving_to_its_command()
+        {
+            var definition = Path.Combine(Path.GetDirectoryName(typeof(RevitPluginApplication).Assembly.Location), "Plugin", "Telmelia.BIM.Revit.Plugin.xml");
+            string key = Guid.NewGuid().ToString("B"), stale = Guid.NewGuid().ToString("B");
+            using (var installations = RegistryHelper.CreateSubKey(Installations))
+            {
+                installations.SetValue(key, definition);
+                installations.SetValue(stale, definition + ".missing");
+            }
+            var application = UIControlledApplication.createForHost();
+            var pluginApplication = new RevitPluginApplication();
+            try
+            {
+                Assert.Equal(Result.Succeeded, pluginApplication.OnStartup(application));
+
+                using (var installations = RegistryHelper.CreateSubKey(Installations))
+                    Assert.Null(installations.GetValue(stale));
+                // The host runs in English: the definition's and the suite's English texts are taken.
+                Assert.Equal("Fatal error", GlobalTranslation.Instance.Tx("Schwerwiegender Fehler", 1000, 407));
+                var panels = application.GetRibbonPanels("TELMELIA");
+                Assert.Equal(new[] { "Design program", "Files", "SimpleAsBim", "Tools" }, panels.Select(panel => panel.Title));
+                Assert.Equal(10, panels[0].GetItems().Count);
+                Assert.Equal(3, ((SplitButton)panels[0].GetItems()[7]).GetItems().Count);
+                var tools = panels[3].GetItems().Cast<PushButton>().ToList();
+                Assert.Equal(new[] { "Callouts", "Schedule", "Settings", "Information" }, tools.Select(button => button.ItemText));
+                Assert.Equal(4, tools.Select(button => button.ClassName).Distinct().Count());
+
+                var slot = typeof(RevitPluginApplication).Assembly.GetType(tools[2].ClassName, true);
+                var commandModel = Assert.IsType<StaticCommandModel>(PluginHandlerSingleton.Instance.ResolveType(slot).CommandModel);
+                Assert.Equal(StaticCommandMode.PluginSettings, commandModel.Mode);
+                Assert.IsType<SettingsCommand>(StaticCommandFactory.InstantiateCommand(commandModel.Mode));
+            }
+            finally
+            {
+                pluginApplication.OnShutdown(application);
+                using (var installations = RegistryHelper.CreateSubKey(Installations))
+                    installations.DeleteValue(key, false);
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\NORDATOR\RevitPluginHandler\Settings\" + key, false);
+            }
+        }
+
+        private static (PluginModel Model, PanelModel Panel) Model(string tabCaption, Guid command, CommandModel commandModel)
+        {
+            var model = new PluginModel();
+            model.Commands[command] = commandModel;
+            var tab = new TabModel();
+            tab.Caption.DefaultTranslation = tabCaption;
+            var panel = new PanelModel();
+            tab.Panels.Add(panel);
+            model.UserInterfaceModel.Tabs.Add(tab);
+            return (model, panel);
+        }
+
+        private static PluginRegistration Registration(PluginModel model, Guid key = default) =>
+            new PluginRegistration(Path.GetTempPath(), model, key, "definition.xml", new StaticCommandMode[0]);
+
+        [Fact]
+        public void An_assembly_commands_slot_runs_the_named_class_of_the_named_assembly()
+        {
+            var command = Guid.NewGuid();
+            var (model, panel) = Model("Assembly tab", command, new AssemblyCommandModel
+            {
+                AssemblyLocation = typeof(EchoCommand).Assembly.Location,
+                FullClassName = typeof(EchoCommand).FullName.ToLowerInvariant()
+            });
+            panel.Items.Add(new PushButtonModel { Command = command });
+            var application = UIControlledApplication.createForHost();
+            var handler = new PluginHandler(application, new SlotCommandReflector().ReflectTypes(typeof(PluginHandler).Assembly));
+            handler.Register(Registration(model));
+            PluginHandlerSingleton.SetUp(handler);
+            try
+            {
+                var button = (PushButton)application.GetRibbonPanels("Assembly tab").Single().GetItems().Single();
+                var slot = (IExternalCommand)Activator.CreateInstance(typeof(PluginHandler).Assembly.GetType(button.ClassName, true));
+                string message = null;
+                Assert.Equal(Result.Succeeded, slot.Execute(new ExternalCommandData(), ref message, new ElementSet()));
+                Assert.Equal("ran " + typeof(EchoCommand).FullName, message);
+                Assert.True(((IExternalCommandAvailability)slot).IsCommandAvailable(null, null));
+            }
+            finally { PluginHandlerSingleton.TearDown(); }
+        }
+
+        [Fact]
+        public void Registration_fails_on_an_unknown_command_a_repeated_key_or_no_free_slot_and_unbound_slots_do_not_resolve()
+        {
+            var (model, panel) = Model("", Guid.NewGuid(), new StaticCommandModel());
+            panel.Items.Add(new PushButtonModel { Command = Guid.NewGuid() });
+            var application = UIControlledApplication.createForHost();
+            var slots = new SlotCommandReflector().ReflectTypes(typeof(PluginHandler).Assembly);
+            var handler = new PluginHandler(application, slots);
+
+            Assert.StartsWith("Command with id", Assert.ThrowsAny<Exception>(() => handler.Register(Registration(model))).Message);
+            Assert.Empty(handler);
+            Assert.Throws<Exception>(() => handler.ResolveType(slots.Peek()));
+
+            var (empty, _) = Model("", Guid.NewGuid(), new StaticCommandModel());
+            var key = Guid.NewGuid();
+            handler.Register(Registration(empty, key));
+            Assert.Throws<System.InvalidOperationException>(() => handler.Register(Registration(empty, key)));
+
+            var (oneButton, onePanel) = Model("", Guid.NewGuid(), new StaticCommandModel());
+            onePanel.Items.Add(new PushButtonModel { Command = oneButton.Commands.Keys.Single() });
+            var noSlots = new PluginHandler(application, new System.Collections.Generic.Queue<Type>());
+            Assert.Throws<System.InvalidOperationException>(() => noSlots.Register(Registration(oneButton)));
+        }
+
+        [Fact]
+        public void Command_filter_wants_both_attributes_and_matches_the_name_regardless_of_case()
+        {
+            var filter = new RevitCommandFilter();
+            Assert.Equal(typeof(EchoCommand), filter.FilterCommandsFromTypes(new[] { typeof(UnattributedCommand), typeof(EchoCommand) }, typeof(EchoCommand).FullName.ToUpperInvariant()).Single());
+            Assert.Equal("Command type with 'TransactionAttribute' Attribute not found.",
+                Assert.Throws<Exception>(() => filter.FilterCommandsFromTypes(new[] { typeof(UnattributedCommand) })).Message);
+        }
+    }
+}
