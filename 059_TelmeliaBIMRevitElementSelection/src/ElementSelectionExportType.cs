@@ -24,4 +24,9 @@ public enum ElementSelectionExportType
     /// Export the selection to the design program together with the project's information.
     /// </summary>
     ExportWithProjectInformation = Export,
+
+    /// <summary>
+    /// Export the selection to the design program.
+    /// </summary>
+    Logikal = Export,
 }

@@ -81,6 +81,7 @@ namespace Telmelia.BIM.Revit.FamilyGeneration
                 for (int index = 0; index < requirements.Count; index++)
                 {
                     FamilySymbol symbol = CreateSymbol(templates[index], workProvider.Elevation, requirements[index]);
+                    symbol.LookupParameter(ElementOriginParameters.CreatorPlugin)?.Set(ConfigurationKey.ToString("B"));
                     foreach (var action in workProvider.GetPlacementActions(symbol).ToList())
                         placedAll &= action.Place();
                 }

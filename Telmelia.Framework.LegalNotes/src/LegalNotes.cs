@@ -57,18 +57,16 @@ namespace Telmelia.Framework.LegalNotes
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    /// <summary>A list that takes many items at once, optionally sorted by name.</summary>
+    /// <summary>A list that takes many items at once, in place of its items or after them.</summary>
     public sealed class LicenseCollection : ObservableCollection<ThirdPartyLicense>
     {
-        public void AddRange(IEnumerable<ThirdPartyLicense> licenses, bool sortByName)
+        public void AddRange(IEnumerable<ThirdPartyLicense> licenses, bool replace)
         {
             if (licenses == null) throw new ArgumentNullException(nameof(licenses));
-            var all = new List<ThirdPartyLicense>(this);
-            all.AddRange(licenses);
-            if (sortByName)
-                all.Sort((a, b) => string.Compare(a.Name, b.Name, StringComparison.OrdinalIgnoreCase));
-            Clear();
-            foreach (var license in all)
+            var added = new List<ThirdPartyLicense>(licenses);
+            if (replace)
+                Clear();
+            foreach (var license in added)
                 Add(license);
         }
     }

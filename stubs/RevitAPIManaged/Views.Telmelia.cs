@@ -98,3 +98,14 @@ namespace Autodesk.Revit.DB
         }
     }
 }
+
+namespace Autodesk.Revit.DB
+{
+    public partial class Document
+    {
+        public ICollection<ElementId> Delete(ElementId elementId)
+        {
+            return Delete(new List<ElementId> { elementId });
+        }
+    }
+}

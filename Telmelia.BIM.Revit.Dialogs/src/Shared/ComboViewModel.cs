@@ -30,6 +30,14 @@ namespace Telmelia.BIM.Revit.Dialogs.Shared
     {
         public static ImageSource YellowWarningImage() => Blank();
 
+        public static ImageSource RemoveFamilyInstanceImage() => Blank();
+
+        public static ImageSource CreateElevationImage() => Blank();
+
+        public static ImageSource AssignElevationImage() => Blank();
+
+        public static ImageSource DisconnectElevationImage() => Blank();
+
         private static ImageSource Blank()
         {
             const int size = 16;

@@ -28,6 +28,9 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements
 
         public ElementSize ElementSize { get; }
 
+        /// <summary>The configuration key of the plugin that generated the element's type; empty when none did.</summary>
+        public Guid ElementCreatorPlugin { get; internal set; }
+
         /// <summary>
         /// The drafting view the family generation made for the element's type: the one named
         /// after the type.

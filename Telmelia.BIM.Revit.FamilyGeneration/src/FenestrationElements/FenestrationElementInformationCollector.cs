@@ -42,7 +42,10 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements
             if (classification == FenestrationElementClassification.None)
                 return false;
             ElementType type = element.GetElementType();
-            information = new FenestrationElementInformation(element, classification, ElementOriginParameters.Read(type ?? element), ReadSize(element, type));
+            information = new FenestrationElementInformation(element, classification, ElementOriginParameters.Read(type ?? element), ReadSize(element, type))
+            {
+                ElementCreatorPlugin = ElementOriginParameters.ReadCreatorPlugin(type ?? element)
+            };
             return true;
         }
 
@@ -73,6 +76,12 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements
         public const string EplGuid = "TELMELIA_ELEVATION_EPL_GUID";
         public const string InstanceGuid = "TELMELIA_ELEVATION_INSTANCE_GUID";
         public const string GridXml = "TELMELIA_ELEVATION_GRID_XML";
+        public const string CreatorPlugin = "TELMELIA_CREATOR_PLUGIN";
+
+        public static Guid ReadCreatorPlugin(Element type)
+        {
+            return ReadGuid(type, CreatorPlugin);
+        }
 
         public static IElementOrigin Read(Element type)
         {

@@ -17,7 +17,7 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.WorkProvider
     /// </summary>
     public sealed class EditElevationWorkProvider : IElevationWorkProvider
     {
-        private readonly int _revitId;
+        private readonly int? _revitId;
         private readonly FenestrationElementClassification _classification;
         private readonly FamilyHostingBehavior _hostingBehavior;
         private readonly int _sillHeight;
@@ -25,7 +25,7 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.WorkProvider
         private readonly bool _pinElements;
         private readonly bool _useMatchPlacement;
 
-        public EditElevationWorkProvider(ElevationModel elevation, int revitId, FenestrationElementClassification classification,
+        public EditElevationWorkProvider(ElevationModel elevation, int? revitId, FenestrationElementClassification classification,
             FamilyHostingBehavior hostingBehavior, int sillHeight, UIDocument uiDocument, bool pinElements, bool useMatchPlacement)
         {
             Elevation = elevation ?? throw new ArgumentNullException(nameof(elevation));
@@ -40,7 +40,7 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.WorkProvider
 
         public ElevationModel Elevation { get; }
 
-        private Element EditedElement => _revitId < 0 ? null : _uiDocument.Document.GetElement(new ElementId(_revitId));
+        private Element EditedElement => _revitId is int id && id >= 0 ? _uiDocument.Document.GetElement(new ElementId(id)) : null;
 
         public IEnumerable<FamilySymbol> GetDeprecatedSymbols()
         {

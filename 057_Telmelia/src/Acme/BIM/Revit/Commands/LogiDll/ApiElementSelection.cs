@@ -1,13 +1,13 @@
 using Autodesk.Revit.UI;
-using Acme.BIM.Revit.ElementSelection;
-using Acme.BIM.Revit.FamilyGeneration.FenestrationElements;
-using Acme.BIM.Shared.MVVM.Controller;
+using Telmelia.BIM.Revit.ElementSelection;
+using Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements;
+using Telmelia.BIM.Shared.MVVM.Controller;
 using System;
 using Autodesk.Revit.DB;
 using System.Linq;
-using Acme.BIM.Revit.Dialogs.Shared;
+using Telmelia.BIM.Revit.Dialogs.Shared;
 
-namespace Acme.BIM.Revit.Commands.LogiDll
+namespace Telmelia.BIM.Revit.Commands.LogiDll
 {
 	/// <summary>
 	/// Asks the user to confirm which of the currently selected fenestration elements to use.

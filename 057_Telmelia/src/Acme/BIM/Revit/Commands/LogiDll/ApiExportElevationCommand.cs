@@ -1,16 +1,16 @@
 using Autodesk.Revit.UI;
-using Acme.BIM.Revit.Api.Commands;
-using Acme.BIM.Revit.Elevation.Import.L2B;
-using Acme.BIM.Revit.FamilyGeneration.FenestrationElements;
-using Acme.BIM.Revit.GridExport;
-using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
-using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Data;
-using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Response;
+using Telmelia.BIM.Revit.Api.Commands;
+using Telmelia.BIM.Revit.Elevation.Import.L2B;
+using Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements;
+using Telmelia.BIM.Revit.GridExport;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Data;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Response;
 using System;
 using System.IO;
 using System.Linq;
 
-namespace Acme.BIM.Revit.Commands.LogiDll
+namespace Telmelia.BIM.Revit.Commands.LogiDll
 {
 	/// <summary>
 	/// Sends one selected window or door to the external program for editing, then brings the
@@ -36,7 +36,7 @@ namespace Acme.BIM.Revit.Commands.LogiDll
 			// export.
 			var featureSupport = connectorService.FeatureSupported("ImportB2L");
 
-			if (featureSupport.FeatureSupport == FeatureSupport.NotSupported)
+			if (featureSupport.FeatureSupport == FeatureSupport.Unsupported)
 			{
 				return new RevitCommandResult(Result.Failed);
 			}

@@ -1,13 +1,13 @@
 using Autodesk.Revit.UI;
-using Acme.BIM.Revit.Api.Commands;
-using Acme.BIM.Revit.Elevation.Import.L2B;
-using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
-using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Data;
-using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Response;
+using Telmelia.BIM.Revit.Api.Commands;
+using Telmelia.BIM.Revit.Elevation.Import.L2B;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Data;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Response;
 using System.IO;
 using System.Linq;
 
-namespace Acme.BIM.Revit.Commands.LogiDll
+namespace Telmelia.BIM.Revit.Commands.LogiDll
 {
 	/// <summary>
 	/// Picks an elevation in the external program, by project when supported, and creates its
@@ -25,7 +25,7 @@ namespace Acme.BIM.Revit.Commands.LogiDll
 
 			// NotSupported fails; Supported goes through project selection; anything else uses
 			// plain SelectElevation.
-			if (selectByProject.FeatureSupport == FeatureSupport.NotSupported)
+			if (selectByProject.FeatureSupport == FeatureSupport.Unsupported)
 			{
 				return new RevitCommandResult(Result.Failed);
 			}

@@ -1,18 +1,18 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using Acme.BIM.Revit;
-using Acme.BIM.Revit.Core.Settings;
-using Acme.BIM.Revit.Dialogs.ElementSelection.Views;
-using Acme.BIM.Revit.Dialogs.Shared;
-using Acme.BIM.Revit.ElementSelection;
-using Acme.BIM.Revit.Elevation.Model;
-using Acme.BIM.Revit.FamilyGeneration;
-using Acme.BIM.Revit.FamilyGeneration.WorkProvider;
-using Acme.BIM.Shared.MVVM.Controller;
+using Telmelia.BIM.Revit;
+using Telmelia.BIM.Revit.Core.Settings;
+using Telmelia.BIM.Revit.Dialogs.ElementSelection.Views;
+using Telmelia.BIM.Revit.Dialogs.Shared;
+using Telmelia.BIM.Revit.ElementSelection;
+using Telmelia.BIM.Revit.Elevation.Model;
+using Telmelia.BIM.Revit.FamilyGeneration;
+using Telmelia.BIM.Revit.FamilyGeneration.WorkProvider;
+using Telmelia.BIM.Shared.MVVM.Controller;
 using System;
 using System.Linq;
 
-namespace Acme.BIM.Revit.Commands.LogiDll
+namespace Telmelia.BIM.Revit.Commands.LogiDll
 {
 	/// <summary>
 	/// Shows the import dialog for one elevation and drives family generation for it.

@@ -1,8 +1,8 @@
-using Acme.BIM.Revit.Api.Commands;
-using Acme.BIM.Revit.LogiDll.Connector;
+using Telmelia.BIM.Revit.Api.Commands;
+using Telmelia.BIM.Revit.LogiDll.Connector;
 using System;
 
-namespace Acme.BIM.Revit.Commands.LogiDll
+namespace Telmelia.BIM.Revit.Commands.LogiDll
 {
 	/// <summary>
 	/// Manual login, offered only while logged out and when automatic login is turned off.

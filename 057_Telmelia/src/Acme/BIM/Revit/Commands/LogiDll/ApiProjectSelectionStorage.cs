@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Acme.BIM.Revit.Commands.LogiDll
+namespace Telmelia.BIM.Revit.Commands.LogiDll
 {
 	/// <summary>
 	/// Lazily created process-wide map from configuration key to chosen project key. The lazy init

@@ -1,10 +1,10 @@
 using Autodesk.Revit.UI;
-using Acme.BIM.Revit.Api.Commands;
-using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
-using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Response;
-using Acme.BIM.Revit.LogiDll.Connector.Abstraction.Data;
+using Telmelia.BIM.Revit.Api.Commands;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Response;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Data;
 
-namespace Acme.BIM.Revit.Commands.LogiDll
+namespace Telmelia.BIM.Revit.Commands.LogiDll
 {
 	/// <summary>
 	/// Remembers the project picked in the external program for the current configuration.

@@ -1,8 +1,8 @@
 using Autodesk.Revit.UI.Selection;
-using Acme.BIM.Revit.FamilyGeneration.FenestrationElements;
+using Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements;
 using System;
 
-namespace Acme.BIM.Revit.Commands.LogiDll
+namespace Telmelia.BIM.Revit.Commands.LogiDll
 {
 	/// <summary>
 	/// Lets the user pick only model elements that came from LogiKal with the given elevation GUID.

@@ -272,7 +272,7 @@ namespace Telmelia.BIM.Revit.Commands.LogiDll
             // only when the API runs in its own process.
             if (apiInOwnProcess)
             {
-                ServiceType connectionType = apiUseTcpConnection ? ServiceType.Tcp : ServiceType.NamedPipe;
+                ServiceType connectionType = apiUseTcpConnection ? ServiceType.NetTcp : ServiceType.NetPipe;
                 var culture = LanguageTypeToCultureInfoConverter.Convert(languageType);
 
                 apiWrapper = new ProcessSeperationConnectorServiceWrapper(
