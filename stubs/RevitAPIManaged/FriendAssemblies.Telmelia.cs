@@ -3,6 +3,7 @@
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("Telmelia.BIM.Revit.Api.Tests")]
+[assembly: InternalsVisibleTo("Telmelia.BIM.Revit.Commands.LogiDll.Tests")]
 [assembly: InternalsVisibleTo("Telmelia.BIM.Revit.FamilyGeneration.Tests")]
 [assembly: InternalsVisibleTo("Telmelia.BIM.Revit.GridExport.Tests")]
 [assembly: InternalsVisibleTo("Telmelia.BIM.Revit.ElementSelection.Tests")]

@@ -55,17 +55,17 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
             return wrapper != null;
         }
 
-        /// <summary>An unlinked parameter, looked up by its name on the type first, then on the instance.</summary>
+        /// <summary>An unlinked parameter, looked up by its name on the instance first, then on the type.</summary>
         public bool TryGetParameter(UnlinkedParameterDefinitionType type, out ParameterAccessWrapper wrapper)
         {
             string name = UnlinkedParameterNames.Get(type);
-            return TryGetParameter(name, ParameterBinding.Type, out wrapper) || TryGetParameter(name, ParameterBinding.Instance, out wrapper);
+            return TryGetParameter(name, ParameterBinding.Instance, out wrapper) || TryGetParameter(name, ParameterBinding.Type, out wrapper);
         }
 
         public bool TryGetParameter(UnlinkedParameterDefinition definition, out ParameterAccessWrapper wrapper)
         {
             if (definition == null) throw new ArgumentNullException(nameof(definition));
-            return TryGetParameter(definition.ParameterName, ParameterBinding.Type, out wrapper) || TryGetParameter(definition.ParameterName, ParameterBinding.Instance, out wrapper);
+            return TryGetParameter(definition.ParameterName, ParameterBinding.Instance, out wrapper) || TryGetParameter(definition.ParameterName, ParameterBinding.Type, out wrapper);
         }
 
         public IEnumerator<ParameterAccessWrapper> GetEnumerator()

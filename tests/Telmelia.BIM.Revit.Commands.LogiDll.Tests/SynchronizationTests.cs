@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Linq;
+using Telmelia.BIM.Revit.Commands.LogiDll.Synchronization;
+using Telmelia.BIM.Revit.Core.Settings;
+using Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements;
+using Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling;
+using Telmelia.BIM.Revit.LogiDll.Connector;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
+using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction;
+using Telmelia.BIM.Revit.LogiDll.Connector.Service;
+using Xunit;
+using DB = Autodesk.Revit.DB;
+
+namespace Telmelia.BIM.Revit.Commands.LogiDll.Tests
+{
+    public unsafe class SynchronizationTests
+    {
+        private static readonly string OutputDirectory = Path.GetDirectoryName(typeof(SynchronizationTests).Assembly.Location);
+        private static readonly Guid Plugin = Guid.NewGuid();
+        private readonly DB.Document _document = new DB.Document((global::ADocument*)null);
+
+        private T Add<T>(T element) where T : DB.Element
+        {
+            _document.addElement(element);
+            element.Document = _document;
+            element.UniqueId = "uid-" + element.Id.IntegerValue;
+            return element;
+        }
+
+        private static DB.Parameter Text(string name, string value)
+        {
+            var parameter = new DB.Parameter((global::ADocument*)null, (global::ElementId*)null)
+            {
+                Definition = new DB.ExternalDefinition((global::ExternalParam*)null) { m_name = name }
+            };
+            parameter.setValue(value);
+            return parameter;
+        }
+
+        /// <summary>A window type generated for the design program's elevation, with one instance per given instance guid.</summary>
+        private void AddGeneratedWindows(Guid elevationGuid, params Guid[] instanceGuids)
+        {
+            var type = Add(new DB.FamilySymbol((global::FamilySymbol*)null) { Name = "Pos" });
+            type.Category = new DB.Category(null, null) { m_id = new DB.ElementId(DB.BuiltInCategory.OST_Windows) };
+            type.Parameters.Insert(Text(ElementOriginParameters.OriginType, "LogiKal"));
+            type.Parameters.Insert(Text(ElementOriginParameters.Guid, elevationGuid.ToString("B")));
+            type.Parameters.Insert(Text(ElementOriginParameters.CreatorPlugin, Plugin.ToString("B")));
+            foreach (var instanceGuid in instanceGuids)
+            {
+                var window = Add(new DB.FamilyInstance { Category = type.Category });
+                window.m_typeId = type.Id;
+                window.Parameters.Insert(Text(UnlinkedParameterNames.ApiElevationInstanceGuid, instanceGuid.ToString("B")));
+            }
+        }
+
+        private (SynchronizationController, SynchronizationWarningAnalyzer) Analyze(IConnectorService service)
+        {
+            var settings = new EnvironmentSettings();
+            var controller = new SynchronizationController(_document, IntPtr.Zero, settings,
+                new EnvironmentInformation(null, "", "", "", ""), service, Plugin);
+            controller.Update(false);
+            var analyzer = new SynchronizationWarningAnalyzer(controller, settings);
+            analyzer.AnalyzeProblems();
+            return (controller, analyzer);
+        }
+
+        [Fact]
+        public void InstancesAssignedTwiceOrToNoElementOfTheDesignProgramBlockTheSynchronization()
+        {
+            var service = (IConnectorService)new ConnectorServiceFactory().CreateFromApiVersion(OutputDirectory, IntPtr.Zero, ApiVersion.V3, true);
+            service.ConnectApi();
+            var project = service.CreateProject().ProjectData;
+            var elevation = service.CreateElevation(project.ProjectGuid).ElevationData[0];
+            var instance = elevation.ElevationInstanceData.Single().InstanceGuid;
+            AddGeneratedWindows(elevation.ElevationGuid, instance, instance, Guid.NewGuid());
+
+            var (controller, analyzer) = Analyze(service);
+
+            var item = Assert.Single(controller);
+            Assert.Equal(elevation.ElevationGuid, item.ElevationGuid);
+            Assert.Equal(3, item.SubItems.Count);
+            var warnings = analyzer.OfType<SynchronizationSubItemWarning>().ToList();
+            Assert.Equal(3, warnings.Count);
+            Assert.All(warnings, warning => Assert.True(warning.Critical));
+            Assert.Equal(2, warnings.Count(warning => warning.Messsage.Contains("mehrfach (2x)")));
+            Assert.Single(warnings, warning => warning.Messsage.Contains("existiert nicht"));
+            service.DisconnectApi();
+        }
+
+        [Fact]
+        public void WithoutGeneratedElementsThereIsNothingToSynchronize()
+        {
+            var (controller, analyzer) = Analyze(new ConnectorServiceFactory().CreateFromApiVersion(OutputDirectory, IntPtr.Zero, ApiVersion.V3, true));
+
+            Assert.Empty(controller);
+            var warning = Assert.IsType<SynchronizationGeneralWarning>(Assert.Single(analyzer));
+            Assert.True(warning.Critical);
+        }
+    }
+}
