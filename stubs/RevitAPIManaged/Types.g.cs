@@ -89,7 +89,7 @@ namespace Autodesk.Revit.DB {
   public partial class FaceWall { }
   public partial class FailureDefinition { }
   public enum FailureProcessingResult { Continue, ProceedWithRollBack, ProceedWithCommit }
-  public enum FailureResolutionType { }
+  public enum FailureResolutionType { UnlockConstraints }
   public enum FailureSeverity { None, Warning, Error }
   public partial class FamilyParameterSetIteratorForward : FamilyParameterSetIterator { }
   public partial class FamilyParameterSetIteratorReverse : FamilyParameterSetIterator { }
@@ -174,7 +174,7 @@ namespace Autodesk.Revit.DB {
   public partial class TriangulationInterfaceForTriangulatedSolidOrShell { }
   public partial class TriOrQuadFacet { }
   public enum UnitSymbolType { }
-  public enum UnitSystem { }
+  public enum UnitSystem { Imperial, Metric }
   public partial class UV { }
   public enum VerticalAlignmentStyle { }
   public enum ViewDetailLevel { Undefined, Coarse, Medium, Fine }
