@@ -69,7 +69,7 @@ namespace Autodesk.Revit.DB
 
         public FailureSeverity GetSeverity() { return Severity; }
 
-        public IList<FailureMessageAccessor> GetFailureMessages() { return Messages; }
+        public IList<FailureMessageAccessor> GetFailureMessages() { return Messages.ToList(); }
 
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failure)
         {

@@ -1,5 +1,6 @@
 // Stands in for the CAD host's document members (Autodesk.Revit.DB.Document) that the point-cloud
-// add-in calls; the document's elements live in the host's native core, absent here.
+// add-in calls; whether it is read-only is kept as the host set it; the document's elements live in
+// the host's native core, absent here.
 using System;
 using System.Collections.Generic;
 
@@ -7,7 +8,7 @@ namespace Autodesk.Revit.DB
 {
     public partial class Document
     {
-        public bool IsReadOnly => throw new NotSupportedException();
+        public bool IsReadOnly { get; internal set; }
 
         public bool LoadFamily(string filename, out Family family) => throw new NotSupportedException();
 

@@ -48,9 +48,11 @@ namespace Autodesk.Revit.DB
             return AddNewElement((T)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(T)));
         }
 
-        /// <summary>Gives the element the next id and keeps it in this document.</summary>
+        /// <summary>Gives the element the next free id and keeps it in this document.</summary>
         internal T AddNewElement<T>(T element) where T : Element
         {
+            while (m_elements.ContainsKey(m_nextId))
+                m_nextId++;
             element.Id = new ElementId(m_nextId++);
             AddElement(element);
             return element;

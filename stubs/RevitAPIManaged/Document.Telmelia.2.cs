@@ -1,14 +1,12 @@
 // Stands in for the CAD host's model data that the grid export writes (Autodesk.Revit.DB.Document,
-// ProjectInfo, Level, FamilySymbol, CurtainGrid, CurtainCell): project information, the cloud
-// location, level heights, the family name and the curtain cells, held by the objects.
+// ProjectInfo, Level, CurtainGrid, CurtainCell): the client, the cloud location, a level's project
+// elevation and the curtain cells, held by the objects.
 using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
 {
     public partial class Document
     {
-        public ProjectInfo ProjectInformation { get; internal set; }
-
         public bool IsModelInCloud { get; internal set; }
 
         internal string m_cloudFolderId;
@@ -26,17 +24,7 @@ namespace Autodesk.Revit.DB
 
     public partial class Level
     {
-        public double Elevation { get; set; }
-
         public double ProjectElevation { get; internal set; }
-    }
-
-    public partial class FamilySymbol
-    {
-        public string FamilyName
-        {
-            get { return Family?.Name; }
-        }
     }
 
     public partial class CurtainGrid
@@ -52,19 +40,6 @@ namespace Autodesk.Revit.DB
     public partial class CurtainCell
     {
         public CurveArrArray CurveLoops { get; internal set; }
-    }
-}
-
-namespace Autodesk.Revit.DB
-{
-    public partial class CurveArray : System.Collections.IEnumerable
-    {
-        internal readonly List<Curve> m_curves = new List<Curve>();
-
-        public System.Collections.IEnumerator GetEnumerator()
-        {
-            return m_curves.GetEnumerator();
-        }
     }
 }
 

@@ -1,11 +1,9 @@
 // Stands in for the CAD host's document state that the facade add-ins check before they change it
-// (Autodesk.Revit.DB.Document): read-only, detached, valid, and modifiable while a transaction is open.
+// (Autodesk.Revit.DB.Document): detached, valid, and modifiable while a transaction is open.
 namespace Autodesk.Revit.DB
 {
     public partial class Document
     {
-        public bool IsReadOnly { get; internal set; }
-
         public bool IsDetached { get; internal set; }
 
         public bool IsValidObject { get; internal set; } = true;

@@ -19,10 +19,14 @@ namespace Autodesk.Revit.DB
 
         public ElementId DemolishedPhaseId { get; internal set; }
 
+        /// <summary>The built-in parameter kept for the id, else the element's parameter of that id.</summary>
         public Parameter get_Parameter(BuiltInParameter parameterId)
         {
             Parameter parameter;
-            return m_builtInParameters.TryGetValue(parameterId, out parameter) ? parameter : null;
+            if (m_builtInParameters.TryGetValue(parameterId, out parameter))
+                return parameter;
+            var id = new ElementId(parameterId);
+            return Parameters.Cast<Parameter>().FirstOrDefault(p => id.Equals(p.Id));
         }
 
         public ICollection<ElementId> GetMaterialIds(bool returnPaintMaterials)

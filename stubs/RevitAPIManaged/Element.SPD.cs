@@ -19,7 +19,14 @@ namespace Autodesk.Revit.DB
 
     public partial class ElementType
     {
-        public string FamilyName { get; internal set; }
+        private string m_familyName;
+
+        /// <summary>As the host set it; a family type's is its family's name.</summary>
+        public string FamilyName
+        {
+            get { return m_familyName ?? (this as FamilySymbol)?.Family?.Name; }
+            internal set { m_familyName = value; }
+        }
     }
 
     public partial class Document

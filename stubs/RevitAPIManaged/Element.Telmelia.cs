@@ -1,6 +1,6 @@
 // Stands in for the CAD host's elements as the facade add-ins read them (Autodesk.Revit.DB.Element and
-// its kinds): the document an element lies in, its unique id, its type and its parameters by built-in
-// id, guid or definition; the symbol and host of an instance, the family of a symbol.
+// its kinds): its parameters by guid or definition, a parameter's id and guid; the host of an instance,
+// a type's preview.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -9,23 +9,6 @@ namespace Autodesk.Revit.DB
 {
     public partial class Element
     {
-        public Document Document { get; internal set; }
-
-        public string UniqueId { get; internal set; }
-
-        internal ElementId m_typeId;
-
-        public ElementId GetTypeId()
-        {
-            return m_typeId ?? ElementId.InvalidElementId;
-        }
-
-        public Parameter get_Parameter(BuiltInParameter parameterId)
-        {
-            var id = new ElementId(parameterId);
-            return Parameters.Cast<Parameter>().FirstOrDefault(p => id.Equals(p.Id));
-        }
-
         public Parameter get_Parameter(Guid guid)
         {
             return Parameters.Cast<Parameter>().FirstOrDefault(p => p.GUID == guid);
@@ -43,19 +26,9 @@ namespace Autodesk.Revit.DB
 
         public Guid GUID { get; internal set; }
 
-        public bool HasValue
-        {
-            get { return m_value != null; }
-        }
-
         internal void setValue(object value)
         {
             m_value = value;
-        }
-
-        internal object getValue()
-        {
-            return m_value;
         }
     }
 
@@ -67,11 +40,6 @@ namespace Autodesk.Revit.DB
     public partial class FamilyInstance
     {
         public Element Host { get; internal set; }
-    }
-
-    public partial class FamilySymbol
-    {
-        public Family Family { get; internal set; }
     }
 
     public partial class ElementType

@@ -1,6 +1,6 @@
 // Stands in for the CAD host's element query (Autodesk.Revit.DB.FilteredElementCollector, its iterator
-// and the class and logical-or filters): the collector walks the document's elements that pass every
-// filter given to it.
+// and the class and logical-or filters): iterating a collector walks the elements it has kept; a class
+// filter passes elements of its class (or the others), a logical-or filter what one of its filters passes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,8 +11,7 @@ namespace Autodesk.Revit.DB
     {
         internal FilteredElementIterator GetElementIteratorInternal()
         {
-            IEnumerable<Element> elements = Document == null ? Enumerable.Empty<Element>() : Document.m_elements.Values;
-            return new FilteredElementIterator(elements.Where(element => m_filters.All(filter => filter.passes(element))).ToList());
+            return new FilteredElementIterator(m_elements.ToList());
         }
     }
 
@@ -42,20 +41,12 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public partial class ElementFilter
-    {
-        internal virtual bool passes(Element element)
-        {
-            return true;
-        }
-    }
-
     public partial class ElementClassFilter
     {
         private readonly Type m_type;
         private readonly bool m_inverted;
 
-        internal override bool passes(Element element)
+        public override bool PassesFilter(Element element)
         {
             return m_type.IsInstanceOfType(element) != m_inverted;
         }
@@ -72,9 +63,9 @@ namespace Autodesk.Revit.DB
             m_orFilters.Add(filter2 ?? throw new System.ArgumentNullException(nameof(filter2)));
         }
 
-        internal override bool passes(Element element)
+        public override bool PassesFilter(Element element)
         {
-            return m_orFilters.Any(filter => filter.passes(element));
+            return m_orFilters.Any(filter => filter.PassesFilter(element));
         }
     }
 }

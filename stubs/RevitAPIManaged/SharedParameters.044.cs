@@ -89,7 +89,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public static class SpecTypeId
+    public static partial class SpecTypeId
     {
         public static class String
         {

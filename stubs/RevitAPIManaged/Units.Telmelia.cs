@@ -30,7 +30,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public static class SpecTypeId
+    public static partial class SpecTypeId
     {
         public static ForgeTypeId Length { get; } = new ForgeTypeId("autodesk.spec.aec:length-2.0.0");
 
@@ -69,16 +69,6 @@ namespace Autodesk.Revit.DB
             return groupTypeId?.TypeId ?? string.Empty;
         }
     }
-
-    public partial class Wall
-    {
-        public WallType WallType { get; internal set; }
-    }
-
-    public partial class WallType
-    {
-        public string FamilyName { get; internal set; }
-    }
 }
 
 namespace Autodesk.Revit.DB
@@ -96,20 +86,6 @@ namespace Autodesk.Revit.DB
         public ForgeTypeId GetGroupTypeId()
         {
             return m_groupTypeId;
-        }
-    }
-
-    public partial class Parameter
-    {
-        public global::Autodesk.Revit.Parameters.StorageType StorageType
-        {
-            get
-            {
-                return m_value is string ? global::Autodesk.Revit.Parameters.StorageType.String
-                    : m_value is double ? global::Autodesk.Revit.Parameters.StorageType.Double
-                    : m_value is int ? global::Autodesk.Revit.Parameters.StorageType.Integer
-                    : global::Autodesk.Revit.Parameters.StorageType.None;
-            }
         }
     }
 }

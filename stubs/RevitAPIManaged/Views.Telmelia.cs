@@ -3,7 +3,7 @@
 // geometry and references they read (Element.get_BoundingBox, Reference(Element),
 // FilteredElementCollector.ToElementIds): a new schedule offers a field per parameter of the
 // category's elements, keeps the fields added and the grouped headers; a callout is a new section
-// view of the plan referring to the other view; an element's box is held by it.
+// view of the plan referring to the other view.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -71,41 +71,12 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public partial class Element
-    {
-        internal BoundingBoxXYZ m_boundingBox;
-
-        public BoundingBoxXYZ get_BoundingBox(View view)
-        {
-            return m_boundingBox;
-        }
-    }
-
     public partial class Reference
     {
         public unsafe Reference(Element element)
             : this((global::Pick*)null, null, null)
         {
             ElementId = element.Id;
-        }
-    }
-
-    public partial class FilteredElementCollector
-    {
-        public ICollection<ElementId> ToElementIds()
-        {
-            return this.Select(element => element.Id).ToList();
-        }
-    }
-}
-
-namespace Autodesk.Revit.DB
-{
-    public partial class Document
-    {
-        public ICollection<ElementId> Delete(ElementId elementId)
-        {
-            return Delete(new List<ElementId> { elementId });
         }
     }
 }

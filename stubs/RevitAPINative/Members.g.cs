@@ -1673,6 +1673,7 @@ namespace Autodesk.Revit.DB.Electrical { partial class WireTypeSetIteratorRevers
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Element { 
+  internal static global::Autodesk.Revit.DB.ChangeType GetChangeTypeParameter(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   internal unsafe Element(global::Element* p0, bool p1) { }
   internal unsafe Element(global::UnitsElem* p0, bool p1) { }
   internal unsafe Element(global::Autodesk.Revit.DB.ControlledDocAccess* p0, global::ElementId* p1) { }

@@ -9,7 +9,7 @@ namespace Telmelia.BIM.Revit.Api.Tests
     {
         private static DB.FailureMessageAccessor Failure(DB.FailureDefinitionId id, params DB.FailureResolutionType[] resolutions)
         {
-            var failure = new DB.FailureMessageAccessor { m_definitionId = id, m_description = "failure" };
+            var failure = new DB.FailureMessageAccessor { FailureDefinitionId = id, DescriptionText = "failure" };
             failure.m_resolutions.AddRange(resolutions);
             return failure;
         }
@@ -21,7 +21,7 @@ namespace Telmelia.BIM.Revit.Api.Tests
             var constraint = Failure(DB.BuiltInFailures.DimensionFailures.RegenConstraintUnsatisfied, DB.FailureResolutionType.UnlockConstraints);
             var other = Failure(new DB.FailureDefinitionId(Guid.NewGuid()));
             var accessor = new DB.FailuresAccessor((global::FailuresAccessor*)null, true) { m_transactionName = "Place" };
-            accessor.m_failures.AddRange(new[] { wall, constraint, other });
+            accessor.Messages.AddRange(new[] { wall, constraint, other });
 
             var result = new FailureHandlingPreprocessor().PreprocessFailures(accessor);
 

@@ -125,9 +125,9 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
             if (!HasValue) return string.Empty;
             switch (_parameter.StorageType)
             {
-                case Autodesk.Revit.Parameters.StorageType.String: return _parameter.AsString();
-                case Autodesk.Revit.Parameters.StorageType.Double: return _parameter.AsDouble().ToString("0.##", System.Globalization.CultureInfo.CurrentCulture);
-                case Autodesk.Revit.Parameters.StorageType.Integer: return _parameter.AsInteger().ToString(System.Globalization.CultureInfo.CurrentCulture);
+                case Autodesk.Revit.DB.StorageType.String: return _parameter.AsString();
+                case Autodesk.Revit.DB.StorageType.Double: return _parameter.AsDouble().ToString("0.##", System.Globalization.CultureInfo.CurrentCulture);
+                case Autodesk.Revit.DB.StorageType.Integer: return _parameter.AsInteger().ToString(System.Globalization.CultureInfo.CurrentCulture);
                 default: return string.Empty;
             }
         }
