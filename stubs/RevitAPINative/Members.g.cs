@@ -127,8 +127,8 @@ partial class APIFilterManager {
   internal static unsafe global::ElementQuickFilter* CreateCategoryFilters(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.ElementId> p0) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryIdFilter(global::Autodesk.Revit.DB.ElementId p0, bool p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryIdFilter(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
-  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0, bool p1) => throw new NotSupportedException();
-  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0) => throw new NotSupportedException();
+  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0, bool p1) => null;
+  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0) => null;
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, double p1, bool p2) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, double p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, bool p1) => throw new NotSupportedException();
@@ -229,7 +229,6 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal static void ReleaseApplicationSingleton() => throw new NotSupportedException();
   internal void SetLibraryPaths(global::System.Collections.Generic.IDictionary<string, string> p0) => throw new NotSupportedException();
   internal string SharedParametersFilename;
-  internal string VersionBuild;
   public string VersionName;
   internal string VersionNumber;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs> ViewPrinted;
@@ -1674,6 +1673,7 @@ namespace Autodesk.Revit.DB.Electrical { partial class WireTypeSetIteratorRevers
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Element { 
+  internal static global::Autodesk.Revit.DB.ChangeType GetChangeTypeParameter(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
   internal unsafe Element(global::Element* p0, bool p1) { }
   internal unsafe Element(global::UnitsElem* p0, bool p1) { }
   internal unsafe Element(global::Autodesk.Revit.DB.ControlledDocAccess* p0, global::ElementId* p1) { }
@@ -2181,7 +2181,8 @@ namespace Autodesk.Revit.DB { partial class ExternalDefinition {
   internal override unsafe global::ParamTypeSpec* getParamTypeSpec(global::ParamTypeSpec* p0) => throw new NotSupportedException();
   internal global::System.Guid GUID;
   internal override bool InternalVisible { get => throw new NotSupportedException(); }
-  public override string Name { get => throw new NotSupportedException(); }
+  internal string m_name;
+  public override string Name { get => m_name; }
   public override global::Autodesk.Revit.DB.BuiltInParameterGroup ParameterGroup { get => throw new NotSupportedException(); }
   public override global::Autodesk.Revit.Parameters.ParameterType ParameterType { get => throw new NotSupportedException(); }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
@@ -2508,16 +2509,10 @@ namespace Autodesk.Revit.DB { partial class FilterDoubleRule {
 namespace Autodesk.Revit.DB { partial class FilteredElementCollector { 
   internal unsafe FilteredElementCollector(global::FilteredElementCollector* p0, bool p1) { }
   internal global::Autodesk.Revit.DB.FilteredElementIdIterator GetElementIdIteratorInternal() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.FilteredElementIterator GetElementIteratorInternal() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.FilteredElementCollector OfCategoryId(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FilteredElementIdIterator { 
   internal global::Autodesk.Revit.DB.ElementId GetCurrent() => throw new NotSupportedException();
-  public bool MoveNext() => throw new NotSupportedException();
-  public void Reset() => throw new NotSupportedException();
-}}
-namespace Autodesk.Revit.DB { partial class FilteredElementIterator { 
-  internal global::Autodesk.Revit.DB.Element GetCurrent() => throw new NotSupportedException();
   public bool MoveNext() => throw new NotSupportedException();
   public void Reset() => throw new NotSupportedException();
 }}
@@ -4233,7 +4228,6 @@ namespace Autodesk.Revit.DB { partial class Parameter {
   internal string AsValueString(int p0) => throw new NotSupportedException();
   internal unsafe string AsValueString(global::FormatOptions* p0) => throw new NotSupportedException();
   internal global::ElementResult Element;
-  internal global::Autodesk.Revit.DB.Parameter Id;
   internal unsafe Parameter(global::ADocument* p0, global::ElementId* p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class ParameterElement { 
@@ -5723,7 +5717,7 @@ namespace Autodesk.Revit.DB { partial class ToposolidType {
   internal global::Autodesk.Revit.Proxy.ToposolidTypeProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Transaction { 
-  internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
+  internal void ReleaseUnmanagedResources(bool p0) { }
   internal unsafe Transaction(global::Transaction* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class TransactionGroup { 
@@ -6764,7 +6758,8 @@ namespace Autodesk.Revit.Proxy.DB { partial class ForgeSchemaClosureProxy {
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ForgeTypeIdProxy { 
-  internal void Dispose() => throw new NotSupportedException();
+  internal string m_typeId;
+  internal void Dispose() { }
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class FormaBuildingProxy { 
@@ -12252,8 +12247,8 @@ partial class NativeModule {
   internal static unsafe void CoverTypeSetReverseBegin(global::Native.Layouts.NativeCoverTypeSet* p0, global::Native.Layouts.SizedBlock16_44* p1) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.Visual.AppearanceAssetEditScopeProxy CreateAppearanceAssetEditScope(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.DefaultOpenFromCloudCallbackProxy CreateDefaultOpenFromCloudCallback() => throw new NotSupportedException();
-  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy(string p0) => throw new NotSupportedException();
-  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy(string p0) => new global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy { m_typeId = p0 ?? string.Empty, IsValidObject = true };
+  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy() => new global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy { m_typeId = string.Empty, IsValidObject = true };
   internal static unsafe void CurtainGridContainerBegin(global::NativeSlotK* p0, global::NativeSlotK.iterator* p1) => throw new NotSupportedException();
   internal static unsafe void CurtainGridContainerReverseBegin(global::NativeSlotK* p0, global::Block16Record10* p1) => throw new NotSupportedException();
   internal static unsafe void deferDeleteElectricalDemandFactorValue(object p0, global::ElectricalDemandFactorValue* p1) => throw new NotSupportedException();
