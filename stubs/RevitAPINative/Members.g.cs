@@ -1680,7 +1680,6 @@ namespace Autodesk.Revit.DB.Electrical { partial class WireTypeSetIteratorRevers
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Element { 
-  internal global::DocumentResult Document;
   internal unsafe Element(global::Element* p0, bool p1) { }
   internal unsafe Element(global::UnitsElem* p0, bool p1) { }
   internal unsafe Element(global::Autodesk.Revit.DB.ControlledDocAccess* p0, global::ElementId* p1) { }
@@ -1763,7 +1762,6 @@ namespace Autodesk.Revit.DB { partial class Element {
   internal global::Autodesk.Revit.DB.Parameter get_Parameter(object p0) => throw new NotSupportedException();
   protected virtual global::Autodesk.Revit.DB.BoundingBoxXYZ getBoundingBox(global::Autodesk.Revit.DB.View view) => throw new NotSupportedException();
   internal global::System.Collections.Generic.IList<global::Autodesk.Revit.DB.Parameter> GetParameters(string p0) => throw new NotSupportedException();
-  internal global::IdResult Id;
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ElementArray { 
