@@ -7,5 +7,7 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; internal set; }
 
         public Document Document { get; internal set; }
+
+        public ElementId OwnerViewId { get; internal set; }
     }
 }

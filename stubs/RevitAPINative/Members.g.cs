@@ -2190,7 +2190,7 @@ namespace Autodesk.Revit.DB { partial class ExternalDefinition {
   internal override bool InternalVisible { get => throw new NotSupportedException(); }
   public override string Name { get => throw new NotSupportedException(); }
   public override global::Autodesk.Revit.DB.BuiltInParameterGroup ParameterGroup { get => throw new NotSupportedException(); }
-  public override global::Autodesk.Revit.Parameters.ParameterType ParameterType { get => throw new NotSupportedException(); }
+  public override global::Autodesk.Revit.DB.ParameterType ParameterType { get => throw new NotSupportedException(); }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExternalFileReference { 

@@ -763,7 +763,7 @@ using Autodesk.Revit;
     /// <summary>
     /// Provides element specific graphic override settings.
     /// </summary>
-    public class OverrideGraphicSettings : System.IDisposable {
+    public partial class OverrideGraphicSettings : System.IDisposable {
       /// <summary>
       /// There is no weak reference here. The wrapper always owns its native settings, so after
       /// Dispose the native pointer is null.

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Native filter element wrapper; owned says whether the base class frees the native object.
     /// </summary>
-    public class ParameterFilterElement : Autodesk.Revit.DB.FilterElement
+    public partial class ParameterFilterElement : Autodesk.Revit.DB.FilterElement
     {
         internal unsafe ParameterFilterElement( global::ParameterFilterElement* @object, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool owned )
           : base((global::FilterElement*) @object, owned)

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB
     /// Holds either an owned native object or a weak handle to one it does not own; getNativeObject
     /// prefers the owned pointer.
     /// </summary>
-    public class ParameterFilterRuleFactory : System.IDisposable
+    public partial class ParameterFilterRuleFactory : System.IDisposable
     {
         readonly Autodesk.Revit.ParameterFilterRuleFactoryHandle m_wpRefObject;
         unsafe global::ParameterFilterRuleFactory * m_pOwnedObject;

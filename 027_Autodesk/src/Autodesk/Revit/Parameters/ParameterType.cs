@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Autodesk.Revit.Parameters
+namespace Autodesk.Revit.DB
 {
     /// <summary>
     /// Types of values a parameter can represent

@@ -1,0 +1,16 @@
+// Stands in for the CAD host's family parameter edits (Autodesk.Revit.DB.FamilyManager, the 2016
+// API forms). The parameters live in the host's native family document, absent here.
+using System;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class FamilyManager
+    {
+        private static FamilyParameter Native() => throw new NotSupportedException("Family parameters live in the host's native family document.");
+
+        public FamilyParameter AddParameter(string parameterName, BuiltInParameterGroup parameterGroup, ParameterType parameterType, bool isInstance) => Native();
+        public FamilyParameter AddParameter(ExternalDefinition familyDefinition, BuiltInParameterGroup parameterGroup, bool isInstance) => Native();
+        public FamilyParameter ReplaceParameter(FamilyParameter currentParameter, ExternalDefinition familyDefinition, BuiltInParameterGroup parameterGroup, bool isInstance) => Native();
+        public FamilyParameter ReplaceParameter(FamilyParameter currentParameter, string parameterName, BuiltInParameterGroup parameterGroup, bool isInstance) => Native();
+    }
+}
