@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Autodesk.Revit.UI;
 using ZensaRix.VELTETEC.Logic.SDK;
 using ZensaRix.VELTETEC.Revit.Logic.SDK.UI.AddIn;
-using ZensaRix.VELTETEC.Revit.Tools.Electrical.CableTrays;
 
 namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
 {
