@@ -19,7 +19,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
         /// Returns tray instances whose type has "veltetec" anywhere in its Uniformat code, in any
         /// letter case.
         /// </summary>
-        public static List<CableTray> GetCableTraysVeltetec(Document doc)
+        public static List<CableTray> GetCableTraysVeltetec(this Document doc)
         {
             try
             {
@@ -154,7 +154,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
         /// Returns the first family whose name equals familyName exactly, or null when none matches
         /// or on error.
         /// </summary>
-        public static Family GetFamily(Document doc, string familyName)
+        public static Family GetFamily(this Document doc, string familyName)
         {
             try
             {
@@ -181,7 +181,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
             return GetFamilies(ProcessingDocument.CurrentDocument, builtInCategory);
         }
 
-        public static List<Family> GetFamilies(Document doc, BuiltInCategory builtInCategory = BuiltInCategory.INVALID)
+        public static List<Family> GetFamilies(this Document doc, BuiltInCategory builtInCategory = BuiltInCategory.INVALID)
         {
             try
             {

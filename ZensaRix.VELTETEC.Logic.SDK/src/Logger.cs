@@ -27,8 +27,7 @@ namespace ZensaRix.VELTETEC.Logic.SDK
 
         public static void Error(Exception exception, [CallerMemberName] string caller = null) => Write("ERROR", null, exception, caller);
 
-        /// <summary> Extension form: <c>ex.Error()</c>. </summary>
-        public static void Error(this Exception exception, string message = null, [CallerMemberName] string caller = null) => Write("ERROR", message, exception, caller);
+        internal static void Error(Exception exception, string message, string caller) => Write("ERROR", message, exception, caller);
 
         private static void Write(string level, string message, Exception exception, string caller)
         {

@@ -1,5 +1,9 @@
 // Stands in for the CAD host's element members (Autodesk.Revit.DB.Element) that the cable-tray
-// suite reads: its id and its document, set by whoever creates the element.
+// suite reads: id, document, owner view, name, type and parameters, set by whoever creates the
+// element. Dependents are tracked by the host's native document.
+using System;
+using System.Collections.Generic;
+
 namespace Autodesk.Revit.DB
 {
     public partial class Element
@@ -9,5 +13,20 @@ namespace Autodesk.Revit.DB
         public Document Document { get; internal set; }
 
         public ElementId OwnerViewId { get; internal set; }
+
+        public virtual string Name { get; set; }
+
+        /// <summary> The element's parameters by built-in id or shared-parameter guid. </summary>
+        internal Dictionary<object, Parameter> Parameters { get; } = new Dictionary<object, Parameter>();
+
+        internal ElementId TypeId { get; set; } = ElementId.InvalidElementId;
+
+        public Parameter get_Parameter(BuiltInParameter parameterId) => Parameters.TryGetValue(parameterId, out var parameter) ? parameter : null;
+
+        public Parameter get_Parameter(Guid guid) => Parameters.TryGetValue(guid, out var parameter) ? parameter : null;
+
+        public ElementId GetTypeId() => TypeId;
+
+        public IList<ElementId> GetDependentElements(ElementFilter filter) => throw new NotSupportedException("Dependents are tracked by the host's native document.");
     }
 }

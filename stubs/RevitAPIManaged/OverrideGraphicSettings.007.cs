@@ -27,5 +27,12 @@ namespace Autodesk.Revit.DB
             IsProjectionFillPatternVisible = fillPatternVisible;
             return this;
         }
+
+        // The 2019 API and later name the projection fill the surface foreground pattern.
+        public OverrideGraphicSettings SetSurfaceForegroundPatternColor(Color color) => SetProjectionFillColor(color);
+
+        public OverrideGraphicSettings SetSurfaceForegroundPatternId(ElementId fillPatternId) => SetProjectionFillPatternId(fillPatternId);
+
+        public OverrideGraphicSettings SetSurfaceForegroundPatternVisible(bool fillPatternVisible) => SetProjectionFillPatternVisible(fillPatternVisible);
     }
 }

@@ -10,5 +10,8 @@ namespace Autodesk.Revit.DB
     {
         public static ParameterFilterElement Create(Document document, string name, ICollection<ElementId> categories, IList<FilterRule> rules)
             => throw new NotSupportedException("A view filter is created in the host's native document.");
+
+        public static ParameterFilterElement Create(Document document, string name, ICollection<ElementId> categories, ElementFilter elementFilter)
+            => throw new NotSupportedException("A view filter is created in the host's native document.");
     }
 }

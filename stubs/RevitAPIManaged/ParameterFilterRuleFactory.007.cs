@@ -17,5 +17,14 @@ namespace Autodesk.Revit.DB
         public static FilterRule CreateBeginsWithRule(ElementId parameter, string value, bool caseSensitive) => Native();
         public static FilterRule CreateContainsRule(ElementId parameter, string value, bool caseSensitive) => Native();
         public static FilterRule CreateNotContainsRule(ElementId parameter, string value, bool caseSensitive) => Native();
+        public static FilterRule CreateEqualsRule(ElementId parameter, string value) => Native();
+        public static FilterRule CreateNotEqualsRule(ElementId parameter, string value) => Native();
+        public static FilterRule CreateGreaterRule(ElementId parameter, string value) => Native();
+        public static FilterRule CreateGreaterOrEqualRule(ElementId parameter, string value) => Native();
+        public static FilterRule CreateLessRule(ElementId parameter, string value) => Native();
+        public static FilterRule CreateLessOrEqualRule(ElementId parameter, string value) => Native();
+        public static FilterRule CreateBeginsWithRule(ElementId parameter, string value) => Native();
+        public static FilterRule CreateContainsRule(ElementId parameter, string value) => Native();
+        public static FilterRule CreateNotContainsRule(ElementId parameter, string value) => Native();
     }
 }

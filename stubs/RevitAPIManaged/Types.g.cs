@@ -88,9 +88,9 @@ namespace Autodesk.Revit.DB {
   public partial class FaceSplitter { }
   public partial class FaceWall { }
   public partial class FailureDefinition { }
-  public enum FailureProcessingResult { }
+  public enum FailureProcessingResult { Continue = 0, ProceedWithRollBack = 1, ProceedWithCommit = 2, WaitForUserInput = 3 }
   public enum FailureResolutionType { }
-  public enum FailureSeverity { }
+  public enum FailureSeverity { None = 0, Warning = 1, Error = 2, DocumentCorruption = 3 }
   public partial class FamilyParameterSetIteratorForward : FamilyParameterSetIterator { }
   public partial class FamilyParameterSetIteratorReverse : FamilyParameterSetIterator { }
   public enum FamilyPlacementType { }

@@ -233,8 +233,8 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal void SetLibraryPaths(global::System.Collections.Generic.IDictionary<string, string> p0) => throw new NotSupportedException();
   internal string SharedParametersFilename;
   internal string VersionBuild;
-  internal string VersionName;
-  internal string VersionNumber;
+  public string VersionName;
+  public string VersionNumber;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs> ViewPrinted;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs> ViewPrinting;
   internal void WriteJournalComment(string p0, bool p1) => throw new NotSupportedException();
@@ -2429,7 +2429,6 @@ namespace Autodesk.Revit.DB { partial class FamilyInstance {
   internal void setElementType(global::Autodesk.Revit.DB.FamilySymbol p0, string p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FamilyParameter { 
-  internal global::DefinitionResult Definition;
   internal bool IsDeterminedByFormula;
   internal bool IsReporting;
 }}
@@ -4239,14 +4238,11 @@ namespace Autodesk.Revit.DB { partial class PaperSourceSetIteratorReverse {
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Parameter { 
-  internal double AsDouble() => throw new NotSupportedException();
   internal string AsValueString(int p0) => throw new NotSupportedException();
   internal unsafe string AsValueString(global::FormatOptions* p0) => throw new NotSupportedException();
   internal global::ElementResult Element;
   internal global::Autodesk.Revit.DB.Parameter Id;
   internal unsafe Parameter(global::ADocument* p0, global::ElementId* p1) { }
-  internal bool Set(double p0) => throw new NotSupportedException();
-  internal bool Set(int p0) => throw new NotSupportedException();
   internal void Set(object p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ParameterElement { 

@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Owns a native object and deletes it either on Dispose or from the finalizer.
     /// </summary>
-    public unsafe class FailureHandlingOptions : System.IDisposable
+    public unsafe partial class FailureHandlingOptions : System.IDisposable
     {
         private unsafe global::FailureHandlingOptions* m_pOwnedObject;
 
