@@ -68,7 +68,7 @@ namespace Autodesk.Revit.DB {
   public enum ElementColorFillStencilType { ECST_Stipple, Front, Inside, Inverse, Inverted, None, Unknown }
   public enum ElementColorFillType { None, Stencil }
   public partial class ElementSetIterator : APIObject, System.Collections.IEnumerator { }
-  public enum ElementTypeGroup { }
+  public enum ElementTypeGroup { CableTrayType = 95 }
   public partial class ElementTypeKey { }
   public enum EndCapCondition { }
   public partial class Err { }
