@@ -7,6 +7,8 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using ZensaRix.VELTETEC.Logic.SDK;
 using ZensaRix.VELTETEC.Revit.Logic.SDK;
+using ZensaRix.VELTETEC.Revit.Logic.SDK.Documents;
+using ZensaRix.VELTETEC.Revit.Logic.SDK.Families;
 using ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters;
 using ZensaRix.VELTETEC.UI.UpdateLookupTables.Model;
 
