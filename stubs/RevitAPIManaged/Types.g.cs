@@ -94,7 +94,7 @@ namespace Autodesk.Revit.DB {
   public partial class FamilyParameterSetIteratorForward : FamilyParameterSetIterator { }
   public partial class FamilyParameterSetIteratorReverse : FamilyParameterSetIterator { }
   public enum FamilyPlacementType { }
-  public enum FamilySizeTableErrorType { }
+  public enum FamilySizeTableErrorType { Undefined = 0, InvalidFile = 1 }
   public enum FilledRegionBackground { }
   public partial class FillPatternElement { }
   public enum FillPatternHostOrientation { }

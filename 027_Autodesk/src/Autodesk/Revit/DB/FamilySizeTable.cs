@@ -2,7 +2,7 @@ using System;
 
 namespace Autodesk.Revit.DB
 {
-	public class FamilySizeTable : IDisposable
+	public partial class FamilySizeTable : IDisposable
 	{
 		private unsafe global::FamilySizeTable* m_pOwnedObject;
 

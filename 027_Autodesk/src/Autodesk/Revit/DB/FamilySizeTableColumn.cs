@@ -2,7 +2,7 @@ using System;
 
 namespace Autodesk.Revit.DB
 {
-	public class FamilySizeTableColumn : IDisposable
+	public partial class FamilySizeTableColumn : IDisposable
 	{
 		private unsafe global::FamilySizeTableColumn* m_pOwnedObject;
 
