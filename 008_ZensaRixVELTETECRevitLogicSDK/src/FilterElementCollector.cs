@@ -181,7 +181,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
             return GetFamilies(ProcessingDocument.CurrentDocument, builtInCategory);
         }
 
-        public static List<Family> GetFamilies(this Document doc, BuiltInCategory builtInCategory = BuiltInCategory.INVALID)
+        public static List<Family> GetFamilies(this Document document, BuiltInCategory builtInCategory = BuiltInCategory.INVALID)
         {
             try
             {
@@ -191,7 +191,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
                 if ((int)builtInCategory == totalNoValues)
                 {
                     var familiesAllCategories
-                        = new global::Autodesk.Revit.DB.FilteredElementCollector(doc)
+                        = new global::Autodesk.Revit.DB.FilteredElementCollector(document)
                             .OfClass(typeof(Family))
                             .OfType<Family>()
                             .ToList();
@@ -199,7 +199,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
                 }
 
                 var families
-                    = new global::Autodesk.Revit.DB.FilteredElementCollector(doc)
+                    = new global::Autodesk.Revit.DB.FilteredElementCollector(document)
                         .OfClass(typeof(Family))
                         .OfType<Family>()
                         .Where(n => n.FamilyCategoryId.IntegerValue == (int)builtInCategory)

@@ -19,6 +19,10 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
 
         public static T GetElementAs<T>(ElementId elementId) where T : Element => GetElement(elementId) as T;
 
+        public static Element GetElement(int elementId) => GetElement(new ElementId(elementId));
+
+        public static T GetElementAs<T>(int elementId) where T : Element => GetElement(elementId) as T;
+
         public static void Delete(ElementId elementId) => CurrentDocument.Delete(elementId);
 
         /// <summary>

@@ -55,9 +55,9 @@ internal partial class Module1
 		managedObj = (Autodesk.Revit.DB.ConnectorProfileType)(*(int*)nativeObj);
 		return;
 	}
-	internal static unsafe void FromNativePartType (PartType.Enum* nativeObj, ref global::Autodesk.Revit.CYVEVIA.Enums.PartType managedObj, _api_type_tag_enum __unnamed002)
+	internal static unsafe void FromNativePartType (PartType.Enum* nativeObj, ref global::Autodesk.Revit.DB.PartType managedObj, _api_type_tag_enum __unnamed002)
 	{
-		managedObj = (global::Autodesk.Revit.CYVEVIA.Enums.PartType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.DB.PartType)(*(int*)nativeObj);
 		return;
 	}
 	internal static unsafe void FromNativeExtensibleStorageEntity (ESEntity* nativeObj, ref Autodesk.Revit.DB.ExtensibleStorage.Entity managedObj, _api_type_tag_refclass __unnamed002)

@@ -5,13 +5,22 @@ namespace ZensaRix.VELTETEC.Logic.SDK
 {
     /// <summary>
     /// Where the suite keeps its files: the settings JSON in the user's roaming folder under
-    /// VELTETEC, temporary families and the log under the user's temp folder.
+    /// VELTETEC (the folder is made when first asked for), temporary families and the log under
+    /// the user's temp folder.
     /// </summary>
     public static class AppPaths
     {
         private const string Product = "VELTETEC";
 
-        public static string Settings => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Product, "Settings.json");
+        public static string Settings
+        {
+            get
+            {
+                var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Product);
+                Directory.CreateDirectory(folder);
+                return Path.Combine(folder, "Settings.json");
+            }
+        }
 
         public static string TemporaryFiles => Path.Combine(Path.GetTempPath(), Product);
     }

@@ -40,8 +40,10 @@ namespace Autodesk.Revit.DB
 
         public bool LoadFamily(string filename) => throw new NotSupportedException("Families are loaded by the host's native document.");
 
-        public Family LoadFamily(Document targetDocument, IFamilyLoadOptions familyLoadOptions) => throw new NotSupportedException("Families are loaded by the host's native document.");
+        public Family LoadFamily(Document doc, IFamilyLoadOptions familyLoadOptions) => throw new NotSupportedException("Families are loaded by the host's native document.");
 
-        public bool Close(bool saveModified) => throw new NotSupportedException("Documents are closed by the host.");
+        public bool LoadFamily(string filename, IFamilyLoadOptions options, out Family family) => throw new NotSupportedException("Families are loaded by the host's native document.");
+
+        public bool Close(bool save) => throw new NotSupportedException("Documents are closed by the host.");
     }
 }

@@ -21,11 +21,19 @@ namespace Autodesk.Revit.DB
 
         internal ElementId TypeId { get; set; } = ElementId.InvalidElementId;
 
-        public Parameter get_Parameter(BuiltInParameter parameterId) => Parameters.TryGetValue(parameterId, out var parameter) ? parameter : null;
+        public Parameter get_Parameter(BuiltInParameter builtInParameter) => Parameters.TryGetValue(builtInParameter, out var parameter) ? parameter : null;
 
         public Parameter get_Parameter(Guid guid) => Parameters.TryGetValue(guid, out var parameter) ? parameter : null;
 
         public ElementId GetTypeId() => TypeId;
+
+        public Category Category { get; internal set; }
+
+        public ElementId LevelId { get; internal set; } = ElementId.InvalidElementId;
+
+        public Location Location { get; internal set; }
+
+        public BoundingBoxXYZ get_BoundingBox(View view) => throw new NotSupportedException("Geometry lives in the host's native element.");
 
         public IList<ElementId> GetDependentElements(ElementFilter filter) => throw new NotSupportedException("Dependents are tracked by the host's native document.");
     }

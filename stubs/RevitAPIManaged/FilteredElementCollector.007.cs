@@ -23,6 +23,8 @@ namespace Autodesk.Revit.DB
             return this;
         }
 
+        public IList<Element> ToElements() => new List<Element>(this);
+
         public FilteredElementCollector WhereElementIsElementType()
         {
             _filters.Add(element => element is ElementType);

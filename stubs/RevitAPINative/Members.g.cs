@@ -5796,8 +5796,6 @@ namespace Autodesk.Revit.DB { partial class UpdaterRegistry {
   internal unsafe UpdaterRegistry(global::UpdaterRegistry* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class UV { 
-  internal UV(double p0, double p1) { }
-  internal UV() { }
 }}
 namespace Autodesk.Revit.DB { partial class ValueAtPointBase { 
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();

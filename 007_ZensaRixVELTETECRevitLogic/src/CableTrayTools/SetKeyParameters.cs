@@ -3,7 +3,6 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Electrical;
 using ZensaRix.VELTETEC.Logic.SDK;
-using ZensaRix.VELTETEC.Revit.Logic.SDK.Extensions;
 using ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters;
 using ZensaRix.VELTETEC.Revit.Logic.SDK.UI;
 using Document = Autodesk.Revit.DB.Document;

@@ -11,6 +11,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports
         Element,
         ElementCableTray,
         ElementLength,
-        ElementIsCut
+        ElementIsCut,
+        LengthElement = ElementLength,
+        LengthElementCableTray = ElementIsCut
     }
 }

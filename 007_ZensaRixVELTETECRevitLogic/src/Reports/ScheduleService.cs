@@ -11,7 +11,7 @@ using ZensaRix.VELTETEC.Revit.Logic.SDK.ValteVio2016;
 
 namespace ZensaRix.VELTETEC.Revit.Logic.Reports
 {
-	public static class ScheduleService
+	public partial class ScheduleService
 	{
 		/// <summary>
 		/// Existing schedules are matched on this prefix, and numbered copies get " N" appended.

@@ -88,7 +88,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports
             // already exists.
             var item = items.FirstOrDefault(predicate: n => n.PartNr == itemInstance.PartNr);
 
-            item?.AddItemInstance(item: itemInstance);
+            item?.AddItemInstance(itemInstance: itemInstance);
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters
     /// the GUID in the shared parameter file and the loaded families exactly. Changing one leaves
     /// lookups by that field finding nothing on elements that already carry the parameter.
     /// </summary>
-    public static class Guids
+    public static partial class Guids
     {
         /// <summary>
         /// These are static readonly rather than const because a Guid cannot be a compile-time

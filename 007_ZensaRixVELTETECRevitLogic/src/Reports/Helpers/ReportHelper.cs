@@ -19,7 +19,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.Helpers
 	/// Static helpers that create report sheets, place row instances on them, link rows to their
 	/// source elements and delete report sheets.
 	/// </summary>
-	public class ReportHelper
+	public static class ReportHelper
 	{
 		public static SymbolProxy GetValidSymbol(IList<SymbolProxy> symbols, SymbolProxy oldSymbol)
 		{
@@ -104,7 +104,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.Helpers
 		/// <summary>
 		/// Falls back to 10 mm when the family has no height parameter.
 		/// </summary>
-		public static double GetReportItemSize(FamilyInstance reportItemInstance) => GetHeightParameter(reportItemInstance)?.AsDouble() ?? 10.0.MmToFeet();
+		public static double GetReportItemSize(this FamilyInstance reportItemInstance) => GetHeightParameter(reportItemInstance)?.AsDouble() ?? 10.0.MmToFeet();
 
 		private static Parameter GetHeightParameter(FamilyInstance reportItemInstance)
 		{
@@ -122,7 +122,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.Helpers
 			return null;
 		}
 
-		public static void SetReportItemDataWidth(FamilyInstance reportItemInstance, double value)
+		public static void SetReportItemDataWidth(this FamilyInstance reportItemInstance, double value)
 		{
 			var parameter =  GetInstanceDataHeightParameter(reportItemInstance);
 			parameter?.Set(value);

@@ -6,7 +6,6 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories
     using Autodesk.Revit.ApplicationServices;
     using ZensaRix.VELTETEC.Logic.SDK;
     using Autodesk.Revit.DB;
-    using RevitServices;
     using SDK;
     using SDK.Documents;
     using SDK.Parameters;
@@ -290,14 +289,14 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories
             // The shared parameter is looked up by GUID first and then by name. Returns an empty
             // string when neither exists.
             var parameter = familySymbol.get_Parameter(guid: Guids.CodeFunction) ??
-                            familySymbol.LookupParameter(parameterName: "Code Function");
+                            familySymbol.LookupParameter("Code Function");
             return parameter?.AsString() ?? string.Empty;
         }
 
         public static string GetFamilyVersion(FamilySymbol familySymbol)
         {
             var parameter = familySymbol.get_Parameter(guid: Guids.Adsk_FamilyVersion) ??
-                            familySymbol.LookupParameter(parameterName: ParametersAnnotation.FamilyVersion);
+                            familySymbol.LookupParameter(ParametersAnnotation.FamilyVersion);
             // Families without a version parameter count as DefaultFamilyVersion.
             return parameter?.AsString() ?? DefaultFamilyVersion;
         }

@@ -9,6 +9,12 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories
         /// Implicit values follow declaration order; append new members at the end.
         /// </summary>
         And,
-        Or
+        Or,
+        /// <summary>
+        /// The names the sheet views of other versions use: both rank names containing any of
+        /// the strings, as Or does.
+        /// </summary>
+        Contains = Or,
+        ParameterDescription = Or
     }
 }

@@ -4,7 +4,6 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories
     using Autodesk.Revit.DB;
     using Helpers;
     using Proxy;
-    using RevitServices;
     using SDK;
 
     /// <summary>
@@ -41,7 +40,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories
         public void SetDefaultSymbols(ReportDefinition reportDefinition)
         {
             var firstFamily = BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(
-                elements: RevitProxyService.SheetFamilies, filterMode: FilterMode.Or,
+                elements: RevitServices.RevitProxyService.SheetFamilies, filterMode: FilterMode.Or,
                 filterStrings: ReportDefinition.FirstA3FilterStrings);
 
             if (firstFamily != null)
@@ -50,7 +49,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories
                     filterStrings: ReportDefinition.FirstA3FilterStrings);
 
             var nextFamily = BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(
-                elements: RevitProxyService.SheetFamilies, filterMode: FilterMode.Or,
+                elements: RevitServices.RevitProxyService.SheetFamilies, filterMode: FilterMode.Or,
                 filterStrings: ReportDefinition.NextA3FilterStrings);
 
             if (nextFamily != null)

@@ -649,7 +649,7 @@ namespace Autodesk.Revit
 				System.GC.SuppressFinalize(this);
 			}
 		}
-		public class SaveAsOptions : System.IDisposable
+		public partial class SaveAsOptions : System.IDisposable
 		{
 			unsafe global::SaveAsOptions* m_pOwnedObject;
 

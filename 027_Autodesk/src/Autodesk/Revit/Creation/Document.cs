@@ -3,7 +3,7 @@ namespace Autodesk.Revit.Creation
     /// <summary>
     ///       Provides methods for creating new model elements.
     ///    </summary>
-    public class Document : ItemFactoryBase
+    public partial class Document : ItemFactoryBase
     {
         /// <summary>
         /// Internal, so only this assembly creates the factory, always bound to one DB document.

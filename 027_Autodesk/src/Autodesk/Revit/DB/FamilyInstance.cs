@@ -29,6 +29,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         public FamilySymbol Symbol
         {
+            get { return Document?.GetElement(GetTypeId()) as FamilySymbol; }
             set
             {
                 // The message is the error text used when the symbol does not suit this instance.

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents A point location line.
   /// </summary>
-  public class LocationPoint : Location
+  public partial class LocationPoint : Location
   {
     internal LocationPoint( Autodesk.Revit.DB.Element pElement, Type pType ) : base( pElement )
     {

@@ -13,7 +13,7 @@ namespace Autodesk.Revit.DB
     /// Wraps a native OpenOptions that it owns exclusively. Ownership ends when the pointer is
     /// released and set to null.
     /// </summary>
-    public class OpenOptions : IDisposable
+    public partial class OpenOptions : IDisposable
     {
 
         unsafe private global::OpenOptions* m_pOwnedObject = null; //owned when pointer is not null

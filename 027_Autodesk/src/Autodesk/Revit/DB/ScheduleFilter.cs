@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB
   /// eHasValue/eHasNoValue/eHasParameter/eHasNoParameter/eBeginsWith/
   /// eEndsWith/eContains) do not require a value
   /// </summary>
-	public class ScheduleFilter: IDisposable
+	public partial class ScheduleFilter: IDisposable
 	{
 		#region Class Implementation
 		/// <summary>

@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB
   /// A schedule column used for sorting and grouping. SortGroupField is specified by the field, header group,
   /// footer and grouping criterion presented.
   /// </summary>
-	public class ScheduleSortGroupField: IDisposable
+	public partial class ScheduleSortGroupField: IDisposable
 	{
 		#region Class Implementation
 		/// <summary>

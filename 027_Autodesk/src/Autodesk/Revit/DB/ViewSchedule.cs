@@ -8,7 +8,7 @@ namespace Autodesk.Revit.DB
    /// A table view for schedules; adds no native state, and the pointer is held through the base
    /// chain.
    /// </summary>
-   public class ViewSchedule : TableView
+   public partial class ViewSchedule : TableView
    {
       /// <summary>
       /// Constructor with C++ input parameter.

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Autodesk.Revit.CYVEVIA.Enums
+namespace Autodesk.Revit.DB
 {
 	// C# Current : PART_TYPE
 

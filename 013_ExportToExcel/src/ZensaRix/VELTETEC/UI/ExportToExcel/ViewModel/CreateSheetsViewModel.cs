@@ -10,7 +10,6 @@ using ZensaRix.VELTETEC.Resources.Common.Properties;
 using ZensaRix.VELTETEC.Revit.Logic.Reports;
 using ZensaRix.VELTETEC.Revit.Logic.Reports.Proxy;
 using ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories;
-using ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories.RevitServices;
 using ZensaRix.VELTETEC.Revit.Logic.SDK;
 using ZensaRix.VELTETEC.UI.ProgressBar;
 
@@ -35,12 +34,12 @@ namespace ZensaRix.VELTETEC.UI.ExportToExcel.ViewModel
 			// ReportDefinition must exist before the Set* calls, which read its filter strings and
 			// receive the chosen symbols.
 			ReportDefinition = new ReportDefinition(new BimEdElement(0, "Спецификация кабельных лотков"));
-			RevitProxyService.RefreshSheetSymbols(true);
-			RevitProxyService.RefreshScheduleHeaderReportFamilies(true);
-			RevitProxyService.RefreshScheduleDataReportFamilies(true);
-			SheetSymbols = RevitProxyService.PullSheetSymbols();
-			DataReportSymbols = RevitProxyService.ScheduleDataReportFamilies.SelectMany(n => n.SymbolProxies).ToList();
-			HeaderReportSymbols = RevitProxyService.ScheduleHeaderReportFamilies.SelectMany(n => n.SymbolProxies).ToList();
+			RevitServices.RevitProxyService.RefreshSheetSymbols(true);
+			RevitServices.RevitProxyService.RefreshScheduleHeaderReportFamilies(true);
+			RevitServices.RevitProxyService.RefreshScheduleDataReportFamilies(true);
+			SheetSymbols = RevitServices.RevitProxyService.PullSheetSymbols();
+			DataReportSymbols = RevitServices.RevitProxyService.ScheduleDataReportFamilies.SelectMany(n => n.SymbolProxies).ToList();
+			HeaderReportSymbols = RevitServices.RevitProxyService.ScheduleHeaderReportFamilies.SelectMany(n => n.SymbolProxies).ToList();
 			// Runs after the symbol lists are filled, because the defaults are picked from them.
 			SetFirstSheetSymbol();
 			SetNextSheetSymbol();
@@ -155,8 +154,8 @@ namespace ZensaRix.VELTETEC.UI.ExportToExcel.ViewModel
 				FamilyService.LoadFamily(Families.NextSheetA3A, Families.NextSheetA3A_file);
 			}
 
-			RevitProxyService.RefreshSheetSymbols(true);
-			SheetSymbols = RevitProxyService.PullSheetSymbols();
+			RevitServices.RevitProxyService.RefreshSheetSymbols(true);
+			SheetSymbols = RevitServices.RevitProxyService.PullSheetSymbols();
 			// A choice the user already made is kept. A default is applied only where nothing is
 			// selected.
 			if (SelectedFirstSheetSymbol == null) SetFirstSheetSymbol();
@@ -172,10 +171,10 @@ namespace ZensaRix.VELTETEC.UI.ExportToExcel.ViewModel
 				FamilyService.LoadFamily(Families.Report_Schedule_Specification, Families.Report_Schedule_Specification_file);
 			}
 
-			RevitProxyService.RefreshScheduleHeaderReportFamilies(true);
-			RevitProxyService.RefreshScheduleDataReportFamilies(true);
-			DataReportSymbols = RevitProxyService.ScheduleDataReportFamilies.SelectMany(n => n.SymbolProxies).ToList();
-			HeaderReportSymbols = RevitProxyService.ScheduleHeaderReportFamilies.SelectMany(n => n.SymbolProxies).ToList();
+			RevitServices.RevitProxyService.RefreshScheduleHeaderReportFamilies(true);
+			RevitServices.RevitProxyService.RefreshScheduleDataReportFamilies(true);
+			DataReportSymbols = RevitServices.RevitProxyService.ScheduleDataReportFamilies.SelectMany(n => n.SymbolProxies).ToList();
+			HeaderReportSymbols = RevitServices.RevitProxyService.ScheduleHeaderReportFamilies.SelectMany(n => n.SymbolProxies).ToList();
 
 
 			// A choice the user already made is kept. A default is applied only where nothing is
@@ -188,7 +187,7 @@ namespace ZensaRix.VELTETEC.UI.ExportToExcel.ViewModel
 		{
 			// If no sheet family matches the filter strings, the current selection is left
 			// unchanged.
-			var fam = BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(RevitProxyService.SheetFamilies, FilterMode.Contains, ReportDefinition.FirstA3FilterStrings);
+			var fam = BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(RevitServices.RevitProxyService.SheetFamilies, FilterMode.Contains, ReportDefinition.FirstA3FilterStrings);
 			// Prefers a type matching the same filter strings and falls back to the family's first
 			// type.
 			if (fam != null) SelectedFirstSheetSymbol = BimEdElementFilter<SymbolProxy>.GetFirstFilteredElement(fam.SymbolProxies, FilterMode.Contains, ReportDefinition.FirstA3FilterStrings) ?? fam.SymbolProxies.FirstOrDefault();
@@ -196,7 +195,7 @@ namespace ZensaRix.VELTETEC.UI.ExportToExcel.ViewModel
 
 		private void SetNextSheetSymbol()
 		{
-			var fam = BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(RevitProxyService.SheetFamilies, FilterMode.Contains, ReportDefinition.NextA3FilterStrings);
+			var fam = BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(RevitServices.RevitProxyService.SheetFamilies, FilterMode.Contains, ReportDefinition.NextA3FilterStrings);
 			if (fam != null) SelectedNextSheetSymbol = BimEdElementFilter<SymbolProxy>.GetFirstFilteredElement(fam.SymbolProxies, FilterMode.Contains, ReportDefinition.NextA3FilterStrings) ?? fam.SymbolProxies.FirstOrDefault();
 		}
 

@@ -1,7 +1,7 @@
 using Autodesk.Revit;
 using Autodesk.Revit.DB;
 
-namespace ZensaRix.VELTETEC.Revit.Logic.SDK.Families
+namespace ZensaRix.VELTETEC.Revit.Logic.SDK
 {
     /// <summary>
     /// Answers the host when a loaded family is already in the project: the loaded one replaces it,

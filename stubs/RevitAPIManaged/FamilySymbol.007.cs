@@ -1,0 +1,8 @@
+// Stands in for the CAD host's family of a type (Autodesk.Revit.DB.FamilySymbol).
+namespace Autodesk.Revit.DB
+{
+    public partial class FamilySymbol
+    {
+        public Family Family { get; internal set; }
+    }
+}
