@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Xunit;
+using ZensaRix.VELTETEC.Revit.Logic.Reports;
+using ZensaRix.VELTETEC.Revit.Logic.Reports.Proxy;
+using ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories;
+using ZensaRix.VELTETEC.Revit.Logic.Settings;
+
+public class RevitLogicTests
+{
+    static RevitLogicTests()
+    {
+        // The settings file goes to the user's roaming folder: point it at a fresh folder.
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "veltetec-settings-" + Path.GetRandomFileName()));
+    }
+
+    [Fact]
+    public void Settings_DefaultsUntilSaved_ThenReadBack()
+    {
+        var defaults = VeltetecSettings.Load();
+        Assert.Equal(4000, defaults.CeilingHeightDefault * 304.8, 6);
+        Assert.True(defaults.IsMoveToBase);
+
+        VeltetecSettings.Save(s => { s.GroupingMode = GroupingMode.Single; s.ReserveParts = 7; });
+
+        var saved = VeltetecSettings.Load();
+        Assert.Equal(GroupingMode.Single, saved.GroupingMode);
+        Assert.Equal(7, saved.ReserveParts);
+        Assert.True(saved.IsMoveToBase);
+    }
+
+    [Fact]
+    public void BillOfMaterials_GroupsByPartNumber_AndAppliesReserveAndPacking()
+    {
+        var instances = new[]
+        {
+            new Item { PartNr = "A-1", Type = "b", CountTrue = 2 },
+            new Item { PartNr = "B-2", Type = "a", CountTrue = 10, Packing = 4 },
+            new Item { PartNr = "A-1", Type = "b", CountTrue = 3 },
+            new Item { PartNr = " ", CountTrue = 9 },
+        };
+
+        var items = SpecificationTools.GetCountedItems(instances);
+
+        Assert.Equal(new[] { "B-2", "A-1" }, items.Select(n => n.PartNr));
+        Assert.Equal(5, items[1].CountResult);
+
+        var b = items[0];
+        b.Reserve = 10;
+        Assert.Equal(11, b.CountResult);
+        b.IsMultipleOfPacking = true;
+        Assert.Equal(12, b.CountResult);
+    }
+
+    [Fact]
+    public void ReportDefinition_DefaultTitleBlock_IsTheBestNameMatch_ElseTheFirst()
+    {
+        var families = new List<FamilyProxy>
+        {
+            new FamilyProxy(1, "Logo", new List<SymbolProxy>()),
+            new FamilyProxy(2, "Sheet A3 next", new List<SymbolProxy>()),
+            new FamilyProxy(3, "Sheet A3 first, form 1", new List<SymbolProxy>()),
+        };
+
+        Assert.Equal(3, BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(families, FilterMode.Or, ReportDefinition.FirstA3FilterStrings).Id);
+        Assert.Equal(2, BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(families, FilterMode.Contains, ReportDefinition.NextA3FilterStrings).Id);
+        Assert.Equal(1, BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(families, FilterMode.And, "A4").Id);
+        Assert.Equal("Spec 1", new ReportDefinition(new ScheduleProxy(5, "Spec 1")).Title);
+    }
+}
