@@ -13,7 +13,6 @@ using ZensaRix.VELTETEC.Logic.SDK.Comparers;
 using ZensaRix.VELTETEC.Resources.Common;
 using ZensaRix.VELTETEC.Resources.Common.Properties;
 using ZensaRix.VELTETEC.Revit.Logic.SDK.Documents;
-using ZensaRix.VELTETEC.Revit.Logic.SDK.Forms;
 using ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters;
 using Logger = ZensaRix.VELTETEC.Logic.SDK.Logger;
 using StringExtension = ZensaRix.VELTETEC.Logic.SDK.StringExtension;

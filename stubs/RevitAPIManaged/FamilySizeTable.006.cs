@@ -37,7 +37,13 @@ namespace Autodesk.Revit.DB
 
         public FamilySizeTable GetSizeTable(string tableName) => _tables.TryGetValue(tableName ?? string.Empty, out var table) ? table : null;
 
-        public bool RemoveSizeTable(string tableName) => _tables.Remove(tableName ?? string.Empty);
+        /// <summary> Removes the table; the removed table is no longer valid. </summary>
+        public bool RemoveSizeTable(string tableName)
+        {
+            if (!_tables.TryGetValue(tableName ?? string.Empty, out var table)) return false;
+            table.IsValidObject = false;
+            return _tables.Remove(tableName);
+        }
 
         /// <summary>
         /// Reads the CSV file into the table named after the file, replacing a table of that name.
@@ -53,6 +59,7 @@ namespace Autodesk.Revit.DB
             var separator = lines[0].Contains(';') ? ';' : ',';
             var rows = lines.Select(line => line.Split(separator).Select(cell => cell.Trim().Trim('"')).ToArray()).ToList();
             var name = Path.GetFileNameWithoutExtension(filePath);
+            if (_tables.TryGetValue(name, out var replaced)) replaced.IsValidObject = false;
             _tables[name] = new FamilySizeTable(rows[0].Select(header => header.Split(new[] { "##" }, StringSplitOptions.None)[0]).ToArray(), rows.Skip(1).ToList());
             return true;
         }
@@ -68,6 +75,9 @@ namespace Autodesk.Revit.DB
             _headers = headers;
             _rows = rows;
         }
+
+        /// <summary> False once the table was removed from its family or replaced by a new import. </summary>
+        public bool IsValidObject { get; internal set; } = true;
 
         public int NumberOfColumns => _headers.Length;
 

@@ -1,6 +1,6 @@
 using System.Globalization;
 using System.Threading;
-using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.Enums;
 
 namespace ZensaRix.VELTETEC.Revit.AddIn
 {

@@ -101,7 +101,7 @@ namespace ZensaRix.VELTETEC.Revit.Tools
                 cableTray.SetParameterValue(Guids.Adsk_PartNr, partNr);
                 cableTray.SetParameterValue(Guids.Adsk_Manufacturer, manufacturer);
                 cableTray.SetParameterValue(Guids.Adsk_Count, count);
-                cableTray.SetParameterValue(Guids.Adsk_Unit, Resources.Meter);
+                cableTray.SetParameterValue(Guids.Adsk_Unit, Properties.Resources.Meter);
                 cableTray.SetParameterValue(Guids.Adsk_Weight, weight);
                 cableTray.SetParameterValue(Guids.Adsk_WeightElement, weight);
                 // Up to three decimals, current culture, e.g. 1.23456 gives "1.235" and 2.5 gives

@@ -60,7 +60,7 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
                 IList<RibbonItem> ribbonItemsAll = ribbonPanel.AddStackedItems(
                     new ComboBoxData("ComboBoxType"),
                     new ComboBoxData("ComboBoxSize"),
-                    new TextBoxData(Resources.TextBoxOffset)
+                    new TextBoxData(Properties.Resources.TextBoxOffset)
                     );
 
                 // The TextBoxOffset constructor later replaces this prompt with

@@ -15,7 +15,7 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
     public static class CableTrayTypeParameters
     {
         #region Internal Methods
-        internal static FamilySymbol GetFamilySymbolFitting(Element cableTrayType, BuiltInFitting builtInFitting)
+        internal static FamilySymbol GetFamilySymbolFitting(this Element cableTrayType, BuiltInFitting builtInFitting)
         {
             try
             {
@@ -40,7 +40,7 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
                 return null;
             }
         }
-        internal static Parameter GetFittingParameter(Element cableTrayType, BuiltInFitting builtInFitting)
+        internal static Parameter GetFittingParameter(this Element cableTrayType, BuiltInFitting builtInFitting)
         {
             try
             {
@@ -85,7 +85,7 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
         /// Same resolution as GetFamilySymbolFitting, but for the mounting parameter of the given
         /// kind.
         /// </summary>
-        internal static FamilySymbol GetFamilySymbolMounting(Element cableTrayType, BuiltInMounting builtInMounting)
+        internal static FamilySymbol GetFamilySymbolMounting(this Element cableTrayType, BuiltInMounting builtInMounting)
         {
             try
             {
@@ -102,7 +102,7 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
                 return null;
             }
         }
-        internal static Parameter GetMountingParameter(Element cableTrayType, BuiltInMounting builtInMounting)
+        internal static Parameter GetMountingParameter(this Element cableTrayType, BuiltInMounting builtInMounting)
         {
             try
             {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Parameters = ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters;
 using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Events;
@@ -18,7 +19,7 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
     /// the part type of the chosen fitting kind. As a subject, it notifies observers after
     /// SelectedFamilyName is set.
     /// </summary>
-    internal class ComboBoxFittingFamily : Subject, IComboBox
+    internal class ComboBoxFittingFamily : Subject, IComboBox, IObserver
     {
         #region Private Fields
 

@@ -17,7 +17,7 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
     /// chosen in ComboBoxFitting. A user choice is written into the tray type's parameter for that
     /// fitting kind.
     /// </summary>
-    internal class ComboBoxFittingSymbol : IComboBox
+    internal class ComboBoxFittingSymbol : IComboBox, IObserver
     {
         private readonly ComboBox _comboBox;
 

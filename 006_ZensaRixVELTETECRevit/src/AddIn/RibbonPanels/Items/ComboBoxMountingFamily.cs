@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Parameters = ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters;
 using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Events;
@@ -17,7 +18,7 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
     /// Drop-down of mounting family names for the selected cable tray type and mounting. As a
     /// subject, it notifies observers each time SelectedFamilyName is taken from the current item.
     /// </summary>
-    internal class ComboBoxMountingFamily : Subject, IComboBox
+    internal class ComboBoxMountingFamily : Subject, IComboBox, IObserver
     {
         #region Private Fields
 

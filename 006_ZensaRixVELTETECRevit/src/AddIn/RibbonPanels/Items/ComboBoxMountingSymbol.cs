@@ -17,7 +17,7 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
     /// written into the tray type's parameter for the selected mounting. A refresh can also write
     /// that parameter when the stored type is not in the chosen family.
     /// </summary>
-    internal class ComboBoxMountingSymbol : IComboBox
+    internal class ComboBoxMountingSymbol : IComboBox, IObserver
     {
         private readonly ComboBox _comboBox;
 

@@ -8,6 +8,7 @@ using ZensaRix.VELTETEC.Logic.SDK.Observer;
 using ZensaRix.VELTETEC.Revit.Logic.Settings;
 using ZensaRix.VELTETEC.Revit.Properties;
 using ComboBox = Autodesk.Revit.UI.ComboBox;
+using Settings = ZensaRix.VELTETEC.Revit.Properties.Settings;
 
 namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
 {
@@ -84,9 +85,9 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
 		{
 			try {
 				var settings = VeltetecSettings.Load();
-				// Index 0 means FromType and any other mode shows index 1, so this must match the
+				// Index 0 means Groups and any other mode shows index 1, so this must match the
 				// order of the list in SetItems.
-				_comboBox.Current = settings.GroupingMode == GroupingMode.FromType
+				_comboBox.Current = settings.GroupingMode == GroupingMode.Groups
 					? _comboBox.GetItems()[0]
 					: _comboBox.GetItems()[1];
 			}

@@ -77,8 +77,8 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
         {
             try
             {
-                // Any mode other than UseDefault selects the second item.
-                _comboBox.Current = VeltetecSettings.Load().CeilingHeightMode == CeilingHeightMode.UseDefault 
+                // Any mode other than Default selects the second item.
+                _comboBox.Current = VeltetecSettings.Load().CeilingHeightMode == CeilingHeightMode.Default 
                     ? _comboBox.GetItems()[0] 
                     : _comboBox.GetItems()[1];
             }

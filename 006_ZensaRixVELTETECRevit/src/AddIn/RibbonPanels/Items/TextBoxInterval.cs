@@ -2,14 +2,13 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using Autodesk.Revit.DB;
+using TransactionNames = ZensaRix.VELTETEC.Revit.Logic.SDK.Properties.TransactionNames;
 using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Events;
 using ZensaRix.VELTETEC.Logic.SDK;
 using ZensaRix.VELTETEC.Logic.SDK.Observer;
-using ZensaRix.VELTETEC.Revit.Logic.SDK.UI.DrawingSheets;
 using ZensaRix.VELTETEC.Revit.Properties;
-using ZensaRix.VELTETEC.UI.Sheets.ViewModel.DrawingSheets;
 using TextBox = Autodesk.Revit.UI.TextBox;
 
 namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items

@@ -5,11 +5,9 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Events;
 using ZensaRix.VELTETEC.Logic.SDK;
-using ZensaRix.VELTETEC.Revit.Logic.SDK.UI.DrawingSheets;
 using ZensaRix.VELTETEC.Revit.Logic.Settings;
 using ZensaRix.VELTETEC.Revit.Properties;
 using ZensaRix.VELTETEC.Revit.Tools;
-using ZensaRix.VELTETEC.UI.Sheets.ViewModel.DrawingSheets;
 using IObserver = ZensaRix.VELTETEC.Logic.SDK.Observer.IObserver;
 using TextBox = Autodesk.Revit.UI.TextBox;
 

@@ -14,7 +14,7 @@ namespace Autodesk.Revit.ApplicationServices
   /// Represents a controlled application plug-in. A controlled application is able to 
   /// open/close/create documents without user intervention.
   /// </summary>
-  public class ControlledApplication
+  public partial class ControlledApplication
   {
     /// <summary>
     /// Every member of this class forwards to this wrapped application, so it must be set before

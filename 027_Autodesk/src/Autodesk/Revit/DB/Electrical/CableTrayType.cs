@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 /// <summary>
 /// Wraps a native cable tray type over the curve type base.
 /// </summary>
-public class CableTrayType : CYVEVIACurveType
+public partial class CableTrayType : CYVEVIACurveType
 {
   internal unsafe CableTrayType(global::CableTrayType* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
    : base((AbsCurveType*)@object, owned) {

@@ -303,7 +303,7 @@ namespace Autodesk.Revit.DB.Events
 
 		}
 
-			public class DocumentChangedEventArgs 
+			public partial class DocumentChangedEventArgs 
 				:	ValteVioSingleEventArgs
 			{
 				/// <summary>
