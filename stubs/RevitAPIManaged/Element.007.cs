@@ -29,6 +29,8 @@ namespace Autodesk.Revit.DB
 
         public Category Category { get; internal set; }
 
+        public bool IsValidObject => Document?.GetElement(Id) == this;
+
         public ElementId LevelId { get; internal set; } = ElementId.InvalidElementId;
 
         public Location Location { get; internal set; }

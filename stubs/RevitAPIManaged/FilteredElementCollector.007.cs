@@ -15,6 +15,11 @@ namespace Autodesk.Revit.DB
             Document = document;
         }
 
+        public FilteredElementCollector(Document document, ElementId viewId) : this(document)
+        {
+            _filters.Add(element => element.OwnerViewId == viewId);
+        }
+
         internal Document Document { get; }
 
         public FilteredElementCollector OfClass(Type type)

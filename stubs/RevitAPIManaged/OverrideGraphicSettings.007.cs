@@ -6,6 +6,14 @@ namespace Autodesk.Revit.DB
     {
         public Color ProjectionFillColor { get; private set; }
 
+        public Color ProjectionLineColor { get; private set; }
+
+        public OverrideGraphicSettings SetProjectionLineColor(Color color)
+        {
+            ProjectionLineColor = color;
+            return this;
+        }
+
         public ElementId ProjectionFillPatternId { get; private set; }
 
         public bool IsProjectionFillPatternVisible { get; private set; } = true;

@@ -10,6 +10,10 @@ namespace Autodesk.Revit.DB
 
         public bool IsReadOnly { get; internal set; }
 
+        public System.Guid GUID { get; internal set; }
+
+        public StorageType StorageType { get; internal set; }
+
         public string AsString() => StoredValue as string;
 
         public double AsDouble() => StoredValue is double value ? value : StoredValue is int integer ? integer : 0;

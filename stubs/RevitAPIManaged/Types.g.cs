@@ -97,8 +97,8 @@ namespace Autodesk.Revit.DB {
   public enum FamilySizeTableErrorType { Undefined = 0, InvalidFile = 1 }
   public enum FilledRegionBackground { }
   public partial class FillPatternElement { }
-  public enum FillPatternHostOrientation { }
-  public enum FillPatternTarget { }
+  public enum FillPatternHostOrientation { ToView = 0, ToHost = 1, AsText = 2 }
+  public enum FillPatternTarget { Drafting = 0, Model = 1 }
   public enum FindReferenceTarget { }
   public enum FitDirectionType { }
   public enum FittingAngleUsage { }

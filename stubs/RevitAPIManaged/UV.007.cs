@@ -28,6 +28,6 @@ namespace Autodesk.Revit.DB
 
     public partial class LocationPoint
     {
-        public XYZ Point { get; internal set; }
+        public XYZ Point { get; set; }
     }
 }

@@ -901,13 +901,12 @@ namespace Autodesk.Revit.DB { partial class CompoundStructure {
   internal unsafe global::CompoundStructure* getNativeObjectAsCompoundStructure() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Connector { 
-  internal global::AllRefsResult AllRefs;
   internal unsafe Connector(global::Connector* p0, bool p1) { }
-  internal global::Autodesk.Revit.DB.ConnectorType ConnectorType;
-  internal void DisconnectFrom(global::Autodesk.Revit.DB.Connector p0) => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.Domain Domain;
+  public global::Autodesk.Revit.DB.ConnectorType ConnectorType;
+  public void DisconnectFrom(global::Autodesk.Revit.DB.Connector p0) => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.Domain Domain;
   internal unsafe global::Connector* getNativeObjectAsConnector() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.Element Owner;
+  public global::Autodesk.Revit.DB.Element Owner;
   internal int Shape;
 }}
 namespace Autodesk.Revit.DB { partial class ConnectorElement { 
@@ -10271,8 +10270,8 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efkt();
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efkx(global::Autodesk.Revit.DB.CurveElementType p0, bool p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efkx(global::Autodesk.Revit.DB.CurveElementType p0);
-  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.Structural.Enums.StructuralType p0, bool p1);
-  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.Structural.Enums.StructuralType p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.DB.Structure.StructuralType p0, bool p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.DB.Structure.StructuralType p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efkz(global::Autodesk.Revit.DB.ElementId p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efla(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* eflb(global::Autodesk.Revit.DB.Structure.StructuralInstanceUsage p0, bool p1);

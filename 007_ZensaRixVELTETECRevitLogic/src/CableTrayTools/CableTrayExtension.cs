@@ -13,7 +13,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
         /// <summary>
         /// Создание БТС
         /// </summary>
-        public static CableTray Create(CableTray templateCableTray, XYZ startPoint, XYZ endPoint)
+        public static CableTray Create(this CableTray templateCableTray, XYZ startPoint, XYZ endPoint)
         {
             // A template without its own level falls back to its reference level, so the new tray
             // always receives a level id.
@@ -44,7 +44,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
         /// <summary>
         /// Перемещение БТС и линии
         /// </summary>
-        public static Curve MoveCableTrays(IList<CableTray> cableTrays, ref XYZ pointMounting, XYZ vector, double offsetCableTray)
+        public static Curve MoveCableTrays(this IList<CableTray> cableTrays, ref XYZ pointMounting, XYZ vector, double offsetCableTray)
         {
             // Returns null for an empty list or when any step fails.
             try

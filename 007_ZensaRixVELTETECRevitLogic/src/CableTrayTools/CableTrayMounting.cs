@@ -47,7 +47,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 			}
 		}
 
-		internal static ICollection<ElementId> GetIdsMountings(CableTray cableTray)
+		internal static ICollection<ElementId> GetIdsMountings(this CableTray cableTray)
 		{
 			try
 			{
@@ -76,7 +76,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 		/// Points are interpolated on the straight chord between the two end points, at distances
 		/// measured along that chord. Distances are in internal units.
 		/// </summary>
-		internal static List<XYZ> GetPointsOnLine(this Curve curve, double interval, double offset)
+		internal static List<XYZ> GetPointsOnLine(this Curve curve, double interval, double offset = -1)
 		{
 			try
 			{

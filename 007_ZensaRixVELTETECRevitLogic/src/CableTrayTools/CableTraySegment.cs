@@ -207,7 +207,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
         /// </summary>
         /// <param name="cableTraySegment"></param>
         internal static Curve GetLineCableTraySegment(
-            IEnumerable<CableTray> cableTraySegment)
+            this IEnumerable<CableTray> cableTraySegment)
         {
             // Every tray must have a LocationCurve; the cast throws otherwise, and nothing here
             // catches it.

@@ -31,12 +31,12 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 
     #region PUBLIC METHODS
 
-    public static void Create(CableTray cableTray, Wall wall, XYZ pointMounting = null)
+    public static void Create(CableTray cableTray, Wall wall = null, XYZ point = null)
     {
       try
       {
         IList<CableTray> cableTrays = cableTray.GetCableTraySegment();
-        Create(cableTrays, wall, pointMounting);
+        Create(cableTrays, wall, point);
       }
       catch (Exception e)
       {
@@ -44,7 +44,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
       }
     }
 
-    public static void Create(IList<CableTray> cableTrays, Wall wall, XYZ pointMounting = null)
+    public static void Create(IList<CableTray> cableTrays, Wall wall = null, XYZ pointMounting = null)
     {
       try
       {

@@ -110,7 +110,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 
             // Accessories are set only after every tray of this type is split and joined.
             foreach (var cableTray in separateCableTrays)
-                CableTrayAccessories.SetAccessories(cableTray, completeConnect: true);
+                CableTrayAccessories.SetAccessories(cableTray, true);
         }
 
         private static IList<CableTray> Separate(this CableTray cableTray, double lengthCut)

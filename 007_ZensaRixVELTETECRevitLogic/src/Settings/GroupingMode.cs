@@ -6,6 +6,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Settings
         /// Implicit values: Groups is zero, so it is the default value.
         /// </summary>
         Groups,
-        Single
+        Single,
+        Group = Groups
     }
 }

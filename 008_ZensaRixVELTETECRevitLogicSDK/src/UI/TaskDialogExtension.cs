@@ -6,12 +6,12 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.UI
     /// Builds dialogs with a fixed title for each kind. The Show variants block until the user
     /// closes the dialog and return the button pressed.
     /// </summary>
-    public class TaskDialogExtension
+    public static class TaskDialogExtension
     {
         /// <summary>
         /// Titled as an error, but it shows the warning icon, the same as Warning.
         /// </summary>
-        public static TaskDialog Error(string mainInstruction,
+        public static TaskDialog Error(this string mainInstruction,
             TaskDialogCommonButtons taskDialogCommonButtons = TaskDialogCommonButtons.Ok)
         {
             return new TaskDialog(Properties.TaskDialogTitles.Error)

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// The CYVEVIAModel handles operations that are common to all CYVEVIA family instances.
     /// </summary>
-    public class CYVEVIAModel : APIObject
+    public partial class CYVEVIAModel : APIObject
     {
         #region Class member variables
         /// <summary>

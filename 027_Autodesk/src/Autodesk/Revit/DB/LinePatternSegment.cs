@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Defines a individual line segment or space making up LinePattern
     /// </summary>
-    public class LinePatternSegment : IDisposable
+    public partial class LinePatternSegment : IDisposable
     {
         
         /// <summary>

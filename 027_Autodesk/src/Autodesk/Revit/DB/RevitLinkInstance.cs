@@ -10,7 +10,7 @@ namespace Autodesk.Revit.DB
   /// <summary>
   /// Represents an instantiated Revit Link in the host document as a share resource, which wraps RvtLinkInstance in native.
   /// </summary>
-  public class RevitLinkInstance : Instance
+  public partial class RevitLinkInstance : Instance
   {
     #region Constructor
     /// <summary>

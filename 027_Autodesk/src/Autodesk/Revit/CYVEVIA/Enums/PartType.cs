@@ -45,5 +45,7 @@ namespace Autodesk.Revit.DB
 		/// Offset is 12 though declared last, which leaves values 0 to 29 with no gap.
 		/// </summary>
 		Offset = 12,
+		TeeWye = 30,
+		Tap = 31,
 	}
 }
