@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Resources;
 
-namespace ZensaRix.VELTETEC.UI.Filters.Properties
+namespace ZensaRix.VELTETEC.UI.Filters
 {
     /// <summary>
     /// The filter tree's icons, from FilterTreeView.resx.

@@ -16,6 +16,7 @@ using ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories;
 using ZensaRix.VELTETEC.Resources.Common.Properties;
 using ZensaRix.VELTETEC.UI.Sheets.Properties;
 using FilterElementCollector = ZensaRix.VELTETEC.Revit.Logic.SDK.FilterElementCollector;
+using ReportFactories = ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories;
 
 namespace ZensaRix.VELTETEC.UI.Sheets
 {

@@ -8,6 +8,7 @@ using Autodesk.Revit.UI;
 using ZensaRix.VELTETEC.Logic.SDK;
 using ZensaRix.VELTETEC.Resources.Common;
 using ZensaRix.VELTETEC.Revit.AddIn.ExternalCommands.Tools;
+using ZensaRix.VELTETEC.Revit.Logic.SDK;
 using ZensaRix.VELTETEC.Revit.Logic.SDK.Families;
 using ZensaRix.VELTETEC.Revit.Logic.SDK.UI.AddIn;
 using ZensaRix.VELTETEC.Revit.Properties;
