@@ -222,7 +222,7 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal static global::Autodesk.Revit.DB.FailureDefinitionRegistry GetFailureDefinitionRegistry() => throw new NotSupportedException();
   internal global::System.Collections.Generic.IDictionary<string, string> GetLibraryPaths() => throw new NotSupportedException();
   internal global::ApplicationProxy m_proxy;
-  internal global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.DefinitionFile OpenSharedParameterFile() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Enums.ProductType Product;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ProgressChangedEventArgs> ProgressChanged;
   internal string RecordingJournalFilename;
@@ -231,7 +231,7 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal static void RegisterFailuresProcessor(object p0) => throw new NotSupportedException();
   internal static void ReleaseApplicationSingleton() => throw new NotSupportedException();
   internal void SetLibraryPaths(global::System.Collections.Generic.IDictionary<string, string> p0) => throw new NotSupportedException();
-  internal string SharedParametersFilename;
+  public string SharedParametersFilename;
   internal string VersionBuild;
   public string VersionName;
   public string VersionNumber;
@@ -2185,7 +2185,7 @@ namespace Autodesk.Revit.DB.ExternalData { partial class ExtendedPropertiesLinkL
 namespace Autodesk.Revit.DB { partial class ExternalDefinition { 
   internal unsafe ExternalDefinition(global::ExternalParam* p0) { }
   internal override unsafe global::ParamTypeSpec* getParamTypeSpec(global::ParamTypeSpec* p0) => throw new NotSupportedException();
-  internal global::System.Guid GUID;
+  public global::System.Guid GUID;
   internal override bool InternalVisible { get => throw new NotSupportedException(); }
   public override string Name { get => throw new NotSupportedException(); }
   public override global::Autodesk.Revit.DB.BuiltInParameterGroup ParameterGroup { get => throw new NotSupportedException(); }
@@ -2428,7 +2428,7 @@ namespace Autodesk.Revit.DB { partial class FamilyInstance {
   internal void setElementType(global::Autodesk.Revit.DB.FamilySymbol p0, string p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FamilyParameter { 
-  internal bool IsDeterminedByFormula;
+  public bool IsDeterminedByFormula;
   internal bool IsReporting;
 }}
 namespace Autodesk.Revit.DB { partial class FamilyParameterSet { 

@@ -64,7 +64,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 			{
 				Logger.Debug(new StackTrace().NameOfClassMethod());
 				
-				var viewSchedules = ElementCollector.ElementGetter.GetViewSchedules(doc, false);
+				var viewSchedules = SDK.ElementCollector.ElementGetter.GetViewSchedules(doc, false);
 				// An existing schedule with the same name is reused, so repeated runs do not
 				// create duplicates.
 				viewSchedule = viewSchedules.FirstOrDefault(n => n.Name == name);

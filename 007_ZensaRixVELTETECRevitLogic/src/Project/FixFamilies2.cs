@@ -226,7 +226,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 					{
 						if(familyParameterIndexMaterial.IsInstance)
 						{
-							fDoc.FamilyManager.SetParameterValue(familyParameterIndexMaterial, 1);
+							fDoc.FamilyManager.Set(familyParameterIndexMaterial, 1);
 							Logger.Debug($"Параметру '{familyParameterIndexMaterial.Definition.Name}' установлено значение: 1");
 						}
 						else

@@ -14,7 +14,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// A collection of category objects.
     /// </summary>
-    public class CategorySet : APIObject, IEnumerable
+    public partial class CategorySet : APIObject, IEnumerable
     {
         /// <summary>
         /// Points at native memory that ReleaseUnmanagedResources frees only when auto-destruct is

@@ -52,12 +52,9 @@ namespace Autodesk.Revit.DB
             }
         }
         /// <summary>
-        /// IndexerName makes this indexer appear as a property called Parameter to other .NET
-        /// languages.
+        /// The host's indexed property Parameter, which C# callers reach as get_Parameter.
         /// </summary>
-        [IndexerName("Parameter")]
-        public FamilyParameter this[string parameterName] {
-            get {
+        public FamilyParameter get_Parameter(string parameterName) {
                 // A null name throws. A name that matches nothing returns null.
                 if(parameterName == null) {
                     throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIFamilyManager.cpp", 1290, "Autodesk::Revit::DB::FamilyManager::Parameter::get"), "parameterName");
@@ -82,7 +79,6 @@ namespace Autodesk.Revit.DB
                     }
                 }
                 return result;
-            }
         }
         [return: MarshalAs(UnmanagedType.U1)]
         internal bool canSetValueToParam(FamilyParameter familyParameter, ref string errMsg) {
