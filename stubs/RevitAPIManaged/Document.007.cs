@@ -36,6 +36,14 @@ namespace Autodesk.Revit.DB
             return deleted;
         }
 
+        public ICollection<ElementId> Delete(ICollection<ElementId> elementIds)
+        {
+            var deleted = new List<ElementId>();
+            foreach (var elementId in elementIds)
+                deleted.AddRange(Delete(elementId));
+            return deleted;
+        }
+
         public void PostFailure(FailureMessage failure) => throw new NotSupportedException("Failures are posted to the host's native document.");
 
         public bool LoadFamily(string filename) => throw new NotSupportedException("Families are loaded by the host's native document.");

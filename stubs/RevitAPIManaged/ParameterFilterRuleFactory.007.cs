@@ -18,6 +18,7 @@ namespace Autodesk.Revit.DB
         public static FilterRule CreateContainsRule(ElementId parameter, string value, bool caseSensitive) => Native();
         public static FilterRule CreateNotContainsRule(ElementId parameter, string value, bool caseSensitive) => Native();
         public static FilterRule CreateEqualsRule(ElementId parameter, string value) => Native();
+        public static FilterRule CreateEqualsRule(ElementId parameter, int value) => Native();
         public static FilterRule CreateNotEqualsRule(ElementId parameter, string value) => Native();
         public static FilterRule CreateGreaterRule(ElementId parameter, string value) => Native();
         public static FilterRule CreateGreaterOrEqualRule(ElementId parameter, string value) => Native();

@@ -11,7 +11,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.UI.AddIn
         /// </summary>
         /// <param name="comboBox"></param>
         /// <param name="countItems"></param>
-        public static void AddEmptyComboBoxItems(ComboBox comboBox, int countItems)
+        public static void AddEmptyComboBoxItems(this ComboBox comboBox, int countItems)
         {
             for (int i = 0; i < countItems; i++)
             {
@@ -40,7 +40,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.UI.AddIn
         /// </summary>
         /// <param name="comboBox"></param>
         /// <param name="texts"></param>
-        public static void SetComboBoxItemTexts(ComboBox comboBox, IReadOnlyList<string> texts)
+        public static void SetComboBoxItemTexts(this ComboBox comboBox, IReadOnlyList<string> texts)
         {
             var i = 0;
             foreach (var comboBoxMember in comboBox.GetItems())
@@ -58,7 +58,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.UI.AddIn
             }
         }
 
-        public static void ClearComboBoxItems(ComboBox comboBox)
+        public static void ClearComboBoxItems(this ComboBox comboBox)
         {
             foreach (var comboBoxMember in comboBox.GetItems())
             {
@@ -71,7 +71,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.UI.AddIn
         /// Selects the first item whose text matches exactly, or else the first item even when it
         /// is hidden. An empty box is left unchanged.
         /// </summary>
-        public static void SetCurrentItemByText(ComboBox comboBox, string itemText)
+        public static void SetCurrentItemByText(this ComboBox comboBox, string itemText)
         {
             var comboBoxMembers = comboBox.GetItems();
             var setItemText = false;
