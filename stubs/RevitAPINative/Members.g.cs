@@ -6778,7 +6778,7 @@ namespace Autodesk.Revit.Proxy.DB { partial class ForgeSchemaClosureProxy {
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ForgeTypeIdProxy { 
-  internal void Dispose() => throw new NotSupportedException();
+  internal void Dispose() { }
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class FormaBuildingProxy { 
@@ -12266,8 +12266,8 @@ partial class NativeModule {
   internal static unsafe void CoverTypeSetReverseBegin(global::Native.Layouts.NativeCoverTypeSet* p0, global::Native.Layouts.SizedBlock16_44* p1) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.Visual.AppearanceAssetEditScopeProxy CreateAppearanceAssetEditScope(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.DefaultOpenFromCloudCallbackProxy CreateDefaultOpenFromCloudCallback() => throw new NotSupportedException();
-  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy(string p0) => throw new NotSupportedException();
-  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy(string p0) => new global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy { TypeId = p0 };
+  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy() => new global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy { TypeId = string.Empty };
   internal static unsafe void CurtainGridContainerBegin(global::NativeSlotK* p0, global::NativeSlotK.iterator* p1) => throw new NotSupportedException();
   internal static unsafe void CurtainGridContainerReverseBegin(global::NativeSlotK* p0, global::Block16Record10* p1) => throw new NotSupportedException();
   internal static unsafe void deferDeleteElectricalDemandFactorValue(object p0, global::ElectricalDemandFactorValue* p1) => throw new NotSupportedException();

@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB
 /// </code>
 /// </para>
 /// </remarks>
-public class ForgeTypeId : System.IDisposable
+public partial class ForgeTypeId : System.IDisposable
 {
   #region Delegate Support
   /// <summary>
