@@ -1430,7 +1430,6 @@ namespace Autodesk.Revit.DB.Electrical { partial class CableTraySizeIterator {
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CableTraySizes { 
-  internal global::System.Collections.Generic.IEnumerator<global::Autodesk.Revit.DB.CYVEVIASize> GetCableTraySizesIterator() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Proxy.DB.Electrical.CableTraySizesProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CableType { 

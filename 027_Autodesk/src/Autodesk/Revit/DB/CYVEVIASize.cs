@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
     /// <summary>
     /// Always owns its native size object; there is no weak handle, so it is released exactly once.
     /// </summary>
-    public class CYVEVIASize : System.IDisposable
+    public partial class CYVEVIASize : System.IDisposable
     {
         unsafe RbsSize * m_pOwnedObject;
 

@@ -3,6 +3,7 @@ namespace Autodesk.Revit.DB.Electrical {
         Invalid = 0,
         Channel = 1,
         Ladder = 2,
+        Trapeze = 3,
     }
 
     public enum CapitalizationForLoadNames : int {
