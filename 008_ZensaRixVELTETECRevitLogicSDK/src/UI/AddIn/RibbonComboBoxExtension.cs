@@ -2,7 +2,7 @@ using Autodesk.Revit.UI;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace ZensaRix.VELTETEC.Revit.Logic.SDK.UI.AddIn
+namespace ZensaRix.VELTETEC.Logic.SDK
 {
     public static class RibbonComboBoxExtension
     {
@@ -54,6 +54,32 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.UI.AddIn
                 {
                     comboBoxMember.ItemText = "---";
                     comboBoxMember.Visible = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The i-th item takes the i-th key as text and its value as tooltip and shows; items
+        /// beyond the texts read "---" and hide.
+        /// </summary>
+        public static void SetComboBoxItemTexts(this ComboBox comboBox, Dictionary<string, ToolTipContent> texts)
+        {
+            using (var text = texts.GetEnumerator())
+            {
+                foreach (var comboBoxMember in comboBox.GetItems())
+                {
+                    if (text.MoveNext())
+                    {
+                        comboBoxMember.ItemText = text.Current.Key;
+                        comboBoxMember.ToolTip = text.Current.Value?.ToolTipText;
+                        comboBoxMember.ToolTipImage = text.Current.Value?.ToolTipImage.Bitmap2BitmapImage();
+                        comboBoxMember.Visible = true;
+                    }
+                    else
+                    {
+                        comboBoxMember.ItemText = "---";
+                        comboBoxMember.Visible = false;
+                    }
                 }
             }
         }
