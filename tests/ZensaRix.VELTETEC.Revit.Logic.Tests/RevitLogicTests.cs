@@ -55,6 +55,17 @@ public class RevitLogicTests
     }
 
     [Fact]
+    public void BillOfMaterials_BecomesReportRows_OnceAfterStashing()
+    {
+        VeltetecScheduleReportFactory.StashItems(new[] { new Item { Position = "1", Name = "Tray", PartNr = "A-1", Unit = "m", CountTrue = 2.5, Weight = 0 } });
+
+        var row = Assert.Single(new VeltetecScheduleReportFactory(new ScheduleProxy(9, "Spec")).GetReportItems());
+
+        Assert.Equal(new[] { "1", "Tray", "", "A-1", "", "m", "3", "" }, row.Values);
+        Assert.Null(VeltetecScheduleReportFactory.PopItems());
+    }
+
+    [Fact]
     public void ReportDefinition_DefaultTitleBlock_IsTheBestNameMatch_ElseTheFirst()
     {
         var families = new List<FamilyProxy>
@@ -68,5 +79,10 @@ public class RevitLogicTests
         Assert.Equal(2, BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(families, FilterMode.Contains, ReportDefinition.NextA3FilterStrings).Id);
         Assert.Equal(1, BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(families, FilterMode.And, "A4").Id);
         Assert.Equal("Spec 1", new ReportDefinition(new ScheduleProxy(5, "Spec 1")).Title);
+
+        // A symbol chosen before the list was read again stays chosen; a vanished one gives the first.
+        var symbols = new List<SymbolProxy> { new SymbolProxy(7, "Row", "Report", "ReportScheduleData"), new SymbolProxy(8, "Row 2", "Report", "ReportScheduleData") };
+        Assert.Equal(8, ZensaRix.VELTETEC.Revit.Logic.Reports.Helpers.ReportHelper.GetValidSymbol(symbols, new SymbolProxy(8, "Row 2", "Report", "ReportScheduleData")).Id);
+        Assert.Equal(7, ZensaRix.VELTETEC.Revit.Logic.Reports.Helpers.ReportHelper.GetValidSymbol(symbols, new SymbolProxy(3, "Old", "Report", "ReportScheduleData")).Id);
     }
 }
