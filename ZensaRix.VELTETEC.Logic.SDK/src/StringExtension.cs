@@ -8,11 +8,12 @@ namespace ZensaRix.VELTETEC.Logic.SDK
 {
     /// <summary>
     /// Reads numbers out of texts (ids, sizes, versions, names) and writes them back invariantly.
-    /// A text without the number asked for gives 0.
+    /// A minus belongs to a number only when no letter or digit stands before it ("100-200" holds
+    /// 100 and 200). A text without the number asked for gives 0.
     /// </summary>
     public static class StringExtension
     {
-        private static readonly Regex IntPattern = new Regex(@"-?\d+");
+        private static readonly Regex IntPattern = new Regex(@"(?:(?<!\w)-)?\d+");
         private const string ProhibitedSymbols = @"\:{}[]|;<>?`~";
 
         /// <summary> The first whole number in the text: "Revit 2019" gives 2019. </summary>
@@ -81,7 +82,7 @@ namespace ZensaRix.VELTETEC.Logic.SDK
             if (text == null)
                 return new string[0];
             var separators = Regex.Escape("." + decimalSeparator);
-            return Regex.Matches(text, $@"-?\d+(?:[{separators}]\d+)?").Cast<Match>().Select(m => m.Value).ToArray();
+            return Regex.Matches(text, $@"(?:(?<!\w)-)?\d+(?:[{separators}]\d+)?").Cast<Match>().Select(m => m.Value).ToArray();
         }
 
         private static int ParseInt(string value) => int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out var result) ? result : 0;

@@ -28,6 +28,7 @@ public class LogicSdkTests
         Assert.Equal(100.5, "B=100,5\tH=50".FirstDouble(','));
         Assert.Equal(50, "B=100,5\tH=50".GetParameterValue('H', ','));
         Assert.Equal(-12.5, "-12.5 mm".FirstDouble());
+        Assert.Equal(200, "Size 100-200".LastInt());
         Assert.Equal(12, "Spec 3 v12".EndInt());
         Assert.Equal("Spec 3 v", "Spec 3 v12".TextWithoutEndInt());
         Assert.Equal(0, "Spec".EndInt());
