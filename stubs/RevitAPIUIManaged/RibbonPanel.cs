@@ -56,6 +56,8 @@ namespace Autodesk.Revit.UI
                 return PushButtonData.createButton((PushButtonData)itemData, true, itemParentId);
             if (itemData is SplitButtonData)
                 return SplitButtonData.createSplitButton((SplitButtonData)itemData, itemParentId);
+            if (itemData is PulldownButtonData)
+                return PulldownButtonData.createPulldownButton((PulldownButtonData)itemData, itemParentId);
             if (itemData is ComboBoxData)
                 return ComboBox.createComboBox((ComboBoxData)itemData, itemParentId);
             if (itemData is TextBoxData)

@@ -1,0 +1,57 @@
+// Stands in (Mono only) for WPF's bitmap image (System.Windows.Media.Imaging.BitmapImage in
+// PresentationCore): an image read from a stream, as add-ins build ribbon button images. Its base is the
+// Freezable of Mono's WindowsBase, which cannot freeze: the image says so through CanFreeze.
+namespace System.Windows.Media
+{
+    public abstract partial class ImageSource : System.Windows.Freezable
+    {
+    }
+}
+
+namespace System.Windows.Media.Imaging
+{
+    public enum BitmapCacheOption
+    {
+        Default = 0,
+        OnDemand = 0,
+        OnLoad = 1,
+        None = 2,
+    }
+
+    public abstract class BitmapSource : ImageSource
+    {
+    }
+
+    public class BitmapImage : BitmapSource
+    {
+        private bool _initializing;
+
+        public BitmapCacheOption CacheOption { get; set; }
+
+        public IO.Stream StreamSource { get; set; }
+
+        public void BeginInit()
+        {
+            if (_initializing)
+                throw new InvalidOperationException("BeginInit was already called.");
+            _initializing = true;
+        }
+
+        public void EndInit()
+        {
+            if (!_initializing)
+                throw new InvalidOperationException("EndInit needs BeginInit first.");
+            if (StreamSource == null)
+                throw new InvalidOperationException("A stream source must be set before EndInit.");
+            _initializing = false;
+        }
+
+        protected override Freezable CreateInstanceCore() => new BitmapImage();
+
+        /// <summary>
+        /// Freezing is the framework's work, which Mono's WindowsBase does not do: the image reports
+        /// that it cannot be frozen.
+        /// </summary>
+        protected override bool FreezeCore(bool isChecking) => false;
+    }
+}
