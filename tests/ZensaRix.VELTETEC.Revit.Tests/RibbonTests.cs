@@ -22,7 +22,7 @@ namespace ZensaRix.VELTETEC.Revit.Tests
             List<PushButton> buttons = items.OfType<PulldownButton>().SelectMany(pulldown => pulldown.GetItems())
                 .Concat(items.OfType<PushButton>()).ToList();
             Assert.Equal(24, buttons.Count);
-            Assert.Equal(15, items.Count(item => item is ComboBox || item is TextBox));
+            Assert.Equal(14, items.Count(item => item is ComboBox || item is TextBox));
             // Every button runs a command class of the add-in's assembly, captioned from its resources.
             foreach (PushButton button in buttons)
             {
