@@ -122,13 +122,13 @@ partial class APIFilterManager {
   internal static unsafe global::ElementQuickFilter* CreateBoundingBoxIsInsideFilter(global::Autodesk.Revit.DB.Outline p0, bool p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateBoundingBoxIsInsideFilter(global::Autodesk.Revit.DB.Outline p0) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateBuiltinCategoryFilter(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.BuiltInCategory> p0, bool p1) => throw new NotSupportedException();
-  internal static unsafe global::ElementQuickFilter* CreateCategoryFilter(global::Autodesk.Revit.DB.BuiltInCategory p0, bool p1) => throw new NotSupportedException();
+  internal static unsafe global::ElementQuickFilter* CreateCategoryFilter(global::Autodesk.Revit.DB.BuiltInCategory p0, bool p1) => null; // The native filter is the host's; the managed filter holds no native object here.
   internal static unsafe global::ElementQuickFilter* CreateCategoryFilters(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.ElementId> p0, bool p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryFilters(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.ElementId> p0) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryIdFilter(global::Autodesk.Revit.DB.ElementId p0, bool p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryIdFilter(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
-  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0, bool p1) => throw new NotSupportedException();
-  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0) => throw new NotSupportedException();
+  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0, bool p1) => null; // The native filter is the host's; the managed filter holds no native object here.
+  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0) => null; // The native filter is the host's; the managed filter holds no native object here.
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, double p1, bool p2) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, double p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, bool p1) => throw new NotSupportedException();
