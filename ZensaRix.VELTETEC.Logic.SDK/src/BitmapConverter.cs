@@ -22,7 +22,8 @@ namespace ZensaRix.VELTETEC.Logic.SDK
             image.CacheOption = BitmapCacheOption.OnLoad;
             image.StreamSource = stream;
             image.EndInit();
-            image.Freeze();
+            if (image.CanFreeze)
+                image.Freeze();
             return image;
         }
 
