@@ -122,13 +122,13 @@ partial class APIFilterManager {
   internal static unsafe global::ElementQuickFilter* CreateBoundingBoxIsInsideFilter(global::Autodesk.Revit.DB.Outline p0, bool p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateBoundingBoxIsInsideFilter(global::Autodesk.Revit.DB.Outline p0) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateBuiltinCategoryFilter(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.BuiltInCategory> p0, bool p1) => throw new NotSupportedException();
-  internal static unsafe global::ElementQuickFilter* CreateCategoryFilter(global::Autodesk.Revit.DB.BuiltInCategory p0, bool p1) => throw new NotSupportedException();
+  internal static unsafe global::ElementQuickFilter* CreateCategoryFilter(global::Autodesk.Revit.DB.BuiltInCategory p0, bool p1) => null; // The native filter is the host's; the managed filter holds no native object here.
   internal static unsafe global::ElementQuickFilter* CreateCategoryFilters(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.ElementId> p0, bool p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryFilters(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.ElementId> p0) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryIdFilter(global::Autodesk.Revit.DB.ElementId p0, bool p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryIdFilter(global::Autodesk.Revit.DB.ElementId p0) => throw new NotSupportedException();
-  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0, bool p1) => throw new NotSupportedException();
-  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0) => throw new NotSupportedException();
+  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0, bool p1) => null; // The native filter is the host's; the managed filter holds no native object here.
+  internal static unsafe global::ElementQuickFilter* CreateClassFilter(global::System.Type p0) => null; // The native filter is the host's; the managed filter holds no native object here.
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, double p1, bool p2) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, double p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateContainsPointFilter(global::Autodesk.Revit.DB.XYZ p0, bool p1) => throw new NotSupportedException();
@@ -228,10 +228,10 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal static void RegisterFailuresProcessor(object p0) => throw new NotSupportedException();
   internal static void ReleaseApplicationSingleton() => throw new NotSupportedException();
   internal void SetLibraryPaths(global::System.Collections.Generic.IDictionary<string, string> p0) => throw new NotSupportedException();
-  internal string SharedParametersFilename;
+  public string SharedParametersFilename;
   internal string VersionBuild;
   public string VersionName;
-  internal string VersionNumber;
+  public string VersionNumber;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs> ViewPrinted;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs> ViewPrinting;
 }}
@@ -897,13 +897,12 @@ namespace Autodesk.Revit.DB { partial class CompoundStructure {
   internal unsafe global::CompoundStructure* getNativeObjectAsCompoundStructure() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Connector { 
-  internal global::AllRefsResult AllRefs;
   internal unsafe Connector(global::Connector* p0, bool p1) { }
-  internal global::Autodesk.Revit.DB.ConnectorType ConnectorType;
-  internal void DisconnectFrom(global::Autodesk.Revit.DB.Connector p0) => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.Domain Domain;
+  public global::Autodesk.Revit.DB.ConnectorType ConnectorType;
+  public void DisconnectFrom(global::Autodesk.Revit.DB.Connector p0) => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.Domain Domain;
   internal unsafe global::Connector* getNativeObjectAsConnector() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.Element Owner;
+  public global::Autodesk.Revit.DB.Element Owner;
   internal int Shape;
 }}
 namespace Autodesk.Revit.DB { partial class ConnectorElement { 
@@ -1425,7 +1424,6 @@ namespace Autodesk.Revit.DB.Electrical { partial class CableTraySizeIterator {
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CableTraySizes { 
-  internal global::System.Collections.Generic.IEnumerator<global::Autodesk.Revit.DB.CYVEVIASize> GetCableTraySizesIterator() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Proxy.DB.Electrical.CableTraySizesProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CableType { 
@@ -2179,11 +2177,11 @@ namespace Autodesk.Revit.DB.ExternalData { partial class ExtendedPropertiesLinkL
 namespace Autodesk.Revit.DB { partial class ExternalDefinition { 
   internal unsafe ExternalDefinition(global::ExternalParam* p0) { }
   internal override unsafe global::ParamTypeSpec* getParamTypeSpec(global::ParamTypeSpec* p0) => throw new NotSupportedException();
-  internal global::System.Guid GUID;
+  public global::System.Guid GUID;
   internal override bool InternalVisible { get => throw new NotSupportedException(); }
   public override string Name { get => throw new NotSupportedException(); }
   public override global::Autodesk.Revit.DB.BuiltInParameterGroup ParameterGroup { get => throw new NotSupportedException(); }
-  public override global::Autodesk.Revit.Parameters.ParameterType ParameterType { get => throw new NotSupportedException(); }
+  public override global::Autodesk.Revit.DB.ParameterType ParameterType { get => throw new NotSupportedException(); }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExternalFileReference { 
@@ -2422,8 +2420,7 @@ namespace Autodesk.Revit.DB { partial class FamilyInstance {
   internal void setElementType(global::Autodesk.Revit.DB.FamilySymbol p0, string p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FamilyParameter { 
-  internal global::DefinitionResult Definition;
-  internal bool IsDeterminedByFormula;
+  public bool IsDeterminedByFormula;
   internal bool IsReporting;
 }}
 namespace Autodesk.Revit.DB { partial class FamilyParameterSet { 
@@ -6764,7 +6761,7 @@ namespace Autodesk.Revit.Proxy.DB { partial class ForgeSchemaClosureProxy {
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ForgeTypeIdProxy { 
-  internal void Dispose() => throw new NotSupportedException();
+  internal void Dispose() { }
   internal bool IsValidObject;
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class FormaBuildingProxy { 
@@ -10256,8 +10253,8 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efkt();
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efkx(global::Autodesk.Revit.DB.CurveElementType p0, bool p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efkx(global::Autodesk.Revit.DB.CurveElementType p0);
-  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.Structural.Enums.StructuralType p0, bool p1);
-  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.Structural.Enums.StructuralType p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.DB.Structure.StructuralType p0, bool p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.DB.Structure.StructuralType p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efkz(global::Autodesk.Revit.DB.ElementId p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efla(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* eflb(global::Autodesk.Revit.DB.Structure.StructuralInstanceUsage p0, bool p1);
@@ -12252,8 +12249,8 @@ partial class NativeModule {
   internal static unsafe void CoverTypeSetReverseBegin(global::Native.Layouts.NativeCoverTypeSet* p0, global::Native.Layouts.SizedBlock16_44* p1) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.Visual.AppearanceAssetEditScopeProxy CreateAppearanceAssetEditScope(global::Autodesk.Revit.DB.Document p0) => throw new NotSupportedException();
   internal static global::Autodesk.Revit.Proxy.DB.DefaultOpenFromCloudCallbackProxy CreateDefaultOpenFromCloudCallback() => throw new NotSupportedException();
-  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy(string p0) => throw new NotSupportedException();
-  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy() => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy(string p0) => new global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy { TypeId = p0 };
+  internal static global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy CreateForgeTypeIdProxy() => new global::Autodesk.Revit.Proxy.DB.ForgeTypeIdProxy { TypeId = string.Empty };
   internal static unsafe void CurtainGridContainerBegin(global::NativeSlotK* p0, global::NativeSlotK.iterator* p1) => throw new NotSupportedException();
   internal static unsafe void CurtainGridContainerReverseBegin(global::NativeSlotK* p0, global::Block16Record10* p1) => throw new NotSupportedException();
   internal static unsafe void deferDeleteElectricalDemandFactorValue(object p0, global::ElectricalDemandFactorValue* p1) => throw new NotSupportedException();
