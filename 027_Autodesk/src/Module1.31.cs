@@ -481,14 +481,14 @@ internal partial class Module1
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal unsafe static void efpv(ref global::Autodesk.Revit.DB.Structure.StructuralType managedObj, StructuralType.Enum* nativeObj, ManagedToNativeParameter convParam)
+	internal unsafe static void efpv(ref global::Autodesk.Revit.Structural.Enums.StructuralType managedObj, StructuralType.Enum* nativeObj, ManagedToNativeParameter convParam)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal unsafe static void efpw(StructuralType.Enum* nativeObj, ref global::Autodesk.Revit.DB.Structure.StructuralType managedObj)
+	internal unsafe static void efpw(StructuralType.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.StructuralType managedObj)
 	{
-		managedObj = (global::Autodesk.Revit.DB.Structure.StructuralType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.Structural.Enums.StructuralType)(*(int*)nativeObj);
 	}
 
 	internal unsafe static void efpx(ref Autodesk.Revit.DB.Structure.StructuralInstanceUsage managedObj, StructuralInstanceUsage.Enum* nativeObj, ManagedToNativeParameter convParam)
@@ -706,14 +706,14 @@ internal partial class Module1
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal unsafe static void eftj(ref global::Autodesk.Revit.DB.Structure.StructuralType managedObj, StructuralType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum _T)
+	internal unsafe static void eftj(ref global::Autodesk.Revit.Structural.Enums.StructuralType managedObj, StructuralType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum _T)
 	{
 		*(int*)nativeObj = (int)managedObj;
 	}
 
-	internal unsafe static void eftk(StructuralType.Enum* nativeObj, ref global::Autodesk.Revit.DB.Structure.StructuralType managedObj, _api_type_tag_enum _T)
+	internal unsafe static void eftk(StructuralType.Enum* nativeObj, ref global::Autodesk.Revit.Structural.Enums.StructuralType managedObj, _api_type_tag_enum _T)
 	{
-		managedObj = (global::Autodesk.Revit.DB.Structure.StructuralType)(*(int*)nativeObj);
+		managedObj = (global::Autodesk.Revit.Structural.Enums.StructuralType)(*(int*)nativeObj);
 	}
 
 	internal unsafe static void eftl(ref Autodesk.Revit.DB.Structure.StructuralInstanceUsage managedObj, StructuralInstanceUsage.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum _T)

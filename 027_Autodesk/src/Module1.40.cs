@@ -300,13 +300,13 @@ internal partial class Module1
     {
         NativeToExportPatternTableIterator(nativeObj, ref managedObj);
     }
-    internal static unsafe void WriteParameterType(ref global::Autodesk.Revit.DB.ParameterType managedObj, ParameterType.Enum* nativeObj, ManagedToNativeParameter convParam)
+    internal static unsafe void WriteParameterType(ref global::Autodesk.Revit.Parameters.ParameterType managedObj, ParameterType.Enum* nativeObj, ManagedToNativeParameter convParam)
     {
         *(int*)nativeObj = (int)managedObj;
     }
-    internal static unsafe void ReadParameterType(ParameterType.Enum* nativeObj, ref global::Autodesk.Revit.DB.ParameterType managedObj)
+    internal static unsafe void ReadParameterType(ParameterType.Enum* nativeObj, ref global::Autodesk.Revit.Parameters.ParameterType managedObj)
     {
-        managedObj = (global::Autodesk.Revit.DB.ParameterType)(*(int*)nativeObj);
+        managedObj = (global::Autodesk.Revit.Parameters.ParameterType)(*(int*)nativeObj);
     }
     internal static unsafe void WriteExternalResourceMatchOptions(ref Autodesk.Revit.DB.ExternalResourceMatchOptions managedObj, ExternalResourceMatchOptions** nativeObj, ManagedToNativeParameter convParam)
     {

@@ -92,9 +92,9 @@ internal partial class Module1
 
     internal static unsafe void UnmarshalExportPatternTableIterator(ExportPatternTableIterator* nativeObj, ref Autodesk.Revit.DB.ExportPatternTableIterator managedObj, _api_type_tag_refclass tag) => NativeToExportPatternTableIterator(nativeObj, ref managedObj);
 
-    internal static unsafe void MarshalParameterType(ref global::Autodesk.Revit.DB.ParameterType managedObj, ParameterType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag) => *(int*)nativeObj = (int)managedObj;
+    internal static unsafe void MarshalParameterType(ref global::Autodesk.Revit.Parameters.ParameterType managedObj, ParameterType.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag) => *(int*)nativeObj = (int)managedObj;
 
-    internal static unsafe void UnmarshalParameterType(ParameterType.Enum* nativeObj, ref global::Autodesk.Revit.DB.ParameterType managedObj, _api_type_tag_enum tag) => managedObj = (global::Autodesk.Revit.DB.ParameterType)(*(int*)nativeObj);
+    internal static unsafe void UnmarshalParameterType(ParameterType.Enum* nativeObj, ref global::Autodesk.Revit.Parameters.ParameterType managedObj, _api_type_tag_enum tag) => managedObj = (global::Autodesk.Revit.Parameters.ParameterType)(*(int*)nativeObj);
 
     internal static unsafe void MarshalExternalResourceMatchOptions(ref Autodesk.Revit.DB.ExternalResourceMatchOptions managedObj, ExternalResourceMatchOptions** nativeObj, ManagedToNativeParameter convParam, _api_type_tag_refclass tag) => ManagedToNativeExternalResourceMatchOptions(managedObj, nativeObj, convParam);
 

@@ -1,8 +1,7 @@
 // Stands in for the CAD host's cable tray type and size members (Autodesk.Revit.DB.Electrical:
 // CableTrayType, CableTraySizes; Autodesk.Revit.DB: CYVEVIASize, SubTransaction, ImageType) that the
 // cable-tray suite's type panel calls: a document's tray sizes are kept per document; sub-transactions
-// mark a step inside a transaction; copying a type and reading a type's preview image are the host's
-// native work.
+// mark a step inside a transaction; a type's preview image is kept as the host gave it.
 using System;
 using System.Collections.Generic;
 
@@ -86,11 +85,6 @@ namespace Autodesk.Revit.DB
                 throw new System.InvalidOperationException("The sub-transaction has not started.");
             return _status = TransactionStatus.Committed;
         }
-    }
-
-    public partial class ElementType
-    {
-        public ElementType Duplicate(string name) => throw new NotSupportedException("Types are copied by the host's native core.");
     }
 
     public partial class ImageType : ElementType

@@ -44,11 +44,6 @@ namespace Autodesk.Revit.DB
     {
         public ConnectorManager ConnectorManager { get; internal set; }
     }
-
-    public partial class CYVEVIAModel
-    {
-        public ConnectorManager ConnectorManager { get; internal set; }
-    }
 }
 
 namespace Autodesk.Revit.DB.Electrical

@@ -7,7 +7,7 @@ namespace Autodesk.Revit.DB
 {
     public partial class Document
     {
-        public bool IsReadOnly => throw new NotSupportedException();
+        public bool IsReadOnly { get; internal set; }
 
         public bool LoadFamily(string filename, out Family family) => throw new NotSupportedException();
 

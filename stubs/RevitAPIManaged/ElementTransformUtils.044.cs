@@ -2,7 +2,7 @@
 // turns its placement about the axis line.
 namespace Autodesk.Revit.DB
 {
-    public static class ElementTransformUtils
+    public static partial class ElementTransformUtils
     {
         public static void RotateElement(Document document, ElementId elementToRotate, Line axis, double angle)
         {

@@ -8,20 +8,15 @@ namespace Autodesk.Revit.DB.Events
     public partial class DocumentChangedEventArgs
     {
         private Document _document;
-        private readonly List<ElementId> _added = new List<ElementId>();
-        private readonly List<ElementId> _modified = new List<ElementId>();
-        private readonly List<ElementId> _deleted = new List<ElementId>();
         private readonly List<string> _transactionNames = new List<string>();
 
         public Document GetDocument() => _document;
 
         /// <summary> The added elements the host found passing the filter. </summary>
-        public ICollection<ElementId> GetAddedElementIds(ElementFilter filter) => new List<ElementId>(_added);
+        public ICollection<ElementId> GetAddedElementIds(ElementFilter filter) => new List<ElementId>(m_added);
 
         /// <summary> The modified elements the host found passing the filter. </summary>
-        public ICollection<ElementId> GetModifiedElementIds(ElementFilter filter) => new List<ElementId>(_modified);
-
-        public ICollection<ElementId> GetDeletedElementIds() => new List<ElementId>(_deleted);
+        public ICollection<ElementId> GetModifiedElementIds(ElementFilter filter) => new List<ElementId>(m_modified);
 
         public IList<string> GetTransactionNames() => new List<string>(_transactionNames);
     }

@@ -1,5 +1,5 @@
 // Stands in for the CAD host's family parameters, types and their values (Autodesk.Revit.DB.
-// FamilyParameter, ParameterSet, FamilyType, FamilyManager): a parameter keeps its kind, formula and guid, a
+// FamilyParameter, FamilyType, FamilyManager): a parameter keeps its kind, formula and guid, a
 // type its values by parameter; the manager's current type and parameter list are kept.
 // Changing the family's parameters is the host's native family document's work.
 using System;
@@ -20,15 +20,6 @@ namespace Autodesk.Revit.DB
         public StorageType StorageType { get; internal set; }
 
         public ParameterSet AssociatedParameters { get; internal set; } = new ParameterSet();
-    }
-
-    public class ParameterSet : System.Collections.IEnumerable
-    {
-        internal List<Parameter> Items { get; } = new List<Parameter>();
-
-        public int Size => Items.Count;
-
-        public System.Collections.IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 
     public partial class FamilyType
@@ -55,8 +46,6 @@ namespace Autodesk.Revit.DB
         public void Set(FamilyParameter familyParameter, int value) => throw NativeFamily();
 
         public void Set(FamilyParameter familyParameter, double value) => throw NativeFamily();
-
-        public void Set(FamilyParameter familyParameter, string value) => throw NativeFamily();
 
         public void SetFormula(FamilyParameter familyParameter, string formula) => throw NativeFamily();
 

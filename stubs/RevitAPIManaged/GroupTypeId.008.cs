@@ -263,10 +263,9 @@ namespace Autodesk.Revit.DB
             public static ForgeTypeId Material => new ForgeTypeId("autodesk.spec:reference.material");
         }
 
-        public static class String
+        public static partial class String
         {
             public static ForgeTypeId MultilineText => new ForgeTypeId("autodesk.spec:string.multilineText");
-            public static ForgeTypeId Text => new ForgeTypeId("autodesk.spec:string.text");
             public static ForgeTypeId Url => new ForgeTypeId("autodesk.spec:string.url");
         }
     }

@@ -6,8 +6,6 @@ namespace Autodesk.Revit.DB
 {
     public partial class Parameter
     {
-        public Definition Definition => throw new NotSupportedException("Parameters live in the host's native element.");
-
         public ForgeTypeId GetTypeId() => throw new NotSupportedException("Parameters live in the host's native element.");
     }
 

@@ -89,9 +89,9 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public static class SpecTypeId
+    public static partial class SpecTypeId
     {
-        public static class String
+        public static partial class String
         {
             public static ForgeTypeId Text
             {

@@ -9,6 +9,7 @@ namespace Autodesk.Revit.DB
         public unsafe Transaction(Document document, string name)
             : this((global::Transaction*)null, true)
         {
+            m_document = document;
             m_name = name;
         }
 
@@ -29,6 +30,7 @@ namespace Autodesk.Revit.DB
         {
             if (m_status == TransactionStatus.Started)
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APITransaction.cpp", 0, "Autodesk::Revit::DB::Transaction::Start"), "The transaction " + m_name + " has already been started.");
+            SetModifiable(true);
             return m_status = TransactionStatus.Started;
         }
 
@@ -39,6 +41,7 @@ namespace Autodesk.Revit.DB
 
         public TransactionStatus RollBack()
         {
+            SetModifiable(false);
             return m_status = TransactionStatus.RolledBack;
         }
 
@@ -46,6 +49,7 @@ namespace Autodesk.Revit.DB
         {
             if (m_status != TransactionStatus.Started)
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APITransaction.cpp", 0, "Autodesk::Revit::DB::Transaction::Commit"), "The transaction " + m_name + " has not been started.");
+            SetModifiable(false);
             return m_status = TransactionStatus.Committed;
         }
     }

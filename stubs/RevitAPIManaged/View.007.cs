@@ -1,4 +1,4 @@
-// Stands in for the CAD host's view template (flag and the view's template id) and view filters (Autodesk.Revit.DB.View): a view
+// Stands in for the CAD host's view template id and view filters (Autodesk.Revit.DB.View): a view
 // keeps the filters applied to it, each with its graphic overrides.
 using System.Collections.Generic;
 using System.Linq;
@@ -8,8 +8,6 @@ namespace Autodesk.Revit.DB
     public partial class View
     {
         private readonly Dictionary<ElementId, OverrideGraphicSettings> _filters = new Dictionary<ElementId, OverrideGraphicSettings>();
-
-        public bool IsTemplate { get; internal set; }
 
         public ElementId ViewTemplateId { get; set; } = ElementId.InvalidElementId;
 

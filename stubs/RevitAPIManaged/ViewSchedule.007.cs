@@ -58,8 +58,6 @@ namespace Autodesk.Revit.DB
         internal string Name { get; set; }
 
         public string GetName() => Name;
-
-        public ScheduleFieldDisplayType DisplayType { get; set; }
     }
 
     public partial class ScheduleSortGroupField

@@ -1,17 +1,13 @@
 // Stands in for the CAD host's sheets and family instances on them (Autodesk.Revit.DB.ViewSheet,
-// Autodesk.Revit.Creation.Document): the sheet number and paper outline are kept; creating sheets
-// and instances is the host's native document's work.
+// Autodesk.Revit.Creation.Document): the paper outline is kept; creating instances is the host's
+// native document's work.
 using System;
 
 namespace Autodesk.Revit.DB
 {
     public partial class ViewSheet
     {
-        public string SheetNumber { get; set; }
-
         public BoundingBoxUV Outline { get; internal set; }
-
-        public static ViewSheet Create(Document document, ElementId titleBlockTypeId) => throw new NotSupportedException("Sheets are created in the host's native document.");
     }
 }
 

@@ -2181,7 +2181,7 @@ namespace Autodesk.Revit.DB { partial class ExternalDefinition {
   internal override bool InternalVisible { get => throw new NotSupportedException(); }
   public override string Name { get => throw new NotSupportedException(); }
   public override global::Autodesk.Revit.DB.BuiltInParameterGroup ParameterGroup { get => throw new NotSupportedException(); }
-  public override global::Autodesk.Revit.DB.ParameterType ParameterType { get => throw new NotSupportedException(); }
+  public override global::Autodesk.Revit.Parameters.ParameterType ParameterType { get => throw new NotSupportedException(); }
   internal void ReleaseUnmanagedResources(bool p0) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class ExternalFileReference { 
@@ -10253,8 +10253,8 @@ partial class Module1 {
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efkt();
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efkx(global::Autodesk.Revit.DB.CurveElementType p0, bool p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efkx(global::Autodesk.Revit.DB.CurveElementType p0);
-  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.DB.Structure.StructuralType p0, bool p1);
-  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.DB.Structure.StructuralType p0);
+  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.Structural.Enums.StructuralType p0, bool p1);
+  [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efky(global::Autodesk.Revit.Structural.Enums.StructuralType p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementQuickFilter* efkz(global::Autodesk.Revit.DB.ElementId p0);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* efla(global::Autodesk.Revit.DB.Document p0, global::Autodesk.Revit.DB.ElementId p1);
   [DllImport("RevitAPINative")] internal static extern unsafe global::ElementSlowFilter* eflb(global::Autodesk.Revit.DB.Structure.StructuralInstanceUsage p0, bool p1);

@@ -4,7 +4,7 @@ using Autodesk.Revit.Exceptions;
 
 namespace Autodesk.Revit.Creation
 {
-    using StructuralType = global::Autodesk.Revit.DB.Structure.StructuralType;
+    using StructuralType = global::Autodesk.Revit.Structural.Enums.StructuralType;
     using Line = global::Autodesk.Revit.DB.Line;
   /// <summary>
   /// The holder for the data that will be passed to Document.NewFamilyInstances() method to batch instance creation.

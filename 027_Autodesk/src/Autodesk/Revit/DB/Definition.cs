@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 namespace Autodesk.Revit.DB
 {
+    using ParameterType = global::Autodesk.Revit.Parameters.ParameterType;
 	public abstract partial class Definition
 	{
 		private Definitions m_backReference;

@@ -3,7 +3,7 @@ namespace Autodesk.Revit.DB
 using Structure;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
-    using StructuralType = global::Autodesk.Revit.DB.Structure.StructuralType;
+    using StructuralType = global::Autodesk.Revit.Structural.Enums.StructuralType;
 /// <summary>
 /// Wraps a native structural type filter; construction from a native pointer may share or take
 /// ownership.

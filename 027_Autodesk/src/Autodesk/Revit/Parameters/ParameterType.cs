@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Autodesk.Revit.DB
+namespace Autodesk.Revit.Parameters
 {
     /// <summary>
     /// Types of values a parameter can represent

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Autodesk.Revit.DB.Structure
+namespace Autodesk.Revit.Structural.Enums
 {
     /// <summary>
     /// Enumerated type representing the structural type classification of this level.  If no valid type is defined, the default value would be seen when querying this level.
