@@ -25,6 +25,8 @@ namespace System.Windows.Interop
         internal InteropBitmap()
         {
         }
+
+        protected override Freezable CreateInstanceCore() => new InteropBitmap();
     }
 
     public static class Imaging

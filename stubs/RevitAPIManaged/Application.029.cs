@@ -9,13 +9,13 @@ namespace Autodesk.Revit.ApplicationServices
 
     public partial class Application
     {
-        public unsafe Document NewFamilyDocument(string templateFileName)
+        public unsafe Document NewFamilyDocument(string familyTemplatePath)
         {
-            if (!File.Exists(templateFileName))
-                throw new Autodesk.Revit.Exceptions.ArgumentException("The family template " + templateFileName + " does not exist.");
+            if (!File.Exists(familyTemplatePath))
+                throw new Autodesk.Revit.Exceptions.ArgumentException("The family template " + familyTemplatePath + " does not exist.");
             var document = new Document((global::ADocument*)null)
             {
-                Title = Path.GetFileNameWithoutExtension(templateFileName),
+                Title = Path.GetFileNameWithoutExtension(familyTemplatePath),
                 IsFamilyDocument = true,
                 Application = this,
             };

@@ -20,7 +20,7 @@ namespace Autodesk.Revit.DB
             get { return new Autodesk.Revit.Creation.FamilyItemFactory(Create); }
         }
 
-        public void SaveAs(string filepath, SaveAsOptions options)
+        public void SaveAs(string path, SaveAsOptions options)
         {
             throw new NotSupportedException("Documents are written to files by the host's native core, which is absent.");
         }

@@ -19,10 +19,10 @@ namespace Autodesk.Revit.DB
 
         public ElementId DemolishedPhaseId { get; internal set; }
 
-        public Parameter get_Parameter(BuiltInParameter parameterId)
+        public Parameter get_Parameter(BuiltInParameter builtInParameter)
         {
             Parameter parameter;
-            return m_builtInParameters.TryGetValue(parameterId, out parameter) ? parameter : null;
+            return m_builtInParameters.TryGetValue(builtInParameter, out parameter) ? parameter : null;
         }
 
         public ICollection<ElementId> GetMaterialIds(bool returnPaintMaterials)

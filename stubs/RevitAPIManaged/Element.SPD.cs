@@ -35,7 +35,7 @@ namespace Autodesk.Revit.DB
             m_elements[element.Id.IntegerValue] = element;
         }
 
-        public bool Close(bool saveModified)
+        public bool Close(bool save)
         {
             IsClosed = true;
             return true;

@@ -8,6 +8,9 @@ namespace Autodesk.Revit.DB
     {
         private static FamilyParameter Native() => throw new NotSupportedException("Family parameters live in the host's native family document.");
 
+        /// <summary> The indexed property Parameter by name, as callers that name it call it. </summary>
+        public FamilyParameter get_Parameter(string parameterName) => this[parameterName];
+
         public FamilyParameter AddParameter(ExternalDefinition familyDefinition, BuiltInParameterGroup parameterGroup, bool isInstance) => Native();
         public FamilyParameter ReplaceParameter(FamilyParameter currentParameter, ExternalDefinition familyDefinition, BuiltInParameterGroup parameterGroup, bool isInstance) => Native();
         public FamilyParameter ReplaceParameter(FamilyParameter currentParameter, string parameterName, BuiltInParameterGroup parameterGroup, bool isInstance) => Native();

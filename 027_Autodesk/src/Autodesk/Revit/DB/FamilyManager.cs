@@ -52,9 +52,10 @@ namespace Autodesk.Revit.DB
             }
         }
         /// <summary>
-        /// The host's indexed property Parameter, which C# callers reach as get_Parameter.
+        /// The host's indexed property Parameter; callers that name it reach it as get_Parameter.
         /// </summary>
-        public FamilyParameter get_Parameter(string parameterName) {
+        public FamilyParameter this[string parameterName] {
+            get {
                 // A null name throws. A name that matches nothing returns null.
                 if(parameterName == null) {
                     throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\APIFamilyManager.cpp", 1290, "Autodesk::Revit::DB::FamilyManager::Parameter::get"), "parameterName");
@@ -79,6 +80,7 @@ namespace Autodesk.Revit.DB
                     }
                 }
                 return result;
+            }
         }
         [return: MarshalAs(UnmanagedType.U1)]
         internal bool canSetValueToParam(FamilyParameter familyParameter, ref string errMsg) {
