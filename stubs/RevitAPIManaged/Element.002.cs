@@ -20,12 +20,12 @@ namespace Autodesk.Revit.DB
         public ElementId DemolishedPhaseId { get; internal set; }
 
         /// <summary>The built-in parameter kept for the id, else the element's parameter of that id.</summary>
-        public Parameter get_Parameter(BuiltInParameter parameterId)
+        public Parameter get_Parameter(BuiltInParameter builtInParameter)
         {
             Parameter parameter;
-            if (m_builtInParameters.TryGetValue(parameterId, out parameter))
+            if (m_builtInParameters.TryGetValue(builtInParameter, out parameter))
                 return parameter;
-            var id = new ElementId(parameterId);
+            var id = new ElementId(builtInParameter);
             return Parameters.Cast<Parameter>().FirstOrDefault(p => id.Equals(p.Id));
         }
 

@@ -91,7 +91,7 @@ namespace Autodesk.Revit.DB
 
     public static partial class SpecTypeId
     {
-        public static class String
+        public static partial class String
         {
             public static ForgeTypeId Text
             {

@@ -4,19 +4,9 @@ namespace Autodesk.Revit.DB
 {
     public partial class Transaction
     {
-        public bool HasStarted()
-        {
-            return m_status != TransactionStatus.Uninitialized;
-        }
-
         public bool HasEnded()
         {
             return m_status == TransactionStatus.Committed || m_status == TransactionStatus.RolledBack;
-        }
-
-        public string GetName()
-        {
-            return m_name;
         }
     }
 

@@ -68,7 +68,7 @@ namespace Autodesk.Revit.DB {
   public enum ElementColorFillStencilType { ECST_Stipple, Front, Inside, Inverse, Inverted, None, Unknown }
   public enum ElementColorFillType { None, Stencil }
   public partial class ElementSetIterator : APIObject, System.Collections.IEnumerator { }
-  public enum ElementTypeGroup { TextNoteType }
+  public enum ElementTypeGroup { TextNoteType, CableTrayType = 95 }
   public partial class ElementTypeKey { }
   public enum EndCapCondition { }
   public partial class Err { }
@@ -88,17 +88,17 @@ namespace Autodesk.Revit.DB {
   public partial class FaceSplitter { }
   public partial class FaceWall { }
   public partial class FailureDefinition { }
-  public enum FailureProcessingResult { Continue, ProceedWithRollBack, ProceedWithCommit }
+  public enum FailureProcessingResult { Continue = 0, ProceedWithRollBack = 1, ProceedWithCommit = 2, WaitForUserInput = 3 }
   public enum FailureResolutionType { UnlockConstraints }
-  public enum FailureSeverity { None, Warning, Error }
+  public enum FailureSeverity { None = 0, Warning = 1, Error = 2, DocumentCorruption = 3 }
   public partial class FamilyParameterSetIteratorForward : FamilyParameterSetIterator { }
   public partial class FamilyParameterSetIteratorReverse : FamilyParameterSetIterator { }
   public enum FamilyPlacementType { }
-  public enum FamilySizeTableErrorType { }
+  public enum FamilySizeTableErrorType { Undefined = 0, InvalidFile = 1 }
   public enum FilledRegionBackground { }
   public partial class FillPatternElement { }
-  public enum FillPatternHostOrientation { }
-  public enum FillPatternTarget { }
+  public enum FillPatternHostOrientation { ToView = 0, ToHost = 1, AsText = 2 }
+  public enum FillPatternTarget { Drafting = 0, Model = 1 }
   public enum FindReferenceTarget { }
   public enum FitDirectionType { }
   public enum FittingAngleUsage { }

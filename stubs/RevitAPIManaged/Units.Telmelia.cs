@@ -30,13 +30,6 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public static partial class SpecTypeId
-    {
-        public static ForgeTypeId Length { get; } = new ForgeTypeId("autodesk.spec.aec:length-2.0.0");
-
-        public static ForgeTypeId Area { get; } = new ForgeTypeId("autodesk.spec.aec:area-2.0.0");
-    }
-
     public partial class Units
     {
         internal UnitSystem m_unitSystem;

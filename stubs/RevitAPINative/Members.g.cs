@@ -122,7 +122,7 @@ partial class APIFilterManager {
   internal static unsafe global::ElementQuickFilter* CreateBoundingBoxIsInsideFilter(global::Autodesk.Revit.DB.Outline p0, bool p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateBoundingBoxIsInsideFilter(global::Autodesk.Revit.DB.Outline p0) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateBuiltinCategoryFilter(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.BuiltInCategory> p0, bool p1) => throw new NotSupportedException();
-  internal static unsafe global::ElementQuickFilter* CreateCategoryFilter(global::Autodesk.Revit.DB.BuiltInCategory p0, bool p1) => throw new NotSupportedException();
+  internal static unsafe global::ElementQuickFilter* CreateCategoryFilter(global::Autodesk.Revit.DB.BuiltInCategory p0, bool p1) => null; // The native filter is the host's; the managed filter holds no native object here.
   internal static unsafe global::ElementQuickFilter* CreateCategoryFilters(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.ElementId> p0, bool p1) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryFilters(global::System.Collections.Generic.ICollection<global::Autodesk.Revit.DB.ElementId> p0) => throw new NotSupportedException();
   internal static unsafe global::ElementQuickFilter* CreateCategoryIdFilter(global::Autodesk.Revit.DB.ElementId p0, bool p1) => throw new NotSupportedException();
@@ -228,9 +228,9 @@ namespace Autodesk.Revit.ApplicationServices { partial class Application {
   internal static void RegisterFailuresProcessor(object p0) => throw new NotSupportedException();
   internal static void ReleaseApplicationSingleton() => throw new NotSupportedException();
   internal void SetLibraryPaths(global::System.Collections.Generic.IDictionary<string, string> p0) => throw new NotSupportedException();
-  internal string SharedParametersFilename;
+  public string SharedParametersFilename;
   public string VersionName;
-  internal string VersionNumber;
+  public string VersionNumber;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintedEventArgs> ViewPrinted;
   internal event global::System.EventHandler<global::Autodesk.Revit.DB.Events.ViewPrintingEventArgs> ViewPrinting;
 }}
@@ -896,13 +896,12 @@ namespace Autodesk.Revit.DB { partial class CompoundStructure {
   internal unsafe global::CompoundStructure* getNativeObjectAsCompoundStructure() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class Connector { 
-  internal global::AllRefsResult AllRefs;
   internal unsafe Connector(global::Connector* p0, bool p1) { }
-  internal global::Autodesk.Revit.DB.ConnectorType ConnectorType;
-  internal void DisconnectFrom(global::Autodesk.Revit.DB.Connector p0) => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.Domain Domain;
+  public global::Autodesk.Revit.DB.ConnectorType ConnectorType;
+  public void DisconnectFrom(global::Autodesk.Revit.DB.Connector p0) => throw new NotSupportedException();
+  public global::Autodesk.Revit.DB.Domain Domain;
   internal unsafe global::Connector* getNativeObjectAsConnector() => throw new NotSupportedException();
-  internal global::Autodesk.Revit.DB.Element Owner;
+  public global::Autodesk.Revit.DB.Element Owner;
   internal int Shape;
 }}
 namespace Autodesk.Revit.DB { partial class ConnectorElement { 
@@ -1424,7 +1423,6 @@ namespace Autodesk.Revit.DB.Electrical { partial class CableTraySizeIterator {
   public void Reset() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CableTraySizes { 
-  internal global::System.Collections.Generic.IEnumerator<global::Autodesk.Revit.DB.CYVEVIASize> GetCableTraySizesIterator() => throw new NotSupportedException();
   internal global::Autodesk.Revit.Proxy.DB.Electrical.CableTraySizesProxy getProxy() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Electrical { partial class CableType { 
@@ -2179,7 +2177,7 @@ namespace Autodesk.Revit.DB.ExternalData { partial class ExtendedPropertiesLinkL
 namespace Autodesk.Revit.DB { partial class ExternalDefinition { 
   internal unsafe ExternalDefinition(global::ExternalParam* p0) { }
   internal override unsafe global::ParamTypeSpec* getParamTypeSpec(global::ParamTypeSpec* p0) => throw new NotSupportedException();
-  internal global::System.Guid GUID;
+  public global::System.Guid GUID;
   internal override bool InternalVisible { get => throw new NotSupportedException(); }
   internal string m_name;
   public override string Name { get => m_name; }
@@ -2423,8 +2421,7 @@ namespace Autodesk.Revit.DB { partial class FamilyInstance {
   internal void setElementType(global::Autodesk.Revit.DB.FamilySymbol p0, string p1) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class FamilyParameter { 
-  internal global::DefinitionResult Definition;
-  internal bool IsDeterminedByFormula;
+  public bool IsDeterminedByFormula;
   internal bool IsReporting;
 }}
 namespace Autodesk.Revit.DB { partial class FamilyParameterSet { 

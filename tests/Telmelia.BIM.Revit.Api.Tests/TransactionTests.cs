@@ -39,7 +39,7 @@ namespace Telmelia.BIM.Revit.Api.Tests
             Assert.Equal(TransactionType.Transaction, transaction.GetTransactionType());
             Assert.Equal("Outer", transaction.GetName());
 
-            document.m_openTransactions = 1;
+            document.IsModifiable = true;
             Assert.Equal(TransactionType.SubTransaction, TransactionFactory.CreateTransaction(document, "Inner").GetTransactionType());
 
             document.IsReadOnly = true;

@@ -52,10 +52,8 @@ namespace Autodesk.Revit.DB
             }
         }
         /// <summary>
-        /// IndexerName makes this indexer appear as a property called Parameter to other .NET
-        /// languages.
+        /// The host's indexed property Parameter; callers that name it reach it as get_Parameter.
         /// </summary>
-        [IndexerName("Parameter")]
         public FamilyParameter this[string parameterName] {
             get {
                 // A null name throws. A name that matches nothing returns null.

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Autodesk.Revit.CYVEVIA.Enums
+namespace Autodesk.Revit.DB
 {
 	// C# Current : PART_TYPE
 
@@ -45,5 +45,21 @@ namespace Autodesk.Revit.CYVEVIA.Enums
 		/// Offset is 12 though declared last, which leaves values 0 to 29 with no gap.
 		/// </summary>
 		Offset = 12,
+		TeeWye = 30,
+		Tap = 31,
+		ChannelCableTrayElbow = 32,
+		ChannelCableTrayVerticalElbow = 33,
+		ChannelCableTrayTee = 34,
+		ChannelCableTrayCross = 35,
+		ChannelCableTrayTransition = 36,
+		ChannelCableTrayUnion = 37,
+		ChannelCableTrayMultiPort = 38,
+		LadderCableTrayElbow = 39,
+		LadderCableTrayVerticalElbow = 40,
+		LadderCableTrayTee = 41,
+		LadderCableTrayCross = 42,
+		LadderCableTrayTransition = 43,
+		LadderCableTrayUnion = 44,
+		LadderCableTrayMultiPort = 45,
 	}
 }

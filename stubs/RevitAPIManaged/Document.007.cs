@@ -1,0 +1,21 @@
+// Stands in for the CAD host's document members (Autodesk.Revit.DB.Document) that the API's own
+// element wrappers and the cable-tray suite call. The native document is the host's, absent here.
+using System;
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class Document
+    {
+        /// <summary> True while a transaction of this document is open. </summary>
+        public bool IsModifiable { get; internal set; }
+
+        public void PostFailure(FailureMessage failure) => throw new NotSupportedException("Failures are posted to the host's native document.");
+
+        public bool LoadFamily(string filename) => throw new NotSupportedException("Families are loaded by the host's native document.");
+
+        public Family LoadFamily(Document doc, IFamilyLoadOptions familyLoadOptions) => throw new NotSupportedException("Families are loaded by the host's native document.");
+
+        public bool LoadFamily(string filename, IFamilyLoadOptions options, out Family family) => throw new NotSupportedException("Families are loaded by the host's native document.");
+    }
+}
