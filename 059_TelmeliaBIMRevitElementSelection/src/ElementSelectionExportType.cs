@@ -23,7 +23,7 @@ public enum ElementSelectionExportType
     /// <summary>
     /// Export the selection to the design program together with the project's information.
     /// </summary>
-    ExportWithProjectInformation = Export,
+    ExportWithProjectInformation,
 
     /// <summary>
     /// Export the selection to the design program.

@@ -7,6 +7,7 @@ using Telmelia.BIM.Revit.Api.Transactions;
 using Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling;
 using Telmelia.BIM.Revit.FamilyGeneration.Template;
 using Telmelia.BIM.Revit.Core.Settings;
+using Telmelia.BIM.Revit.Core.Units;
 using Telmelia.BIM.Revit.Elevation.Model;
 using Telmelia.BIM.Revit.Elevation.Model.Origin;
 using Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements;
@@ -23,8 +24,6 @@ namespace Telmelia.BIM.Revit.FamilyGeneration
     /// </summary>
     public sealed class ElevationFamilyGenerator
     {
-        private const double MillimetersPerFoot = 304.8;
-
         private readonly Document _document;
 
         public ElevationFamilyGenerator(Document document, IntPtr mainWindowHandle, Guid configurationKey,
@@ -86,7 +85,8 @@ namespace Telmelia.BIM.Revit.FamilyGeneration
                         placedAll &= action.Place();
                 }
 
-                var unused = deprecated.Where(symbol => !IsUsed(symbol)).Select(symbol => symbol.Id).ToList();
+                var used = new HashSet<int>(_document.CollectElements<FamilyInstance>().Select(instance => instance.GetTypeId().IntegerValue));
+                var unused = deprecated.Where(symbol => !used.Contains(symbol.Id.IntegerValue)).Select(symbol => symbol.Id).ToList();
                 if (unused.Count > 0)
                     _document.Delete(unused);
                 transaction.Commit();
@@ -100,17 +100,12 @@ namespace Telmelia.BIM.Revit.FamilyGeneration
             return _document.CollectElements<FamilySymbol>().FirstOrDefault(symbol => symbol.FamilyName == familyName);
         }
 
-        private bool IsUsed(FamilySymbol symbol)
-        {
-            return _document.CollectElements<FamilyInstance>().Any(instance => instance.GetTypeId().Equals(symbol.Id));
-        }
-
         private static FamilySymbol CreateSymbol(FamilySymbol template, ElevationModel elevation, ElevationWorkRequirement requirement)
         {
             var symbol = (FamilySymbol)template.Duplicate(elevation.Name);
-            symbol.get_Parameter(BuiltInParameter.FAMILY_WIDTH_PARAM)?.Set(elevation.Width / MillimetersPerFoot);
-            symbol.get_Parameter(BuiltInParameter.FAMILY_HEIGHT_PARAM)?.Set(elevation.Height / MillimetersPerFoot);
-            symbol.LookupParameter(UnlinkedParameterNames.SillHeight)?.Set(requirement.SillHeight / MillimetersPerFoot);
+            symbol.get_Parameter(BuiltInParameter.FAMILY_WIDTH_PARAM)?.Set(elevation.Width / UnitConverter.MillimetersPerFoot);
+            symbol.get_Parameter(BuiltInParameter.FAMILY_HEIGHT_PARAM)?.Set(elevation.Height / UnitConverter.MillimetersPerFoot);
+            symbol.LookupParameter(UnlinkedParameterNames.SillHeight)?.Set(requirement.SillHeight / UnitConverter.MillimetersPerFoot);
             foreach (var (name, value) in OriginValues(elevation.ElementOrigin))
                 symbol.LookupParameter(name)?.Set(value);
             return symbol;
@@ -153,6 +148,12 @@ namespace Telmelia.BIM.Revit.FamilyGeneration
             return elementIds.Select(_document.GetElement).Where(element => element != null)
                 .Select(element => element as FamilySymbol ?? _document.GetElement(element.GetTypeId()) as FamilySymbol)
                 .Where(symbol => symbol != null).GroupBy(symbol => symbol.Id.IntegerValue).Select(group => group.First()).ToList();
+        }
+
+        /// <summary>The instances of a type.</summary>
+        public IReadOnlyList<FamilyInstance> GetInstances(ElementId typeId)
+        {
+            return _document.CollectElements<FamilyInstance>().Where(instance => instance.GetTypeId().Equals(typeId)).ToList();
         }
     }
 }

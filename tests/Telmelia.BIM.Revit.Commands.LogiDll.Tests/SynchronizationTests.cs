@@ -1,10 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Telmelia.BIM.Revit.Commands.LogiDll.Synchronization;
 using Telmelia.BIM.Revit.Core.Settings;
+using Telmelia.BIM.Revit.Elevation.Model;
+using Telmelia.BIM.Revit.Elevation.Model.Origin;
+using Telmelia.BIM.Revit.FamilyGeneration;
 using Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements;
 using Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling;
+using Telmelia.BIM.Revit.FamilyGeneration.Template;
+using Telmelia.BIM.Revit.FamilyGeneration.WorkProvider;
 using Telmelia.BIM.Revit.LogiDll.Connector;
 using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
 using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction;
@@ -38,20 +44,40 @@ namespace Telmelia.BIM.Revit.Commands.LogiDll.Tests
             return parameter;
         }
 
-        /// <summary>A window type generated for the design program's elevation, with one instance per given instance guid.</summary>
-        private void AddGeneratedWindows(Guid elevationGuid, params Guid[] instanceGuids)
+        /// <summary>
+        /// Windows of one type, given the type generated for the design program's elevation by the synchronization,
+        /// each with the given instance guid assigned; each carries it afterwards.
+        /// </summary>
+        private void GenerateWindows(Guid elevationGuid, params Guid[] instanceGuids)
         {
-            var type = Add(new DB.FamilySymbol((global::FamilySymbol*)null) { Name = "Pos" });
-            type.Category = new DB.Category(null, null) { m_id = new DB.ElementId(DB.BuiltInCategory.OST_Windows) };
-            type.Parameters.Insert(Text(ElementOriginParameters.OriginType, "LogiKal"));
-            type.Parameters.Insert(Text(ElementOriginParameters.Guid, elevationGuid.ToString("B")));
-            type.Parameters.Insert(Text(ElementOriginParameters.CreatorPlugin, Plugin.ToString("B")));
+            var template = Add(new DB.FamilySymbol((global::FamilySymbol*)null) { Name = "Template",
+                Family = Add(new DB.Family((global::Family*)null, true) { Name = ElevationFamilyGenerator.GetTemplateFamilyName(
+                    FenestrationElementClassification.Window, ElevationTemplateType.FreeRectangular) }) });
+            template.Category = new DB.Category(null, null) { m_id = new DB.ElementId(DB.BuiltInCategory.OST_Windows) };
+            foreach (var name in new[] { ElementOriginParameters.OriginType, ElementOriginParameters.Guid, ElementOriginParameters.CreatorPlugin })
+                template.Parameters.Insert(Text(name, ""));
+            var oldType = Add(new DB.FamilySymbol((global::FamilySymbol*)null) { Name = "Old",
+                Family = Add(new DB.Family((global::Family*)null, true) { Name = "Old family" }) });
+            var elevation = new ElevationModel(new Metadata(new Version(1, 12), new Version(1, 12), "SAB", "1", "1", DateTime.Now, "SAB"),
+                FenestrationElementClassification.Window, new[] { FenestrationElementClassification.Window })
+            {
+                Name = "Pos", ElevationShape = ElevationShape.Rectangular, ElevationWorkPlane = ElevationWorkPlane.TwoDimensional,
+                ElementOrigin = new LogiKalElementOrigin(elevationGuid, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty),
+            };
+            var assignment = new Dictionary<FenestrationElementInformation, Guid?>();
             foreach (var instanceGuid in instanceGuids)
             {
-                var window = Add(new DB.FamilyInstance { Category = type.Category });
-                window.m_typeId = type.Id;
-                window.Parameters.Insert(Text(UnlinkedParameterNames.ApiElevationInstanceGuid, instanceGuid.ToString("B")));
+                var window = Add(new DB.FamilyInstance { Category = template.Category });
+                window.m_typeId = oldType.Id;
+                window.Parameters.Insert(Text(UnlinkedParameterNames.ApiElevationInstanceGuid, ""));
+                assignment.Add(new FenestrationElementInformation(window, FenestrationElementClassification.Window,
+                    elevation.ElementOrigin, default), instanceGuid);
             }
+
+            Assert.True(new ElevationFamilyGenerator(_document, IntPtr.Zero, Plugin, new EnvironmentSettings(),
+                new EnvironmentInformation(null, "", "", "", "")).Generate(new SynchronizationElevationWorkProvider(elevation, _document, false, assignment)));
+            Assert.All(assignment, pair => Assert.Equal(pair.Value.Value.ToString("B"),
+                pair.Key.Element.LookupParameter(UnlinkedParameterNames.ApiElevationInstanceGuid).AsString()));
         }
 
         private (SynchronizationController, SynchronizationWarningAnalyzer) Analyze(IConnectorService service)
@@ -73,7 +99,7 @@ namespace Telmelia.BIM.Revit.Commands.LogiDll.Tests
             var project = service.CreateProject().ProjectData;
             var elevation = service.CreateElevation(project.ProjectGuid).ElevationData[0];
             var instance = elevation.ElevationInstanceData.Single().InstanceGuid;
-            AddGeneratedWindows(elevation.ElevationGuid, instance, instance, Guid.NewGuid());
+            GenerateWindows(elevation.ElevationGuid, instance, instance, Guid.NewGuid());
 
             var (controller, analyzer) = Analyze(service);
 

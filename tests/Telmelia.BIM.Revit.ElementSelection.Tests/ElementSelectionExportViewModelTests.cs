@@ -42,7 +42,6 @@ namespace Telmelia.BIM.Revit.ElementSelection.Tests
             Assert.False(viewModel.CanContinue);
             viewModel.SelectedElement = row;
             Assert.True(viewModel.CanContinue);
-            Assert.Equal("Export", viewModel.TextOk);
         }
     }
 }

@@ -75,24 +75,20 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.Tests
         }
 
         [Fact]
-        public void WithoutItsTemplateFamilyNothingIsGenerated()
+        public void WithoutItsTemplateFamilyNothingIsGeneratedAndTheOldTypeStays()
         {
+            var oldType = Type("Old family", "Old");
+            var door = Add(new DB.FamilyInstance { Category = oldType.Category });
+            door.m_typeId = oldType.Id;
             var elevation = new ElevationModel(new Metadata(new Version(1, 12), new Version(1, 12), "SAB", "1", "1", DateTime.Now, "SAB"),
                 FenestrationElementClassification.Door, new[] { FenestrationElementClassification.Door }) { Name = "Door" };
-            var provider = new EditElevationWorkProvider(elevation, -1, FenestrationElementClassification.Door,
+            var provider = new EditElevationWorkProvider(elevation, door.Id.IntegerValue, FenestrationElementClassification.Door,
                 DB.FamilyHostingBehavior.Wall, 0, new UI.UIDocument(_document), false, false);
 
             Assert.False(new ElevationFamilyGenerator(_document, IntPtr.Zero, Guid.Empty, new EnvironmentSettings(),
                 new EnvironmentInformation(null, "", "", "", "")).Generate(provider));
-            Assert.Empty(_document.CollectElementsOfFamilySymbols());
-        }
-    }
-
-    internal static class DocumentTestExtensions
-    {
-        public static System.Collections.Generic.IEnumerable<DB.FamilySymbol> CollectElementsOfFamilySymbols(this DB.Document document)
-        {
-            return Api.Extensions.DocumentExtensions.CollectElements<DB.FamilySymbol>(document);
+            Assert.Equal(oldType.Id, door.GetTypeId());
+            Assert.NotNull(_document.GetElement(oldType.Id));
         }
     }
 }

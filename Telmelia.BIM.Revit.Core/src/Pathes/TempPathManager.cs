@@ -33,11 +33,14 @@ namespace Telmelia.BIM.Revit.Core.Pathes
         }
 
         /// <summary>
-        /// Returns a new crash report file path in the session folder.
+        /// Returns a new crash report file path beside the session folders (the folder is created),
+        /// so the report outlives the session folder, which is deleted at shutdown.
         /// </summary>
         public static string CreateCrashReportFilename()
         {
-            return CreateUniqueTempFilename("crashreport.log");
+            var directory = Path.GetDirectoryName(SessionDirectory);
+            Directory.CreateDirectory(directory);
+            return Path.Combine(directory, Guid.NewGuid().ToString("N") + ".crashreport.log");
         }
 
         /// <summary>

@@ -5,9 +5,11 @@ namespace Telmelia.BIM.Revit.Core.Units
     /// </summary>
     public static class UnitConverter
     {
+        public const double MillimetersPerFoot = 304.8;
+
         public static double FeetToMillimeter(double feet)
         {
-            return feet * 304.8;
+            return feet * MillimetersPerFoot;
         }
     }
 }

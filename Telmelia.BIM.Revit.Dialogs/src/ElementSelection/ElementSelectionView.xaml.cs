@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using Telmelia.BIM.Revit.Dialogs.ElementSelection.Models;
 using Telmelia.BIM.Revit.Dialogs.ElementSelection.Templates;
 
 namespace Telmelia.BIM.Revit.Dialogs.ElementSelection.Views
@@ -18,6 +20,32 @@ namespace Telmelia.BIM.Revit.Dialogs.ElementSelection.Views
         {
             InitializeComponent();
             DataContextChanged += (_, e) => BuildColumns(e.NewValue?.GetType().GetProperty("Columns")?.GetValue(e.NewValue) as IEnumerable<ColumnTemplate>);
+            ElementGrid.ContextMenu = new ContextMenu();
+            ElementGrid.ContextMenuOpening += OnContextMenuOpening;
+        }
+
+        /// <summary>The menu holds the view model's current entries; none, no menu.</summary>
+        private void OnContextMenuOpening(object sender, ContextMenuEventArgs e)
+        {
+            var menu = ElementGrid.ContextMenu;
+            menu.Items.Clear();
+            if (DataContext?.GetType().GetProperty("ContextMenuItems")?.GetValue(DataContext) is IEnumerable<ContextMenuItem> items)
+                foreach (var item in items)
+                    menu.Items.Add(CreateMenuItem(item));
+            e.Handled = menu.Items.Count == 0;
+        }
+
+        private static MenuItem CreateMenuItem(ContextMenuItem item)
+        {
+            var menuItem = new MenuItem { Header = item.Header };
+            menuItem.Click += (sender, e) =>
+            {
+                if (e.OriginalSource == sender)
+                    item.OnClick(sender, EventArgs.Empty);
+            };
+            foreach (var subItem in item.Items)
+                menuItem.Items.Add(CreateMenuItem(subItem));
+            return menuItem;
         }
 
         private void BuildColumns(IEnumerable<ColumnTemplate> templates)
@@ -40,9 +68,12 @@ namespace Telmelia.BIM.Revit.Dialogs.ElementSelection.Views
                         column = new DataGridTextColumn { Binding = new Binding(textBox.Binding) };
                         break;
                     case ComboBoxColumnTemplate comboBox:
+                        var style = new Style(typeof(ComboBox));
+                        style.Setters.Add(new Setter(ItemsControl.ItemsSourceProperty, new Binding(comboBox.ItemsBinding)));
                         column = new DataGridComboBoxColumn
                         {
-                            ItemsSource = null,
+                            ElementStyle = style,
+                            EditingElementStyle = style,
                             DisplayMemberPath = comboBox.DisplayMemberPath,
                             SelectedItemBinding = new Binding(comboBox.SelectedItemBinding)
                         };

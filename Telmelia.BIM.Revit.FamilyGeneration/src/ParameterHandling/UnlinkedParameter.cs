@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Autodesk.Revit.DB;
 using Telmelia.BIM.Revit.Core.Settings;
+using Telmelia.BIM.Revit.Core.Units;
 using Telmelia.BIM.Revit.Elevation.Model;
 using Telmelia.BIM.Revit.Elevation.Model.Origin;
 
@@ -161,7 +162,6 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
         private static readonly ForgeTypeId DimensionsGroup = new ForgeTypeId("autodesk.parameter.group:geometry-1.0.0");
         private static readonly ForgeTypeId IdentityGroup = new ForgeTypeId("autodesk.parameter.group:identityData-1.0.0");
 
-        private const double MillimetersPerFoot = 304.8;
         private const double SquareMetersPerSquareFoot = 0.09290304;
 
         private readonly EnvironmentSettings _settings;
@@ -197,7 +197,7 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
         private static UnlinkedParameter Length(UnlinkedParameterDefinitionType type, string name, double? millimeters)
         {
             return new UnlinkedParameter(Define(type, name, SpecTypeId.Length, type == UnlinkedParameterDefinitionType.SillHeight ? ConstructionGroup : DimensionsGroup),
-                millimeters / MillimetersPerFoot);
+                millimeters / UnitConverter.MillimetersPerFoot);
         }
 
         private static UnlinkedParameterDefinition Define(UnlinkedParameterDefinitionType type, string name, ForgeTypeId spec, ForgeTypeId group)

@@ -4,6 +4,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using Telmelia.BIM.Revit.Elevation.Model;
+using Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling;
 
 namespace Telmelia.BIM.Revit.FamilyGeneration.PlacementActions
 {
@@ -40,17 +41,24 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.PlacementActions
 
         protected UIDocument UiDocument { get; }
 
-        public override bool Place()
+        /// <summary>The element the user picks; null when the user cancelled.</summary>
+        protected Reference Pick(string prompt)
         {
-            Reference picked;
             try
             {
-                picked = UiDocument.Selection.PickObject(ObjectType.Element, "Host");
+                return UiDocument.Selection.PickObject(ObjectType.Element, prompt);
             }
             catch (Autodesk.Revit.Exceptions.OperationCanceledException)
             {
-                return false;
+                return null;
             }
+        }
+
+        public override bool Place()
+        {
+            var picked = Pick("Host");
+            if (picked == null)
+                return false;
 
             Element host = UiDocument.Document.GetElement(picked.ElementId);
             Finish(UiDocument.Document.Create.NewFamilyInstance(picked.GlobalPoint, FamilySymbol, host,
@@ -69,15 +77,9 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.PlacementActions
 
         public override bool Place()
         {
-            Reference picked;
-            try
-            {
-                picked = UiDocument.Selection.PickObject(ObjectType.Element, "Opening");
-            }
-            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
-            {
+            var picked = Pick("Opening");
+            if (picked == null)
                 return false;
-            }
 
             if (!(UiDocument.Document.GetElement(picked.ElementId) is FamilyInstance matched))
                 return false;
@@ -90,14 +92,13 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.PlacementActions
     /// <summary>An existing instance gets the new type.</summary>
     public sealed class ReplacePlacementAction : PlacementAction
     {
-        private readonly Document _document;
         private readonly Element _replaceElement;
 
         public ReplacePlacementAction(Document document, bool pinElements, FamilySymbol familySymbol, Element replaceElement,
             Guid elevationInstanceGuid, IReadOnlyDictionary<Guid, ElevationInstance> elevationInstances)
             : base(pinElements, familySymbol)
         {
-            _document = document ?? throw new ArgumentNullException(nameof(document));
+            if (document is null) throw new ArgumentNullException(nameof(document));
             _replaceElement = replaceElement ?? throw new ArgumentNullException(nameof(replaceElement));
             ElevationInstanceGuid = elevationInstanceGuid;
             ElevationInstances = elevationInstances ?? throw new ArgumentNullException(nameof(elevationInstances));
@@ -112,6 +113,8 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.PlacementActions
             if (!_replaceElement.IsValidObject)
                 return false;
             _replaceElement.ChangeTypeId(FamilySymbol.Id);
+            if (ElevationInstanceGuid != Guid.Empty)
+                _replaceElement.LookupParameter(UnlinkedParameterNames.ApiElevationInstanceGuid)?.Set(ElevationInstanceGuid.ToString("B"));
             Finish(_replaceElement);
             return true;
         }

@@ -68,8 +68,7 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.WorkProvider
                 yield break;
             }
 
-            var editedType = edited.GetTypeId();
-            foreach (var instance in _uiDocument.Document.CollectElements<FamilyInstance>().Where(instance => instance.GetTypeId().Equals(editedType)).ToList())
+            foreach (var instance in new FamilySymbolCollector(_uiDocument.Document).GetInstances(edited.GetTypeId()))
                 yield return new ReplacePlacementAction(_uiDocument.Document, _pinElements, familySymbol, instance, Guid.Empty, Elevation.ElevationInstances);
         }
     }

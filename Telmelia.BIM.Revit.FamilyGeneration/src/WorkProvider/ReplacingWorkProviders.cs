@@ -45,8 +45,7 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.WorkProvider
         public IEnumerable<PlacementAction> GetPlacementActions(FamilySymbol familySymbol)
         {
             if (familySymbol is null) throw new ArgumentNullException(nameof(familySymbol));
-            var oldType = _oldElement.GetTypeId();
-            foreach (var instance in _document.CollectElements<FamilyInstance>().Where(instance => instance.GetTypeId().Equals(oldType)).ToList())
+            foreach (var instance in new FamilySymbolCollector(_document).GetInstances(_oldElement.GetTypeId()))
                 yield return new ReplacePlacementAction(_document, _pinElements, familySymbol, instance, Guid.Empty, Elevation.ElevationInstances);
         }
     }
