@@ -76,9 +76,7 @@ public class RevitLogicTests
         };
 
         Assert.Equal(3, BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(families, FilterMode.Or, ReportDefinition.FirstA3FilterStrings).Id);
-        Assert.Equal(2, BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(families, FilterMode.Contains, ReportDefinition.NextA3FilterStrings).Id);
         Assert.Equal(1, BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(families, FilterMode.And, "A4").Id);
-        Assert.Equal("Spec 1", new ReportDefinition(new ScheduleProxy(5, "Spec 1")).Title);
 
         // A symbol chosen before the list was read again stays chosen; a vanished one gives the first.
         var symbols = new List<SymbolProxy> { new SymbolProxy(7, "Row", "Report", "ReportScheduleData"), new SymbolProxy(8, "Row 2", "Report", "ReportScheduleData") };

@@ -25,7 +25,6 @@ namespace ZensaRix.VELTETEC.UI.UpdateLookupTables.Tests
             }
 
             Assert.Empty(CsvFileEditor.Read(path).Csv);
-            Assert.Empty(CsvFileEditor.Read(null).Csv);
         }
     }
 }

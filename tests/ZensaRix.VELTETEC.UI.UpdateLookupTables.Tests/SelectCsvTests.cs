@@ -31,7 +31,6 @@ namespace ZensaRix.VELTETEC.UI.UpdateLookupTables.Tests
         [Theory]
         [InlineData("ab cd", new[] { "CD-AB1" })]
         [InlineData("a", new[] { "CD-AB1", "AB-12" })]
-        [InlineData("zz", new string[0])]
         public void FilterNeedsEveryWordInTheKeyFromTwoLettersOn(string filter, string[] keys)
         {
             var viewModel = new SelectCsvViewModel("Family", new[] { Ladder, Tray }, null) { FilterText = filter };

@@ -42,20 +42,21 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports
                 XYZ point = null;
                 double limit = 0;
                 FamilyInstance last = null;
+                FamilySymbol dataSymbol = null;
                 for (var index = 0; index < items.Count && !ProgressBarController.IsCanceled; index++)
                 {
                     var item = items[index];
                     if (sheet == null)
                         (sheet, point, limit) = AddSheet(report, true);
 
-                    var dataInstance = ReportHelper.CreateReportInstance(sheet, GetSymbol(ReportDefinition.DataSymbol), point);
+                    var dataInstance = ReportHelper.CreateReportInstance(sheet, dataSymbol ??= GetSymbol(ReportDefinition.DataSymbol), point);
                     var size = ReportHelper.GetReportItemSize(dataInstance);
                     if (point.Y - size < limit && last != null)
                     {
                         ProcessingDocument.Delete(dataInstance.Id);
                         ReportHelper.SetLastDataParameters(last, true);
                         (sheet, point, limit) = AddSheet(report, false);
-                        dataInstance = ReportHelper.CreateReportInstance(sheet, GetSymbol(ReportDefinition.DataSymbol), point);
+                        dataInstance = ReportHelper.CreateReportInstance(sheet, dataSymbol, point);
                     }
 
                     Factory.BindDataToSource(dataInstance, item);

@@ -1,14 +1,15 @@
 namespace ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters
 {
     /// <summary>
-    /// The host's parameter groups independent of its version: each value is the host's
-    /// BuiltInParameterGroup number, so the old API takes it by cast and ForgeConverter maps it to
-    /// a GroupTypeId for the new one.
+    /// The host's parameter groups independent of its version: a value is the host's
+    /// BuiltInParameterGroup number as 027 declares it, so the old API takes it by cast and
+    /// ForgeConverter maps it to a GroupTypeId for the new one. The -50010xx numbers are made up
+    /// here for groups 027 does not declare; they are not the host's.
     /// </summary>
     public enum ParameterGroupProxy
     {
         INVALID = -1,
-        PG_ADSK_MODEL_PROPERTIES = -5001000,
+        PG_ADSK_MODEL_PROPERTIES = -5000165,
         PG_ALTERNATE_UNITS = -5001001,
         PG_ANALYSIS_RESULTS = -5000161,
         PG_ANALYTICAL_ALIGNMENT = -5000191,
@@ -71,7 +72,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters
         PG_MECHANICAL = -5000113,
         PG_MECHANICAL_AIRFLOW = -5000127,
         PG_MECHANICAL_LOADS = -5000126,
-        PG_MOMENTS = -5001010,
+        PG_MOMENTS = -5000212,
         PG_NODES = -5000193,
         PG_OVERALL_LEGEND = -5000187,
         PG_PATTERN = -5000120,

@@ -1,10 +1,12 @@
 namespace ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters
 {
     /// <summary>
-    /// The host's parameter value kinds independent of its version: each value is the host's
-    /// ParameterType number (ParameterTypeConverter's table), so the old API takes it by cast and
-    /// ForgeConverter maps it to a SpecTypeId for the new one. Kinds the old API lacks count on
-    /// from 300.
+    /// The host's parameter value kinds independent of its version: a value is the host's
+    /// ParameterType number where 027 declares the kind, so the old API takes it by cast and
+    /// ForgeConverter maps it to a SpecTypeId for the new one (154 is AreaForcePerLength as in 027,
+    /// though ParameterTypeConverter's table names it AREA_SPRING_COEFFICIENT). Kinds 027 does not
+    /// declare take ParameterTypeConverter's number, which is not the host's; MultilineText = 303
+    /// is made up here.
     /// </summary>
     public enum ParameterTypeProxy
     {
@@ -12,9 +14,9 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters
         Angle = 7,
         Area = 5,
         AreaForce = 13,
-        AreaForcePerLength = 300,
+        AreaForcePerLength = 154,
         BarDiameter = 193,
-        ColorTemperature = 301,
+        ColorTemperature = 175,
         CrackWidth = 194,
         Currency = 172,
         DisplacementDeflection = 195,
@@ -37,7 +39,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters
         ElectricalWattage = 174,
         Energy = 196,
         Force = 11,
-        ForcePerLength = 304,
+        ForcePerLength = 150,
         HVACAirflow = 115,
         HVACAirflowDensity = 158,
         HVACAirflowDividedByCoolingLoad = 167,
@@ -79,7 +81,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters
         Invalid = 0,
         Length = 4,
         LinearForce = 12,
-        LinearForcePerLength = 302,
+        LinearForcePerLength = 152,
         LinearMoment = 148,
         LoadClassification = 18,
         Mass = 198,

@@ -19,7 +19,6 @@ namespace ZensaRix.VELTETEC.UI.AddFamilies.Helpers
 
         public static void SaveFamiliesPath(string familiesPath)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(FamiliesPathFile) ?? string.Empty);
             File.WriteAllText(FamiliesPathFile, familiesPath ?? string.Empty);
         }
 

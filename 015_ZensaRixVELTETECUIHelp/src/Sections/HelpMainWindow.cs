@@ -14,7 +14,7 @@ namespace ZensaRix.VELTETEC.UI.Help.Sections
             {
                 Margin = new Thickness(10),
                 TextWrapping = TextWrapping.Wrap,
-                Text = "Меню окна: кабельные лотки, типы лотков, загрузка семейств, настройки, фильтр, экспорт в Excel, справка и сведения о программе."
+                Text = string.Empty // placeholder: the product's help text is not in the tree
             };
         }
     }

@@ -55,11 +55,11 @@ namespace ZensaRix.VELTETEC.UI.UpdateLookupTables.Logic
         }
 
         public static FamilySymbol GetFirstSymbol(Family family)
-            => family.GetFamilySymbolIds().Select(id => family.Document.GetElement(id)).OfType<FamilySymbol>().FirstOrDefault();
+            => family.GetFamilySymbols().OfType<FamilySymbol>().FirstOrDefault();
 
         /// <summary>The part numbers of the family's types, blanks left out.</summary>
         public static string[] GetPartNrs(Family family)
-            => family.GetFamilySymbolIds().Select(id => family.Document.GetElement(id)).OfType<FamilySymbol>()
+            => family.GetFamilySymbols().OfType<FamilySymbol>()
                 .Select(symbol => symbol.get_Parameter(Guids.Adsk_PartNr)?.AsString())
                 .Where(partNr => !string.IsNullOrWhiteSpace(partNr))
                 .ToArray();

@@ -63,7 +63,6 @@ namespace ZensaRix.VELTETEC.UI.UpdateLookupTables.Model
 
         public static void WriteFamilyCsv(Dictionary<string, string> familyCsv)
         {
-            Directory.CreateDirectory(SettingsFolder);
             File.WriteAllText(FamilyCsvFile, JsonConvert.SerializeObject(familyCsv, Formatting.Indented));
         }
     }

@@ -7,7 +7,7 @@ namespace ZensaRix.VELTETEC.Logic.SDK.Windows
 {
     /// <summary>
     /// Mouse-wheel handlers: the wheel over an inner list scrolls the nearest ScrollViewer that
-    /// holds the sender (or the one inside it), so nested grids do not swallow the wheel.
+    /// holds the sender, so nested grids do not swallow the wheel.
     /// </summary>
     public static class Scrolling
     {
@@ -29,7 +29,6 @@ namespace ZensaRix.VELTETEC.Logic.SDK.Windows
 
         private static ScrollViewer FindScrollViewer(DependencyObject element)
         {
-            if (element is ScrollViewer own) return own;
             for (var parent = element; parent != null; parent = VisualTreeHelper.GetParent(parent))
                 if (parent is ScrollViewer scrollViewer) return scrollViewer;
             return null;

@@ -4,38 +4,24 @@ using System.Windows.Controls;
 namespace ZensaRix.VELTETEC.UI.Help.Sections.RibbonContent
 {
     /// <summary>
-    /// A help page on one ribbon panel: its text, wrapped.
+    /// A help page on one ribbon panel: its text, wrapped. The text is a blank placeholder: the
+    /// product's help text is not in the tree.
     /// </summary>
     public abstract class HelpRibbonSection : UserControl
     {
-        protected HelpRibbonSection(string text)
+        protected HelpRibbonSection()
         {
-            Content = new TextBlock { Margin = new Thickness(10), TextWrapping = TextWrapping.Wrap, Text = text };
+            Content = new TextBlock { Margin = new Thickness(10), TextWrapping = TextWrapping.Wrap, Text = string.Empty };
         }
     }
 
-    public class HelpManagement : HelpRibbonSection
-    {
-        public HelpManagement() : base("Управление: кабельные лотки, добавление типов лотков, загрузка семейств, обновление таблиц выбора.") { }
-    }
+    public class HelpManagement : HelpRibbonSection { }
 
-    public class HelpCreation : HelpRibbonSection
-    {
-        public HelpCreation() : base("Создание: тип по образцу, создание лотка, выбор типа, размера, смещения и фитингов.") { }
-    }
+    public class HelpCreation : HelpRibbonSection { }
 
-    public class HelpTools : HelpRibbonSection
-    {
-        public HelpTools() : base("Инструменты: фильтр лотков, разделение и объединение лотков.") { }
-    }
+    public class HelpTools : HelpRibbonSection { }
 
-    public class HelpMountingSystem : HelpRibbonSection
-    {
-        public HelpMountingSystem() : base("Система крепления: крепление к стене, потолку и полу, шаг креплений, обновление и удаление креплений.") { }
-    }
+    public class HelpMountingSystem : HelpRibbonSection { }
 
-    public class HelpExport : HelpRibbonSection
-    {
-        public HelpExport() : base("Экспорт: спецификации и экспорт в Excel.") { }
-    }
+    public class HelpExport : HelpRibbonSection { }
 }
