@@ -19,7 +19,7 @@ namespace Autodesk.Revit.Creation
                 Location = new LocationPoint(new XYZ(point.U, point.V, 0)),
                 OwnerViewId = viewId,
             };
-            getDocument().addElement(tag);
+            getDocument().AddNewElement(tag);
             return tag;
         }
 
@@ -27,7 +27,7 @@ namespace Autodesk.Revit.Creation
         {
             var curve = new ModelLine { Location = new LocationCurve { Curve = geometryCurve } };
             curve.m_geometryCurve = geometryCurve;
-            getDocument().addElement(curve);
+            getDocument().AddNewElement(curve);
             return curve;
         }
 
@@ -39,7 +39,7 @@ namespace Autodesk.Revit.Creation
                 Location = new LocationCurve { Curve = line },
                 References = references,
             };
-            getDocument().addElement(dimension);
+            getDocument().AddNewElement(dimension);
             return dimension;
         }
     }
@@ -75,7 +75,7 @@ namespace Autodesk.Revit.DB
         public static unsafe ViewSheet Create(Document document, ElementId titleBlockTypeId)
         {
             var sheet = new ViewSheet((global::DBViewDrafting*)null, true) { m_typeId = titleBlockTypeId };
-            document.addElement(sheet);
+            document.AddNewElement(sheet);
             return sheet;
         }
     }
@@ -86,7 +86,7 @@ namespace Autodesk.Revit.DB
         {
             var viewport = new Viewport((global::Viewport*)null, true) { SheetId = viewSheetId, ViewId = viewId };
             viewport.SetBoxCenter(point);
-            document.addElement(viewport);
+            document.AddNewElement(viewport);
             ((ViewSheet)document.GetElement(viewSheetId)).m_viewports.Add(viewport.Id);
             return viewport;
         }
@@ -104,7 +104,7 @@ namespace Autodesk.Revit.DB
                 m_typeId = typeId,
                 Symbol = document.GetElement(typeId) as ElementType,
             };
-            document.addElement(note);
+            document.AddNewElement(note);
             return note;
         }
     }

@@ -18,7 +18,7 @@ namespace Autodesk.Revit.Creation
             };
             instance.Location = new global::Autodesk.Revit.DB.LocationPoint(instance, typeof(global::Autodesk.Revit.DB.LocationPoint)) { Point = location };
             instance.m_typeId = symbol.Id;
-            getDocument().addElement(instance);
+            getDocument().AddNewElement(instance);
             instance.UniqueId = System.Guid.NewGuid().ToString();
             return instance;
         }

@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
                 Location = new LocationPoint(options.ReferencePoint ?? XYZ.Zero),
                 OwnerViewId = options.ThisViewOnly ? pDBView.Id : null,
             };
-            addElement(instance);
+            AddNewElement(instance);
             elementId = instance.Id;
             return true;
         }

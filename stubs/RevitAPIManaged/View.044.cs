@@ -24,14 +24,14 @@ namespace Autodesk.Revit.DB
         public ElementId Duplicate(ViewDuplicateOption duplicateOption)
         {
             var copy = (View)MemberwiseClone();
-            Document.addElement(copy);
+            Document.AddNewElement(copy);
             if (duplicateOption == ViewDuplicateOption.WithDetailing)
                 foreach (Element element in new List<Element>(Document.m_elements.Values))
                     if (element.OwnerViewId != null && element.OwnerViewId.IntegerValue == Id.IntegerValue)
                     {
                         Element detail = element.copyElement();
                         detail.OwnerViewId = copy.Id;
-                        Document.addElement(detail);
+                        Document.AddNewElement(detail);
                     }
             return copy.Id;
         }

@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
                 .Where(parameter => parameter.Id != null).Select(parameter => parameter.Id).GroupBy(id => id.IntegerValue).Select(group => group.First());
             schedule.m_definition = new ScheduleDefinition((global::ScheduleSchema*)null, true);
             schedule.m_definition.m_schedulable.AddRange(parameterIds.Select(id => new SchedulableField { ParameterId = id }));
-            document.addElement(schedule);
+            document.AddNewElement(schedule);
             schedule.Document = document;
             return schedule;
         }
@@ -66,7 +66,7 @@ namespace Autodesk.Revit.DB
         public static void CreateReferenceCallout(Document document, ElementId parentViewId, ElementId viewIdToReference, XYZ point1, XYZ point2)
         {
             var callout = new ViewSection { ReferencedViewId = viewIdToReference, OwnerViewId = parentViewId, ViewType = ViewType.Section };
-            document.addElement(callout);
+            document.AddNewElement(callout);
             callout.Document = document;
         }
     }

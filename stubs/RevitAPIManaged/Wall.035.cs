@@ -1,6 +1,6 @@
 // Stands in for the CAD host's wall creation (Autodesk.Revit.DB.Wall.Create): the new wall joins the
-// document under the next free id, on the given level; and for the references a dimension is built from
-// (Autodesk.Revit.DB.ReferenceArray: appended and counted).
+// document under the next free id (Document.AddNewElement), on the given level; and for the references
+// a dimension is built from (Autodesk.Revit.DB.ReferenceArray: appended and counted).
 using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
@@ -10,21 +10,8 @@ namespace Autodesk.Revit.DB
         public static unsafe Wall Create(Document document, Curve curve, ElementId levelId, bool structural)
         {
             var wall = new Wall((global::VWall*)null, true) { LevelId = levelId, Location = new LocationCurve { Curve = curve } };
-            document.addElement(wall);
+            document.AddNewElement(wall);
             return wall;
-        }
-    }
-
-    public partial class Document
-    {
-        internal void addElement(Element element)
-        {
-            int id = 1;
-            foreach (int used in m_elements.Keys)
-                if (used >= id) id = used + 1;
-            element.Id = new ElementId(id);
-            element.Document = this;
-            m_elements.Add(id, element);
         }
     }
 

@@ -30,7 +30,7 @@ namespace LorviVia.BIMProject.RevitAddin.Tests
             var geometry = new GeometryElement((global::NativeGeometryRep*)null, true);
             geometry.addObject(mesh);
             var wall = new Autodesk.Revit.DB.Wall((global::VWall*)null, true) { Name = "Basic Wall", UniqueId = "u-1", m_geometry = geometry };
-            doc.addElement(wall);
+            doc.AddNewElement(wall);
 
             var uiDoc = new UIDocument(doc) { Application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application((global::RevitApplication*)null)) };
             uiDoc.Selection.SetElementIds(new List<ElementId> { wall.Id });

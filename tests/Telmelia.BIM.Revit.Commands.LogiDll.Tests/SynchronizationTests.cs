@@ -28,7 +28,7 @@ namespace Telmelia.BIM.Revit.Commands.LogiDll.Tests
 
         private T Add<T>(T element) where T : DB.Element
         {
-            _document.addElement(element);
+            _document.AddNewElement(element);
             element.Document = _document;
             element.UniqueId = "uid-" + element.Id.IntegerValue;
             return element;

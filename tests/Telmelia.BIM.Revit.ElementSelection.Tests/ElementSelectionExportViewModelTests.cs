@@ -18,7 +18,7 @@ namespace Telmelia.BIM.Revit.ElementSelection.Tests
             var door = new DB.FamilyInstance { Category = type.Category };
             foreach (var element in new DB.Element[] { level, type, door })
             {
-                document.addElement(element);
+                document.AddNewElement(element);
                 element.Document = document;
             }
             door.m_typeId = type.Id;

@@ -18,7 +18,7 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.Tests
 
         private T Add<T>(T element) where T : DB.Element
         {
-            _document.addElement(element);
+            _document.AddNewElement(element);
             element.Document = _document;
             element.UniqueId = "uid-" + element.Id.IntegerValue;
             return element;

@@ -23,7 +23,7 @@ namespace WelnoFen.Tests
                 CropBox = new BoundingBoxXYZ { Min = new XYZ(10, -20, 3), Max = new XYZ(32.8083989501, 65.6167979002, 0) },
             };
             var doc = new Document((global::ADocument*)null);
-            doc.addElement(view);
+            doc.AddNewElement(view);
 
             TorterioViewPort exported = new Ish_Export().GetViewPort(doc, null, view);
 
@@ -38,7 +38,7 @@ namespace WelnoFen.Tests
             exported.Position = new TorterioPoint(0, 0);
             var imported = (TorterioViewPort)TorterioBase.GetElementFromXML(exported.GetXML());
             var sheet = new ViewSheet((global::DBViewDrafting*)null, true);
-            doc.addElement(sheet);
+            doc.AddNewElement(sheet);
             doc.ActiveView = view;
             var layout = new TorterioLayout { Name = "L", ViewPorts = new List<TorterioViewPort> { imported } };
 
