@@ -99,7 +99,7 @@ namespace Autodesk.Revit.Creation
         public FamilyInstance NewFamilyInstance(XYZ location, FamilySymbol symbol, Level level, StructuralType structuralType)
         {
             FamilyInstance instance = NewElement<FamilyInstance>(level);
-            instance.TypeId = symbol.Id;
+            instance.m_typeId = symbol.Id;
             instance.StructuralType = structuralType;
             instance.Location = new LocationPoint(location);
             return instance;
@@ -108,14 +108,14 @@ namespace Autodesk.Revit.Creation
         public Floor NewFloor(CurveArray profile, FloorType floorType, Level level, bool structural)
         {
             Floor floor = NewElement<Floor>(level);
-            floor.TypeId = floorType.Id;
+            floor.m_typeId = floorType.Id;
             return floor;
         }
 
         public Wall NewWall(Curve curve, WallType wallType, Level level, double height, double offset, bool flip, bool structural)
         {
             Wall wall = NewElement<Wall>(level);
-            wall.TypeId = wallType.Id;
+            wall.m_typeId = wallType.Id;
             var location = (LocationCurve)FormatterServices.GetUninitializedObject(typeof(LocationCurve));
             location.Curve = curve;
             wall.Location = location;
@@ -165,7 +165,7 @@ namespace Autodesk.Revit.Creation
         public PointLoad NewPointLoad(XYZ point, XYZ force, XYZ moment, bool isReaction, PointLoadType symbol, SketchPlane plane)
         {
             PointLoad load = NewElement<PointLoad>();
-            load.TypeId = symbol?.Id;
+            load.m_typeId = symbol?.Id;
             load.Point = point;
             load.Force = force;
             return load;
@@ -174,7 +174,7 @@ namespace Autodesk.Revit.Creation
         public LineLoad NewLineLoad(XYZ point1, XYZ force1, XYZ moment1, XYZ point2, XYZ force2, XYZ moment2, bool uniformLoad, bool projected, bool isReaction, LineLoadType symbol, SketchPlane plane)
         {
             LineLoad load = NewElement<LineLoad>();
-            load.TypeId = symbol?.Id;
+            load.m_typeId = symbol?.Id;
             load.m_points = new[] { point1, point2 };
             load.Force1 = force1;
             return load;
@@ -184,7 +184,7 @@ namespace Autodesk.Revit.Creation
         public AreaLoad NewAreaLoad(Element host, XYZ force, bool isReaction, AreaLoadType symbol)
         {
             AreaLoad load = NewElement<AreaLoad>();
-            load.TypeId = symbol?.Id;
+            load.m_typeId = symbol?.Id;
             load.HostElement = host;
             load.Force1 = force;
             return load;
@@ -194,7 +194,7 @@ namespace Autodesk.Revit.Creation
         public AreaLoad NewAreaLoad(CurveArray curves, int[] refPointCurveIndexes, int[] refPointCurveEnds, XYZ force1, XYZ force2, XYZ force3, bool isReaction, AreaLoadType symbol)
         {
             AreaLoad load = NewElement<AreaLoad>();
-            load.TypeId = symbol?.Id;
+            load.m_typeId = symbol?.Id;
             var loop = new List<Curve>();
             foreach (Curve curve in curves)
                 loop.Add(curve);

@@ -59,7 +59,7 @@ namespace Autodesk.Revit.Creation
         public FamilyInstance NewFamilyInstance(Reference reference, XYZ location, XYZ referenceDirection, FamilySymbol symbol)
         {
             FamilyInstance instance = NewElement<FamilyInstance>();
-            instance.TypeId = symbol.Id;
+            instance.m_typeId = symbol.Id;
             instance.Category = symbol.Category;
             instance.Location = new LocationPoint(location);
             instance.HostReference = reference;

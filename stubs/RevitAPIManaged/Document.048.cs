@@ -104,9 +104,4 @@ namespace Autodesk.Revit.DB
     {
         public ViewType ViewType { get; internal set; }
     }
-
-    public partial class Parameter
-    {
-        internal string StringValue { get { return AsString(); } set { m_value = value; } }
-    }
 }

@@ -1,6 +1,6 @@
 // Stands in for the CAD host's document members (Autodesk.Revit.DB.Document) that the point-cloud
-// add-in calls; whether it is read-only is kept as the host set it; the document's elements live in
-// the host's native core, absent here.
+// add-in calls: whether it is read-only is kept as the host set it; loading a family file and saving
+// are the host's native core's.
 using System;
 using System.Collections.Generic;
 

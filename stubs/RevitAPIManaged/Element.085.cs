@@ -1,6 +1,7 @@
-// Stands in for the CAD host's element members that the structural link add-in (085) reads: identity,
-// name, category, level, location, parameters, type and geometry, kept as plain state of the element.
+// Stands in for the CAD host's element members that the structural link add-in (085) reads: an element's
+// level, a parameter by name, and whether it can have an analytical model.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
@@ -10,10 +11,7 @@ namespace Autodesk.Revit.DB
 
         public Parameter get_Parameter(string name)
         {
-            foreach (Parameter parameter in Parameters)
-                if (parameter.Definition != null && parameter.Definition.Name == name)
-                    return parameter;
-            return null;
+            return GetParameters(name).FirstOrDefault();
         }
 
         public bool CanHaveAnalyticalModel()

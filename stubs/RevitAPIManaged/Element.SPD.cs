@@ -6,10 +6,6 @@ namespace Autodesk.Revit.DB
 {
     public partial class Element
     {
-        internal ElementId TypeId { get { return m_typeId; } set { m_typeId = value; } }
-
-        internal GeometryElement Geometry { get { return m_geometry; } set { m_geometry = value; } }
-
         internal IList<Parameter> OrderedParameters { get; } = new List<Parameter>();
 
         internal IDictionary<BuiltInParameter, Parameter> BuiltInParameters { get { return m_builtInParameters; } }

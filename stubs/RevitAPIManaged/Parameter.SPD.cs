@@ -4,11 +4,8 @@ namespace Autodesk.Revit.DB
 {
     public partial class Parameter
     {
-        internal int IntegerValue { get { return AsInteger(); } set { m_value = value; } }
-        internal ElementId ElementIdValue { get { return m_value as ElementId; } set { m_value = value; } }
-
         public StorageType StorageType { get; internal set; }
 
-        public ElementId AsElementId() { return ElementIdValue; }
+        public ElementId AsElementId() { return m_value as ElementId; }
     }
 }

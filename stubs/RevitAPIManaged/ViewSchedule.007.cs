@@ -1,7 +1,8 @@
 // Stands in for the CAD host's schedules (Autodesk.Revit.DB.ViewSchedule, ScheduleDefinition,
 // ScheduleField, ScheduleSortGroupField, ScheduleFilter, TableData, TableSectionData,
-// TableCellCombinedParameterData): a schedule's fields, sorting, filters and table live in the
-// host's native schedule; the parts a caller sets on a field, sort or filter are kept.
+// TableCellCombinedParameterData): a schedule's table, sorting, filters and typed fields live in the
+// host's native schedule (creating a schedule and its schedulable fields: Views.Telmelia.cs); the parts
+// a caller sets on a field, sort or filter are kept.
 using System;
 using System.Collections.Generic;
 
