@@ -34,11 +34,6 @@ namespace AC.Shared.Geometry
             return new Vector3(-v.X, -v.Y, -v.Z);
         }
 
-        public static Vector3 operator -(Vector3 a, Vector3 b)
-        {
-            return new Vector3(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
-        }
-
         public override string ToString()
         {
             return string.Format(CultureInfo.InvariantCulture, "{0:R} {1:R} {2:R}", X, Y, Z);

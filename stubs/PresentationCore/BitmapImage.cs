@@ -1,14 +1,6 @@
 // Stands in (Mono only) for WPF's bitmap image (System.Windows.Media.Imaging.BitmapSource and BitmapImage in
 // PresentationCore), which ribbon buttons take as their icons: an image loaded from an address, or read from
-// a stream. Its base is the Freezable of Mono's WindowsBase, which cannot freeze: the image says so through
-// CanFreeze.
-namespace System.Windows.Media
-{
-    public abstract partial class ImageSource : System.Windows.Freezable
-    {
-    }
-}
-
+// a stream (it cannot freeze, as ImageSource says).
 namespace System.Windows.Media.Imaging
 {
     public enum BitmapCacheOption
@@ -59,11 +51,5 @@ namespace System.Windows.Media.Imaging
         }
 
         protected override Freezable CreateInstanceCore() => new BitmapImage();
-
-        /// <summary>
-        /// Freezing is the framework's work, which Mono's WindowsBase does not do: the image reports
-        /// that it cannot be frozen.
-        /// </summary>
-        protected override bool FreezeCore(bool isChecking) => false;
     }
 }

@@ -42,7 +42,6 @@ namespace RaaSCloudStandIn
         private readonly HttpListener m_listener = new HttpListener();
         private readonly Dictionary<string, Item> m_items = new Dictionary<string, Item>();
         private readonly Dictionary<string, bool> m_jobs = new Dictionary<string, bool>();
-        private readonly object m_lock = new object();
         private int m_nextId;
 
         public RaaSCloudStandIn(int port)
@@ -91,8 +90,7 @@ namespace RaaSCloudStandIn
                 }
                 try
                 {
-                    lock (m_lock)
-                        Handle(context.Request, context.Response);
+                    Handle(context.Request, context.Response);
                 }
                 catch (Exception e)
                 {

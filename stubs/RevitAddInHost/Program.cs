@@ -67,16 +67,19 @@ namespace RevitAddInHost
 
         static readonly HashSet<string> AddInFolders = new HashSet<string>();
 
+        // As the host does, an assembly that no one else provides is looked for, by its simple name,
+        // in the folders of the add-ins loaded (e.g. a reader named in an add-in's resources).
+        static Program()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) => AddInFolders
+                .Select(folder => Path.Combine(folder, new AssemblyName(e.Name).Name + ".dll"))
+                .Where(File.Exists).Select(Assembly.LoadFrom).FirstOrDefault();
+        }
+
         static object Create(string assemblyPath, string className)
         {
             // Paths written on Windows (add-ins join them with '\') stand for this machine's own.
             Assembly assembly = Assembly.LoadFrom(assemblyPath.Replace('\\', Path.DirectorySeparatorChar));
-            // As the host does, an assembly that no one else provides is looked for, by its simple name,
-            // in the folders of the add-ins loaded (e.g. a reader named in an add-in's resources).
-            if (AddInFolders.Count == 0)
-                AppDomain.CurrentDomain.AssemblyResolve += (sender, e) => AddInFolders
-                    .Select(folder => Path.Combine(folder, new AssemblyName(e.Name).Name + ".dll"))
-                    .Where(File.Exists).Select(Assembly.LoadFrom).FirstOrDefault();
             AddInFolders.Add(Path.GetDirectoryName(Path.GetFullPath(assembly.Location)));
             return Activator.CreateInstance(assembly.GetType(className, true));
         }
