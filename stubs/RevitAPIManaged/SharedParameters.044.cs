@@ -45,7 +45,7 @@ namespace Autodesk.Revit.DB
 
         public unsafe Definition Create(ExternalDefinitionCreationOptions options)
         {
-            var definition = new ExternalDefinition(null);
+            var definition = new ExternalDefinition(null) { m_name = options.Name };
             m_definitions.Add(options.Name, definition);
             return definition;
         }
