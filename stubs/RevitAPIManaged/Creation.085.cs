@@ -9,18 +9,6 @@ using Autodesk.Revit.DB.Structure;
 
 namespace Autodesk.Revit.DB
 {
-    public partial class Plane
-    {
-        internal static Plane fromOriginAndVectors(XYZ origin, XYZ xVec, XYZ yVec)
-        {
-            var plane = (Plane)FormatterServices.GetUninitializedObject(typeof(Plane));
-            plane.m_origin = origin;
-            plane.m_xVec = xVec;
-            plane.m_yVec = yVec;
-            return plane;
-        }
-    }
-
     public partial class SketchPlane
     {
         internal Plane m_plane;
@@ -55,16 +43,13 @@ namespace Autodesk.Revit.Creation
         /// <summary>The plane through the origin spanned by the two vectors.</summary>
         public Plane NewPlane(XYZ xVec, XYZ yVec, XYZ origin)
         {
-            return Plane.fromOriginAndVectors(origin, xVec, yVec);
+            return new Plane(origin, xVec, yVec);
         }
 
         /// <summary>The plane through the origin with that normal.</summary>
         public Plane NewPlane(XYZ normal, XYZ origin)
         {
-            XYZ n = normal.Normalize();
-            XYZ helper = System.Math.Abs(n.Z) < 0.9 ? XYZ.BasisZ : XYZ.BasisX;
-            XYZ xVec = helper.CrossProduct(n).Normalize();
-            return Plane.fromOriginAndVectors(origin, xVec, n.CrossProduct(xVec));
+            return Plane.CreateByNormalAndOrigin(normal, origin);
         }
     }
 
@@ -116,9 +101,7 @@ namespace Autodesk.Revit.Creation
         {
             Wall wall = NewElement<Wall>(level);
             wall.m_typeId = wallType.Id;
-            var location = (LocationCurve)FormatterServices.GetUninitializedObject(typeof(LocationCurve));
-            location.Curve = curve;
-            wall.Location = location;
+            wall.Location = new LocationCurve { Curve = curve };
             return wall;
         }
 

@@ -4,7 +4,7 @@ namespace Autodesk.Revit.DB
 {
     public partial class Plane
     {
-        private Plane(XYZ origin, XYZ xVec, XYZ yVec)
+        internal Plane(XYZ origin, XYZ xVec, XYZ yVec)
         {
             m_origin = origin;
             m_xVec = xVec;
