@@ -22,10 +22,7 @@ namespace Autodesk.Revit.DB
 
         public ICollection<ElementId> Delete(Element element)
         {
-            var deleted = new List<ElementId>();
-            if (element != null && element.Id != null && m_elements.Remove(element.Id.IntegerValue))
-                deleted.Add(element.Id);
-            return deleted;
+            return element == null || element.Id == null ? new List<ElementId>() : Delete(element.Id);
         }
 
         /// <summary>Loads the family file's type of that name; false when the file is not there.</summary>
