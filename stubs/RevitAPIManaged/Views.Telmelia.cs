@@ -18,12 +18,11 @@ namespace Autodesk.Revit.DB
         {
             var schedule = new ViewSchedule((global::DBViewSchedule*)null) { Name = "Schedule" };
             var parameterIds = document.m_elements.Values.Where(element => element.Category?.Id?.IntegerValue == categoryId.IntegerValue)
-                .SelectMany(element => element.Parameters.Cast<Parameter>().Concat(element.GetTypeId() != null && document.GetElement(element.GetTypeId()) is Element type ? type.Parameters.Cast<Parameter>() : Enumerable.Empty<Parameter>()))
+                .SelectMany(element => element.Parameters.Cast<Parameter>().Concat(document.GetElement(element.GetTypeId()) is Element type ? type.Parameters.Cast<Parameter>() : Enumerable.Empty<Parameter>()))
                 .Where(parameter => parameter.Id != null).Select(parameter => parameter.Id).GroupBy(id => id.IntegerValue).Select(group => group.First());
             schedule.m_definition = new ScheduleDefinition((global::ScheduleSchema*)null, true);
             schedule.m_definition.m_schedulable.AddRange(parameterIds.Select(id => new SchedulableField { ParameterId = id }));
             document.AddNewElement(schedule);
-            schedule.Document = document;
             return schedule;
         }
 
@@ -67,7 +66,6 @@ namespace Autodesk.Revit.DB
         {
             var callout = new ViewSection { ReferencedViewId = viewIdToReference, OwnerViewId = parentViewId, ViewType = ViewType.Section };
             document.AddNewElement(callout);
-            callout.Document = document;
         }
     }
 
