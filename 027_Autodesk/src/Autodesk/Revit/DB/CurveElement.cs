@@ -58,7 +58,6 @@ namespace Autodesk.Revit.DB
             {
                 // The false flag is passed unchanged to the setter.
                 this.SetGeometryCurve(value, false);
-                m_geometryCurve = value;
             }
         }
 
