@@ -63,7 +63,7 @@ namespace Autodesk.Revit.Creation
         private T NewElement<T>(Level level = null) where T : Element
         {
             T element = Owner.NewElement<T>();
-            element.Level = level;
+            element.LevelId = level?.Id;
             return element;
         }
 

@@ -7,7 +7,11 @@ namespace Autodesk.Revit.DB
 {
     public partial class Element
     {
-        public Level Level { get; internal set; }
+        /// <summary>The level of the element's LevelId, in the element's document.</summary>
+        public Level Level
+        {
+            get { return Document?.GetElement(LevelId) as Level; }
+        }
 
         public Parameter get_Parameter(string name)
         {

@@ -35,7 +35,7 @@ namespace Galmeria.RbimExchange.Tests
             Level level = document.Create.NewLevel(10);
             level.Name = "Level 1";
             level.UniqueId = "L1";
-            var room = document.AddNewElement(new Room((object)null) { Name = "Office", Number = "101", UniqueId = "R1", Level = level });
+            var room = document.AddNewElement(new Room((object)null) { Name = "Office", Number = "101", UniqueId = "R1", LevelId = level.Id });
             var height = new Parameter((global::ADocument*)null, (global::ElementId*)null);
             height.Set(10d);
             room.BuiltInParameters[BuiltInParameter.ROOM_HEIGHT] = height;
