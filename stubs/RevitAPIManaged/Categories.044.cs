@@ -29,15 +29,12 @@ namespace Autodesk.Revit.DB
         public unsafe Category NewSubcategory(Category parentCategory, string name)
         {
             var subcategory = new Category(null, null) { Name = name, Parent = parentCategory };
-            parentCategory.m_subcategories.Add(subcategory);
             return subcategory;
         }
     }
 
     public partial class Category
     {
-        internal readonly List<Category> m_subcategories = new List<Category>();
-
         public Category Parent { get; internal set; }
     }
 
