@@ -1,16 +1,16 @@
 // Stands in for the CAD host's element members that the scene exporters read (Autodesk.Revit.DB.Element,
 // ElementType, View3D and the document's element lookup): values are kept as the host set them.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
     public partial class Element
     {
-        internal IList<Parameter> OrderedParameters { get; } = new List<Parameter>();
-
         internal IDictionary<BuiltInParameter, Parameter> BuiltInParameters { get { return m_builtInParameters; } }
 
-        public IList<Parameter> GetOrderedParameters() { return OrderedParameters; }
+        /// <summary>The element's parameters, in the order they were added.</summary>
+        public IList<Parameter> GetOrderedParameters() { return Parameters.Cast<Parameter>().ToList(); }
     }
 
     public partial class ElementType

@@ -2,17 +2,17 @@
 // (Autodesk.Revit.DB.Family, FamilySymbol, FamilyInstance, Architecture.Room, BoundarySegment, Curve, UV):
 // each holds its values.
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB.Architecture;
 
 namespace Autodesk.Revit.DB
 {
     public partial class Family
     {
-        internal readonly List<ElementId> m_symbolIds = new List<ElementId>();
-
+        /// <summary>The ids of the family's types (Symbols).</summary>
         public ISet<ElementId> GetFamilySymbolIds()
         {
-            return new HashSet<ElementId>(m_symbolIds);
+            return new HashSet<ElementId>(Symbols.Select(symbol => symbol.Id));
         }
     }
 

@@ -1,6 +1,5 @@
 // Stands in for the CAD host's document settings as the structural link add-in (085) reads them: the
 // category table, each category found by its built-in id and named.
-using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
 {
@@ -21,19 +20,17 @@ namespace Autodesk.Revit.DB
 
     public partial class Categories
     {
-        private readonly Dictionary<BuiltInCategory, Category> m_byBuiltIn = new Dictionary<BuiltInCategory, Category>();
-
         /// <summary>The category of that built-in id; each id has one category, named after the id.</summary>
         public unsafe Category this[BuiltInCategory categoryId]
         {
             get
             {
                 Category category;
-                if (!m_byBuiltIn.TryGetValue(categoryId, out category))
+                if (!m_byId.TryGetValue((int)categoryId, out category))
                     {
                     category = (Category)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Category));
                     category.Name = categoryId.ToString();
-                    m_byBuiltIn[categoryId] = category;
+                    m_byId[(int)categoryId] = category;
                 }
                 return category;
             }
