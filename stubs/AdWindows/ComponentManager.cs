@@ -18,14 +18,7 @@ namespace Autodesk.Windows
 
         public static QuickAccessToolBarSource QuickAccessToolBar { get; set; }
 
-        // Kept as object, so this class loads where WPF is absent (Mono) until the ribbon is asked for.
-        private static object ribbon;
-
-        public static RibbonControl Ribbon
-        {
-            get { return (RibbonControl)ribbon; }
-            set { ribbon = value; }
-        }
+        public static RibbonControl Ribbon { get; set; }
 
         public static ToolTipSettings ToolTipSettings { get; } = new ToolTipSettings();
 
