@@ -214,12 +214,12 @@ namespace ExplorerFramework
             Form form = FindForm();
             if (form != null && properties.TryGetValue("Location", out value))
             {
-                int[] xy = ParsePair(value);
+                int[] xy = ExplorerCustomizationState.ParsePair(value);
                 form.Location = new Point(xy[0], xy[1]);
             }
             if (form != null && properties.TryGetValue("Size", out value))
             {
-                int[] wh = ParsePair(value);
+                int[] wh = ExplorerCustomizationState.ParsePair(value);
                 form.Size = new Size(wh[0], wh[1]);
             }
         }
@@ -230,15 +230,9 @@ namespace ExplorerFramework
             return first.ToString(CultureInfo.InvariantCulture) + "," + second.ToString(CultureInfo.InvariantCulture);
         }
 
-        private static int[] ParsePair(string value)
-        {
-            string[] parts = value.Split(',');
-            return new int[] { int.Parse(parts[0], CultureInfo.InvariantCulture), int.Parse(parts[1], CultureInfo.InvariantCulture) };
-        }
-
         public virtual ICustomizationState SaveState()
         {
-            PropertyState state = new PropertyState();
+            ExplorerCustomizationState state = new ExplorerCustomizationState();
             state.LoadProperties(GetLayoutProperties());
             return state;
         }
@@ -246,21 +240,6 @@ namespace ExplorerFramework
         public virtual void LoadState(ICustomizationState state)
         {
             SetLayoutProperties(state.SaveProperties());
-        }
-
-        private class PropertyState : ICustomizationState
-        {
-            private Dictionary<string, string> mProperties = new Dictionary<string, string>();
-
-            public IDictionary<string, string> SaveProperties()
-            {
-                return new Dictionary<string, string>(mProperties);
-            }
-
-            public void LoadProperties(IDictionary<string, string> properties)
-            {
-                mProperties = new Dictionary<string, string>(properties);
-            }
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stands in for MaxCustomControls.ExplorerCustomizationState of the 3D-content host: an explorer
-// layout kept as named properties.
+// layout kept as named properties. It is declared in this stand-in, which the dialogs' stand-in
+// references, because the explorer control saves its layout into it too.
 using System.Collections.Generic;
 using System.Globalization;
 
@@ -22,6 +23,7 @@ namespace MaxCustomControls
             }
         }
 
+        /// <summary>Reads a window's place or size kept as "x,y" or "width,height".</summary>
         internal static int[] ParsePair(string value)
         {
             string[] parts = value.Split(',');
