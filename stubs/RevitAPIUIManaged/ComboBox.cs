@@ -139,7 +139,7 @@ namespace Autodesk.Revit.UI
         {
             m_ItemType = RibbonItemType.TextBox;
             item.CommandHandler = new TextBoxCommandHandler();
-            lock (s_wrappers) s_wrappers[item] = this;
+            s_wrappers[item] = this;
         }
 
         internal static TextBox createTextBox(TextBoxData textBoxData, string parentId)
@@ -155,11 +155,8 @@ namespace Autodesk.Revit.UI
 
         internal static TextBox getAPIWrapperOfRibbonTextBox(Autodesk.Windows.RibbonTextBox textBox)
         {
-            lock (s_wrappers)
-            {
-                TextBox wrapper;
-                return s_wrappers.TryGetValue(textBox, out wrapper) ? wrapper : null;
-            }
+            TextBox wrapper;
+            return s_wrappers.TryGetValue(textBox, out wrapper) ? wrapper : null;
         }
 
         public event EventHandler<TextBoxEnterPressedEventArgs> EnterPressed;

@@ -79,25 +79,19 @@ namespace Autodesk.Revit.UI
         {
             if (id == null || provider == null)
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIDockablePane.cpp", 0, "Autodesk::Revit::UI::UIControlledApplication::RegisterDockablePane"), id == null ? "id" : "provider");
-            lock (s_panes)
-            {
-                if (s_panes.ContainsKey(id.Guid))
-                    throw new Autodesk.Revit.Exceptions.ArgumentException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIDockablePane.cpp", 0, "Autodesk::Revit::UI::UIControlledApplication::RegisterDockablePane"), "A pane with this id is already registered.", "id");
-                DockablePaneProviderData data = new DockablePaneProviderData();
-                provider.SetupDockablePane(data);
-                s_panes.Add(id.Guid, new DockablePane(id));
-            }
+            if (s_panes.ContainsKey(id.Guid))
+                throw new Autodesk.Revit.Exceptions.ArgumentException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIDockablePane.cpp", 0, "Autodesk::Revit::UI::UIControlledApplication::RegisterDockablePane"), "A pane with this id is already registered.", "id");
+            DockablePaneProviderData data = new DockablePaneProviderData();
+            provider.SetupDockablePane(data);
+            s_panes.Add(id.Guid, new DockablePane(id));
         }
 
         internal static DockablePane find(DockablePaneId id)
         {
-            lock (s_panes)
-            {
-                DockablePane pane;
-                if (id == null || !s_panes.TryGetValue(id.Guid, out pane))
-                    throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIDockablePane.cpp", 0, "Autodesk::Revit::UI::UIApplication::GetDockablePane"), "No dockable pane is registered with this id.");
-                return pane;
-            }
+            DockablePane pane;
+            if (id == null || !s_panes.TryGetValue(id.Guid, out pane))
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("Objects\\APIDockablePane.cpp", 0, "Autodesk::Revit::UI::UIApplication::GetDockablePane"), "No dockable pane is registered with this id.");
+            return pane;
         }
     }
 }
