@@ -94,10 +94,10 @@ internal partial class Module1
         NativeStartupDone = true;
     }
 
-    /// <summary>Runs the exit functions registered for this domain, last registered first.</summary>
+    /// <summary>Drops the module's exit list. Nothing registers an exit function on it (it stays
+    /// empty from _initatexit_m on), so there is none to run.</summary>
     internal static unsafe void _app_exit_callback()
     {
-        RunExitList(OnExitBeginModule, OnExitEndModule);
         OnExitBeginModule = OnExitEndModule = null;
     }
 
@@ -109,22 +109,6 @@ internal partial class Module1
     internal static void RunDomainUnload()
     {
         _exit_callback();
-    }
-
-    private static unsafe void RunExitList(delegate*<void>* begin, delegate*<void>* end)
-    {
-        if (begin == null)
-        {
-            return;
-        }
-        for (delegate*<void>* entry = end - 1; entry >= begin; entry--)
-        {
-            delegate*<void> function = (delegate*<void>)DecodePointer(*entry);
-            if (function != null)
-            {
-                function();
-            }
-        }
     }
 
     /// <summary>The object that the module's start-up lock is taken on; null when none was made.</summary>
