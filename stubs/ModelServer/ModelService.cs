@@ -37,9 +37,15 @@ namespace ModelServerStandIn
             return new FaultException<ModelMissingFault>(new ModelMissingFault(), "Model not found: " + what);
         }
 
+        /// <summary>The token's model folder; null when the token names no model or the model is missing.</summary>
+        private string FindFolder(ServiceModelSessionToken token)
+        {
+            return token.ModelIdentity == null ? null : mStore.FindModel(token.ModelIdentity);
+        }
+
         private string ModelFolder(ServiceModelSessionToken token)
         {
-            string folder = token.ModelIdentity == null ? null : mStore.FindModel(token.ModelIdentity);
+            string folder = FindFolder(token);
             if (folder == null)
             {
                 throw Missing(Convert.ToString(token.ModelIdentity));
@@ -63,7 +69,7 @@ namespace ModelServerStandIn
 
         public bool ModelExists(ServiceModelSessionToken sessionToken)
         {
-            return sessionToken.ModelIdentity != null && mStore.FindModel(sessionToken.ModelIdentity) != null;
+            return FindFolder(sessionToken) != null;
         }
 
         public bool ModelExists(ServiceSessionToken sessionToken, string strModelPath)
@@ -144,7 +150,7 @@ namespace ModelServerStandIn
 
         public ValidationStatus GetListOfModelDataFilesWithoutLocking(ServiceModelSessionToken sessionToken, out ArrayList modelDataFiles)
         {
-            string folder = sessionToken.ModelIdentity == null ? null : mStore.FindModel(sessionToken.ModelIdentity);
+            string folder = FindFolder(sessionToken);
             modelDataFiles = new ArrayList();
             if (folder == null)
             {
