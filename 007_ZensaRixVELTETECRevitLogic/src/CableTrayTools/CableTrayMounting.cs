@@ -37,7 +37,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 			try
 			{
 				return cableTrays
-					.Where(n => !string.IsNullOrWhiteSpace(n.get_Parameter(SDK.Parameters.Guids.MountingId)?.AsString())).
+					.Where(n => !string.IsNullOrWhiteSpace(n.get_Parameter(Parameters.Guids.MountingId)?.AsString())).
 					SelectMany(GetIdsMountings).ToList();
 			}
 			catch (Exception ex)
@@ -51,7 +51,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 		{
 			try
 			{
-				var parameter = cableTray.get_Parameter(SDK.Parameters.Guids.MountingId);
+				var parameter = cableTray.get_Parameter(Parameters.Guids.MountingId);
 				if (parameter is not { HasValue: true } || string.IsNullOrWhiteSpace(parameter.AsString()))
 				{
 					return new List<ElementId>();
@@ -125,7 +125,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 			try
 			{
 				var ids = string.Join(", ", idMountingElements.Select(n => $"{n}"));
-				cableTray.get_Parameter(SDK.Parameters.Guids.MountingId)?.Set(ids);
+				cableTray.get_Parameter(Parameters.Guids.MountingId)?.Set(ids);
 			}
 			catch (Exception ex)
 			{
@@ -144,7 +144,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 			{
 				foreach (var cableTrayInSegment in cableTraysInSegment)
 				{
-					var parameter = cableTrayInSegment.get_Parameter(SDK.Parameters.Guids.MountingId);
+					var parameter = cableTrayInSegment.get_Parameter(Parameters.Guids.MountingId);
 					if (parameter == null)
 						break;
 
@@ -167,7 +167,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 					}
 
 					if (wall != null) 
-						cableTrayInSegment.get_Parameter(SDK.Parameters.Guids.IdWall)?.Set($"{wall.Id}");
+						cableTrayInSegment.get_Parameter(Parameters.Guids.IdWall)?.Set($"{wall.Id}");
 				}
 			}
 			catch (Exception ex)
@@ -224,7 +224,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 					}
 					// The function code is read from the family type, not the instance. Supports
 					// whose type has no code are left unchanged.
-					var pCodeFunction = fiMounting.Symbol.get_Parameter(SDK.Parameters.Guids.CodeFunction);
+					var pCodeFunction = fiMounting.Symbol.get_Parameter(Parameters.Guids.CodeFunction);
 					if (pCodeFunction == null || !pCodeFunction.HasValue)
 						continue;
 					SetMountingParameters(fiMounting, cableTray, pCodeFunction, ceilingHeightMode, defaultCeilingHeight);
@@ -282,14 +282,14 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 					pLevel.Set(cableTray.ReferenceLevel.Id);
 
 				//установить ID кабельного лотка
-				familyInstance.get_Parameter(SDK.Parameters.Guids.IdCableTray)?.Set($"{cableTray.Id}");
+				familyInstance.get_Parameter(Parameters.Guids.IdCableTray)?.Set($"{cableTray.Id}");
 				
-				familyInstance.get_Parameter(SDK.Parameters.Guids.CableTrayWidth)?.Set(cableTray.Width);
-				familyInstance.get_Parameter(SDK.Parameters.Guids.CableTrayHeight)?.Set(cableTray.Height);
+				familyInstance.get_Parameter(Parameters.Guids.CableTrayWidth)?.Set(cableTray.Width);
+				familyInstance.get_Parameter(Parameters.Guids.CableTrayHeight)?.Set(cableTray.Height);
 				// The *Old parameters receive the same values, so the current and old values start
 				// out equal.
-				familyInstance.get_Parameter(SDK.Parameters.Guids.CableTrayWidthOld)?.Set(cableTray.Width);
-				familyInstance.get_Parameter(SDK.Parameters.Guids.CableTrayHeightOld)?.Set(cableTray.Height);
+				familyInstance.get_Parameter(Parameters.Guids.CableTrayWidthOld)?.Set(cableTray.Width);
+				familyInstance.get_Parameter(Parameters.Guids.CableTrayHeightOld)?.Set(cableTray.Height);
 			}
 			catch (Exception ex)
 			{
@@ -312,9 +312,9 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 				SetMountingParameters(familyInstance, cableTray);
 				
 				var ceilingHeight = cableTray.ReferenceLevel.GetCeilingHeight(ceilingHeightMode, defaultCeilingHeight);
-				familyInstance.get_Parameter(SDK.Parameters.Guids.CeilingHeight)?.Set(ceilingHeight);
-				familyInstance.get_Parameter(SDK.Parameters.Guids.Offset)?.Set(cableTray.LevelOffset);
-				familyInstance.get_Parameter(SDK.Parameters.Guids.OffsetOld)?.Set(cableTray.LevelOffset);
+				familyInstance.get_Parameter(Parameters.Guids.CeilingHeight)?.Set(ceilingHeight);
+				familyInstance.get_Parameter(Parameters.Guids.Offset)?.Set(cableTray.LevelOffset);
+				familyInstance.get_Parameter(Parameters.Guids.OffsetOld)?.Set(cableTray.LevelOffset);
 			}
 			catch (Exception ex)
 			{
@@ -334,8 +334,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 
 				SetMountingParameters(familyInstance, cableTray);
 				familyInstance.get_Parameter(BuiltInParameter.INSTANCE_ELEVATION_PARAM).Set(cableTray.LevelOffset);
-				familyInstance.get_Parameter(SDK.Parameters.Guids.Offset)?.Set(cableTray.LevelOffset);
-				familyInstance.get_Parameter(SDK.Parameters.Guids.OffsetOld)?.Set(cableTray.LevelOffset);
+				familyInstance.get_Parameter(Parameters.Guids.Offset)?.Set(cableTray.LevelOffset);
+				familyInstance.get_Parameter(Parameters.Guids.OffsetOld)?.Set(cableTray.LevelOffset);
 			}
 			catch (Exception ex)
 			{
@@ -358,10 +358,10 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 				// The wall support takes the explicit elevation z. Its Offset parameter still
 				// records the tray's level offset.
 				familyInstance.get_Parameter(BuiltInParameter.INSTANCE_ELEVATION_PARAM).Set(z);
-				familyInstance.get_Parameter(SDK.Parameters.Guids.Offset)?.Set(cableTray.LevelOffset);
-				familyInstance.get_Parameter(SDK.Parameters.Guids.OffsetOld)?.Set(cableTray.LevelOffset);
+				familyInstance.get_Parameter(Parameters.Guids.Offset)?.Set(cableTray.LevelOffset);
+				familyInstance.get_Parameter(Parameters.Guids.OffsetOld)?.Set(cableTray.LevelOffset);
 				if (wall != null) 
-					familyInstance.get_Parameter(SDK.Parameters.Guids.IdWall)?.Set($"{wall.Id}");
+					familyInstance.get_Parameter(Parameters.Guids.IdWall)?.Set($"{wall.Id}");
 			}
 			catch (Exception ex)
 			{

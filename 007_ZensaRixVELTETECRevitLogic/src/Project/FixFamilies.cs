@@ -32,14 +32,14 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 		/// </summary>
 		private static readonly Dictionary<string, Guid> ParametersForReplace = new Dictionary<string, Guid>
 		{
-			{ "Высота лотка", SDK.Parameters.Guids.CableTrayHeight },
-			{ "Ширина лотка", SDK.Parameters.Guids.CableTrayWidth },
-			{ "Ширина лотка 1", SDK.Parameters.Guids.CableTrayWidth },
-			{ "Ширина лотка 2", SDK.Parameters.Guids.CableTrayWidth2 },
-			{ "H", SDK.Parameters.Guids.CableTrayHeight },
-			{ "B", SDK.Parameters.Guids.CableTrayWidth },
-			{ "B1", SDK.Parameters.Guids.CableTrayWidth },
-			{ "B2", SDK.Parameters.Guids.CableTrayWidth2 }
+			{ "Высота лотка", Parameters.Guids.CableTrayHeight },
+			{ "Ширина лотка", Parameters.Guids.CableTrayWidth },
+			{ "Ширина лотка 1", Parameters.Guids.CableTrayWidth },
+			{ "Ширина лотка 2", Parameters.Guids.CableTrayWidth2 },
+			{ "H", Parameters.Guids.CableTrayHeight },
+			{ "B", Parameters.Guids.CableTrayWidth },
+			{ "B1", Parameters.Guids.CableTrayWidth },
+			{ "B2", Parameters.Guids.CableTrayWidth2 }
 		};
 
 		internal static void Execute(Document doc)

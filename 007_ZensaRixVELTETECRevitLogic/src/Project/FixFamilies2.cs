@@ -44,7 +44,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 					var param = (family.GetFamilySymbolIds().FirstOrDefault()
 						?? ElementId.InvalidElementId)
 						.GetElement(doc)
-						?.get_Parameter(SDK.Parameters.Guids.CodeFunction);
+						?.get_Parameter(Parameters.Guids.CodeFunction);
 
 					if(param == null)
 					{
@@ -164,9 +164,9 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 					}
 
 					var codeFunction = fDoc.FamilyManager
-						.get_Parameter(SDK.Parameters.Guids.CodeFunction);
+						.get_Parameter(Parameters.Guids.CodeFunction);
 					var codeCompatibility = fDoc.FamilyManager
-						.get_Parameter(SDK.Parameters.Guids.CodeCompatibility);
+						.get_Parameter(Parameters.Guids.CodeCompatibility);
 
 					// A code parameter is removed only if it exists and every type holds an empty
 					// or whitespace value. A family with no types counts as empty.
@@ -221,7 +221,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 					transaction.Start();
 
 					// Индекс материала
-					var familyParameterIndexMaterial = fDoc.FamilyManager.get_Parameter(SDK.Parameters.Guids.IndexMaterial);
+					var familyParameterIndexMaterial = fDoc.FamilyManager.get_Parameter(Parameters.Guids.IndexMaterial);
 					if(familyParameterIndexMaterial != null)
 					{
 						if(familyParameterIndexMaterial.IsInstance)
@@ -261,7 +261,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 					}
 
 					// КодТипа
-					var familyParameterCodeType = fDoc.FamilyManager.get_Parameter(SDK.Parameters.Guids.CodeType);
+					var familyParameterCodeType = fDoc.FamilyManager.get_Parameter(Parameters.Guids.CodeType);
 					// The formula is copied only if it has no "if". The check is case-sensitive,
 					// so "IF" still passes.
 					if(familyParameterCodeType != null && familyParameterCodeType.IsDeterminedByFormula && !familyParameterCodeType.Formula.Contains("if"))

@@ -118,7 +118,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories
             // == true test. Distinct keeps a family with several such types once.
             _reportFamilies = FilterElementCollector.GetElementsOfCategory<AnnotationSymbolType>(BuiltInCategory
                     .OST_GenericAnnotation)
-                .Where(n => (n.get_Parameter(SDK.Parameters.Guids.CodeFunction) ?? n.LookupParameter("Code Function"))
+                .Where(n => (n.get_Parameter(Parameters.Guids.CodeFunction) ?? n.LookupParameter("Code Function"))
                     ?.AsString()?.StartsWith("Report") == true)
                 .Select(n => n.Family)
                 .Distinct(new ElementComparer<Family>())
@@ -182,7 +182,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories
                     n.Id.IntegerValue,
                     n.Name,
                     n.SheetNumber,
-                    int.TryParse(n.get_Parameter(SDK.Parameters.Guids.OwnerId)?.AsString(), NumberStyles.Any,
+                    int.TryParse(n.get_Parameter(Parameters.Guids.OwnerId)?.AsString(), NumberStyles.Any,
                         CultureInfo.InvariantCulture, out var id) ? id : -1))
                 .ToList();
         }

@@ -38,9 +38,9 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories
                 .FirstOrDefault();
 
             return cableTrayType != null &&
-                   (cableTrayType.get_Parameter(SDK.Parameters.Guids.Adsk_Name) != null ||
-                    cableTrayType.get_Parameter(SDK.Parameters.Guids.Adsk_Type) != null ||
-                    cableTrayType.get_Parameter(SDK.Parameters.Guids.Adsk_PartNr) != null);
+                   (cableTrayType.get_Parameter(Parameters.Guids.Adsk_Name) != null ||
+                    cableTrayType.get_Parameter(Parameters.Guids.Adsk_Type) != null ||
+                    cableTrayType.get_Parameter(Parameters.Guids.Adsk_PartNr) != null);
         }
     }
 }

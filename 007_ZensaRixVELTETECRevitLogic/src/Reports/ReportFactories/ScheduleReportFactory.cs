@@ -56,13 +56,13 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories
                 ReportDefinition.SchedulesSpecFilterStrings);
 
         public override void BindHeaderToSource(FamilyInstance headerInstance, BimEdElement owner) =>
-            headerInstance.get_Parameter(SDK.Parameters.Guids.OwnerId)?.Set(owner.Id.ToString());
+            headerInstance.get_Parameter(Parameters.Guids.OwnerId)?.Set(owner.Id.ToString());
 
         /// <summary>
         /// Every data row is bound to the factory's Owner, not to its own row.
         /// </summary>
         public override void BindDataToSource(FamilyInstance dataInstance, ScheduleItem reportSource) =>
-            dataInstance.get_Parameter(SDK.Parameters.Guids.OwnerId)?.Set(Owner.Id.ToString());
+            dataInstance.get_Parameter(Parameters.Guids.OwnerId)?.Set(Owner.Id.ToString());
 
         public override void SetHeaderParameters(FamilyInstance headerInstance, bool isFirstSheet)
         {
