@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace ZensaRix.VELTETEC.Resources.Common
 {
@@ -10,9 +9,7 @@ namespace ZensaRix.VELTETEC.Resources.Common
     /// </summary>
     public static class Families
     {
-        public static Dictionary<string, byte[]> FamilyNameFile { get; } = typeof(Models)
-            .GetFields(BindingFlags.Public | BindingFlags.Static)
-            .Select(field => (string)field.GetValue(null))
+        public static Dictionary<string, byte[]> FamilyNameFile { get; } = Models.All
             .ToDictionary(model => $"VELTETEC - {model}.rfa", model => new byte[0]);
     }
 }

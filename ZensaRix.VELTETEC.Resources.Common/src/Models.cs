@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
 namespace ZensaRix.VELTETEC.Resources.Common
 {
     /// <summary>
@@ -18,5 +22,10 @@ namespace ZensaRix.VELTETEC.Resources.Common
         public static readonly string УЛ_П = "УЛ-П";
         public static readonly string ККД = "ККД";
         public static readonly string ККТ = "ККТ";
+
+        /// <summary>Every model above.</summary>
+        public static IEnumerable<string> All => typeof(Models)
+            .GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Select(member => (string)member.GetValue(null));
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using ZensaRix.VELTETEC.Logic.SDK;
 
 namespace ZensaRix.VELTETEC.Resources.Common
@@ -10,9 +9,7 @@ namespace ZensaRix.VELTETEC.Resources.Common
     /// </summary>
     public static class ToolTipCodeCableTray
     {
-        public static Dictionary<string, ToolTipContent> Dictionary { get; } = typeof(Models)
-            .GetFields(BindingFlags.Public | BindingFlags.Static)
-            .Select(field => (string)field.GetValue(null))
+        public static Dictionary<string, ToolTipContent> Dictionary { get; } = Models.All
             .ToDictionary(model => model, model => new ToolTipContent($"VELTETEC {model}", new System.Drawing.Bitmap(120, 80)));
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using ZensaRix.VELTETEC.Resources.Common;
 
 namespace ZensaRix.VELTETEC.UI.AddFamilies.Model
@@ -12,10 +11,7 @@ namespace ZensaRix.VELTETEC.UI.AddFamilies.Model
     {
         public VeltetecTypes()
         {
-            var models = typeof(Models).GetFields(BindingFlags.Public | BindingFlags.Static)
-                .Where(field => field.FieldType == typeof(string))
-                .Select(field => (string)field.GetValue(null))
-                .ToList();
+            var models = Models.All.ToList();
             AddRange(models.Select(model => new Item(model + " - фитинги", FamilyFileType.Fitting, model)));
             AddRange(models.Select(model => new Item(model + " - крепления", FamilyFileType.Mounting, model)));
         }
