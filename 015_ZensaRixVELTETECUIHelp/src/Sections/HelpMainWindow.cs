@@ -1,21 +1,7 @@
-using System.Windows;
-using System.Windows.Controls;
-
 namespace ZensaRix.VELTETEC.UI.Help.Sections
 {
     /// <summary>
-    /// Help section on the main window's menu.
+    /// Help section on the main window's menu: the same blank wrapped text as a ribbon panel's page.
     /// </summary>
-    public class HelpMainWindow : UserControl
-    {
-        public HelpMainWindow()
-        {
-            Content = new TextBlock
-            {
-                Margin = new Thickness(10),
-                TextWrapping = TextWrapping.Wrap,
-                Text = string.Empty // placeholder: the product's help text is not in the tree
-            };
-        }
-    }
+    public class HelpMainWindow : RibbonContent.HelpRibbonSection { }
 }

@@ -4,8 +4,8 @@ using System.Windows.Controls;
 namespace ZensaRix.VELTETEC.UI.Help.Sections.RibbonContent
 {
     /// <summary>
-    /// A help page on one ribbon panel: its text, wrapped. The text is a blank placeholder: the
-    /// product's help text is not in the tree.
+    /// A help page on one ribbon panel (or the main window's menu): its text, wrapped. The text is
+    /// a blank placeholder: the product's help text is not in the tree.
     /// </summary>
     public abstract class HelpRibbonSection : UserControl
     {
