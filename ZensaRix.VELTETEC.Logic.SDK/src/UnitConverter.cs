@@ -15,14 +15,8 @@ namespace ZensaRix.VELTETEC.Logic.SDK
             switch (mode)
             {
                 case ConvertMode.FeetToMeters:
-                case ConvertMode.MetersFromInternal:
                     return value * MmPerFoot / 1000.0;
                 case ConvertMode.FeetToMm:
-                case ConvertMode.FeetTomm:
-                case ConvertMode.Feet2Millimeter:
-                case ConvertMode.InternalToMm:
-                case ConvertMode.MillimetersFromInternal:
-                case ConvertMode.MmFromRevit:
                     return value * MmPerFoot;
                 default:
                     return value / MmPerFoot;
