@@ -68,10 +68,13 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector
 
             Process mainProcess = null;
             // Zero and negative ids, including the default -1 for a missing value, are not looked
-            // up; an id of no running process leaves mainProcess null (GetProcessById would throw).
+            // up; an id of no running process is caught and leaves mainProcess null.
             int processId = argumentReader.GetIntParameter("ProcessId", -1);
             if (processId > 0)
-                mainProcess = Process.GetProcesses().FirstOrDefault(process => process.Id == processId);
+            {
+                try { mainProcess = Process.GetProcessById(processId); }
+                catch (ArgumentException) { } // no running process has this id
+            }
             if (mainProcess == null)
             {
                 Environment.ExitCode = 3;
