@@ -1,6 +1,6 @@
 using System;
 using System.Windows;
-using System.Windows.Interop;
+using Telmelia.BIM.Shared.MVVM.Controller;
 
 namespace Telmelia.BIM.Revit.Dialogs.Synchronization.Views
 {
@@ -12,12 +12,7 @@ namespace Telmelia.BIM.Revit.Dialogs.Synchronization.Views
         }
 
         /// <summary>Shows the dialog owned by the host's window; true when the user confirmed.</summary>
-        public bool ShowDialog(IntPtr ownerWindowHandle)
-        {
-            if (ownerWindowHandle != IntPtr.Zero)
-                new WindowInteropHelper(this) { Owner = ownerWindowHandle };
-            return ShowDialog() == true;
-        }
+        public bool ShowDialog(IntPtr ownerWindowHandle) => new ViewController<AssignInstanceWindowView>(this).ShowDialog(ownerWindowHandle);
 
         private void OnOk(object sender, RoutedEventArgs e)
         {
