@@ -132,10 +132,10 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
     /// <summary>The definitions of unlinked parameters: length, area or text, grouped by kind.</summary>
     public static class UnlinkedParameterDefinitionFactory
     {
-        private static readonly ForgeTypeId TextSpec = new ForgeTypeId("autodesk.spec:spec.string-2.0.0");
-        private static readonly ForgeTypeId DimensionsGroup = new ForgeTypeId("autodesk.parameter.group:geometry-1.0.0");
+        internal static readonly ForgeTypeId TextSpec = new ForgeTypeId("autodesk.spec:spec.string-2.0.0");
+        internal static readonly ForgeTypeId DimensionsGroup = new ForgeTypeId("autodesk.parameter.group:geometry-1.0.0");
         private static readonly ForgeTypeId MaterialsGroup = new ForgeTypeId("autodesk.parameter.group:materials-1.0.0");
-        private static readonly ForgeTypeId IdentityGroup = new ForgeTypeId("autodesk.parameter.group:identityData-1.0.0");
+        internal static readonly ForgeTypeId IdentityGroup = new ForgeTypeId("autodesk.parameter.group:identityData-1.0.0");
 
         public static IEnumerable<UnlinkedParameterDefinition> Create(IEnumerable<UnlinkedParameterDefinitionType> types)
         {
@@ -157,10 +157,7 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
     /// </summary>
     public sealed class ElevationUnlinkedParameterFactory
     {
-        private static readonly ForgeTypeId TextSpec = new ForgeTypeId("autodesk.spec:spec.string-2.0.0");
         private static readonly ForgeTypeId ConstructionGroup = new ForgeTypeId("autodesk.parameter.group:construction-1.0.0");
-        private static readonly ForgeTypeId DimensionsGroup = new ForgeTypeId("autodesk.parameter.group:geometry-1.0.0");
-        private static readonly ForgeTypeId IdentityGroup = new ForgeTypeId("autodesk.parameter.group:identityData-1.0.0");
 
         private const double SquareMetersPerSquareFoot = 0.09290304;
 
@@ -178,9 +175,9 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
             yield return Length(UnlinkedParameterDefinitionType.OpeningWidth, UnlinkedParameterNames.OpeningWidth, elevation.Width);
             yield return Length(UnlinkedParameterDefinitionType.OpeningHeight, UnlinkedParameterNames.OpeningHeight, elevation.Height);
             yield return Length(UnlinkedParameterDefinitionType.SillHeight, UnlinkedParameterNames.SillHeight, SillHeight(elevation.DefaultFenestrationElementClassification));
-            yield return new UnlinkedParameter(Define(UnlinkedParameterDefinitionType.AreaOuter, UnlinkedParameterNames.AreaOuter, SpecTypeId.Area, DimensionsGroup),
+            yield return new UnlinkedParameter(Define(UnlinkedParameterDefinitionType.AreaOuter, UnlinkedParameterNames.AreaOuter, SpecTypeId.Area, UnlinkedParameterDefinitionFactory.DimensionsGroup),
                 elevation.SurfaceTotal / SquareMetersPerSquareFoot);
-            yield return new UnlinkedParameter(Define(UnlinkedParameterDefinitionType.ApiElevationInstanceGuid, UnlinkedParameterNames.ApiElevationInstanceGuid, TextSpec, IdentityGroup),
+            yield return new UnlinkedParameter(Define(UnlinkedParameterDefinitionType.ApiElevationInstanceGuid, UnlinkedParameterNames.ApiElevationInstanceGuid, UnlinkedParameterDefinitionFactory.TextSpec, UnlinkedParameterDefinitionFactory.IdentityGroup),
                 (elevation.ElementOrigin as LogiKalElementOrigin)?.InstanceGuid.ToString("B"));
         }
 
@@ -196,7 +193,7 @@ namespace Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling
 
         private static UnlinkedParameter Length(UnlinkedParameterDefinitionType type, string name, double? millimeters)
         {
-            return new UnlinkedParameter(Define(type, name, SpecTypeId.Length, type == UnlinkedParameterDefinitionType.SillHeight ? ConstructionGroup : DimensionsGroup),
+            return new UnlinkedParameter(Define(type, name, SpecTypeId.Length, type == UnlinkedParameterDefinitionType.SillHeight ? ConstructionGroup : UnlinkedParameterDefinitionFactory.DimensionsGroup),
                 millimeters / UnitConverter.MillimetersPerFoot);
         }
 
