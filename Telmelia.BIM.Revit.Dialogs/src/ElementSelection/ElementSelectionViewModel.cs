@@ -52,16 +52,11 @@ namespace Telmelia.BIM.Revit.Dialogs.ElementSelection.ViewModels
 
         public string TextTitle => GetTextTitle();
 
-        public string TextInformationTitle => GetTextInformationTitle();
-
         public string TextOk => GetTextOk();
 
         public string TextCancel => GetTextCancel();
 
         public string TextDescription => GetTextDescription();
-
-        /// <summary>The checked elements, in the list's order.</summary>
-        public IReadOnlyList<T> CheckedElements => Elements.Where(element => element.Checked).ToList();
 
         protected abstract IEnumerable<ColumnTemplate> GetColumns();
 
