@@ -210,6 +210,16 @@ namespace Galmeria.RPlatform.Realization.Application
             }
         }
 
+        /// <summary>
+        /// The same host element of the same host document, however often it was wrapped, so a
+        /// set of elements gathered by several queries holds each element once.
+        /// </summary>
+        public override bool Equals(object obj) =>
+            obj is RevitElement other && HostElement.Id.IntegerValue == other.HostElement.Id.IntegerValue
+            && RevitDocument.HostDocument.Equals(other.RevitDocument.HostDocument);
+
+        public override int GetHashCode() => HostElement.Id.IntegerValue;
+
         public RevitElementId Id => HostElement.Id.ToRevit();
         public string UniqueId => HostElement.UniqueId;
         public string CategoryName => HostElement.Category?.Name;

@@ -1,10 +1,12 @@
 namespace Galmeria.RbimExchange.Tests
 {
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Threading;
     using Galmeria.RBim.ProjectSettings.ExtractModelSetting;
+    using Galmeria.RBim.RPlatform.General;
     using Galmeria.RbimExchange.Export.Factories;
     using Galmeria.RbimExchange.Export.Services;
     using Galmeria.RbimExchange.Import.ProgressWindow;
@@ -17,7 +19,10 @@ namespace Galmeria.RbimExchange.Tests
     using Xunit;
     using BoundarySegment = Autodesk.Revit.DB.BoundarySegment;
     using BuiltInParameter = Autodesk.Revit.DB.BuiltInParameter;
+    using Category = Autodesk.Revit.DB.Category;
     using Document = Autodesk.Revit.DB.Document;
+    using ElementId = Autodesk.Revit.DB.ElementId;
+    using FamilyInstance = Autodesk.Revit.DB.FamilyInstance;
     using Level = Autodesk.Revit.DB.Level;
     using Line = Autodesk.Revit.DB.Line;
     using Parameter = Autodesk.Revit.DB.Parameter;
@@ -48,6 +53,20 @@ namespace Galmeria.RbimExchange.Tests
             var line = new Line((global::GLine*)null, false);
             line.setEndPoints(start, end);
             return new BoundarySegment((global::RoomBoundarySegment*)null) { m_curve = line };
+        }
+
+        [Fact]
+        public unsafe void AnInstanceFoundAsAFamilyInstanceAndByItsCategoryIsOneElementOfASet()
+        {
+            var host = new Document((global::ADocument*)null);
+            var framing = new Category(null, null) { m_id = new ElementId(7) };
+            host.AddNewElement(new FamilyInstance((global::FamilyInstance*)null) { Category = framing });
+            var document = new RevitDocument(host, new RevitApplication(null));
+
+            var elements = new HashSet<IRevitElement>(document.Filter.FamilyInstances());
+            elements.UnionWith(document.Filter.GetElements(new[] { new RevitElementId(7) }));
+
+            Assert.Single(elements);
         }
 
         [Fact]
