@@ -117,6 +117,8 @@ namespace Galmeria.RbimExchange.Export.Data
     public sealed class Graphic
     {
         private readonly Point3D[] _vertices;
+        // Worked out once: a graphic is hashed on each lookup in the storage and never changes.
+        private readonly int _hashCode;
 
         public Graphic(MeshView meshView)
         {
@@ -124,6 +126,10 @@ namespace Galmeria.RbimExchange.Export.Data
 
             MaterialId = meshView.MaterialId;
             _vertices = meshView.Triangles.SelectMany(t => new[] { t.First, t.Second, t.Third }).ToArray();
+            unchecked
+            {
+                _hashCode = _vertices.Aggregate(MaterialId, (hash, vertex) => hash * 397 ^ vertex.GetHashCode());
+            }
         }
 
         public int MaterialId { get; }
@@ -135,10 +141,7 @@ namespace Galmeria.RbimExchange.Export.Data
 
         public override int GetHashCode()
         {
-            unchecked
-            {
-                return _vertices.Aggregate(MaterialId, (hash, vertex) => hash * 397 ^ vertex.GetHashCode());
-            }
+            return _hashCode;
         }
 
         internal SerializableGraphic ToSerializable(int index) => new SerializableGraphic
