@@ -14,9 +14,10 @@ namespace Pointclouds
             return HttpPolicyExtensions.HandleTransientHttpError();
         }
 
+        /// <summary>The same errors as <see cref="HandleTransientHttpError"/>, under the name ApiClient uses.</summary>
         internal static PolicyBuilder<HttpResponseMessage> GetTransientHttpErrorPolicy()
         {
-            return HttpPolicyExtensions.HandleTransientHttpError();
+            return HandleTransientHttpError();
         }
     }
 }
