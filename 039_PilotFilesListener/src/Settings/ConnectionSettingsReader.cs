@@ -21,17 +21,9 @@ namespace PilotFilesListener.Settings
         /// </summary>
         public static ConnectionParams Read()
         {
-            var ser = new XmlSerializer(typeof(ListenerSettings));
-
-            var path = GetSettingsPath();
-            if (File.Exists(path))
-            {
-                var reader = new StreamReader(path);
-                var conn = ((ListenerSettings)ser.Deserialize(reader)).ConnectionParams;
-                reader.Close();
-                return conn;
-            }
-            return null;
+            // Creates the folder if missing, as the direct read of the file did.
+            GetCadFarmDirectory();
+            return SettingsReader.Read()?.ConnectionParams;
         }
 
         /// <summary>
