@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows;
 using System.Windows.Interop;
+using AddInJournalClient;
 
 namespace AddInJournalEngine
 {
@@ -20,7 +21,6 @@ namespace AddInJournalEngine
         private const int WM_SETTEXT = 0x000C;
         private const int CB_SELECTSTRING = 0x014D;
         private const int BFFM_SETSELECTIONW = 0x0467;
-        private const int IDOK = 1, IDCANCEL = 2, IDABORT = 3, IDRETRY = 4, IDIGNORE = 5, IDYES = 6, IDNO = 7;
 
         [DllImport("user32.dll", CharSet = CharSet.Unicode)]
         private static extern int GetClassName(IntPtr hWnd, StringBuilder className, int maxCount);
@@ -30,9 +30,6 @@ namespace AddInJournalEngine
 
         [DllImport("user32.dll", CharSet = CharSet.Unicode)]
         private static extern int GetWindowTextLength(IntPtr hWnd);
-
-        [DllImport("user32.dll")]
-        private static extern IntPtr GetDlgItem(IntPtr hDlg, int id);
 
         [DllImport("user32.dll", CharSet = CharSet.Unicode)]
         private static extern IntPtr FindWindowEx(IntPtr parent, IntPtr childAfter, string className, string windowName);
@@ -85,16 +82,16 @@ namespace AddInJournalEngine
         /// <summary>The kind of message box, told by the buttons it has.</summary>
         public static MessageBoxEnum GetMessageBoxType(IntPtr hwnd)
         {
-            if (HasItem(hwnd, IDABORT)) return MessageBoxEnum.AbortRetryIgnore;
-            if (HasItem(hwnd, IDYES)) return HasItem(hwnd, IDCANCEL) ? MessageBoxEnum.YesNoCancel : MessageBoxEnum.YesNo;
-            if (HasItem(hwnd, IDRETRY)) return MessageBoxEnum.RetryCancel;
-            return HasItem(hwnd, IDCANCEL) ? MessageBoxEnum.OKCancel : MessageBoxEnum.OK;
+            if (HasItem(hwnd, WindowsAPI.IDABORT)) return MessageBoxEnum.AbortRetryIgnore;
+            if (HasItem(hwnd, WindowsAPI.IDYES)) return HasItem(hwnd, WindowsAPI.IDCANCEL) ? MessageBoxEnum.YesNoCancel : MessageBoxEnum.YesNo;
+            if (HasItem(hwnd, WindowsAPI.IDRETRY)) return MessageBoxEnum.RetryCancel;
+            return HasItem(hwnd, WindowsAPI.IDCANCEL) ? MessageBoxEnum.OKCancel : MessageBoxEnum.OK;
         }
 
         /// <summary>A file dialog saves when its OK button says so, else it opens.</summary>
         public static FileDialogEnum GetFileDialogType(IntPtr hwnd)
         {
-            IntPtr ok = GetDlgItem(hwnd, IDOK);
+            IntPtr ok = WindowsAPI.GetDlgItem(hwnd, WindowsAPI.IDOK);
             return ok != IntPtr.Zero && GetTitle(ok).Replace("&", "").IndexOf("Save", StringComparison.OrdinalIgnoreCase) >= 0
                 ? FileDialogEnum.Save : FileDialogEnum.Open;
         }
@@ -113,7 +110,7 @@ namespace AddInJournalEngine
         public static void SetFileDialogFileName(IntPtr hwnd, string fileName, string fileType)
         {
             SendMessage(FileNameItem(hwnd), WM_SETTEXT, IntPtr.Zero, fileName);
-            IntPtr types = GetDlgItem(hwnd, FileTypeComboId);
+            IntPtr types = WindowsAPI.GetDlgItem(hwnd, FileTypeComboId);
             if (types != IntPtr.Zero && !string.IsNullOrEmpty(fileType))
                 SendMessage(types, CB_SELECTSTRING, new IntPtr(-1), fileType);
         }
@@ -140,13 +137,13 @@ namespace AddInJournalEngine
 
         private static bool HasItem(IntPtr hwnd, int id)
         {
-            return GetDlgItem(hwnd, id) != IntPtr.Zero;
+            return WindowsAPI.GetDlgItem(hwnd, id) != IntPtr.Zero;
         }
 
         private static IntPtr FileNameItem(IntPtr hwnd)
         {
-            IntPtr item = GetDlgItem(hwnd, FileNameComboId);
-            return item != IntPtr.Zero ? item : GetDlgItem(hwnd, FileNameEditId);
+            IntPtr item = WindowsAPI.GetDlgItem(hwnd, FileNameComboId);
+            return item != IntPtr.Zero ? item : WindowsAPI.GetDlgItem(hwnd, FileNameEditId);
         }
     }
 }
