@@ -6,8 +6,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     internal static class Constant
     {
         /// <summary>
-        /// A full turn in radians.
+        /// A full turn in radians; the same constant as MathTools.TwoPi.
         /// </summary>
-        internal const double TwoPI = 2.0 * System.Math.PI;
+        internal const double TwoPI = MathTools.TwoPi;
     }
 }
