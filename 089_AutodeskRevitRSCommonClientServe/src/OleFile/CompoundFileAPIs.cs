@@ -30,6 +30,25 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.OleFile
     }
 
     /// <summary>
+    /// Releases a storage or stream object: a COM object by its reference count, the OpenMcdf
+    /// stand-in (CompoundStorage, CompoundStream) by Dispose.
+    /// </summary>
+    internal static class StorageObjects
+    {
+        internal static void Release(object o)
+        {
+            if (Marshal.IsComObject(o))
+            {
+                Marshal.ReleaseComObject(o);
+            }
+            else
+            {
+                (o as IDisposable)?.Dispose();
+            }
+        }
+    }
+
+    /// <summary>
     /// An OpenMcdf storage behind IStorage; the root one is closed on Dispose.
     /// </summary>
     internal class CompoundStorage : IStorage, IDisposable

@@ -265,14 +265,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.OleFile
 
             if (mCOMStorage != null)
             {
-                if (Marshal.IsComObject(mCOMStorage))
-                {
-                    Marshal.ReleaseComObject(mCOMStorage);
-                }
-                else
-                {
-                    (mCOMStorage as IDisposable)?.Dispose();
-                }
+                StorageObjects.Release(mCOMStorage);
                 mCOMStorage = null;
             }
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
 namespace Autodesk.Revit.RS.Common.ClientServer.Helper.OleFile
@@ -96,14 +95,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.OleFile
         {
             if (mStream != null)
             {
-                if (Marshal.IsComObject(mStream))
-                {
-                    Marshal.ReleaseComObject(mStream);
-                }
-                else
-                {
-                    (mStream as IDisposable)?.Dispose();
-                }
+                StorageObjects.Release(mStream);
                 mStream = null;
             }
         }
