@@ -8,7 +8,7 @@ namespace Autodesk.RaaS.RevitAddin
         /// <summary>The message (or the general error when none is given), with an optional detail such as an error code.</summary>
         internal static void ShowErrorMsg(string message, string detail = null)
         {
-            CustomizeTaskDialog.LaunchTaskDialog(Resources.STR_ERROR_TITLE, message ?? Resources.STR_ERROR_HEAD, detail);
+            MSG.ShowErrorMessage(message ?? Resources.STR_ERROR_HEAD, detail);
         }
     }
 }
