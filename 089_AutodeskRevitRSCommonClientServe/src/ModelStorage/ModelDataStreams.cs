@@ -29,6 +29,8 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.ModelStorage
         public ModelDataStreamIdentifier(ModelDataStreamType streamType)
         {
             StreamType = streamType;
+            string name = streamType.ToString().Substring("mdst".Length);
+            DataName = name + SharedConstants.NonElementStreamFileExtension;
             switch (streamType)
             {
                 case ModelDataStreamType.mdstGlobalData:
@@ -38,15 +40,13 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.ModelStorage
                 case ModelDataStreamType.mdstElementStream:
                     SubStorage = "Partitions";
                     StreamName = string.Empty;
+                    DataName = string.Empty;
                     break;
                 default:
                     SubStorage = string.Empty;
-                    StreamName = streamType.ToString().Substring("mdst".Length);
+                    StreamName = name;
                     break;
             }
-            DataName = streamType == ModelDataStreamType.mdstElementStream
-                ? string.Empty
-                : streamType.ToString().Substring("mdst".Length) + SharedConstants.NonElementStreamFileExtension;
         }
 
         public ModelDataStreamType StreamType { get; private set; }
