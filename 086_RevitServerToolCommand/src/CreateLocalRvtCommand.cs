@@ -272,7 +272,8 @@ namespace RevitServerToolCommand
             FinalDestinationPath = Destination;
 
             // build the source/destination paths with the correct file name extensions
-            string sourceFileName = FinalSourcePath.Substring(FinalSourcePath.LastIndexOf('\\') + 1);
+            int nameStart = FinalSourcePath.LastIndexOf('\\') + 1;
+            string sourceFileName = FinalSourcePath.Substring(nameStart);
 
             // Adds .rvt when the name has no extension and throws for any other extension; for
             // example "model" becomes "model.rvt".
@@ -280,7 +281,7 @@ namespace RevitServerToolCommand
 
             // The server path is split at its last backslash (on any platform); a bare name has
             // no folder part.
-            FinalSourcePath = FinalSourcePath.Substring(0, FinalSourcePath.LastIndexOf('\\') + 1) + sourceFileName;
+            FinalSourcePath = FinalSourcePath.Substring(0, nameStart) + sourceFileName;
 
             if (string.IsNullOrEmpty(FinalDestinationPath))
             {
