@@ -61,25 +61,26 @@ namespace Autodesk.Revit.DB.SPD
             Add("Link", name).SetAttribute("target", target);
         }
 
-        /// <summary>A link to an item of the library.</summary>
+        /// <summary>
+        /// A link to an item of the library: a file in the library folder (InvalidOperationException
+        /// when it is not there).
+        /// </summary>
         public void AddLink(string name, string target, string library)
         {
+            CheckLibraryHolds(library, target);
             XmlElement link = Add("Link", name);
             link.SetAttribute("target", target);
             link.SetAttribute("library", library);
         }
 
         /// <summary>
-        /// Links a binary file: with a library, a file that must be in the library folder
-        /// (InvalidOperationException when it is not); without one, a path as it is.
+        /// Links binary data: with a library, a file that must be in the library folder
+        /// (InvalidOperationException when it is not); without one, the name of a Data element of
+        /// the file (see SPDFile.AddBinaryData) or a path, as it is.
         /// </summary>
         public void AddBinaryLink(string name, string path, string library)
         {
-            if (!string.IsNullOrEmpty(library) && library == m_file.LibraryName
-                && !File.Exists(Path.Combine(m_file.LibraryDirectory, path)))
-            {
-                throw new InvalidOperationException("The library " + library + " holds no file " + path + ".");
-            }
+            CheckLibraryHolds(library, path);
             XmlElement link = Add("BinaryLink", name);
             link.SetAttribute("path", path);
             if (!string.IsNullOrEmpty(library))
@@ -88,16 +89,25 @@ namespace Autodesk.Revit.DB.SPD
             }
         }
 
-        /// <summary>Copies the file sourcePath into the data folder as fileName and links it.</summary>
+        /// <summary>Stores the file sourcePath in the file as fileName and links it.</summary>
         public void AddBinaryLinkWithData(string name, string fileName, string sourcePath)
         {
             AddBinaryLink(name, m_file.AddBinaryData(fileName, sourcePath), null);
         }
 
-        /// <summary>Writes size bytes from data into the data folder as fileName and links them.</summary>
+        /// <summary>Stores size bytes from data in the file as fileName and links them.</summary>
         public void AddBinaryLinkWithData(string name, string fileName, IntPtr data, int size)
         {
             AddBinaryLink(name, m_file.WriteData(fileName, data, size), null);
+        }
+
+        private void CheckLibraryHolds(string library, string path)
+        {
+            if (!string.IsNullOrEmpty(library) && library == m_file.LibraryName
+                && !File.Exists(Path.Combine(m_file.LibraryDirectory, path)))
+            {
+                throw new InvalidOperationException("The library " + library + " holds no file " + path + ".");
+            }
         }
 
         private XmlElement Add(string kind, string name)

@@ -8,14 +8,13 @@ namespace Autodesk.Revit.DB.SPD
 {
     /// <summary>
     /// Writes an .spd scene file: an XML list of named, typed blocks holding parameters, links to
-    /// other blocks or library items, and links to binary data. Binary data is stored as side files
-    /// in the folder "&lt;file name&gt;_data" beside the .spd file; links to a library name a file
+    /// other blocks or library items, and links to binary data. Binary data is stored in the file
+    /// itself, base64 in a Data element that a link names; links to a library name a file
     /// relative to the library folder.
     /// </summary>
     public class SPDFile
     {
         private readonly string m_fileName;
-        private readonly string m_dataDirectory;
         private readonly string m_libraryName;
         private readonly string m_libraryDirectory;
         private readonly XmlDocument m_document = new XmlDocument();
@@ -24,7 +23,6 @@ namespace Autodesk.Revit.DB.SPD
         private SPDFile(string fileName, string libraryName, string libraryDirectory)
         {
             m_fileName = fileName;
-            m_dataDirectory = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(fileName)), Path.GetFileNameWithoutExtension(fileName) + "_data");
             m_libraryName = libraryName;
             m_libraryDirectory = libraryDirectory;
             XmlElement root = m_document.CreateElement("SPD");
@@ -66,13 +64,11 @@ namespace Autodesk.Revit.DB.SPD
         }
 
         /// <summary>
-        /// Copies the file sourcePath into the data folder as name; returns the stored file's path.
+        /// Stores the file sourcePath in the file as name; returns the name to link it by.
         /// </summary>
         public string AddBinaryData(string name, string sourcePath)
         {
-            string target = DataPath(name);
-            File.Copy(sourcePath, target, true);
-            return target;
+            return AddData(name, File.ReadAllBytes(sourcePath));
         }
 
         /// <summary>Writes the blocks to the file.</summary>
@@ -96,21 +92,21 @@ namespace Autodesk.Revit.DB.SPD
             get { return m_libraryDirectory; }
         }
 
-        /// <summary>The path in the data folder for a side file (its folder made).</summary>
-        internal string DataPath(string name)
+        /// <summary>Stores bytes, base64, in a Data element named name; returns the name.</summary>
+        internal string AddData(string name, byte[] bytes)
         {
-            string target = Path.Combine(m_dataDirectory, Path.GetFileName(name));
-            Directory.CreateDirectory(m_dataDirectory);
-            return target;
+            XmlElement data = m_document.CreateElement("Data");
+            data.SetAttribute("name", name);
+            data.InnerText = Convert.ToBase64String(bytes);
+            m_document.DocumentElement.AppendChild(data);
+            return name;
         }
 
         internal string WriteData(string name, IntPtr data, int size)
         {
             byte[] bytes = new byte[size];
             Marshal.Copy(data, bytes, 0, size);
-            string target = DataPath(name);
-            File.WriteAllBytes(target, bytes);
-            return target;
+            return AddData(name, bytes);
         }
     }
 }
