@@ -1,5 +1,5 @@
-// Starts the store stand-in on this machine: LanviniaStore [port]; it runs until Enter is pressed or
-// its input ends.
+// Starts the store stand-in on this machine: LanviniaStore [port [catalogue.json]]; it runs until
+// Enter is pressed or its input ends. motions.json beside it is an example catalogue.
 using System;
 
 namespace LanviniaStore
@@ -8,7 +8,7 @@ namespace LanviniaStore
     {
         public static void Main(string[] args)
         {
-            using (StoreServer server = new StoreServer(args.Length > 0 ? int.Parse(args[0]) : 8642))
+            using (StoreServer server = new StoreServer(args.Length > 0 ? int.Parse(args[0]) : 8642, args.Length > 1 ? args[1] : null))
             {
                 Console.WriteLine("store stand-in listening at " + server.Url);
                 Console.ReadLine();

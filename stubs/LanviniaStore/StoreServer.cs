@@ -1,5 +1,6 @@
 // Stands in for the online motion and character store's web application (its /max_plugin/ calls):
-// an HTTP server on 127.0.0.1 that keeps the users, accounts, characters and purchases it is sent.
+// an HTTP server on 127.0.0.1 that keeps the users, accounts, characters and purchases it is sent,
+// and answers motion searches from its catalogue: a JSON file in the shape of a search reply.
 // Requests are checked against the user's etoken key as the store does. A purchase stays unpaid
 // ("waiting") until the caller of this class marks it paid with SetPaid; nothing else pays it.
 using System;
@@ -36,6 +37,7 @@ namespace LanviniaStore
             public int Id;
             public string Name, Description;
             public double Price;
+            public Dictionary<string, object> Entry;
         }
 
         private class StoreError : Exception
@@ -48,6 +50,7 @@ namespace LanviniaStore
         private readonly Dictionary<string, User> _users = new Dictionary<string, User>();
         private readonly Dictionary<string, Purchase> _purchases = new Dictionary<string, Purchase>();
         private readonly List<Item> _motions = new List<Item>();
+        private readonly Dictionary<string, object> _catalogue = new Dictionary<string, object> { { "genre_tree", new object[0] }, { "available_character_types", new object[] { new Dictionary<string, object> { { "id", 0 }, { "label", "All" } } } } };
         private readonly Dictionary<int, Item> _characters = new Dictionary<int, Item>();
         private int _next_id = 1;
         private readonly HttpListener _listener = new HttpListener();
@@ -55,10 +58,21 @@ namespace LanviniaStore
         private readonly JavaScriptSerializer _json = new JavaScriptSerializer();
 
         /// <summary>
-        /// Listens on 127.0.0.1 at the port, or at a free one for 0.
+        /// Listens on 127.0.0.1 at the port, or at a free one for 0. The catalogue file, if given, holds
+        /// a search reply with every motion the store sells; a search answers with those that match.
         /// </summary>
-        public StoreServer(int port = 0)
+        public StoreServer(int port = 0, string catalogue = null)
         {
+            if (catalogue != null)
+            {
+                _catalogue = (Dictionary<string, object>)_json.DeserializeObject(File.ReadAllText(catalogue));
+                foreach (Dictionary<string, object> entry in (object[])_catalogue["motions"])
+                {
+                    Dictionary<string, object> motion = (Dictionary<string, object>)entry["motion"];
+                    _motions.Add(new Item { Id = Convert.ToInt32(motion["external_gen_model_id"]), Name = (string)motion["name"], Description = (string)motion["description"], Entry = entry });
+                }
+                _next_id = _motions.Select(m => m.Id).DefaultIfEmpty(0).Max() + 1;
+            }
             if (port == 0)
             {
                 TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -83,6 +97,11 @@ namespace LanviniaStore
             lock (_lock)
             {
                 Item motion = new Item { Id = _next_id++, Name = name, Description = description, Price = price };
+                motion.Entry = new Dictionary<string, object>
+                {
+                    { "motion", new Dictionary<string, object> { { "name", name }, { "external_gen_model_id", motion.Id }, { "description", description }, { "supports_in_place", true }, { "loopable", true } } },
+                    { "price", price }, { "is_inplace", false }, { "is_looped", false }, { "is_mirrored", false }, { "style_values", new object[0] }
+                };
                 _motions.Add(motion);
                 return motion.Id;
             }
@@ -254,12 +273,9 @@ namespace LanviniaStore
 
         private object SearchMotions(string query)
         {
-            object[] motions = _motions.Where(m => query == "<bootstrap>" || Matches(m, query)).Select(m => (object)new Dictionary<string, object>
-            {
-                { "motion", new Dictionary<string, object> { { "name", m.Name }, { "external_gen_model_id", m.Id }, { "description", m.Description }, { "supports_in_place", true }, { "loopable", true } } },
-                { "price", m.Price }, { "is_inplace", false }, { "is_looped", false }, { "is_mirrored", false }, { "style_values", new object[0] }
-            }).ToArray();
-            return new Dictionary<string, object> { { "motions", motions }, { "genre_tree", new object[0] }, { "available_character_types", new object[] { new Dictionary<string, object> { { "id", 0 }, { "label", "All" } } } } };
+            Dictionary<string, object> reply = new Dictionary<string, object>(_catalogue);
+            reply["motions"] = _motions.Where(m => query == "<bootstrap>" || Matches(m, query)).Select(m => m.Entry).ToArray();
+            return reply;
         }
 
         private object UploadCharacter(string skeleton_json)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Web;
 using LanviniaStore;
@@ -9,11 +10,11 @@ namespace Lanvinia.Tests
 {
     /// <summary>
     /// The plug-in's sign-in, search and purchase requests against the store stand-in, which the
-    /// StoreUrl setting points at.
+    /// StoreUrl setting points at, started with its example catalogue as the README's run starts it.
     /// </summary>
     public class StoreJobsTests : IDisposable
     {
-        private readonly StoreServer _store = new StoreServer();
+        private readonly StoreServer _store = new StoreServer(0, Path.Combine(Path.GetDirectoryName(typeof(StoreServer).Assembly.Location), "motions.json"));
 
         public StoreJobsTests()
         {
@@ -66,16 +67,13 @@ namespace Lanvinia.Tests
         [Fact]
         public void MotionSearchListsTheMatchingMotions()
         {
-            _store.AddMotion("Walk cycle", "a slow walk", 4.5);
-            _store.AddMotion("Run", "a sprint", 6);
             LoginInfo login = Anonymous();
 
             var search = new MotionSearchWebInterface();
             search.MotionSearch("walk", null, null, null, login.Ptoken, login.Etoken_key);
 
-            MotionWidget motion = Assert.Single(search._motions_widget._motions);
-            Assert.Equal("Walk cycle", motion.name);
-            Assert.Equal(4.5f, motion.price);
+            Assert.Equal(new[] { "Walk cycle", "Sneak" }, search._motions_widget._motions.Select(m => m.name));
+            Assert.Equal(4.5f, search._motions_widget._motions[0].price);
         }
 
         [Fact]
