@@ -118,7 +118,7 @@ namespace Microsoft.QualityTools.Testing.Fakes.Stubs
     /// <summary>The stubs given for one generic method, one for each delegate type (that is, each type argument).</summary>
     public sealed class StubDelegateMap
     {
-        private readonly Dictionary<Type, Delegate> delegates;
+        internal readonly Dictionary<Type, Delegate> delegates;
 
         private StubDelegateMap(Dictionary<Type, Delegate> delegates) { this.delegates = delegates; }
 
@@ -129,10 +129,14 @@ namespace Microsoft.QualityTools.Testing.Fakes.Stubs
             delegates[stub.GetType()] = stub;
             return new StubDelegateMap(delegates);
         }
+    }
 
-        public bool TryGetValue<TDelegate>(out TDelegate value) where TDelegate : class
+    public static class StubDelegateMapExtensions
+    {
+        /// <summary>An extension, so that a stub may ask a map that is still null (nothing stubbed): it has no stub.</summary>
+        public static bool TryGetValue<TDelegate>(this StubDelegateMap map, out TDelegate value) where TDelegate : class
         {
-            value = delegates.TryGetValue(typeof(TDelegate), out var stub) ? stub as TDelegate : null;
+            value = map != null && map.delegates.TryGetValue(typeof(TDelegate), out var stub) ? stub as TDelegate : null;
             return value != null;
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.QualityTools.Testing.Fakes;
+using Microsoft.QualityTools.Testing.Fakes.Stubs;
 
 namespace Remotion.Linq.Clauses.ResultOperators.Fakes
 {
