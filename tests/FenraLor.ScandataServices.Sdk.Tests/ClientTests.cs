@@ -159,7 +159,13 @@ namespace FenraLor.ScandataServices.Sdk.Tests
         private class Reports : IProgress<UploadStatus>
         {
             public readonly List<UploadStatus> All = new List<UploadStatus>();
-            public void Report(UploadStatus value) { lock (All) All.Add(value); }
+            public Action OnFailure = () => { };
+            public void Report(UploadStatus value)
+            {
+                lock (All) All.Add(value);
+                if (value.FailureReason != null)
+                    OnFailure();
+            }
         }
 
         [Fact]
@@ -185,6 +191,31 @@ namespace FenraLor.ScandataServices.Sdk.Tests
             Assert.Equal(Path.GetFileName(path), reports.All[0].CurrentFilename);
             Assert.Equal(bytes.Length, reports.All[0].TotalBytes);
             Assert.Contains(reports.All.ToList(), r => r.BytesTransferred == bytes.Length && r.NumberOfFilesTransferred == 1);
+        }
+
+        [Fact]
+        public async Task ARefusedUploadReportsWhyAndFails()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".e57");
+            File.WriteAllBytes(path, new byte[1000]);
+            // A failing file is retried for an hour: the first reason reported cancels the upload.
+            var cancellation = new CancellationTokenSource(TimeSpan.FromSeconds(60));
+            var reports = new Reports { OnFailure = cancellation.Cancel };
+
+            // Storage that takes no request without a token it knows refuses the link.
+            using (var storage = new ServiceStandIn { AcceptsToken = token => false })
+            {
+                var link = storage.BaseUri + "account/scans/quay.e57?sv=1&sig=x";
+                var error = await Assert.ThrowsAsync<FileUploadFailedException>(() => client.Pointclouds.UploadFilesAsync(new[] { (path, link, 1000L) }, reports, cancellation.Token));
+                File.Delete(path);
+
+                Assert.Null(storage.Get("account/scans/quay.e57"));
+                var reasons = reports.All.Select(r => r.FailureReason).Where(r => r != null).ToList();
+                Assert.Equal(2, reasons.Count);
+                Assert.Contains(Path.GetFileName(path) + ": ", reasons[0]);
+                Assert.Contains("401", reasons[0]);
+                Assert.Equal(error.Message, reasons[1]);
+            }
         }
 
         [Fact]

@@ -6,9 +6,8 @@ using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using AppSupport;
-using Azure.Storage;
-using Azure.Storage.Blobs;
-using Azure.Storage.Blobs.Models;
+using Azure.Storage.DataMovement;
+using Azure.Storage.DataMovement.Blobs;
 using FenraLor.ScandataServices.Sdk;
 using FenraLor.ScandataServices.Sdk.Model;
 
@@ -186,6 +185,11 @@ namespace Pointclouds
         }
 
         /// <summary>
+        /// A no-op sink used where the event arguments are not needed.
+        /// </summary>
+        private static void DropEventArgs(string id, object eventArgs) { }
+
+        /// <summary>
         /// Examines the exception -> inner-exception tree for TimeoutException.
         /// </summary>
         private static bool IsTimeoutException(Exception source, out string failureReason)
@@ -215,81 +219,111 @@ namespace Pointclouds
 
         public async Task UploadFilesAsync((string path, string link, long length)[] files, IProgress<UploadStatus> progress, CancellationToken cancellationToken)
         {
-            // Totals come from the lengths passed in, not from the disk, so they match what
-            // was registered with the service.
-            var progressTracker = new UploadProgressTracker(progress, files.Sum(f => f.length), files.Length);
+            var resourceProvider = new BlobsStorageResourceProvider();
 
-            foreach (var fileUpload in files)
+            // A fresh checkpoint directory per call keeps concurrent uploads from sharing resume
+            // state; it is deleted in the finally block.
+            var tempCheckpointStoreDirectory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(tempCheckpointStoreDirectory);
+            var transferClientOptions = new TransferManagerOptions
             {
-                var localPath = fileUpload.path;
-                var uploadLink = fileUpload.link;
-                var fileLength = fileUpload.length;
+                ErrorMode = TransferErrorMode.StopOnAnyFailure,
+                MaximumConcurrency = GetMaximumConcurrency(),
+                ProvidersForResuming = new List<StorageResourceProvider>(1) { resourceProvider },
+                CheckpointStoreOptions = TransferCheckpointStoreOptions.CreateLocalStore(tempCheckpointStoreDirectory)
+            };
+            var client = new TransferManager(transferClientOptions);
+            try
+            {
+                // Totals come from the lengths passed in, not from the disk, so they match what
+                // was registered with the service.
+                var progressTracker = new UploadProgressTracker(progress, files.Sum(f => f.length), files.Length);
 
-                var name = Path.GetFileName(localPath);
-
-                // attributes for progress reporting
-                var uploadOptions = new BlobUploadOptions
+                foreach (var fileUpload in files)
                 {
-                    ProgressHandler = new Progress<long>(bytesTransferred => progressTracker.ReportBytesTransferred(bytesTransferred)),
-                    TransferOptions = new StorageTransferOptions
-                    {
-                        MaximumConcurrency = GetMaximumConcurrency(),
-                        MaximumTransferSize = OptimalMaximumTransferChunkSize(fileLength)
-                    }
-                };
-                // The upload link carries its own shared access signature, so the blob client
-                // needs no other credential.
-                var blobClient = new BlobClient(new Uri(uploadLink));
+                    var localPath = fileUpload.path;
+                    var uploadLink = fileUpload.link;
+                    var fileLength = fileUpload.length;
 
-                var transferStartTime = DateTimeOffset.UtcNow;
-                int transferAttempt = 0;
+                    var name = Path.GetFileName(localPath);
+                    
+                    // attributes for progress reporting
+                    var progressHandler = new Progress<TransferProgress>(t => progressTracker.ReportBytesTransferred(t.BytesTransferred.GetValueOrDefault()));
 
-                // Called once per file before the retry loop, so retries do not advance the
-                // file count.
-                progressTracker.StartFile(name, fileLength);
-
-                bool hasFailed;
-                while (true)
-                {
-                    hasFailed = false;
-                    try
+                    var transferOptions = new TransferOptions
                     {
-                        // Each attempt uploads the whole file and overwrites the blob, so a
-                        // partial earlier attempt is replaced rather than resumed.
-                        await blobClient.UploadAsync(localPath, uploadOptions, cancellationToken);
-                    }
-                    catch (Exception exception) when (!cancellationToken.IsCancellationRequested)
-                    {
-                        // Every failed attempt reports its reason to progress, so a file that
-                        // fails and is retried still shows why.
-                        hasFailed = true;
-                        var failureReason = EmbeddedStringTable.GetText47() + name + ": " + exception.Message;
+                        CreationMode = StorageResourceCreationMode.OverwriteIfExists,
+                        ProgressHandlerOptions = new TransferProgressHandlerOptions
+                        {
+                            ProgressHandler = progressHandler,
+                            TrackBytesTransferred = true
+                        },
+                        MaximumTransferChunkSize = OptimalMaximumTransferChunkSize(fileLength)
+                    };
+                    // Status changes are subscribed but ignored.
+                    transferOptions.TransferStatusChanged += (TransferStatusEventArgs eventArgs) => { DropEventArgs(nameof(transferOptions.TransferStatusChanged), eventArgs); return Task.CompletedTask; };
+                    transferOptions.ItemTransferFailed += (TransferItemFailedEventArgs eventArgs) => {
+                        // This handler can run on every attempt, so a file that fails and is
+                        // retried still reports a failure reason to progress.
+                        var failureReason = EmbeddedStringTable.GetText47() + name + ": " + eventArgs.Exception.Message;
                         progressTracker.ReportFailure(failureReason);
+
+                        DropEventArgs(nameof(transferOptions.ItemTransferFailed), eventArgs);
+
+                        return Task.CompletedTask;
+                    };
+
+                    var transferStartTime = DateTimeOffset.UtcNow;
+                    int transferAttempt = 0;
+
+                    // Called once per file before the retry loop, so retries do not advance the
+                    // file count.
+                    progressTracker.StartFile(name, fileLength);
+
+                    TransferOperation uploadOperation;
+                    while (true)
+                    {
+                        // Each attempt starts a new transfer that overwrites the blob, so a
+                        // partial earlier attempt is replaced rather than resumed.
+                        uploadOperation = await client.StartTransferAsync(LocalFilesStorageResourceProvider.FromFile(localPath), await resourceProvider.FromBlobAsync(new Uri(uploadLink)), transferOptions, cancellationToken);
+                        await uploadOperation.WaitForCompletionAsync(cancellationToken);
+
+                        // Cancellation leaves the loop without throwing here; a failed status is
+                        // still checked below.
+                        if (cancellationToken.IsCancellationRequested)
+                            break;
+
+                        // Retries until an attempt succeeds or cancellation is requested; the
+                        // attempt-and-time check stops only when both maxAttempts is reached and
+                        // maxDuration has passed, so a failing file keeps retrying past three
+                        // attempts until an hour has elapsed.
+                        if (++transferAttempt >= maxAttempts && (DateTimeOffset.UtcNow.Subtract(transferStartTime) >= maxDuration))
+                            break;
+
+                        if (!(uploadOperation.Status.HasFailedItems))
+                            break;
                     }
 
-                    // Cancellation leaves the loop without throwing here; a failed attempt is
-                    // still checked below.
-                    if (cancellationToken.IsCancellationRequested)
-                        break;
-
-                    // Retries until an attempt succeeds or cancellation is requested; the
-                    // attempt-and-time check stops only when both maxAttempts is reached and
-                    // maxDuration has passed, so a failing file keeps retrying past three
-                    // attempts until an hour has elapsed.
-                    if (++transferAttempt >= maxAttempts && (DateTimeOffset.UtcNow.Subtract(transferStartTime) >= maxDuration))
-                        break;
-
-                    if (!hasFailed)
-                        break;
+                    // Reports the failure and then throws, so any remaining files in the list are
+                    // not uploaded.
+                    if (uploadOperation.Status.HasFailedItems)
+                    {
+                        var failureMessage = String.Format(EmbeddedStringTable.GetText53(), name, transferAttempt);
+                        progressTracker.ReportFailure(failureMessage);
+                        throw new FileUploadFailedException(failureMessage);
+                    }
                 }
-
-                // Reports the failure and then throws, so any remaining files in the list are
-                // not uploaded.
-                if (hasFailed)
+            }
+            finally
+            {
+                try
                 {
-                    var failureMessage = String.Format(EmbeddedStringTable.GetText53(), name, transferAttempt);
-                    progressTracker.ReportFailure(failureMessage);
-                    throw new FileUploadFailedException(failureMessage);
+                    // Cleanup errors are swallowed so they cannot hide the upload result or
+                    // exception.
+                    Directory.Delete(tempCheckpointStoreDirectory, true);
+                }
+                catch
+                {
                 }
             }
         }
