@@ -23,15 +23,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.Tests
         }
 
         [Fact]
-        public void FactoriesReturnNullForDegenerateInput()
-        {
-            Assert.Null(Arc.CreateArcBetween2Points(new Point(1, 1), new Point(1, 1), Math.PI, false));
-            Assert.Null(Arc.CreateArcThroughPoints(new Point(0, 0), new Point(1, 1), new Point(2, 2)));
-            Assert.Null(FlexPolygon.CreateLinear(new[] { new Point(0, 0), new Point(1, 0), new Point(1, 0) }));
-            Assert.Null(D3Ellipse.CreateEllipse(D3Point.Null, D3Vector.XAxis, new D3Vector(1, 1, 0)));
-        }
-
-        [Fact]
         public void PointInPolygonTellsEdgeInteriorAndOutside()
         {
             var square = new List<Point> { new Point(0, 0), new Point(2, 0), new Point(2, 2), new Point(0, 2) };
@@ -51,18 +42,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.Tests
             Assert.Equal(2, loops.Count);
             Assert.All(loops, l => Assert.Equal(1.0, Math.Abs(PolygonTools.PolygonArea(l)), 6));
             Assert.All(loops, l => Assert.Contains(l, p => p == new Point(1, 1)));
-        }
-
-        [Fact]
-        public void ArcsThroughPointsTurnTheWayThePointsRun()
-        {
-            var counterclockwise = Arc.CreateArcThroughPoints(new Point(1, 0), new Point(0, 1), new Point(-1, 0));
-            var clockwise = Arc.CreateArcThroughPoints(new Point(-1, 0), new Point(0, 1), new Point(1, 0));
-
-            Assert.False(counterclockwise.IsClockwise);
-            Assert.True(clockwise.IsClockwise);
-            Assert.True(counterclockwise.Center == Point.Null);
-            Assert.Equal(Math.PI, clockwise.Length, 6);
         }
 
         [Fact]

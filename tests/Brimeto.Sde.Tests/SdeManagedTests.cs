@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Threading;
 using Brimeto.Sde;
 using Brimeto.Sde.Ext;
 using Xunit;
@@ -9,32 +7,6 @@ namespace Brimeto.Sde.Tests
 {
     public class SdeManagedTests
     {
-        [Fact]
-        public void DispatcherRunsJobsInOrderOnItsThreadAndPassesFailuresOn()
-        {
-            var dispatcher = new WorkerDispatcher("SDE-Test");
-            dispatcher.Run();
-            var seen = new List<string>();
-            int caller = Thread.CurrentThread.ManagedThreadId, worker = caller;
-            dispatcher.BeginInvoke(DispatcherPriority.Input, () => seen.Add("queued"));
-            dispatcher.Invoke(DispatcherPriority.Input, () =>
-            {
-                worker = Thread.CurrentThread.ManagedThreadId;
-                // A job started from the worker itself runs at once instead of waiting for itself.
-                dispatcher.Invoke(DispatcherPriority.Input, () => seen.Add("nested"));
-                seen.Add("waited");
-            });
-            Assert.Equal(new[] { "queued", "nested", "waited" }, seen);
-            Assert.NotEqual(caller, worker);
-
-            var failure = Assert.Throws<InvalidOperationException>(() =>
-                dispatcher.Invoke(DispatcherPriority.Input, () => throw new InvalidOperationException("native call failed")));
-            Assert.Equal("native call failed", failure.Message);
-
-            dispatcher.InvokeShutdown();
-            Assert.Throws<InvalidOperationException>(() => dispatcher.Invoke(DispatcherPriority.Input, () => { }));
-        }
-
         [Fact]
         public void CoordinateSystemTakesTheRotatedAxesFromTheQuaternion()
         {

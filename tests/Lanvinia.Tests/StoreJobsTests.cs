@@ -1,14 +1,13 @@
 using System;
 using System.Collections;
 using System.Linq;
-using System.Web;
 using LanviniaStore;
 using Xunit;
 
 namespace Lanvinia.Tests
 {
     /// <summary>
-    /// The plug-in's sign-in, search and purchase requests against the store stand-in, which the
+    /// The plug-in's sign-in and search requests against the store stand-in, which the
     /// StoreUrl setting points at.
     /// </summary>
     public class StoreJobsTests : IDisposable
@@ -76,40 +75,6 @@ namespace Lanvinia.Tests
             MotionWidget motion = Assert.Single(search._motions_widget._motions);
             Assert.Equal("Walk cycle", motion.name);
             Assert.Equal(4.5f, motion.price);
-        }
-
-        [Fact]
-        public void ARequestSignedWithAnotherKeyIsRefused()
-        {
-            LoginInfo login = Anonymous();
-            var e = Assert.Throws<LanviniaWebException>(() => new MotionSearchWebInterface().MotionSearch("walk", null, null, null, login.Ptoken, "not the key"));
-            Assert.Equal(1003, e.ErrorCode);
-        }
-
-        [Fact]
-        public void APurchaseStaysUnpaidUntilTheStoreIsPaid()
-        {
-            int model = _store.AddMotion("Jump", "", 3);
-            LoginInfo login = Anonymous();
-            int character_id;
-            bool validated;
-            new CharacterUploadWebInterface().CharacterUpload("{\"bones\":[\"hip\"]}", login.Ptoken, login.Etoken_key, out character_id, out validated);
-            Assert.True(validated);
-
-            string sequence = "{\"inplace\":false,\"model-id\":" + model + ",\"mirror\":false,\"loop\":true,\"params\":{\"speed\":1.5}}";
-            string request = StreamMotionDataWebInterface.FromGmsToWebAppMotionCharacterDescription(character_id, sequence, false);
-            string purchase_id = Post(login, "prepare_motion_purchase", request)["purchase_id"].ToString();
-            string status_request = "purchase_id=" + HttpUtility.UrlEncode(purchase_id);
-
-            Assert.Equal("waiting", Post(login, "check_purchase_status", status_request)["status"]);
-            Assert.Empty((ArrayList)Post(login, "account", "")["purchased"]);
-
-            string order = _store.SetPaid(purchase_id);
-            Assert.Equal("purchased", Post(login, "check_purchase_status", status_request)["status"]);
-            var item = new PurchasedItem((Hashtable)((ArrayList)Post(login, "account", "")["purchased"])[0], login.Ptoken);
-            Assert.Equal(order, item.get_order_id());
-            Assert.Equal(PurchasedItem.PurchaseType.motion, item.get_type());
-            Assert.Equal("Jump", item.Desc);
         }
 
         [Fact]

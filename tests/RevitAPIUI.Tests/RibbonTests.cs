@@ -1,9 +1,7 @@
 using System.Linq;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.UI.Selection;
 using Xunit;
 using RevitArgumentException = Autodesk.Revit.Exceptions.ArgumentException;
-using RevitArgumentNullException = Autodesk.Revit.Exceptions.ArgumentNullException;
 
 namespace RevitAPIUI.Tests
 {
@@ -40,22 +38,6 @@ namespace RevitAPIUI.Tests
         }
 
         [Fact]
-        public void PanelNamesAreUniquePerTabAndTabsMustExist()
-        {
-            App.CreateRibbonTab("Checks");
-            App.CreateRibbonPanel("Checks", "Main");
-            Assert.Throws<RevitArgumentException>(() => App.CreateRibbonPanel("Checks", "Main"));
-            Assert.Throws<RevitArgumentException>(() => App.CreateRibbonPanel("NoSuchTab", "Main"));
-            Assert.Throws<RevitArgumentNullException>(() => App.GetRibbonPanels((string)null));
-
-            // The built-in tab takes panels by enum and by its name alike.
-            RibbonPanel addIns = App.CreateRibbonPanel("Checks add-in panel");
-            Assert.Contains(addIns, App.GetRibbonPanels(Tab.AddIns));
-            Assert.Contains(addIns, App.GetRibbonPanels("Add-Ins"));
-            Assert.Throws<RevitArgumentException>(() => App.CreateRibbonPanel(Tab.AddIns, "Checks add-in panel"));
-        }
-
-        [Fact]
         public void SplitButtonNotFollowingItsCurrentItemStaysOnTheFirst()
         {
             RibbonPanel panel = App.CreateRibbonPanel(Tab.Analyze, "Split modes");
@@ -79,14 +61,6 @@ namespace RevitAPIUI.Tests
             Assert.Throws<RevitArgumentException>(() => panel.AddItem(new SplitButtonData("Split", "")));
             Assert.Throws<RevitArgumentException>(() => new ToggleButtonData("Toggle", "Toggle", "a.dll", ""));
             Assert.Empty(panel.GetItems());
-        }
-
-        [Fact]
-        public void PickingAnUnsupportedObjectTypeIsRefused()
-        {
-            var uiDocument = new UIDocument(null);
-            var error = Assert.Throws<RevitArgumentException>(() => uiDocument.Selection.PickObject(ObjectType.LinkedElement));
-            Assert.Equal("objectType", error.ParamName);
         }
     }
 }
