@@ -12,7 +12,6 @@ namespace Lanvinia
 
         private readonly InsertPosition _insert_position;
         private readonly int _fps;
-        private readonly int _data_nodes_count;
         private readonly string _context;
         private readonly List<float[]> _frames = new List<float[]>();
 
@@ -23,7 +22,6 @@ namespace Lanvinia
         {
             _insert_position = insert_position;
             _fps = mss.get_fps();
-            _data_nodes_count = mss.get_data_nodes_count();
             _context = mss.get_context();
             int count = mss.MotionCount;
             for (int i = 0; i < count; ++i)
@@ -34,7 +32,6 @@ namespace Lanvinia
 
         public InsertPosition Position { get { return _insert_position; } }
         public int Fps { get { return _fps; } }
-        public int DataNodesCount { get { return _data_nodes_count; } }
         public string Context { get { return _context; } }
         public int FrameCount { get { return _frames.Count; } }
         public float[] GetFrame(int frame) { return _frames[frame]; }

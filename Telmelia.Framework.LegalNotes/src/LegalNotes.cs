@@ -14,12 +14,11 @@ namespace Telmelia.Framework.LegalNotes
     /// <summary>A third-party component, its licence and the licence text.</summary>
     public sealed class ThirdPartyLicense
     {
-        public ThirdPartyLicense(string name, string version, string licenseName, string licenseUrl)
+        public ThirdPartyLicense(string name, string version, string licenseName)
         {
             Name = name;
             Version = version;
             LicenseName = licenseName;
-            LicenseUrl = licenseUrl;
         }
 
         public string Name { get; }
@@ -27,8 +26,6 @@ namespace Telmelia.Framework.LegalNotes
         public string Version { get; }
 
         public string LicenseName { get; }
-
-        public string LicenseUrl { get; }
 
         public override string ToString() => Name + " " + Version + " (" + LicenseName + ")";
     }
@@ -43,9 +40,9 @@ namespace Telmelia.Framework.LegalNotes
             switch (application)
             {
                 case ApplictionIdEnum.IFCConverter:
-                    _licenses.Add(new ThirdPartyLicense("Newtonsoft.Json", "13.0.3", "MIT", "https://licenses.nuget.org/MIT"));
-                    _licenses.Add(new ThirdPartyLicense("Svg", "3.4.7", "MS-PL", "https://licenses.nuget.org/MS-PL"));
-                    _licenses.Add(new ThirdPartyLicense("Microsoft.IdentityModel.Tokens", "8.23.0", "MIT", "https://licenses.nuget.org/MIT"));
+                    _licenses.Add(new ThirdPartyLicense("Newtonsoft.Json", "13.0.3", "MIT"));
+                    _licenses.Add(new ThirdPartyLicense("Svg", "3.4.7", "MS-PL"));
+                    _licenses.Add(new ThirdPartyLicense("Microsoft.IdentityModel.Tokens", "8.23.0", "MIT"));
                     break;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(application), application, null);

@@ -13,10 +13,6 @@ namespace Autodesk.Revit.DB
 
         public XYZ Origin { get { return m_origin; } }
 
-        public XYZ XVec { get { return m_xVec; } }
-
-        public XYZ YVec { get { return m_yVec; } }
-
         public XYZ Normal { get { return m_xVec.CrossProduct(m_yVec); } }
 
         public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin)

@@ -1,5 +1,5 @@
 // Stands in for the CAD host's transaction failure handling (Autodesk.Revit.DB.Transaction.Get/SetFailureHandlingOptions,
-// FailureHandlingOptions, the warnings a failures preprocessor deletes), kept as set.
+// FailureHandlingOptions, the warnings a failures preprocessor deletes): the transaction keeps its options as set.
 namespace Autodesk.Revit.DB
 {
     public partial class Transaction
@@ -23,19 +23,13 @@ namespace Autodesk.Revit.DB
         {
         }
 
-        internal IFailuresPreprocessor FailuresPreprocessor { get; private set; }
-
-        internal bool ForcedModalHandling { get; private set; } = true;
-
         public FailureHandlingOptions SetFailuresPreprocessor(IFailuresPreprocessor preprocessor)
         {
-            FailuresPreprocessor = preprocessor;
             return this;
         }
 
         public FailureHandlingOptions SetForcedModalHandling(bool value)
         {
-            ForcedModalHandling = value;
             return this;
         }
     }

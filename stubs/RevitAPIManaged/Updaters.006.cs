@@ -8,16 +8,12 @@ namespace Autodesk.Revit.DB
 {
     public partial class UpdaterId
     {
-        private readonly AddInId _addInId;
         private readonly Guid _guid;
 
         public UpdaterId(AddInId addInId, Guid updaterGuid)
         {
-            _addInId = addInId;
             _guid = updaterGuid;
         }
-
-        public AddInId GetAddInId() => _addInId;
 
         public Guid GetGUID() => _guid;
     }

@@ -28,7 +28,6 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.ModelStorage
     {
         public ModelDataStreamIdentifier(ModelDataStreamType streamType)
         {
-            StreamType = streamType;
             string name = streamType.ToString().Substring("mdst".Length);
             DataName = name + SharedConstants.NonElementStreamFileExtension;
             switch (streamType)
@@ -48,8 +47,6 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.ModelStorage
                     break;
             }
         }
-
-        public ModelDataStreamType StreamType { get; private set; }
 
         /// <summary>The sub storage that holds the stream; empty for the root.</summary>
         public string SubStorage { get; private set; }

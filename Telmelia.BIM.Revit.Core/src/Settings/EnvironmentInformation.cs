@@ -12,7 +12,6 @@ namespace Telmelia.BIM.Revit.Core.Settings
         {
             DistributionVersion = distributionVersion;
             Distribution = distribution ?? throw new ArgumentNullException(nameof(distribution));
-            Distributor = distributor ?? throw new ArgumentNullException(nameof(distributor));
             DistributorUrl = distributorUrl ?? throw new ArgumentNullException(nameof(distributorUrl));
             DistributorHelpUrl = distributorHelpUrl ?? throw new ArgumentNullException(nameof(distributorHelpUrl));
         }
@@ -20,8 +19,6 @@ namespace Telmelia.BIM.Revit.Core.Settings
         public Version DistributionVersion { get; }
 
         public string Distribution { get; }
-
-        public string Distributor { get; }
 
         public string DistributorUrl { get; }
 

@@ -55,12 +55,9 @@ namespace Telmelia.BIM.Revit.Dialogs.ElementSelection.Templates
         public CheckBoxColumnTemplate(string binding, string isEnabledBinding = null)
         {
             Binding = binding ?? throw new ArgumentNullException(nameof(binding));
-            IsEnabledBinding = isEnabledBinding;
         }
 
         public string Binding { get; }
-
-        public string IsEnabledBinding { get; }
     }
 
     public sealed class ImageColumnTemplate : ColumnTemplate
@@ -68,12 +65,9 @@ namespace Telmelia.BIM.Revit.Dialogs.ElementSelection.Templates
         public ImageColumnTemplate(string binding, string toolTipBinding)
         {
             Binding = binding ?? throw new ArgumentNullException(nameof(binding));
-            ToolTipBinding = toolTipBinding;
         }
 
         public string Binding { get; }
-
-        public string ToolTipBinding { get; }
     }
 
     public sealed class TextBoxColumnTemplate : ColumnTemplate

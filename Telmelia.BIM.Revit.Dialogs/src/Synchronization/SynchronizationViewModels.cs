@@ -30,13 +30,10 @@ namespace Telmelia.BIM.Revit.Dialogs.Synchronization.Templates
     {
         public InstanceComboboxItem(bool isAssigned, string text, string toolTip, Guid instanceGuid)
         {
-            IsAssigned = isAssigned;
             Text = text;
             ToolTip = toolTip;
             InstanceGuid = instanceGuid;
         }
-
-        public bool IsAssigned { get; }
 
         public string Text { get; }
 
@@ -67,11 +64,8 @@ namespace Telmelia.BIM.Revit.Dialogs.Synchronization.ViewModels
     {
         public ValueChangedEventArgs(T replacedObject, T replacingObject)
         {
-            ReplacedObject = replacedObject;
             ReplacingObject = replacingObject;
         }
-
-        public T ReplacedObject { get; }
 
         public T ReplacingObject { get; }
     }
@@ -203,12 +197,8 @@ namespace Telmelia.BIM.Revit.Dialogs.Synchronization.ViewModels
 
         public ViewModelCollection<InstanceMergeEntryViewModel> Entries { get; } = new ViewModelCollection<InstanceMergeEntryViewModel>();
 
-        /// <summary>The program's name in the column headers ("CAD" against "&lt;program&gt;").</summary>
-        public string ProgramBranding { get; private set; } = string.Empty;
-
         public void SetProgramBranding(string programName)
         {
-            ProgramBranding = programName ?? string.Empty;
         }
     }
 

@@ -15,13 +15,10 @@ namespace Telmelia.BIM.Shared.Dialogs.ViewModels
         public InfoViewModel(string title, string licenseInformationTitle, string licenseText)
         {
             Title = title;
-            LicenseInformationTitle = licenseInformationTitle;
             LicenseText = licenseText;
         }
 
         public string Title { get; }
-
-        public string LicenseInformationTitle { get; }
 
         public string LicenseText { get; }
 

@@ -5,14 +5,12 @@ namespace Dorvara.Utilities.Database {
 	/// </summary>
 	public class SearchContext {
 		public SearchContext(string keywords, string category, int startIndex, int endIndex, int page, string orderByField, bool? sortDescending) {
-			Keywords = keywords;
 			StartIndex = startIndex;
 			EndIndex = endIndex;
 			OrderByField = orderByField;
 			SortDescending = sortDescending;
 		}
 
-		public string Keywords { get; private set; }
 		public int StartIndex { get; private set; }
 		public int EndIndex { get; private set; }
 		public string OrderByField { get; private set; }
