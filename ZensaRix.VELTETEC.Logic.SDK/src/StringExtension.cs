@@ -16,7 +16,7 @@ namespace ZensaRix.VELTETEC.Logic.SDK
         private static readonly Regex IntPattern = new Regex(@"(?:(?<!\w)-)?\d+");
         private const string ProhibitedSymbols = @"\:{}[]|;<>?`~";
 
-        /// <summary> The first whole number in the text: "Revit 2019" gives 2019. </summary>
+        /// <summary> The first whole number in the text: "Version 2019" gives 2019. </summary>
         public static int FirstInt(this string text) => ParseInt(Ints(text).FirstOrDefault());
 
         /// <summary> The last whole number in the text. </summary>

@@ -1,4 +1,4 @@
-// Stands in for the cloud rendering service and its file storage (the "Nitrogen" storage, the render
+// Stands in for the cloud rendering service and its file storage (the storage, the render
 // service, the service's web site and account site) on 127.0.0.1:
 //   storage  /storage/{user}/{service}/folders/{id}             GET: the folder's files and folders
 //            .../folders/{id}/folders?name=                        POST: a new folder

@@ -14,7 +14,7 @@ using ZensaRix.VELTETEC.Revit.Logic.SDK;
 namespace ZensaRix.VELTETEC.Revit.Logic.Reports
 {
     /// <summary>
-    /// Shows a made report, previews a schedule's rows and exports them to Excel.
+    /// Shows a made report, previews a schedule's rows and exports them to a spreadsheet.
     /// </summary>
     public class ReportDirector
     {

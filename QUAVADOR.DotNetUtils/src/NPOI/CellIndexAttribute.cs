@@ -3,7 +3,7 @@ using System;
 namespace QUAVADOR.DotNetUtils.NPOI
 {
     /// <summary>
-    /// The column an Excel row model's property is read from.
+    /// The column a spreadsheet row model's property is read from.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
     public class CellIndexAttribute : Attribute

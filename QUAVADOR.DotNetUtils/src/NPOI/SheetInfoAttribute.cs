@@ -3,7 +3,7 @@ using System;
 namespace QUAVADOR.DotNetUtils.NPOI
 {
     /// <summary>
-    /// The sheet an Excel row model is read from, and the row index its data starts at.
+    /// The sheet a spreadsheet row model is read from, and the row index its data starts at.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
     public class SheetInfoAttribute : Attribute

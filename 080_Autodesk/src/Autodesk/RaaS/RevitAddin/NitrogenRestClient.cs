@@ -8,7 +8,7 @@ using Autodesk.Revit;
 namespace Autodesk.RaaS.RevitAddin
 {
     /// <summary>
-    /// The client of the cloud storage ("Nitrogen"): lists, creates and uploads files and folders of a
+    /// The client of the cloud storage: lists, creates and uploads files and folders of a
     /// user's service area and sets their metadata. Every request is OAuth-signed for the signed-in user.
     /// Folders are addressed as {storage}/{user}/{service}/folders/{id}, files as .../folders/{id}/files/{id};
     /// replies are the storage's XML Response.
