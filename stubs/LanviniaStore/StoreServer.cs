@@ -2,7 +2,7 @@
 // an HTTP server on 127.0.0.1 that keeps the users, accounts, characters and purchases it is sent,
 // and answers motion searches from its catalogue: a JSON file in the shape of a search reply.
 // Requests are checked against the user's etoken key as the store does. A purchase stays unpaid
-// ("waiting") until the caller of this class marks it paid with SetPaid; nothing else pays it.
+// ("waiting"): nothing here pays it.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -88,41 +88,6 @@ namespace LanviniaStore
         }
 
         public string Url { get; private set; }
-
-        /// <summary>
-        /// Puts a motion in the catalogue; returns its model id.
-        /// </summary>
-        public int AddMotion(string name, string description, double price)
-        {
-            lock (_lock)
-            {
-                Item motion = new Item { Id = _next_id++, Name = name, Description = description, Price = price };
-                motion.Entry = new Dictionary<string, object>
-                {
-                    { "motion", new Dictionary<string, object> { { "name", name }, { "external_gen_model_id", motion.Id }, { "description", description }, { "supports_in_place", true }, { "loopable", true } } },
-                    { "price", price }, { "is_inplace", false }, { "is_looped", false }, { "is_mirrored", false }, { "style_values", new object[0] }
-                };
-                _motions.Add(motion);
-                return motion.Id;
-            }
-        }
-
-        /// <summary>
-        /// Marks a purchase paid and gives it an order, as the store's checkout would.
-        /// </summary>
-        public string SetPaid(string purchase_id)
-        {
-            lock (_lock)
-            {
-                Purchase purchase = _purchases[purchase_id];
-                if (purchase.OrderId == null)
-                {
-                    purchase.OrderId = "order-" + _next_id++;
-                    purchase.Buyer.Orders.Add(purchase);
-                }
-                return purchase.OrderId;
-            }
-        }
 
         public void Dispose()
         {
