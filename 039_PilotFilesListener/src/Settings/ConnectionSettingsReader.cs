@@ -21,9 +21,17 @@ namespace PilotFilesListener.Settings
         /// </summary>
         public static ConnectionParams Read()
         {
-            // Creates the folder if missing, as the direct read of the file did.
-            GetCadFarmDirectory();
-            return SettingsReader.Read()?.ConnectionParams;
+            var ser = new XmlSerializer(typeof(ListenerSettings));
+
+            var path = GetSettingsPath();
+            if (File.Exists(path))
+            {
+                var reader = new StreamReader(path);
+                var conn = ((ListenerSettings)ser.Deserialize(reader)).ConnectionParams;
+                reader.Close();
+                return conn;
+            }
+            return null;
         }
 
         /// <summary>
