@@ -2,6 +2,7 @@
 // address, holding databases of accounts, types, objects and file bodies. Changes sent by any
 // client are stored, announced to the signed-in clients and matched against the event rules that
 // clients have subscribed; a matched change waits for each rule until a client accepts it.
+// It holds no licences: a sign-in that asks for a licence seat (any licence code but 0) is refused.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -119,6 +120,8 @@ namespace Ascon.Pilot.Server.StandIn
                 throw new PilotServerOfflineException("The session is closed");
             var database = _server.GetDatabase(databaseName) ?? throw new UnauthorizedAccessException("No database " + databaseName);
             _person = database.Authenticate(login, password) ?? throw new UnauthorizedAccessException("Wrong login or password for " + login);
+            if (licenseCode != 0)
+                throw new UnauthorizedAccessException("No licence to give for licence code " + licenseCode);
             Database = database;
             database.Attach(this);
         }

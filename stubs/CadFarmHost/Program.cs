@@ -2,7 +2,8 @@
 // converters through MEF from a folder and starts the listener. To have something to listen to,
 // it first starts the document server stand-in at the settings' address (this machine only) with
 // a database for the farm, then adds the files named on the command line as a user would, and
-// reports what the server and the journal hold once the listener has handled them.
+// reports what the server and the journal hold once the listener has handled them. The server's
+// stand-in holds no licences, so it refuses the listener's sign-in and the host stops there.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
@@ -55,7 +56,15 @@ namespace CadFarmHost
                 using (var operationManagerFactory = new OperationManagerFactory())
                 using (var client = new Client(Logger.Instance, converters, operationManagerFactory))
                 {
-                    client.StartListen(settings);
+                    try
+                    {
+                        client.StartListen(settings);
+                    }
+                    catch (UnauthorizedAccessException ex)
+                    {
+                        Console.Error.WriteLine("Sign-in refused: " + ex.Message);
+                        return 2;
+                    }
                     Console.WriteLine("Listening: " + client.IsListening);
 
                     foreach (var path in args.Skip(1))

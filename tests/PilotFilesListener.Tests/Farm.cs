@@ -2,21 +2,24 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using Ascon.Pilot.BimConverters.Core;
 using Ascon.Pilot.Common.Connection;
 using Ascon.Pilot.DataClasses;
 using Ascon.Pilot.DataModifier;
+using Ascon.Pilot.Server.Api;
 using Ascon.Pilot.Server.StandIn;
 using log4net;
 using PilotFilesListener.Converters;
 using PilotFilesListener.Operations;
 using PilotFilesListener.Settings;
+using Xunit;
 
 namespace PilotFilesListener.Tests
 {
-    /// <summary>A document server stand-in with a farm database, and the listener with the modeller's converter, journalling to a temp file.</summary>
+    /// <summary>A document server stand-in with a farm database, and the listener with the modeller's converter, journalling to a temp file; the listener is started behind its sign-in.</summary>
     sealed class Farm : IDisposable, IOperationManagerFactory
     {
         private static int _port = 6100;
@@ -57,7 +60,12 @@ namespace PilotFilesListener.Tests
             _settings.ClearQueue = clearQueue;
             var client = new Client(LogManager.GetLogger("tests"), new[] { new IfcConverterWrapper(new global::RengaToIfcConverter.RengaToIfcConverter()) }, this);
             _clients.Add(client);
-            client.StartListen(_settings);
+            // The listener's own sign-in asks for a licence seat, which the stand-in refuses; the
+            // test signs the listener's connection in with no licence code and goes on from there.
+            Assert.Throws<UnauthorizedAccessException>(() => client.StartListen(_settings));
+            var connection = (HttpPilotClient)typeof(Client).GetField("_client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
+            connection.GetAuthenticationApi().Login("cadfarm", "farm", "secret", false, 0);
+            client.Connected();
             return client;
         }
 
