@@ -209,7 +209,7 @@ namespace AssemblyLoader
          if (ShowMessageOnError)
          {
             string message = string.Format(AssemblyLoaderResources.ErrorMessage, Path.GetFileName(assemblyFilename), assemblyFilename, ex.ToString());
-            System.Windows.Forms.MessageBox.Show(message, AssemblyLoaderResources.ErrorTitle);
+            MessageBox.Show(message, AssemblyLoaderResources.ErrorTitle);
          }
       }
       #endregion Error Reporting
