@@ -8,12 +8,14 @@ namespace ZensaRix.VELTETEC.Revit.Tests
 {
     public class RibbonTests
     {
+        // The host starts the add-in once a session and its tab can be made once: the tests share it.
+        private static readonly UIControlledApplication app = UIControlledApplication.createForHost();
+        private static readonly Result started = new AddRibbons().OnStartup(app);
+
         [Fact]
         public void OnStartupBuildsTheTabWithItsSevenPanelsCommandsAndBoxes()
         {
-            UIControlledApplication app = UIControlledApplication.createForHost();
-
-            Assert.Equal(Result.Succeeded, new AddRibbons().OnStartup(app));
+            Assert.Equal(Result.Succeeded, started);
 
             List<RibbonPanel> panels = app.GetRibbonPanels("VELTETEC");
             Assert.Equal(new[] { "VELTETEC", "Создание лотков", "Инструменты", "Система крепления", "Вид", "Спецификация", "Справка" },
@@ -30,6 +32,20 @@ namespace ZensaRix.VELTETEC.Revit.Tests
                 Assert.True(typeof(IExternalCommand).IsAssignableFrom(typeof(AddRibbons).Assembly.GetType(button.ClassName, true)));
                 Assert.False(string.IsNullOrEmpty(button.ItemText));
             }
+        }
+
+        [Fact]
+        public void ApplicationInitializedShowsTheTextsOfTheFiveBoxesThatNeedNoDocument()
+        {
+            Assert.Equal(Result.Succeeded, started);
+
+            app.raiseApplicationInitialized();
+
+            var shown = app.GetRibbonPanels("VELTETEC").SelectMany(panel => panel.GetItems()).OfType<ComboBox>()
+                .ToDictionary(box => box.Name, box => box.GetItems().Where(member => member.Visible).Select(member => member.ItemText).ToList());
+            Assert.Equal(new[] { "ComboBoxFitting", "ComboBoxMounting", "ComboBoxGroupingSet", "ComboBoxMoveToSupport", "ComboBoxUseDefaultCeilingHeight" },
+                shown.Where(box => box.Value.Count > 0).Select(box => box.Key));
+            Assert.Equal(new[] { "Группировать", "Не группировать" }, shown["ComboBoxGroupingSet"]);
         }
     }
 }
