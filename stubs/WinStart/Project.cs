@@ -101,6 +101,7 @@ namespace WinStart
             copy.Width = origin.Width;
             copy.Height = origin.Height;
             copy.ElementType = origin.ElementType;
+            copy.Category = origin.Category;
             copy.IsFinished = origin.IsFinished;
             return new InfoResult<IElevationInfo>(copy.Info);
         }
@@ -117,6 +118,11 @@ namespace WinStart
         public ElevationInstance(string description) { Description = description; }
         public Guid Guid { get; } = Guid.NewGuid();
         public string Description { get; }
+        /// <summary>
+        /// The model element the instance was imported from (B2L); -1 and empty when drawn here.
+        /// </summary>
+        public int RevitId { get; set; } = -1;
+        public string RevitUuid { get; set; } = string.Empty;
     }
 
     /// <summary>
@@ -144,13 +150,24 @@ namespace WinStart
         public double Width { get; set; }
         public double Height { get; set; }
         public int ElementType { get; set; } = 1;
+        /// <summary>
+        /// Window (2) unless imported as another kind of element.
+        /// </summary>
+        public int Category { get; set; } = 2;
+        /// <summary>
+        /// The model element the elevation was imported from (B2L); -1 when drawn here.
+        /// </summary>
+        public int RevitId { get; set; } = -1;
         public bool IsAlternative { get; set; }
         public bool IsFinished { get; set; }
         public bool IsInRecycleBin { get; set; }
         public IElevationInfo Info { get; }
         public IPhase Parent => _phase;
         public Phase Phase => _phase;
-        public IReadOnlyList<IElevationInstanceInfo> ChildrenInfos => _instances;
+        /// <summary>
+        /// A list of the caller's own, which may delete instances while it walks the list.
+        /// </summary>
+        public IReadOnlyList<IElevationInstanceInfo> ChildrenInfos => _instances.ToArray();
 
         public void SetAmount(int amount)
         {

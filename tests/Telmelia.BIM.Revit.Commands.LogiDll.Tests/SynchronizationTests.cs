@@ -11,6 +11,8 @@ using Telmelia.BIM.Revit.FamilyGeneration.FenestrationElements;
 using Telmelia.BIM.Revit.FamilyGeneration.ParameterHandling;
 using Telmelia.BIM.Revit.FamilyGeneration.Template;
 using Telmelia.BIM.Revit.FamilyGeneration.WorkProvider;
+using Telmelia.BIM.Revit.Elevation.Import.L2B;
+using Telmelia.BIM.Revit.GridExport;
 using Telmelia.BIM.Revit.LogiDll.Connector;
 using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction.Contracts;
 using Telmelia.BIM.Revit.LogiDll.Connector.Abstraction;
@@ -111,6 +113,57 @@ namespace Telmelia.BIM.Revit.Commands.LogiDll.Tests
             Assert.All(warnings, warning => Assert.True(warning.Critical));
             Assert.Equal(2, warnings.Count(warning => warning.Messsage.Contains("mehrfach (2x)")));
             Assert.Single(warnings, warning => warning.Messsage.Contains("existiert nicht"));
+            service.DisconnectApi();
+        }
+
+        [Fact]
+        public void ASynchronizationDeletesTheInstanceNoElementHoldsAndRebuildsTheTypeFromTheDesignProgramsL2B()
+        {
+            var service = (IConnectorService)new ConnectorServiceFactory().CreateFromApiVersion(OutputDirectory, IntPtr.Zero, ApiVersion.V3, true);
+            service.ConnectApi();
+            var project = service.CreateProject().ProjectData;
+            var elevation = service.CreateElevation(project.ProjectGuid).ElevationData[0];
+            var kept = elevation.ElevationInstanceData.Single().InstanceGuid;
+            service.ChangeElevationInstances(elevation.ElevationGuid, 1, new Guid[0]);
+            GenerateWindows(elevation.ElevationGuid, kept);
+
+            var (controller, _) = Analyze(service);
+
+            Assert.Equal(SynchronizationControllerResultType.Succeeded, controller.SynchronizeElements().ResultType);
+            var instances = service.GetElevation(new[] { elevation.ElevationGuid }).ElevationData.Single().ElevationInstanceData;
+            Assert.Equal(kept, instances.Single().InstanceGuid);
+            service.DisconnectApi();
+        }
+
+        [Fact]
+        public void AModelElementSentToTheDesignProgramComesBackAsItsL2BElevation()
+        {
+            var type = Add(new DB.FamilySymbol((global::FamilySymbol*)null) { Name = "Window type",
+                Family = Add(new DB.Family((global::Family*)null, true) { Name = "Window family" }) });
+            type.Category = new DB.Category(null, null) { m_id = new DB.ElementId(DB.BuiltInCategory.OST_Windows) };
+            foreach (var (id, millimetres) in new[] { (DB.BuiltInParameter.FAMILY_WIDTH_PARAM, 1000), (DB.BuiltInParameter.FAMILY_HEIGHT_PARAM, 2000) })
+            {
+                var size = new DB.Parameter((global::ADocument*)null, (global::ElementId*)null) { Id = new DB.ElementId(id) };
+                size.setValue(millimetres / 304.8);
+                type.Parameters.Insert(size);
+            }
+            var windows = new[] { 1, 2 }.Select(_ => Add(new DB.FamilyInstance { Category = type.Category, Name = type.Name, LevelId = new DB.ElementId(-1) })).ToList();
+            windows.ForEach(window => window.m_typeId = type.Id);
+            _document.ProjectInformation = new DB.ProjectInfo((global::ProjectInfo*)null) { Name = "House", ClientName = "" };
+            var service = (IConnectorService)new ConnectorServiceFactory().CreateFromApiVersion(OutputDirectory, IntPtr.Zero, ApiVersion.V3, true);
+            service.ConnectApi();
+            var b2l = new MemoryStream();
+            new ElevationGridExporter(_document).WriteToStream(new[] { windows[0] }, b2l);
+
+            var elevation = service.ImportB2L(service.CreateProject().ProjectData.ProjectGuid, b2l.ToArray()).ElevationData.Single();
+
+            using (var l2b = new L2BProjectImporter().ReadFromFile(service.ExportL2B(new[] { elevation.ElevationGuid }).Filenames.Single()))
+            {
+                var model = l2b.Projects.Single().Elevations.Single();
+                Assert.Equal(elevation.ElevationGuid, ((LogiKalElementOrigin)model.ElementOrigin).Guid);
+                Assert.Equal(("Window family", 1000.0, 2000.0, windows[0].Id.IntegerValue), (model.Name, model.Width, model.Height, model.RevitId));
+                Assert.Equal(windows.Select(window => window.Id.IntegerValue), elevation.ElevationInstanceData.Select(instance => model.RevitLinks[instance.InstanceGuid].RevitId));
+            }
             service.DisconnectApi();
         }
 

@@ -77,5 +77,19 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.Tests
             Assert.Empty(service.GetElevation(new[] { Guid.NewGuid() }).ElevationData);
             service.DisconnectApi();
         }
+
+        [Fact]
+        public void A_project_outlives_the_connection_that_created_it()
+        {
+            // The add-in's commands each connect and disconnect, one after another.
+            var service = (IConnectorService)new ConnectorServiceFactory().CreateFromApiVersion(OutputDirectory, IntPtr.Zero, ApiVersion.V3, true);
+            service.ConnectApi();
+            var project = service.CreateProject().ProjectData;
+            service.DisconnectApi();
+
+            service.ConnectApi();
+            Assert.Equal(project.ProjectName, service.GetProject(project.ProjectGuid).ProjectData?.ProjectName);
+            service.DisconnectApi();
+        }
     }
 }
