@@ -37,6 +37,13 @@ namespace Telmelia.BIM.Revit.PluginHandler.Tests
         {
             var definition = Path.Combine(Path.GetDirectoryName(typeof(RevitPluginApplication).Assembly.Location), "Plugin", "Telmelia.BIM.Revit.Plugin.xml");
             string key = Guid.NewGuid().ToString("B"), stale = Guid.NewGuid().ToString("B");
+            // A designer where the definition looks for it: it writes its arguments and fails.
+            var programFiles = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            var designer = Path.Combine(programFiles, "TELMELIA", "SimpleAsBim", "Telmelia.BIM.SAB.exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(designer));
+            File.WriteAllText(designer, "#!/bin/sh\necho \"$@\" > \"" + programFiles + "/args\"\nexit 3\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + designer).WaitForExit();
+            Environment.SetEnvironmentVariable("ProgramFiles", programFiles);
             using (var installations = RegistryHelper.CreateSubKey(Installations))
             {
                 installations.SetValue(key, definition);
@@ -64,10 +71,22 @@ namespace Telmelia.BIM.Revit.PluginHandler.Tests
                 var commandModel = Assert.IsType<StaticCommandModel>(PluginHandlerSingleton.Instance.ResolveType(slot).CommandModel);
                 Assert.Equal(StaticCommandMode.PluginSettings, commandModel.Mode);
                 Assert.IsType<SettingsCommand>(StaticCommandFactory.InstantiateCommand(commandModel.Mode));
+
+                // Both simple-as-BIM buttons name the designer; the create button starts it.
+                var simpleAsBim = panels[2].GetItems().Cast<PushButton>().Select(button => typeof(RevitPluginApplication).Assembly.GetType(button.ClassName, true)).ToList();
+                var models = simpleAsBim.Select(button => (StaticCommandModel)PluginHandlerSingleton.Instance.ResolveType(button).CommandModel).ToList();
+                Assert.Equal(StaticCommandMode.SimpleAsBimEditElevation, models[1].Mode);
+                Assert.Equal(models[0].Arguments, models[1].Arguments);
+                string message = null;
+                var create = (IExternalCommand)Activator.CreateInstance(simpleAsBim[0]);
+                Assert.Equal(Result.Failed, create.Execute(new ExternalCommandData { Application = UIApplication.createForHost() }, ref message, new ElementSet()));
+                Assert.Contains("ExportFileArchive?", File.ReadAllText(Path.Combine(programFiles, "args")));
             }
             finally
             {
                 pluginApplication.OnShutdown(application);
+                Environment.SetEnvironmentVariable("ProgramFiles", null);
+                Directory.Delete(programFiles, true);
                 using (var installations = RegistryHelper.CreateSubKey(Installations))
                     installations.DeleteValue(key, false);
                 Registry.CurrentUser.DeleteSubKeyTree(@"Software\NORDATOR\RevitPluginHandler\Settings\" + key, false);
