@@ -15,6 +15,8 @@ namespace Telmelia.BIM.Revit.PluginHandler
         /// </summary>
         public Result OnStartup(UIControlledApplication application)
         {
+            // The add-in's process logs to the file that its crash reports export.
+            LoggerSingleton.Instance.LogModes.Add(LogMode.Debugger | LogMode.File);
             try
             {
                 if (application == null)

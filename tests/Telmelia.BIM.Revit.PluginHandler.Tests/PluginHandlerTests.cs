@@ -6,8 +6,10 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Microsoft.Win32;
 using Telmelia.BIM.Revit.Commands.General;
+using Telmelia.BIM.Revit.Core.Pathes;
 using Telmelia.BIM.Revit.PluginHandler.Commands;
 using Telmelia.BIM.Revit.PluginModels;
+using Telmelia.BIM.Shared.Logging;
 using Telmelia.Framework.Translation;
 using Xunit;
 
@@ -90,6 +92,35 @@ namespace Telmelia.BIM.Revit.PluginHandler.Tests
                 using (var installations = RegistryHelper.CreateSubKey(Installations))
                     installations.DeleteValue(key, false);
                 Registry.CurrentUser.DeleteSubKeyTree(@"Software\NORDATOR\RevitPluginHandler\Settings\" + key, false);
+            }
+        }
+
+        [Fact]
+        public void A_failed_command_leaves_a_crash_report_of_the_add_ins_log()
+        {
+            var logger = LoggerSingleton.Instance;
+            var processLog = logger.LogFilePath;
+            var log = logger.LogFilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "add-in.log");
+            var application = UIControlledApplication.createForHost();
+            var pluginApplication = new RevitPluginApplication();
+            try
+            {
+                Assert.Equal(Result.Succeeded, pluginApplication.OnStartup(application));
+                // The last slot is bound to no button, so its command fails.
+                var slot = (IExternalCommand)Activator.CreateInstance(new SlotCommandReflector().ReflectTypes(typeof(RevitPluginApplication).Assembly).Last());
+                string message = null;
+                Assert.Equal(Result.Failed, slot.Execute(new ExternalCommandData(), ref message, new ElementSet()));
+
+                Assert.Contains("Unable to resolve type '" + slot.GetType().Name + "'", File.ReadAllText(log));
+                var reports = Directory.GetFiles(Path.GetDirectoryName(TempPathManager.GetCurrentPluginSessionDirectory(false)), "*.crashreport.log");
+                Assert.Contains(reports, report => File.ReadAllText(report) == File.ReadAllText(log));
+            }
+            finally
+            {
+                pluginApplication.OnShutdown(application);
+                logger.LogFilePath = processLog;
+                if (File.Exists(log))
+                    Directory.Delete(Path.GetDirectoryName(log), true);
             }
         }
 
