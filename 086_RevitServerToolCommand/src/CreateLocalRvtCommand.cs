@@ -272,8 +272,7 @@ namespace RevitServerToolCommand
             FinalDestinationPath = Destination;
 
             // build the source/destination paths with the correct file name extensions
-            int nameStart = FinalSourcePath.LastIndexOf('\\') + 1;
-            string sourceFileName = FinalSourcePath.Substring(nameStart);
+            string sourceFileName = FinalSourcePath.Substring(FinalSourcePath.LastIndexOf('\\') + 1);
 
             // Adds .rvt when the name has no extension and throws for any other extension; for
             // example "model" becomes "model.rvt".
@@ -281,7 +280,7 @@ namespace RevitServerToolCommand
 
             // The server path is split at its last backslash (on any platform); a bare name has
             // no folder part.
-            FinalSourcePath = FinalSourcePath.Substring(0, nameStart) + sourceFileName;
+            FinalSourcePath = FinalSourcePath.Substring(0, FinalSourcePath.LastIndexOf('\\') + 1) + sourceFileName;
 
             if (string.IsNullOrEmpty(FinalDestinationPath))
             {
