@@ -12,9 +12,10 @@ using Autodesk.Revit.RS.Common.ClientServer.ServiceContract.Model;
 namespace CommandServiceClient
 {
     /// <summary>
-    /// The calls to the model service of a host, or to the local service of an accelerator, all
-    /// over the buffered net.tcp binding (a server under Mono listens with one binding per port,
-    /// and streamed net.tcp does not work there).
+    /// The calls to the model service of a host, or to the local service of an accelerator, over
+    /// the buffered net.tcp binding; the file download goes over the basic HTTP binding, as Mono's
+    /// buffered net.tcp reads no stream body above its string quota and streamed net.tcp does not
+    /// work there.
     /// </summary>
     public static class DataStorageDataClientImplementation
     {
@@ -27,8 +28,8 @@ namespace CommandServiceClient
         {
             FileDownloadRequestMessage request = new FileDownloadRequestMessage(token, creationDate, sourceFile);
             ReadDataResponseMessage response = string.IsNullOrEmpty(acceleratorNode)
-                ? Buffered(hostNode).DownloadFile(request)
-                : ProxyProvider.Instance.GetBufferedProxy<ILocalService>(acceleratorNode).Proxy.DownloadFile(request);
+                ? ProxyProvider.Instance.GetBasicHttpProxy<IModelService>(hostNode).Proxy.DownloadFile(request)
+                : ProxyProvider.Instance.GetBasicHttpProxy<ILocalService>(acceleratorNode).Proxy.DownloadFile(request);
 
             using (Stream source = response.Stream)
             using (FileStream dest = File.Create(destFile))

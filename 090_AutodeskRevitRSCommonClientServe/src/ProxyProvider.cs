@@ -171,6 +171,23 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Proxy
             }
         }
 
+        public IClientProxy<T> GetBasicHttpProxy<T>(String targetNode)
+        {
+            return GetBasicHttpProxy<T>(targetNode, true);
+        }
+
+        public IClientProxy<T> GetBasicHttpProxy<T>(String targetNode, bool useCache)
+        {
+            if (useCache)
+            {
+                return GetChannelFromCache<T>(targetNode, BasicHttpAction.GetAction(targetNode));
+            }
+            else
+            {
+                return proxyManager.GetProxy<T>(BasicHttpAction.GetAction(targetNode));
+            }
+        }
+
         public IClientProxy<T> GetRoutedProxy<S,T>(String routerNode, String targetNode)
         {
             return GetRoutedProxy<S,T>(routerNode, targetNode, true);

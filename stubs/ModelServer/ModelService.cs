@@ -233,7 +233,7 @@ namespace ModelServerStandIn
         {
             try
             {
-                using (var proxy = ProxyProvider.Instance.GetBufferedProxy<IModelService>(mCentralServer, false))
+                using (var proxy = ProxyProvider.Instance.GetBasicHttpProxy<IModelService>(mCentralServer, false))
                 {
                     ReadDataResponseMessage central = proxy.Proxy.DownloadFile(request);
                     var content = new MemoryStream();

@@ -13,14 +13,14 @@ using Xunit;
 namespace RevitServerTool.Tests
 {
     /// <summary>
-    /// The tool against the stand-in server, which serves a model made in the test.
+    /// The tool against the stand-in server, which serves a model made in the test on a loopback
+    /// address of its own (ports 808 and 80, where the client's actions reach a node).
     /// </summary>
     public class CreateLocalRvtTests : IDisposable
     {
-        private static readonly int sPort = 18731;
         private readonly string mFolder = Path.Combine(Path.GetTempPath(), "rstool-" + Guid.NewGuid());
         private readonly ServiceHost mServer;
-        private readonly string mHost = "127.0.0.1:" + sPort;
+        private readonly string mHost = "127.0.0.86";
 
         public CreateLocalRvtTests()
         {
@@ -28,13 +28,17 @@ namespace RevitServerTool.Tests
             CastleClassFactory.Instance.AddConfigFile("RevitServerToolCastle.config");
             string files = Path.Combine(mFolder, "files");
             Directory.CreateDirectory(files);
-            foreach (string name in new[] { "GlobalData.dat", "BasicFileInfo.dat", "TransmissionData.dat", "ProjectInformation.dat", "7.rws" })
+            foreach (string name in new[] { "GlobalData.dat", "BasicFileInfo.dat", "TransmissionData.dat", "ProjectInformation.dat" })
             {
                 File.WriteAllText(Path.Combine(files, name), "content of " + name);
             }
+            // An element stream of a real model's size: 3 MB of random bytes.
+            var element = new byte[3 * 1024 * 1024];
+            new Random(7).NextBytes(element);
+            File.WriteAllBytes(Path.Combine(files, "7.rws"), element);
             var store = new ModelStore(Path.Combine(mFolder, "store"));
             store.CreateModel("Projects\\Tower.rvt", Directory.GetFiles(files));
-            mServer = ModelServerStandIn.Program.Open(new ModelService(store), typeof(IModelService), sPort, "ModelService");
+            mServer = ModelServerStandIn.Program.Open(new ModelService(store), typeof(IModelService), mHost, "ModelService");
         }
 
         public void Dispose()
@@ -44,13 +48,19 @@ namespace RevitServerTool.Tests
             Directory.Delete(mFolder, true);
         }
 
-        private static string ReadStream(Storage storage, string name)
+        private static byte[] ReadStream(Storage storage, string name)
         {
             using (var stream = storage.OpenStream(name))
-            using (var reader = new StreamReader(stream))
+            using (var content = new MemoryStream())
             {
-                return reader.ReadToEnd();
+                stream.CopyTo(content);
+                return content.ToArray();
             }
+        }
+
+        private byte[] DataFile(string name)
+        {
+            return File.ReadAllBytes(Path.Combine(mFolder, "files", name));
         }
 
         [Fact]
@@ -65,9 +75,9 @@ namespace RevitServerTool.Tests
             Assert.Contains("has been created", output.ToString());
             using (var root = RootStorage.OpenRead(destination))
             {
-                Assert.Equal("content of GlobalData.dat", ReadStream(root.OpenStorage("Global"), "Latest"));
-                Assert.Equal("content of ProjectInformation.dat", ReadStream(root, "ProjectInformation"));
-                Assert.Equal("content of 7.rws", ReadStream(root.OpenStorage("Partitions"), "7"));
+                Assert.Equal(DataFile("GlobalData.dat"), ReadStream(root.OpenStorage("Global"), "Latest"));
+                Assert.Equal(DataFile("ProjectInformation.dat"), ReadStream(root, "ProjectInformation"));
+                Assert.Equal(DataFile("7.rws"), ReadStream(root.OpenStorage("Partitions"), "7"));
             }
         }
 
