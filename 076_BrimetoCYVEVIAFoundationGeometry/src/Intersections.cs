@@ -389,6 +389,55 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		}
 
 		/// <summary>
+		/// Calculates the intersections of a circle with a line.
+		/// </summary>
+		/// <param name="circle">The circle, may be null.</param>
+		/// <param name="line">The line, may be null.</param>
+		/// <returns>List of intersection points or null in case of empty intersections.</returns>
+		/// <exception cref="ArgumentNullException">circle or line are null.</exception>
+		public static List<Point> Intersection(this Circle circle, Line line)
+		{
+			if (circle == null)
+			{
+				throw new ArgumentNullException(nameof(circle), $"{nameof(circle)} must not be null");
+			}
+
+			if (line == null)
+			{
+				throw new ArgumentNullException(nameof(line), $"{nameof(line)} must not be null");
+			}
+
+			// build line
+			Straight straight = Straight.CreateStraight(line.BeginPoint, line.EndPoint);
+			if (straight == null)
+			{
+				return null;
+			}
+
+			List<Point> intersections = Intersection(straight, circle);
+			if (intersections == null)
+			{
+				return null;
+			}
+
+			List<Point> result = null;
+			foreach (Point intersection in intersections)
+			{
+				// The straight may cross the circle outside the line's extent. Only points that project
+				// onto the line are kept.
+				if (line.ProjectionPointIsOn(intersection))
+				{
+					if (result == null)
+					{
+						result = new List<Point>();
+					}
+					result.Add(intersection);
+				}
+			}
+			return result;
+		}
+
+		/// <summary>
 		/// Calculates the intersections of a line with a ICurveBounded.
 		/// </summary>
 		/// <param name="line">The line, may be null.</param>
@@ -1752,6 +1801,55 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		public static List<Point> Intersection(this Arc arc, Line line)
 		{
 			return Intersection(line, arc);
+		}
+
+		/// <summary>
+		/// Calculates the intersections of a line with a circular arc.
+		/// </summary>
+		/// <param name="line">The line, may be null.</param>
+		/// <param name="arc">The circular arc, may be null.</param>
+		/// <returns>List of intersection points or null in case of empty intersections.</returns>
+		/// <exception cref="ArgumentNullException">line or arc are null.</exception>
+		public static List<Point> Intersection(this Line line, Arc arc)
+		{
+			if (line == null)
+			{
+				throw new ArgumentNullException(nameof(line), $"{nameof(line)} must not be null");
+			}
+
+			if (arc == null)
+			{
+				throw new ArgumentNullException(nameof(arc), $"{nameof(arc)} must not be null");
+			}
+
+			// build line
+			Straight straight = Straight.CreateStraight(line.BeginPoint, line.EndPoint);
+			if (straight == null)
+			{
+				return null;
+			}
+
+			List<Point> intersections = Intersection(straight, arc);
+			if (intersections == null)
+			{
+				return null;
+			}
+
+			List<Point> result = null;
+			foreach (Point intersection in intersections)
+			{
+				// The points are already on the arc. Those on the straight beyond the line's ends are
+				// dropped.
+				if (line.ProjectionPointIsOn(intersection))
+				{
+					if (result == null)
+					{
+						result = new List<Point>();
+					}
+					result.Add(intersection);
+				}
+			}
+			return result;
 		}
 
 		/// <summary>
