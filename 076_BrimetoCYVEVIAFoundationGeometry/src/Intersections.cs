@@ -414,7 +414,17 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				return null;
 			}
 
-			List<Point> intersections = Intersection(straight, circle);
+			return PointsOnLine(line, Intersection(straight, circle));
+		}
+
+		/// <summary>
+		/// The points of a line's straight that project onto the line itself.
+		/// </summary>
+		/// <param name="line">The line.</param>
+		/// <param name="intersections">Points on the line's straight, may be null.</param>
+		/// <returns>List of the points on the line or null in case there is none.</returns>
+		private static List<Point> PointsOnLine(Line line, List<Point> intersections)
+		{
 			if (intersections == null)
 			{
 				return null;
@@ -423,7 +433,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			List<Point> result = null;
 			foreach (Point intersection in intersections)
 			{
-				// The straight may cross the circle outside the line's extent. Only points that project
+				// The straight may cross the curve outside the line's extent. Only points that project
 				// onto the line are kept.
 				if (line.ProjectionPointIsOn(intersection))
 				{
@@ -1829,27 +1839,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				return null;
 			}
 
-			List<Point> intersections = Intersection(straight, arc);
-			if (intersections == null)
-			{
-				return null;
-			}
-
-			List<Point> result = null;
-			foreach (Point intersection in intersections)
-			{
-				// The points are already on the arc. Those on the straight beyond the line's ends are
-				// dropped.
-				if (line.ProjectionPointIsOn(intersection))
-				{
-					if (result == null)
-					{
-						result = new List<Point>();
-					}
-					result.Add(intersection);
-				}
-			}
-			return result;
+			return PointsOnLine(line, Intersection(straight, arc));
 		}
 
 		/// <summary>
