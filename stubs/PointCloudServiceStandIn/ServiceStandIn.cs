@@ -1,14 +1,20 @@
 // Stands in for the point-cloud cloud service and the blob storage its upload links point at: a
 // plain store on 127.0.0.1 that names no route and serves whatever path it is asked for.
 //   PUT    a JSON object or any other body is stored at the path; a JSON array replaces the
-//          items of the collection at the path. 201 and the stored body.
+//          items of the collection at the path. 201 and the stored body. As blob storage does, a
+//          block (?comp=block&blockid=) is kept aside and a block list (?comp=blocklist) stores
+//          the blob as the listed blocks in their order; 201 and no body.
 //   POST   a JSON object (or each object of an array) becomes an item of the collection at the
 //          path, under its "id" or a new one that is written into it. 201 and what was stored.
+//          Files posted to register ({"files":[...]}, at .../getuploadablefiles) become items of
+//          the collection .../files beside it, each with an "uploadLink" into the blob storage
+//          here (account/uploads/<id>).
 //   GET    the body stored at the path; else the items of the collection at the path, as an
 //          array, or as a page {pageIndex, pageSize, totalItems, items} when pageIndex is asked.
 //          A path that holds nothing answers 404 and is kept in Missed.
 //   DELETE removes the path and all below it: 200, or 404 when nothing was there.
-// With AcceptsToken set, a request whose bearer token it refuses answers 401.
+// With AcceptsToken set, a request whose bearer token it refuses answers 401, unless it carries
+// the signature of an upload link into the uploads.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,6 +24,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using System.Web;
+using System.Xml.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -36,6 +43,8 @@ namespace PointCloudServiceStandIn
         private readonly Dictionary<string, Entry> _entries = new Dictionary<string, Entry>();
         private readonly HashSet<string> _collections = new HashSet<string>();
         private readonly List<string> _missed = new List<string>();
+        private readonly Dictionary<string, byte[]> _blocks = new Dictionary<string, byte[]>();
+        private readonly string _signature = Guid.NewGuid().ToString("N");
         private long _order;
 
         public ServiceStandIn()
@@ -130,25 +139,41 @@ namespace PointCloudServiceStandIn
                     request.InputStream.CopyTo(memory);
                     body = memory.ToArray();
                 }
+                var key = Key(request.Url.AbsolutePath);
+                var query = HttpUtility.ParseQueryString(request.Url.Query);
                 var authorization = request.Headers["Authorization"] ?? "";
-                if (AcceptsToken != null && !(authorization.StartsWith("Bearer ") && AcceptsToken(authorization.Substring(7))))
+                if (AcceptsToken != null && !(key.StartsWith("/account/uploads/") && query["sig"] == _signature) && !(authorization.StartsWith("Bearer ") && AcceptsToken(authorization.Substring(7))))
                 {
                     Send(response, 401, null, null);
                     return;
                 }
-                var key = Key(request.Url.AbsolutePath);
                 lock (_entries)
                 {
                     switch (request.HttpMethod)
                     {
                         case "PUT":
-                            Send(response, 201, Store(key, body, request.ContentType, true), request.ContentType);
+                            if (query["comp"] == "block")
+                                _blocks[key + "?" + query["blockid"]] = body;
+                            if (query["comp"] == "blocklist")
+                            {
+                                var blob = new MemoryStream();
+                                foreach (var block in XElement.Load(new MemoryStream(body)).Elements().Select(id => _blocks[key + "?" + id.Value]))
+                                    blob.Write(block, 0, block.Length);
+                                Store(key, blob.ToArray(), null, true);
+                            }
+                            Send(response, 201, query["comp"] == null ? Store(key, body, request.ContentType, true) : null, request.ContentType);
                             break;
                         case "POST":
+                            if (key.EndsWith("/getuploadablefiles"))
+                            {
+                                key = key.Substring(0, key.LastIndexOf('/')) + "/files";
+                                var files = JObject.Parse(Encoding.UTF8.GetString(body))["files"].Select(file => { file["id"] = Guid.NewGuid().ToString("N"); file["uploadLink"] = BaseUri + "account/uploads/" + file["id"] + "?sv=1&sig=" + _signature; return file; });
+                                body = Encoding.UTF8.GetBytes(new JArray(files).ToString(Formatting.None));
+                            }
                             Send(response, 201, Store(key, body, request.ContentType, false), request.ContentType);
                             break;
                         case "GET":
-                            var found = Find(key, HttpUtility.ParseQueryString(request.Url.Query), out var contentType);
+                            var found = Find(key, query, out var contentType);
                             if (found == null)
                                 _missed.Add(key);
                             Send(response, found == null ? 404 : 200, found, contentType);

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using FenraLor.ScandataServices.Sdk;
 using FenraLor.ScandataServices.Sdk.Model;
 using Microsoft.Extensions.DependencyInjection;
+using Newtonsoft.Json.Linq;
 using ObraDor;
 using PointCloudServiceStandIn;
 using Xunit;
@@ -191,6 +192,25 @@ namespace FenraLor.ScandataServices.Sdk.Tests
             Assert.Equal(Path.GetFileName(path), reports.All[0].CurrentFilename);
             Assert.Equal(bytes.Length, reports.All[0].TotalBytes);
             Assert.Contains(reports.All.ToList(), r => r.BytesTransferred == bytes.Length && r.NumberOfFilesTransferred == 1);
+        }
+
+        [Fact]
+        public async Task FilesUploadedIntoAPointcloudAreStoredAtTheirLinks()
+        {
+            await AddHarbourProject();
+            var pointcloud = await client.Pointclouds.AddAsync("p1", new PointcloudCreationRequest { Name = "Quay wall" });
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            var names = new[] { "quay.e57", "pier.e57", "wall.las" };
+            var random = new Random(7);
+            var contents = names.Select(name => { var bytes = new byte[random.Next(1000, 300000)]; random.NextBytes(bytes); File.WriteAllBytes(Path.Combine(folder, name), bytes); return bytes; }).ToList();
+
+            await client.Pointclouds.UploadFilesAsync("p1", pointcloud.Id, names.Select(name => Path.Combine(folder, name)).ToArray(), new Reports(), CancellationToken.None);
+            Directory.Delete(folder, true);
+
+            service.AcceptsToken = null;
+            var files = JArray.Parse(new WebClient().DownloadString(service.BaseUri + "eu1/projects/p1/pointclouds/" + pointcloud.Id + "/files"));
+            Assert.Equal(names, files.Select(f => (string)f["name"]));
+            Assert.Equal(contents, files.Select(f => service.Get(new Uri((string)f["uploadLink"]).AbsolutePath)));
         }
 
         [Fact]
