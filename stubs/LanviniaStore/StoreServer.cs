@@ -23,12 +23,11 @@ namespace LanviniaStore
         private class User
         {
             public string Ptoken, EtokenKey, Login, Password, FirstName, LastName, Company, Email;
-            public List<Purchase> Orders = new List<Purchase>();
         }
 
         private class Purchase
         {
-            public string Id, Type, Description, OrderId;
+            public string Id, Type, Description;
             public User Buyer;
         }
 
@@ -163,11 +162,11 @@ namespace LanviniaStore
                 case "/max_plugin/get_user":
                     return UserReply(caller);
                 case "/max_plugin/login_user":
-                    return LogIn(caller, args["login"], args["password"]);
+                    return LogIn(args["login"], args["password"]);
                 case "/max_plugin/update_account":
                     return UpdateAccount(caller, args);
                 case "/max_plugin/account":
-                    return new Dictionary<string, object> { { "purchased", caller.Orders.Select(o => new Dictionary<string, object> { { "order_id", o.OrderId }, { "type", o.Type }, { "description", o.Description } }).ToArray() } };
+                    return new Dictionary<string, object> { { "purchased", new object[0] } };
                 case "/max_plugin/search2":
                     return SearchMotions(args["query"] ?? "");
                 case "/max_plugin/search_characters":
@@ -182,9 +181,7 @@ namespace LanviniaStore
                     Purchase purchase;
                     if (!_purchases.TryGetValue(args["purchase_id"] ?? "", out purchase) || purchase.Buyer != caller)
                         throw new StoreError(404, 70, "unknown purchase");
-                    return purchase.OrderId == null
-                        ? new Dictionary<string, object> { { "status", "waiting" } }
-                        : new Dictionary<string, object> { { "status", "purchased" }, { "order_id", purchase.OrderId } };
+                    return new Dictionary<string, object> { { "status", "waiting" } };
                 default:
                     throw new StoreError(404, 70, "unknown request " + path);
             }
@@ -207,17 +204,11 @@ namespace LanviniaStore
             return user;
         }
 
-        private object LogIn(User caller, string login, string password)
+        private object LogIn(string login, string password)
         {
             User account = _users.Values.FirstOrDefault(u => u.Login == login && u.Password == password);
             if (account == null || string.IsNullOrEmpty(login))
                 throw new StoreError(401, 40, "unknown login or password");
-            if (account != caller)
-            {
-                // Purchases made before logging in are merged into the account.
-                account.Orders.AddRange(caller.Orders);
-                caller.Orders.Clear();
-            }
             return UserReply(account);
         }
 
