@@ -27,7 +27,7 @@ namespace LanviniaStore
 
         private class Purchase
         {
-            public string Id, Type, Description;
+            public string Id;
             public User Buyer;
         }
 
@@ -174,9 +174,11 @@ namespace LanviniaStore
                 case "/max_plugin/upload_character":
                     return UploadCharacter(args["skeleton_json"]);
                 case "/max_plugin/prepare_motion_purchase":
-                    return Prepare(caller, "motion", FindMotion(args["model-id"]).Name);
+                    FindMotion(args["model-id"]);
+                    return Prepare(caller);
                 case "/max_plugin/prepare_character_purchase":
-                    return Prepare(caller, "character", FindCharacter(args["character_id"]).Name);
+                    FindCharacter(args["character_id"]);
+                    return Prepare(caller);
                 case "/max_plugin/check_purchase_status":
                     Purchase purchase;
                     if (!_purchases.TryGetValue(args["purchase_id"] ?? "", out purchase) || purchase.Buyer != caller)
@@ -251,9 +253,9 @@ namespace LanviniaStore
             return new Dictionary<string, object> { { "character_id", character.Id }, { "validated", valid ? "true" : "false" } };
         }
 
-        private object Prepare(User caller, string type, string description)
+        private object Prepare(User caller)
         {
-            Purchase purchase = new Purchase { Id = "p" + _next_id++, Type = type, Description = description, Buyer = caller };
+            Purchase purchase = new Purchase { Id = "p" + _next_id++, Buyer = caller };
             _purchases[purchase.Id] = purchase;
             return new Dictionary<string, object> { { "purchase_id", purchase.Id }, { "checkout_url", Url + "/checkout?purchase_id=" + purchase.Id } };
         }
