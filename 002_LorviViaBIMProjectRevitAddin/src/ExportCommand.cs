@@ -45,6 +45,10 @@ namespace LorviVia.BIMProject.RevitAddin
 
             // Show the task dialog
             TaskDialogResult result = selectionDlg.Show();
+            if (result != TaskDialogResult.CommandLink1 && result != TaskDialogResult.CommandLink2)
+            {
+                return Result.Cancelled;
+            }
 
             try
             {
@@ -76,8 +80,7 @@ namespace LorviVia.BIMProject.RevitAddin
                         BIMProjectApplication.BIMReviewApp.PerformExport(uiApp, uiDoc, dialog.FileName);
                     }
                 }
-                // Choosing the cancel link or closing the save dialog also reaches here and
-                // reports Succeeded.
+                // Closing the save dialog also reaches here and reports Succeeded.
                 return Result.Succeeded;
             }
             catch (Autodesk.Revit.Exceptions.OperationCanceledException)
