@@ -333,10 +333,10 @@ namespace LorviVia.BIMProject.RevitAddin
       if (ad == null)
       {
         Type type = null;
-        // The type comes from the parameter group's enum name. A group not listed here returns
+        // The type comes from the parameter type's enum name. A type not listed here returns
         // early, so the parameter is left out of the export altogether and no definition is
         // created for it.
-        switch (param.Definition.ParameterGroup.ToString())
+        switch (param.Definition.ParameterType.ToString())
         {
           case "YesNo":
             type = typeof(bool);
@@ -423,7 +423,7 @@ namespace LorviVia.BIMProject.RevitAddin
       if (ad == null)
       {
         Type type = null;
-        switch (param.Definition.ParameterGroup.ToString())
+        switch (param.Definition.ParameterType.ToString())
         {
           case "YesNo":
             type = typeof(bool);
