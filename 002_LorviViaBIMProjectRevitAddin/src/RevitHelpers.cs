@@ -26,7 +26,8 @@ namespace LorviVia.BIMProject.RevitAddin
 
         public int GetHashCode(XYZ obj)
         {
-            return string.Format("({0},{1},{2})", obj.X, obj.Y, obj.Z).GetHashCode();
+            // Points within the tolerance must share a hash, so a single bucket is used.
+            return 0;
         }
     }
 }
