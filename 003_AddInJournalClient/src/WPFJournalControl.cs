@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
+using System.Windows.Threading;
 
 namespace AddInJournalClient
 {
@@ -167,6 +168,7 @@ namespace AddInJournalClient
                 {
                     break;
                 }
+                this.WPFControl.Dispatcher.Invoke(DispatcherPriority.Background, new Action(() => { }));
                 System.Threading.Thread.Sleep(20);
             }
             if (!this.WPFControl.IsVisible || !this.WPFControl.IsEnabled)
