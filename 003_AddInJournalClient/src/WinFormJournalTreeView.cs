@@ -322,7 +322,7 @@ namespace AddInJournalClient
         {
             TreeNode n = TreeViewUtil.FindTreeNode(this.Get<TreeView>().Nodes, fullPath);
             n.EnsureVisible();
-            n.Checked = true;
+            n.Checked = !n.Checked;
         }
 
         private void Expand(String fullPath)
