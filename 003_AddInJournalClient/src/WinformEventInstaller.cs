@@ -77,7 +77,10 @@ namespace AddInJournalClient
         {
             foreach (KeyValuePair<EventInfo, Delegate> pair in m_installedEventMap)
             {
-                pair.Key.RemoveEventHandler(m_sender, pair.Value);
+                foreach (Delegate del in pair.Value.GetInvocationList())
+                {
+                    pair.Key.RemoveEventHandler(m_sender, del);
+                }
             }
             m_installedEventMap.Clear();
         }
@@ -88,7 +91,10 @@ namespace AddInJournalClient
             Delegate _del = null;
             if (m_installedEventMap.TryGetValue(eventInfo, out _del))
             {
-                eventInfo.RemoveEventHandler(m_sender, _del);
+                foreach (Delegate del in _del.GetInvocationList())
+                {
+                    eventInfo.RemoveEventHandler(m_sender, del);
+                }
                 m_installedEventMap.Remove(eventInfo);
             }
         }
@@ -122,9 +128,10 @@ namespace AddInJournalClient
             // A container must have been found; InsertInFirst dereferences it.
             InsertInFirst(eventInfo, eventHandler, container);
 
-            // Installing the same event twice through one installer makes Add throw after the
-            // handler is already attached.
-            m_installedEventMap.Add(eventInfo, eventHandler);
+            // Every handler installed for the same event through one installer is tracked.
+            Delegate installed = null;
+            m_installedEventMap.TryGetValue(eventInfo, out installed);
+            m_installedEventMap[eventInfo] = Delegate.Combine(installed, eventHandler);
         }
 
         /// <summary>
