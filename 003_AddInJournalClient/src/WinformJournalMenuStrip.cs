@@ -43,6 +43,7 @@ namespace AddInJournalClient
                     else if (toDropDown == null || toDropDown.DropDown.Items.Count == 0)
                     {
                         m_activeItem = curItem;
+                        curItem.Click -= new EventHandler(Item_Click);
                         WinformEventInstaller installer = new WinformEventInstaller(curItem);
                         installer.AddEventHandler("Click", this, "Item_Click");
                     }
