@@ -97,12 +97,16 @@ namespace AddInJournalClient
         }
 
         /// <summary>
-        /// Closing a dropdown removes its listeners, so later clicks are not recorded twice when it
-        /// opens again.
+        /// Closing the top dropdown removes the listeners of it and its nested dropdowns, so later
+        /// clicks are not recorded twice when it opens again.
         /// </summary>
         protected virtual void dropDownItem_DropDownClosed(object sender, EventArgs e)
         {
             ToolStripDropDownItem parent = sender as ToolStripDropDownItem;
+            if (parent.IsOnDropDown)
+            {
+                return;
+            }
             StopDropDownListener(parent);
         }
 
@@ -242,9 +246,10 @@ namespace AddInJournalClient
             {
                 ToolStripItem itemByName = FindToolStripItemByName(container, name);
                 path.Add(itemByName);
-                // Every name except the last must belong to a ToolStripDropDownItem, or the cast
-                // fails. The last item's DropDown is read but never used.
-                container = ((ToolStripDropDownItem)itemByName).DropDown;
+                // Every name except the last must belong to a ToolStripDropDownItem. The last item
+                // may be of any type; its DropDown, if any, is never used.
+                ToolStripDropDownItem dropDownItem = itemByName as ToolStripDropDownItem;
+                container = dropDownItem != null ? dropDownItem.DropDown : null;
             }
 
             return path;
