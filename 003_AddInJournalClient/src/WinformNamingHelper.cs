@@ -96,7 +96,7 @@ namespace AddInJournalClient
             }
             if (control != formControl)
             {
-                Control[] listControl = formControl.Controls.Find(control.Name, true);
+                Control[] listControl = String.IsNullOrEmpty(control.Name) ? new Control[0] : formControl.Controls.Find(control.Name, true);
                 // The index is the position among all descendants with that name, as Controls.Find
                 // returns them.
                 int nIndex = System.Array.IndexOf(listControl, control);
@@ -114,15 +114,15 @@ namespace AddInJournalClient
             {
                 IList<string> pathNames = JournalParser.SplitWithDot(pathName);
                 IList<string> formParameters = JournalParser.GetMethodParameters(pathNames[0]);
-                // Parameter 0 is decoded and used as the caption that finds the window by title.
-                string sCaptionForm = formParameters[0];
-                string sNameForm = formParameters[1];
+                // Parameter 1 is decoded and used as the caption that finds the window by title.
+                string sCaptionForm = formParameters[1];
+                string sNameForm = formParameters[0];
                 sCaptionForm = JournalParser.Decode(sCaptionForm);
                 ThreadWindows threadWindows = new ThreadWindows();
                 IntPtr fwnd = threadWindows.FindByName(sCaptionForm);
                 if (IntPtr.Zero == fwnd)
                 {
-                    JournalWriter.WriteFatalError("Can't find window with title:" + sNameForm, new object[] { });
+                    JournalWriter.WriteFatalError("Can't find window with title:" + sCaptionForm, new object[] { });
                     return null;
                 }
                 Form form = Form.FromHandle(fwnd) as Form;
