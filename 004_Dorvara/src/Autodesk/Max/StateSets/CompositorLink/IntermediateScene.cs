@@ -277,6 +277,11 @@ namespace Autodesk.Max.StateSets.CompositorLink {
 		}
 
 		public class Plane : SceneObject {
+			public Plane() {
+				Width = 1f;
+				Length = 1f;
+			}
+
 			public bool IsCameraFacing { get; set; }
 			[DefaultValue(1f)]
 			public float Width { get; set; }
@@ -292,6 +297,12 @@ namespace Autodesk.Max.StateSets.CompositorLink {
 		}
 
 		public class Text : SceneObject {
+			public Text() {
+				Size = 1f;
+				Kerning = 1f;
+				Leading = 1f;
+			}
+
 			public string StringValue { get; set; }
 			public string FontFace { get; set; }
 			[DefaultValue(false)]
