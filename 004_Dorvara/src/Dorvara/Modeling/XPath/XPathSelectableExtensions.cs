@@ -223,8 +223,8 @@ namespace Dorvara.Modeling.XPath
             }
             else if (!string.IsNullOrEmpty(operatorMatch.Groups[1].Value) && !string.IsNullOrEmpty(operatorMatch.Groups[3].Value))
             {
-                object value1 = EvaluatePredicate(xpathSelectable, operatorMatch.Groups[1].Value);
-                object value2 = EvaluatePredicate(xpathSelectable, operatorMatch.Groups[3].Value);
+                object value1 = EvaluatePredicate(xpathSelectable, operatorMatch.Groups[1].Value.Trim());
+                object value2 = EvaluatePredicate(xpathSelectable, operatorMatch.Groups[3].Value.Trim());
                 // Called in both orders so that whichever side is a string is converted to match a
                 // numeric other side, e.g. "5" and 5 compare equal.
                 TryMakeSameType(ref value1, ref value2);
@@ -256,7 +256,7 @@ namespace Dorvara.Modeling.XPath
                 string functionName = functionMatch.Groups[1].Value;
                 // Arguments are split on every comma, including commas inside quoted strings.
                 string[] arguments = functionMatch.Groups[2].Value.Split(',');
-                var argumentValues = arguments.Select(argument => EvaluatePredicate(xpathSelectable, argument)).ToArray();
+                var argumentValues = arguments.Select(argument => EvaluatePredicate(xpathSelectable, argument.Trim())).ToArray();
                 return EvaluateFunction(functionName, argumentValues);
             }
 
