@@ -55,6 +55,7 @@ namespace Dorvara.Utilities.Collections
 				if (list != null)
 				{
 					position = value;
+					return;
 				}
 				throw new NotSupportedException();
 			}
@@ -67,6 +68,17 @@ namespace Dorvara.Utilities.Collections
 			Contract.CheckArgument(offset + count <= buffer.Length, "offset + count must be less than or equal to buffer.Length", null);
 
 			var i = 0;
+			// A list is read from Position, so that seeking takes effect.
+			if (list != null)
+			{
+				while (i < count && position < list.Count)
+				{
+					buffer[offset + i] = list[(int)position];
+					position++;
+					i++;
+				}
+				return i;
+			}
 			// Returns fewer than count bytes, down to 0, once the source is exhausted.
 			while (i < count && iterator.MoveNext())
 			{
@@ -90,7 +102,7 @@ namespace Dorvara.Utilities.Collections
 					finalPosition = position + offset;
 					break;
 				case SeekOrigin.End:
-					finalPosition = Length - offset;
+					finalPosition = Length + offset;
 					break;
 				default:
 					throw new ArgumentException("origin");
@@ -385,12 +397,13 @@ namespace Dorvara.Utilities.Collections
 				return false;
 			var enumerator1 = sequence1.GetEnumerator();
 			var enumerator2 = sequence2.GetEnumerator();
-			while (enumerator1.MoveNext() && enumerator2.MoveNext())
+			bool has1, has2;
+			while ((has1 = enumerator1.MoveNext()) & (has2 = enumerator2.MoveNext()))
 			{
 				if (!Equals(enumerator1.Current, enumerator2.Current))
 					return false;
 			}
-			return true;
+			return has1 == has2;
 		}
 
 		public static IEnumerable<T> ConcatIfNotNull<T>(this IEnumerable<T> first, IEnumerable<T> second)
@@ -431,7 +444,7 @@ namespace Dorvara.Utilities.Collections
 			var sum = sums.First().Item2;
 			var sum2 = sums.First().Item2;
 			var i = 0;
-			foreach (var container in sums)
+			foreach (var container in sums.ToArray())
 			{
 				if (container.Item1 == 0)
 					sum = container.Item2;
