@@ -283,9 +283,7 @@ namespace Dorvara.Utilities.Database {
 			strCmd.Append("; ");
 			// Only the base table returns the new id. Create reads it back from the newID column.
 			if(descriptor.IsBase) {
-				strCmd.Append("SELECT IDENT_CURRENT( '");
-				strCmd.Append(descriptor.DatabaseTableName);
-				strCmd.Append("' ) AS newID;");
+				strCmd.Append("SELECT CAST(SCOPE_IDENTITY() AS int) AS newID;");
 			}
 			dbCommand.CommandText = strCmd.ToString();
 			FillParameters(dbCommand, true, descriptor.Fields.Values, parameterInstances);
@@ -1104,7 +1102,7 @@ namespace Dorvara.Utilities.Database {
 				strCmd.Clear();
 			else {
 				strCmd.Remove(strCmd.Length - 2, 2);
-				strCmd.Append(" WHERE ").Append(PrimaryIdSpecifiers(descriptor, dbCommand));
+				strCmd.Append(" WHERE ").Append(PrimaryIdSpecifiers(descriptor, dbCommand)).Append("; ");
 			}
 			foreach(ParameterInstance val in custParams) {
 				if(val.Field.WriteCondition == WriteCondition.Never || AccessLevel < val.Field.WriteAccessLevel ||
@@ -1349,10 +1347,11 @@ namespace Dorvara.Utilities.Database {
 						DataOut(GetTypeDescriptor(t), transaction, parameters);
 					}
 					catch(Exception) {
-						// The previous level is restored only when the write throws.
+						// The previous level is restored when the write throws.
 						accessLevel = tmpLevel;
 						throw;
 					}
+					accessLevel = tmpLevel;
 					return;
 				}
 			}
