@@ -65,12 +65,12 @@ namespace Dorvara.Utilities
 				if (data[0] != 0x50 || data[1] != 0x45)
 					return false;
  
-				imageStream.Read(data, 0, 224);
-				// Magic number is always 01 0B
-				if (data[0] != 0x0b || data[1] != 0x01)
+				imageStream.Read(data, 0, 240);
+				// Magic number is 01 0B for PE32 and 02 0B for PE32+
+				if (data[0] != 0x0b || (data[1] != 0x01 && data[1] != 0x02))
 					return false;
  
-				int clrHeaderRva = BitConverter.ToInt32(data, 208);
+				int clrHeaderRva = BitConverter.ToInt32(data, data[1] == 0x02 ? 224 : 208);
 				return clrHeaderRva != 0;
 			} catch (Exception) {
 				// Can happen if stream is not long enough for data operations
