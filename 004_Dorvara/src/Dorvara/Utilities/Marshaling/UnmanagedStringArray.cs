@@ -99,7 +99,7 @@ namespace Dorvara.Utilities.Marshaling {
 
 		public int IndexOf(string item) {
 			for (int i = 0; i < this.array.Count; ++i)
-				if (this[i].Equals(item))
+				if (string.Equals(this[i], item))
 					return i;
 
 			return -1;
