@@ -120,7 +120,7 @@ namespace Dorvara.Utilities.Net
 				// agree only for single-byte text.
 				request.ContentLength = postData.Length;
 
-				// Custom headers are copied only for POST; the GET branch never applies them.
+				// Custom headers are copied for both POST and GET.
 				foreach (string key in Headers.AllKeys)
 				{
 					request.Headers.Add(key, Headers[key]);
@@ -140,6 +140,11 @@ namespace Dorvara.Utilities.Net
 				var uri = new Uri(Url + "?" + postData);
 				request = (HttpWebRequest)WebRequest.Create(uri);
 				request.Method = "GET";
+
+				foreach (string key in Headers.AllKeys)
+				{
+					request.Headers.Add(key, Headers[key]);
+				}
 			}
 
 			string result = string.Empty;
