@@ -64,6 +64,13 @@ namespace Dorvara.Utilities.Runtime {
 						}
 					} else {
 						// Timed out
+						try {
+							process.Kill();
+						} catch (System.InvalidOperationException) {
+						} catch (System.ComponentModel.Win32Exception) {
+						}
+						process.CancelOutputRead();
+						process.CancelErrorRead();
 						throw new System.TimeoutException();						
 					}
 				}
@@ -87,6 +94,9 @@ namespace Dorvara.Utilities.Runtime {
 				var needToSetValue = false;
 				// The first open is read-only so an already matching value needs no write access.
 				using (var featureBrowserEmulationKey = Registry.LocalMachine.OpenSubKey(internetExplorerMainKeyPath)) {
+					if (featureBrowserEmulationKey == null) {
+						return false;
+					}
 					// See if it's already set to the desired value
 					var currentValue = featureBrowserEmulationKey.GetValue(applicationRootKey);
 					
