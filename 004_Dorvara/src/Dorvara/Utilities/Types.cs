@@ -333,9 +333,9 @@ namespace Dorvara.Utilities
 				var result = Array.CreateInstance(type, stringValues.Length);
 				for (int i = 0; i < stringValues.Length; i++)
 				{
-					// Convert.ChangeType uses the current culture here. The single-value
-					// constructor path below uses the en-US formatter instead.
-					result.SetValue(Convert.ChangeType(stringValues[i], type), i);
+					// Convert.ChangeType uses the en-US formatter here, as does the single-value
+					// constructor path below.
+					result.SetValue(Convert.ChangeType(stringValues[i], type, Globalization.EnUsFormatter), i);
 				}
 				return result;
 			}
@@ -774,13 +774,14 @@ namespace Dorvara.Utilities
 				foreach (var typeArgument in arguments)
 				{
 					// Only arguments that contain a generic type are replaced. The other slots in
-					// args stay null, so MakeGenericType throws for types that mix generic and
-					// non-generic arguments.
+					// args keep the original argument.
 					if (ContainsGenericType(typeArgument))
 					{
 						args[index] = ExtractGenericTypeDefinition(typeArgument, genericArgumentTypesIn, genericArgumentTypesOut);
 						updated = true;
 					}
+					else
+						args[index] = typeArgument;
 					index++;
 				}
 			
@@ -810,25 +811,36 @@ namespace Dorvara.Utilities
 		{
 			string assemblyName = null;
 
-			var index = typeName.IndexOf(',');
+			var index = -1;
+			for (int i = 0, depth = 0; i < typeName.Length && index == -1; i++)
+			{
+				if (typeName[i] == '[' || typeName[i] == '<')
+					depth++;
+				else if (typeName[i] == ']' || typeName[i] == '>')
+					depth--;
+				else if (typeName[i] == ',' && depth == 0)
+					index = i;
+			}
 			if (index != -1)
 			{
-				// The name is split at the first comma, so the text after it must be the assembly.
-				// For a generic name with a comma inside its brackets, that comma would be taken
-				// as the split point.
+				// The name is split at the first comma outside brackets, so the text after it must
+				// be the assembly.
 				assemblyName = typeName.Substring(index + 1);
 				typeName = typeName.Substring(0, index);
 			}
 
 			WeakReference reference;
 			// The cache is keyed by the name without its assembly, so the same type name from two
-			// assemblies shares one entry. The dictionary is not synchronized.
-			if (types.TryGetValue(typeName, out reference))
+			// assemblies shares one entry. Access to the dictionary is locked.
+			lock (types)
 			{
-				var result = reference.Target as Type;
-				if (result != null)
+				if (types.TryGetValue(typeName, out reference))
 				{
-					return result;
+					var result = reference.Target as Type;
+					if (result != null)
+					{
+						return result;
+					}
 				}
 			}
 
@@ -841,7 +853,7 @@ namespace Dorvara.Utilities
 				string[] genericTypes = GetUndecoratedGenericArguments(typeName);
 				if (genericTypes != null)
 				{
-					typeName = GetUndecoratedGenericTypeName(typeName);
+					typeName = RemoveUndecoratedGenericInstanceTypes(typeName);
 					Type genericOpenType = GetAssemblyType(typeName);
 					Type[] arguments = new Type[genericTypes.Length];
 					for (int i = 0; i < arguments.Length; i++)
@@ -877,7 +889,8 @@ namespace Dorvara.Utilities
 			}
 			if (type != null)
 			{
-				types[typeName] = new WeakReference(type);
+				lock (types)
+					types[typeName] = new WeakReference(type);
 			}
 
 			return type;
@@ -900,9 +913,12 @@ namespace Dorvara.Utilities
 			var match = UndecoratedGenericClassPattern.Match(typeName);
 			if (match.Success)
 			{
-				// This returns the split dotted type name, group 2, not the bracketed arguments.
-				// For example "A`1[X]" gives { "A" }.
-				return match.Groups[2].Value.Split(',');
+				// This returns the bracketed arguments, group 4, split into names. For example
+				// "A`1[X]" gives { "X" }, and a name without arguments gives null.
+				string name, assemblyDefinition;
+				string[] genericArguments;
+				SplitUndecoratedGenericTypeName(typeName, out name, out assemblyDefinition, out genericArguments);
+				return genericArguments;
 			}
 			else
 			{
