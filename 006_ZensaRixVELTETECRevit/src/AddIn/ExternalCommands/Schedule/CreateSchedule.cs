@@ -67,7 +67,14 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.ExternalCommands.Schedule
 			// An invalid category makes a multi-category schedule, so elements of every category
 			// are candidates and only the filters below narrow the rows.
 			var viewSchedule = ViewSchedule.CreateSchedule(document, new ElementId(BuiltInCategory.INVALID));
-			viewSchedule.Name = "VELTETEC - Спецификация кабельных лотков и деталей";
+			var scheduleName = "VELTETEC - Спецификация кабельных лотков и деталей";
+			using (var viewCollector = new FilteredElementCollector(document))
+			{
+				var viewNames = new HashSet<string>(viewCollector.OfClass(typeof(Autodesk.Revit.DB.View)).Select(n => n.Name));
+				for (var index = 2; viewNames.Contains(scheduleName); index++)
+					scheduleName = $"VELTETEC - Спецификация кабельных лотков и деталей ({index})";
+			}
+			viewSchedule.Name = scheduleName;
 
 			var fieldGouping = CreateField(viewSchedule, Guids.Adsk_Grouping);
 			var fieldSet = CreateField(viewSchedule, Guids.Adsk_Set);
