@@ -264,7 +264,8 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.ExternalCommands.View
                 new List<ElementId> { new ElementId(BuiltInCategory.OST_CableTrayFitting) },
                 new List<FilterRule>
                 {
-                    RevitVersionResolver.ParameterFilterRuleFactory.CreateBeginsWithRule(document, familyNameParameterId, $"VELTETEC_C"),
+                    RevitVersionResolver.ParameterFilterRuleFactory.CreateBeginsWithRule(document, familyNameParameterId, $"VELTETEC"),
+                    RevitVersionResolver.ParameterFilterRuleFactory.CreateContainsRule(document, familyNameParameterId, "_C"),
                     RevitVersionResolver.ParameterFilterRuleFactory.CreateContainsRule(document, familyNameParameterId, "ПЛМ"),
                 });
 
