@@ -151,8 +151,8 @@ namespace ZensaRix.VELTETEC.Revit.AddIn.RibbonPanels.Items
 		{
 			foreach (var item in _comboBox.GetItems()) {
 				var itemText = item.ItemText;
-				var itemWidth = itemText.FirstDouble(',');
-				var itemHeight = itemText.LastDouble(',');
+				var itemWidth = itemText.FirstDouble(',').Convert(ConvertMode.MillimetersToInternal);
+				var itemHeight = itemText.LastDouble(',').Convert(ConvertMode.MillimetersToInternal);
 				// Width and height must both match within 0.001; the first match wins.
 				if (Math.Abs(itemWidth - width) > 0.001 || Math.Abs(itemHeight - height) > 0.001)
 					continue;
