@@ -31,14 +31,19 @@ internal class UpdaterFamilyInstanceAdd : IUpdater
 
 			FlagAllow.EditCableTrayFitting = false;
 
-			Document doc = data.GetDocument();
-			ICollection<ElementId> idsAdded = data.GetAddedElementIds();
+			try
+			{
+				Document doc = data.GetDocument();
+				ICollection<ElementId> idsAdded = data.GetAddedElementIds();
 
-			CableTrayAccessories.ResetIdCableTray(doc, idsAdded);
+				CableTrayAccessories.ResetIdCableTray(doc, idsAdded);
+			}
+			finally
+			{
+				FlagAllow.EditCableTrayFitting = true;
 
-			FlagAllow.EditCableTrayFitting = true;
-
-			EventStatus.CableTray = Status.IsFree;
+				EventStatus.CableTray = Status.IsFree;
+			}
 		}
 		catch (Exception e)
 		{
