@@ -30,19 +30,24 @@ internal class UpdaterFamilyInstanceModified : IUpdater
 			// SetCableTrayAccessories do not trigger the fitting updaters again.
 			FlagAllow.EditCableTrayFitting = false;
 			
-			if (EventStatus.CableTray == Status.IsModified) return;
+			if (EventStatus.CableTray == Status.IsModified) { FlagAllow.EditCableTrayFitting = true; return; }
 
 			// Also blocks the tray updaters while fittings are being edited.
 			EventStatus.CableTray = Status.IsModified;
 
-			Document doc = data.GetDocument();
-			ICollection<ElementId> idsModif = data.GetModifiedElementIds();
+			try
+			{
+				Document doc = data.GetDocument();
+				ICollection<ElementId> idsModif = data.GetModifiedElementIds();
 
-			CableTrayAccessories.SetCableTrayAccessories(doc, idsModif);
+				CableTrayAccessories.SetCableTrayAccessories(doc, idsModif);
+			}
+			finally
+			{
+				FlagAllow.EditCableTrayFitting = true;
 
-			FlagAllow.EditCableTrayFitting = true;
-
-			EventStatus.CableTray = Status.IsFree;
+				EventStatus.CableTray = Status.IsFree;
+			}
 		}
 		catch (Exception e)
 		{
