@@ -245,8 +245,8 @@ namespace ZensaRix.VELTETEC.Revit.Tools
                 cableTray.get_Parameter(Guids.Adsk_Type)?.Set("---");
                 cableTray.get_Parameter(Guids.Adsk_PartNr)?.Set("---");
                 cableTray.get_Parameter(Guids.Adsk_Unit)?.Set("---");
-                cableTray.get_Parameter(Guids.Adsk_Weight)?.Set(0);
-                cableTray.get_Parameter(Guids.Adsk_WeightElement)?.Set(0);
+                cableTray.get_Parameter(Guids.Adsk_Weight)?.Set(0.0);
+                cableTray.get_Parameter(Guids.Adsk_WeightElement)?.Set(0.0);
                 cableTray.get_Parameter(Guids.Adsk_WeightText)?.Set("---");
                 cableTray.get_Parameter(Guids.NameCableTray)?.Set("---");
                 cableTray.get_Parameter(Guids.TypeCableTray)?.Set("---");
