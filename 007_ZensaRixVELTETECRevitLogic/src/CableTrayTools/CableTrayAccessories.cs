@@ -210,7 +210,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
                 var type = (CableTrayType)doc.GetElement(cableTray.GetTypeId());
 
                 ElementId idAccessories = type?.get_Parameter(Guids.Accessories)?.AsElementId();
-                if (idAccessories == null)
+                if (idAccessories == null || idAccessories == ElementId.InvalidElementId)
                 {
                     if (showWarning)
                         TaskDialogTexts.ErrorCableTrayAccessoriesParameterMiss.Error(TaskDialogCommonButtons.Ok);
@@ -221,6 +221,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
 
                 XYZ endPoint0 = ((LocationCurve)cableTray.Location).Curve.GetEndPoint(0);
                 FamilySymbol symbol = (FamilySymbol)doc.GetElement(idAccessories);
+                if (!symbol.IsActive)
+                    symbol.Activate();
                 FamilyInstance accessories = doc.Create.NewFamilyInstance(endPoint0, symbol, StructuralType.NonStructural);
 
                 IsBlockModifyCableTrayFittings = false;
