@@ -10,6 +10,11 @@ namespace Autodesk.Revit.DB
         /// <summary> True while a transaction of this document is open. </summary>
         public bool IsModifiable { get; internal set; }
 
+        /// <summary> The stand-in's elements hold what is set on them at once: there is nothing to regenerate. </summary>
+        public void Regenerate()
+        {
+        }
+
         public void PostFailure(FailureMessage failure) => throw new NotSupportedException("Failures are posted to the host's native document.");
 
         public bool LoadFamily(string filename) => throw new NotSupportedException("Families are loaded by the host's native document.");

@@ -100,7 +100,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
         {
             var doc = cableTray.Document;
             var cableTrayType = (CableTrayType)doc.GetElement(cableTray.GetTypeId());
-            var symbol = (FamilySymbol)doc.GetElement(cableTrayType.get_Parameter(SDK.Parameters.Guids.MountingCeiling)?.AsElementId());
+            var symbolId = cableTrayType.get_Parameter(SDK.Parameters.Guids.MountingCeiling)?.AsElementId();
+            var symbol = symbolId != null ? doc.GetElement(symbolId) as FamilySymbol : null;
 
             if (symbol == null)
             {
@@ -124,8 +125,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
                 && Math.Abs(cableTray.LevelOffset - (cableTray.Height / 2 + distanceToSupport)) > Tolerance)
             {
                 var ceilingHeight = CableTrayMounting.GetCeilingHeight(cableTray.ReferenceLevel, ceilingHeightModeMode, defaultCeilingHeight);
-                // Example in feet: ceiling 10, offset 8, height 0.5, distance 0.25 gives delta 2.
-                var delta = ceilingHeight - cableTray.LevelOffset + cableTray.Height / 2 - distanceToSupport;
+                // Example in feet: ceiling 10, offset 8, height 0.5, distance 0.25 gives delta 1.5.
+                var delta = ceilingHeight - cableTray.LevelOffset - cableTray.Height / 2 - distanceToSupport;
                 // The explicit point is passed by ref, so it moves together with the trays.
                 lineSegment = cableTrayInSegment.MoveCableTrays(ref pointMounting, new XYZ(0, 0, 1), delta);
             }
@@ -136,6 +137,12 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
             var rotationAngle = direction.AngleOnPlaneTo(XYZ.BasisX, XYZ.BasisZ);
             var idsMountingElements = new Dictionary<ElementId, CableTray>();
             var linesCableTray = cableTrayInSegment.ToDictionary(n => (n.Location as LocationCurve).Curve);
+
+            if (!symbol.IsActive)
+            {
+                symbol.Activate();
+                doc.Regenerate();
+            }
 
             foreach (var pointMounting_i in pointsMounting)
             {
