@@ -128,6 +128,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
         {
           CableTray cableTrayOfMounting = GetCableTrayOfMounting(linesCableTray, point);
           FamilyInstance mountingElement = CreateFamilyInstance(fsMountingFloor, cableTrayOfMounting, point);
+          if (mountingElement == null) continue;
           idsMountings.Add(mountingElement.Id, cableTrayOfMounting);
           CableTrayMounting.SetMountingFloorParameters(mountingElement, cableTrayOfMounting);
           // Sloped runs keep the family's default heading. Only level runs are turned about the
