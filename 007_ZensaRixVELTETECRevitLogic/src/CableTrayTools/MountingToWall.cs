@@ -121,6 +121,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
           double distToWall = wallCurve.DistanceOnPlaneTo(lineCableTrays.GetEndPoint(0)) - wall.Width / 2;
           double widthCt = isVertCableTray ? cableTray.Height : cableTray.Width;
           double moveValue = distToWall - widthCt / 2 - distanceTo;
+          if (!CheckParallelCableTrayAndWall(wall, normalCableTray, isVertCableTray, angleSegmentToWall)) return;
           lineCableTrays = lstCableTrays.MoveCableTrays(ref pointMounting, vector, moveValue);
         }
         else
