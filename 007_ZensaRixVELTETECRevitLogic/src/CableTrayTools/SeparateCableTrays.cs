@@ -282,7 +282,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
         {
             try
             {
-                var cableTraysMounting = new Dictionary<CableTray, List<ElementId>>();
+                var cableTraysMounting = cableTrays.ToDictionary(n => n, n => new List<ElementId>());
                 // The dictionary is drained one mounting at a time. Each mounting goes to the
                 // first tray whose curve passes within Tolerance of its point. Mountings without a
                 // point, or with no matching tray, get no tray id.
@@ -335,8 +335,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
         {
             try
             {
-                // Ids are written as a comma-separated list. Only trays that received at least one
-                // mounting are written.
+                // Ids are written as a comma-separated list. A tray that received no mounting gets
+                // an empty list.
                 var idsString = string.Join(", ", idMountingElements.Select(n => n.ToString()));
                 cableTray.get_Parameter(Guids.MountingId).Set(idsString);
             }
