@@ -59,8 +59,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
                     ClearIdCableTrayParameters(doc, mountings);
                     DeleteAccessories(doc, cableTrays);
                     // Deletes the old trays and fittings, creates the new tray and reconnects the
-                    // end fittings. Returns null if either end fitting or its connector is not
-                    // found, or if an error occurs.
+                    // end fittings. Errors are rethrown so the transaction is not committed.
                     newCableTray = DeleteFittings(doc, cableTrays);
                     
                     t.Commit();
@@ -224,10 +223,10 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
                 newCableTray.get_Parameter(BuiltInParameter.RBS_CABLETRAY_WIDTH_PARAM).Set(width);
                 newCableTray.get_Parameter(BuiltInParameter.RBS_CABLETRAY_HEIGHT_PARAM).Set(height);
                 
-                // The new tray is already created at this point and stays in the model even when
-                // null is returned.
+                // The new tray is already created at this point; without both end fittings, or
+                // their connectors at its ends, it is returned unconnected.
                 if (fittingMax == null || fittingMin == null)
-                    return null;
+                    return newCableTray;
                 
                 var maxFittingConnector = fittingMax.CYVEVIAModel.ConnectorManager.Connectors
                     .OfType<Connector>().FirstOrDefault(x => x.Origin.IsAlmostEqualTo(maxPoint));
@@ -235,7 +234,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
                     .OfType<Connector>().FirstOrDefault(x => x.Origin.IsAlmostEqualTo(minPoint));
 
                 if (maxFittingConnector == null || minFittingConnector == null)
-                    return null;
+                    return newCableTray;
 
                 // New tray connectors are matched to the fittings by coinciding origin.
                 var connectors = newCableTray.ConnectorManager.Connectors.OfType<Connector>().ToArray();
@@ -251,7 +250,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
             {
                 Logger.Error(e);
 
-                return null;
+                throw;
             }
         }
         /// <summary>
