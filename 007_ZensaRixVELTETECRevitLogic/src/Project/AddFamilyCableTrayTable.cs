@@ -31,6 +31,11 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 			Logger.Debug($"tables: {string.Join("; ", tableNames)}");
 			
 			var tableName = tableNames.FirstOrDefault(n => n == ЛНЛП);
+			if (tableName == null)
+			{
+				Logger.Debug("tableЛНЛП == null");
+				return;
+			}
 			var sizeTable = familySizeTableManager.GetSizeTable(tableName);
 
 			// Every cell is read as its display string, row by row, with cells joined by tabs.
