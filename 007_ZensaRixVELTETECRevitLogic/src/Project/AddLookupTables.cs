@@ -74,8 +74,6 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 			{
 				Logger.Debug($"\n\n\t=====     FAMILY {i++} / {nFamilies}     =====     {family.Name}     =====\n");
 
-				if (i < 165) continue;
-
 				AddLookupTablesToFamily(family);
 			}
 
@@ -96,10 +94,11 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 			// Families that cannot be opened for editing are skipped without a log entry.
 			if (!family.IsEditable) return;
 
+			Document eFamily = null;
 			try
 			{
 				var doc = family.Document;
-				var eFamily = doc.EditFamily(family);
+				eFamily = doc.EditFamily(family);
 
 			#region Проверка параметров LT_XXX
 
@@ -181,6 +180,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 				// Close(false) discards only the edit copy; its changes already reached the
 				// project through LoadFamily.
 				eFamily.Close(false);
+				eFamily = null;
 
 				// A fresh copy is opened after loading, so the parameter and formula changes start
 				// from the family as loaded.
@@ -199,11 +199,16 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Project
 
 				eFamily.LoadFamily(doc, familyLoadOptions);
 				eFamily.Close(false);
+				eFamily = null;
 			}
 			catch (Exception ex)
 			{
 				// A failure in one family is logged, and the loop goes on with the next family.
 				Logger.Error(ex);
+			}
+			finally
+			{
+				if (eFamily != null) eFamily.Close(false);
 			}
 		}
 
