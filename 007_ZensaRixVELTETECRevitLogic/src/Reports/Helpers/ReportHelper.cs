@@ -208,8 +208,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.Helpers
 				//старый формат данных, без привязки к экземпляру в спецификации
 				Logger.Warn($"Old data format. {nameof(reportsAsString)}: {reportsAsString}");
 			}
-			// If the list already holds an entry with this source's id, nothing is written.
-			if (reportItems.Any(n => n.ReportItemId == reportSource.Id)) return;
+			// If the list already holds an entry with this row's id, nothing is written.
+			if (reportItems.Any(n => n.ReportItemId == dataInstance.Id.IntegerValue)) return;
 
 			reportItems.Add(new ReportReference(dataInstance.Id.IntegerValue));
 			var newValueParameter = JsonConvert.SerializeObject(reportItems);
