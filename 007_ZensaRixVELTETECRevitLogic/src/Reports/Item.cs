@@ -210,9 +210,9 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports
             Weight = item.Weight;
             Packing = item.Packing;
             Level = item.Level;
-            CountTrue = item.CountTrue;
             RatedLength = item.RatedLength;
             ItemType = item.ItemType;
+            CountTrue = item.CountTrue;
         }
 
         /// <summary>
@@ -252,6 +252,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports
                 else if (element is FamilyInstance familyInstance) SetCount(familyInstance);
                 SetLevel(element);
                 SetRatedLength(element);
+                SetCountReserve();
             }
             catch (Exception e)
             {
