@@ -93,8 +93,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports
 
 					viewSchedule.Definition.SetFilters(new List<ScheduleFilter>
 					{
-						new ScheduleFilter(nameField.FieldId, ScheduleFilterType.LessThan, string.Empty),
-						new ScheduleFilter(manufacturerField.FieldId, ScheduleFilterType.GreaterThan, "VELTETEC"),
+						new ScheduleFilter(nameField.FieldId, ScheduleFilterType.NotEqual, string.Empty),
+						new ScheduleFilter(manufacturerField.FieldId, ScheduleFilterType.Equal, "VELTETEC"),
 					});
 
 					viewSchedule.Definition.SetSortGroupFields(new List<ScheduleSortGroupField>
@@ -190,8 +190,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports
 
 					viewSchedule.Definition.SetFilters(new List<ScheduleFilter>
 					{
-						new ScheduleFilter(manufacturerField.FieldId, ScheduleFilterType.GreaterThan, "VELTETEC"),
-						new ScheduleFilter(unitField.FieldId, ScheduleFilterType.LessThan, string.Empty),
+						new ScheduleFilter(manufacturerField.FieldId, ScheduleFilterType.Equal, "VELTETEC"),
+						new ScheduleFilter(unitField.FieldId, ScheduleFilterType.NotEqual, string.Empty),
 					});
 
 					viewSchedule.Definition.SetSortGroupFields(new List<ScheduleSortGroupField>
