@@ -93,12 +93,12 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.RevitVersions.Relevant
             }
 
             /// <summary>
-            /// Reads GetUnitTypeId, while the Parameter overload reads GetTypeId. Both results go
+            /// Reads the definition's GetDataType, while the Parameter overload reads GetTypeId. Both results go
             /// through the same converter.
             /// </summary>
             public static ParameterTypeProxy GetParameterType(FamilyParameter parameter)
             {
-                return ForgeConverter.GetParameterType(parameter.GetUnitTypeId());
+                return ForgeConverter.GetParameterType(parameter.Definition.GetDataType());
             }
         }
     }
