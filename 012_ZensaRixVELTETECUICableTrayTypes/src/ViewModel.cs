@@ -120,7 +120,7 @@ namespace ZensaRix.VELTETEC.UI.CableTrayTypes
                 .WhereElementIsElementType()
                 .OfType<FamilySymbol>()
                 .Where(n => n.get_Parameter(Guids.CodeCompatibility) is { HasValue: true }
-                && n.get_Parameter(BuiltInParameter.ALL_MODEL_MANUFACTURER).AsString().ToLower() == "veltetec")
+                && n.get_Parameter(BuiltInParameter.ALL_MODEL_MANUFACTURER).AsString()?.ToLower() == "veltetec")
                 .ToList();
 
             Dictionary<string, List<FamilySymbol>> dicCodeCompatibilityFamilySymbols = new Dictionary<string, List<FamilySymbol>>();
