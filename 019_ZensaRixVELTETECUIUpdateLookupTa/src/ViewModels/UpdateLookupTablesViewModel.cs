@@ -356,7 +356,7 @@ namespace ZensaRix.VELTETEC.UI.UpdateLookupTables.ViewModels
 
         private void UpdateData()
         {
-            var selectedFamilies = SelectedFamilies.OfType<FamilyViewModel>().ToArray();
+            var selectedFamilies = SelectedFamilies?.OfType<FamilyViewModel>().ToArray() ?? new[] { SelectedFamily };
             try
             {
                 UpdateCanUpdate();
