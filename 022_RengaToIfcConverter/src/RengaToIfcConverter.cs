@@ -77,7 +77,15 @@ namespace RengaToIfcConverter
         {
             // Creating the COM object is the installation check; when Renga is not registered the
             // constructor throws rather than returning null.
-            var rengaApp = new Renga.Application();
+            Renga.Application rengaApp;
+            try
+            {
+                rengaApp = new Renga.Application();
+            }
+            catch (System.Runtime.InteropServices.COMException)
+            {
+                return false;
+            }
             if (rengaApp != null)
             {
                 rengaApp.Quit();
@@ -91,6 +99,7 @@ namespace RengaToIfcConverter
         {
             // Each call starts its own Renga instance; a non-zero result from OpenProject means
             // the project could not be opened.
+            _rengaApp?.Quit();
             _rengaApp = new Renga.Application();
             if (_rengaApp.OpenProject(request.Path) != 0)
             {
