@@ -50,12 +50,12 @@ namespace Galmeria.EBimSerializer.Serialize.Profiles
         }
 
         /// <summary>
-        /// Equality is tolerant but this hash uses exact values, so two circles that are equal
-        /// within 1 mm can still hash differently.
+        /// Equality is tolerant, so this hash uses only the color, and two circles that are equal
+        /// within 1 mm always hash the same.
         /// </summary>
         public override int GetHashCode()
         {
-            return (Center.GetHashCode() * 397 ^ Radius.GetHashCode()) * 397 ^ Color.GetHashCode();
+            return Color.GetHashCode();
         }
 
         /// <summary>
