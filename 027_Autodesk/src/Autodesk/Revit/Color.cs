@@ -65,6 +65,7 @@ namespace Autodesk.Revit
 
         public byte Blue
         {
+            get { return (byte)((m_aColor & 0x00FF0000) >> 16); }
             set
             {
                 if (IsReadOnly)
