@@ -64,6 +64,8 @@ namespace Autodesk.Revit.DB
       {
          try
          {
+            if ( hasIterator() )
+               deleteIterator();
             if( disposing )
             {
             }
