@@ -54,6 +54,11 @@ namespace Autodesk.Revit.DB.Analysis
       ReleaseUnmanagedResources(false);
     }
 
+    ~BuildingEnvelopeAnalyzer()
+    {
+      Dispose(false);
+    }
+
     /// <summary>
     /// Releases the unmanaged resources used by the BuildingEnvelopeAnalyzer and optionally releases the managed resources.
     /// </summary>
