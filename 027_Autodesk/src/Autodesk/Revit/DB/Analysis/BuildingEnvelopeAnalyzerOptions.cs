@@ -42,6 +42,14 @@ namespace Autodesk.Revit.DB.Analysis
             "object");
       }
     }
+
+    /// <summary>
+    /// Finalizer
+    /// </summary>
+    ~BuildingEnvelopeAnalyzerOptions()
+    {
+      Dispose(false);
+    }
     #endregion // Class Implementation
 
     private void OnDispose()
