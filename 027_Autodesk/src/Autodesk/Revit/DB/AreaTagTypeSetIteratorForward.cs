@@ -78,6 +78,7 @@ namespace Autodesk.Revit.DB
             {
                 try
                 {
+                    this.deleteIterator();
                 }
                 finally
                 {
@@ -87,6 +88,7 @@ namespace Autodesk.Revit.DB
             }
             else
             {
+                this.deleteIterator();
                 base.Dispose(false);
             }
         }
