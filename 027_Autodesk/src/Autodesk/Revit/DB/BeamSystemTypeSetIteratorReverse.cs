@@ -18,6 +18,7 @@ namespace Autodesk.Revit.DB
 
         private void OnDisposing()
         {
+            deleteIterator();
         }
 
         private protected override unsafe void newIterator()
