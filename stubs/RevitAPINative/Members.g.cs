@@ -6402,7 +6402,7 @@ namespace Autodesk.Revit.Proxy.DB { partial class CancellationListenerProxy {
 }}
 namespace Autodesk.Revit.Proxy.DB { partial class ClosestPointsPairBetweenTwoCurvesProxy { 
   internal static global::Autodesk.Revit.Proxy.DB.ClosestPointsPairBetweenTwoCurvesProxy Create() => throw new NotSupportedException();
-  internal static global::Autodesk.Revit.Proxy.DB.ClosestPointsPairBetweenTwoCurvesProxy Create(global::Autodesk.Revit.DB.ClosestPointsPairBetweenTwoCurves p0) => throw new NotSupportedException();
+  internal static global::Autodesk.Revit.Proxy.DB.ClosestPointsPairBetweenTwoCurvesProxy Create(global::Autodesk.Revit.Proxy.DB.ClosestPointsPairBetweenTwoCurvesProxy p0) => throw new NotSupportedException();
   internal void Dispose() => throw new NotSupportedException();
   internal bool IsValidObject;
 }}

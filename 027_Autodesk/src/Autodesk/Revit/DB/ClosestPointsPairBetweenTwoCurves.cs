@@ -28,8 +28,8 @@ GC.KeepAlive(this);
 /// <param name="other">The instance to copy from.</param>
 public ClosestPointsPairBetweenTwoCurves(ClosestPointsPairBetweenTwoCurves other) 
 {
-// The source wrapper, not its proxy, is handed to Create.
-m_proxy = Autodesk.Revit.Proxy.DB.ClosestPointsPairBetweenTwoCurvesProxy.Create(other);
+// The source's proxy is handed to Create.
+m_proxy = Autodesk.Revit.Proxy.DB.ClosestPointsPairBetweenTwoCurvesProxy.Create(other.getProxy());
 GC.KeepAlive(this);
 }
 
