@@ -45,9 +45,9 @@ namespace Autodesk.Revit.DB
           {
             // Red is not shifted, so it lands in the lowest byte.
             m_aColor = ((UInt32)green << 8) | ((UInt32)blue << 16) | red;
-            // New colors start read-only, so the component setters throw until read-only is
-            // cleared.
-            IsReadOnlyInternal = true;
+            // Colors built from components start writable, so the component setters can edit
+            // them.
+            IsReadOnlyInternal = false;
             failed = false;
           }
           finally
@@ -112,7 +112,7 @@ namespace Autodesk.Revit.DB
            }
            set 
            {
-              // Guards every write, since colors are created read-only.
+              // Guards every write, since some colors are created read-only.
               if (IsReadOnly)
               {
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\source\\APIColor.cpp", 75, "Autodesk::Revit::DB::Color::Red::set"), "The color is read-only");
