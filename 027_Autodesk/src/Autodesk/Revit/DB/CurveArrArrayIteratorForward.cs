@@ -30,7 +30,7 @@ namespace Autodesk.Revit.DB
 
     private void __dtor()
     {
-
+      this.deleteIterator();
     }
 
     internal override void newIterator()
@@ -104,6 +104,7 @@ namespace Autodesk.Revit.DB
       }
       else
       {
+        this.deleteIterator();
         base.Dispose(false);
       }
     }
