@@ -30,7 +30,7 @@ namespace Autodesk.Revit.DB
 
     private void __dtor()
     {
-
+      this.deleteIterator();
     }
 
     internal override void newIterator()
@@ -104,7 +104,14 @@ namespace Autodesk.Revit.DB
       }
       else
       {
-        base.Dispose(false);
+        try
+        {
+          this.__dtor();
+        }
+        finally
+        {
+          base.Dispose(false);
+        }
       }
     }
   }
