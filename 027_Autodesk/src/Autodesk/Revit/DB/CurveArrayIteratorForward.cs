@@ -30,7 +30,7 @@ namespace Autodesk.Revit.DB
 
     private void __dtor()
     {
-
+      this.deleteIterator();
     }
 
     internal override void newIterator()
