@@ -83,12 +83,13 @@ namespace Autodesk.Revit.DB.Electrical
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {
-            // Only the base class releases anything here, whether called from Dispose or from the
-            // finalizer.
+            // The native iterator block is freed here, whether called from Dispose or from the
+            // finalizer, before the base class releases its own state.
             if (A_0)
             {
                 try
                 {
+                    deleteIterator();
                 }
                 finally
                 {
@@ -96,7 +97,16 @@ namespace Autodesk.Revit.DB.Electrical
                 }
             }
             else
-                base.Dispose(false);
+            {
+                try
+                {
+                    deleteIterator();
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
         }
     }
 }
