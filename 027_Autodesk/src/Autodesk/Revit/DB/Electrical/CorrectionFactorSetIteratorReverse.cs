@@ -78,11 +78,13 @@ namespace Autodesk.Revit.DB.Electrical
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {
-            // Both the disposing and finalizer paths defer entirely to the base class.
+            // Both the disposing and finalizer paths release the native block, then defer to the
+            // base class.
             if (A_0)
             {
                 try
                 {
+                    deleteIterator();
                 }
                 finally
                 {
@@ -90,7 +92,16 @@ namespace Autodesk.Revit.DB.Electrical
                 }
             }
             else
-                base.Dispose(false);
+            {
+                try
+                {
+                    deleteIterator();
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
         }
     }
 }
