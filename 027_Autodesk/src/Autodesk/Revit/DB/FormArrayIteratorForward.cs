@@ -63,6 +63,7 @@ bool A_0)
 
                 try
                 {
+                    deleteIterator();
                 }
                 finally
                 {
