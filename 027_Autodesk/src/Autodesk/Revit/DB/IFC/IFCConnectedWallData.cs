@@ -110,6 +110,11 @@ namespace Autodesk.Revit.DB.IFC
             }
         }
 
+        ~IFCConnectedWallData()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);
