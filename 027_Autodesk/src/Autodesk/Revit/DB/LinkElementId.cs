@@ -60,6 +60,18 @@ namespace Autodesk.Revit.DB
       return this == id;
     }
 
+    public override int GetHashCode()
+    {
+      unchecked
+      {
+        int hash = 17;
+        hash = hash * 31 + ((object)m_LinkInstanceId == null ? 0 : m_LinkInstanceId.GetHashCode());
+        hash = hash * 31 + ((object)m_LinkedElementId == null ? 0 : m_LinkedElementId.GetHashCode());
+        hash = hash * 31 + ((object)m_HostElementId == null ? 0 : m_HostElementId.GetHashCode());
+        return hash;
+      }
+    }
+
     /// <summary>
     /// Two ids are equal only when all three ids match. This means a host id never equals a linked
     /// id.
