@@ -77,6 +77,7 @@ namespace Autodesk.Revit.DB
       {
         try
         {
+          deleteIterator();
         }
         finally
         {
