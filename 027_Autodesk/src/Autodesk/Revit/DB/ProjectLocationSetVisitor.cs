@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
 
         private new void ReleaseUnmanagedResources()
         {
-
+            deleteIterator();
         }
 
         [HandleProcessCorruptedStateExceptions()]
@@ -109,7 +109,7 @@ namespace Autodesk.Revit.DB
 
         private new void ReleaseUnmanagedResources()
         {
-
+            deleteIterator();
         }
 
         [HandleProcessCorruptedStateExceptions()]
