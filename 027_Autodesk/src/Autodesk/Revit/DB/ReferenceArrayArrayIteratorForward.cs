@@ -27,11 +27,13 @@ namespace Autodesk.Revit.DB
         }
         finally
         {
+          deleteIterator();
           base.Dispose(true);
         }
       }
       else
       {
+        deleteIterator();
         base.Dispose(false);
       }
     }
