@@ -17,7 +17,7 @@ internal class IStructuralSectionsServerInterfaceWrapperCreator :
     IStructuralSectionsServerInterfaceWrapperCreator.s_managedWrapperCreator = new IStructuralSectionsServerInterfaceWrapperCreator();
   }
 
-  public virtual ProxyInterfaceBase createManagedWrapper(object interfaceObject)
+  public override ProxyInterfaceBase createManagedWrapper(object interfaceObject)
   {
     // Returns null for objects that do not implement the interface, so the caller can tell a
     // mismatch apart.
