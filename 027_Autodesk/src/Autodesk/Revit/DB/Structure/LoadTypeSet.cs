@@ -181,6 +181,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
+                    deleteIterator();
                 }
                 finally
                 {
@@ -191,7 +192,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
-                    
+                    deleteIterator();
                 }
                 finally
                 {
@@ -266,6 +267,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
+                    deleteIterator();
                 }
                 finally
                 {
@@ -276,7 +278,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
-                    
+                    deleteIterator();
                 }
                 finally
                 {
@@ -449,6 +451,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
+                    deleteIterator();
                 }
                 finally
                 {
@@ -459,7 +462,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
-                    
+                    deleteIterator();
                 }
                 finally
                 {
@@ -529,6 +532,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
+                    deleteIterator();
                 }
                 finally
                 {
@@ -539,7 +543,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
-                    
+                    deleteIterator();
                 }
                 finally
                 {
@@ -707,6 +711,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
+                    deleteIterator();
                 }
                 finally
                 {
@@ -717,7 +722,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
-                    
+                    deleteIterator();
                 }
                 finally
                 {
@@ -962,6 +967,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
+                    deleteIterator();
                 }
                 finally
                 {
@@ -972,7 +978,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
-                    
+                    deleteIterator();
                 }
                 finally
                 {
