@@ -14,6 +14,7 @@ namespace Autodesk.Revit.DB.Structure
 
     private void finalize()
     {
+      deleteIterator();
     }
 
     private protected unsafe override void newIterator()
