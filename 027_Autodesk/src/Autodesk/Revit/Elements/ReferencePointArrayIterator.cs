@@ -87,6 +87,7 @@ namespace Autodesk.Revit.Elements
 
         protected override void Dispose(bool disposing)
         {
+            deleteIterator();
             if (disposing)
                 base.Dispose(true);
             else
@@ -121,6 +122,7 @@ namespace Autodesk.Revit.Elements
 
         protected override void Dispose(bool disposing)
         {
+            deleteIterator();
             if (disposing)
                 base.Dispose(true);
             else
