@@ -147,6 +147,7 @@ namespace Autodesk.Revit.Exceptions
         // propagates from a remoting server to the client.  
         protected ApplicationException(SerializationInfo info,
             StreamingContext context)
+            : base(info, context)
         {
             // This throwaway instance exists only to supply the type for GetValue. The "as" cast
             // leaves m_functionId null if the stored value is not a FunctionId.
@@ -185,6 +186,7 @@ namespace Autodesk.Revit.Exceptions
         public override void GetObjectData(SerializationInfo info,
             StreamingContext context)
         {
+            base.GetObjectData(info, context);
             // Add your property value to the SerializationInfo object;
             info.AddValue("m_functionId", m_functionId, m_functionId.GetType());
         }
