@@ -64,6 +64,12 @@ namespace Autodesk.Revit
          Dispose(true);
          GC.SuppressFinalize(this);
       }
+
+      //!< Finalization
+      ~ViewScheduleWeakPointerHolder()
+      {
+         Dispose(false);
+      }
             
       #endregion
    }
