@@ -75,6 +75,13 @@ namespace Autodesk.Revit
             // handle is already gone.
             GC.SuppressFinalize(this);
         }
+        /// <summary>
+        /// Finalizer releases the native weak pointer when Dispose was not called.
+        /// </summary>
+        ~WeakPointerHolder9()
+        {
+            Dispose(false);
+        }
         #endregion
     }
 }
