@@ -152,8 +152,8 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// bmdc ensures the API-only type map is built at most once. The release handler, however, is
-   /// registered with _atexit_m on every call, outside that guard.
+   /// bmdc ensures the API-only type map is built at most once. The release handler is registered
+   /// with _atexit_m on every call, outside that guard; it clears bmdd, so later runs free nothing.
    /// </summary>
    internal unsafe static void InitializeTypeMapOnce()
    {
@@ -184,6 +184,7 @@ internal partial class Module1
          }
 
          delete((void*)storage);
+         bmdd = null;
       }
    }
 
