@@ -407,9 +407,10 @@ internal partial class Module1
 
     internal static unsafe void NativeToExternalResourceRef(ExternalResourceReference* nativeObj, ref Autodesk.Revit.DB.ExternalResourceReference managedObj)
     {
-        // nativeObj is read through the holder layout. The first pointer-sized word at that
-        // address is what gets taken and then set to null.
-        NativeToExternalResourceReference((LayoutBlock42*)nativeObj, ref managedObj);
+        // nativeObj is placed in a local holder, so only that local slot is taken and then set
+        // to null, and the native object itself is left untouched.
+        ExternalResourceReference* __holder = nativeObj;
+        NativeToExternalResourceReference((LayoutBlock42*)&__holder, ref managedObj);
     }
 
     internal unsafe static void ManagedToNativeExternalResourceReference(Autodesk.Revit.DB.ExternalResourceReference managedObj, ExternalResourceReference** nativeObj, ManagedToNativeParameter convParam)
