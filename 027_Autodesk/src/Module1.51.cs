@@ -653,7 +653,7 @@ internal partial class Module1
 
     internal static unsafe void ConvertLinkLoadResultToManaged(LinkLoadResult* nativeObj, ref Autodesk.Revit.DB.RevitLinkLoadResult managedObj)
     {
-        ConvertRevitLinkLoadResultToManaged((NativeBlock652*)nativeObj, ref managedObj);
+        managedObj = new Autodesk.Revit.DB.RevitLinkLoadResult(nativeObj);
     }
 
     internal static unsafe void ConvertRevitLinkLoadResultToNative(Autodesk.Revit.DB.RevitLinkLoadResult managedObj, LinkLoadResult** nativeObj, ManagedToNativeParameter convParam)
