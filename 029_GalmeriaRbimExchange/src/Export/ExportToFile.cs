@@ -98,7 +98,7 @@ namespace Galmeria.RbimExchange.Export
                         progressWindowViewModel.MaxValue = model.Building.Levels.Sum(l => l.GraphicElements.Count + l.SpatialElements.Count) - 1;
                         _exportToFileService.ExportModel(model, filePath, progressWindowViewModel, tokenSource.Token);
 
-                        result = CommandResult.Success;
+                        result = CommandResult.Succeeded;
                     }
                     finally
                     {
