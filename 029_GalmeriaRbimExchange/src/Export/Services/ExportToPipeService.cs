@@ -54,14 +54,18 @@ public sealed class ExportToPipeService : IExportToPipeService
             // Only a client that answers the greeting gets the model; other messages are ignored.
             if (message.Equals("FromPs"))
             {
-                isConnectionEstablished = true;
-                _clientsId.Add(connection.Id);
+                lock (_clientsId)
+                {
+                    _clientsId.Add(connection.Id);
+                    isConnectionEstablished = true;
+                }
                 connection.PushMessage(serializableModel);
             }
         };
         server.ClientDisconnected += connection =>
         {
-            _clientsId.Remove(connection.Id);
+            lock (_clientsId)
+                _clientsId.Remove(connection.Id);
         };
         server.Start();
         viewModel.Message = Strings.ОжиданиеСоенинения;
@@ -82,7 +86,7 @@ public sealed class ExportToPipeService : IExportToPipeService
             viewModel.Message = Strings.ПередачаМодели;
             // A client that disconnects before sending "FromPs" is never added, so this loop waits
             // only for clients that were sent the model.
-            while (!_clientsId.IsEmpty())
+            while (HasClients())
             {
                 var dispatcher = progressWindow.Dispatcher;
                 Guard.ThrowIf.Variable.IsNull(dispatcher, nameof(dispatcher));
@@ -100,5 +104,11 @@ public sealed class ExportToPipeService : IExportToPipeService
             progressWindow.Close();
             server.Stop();
         }
+    }
+
+    private bool HasClients()
+    {
+        lock (_clientsId)
+            return !_clientsId.IsEmpty();
     }
 }
