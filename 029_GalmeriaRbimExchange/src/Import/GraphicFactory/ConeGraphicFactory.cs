@@ -39,7 +39,7 @@ namespace Galmeria.RbimExchange.Import.GraphicFactory
                     Position3D.Zero));
             rotationMatrix = rotationMatrix.Multiply(
                 transformFactory.CreateRotationAtPoint(
-                    Vector3D.ZAxis,
+                    Vector3D.XAxis,
                     -coneGraphic.RotationAngles.XAxisRotationAngle,
                     Position3D.Zero));
 
