@@ -38,7 +38,7 @@ namespace Galmeria.RbimExchange.Import.GraphicFactory
                     Position3D.Zero));
             rotationMatrix = rotationMatrix.Multiply(
                 transformFactory.CreateRotationAtPoint(
-                    Vector3D.ZAxis,
+                    Vector3D.XAxis,
                     -customGraphic.RotationAngles.XAxisRotationAngle,
                     Position3D.Zero));
             var objects = new List<IGeometryObject>();
