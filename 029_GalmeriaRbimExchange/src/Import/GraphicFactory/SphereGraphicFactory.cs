@@ -48,13 +48,13 @@ namespace Galmeria.RbimExchange.Import.GraphicFactory
 
             var geometryOptions = geometryOptionsFactory.Create(material.Id, RevitElementId.Invalid);
 
-            // Revolving the half disc by Pi about the sphere centre sweeps the full sphere,
-            // because the profile already covers both sides of the axis.
+            // Revolving the half disc by a full turn about the sphere centre sweeps the full sphere,
+            // because the profile lies on one side of the axis only.
             var solid = solidFactory.CreateRevolvedGeometry(
                 cs,
                 new[] { curveLoop },
                 Angle.Zero,
-                Angle.Pi,
+                Angle.TwoPi,
                 geometryOptions);
 
             return new ISolid[] { solid };
