@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace IxviRio.Common
 {
@@ -12,8 +13,8 @@ namespace IxviRio.Common
         public static string ToDateTimeString(this DateTime value)
         {
             // Converts to UTC first, so the fixed " +0000" suffix is always true; the format
-            // string uses the current culture's date separator.
-            return value.ToUniversalTime().ToString("yyyy/MM/dd HH:mm:ss") + " +0000";
+            // string uses the invariant culture's date separator.
+            return value.ToUniversalTime().ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture) + " +0000";
         }
 
         /// <summary>
@@ -31,7 +32,7 @@ namespace IxviRio.Common
                 throw new ArgumentOutOfRangeException();
             }
 
-            var result = DateTime.Parse(value);
+            var result = DateTime.Parse(value, CultureInfo.InvariantCulture);
             // Parse yields local time for an offset string, so this converts back to UTC.
             return result.ToUniversalTime();
         }
