@@ -119,7 +119,7 @@ namespace Brimeto.Octopus.Net
             Progression = (percentage, userData) => { return (progressDelegate != null) ? progressDelegate(percentage) : false; };
             // Default result with CmdResult false, returned unchanged if the done callback never
             // fires.
-            string strOuptput = Octopus.GetJsonString(new OctopusOutputParameter<EmptyParameter>(false, new EmptyParameter()));
+            string strOuptput = Octopus.GetJsonString(new { CmdResult = false });
             // The lambda captures strOuptput, so a callback made during the native call replaces
             // the value returned below.
             Execution = (str, size, userData) => { strOuptput = str; };
