@@ -101,12 +101,12 @@ namespace Tzf.Net
         public event OnConversionDoneDelegate OnConversionDoneEvent;
 
         /// <summary>
-        /// Case-sensitive, unlike the lower-cased check in _GetCommands, so ".TZF" does not match
+        /// Case-insensitive, like the lower-cased check in _GetCommands, so ".TZF" also matches
         /// here.
         /// </summary>
         private bool isTZF(string file)
         {
-            return Path.GetExtension(file) == ".tzf";
+            return Path.GetExtension(file).ToLower() == ".tzf";
         }
 
         ~TzfCreator()
@@ -186,8 +186,7 @@ namespace Tzf.Net
         }
 
         /// <summary>
-        /// Detaches from the Master. After this, Cancel must not be called because it dereferences
-        /// master without a check.
+        /// Detaches from the Master. After this, Cancel does nothing.
         /// </summary>
         public void UnRef()
         {
@@ -550,7 +549,7 @@ namespace Tzf.Net
                 {
                     master_OnProgressEvent(0f);
 
-                    var directory = Path.GetDirectoryName(aOutputFolder);
+                    var directory = aOutputFolder;
                     if (!Directory.Exists(directory))
                     {
                         Directory.CreateDirectory(directory);
@@ -605,8 +604,8 @@ namespace Tzf.Net
       
 
         /// <summary>
-        /// Also raised by the copy threads. Clears master, so Cancel after completion dereferences
-        /// null.
+        /// Also raised by the copy threads. Clears master, so Cancel after completion does
+        /// nothing.
         /// </summary>
         private void master_OnJobDoneEvent(Result result)
         {
@@ -639,7 +638,10 @@ namespace Tzf.Net
 
         public void Cancel(bool aKillTask = false)
         {
-            master.Cancel(aKillTask);
+            if (master != null)
+            {
+                master.Cancel(aKillTask);
+            }
         }
 
         public string InputFile { get; private set; }
