@@ -220,7 +220,7 @@ namespace Tzf.Net
                 var action = OnSlaveEvent();
                 if (action == SlaveLostAction.StopAndSignalSuccess)
                 {
-                    JobDone(this.GetResultFromError(CastorNet.ErrorCode.OK));
+                    ManageEnding(CastorNet.ErrorCode.OK);
                 }
                 else
                 {
