@@ -43,8 +43,10 @@ namespace PilotFilesListener
             _queueByObject.Enqueue(change.New.Id, () =>
             {
                 // Picks the file whose name equals the object's title attribute; objects without
-                // that attribute throw here, before any operation is created.
-                var file = change.New.ActualFileSnapshot.Files.FirstOrDefault(x => x.Name == (string)change.New.Attributes["Title 4C281306-E329-423A-AF45-7B39EC30273F"]);
+                // that attribute or without a file snapshot get no file.
+                var file = change.New.Attributes.ContainsKey("Title 4C281306-E329-423A-AF45-7B39EC30273F") && change.New.ActualFileSnapshot != null
+                    ? change.New.ActualFileSnapshot.Files.FirstOrDefault(x => x.Name == (string)change.New.Attributes["Title 4C281306-E329-423A-AF45-7B39EC30273F"])
+                    : null;
                 // A file that is missing or has a different extension is acknowledged with no
                 // operation logged.
                 if (file == null || !file.Name.EndsWith(rule.FileExtension))
