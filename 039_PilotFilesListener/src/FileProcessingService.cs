@@ -60,7 +60,7 @@ namespace PilotFilesListener
         private CommonSettings LoadCommonSettings(Guid id)
         {
             var settings = _dataSource.GetObject(id);
-            if (settings == null)
+            if (settings == null || !settings.Attributes.ContainsKey("bim_common_settings"))
                 return null;
 
             var descriptor = new SettingsDescriptorSerializer();
