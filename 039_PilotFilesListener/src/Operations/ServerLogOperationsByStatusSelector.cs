@@ -27,8 +27,10 @@ namespace PilotFilesListener.Operations
         {
             if (!statuses.Any())
                 return Array.Empty<ServerOperation>();
-            // This replaces {status} in CommandText for good. A second call finds no placeholder,
-            // so the command is not fit for reuse.
+            // This replaces {status} in CommandText, so the text and parameters are reset first
+            // to keep the command fit for reuse.
+            _command.Parameters.Clear();
+            _command.CommandText = @"SELECT * FROM [server_operations] WHERE status_code IN ({status})";
             _command.AddArrayParameters("status", statuses.Cast<int>(), dbType: DbType.String);
 
             using (var reader = _command.ExecuteReader())
