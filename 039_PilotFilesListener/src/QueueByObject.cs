@@ -16,10 +16,14 @@ namespace PilotFilesListener
 
         public void Enqueue(Guid objId, Action action)
         {
-            var task = _queue.AddOrUpdate(objId, id => Task.Factory.StartNew(action), (id, t) => t.ContinueWith(_ => action.Invoke()));
+            Task task;
+            lock (_queue)
+            {
+                task = _queue.AddOrUpdate(objId, id => Task.Factory.StartNew(action), (id, t) => t.ContinueWith(_ => action.Invoke()));
+            }
             // Removal matches both key and task, so an entry replaced by a later continuation
             // stays.
-            task.ContinueWith(t => _queue.RemoveByKeyValue(objId, task));
+            task.ContinueWith(t => { lock (_queue) _queue.RemoveByKeyValue(objId, task); });
         }
     }
 
