@@ -221,9 +221,9 @@ namespace PilotFilesListener.Settings
 
                 if (settingObject.Attributes.ContainsKey(fullConverterSettingsName) && settingObject.Attributes[fullConverterSettingsName].StrValue == xml)
                 {
-                    // Stops at the first extension whose stored XML already matches, so the
-                    // remaining extensions are not visited.
-                    return;
+                    // Skips an extension whose stored XML already matches, and moves on to the
+                    // remaining extensions.
+                    continue;
                 }
 
                 var modifier = new Modifier(_dataSource);
