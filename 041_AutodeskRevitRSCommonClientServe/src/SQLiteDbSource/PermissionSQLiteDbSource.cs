@@ -135,7 +135,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
         }
 
         /// <summary>
-        /// The connection is released only when it is in the Open state.
+        /// The connection is closed when it is in the Open state, and always released.
         /// </summary>
         public virtual void closePermissionSource()
         {
@@ -147,8 +147,9 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
             if (mDbConnection.State == System.Data.ConnectionState.Open)
             {
                 mDbConnection.Close();
-                mDbConnection = null;
             }
+            mDbConnection.Dispose();
+            mDbConnection = null;
         }
         #endregion // not-exposed methods end
 
