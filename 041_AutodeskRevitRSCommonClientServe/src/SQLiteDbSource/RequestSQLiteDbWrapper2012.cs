@@ -237,8 +237,14 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
                             reqGuid = newGuid;
                         }
 
-                        // Every row, including the first row of a request, adds one element to the
-                        // current group.
+                        // A request without element rows comes back with NULL element columns.
+                        if (dataReader.IsDBNull(3))
+                        {
+                            continue;
+                        }
+
+                        // Every row with element columns, including the first row of a request,
+                        // adds one element to the current group.
                         OriginalElementId originalElementId = new OriginalElementId(dataReader.GetInt32(3));
                         GUIDValue elemGuid = new GUIDValue(dataReader.GetGuid(4));
 
