@@ -295,6 +295,10 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
                     }
 
                     // read the elements for this request
+                    if (reader.IsDBNull(3))
+                    {
+                        continue;
+                    }
                     OriginalElementId originalElementId = new OriginalElementId(reader.GetInt32(3));
                     GUIDValue elementGUIDValue = new GUIDValue(reader.GetGuid(4));
                     ElementPermissionId elementPermissionId = new ElementPermissionId(elementGUIDValue, originalElementId);
