@@ -216,7 +216,7 @@ namespace WelnoFen
                             RoomTag tag = (RoomTag)uncastedTag;
                             // Tags are matched to the room by element id; every room scans the
                             // full tag list again.
-                            if (tag.Room.Id == room.Id)
+                            if (tag.Room is object && tag.Room.Id == room.Id)
                             {
                                 QuaroRo.TorterioRoomTag ishRoomTag = GetRoomTag(doc, tag);
                                 if (ishRoomTag is object)
@@ -276,8 +276,8 @@ namespace WelnoFen
             try
             {
                 List<Element> nativeLayouts = RevitFunctions.GetElementsOfClass(doc, typeof(ViewSheet));
-                // A duplicate sheet name makes Add throw, which ends the loop in the catch below,
-                // so later sheets are not exported.
+                // Sheets sharing a name are stored under a numbered key, so every sheet is
+                // exported.
                 if (nativeLayouts != null & nativeLayouts.Count > 0)
                 {
                     foreach (Element nativeLayout in nativeLayouts)
@@ -286,7 +286,13 @@ namespace WelnoFen
                         {
                             QuaroRo.TorterioLayout layout = GetLayout(doc, ta, (ViewSheet)nativeLayout);
                             if (layout is object)
-                                layouts.Add(layout.Name, layout);
+                            {
+                                string key = layout.Name;
+                                int suffix = 1;
+                                while (layouts.ContainsKey(key))
+                                    key = layout.Name + "_" + suffix++;
+                                layouts.Add(key, layout);
+                            }
                         }
                     }
                 }
@@ -379,9 +385,8 @@ namespace WelnoFen
                     if (nativeElement is object && nativeElement is Viewport)
                     {
                         Viewport nativeViewPort = (Viewport)nativeElement;
-                        // This cast throws for viewports that do not show a ViewPlan, which ends
-                        // the loop in the catch below.
-                        ViewPlan viewPlan = (ViewPlan)doc.GetElement(nativeViewPort.ViewId);
+                        // Viewports that do not show a ViewPlan give null here and are skipped.
+                        ViewPlan viewPlan = doc.GetElement(nativeViewPort.ViewId) as ViewPlan;
                         ViewSheet sheet = (ViewSheet)doc.GetElement(nativeViewPort.SheetId);
                         QuaroRo.TorterioViewPort ishViewPort = GetViewPort(doc, ta, viewPlan);
 
