@@ -975,7 +975,7 @@ namespace WelnoFen
 										// Layer "A" with width 0.35 gives "A_0", and width 2.4
 										// gives "A_2". The first line of a key fixes colour and
 										// weight for all later lines of that key. The weight is
-										// the width times 100, rounded, so 0.35 gives 35. FromArgb
+										// the width times 100, rounded and held to 1–16, so 0.35 gives 16. FromArgb
 										// reads the int as packed ARGB, and the alpha is dropped.
 										System.Drawing.Color torterioLineColor = System.Drawing.Color.FromArgb(torterioLine.Color);
 										Autodesk.Revit.DB.Color cadLineColor = new Autodesk.Revit.DB.Color(torterioLineColor.R, torterioLineColor.G, torterioLineColor.B);
@@ -983,7 +983,7 @@ namespace WelnoFen
 										newSubCat.LineColor = cadLineColor;
 										//ist die Linienstärke größer als 0 => aktivieren
 										if (torterioLine.Width > 0)
-											newSubCat.SetLineWeight((int)Math.Round(torterioLine.Width * 100), GraphicsStyleType.Projection);
+											newSubCat.SetLineWeight(Math.Min(16, Math.Max(1, (int)Math.Round(torterioLine.Width * 100))), GraphicsStyleType.Projection);
 										//neue Kategorie in Dictionary kopieren
 										m_CategoryDic.Add(subcatname, newSubCat);
 									}
