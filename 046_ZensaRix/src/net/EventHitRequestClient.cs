@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -19,7 +20,7 @@ namespace ZensaRix.src.net
         private String BuildQueryString(in Dictionary<string, string> Parms)
         {
             if (Parms.Count > 0)
-                return String.Join("&", Parms.Select(p => p.Key + "=" + p.Value));
+                return String.Join("&", Parms.Select(p => WebUtility.UrlEncode(p.Key) + "=" + WebUtility.UrlEncode(p.Value)));
             return String.Empty;
         }
 
