@@ -38,8 +38,8 @@ namespace Autodesk.Revit.DB.SPD
         { get { return m_normals; } set { m_normals = value; } }
         
         /// <summary>
-        /// Stays null when the source topology has no UVs, so Clear and anything that walks UVs
-        /// will throw on such a piece.
+        /// Stays null when the source topology has no UVs. Clear, the dump and the mesh writer
+        /// allow for that; the copy constructor does not.
         /// </summary>
         private IList<UV> m_uvs;
         public IList<UV> UVs
@@ -176,7 +176,7 @@ namespace Autodesk.Revit.DB.SPD
 
         /// <summary>
         /// Resets the counts and empties the lists, which are shared with the caller through the
-        /// getters. Throws if UVs was never set.
+        /// getters. UVs may be null, for a piece without texture coordinates.
         /// </summary>
         public void Clear()
         {
@@ -184,7 +184,8 @@ namespace Autodesk.Revit.DB.SPD
             numFacets = 0;
             Facets.Clear();
             Normals.Clear();
-            UVs.Clear();
+            if (UVs != null)
+                UVs.Clear();
             Vertices.Clear();
         }
 
@@ -220,7 +221,7 @@ namespace Autodesk.Revit.DB.SPD
             }
             
             sb.AppendLine("UVs:");
-            for (uvIdx = 0; uvIdx < UVs.Count; uvIdx++)
+            for (uvIdx = 0; UVs != null && uvIdx < UVs.Count; uvIdx++)
             {
                 sb.AppendLine("\t" + (float)UVs[uvIdx][0] + ", " + (float)UVs[uvIdx][1]);
             }
