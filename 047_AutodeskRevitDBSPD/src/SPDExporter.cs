@@ -113,9 +113,8 @@ namespace Autodesk.Revit.DB.SPD
             // for example a 0.5 ft width becomes 576 px. Adding 0.5 rounds to the nearest pixel.
             double width = viewOutline.Max.U - viewOutline.Min.U;
             double height = viewOutline.Max.V - viewOutline.Min.V;
-            // Dictionary.Add throws if the same view is queried twice without an Initialize in
-            // between, since Initialize clears this map.
-            s_viewFilmSize.Add(viewID, new UV(width, height));
+            // Querying the same view again replaces its entry; Initialize clears this map.
+            s_viewFilmSize[viewID] = new UV(width, height);
 
             double pixelWidth = width * 96.0 * 12.0;
             double pixelHeight = height * 96.0 * 12.0;
