@@ -105,8 +105,9 @@ namespace Autodesk.Revit.DB.SPD
         /// </summary>
         public void Clear()
         {
-            // Counters are not reset, so NumVertices and NumTriangles keep their old totals after
-            // Clear.
+            // Counters are reset, so NumVertices and NumTriangles start from zero after Clear.
+            numVertices = 0;
+            numTriangles = 0;
             for (int i = 0; i < mesh_pieces.Count; ++i)
             {
                 mesh_pieces[i].Clear();
