@@ -81,7 +81,7 @@ namespace Revit.SDK.Samples.ImportExport.CS
                 // Forces multipart encoding so the form fields travel with the file part.
                 req.AlwaysMultipartFormData = true;
                 
-                dynamic res = JsonConvert.DeserializeObject(api.Execute(req).Content);
+                dynamic res = JsonConvert.DeserializeObject(api.Execute(req).Content ?? "") ?? new JObject();
                 // A missing or non-"true" success field counts as failure; the file then stays in
                 // the list and in Uploading_files, so the all-done branch below cannot run.
                 if ((res.success == null) || (Convert.ToString(res.success.Value) != "true"))
