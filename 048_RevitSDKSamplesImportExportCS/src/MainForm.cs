@@ -151,6 +151,7 @@ namespace Revit.SDK.Samples.ImportExport.CS
 
 			// The watcher follows the saved ExportFolder setting, which updateDestinationSettings
 			// keeps equal to textBoxSaveAs.
+			Directory.CreateDirectory(Properties.Settings.Default.ExportFolder);
 			fileSystemWatcher.Path = Properties.Settings.Default.ExportFolder;
 			FileSystemEventHandler _onAdd = new FileSystemEventHandler(this.ExportFolder_FileAdded);
 			FileSystemEventHandler _onDelete = new FileSystemEventHandler(this.ExportFolder_FileDeleted);
@@ -175,7 +176,7 @@ namespace Revit.SDK.Samples.ImportExport.CS
 			}
 			else
 			{
-				DorlefenUploadForm form = new DorlefenUploadForm(export_folder, exportedFiles, this);
+				DorlefenUploadForm form = new DorlefenUploadForm(textBoxSaveAs.Text, exportedFiles, this);
 				form.ShowDialog(new JtWindowHandle(MainData.MainWindowHandle));
 			}
 
