@@ -102,9 +102,8 @@ namespace Revit.SDK.Samples.ImportExport.CS
             // A null "file" entry means the store holds no file yet, giving New (0); any other
             // value gives Existing (1), matching the UploadType order.
             upload_type = (dorlefen_info["file"].Type == JTokenType.Null ? 0 : 1);
-            // file_name is cleared here after line 92 set it, so for a non-BIM project bimName()
-            // returns an empty string, not the original file name.
-            file_name = "";
+            // file_name keeps the value set above, so for a non-BIM project bimName() returns the
+            // original file name.
             bim_description = dorlefen_info["non_bim_name"];
             file_id = dorlefen_info["file_id"];
         }
@@ -131,8 +130,8 @@ namespace Revit.SDK.Samples.ImportExport.CS
         {
             List<Control> list = new List<Control>();
             // Controls here are keyed by the original file name, not by bim_description as in the
-            // update helpers, and First() throws if any named control is absent from
-            // NewFilesTable.
+            // update helpers, and First() throws if any named control is absent from the table of
+            // its upload type.
             switch ((UploadType)upload_type)
             {
                 case UploadType.New:
@@ -146,11 +145,11 @@ namespace Revit.SDK.Samples.ImportExport.CS
                     list.Add(dorlefenUploadForm.NewFilesTable.Controls.Find("txtDescription_" + originalName(), true).First());
                     break;
                 case UploadType.Existing:
-                    list.Add(dorlefenUploadForm.NewFilesTable.Controls.Find("lblName_" + originalName(), true).First());
-                    list.Add(dorlefenUploadForm.NewFilesTable.Controls.Find("cbSuitability_" + originalName(), true).First());
-                    list.Add(dorlefenUploadForm.NewFilesTable.Controls.Find("cbRevision_" + originalName(), true).First());
-                    list.Add(dorlefenUploadForm.NewFilesTable.Controls.Find("txtChangeNotes_" + originalName(), true).First());
-                    list.Add(dorlefenUploadForm.NewFilesTable.Controls.Find("chkKeepCheckedOut_" + originalName(), true).First());
+                    list.Add(dorlefenUploadForm.ExistingFilesTable.Controls.Find("lblName_" + originalName(), true).First());
+                    list.Add(dorlefenUploadForm.ExistingFilesTable.Controls.Find("cbSuitability_" + originalName(), true).First());
+                    list.Add(dorlefenUploadForm.ExistingFilesTable.Controls.Find("cbRevision_" + originalName(), true).First());
+                    list.Add(dorlefenUploadForm.ExistingFilesTable.Controls.Find("txtChangeNotes_" + originalName(), true).First());
+                    list.Add(dorlefenUploadForm.ExistingFilesTable.Controls.Find("chkKeepCheckedOut_" + originalName(), true).First());
                     break;
             }
             return list;
