@@ -158,9 +158,9 @@ namespace Melterex.Revit.UI.Views
             var cookies = await WebView.CoreWebView2.CookieManager.GetCookiesAsync(baseUrl);
             foreach (var cookie in cookies)
             {
-                // Add throws if the same cookie name appears twice, for example with different
-                // paths.
-                dict.Add(cookie.Name, cookie.Value);
+                // The same cookie name can appear twice, for example with different paths; the
+                // later value replaces the earlier one.
+                dict[cookie.Name] = cookie.Value;
             }
 
             return dict;
