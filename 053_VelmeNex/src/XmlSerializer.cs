@@ -298,7 +298,7 @@ namespace VelmeNex
 
                         var value = property.GetValue(obj, null);
                         if (null != value)
-                            propertyElement.AppendChild(SerializeProperty(document, value));
+                            propertyElement.AppendChild(value.GetType() == property.PropertyType ? SerializeProperty(document, value) : SerializeObject(document, value));
                     }
                 }
                 var list = obj as IList;
