@@ -346,8 +346,15 @@ namespace Lanvinia
             try
             {
                 _motion_lock.AcquireReaderLock(1000);
-                float[] frame_curves = _motion_chunks[frame];
-                _motion_lock.ReleaseReaderLock();
+                float[] frame_curves;
+                try
+                {
+                    frame_curves = _motion_chunks[frame];
+                }
+                finally
+                {
+                    _motion_lock.ReleaseReaderLock();
+                }
                 return frame_curves;
             }
             catch (ApplicationException)
@@ -570,7 +577,7 @@ namespace Lanvinia
             // found".
             int header_end_index = RequestString.IndexOf(header_termination_string) + header_termination_string.Length+1; //1 accounts for the last new line
 
-            if ((header_start_index >= 0) && (header_end_index > header_termination_string.Length))
+            if ((header_start_index >= 0) && (header_end_index > header_termination_string.Length) && (header_end_index <= RequestString.Length))
             {
                 // Converts the stream-wide header end into an offset inside the current read. For
                 // example, with 900 bytes already held and a header ending at 950, the frame data
@@ -656,6 +663,8 @@ namespace Lanvinia
         public ManualResetEvent allDone = new ManualResetEvent(false);
         public ManualResetEvent allBufferFilledUp = new ManualResetEvent(false);
 
+        private volatile Exception _stream_error;
+
         public MotionStreamRequest(
             string url,
             string ParamsString,
@@ -739,6 +748,10 @@ namespace Lanvinia
                 LanviniaWebException.ParseStringAndThrow(_mss._RequestData.ToString());
                 throw new Exception("Bad Header");
             }
+            if (_stream_error != null)
+            {
+                throw new Exception("Motion stream failed", _stream_error);
+            }
             return 100;
         }
         public void WaitUntilTheEnd()
@@ -809,8 +822,9 @@ namespace Lanvinia
                 Thread.ResetAbort();
                 throw new Exception("abort");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _stream_error = ex;
                 if (responseStream != null)
                     responseStream.Close();
                 mss.HeaderDone.Set();
