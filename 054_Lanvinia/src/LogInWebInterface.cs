@@ -275,13 +275,13 @@ namespace Lanvinia
             if( _request_runnig.WaitOne( 100 ) )
             {
                 System.Threading.Thread.MemoryBarrier();
-                if( _current_thread != null )
+                System.Threading.Thread thread = System.Threading.Interlocked.Exchange( ref _current_thread, null );
+                if( thread != null )
                 {
                     // Thread.Abort raises ThreadAbortException on the worker thread, and its
                     // finally blocks still run.
-                    _current_thread.Abort();
+                    thread.Abort();
                     Console.WriteLine( "abort requested!" );
-                    _current_thread = null;
                     return( true );
                 }
             }
