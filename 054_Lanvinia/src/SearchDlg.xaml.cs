@@ -188,8 +188,8 @@ namespace Lanvinia
 
         private void UpdateList(List<MotionWidget> list)
         {
-            // CancelAsync only requests a stop. A worker still running when RunWorkerAsync is
-            // called below makes it throw InvalidOperationException.
+            // CancelAsync only requests a stop. A worker still running is replaced below by a new
+            // one, which loads from its own copy of the list.
             _thumb_bw.CancelAsync();
 
             _thumbnails.Clear();
@@ -208,7 +208,14 @@ namespace Lanvinia
 
             ListFrame.Header = _thumbnails.Count.ToString() + " results";
 
-            _thumb_bw.RunWorkerAsync ();
+            if (_thumb_bw.IsBusy)
+            {
+                _thumb_bw = new BackgroundWorker();
+                _thumb_bw.WorkerSupportsCancellation = true;
+                _thumb_bw.WorkerReportsProgress = false;
+                _thumb_bw.DoWork += new DoWorkEventHandler(ThumbBackgroundLoader);
+            }
+            _thumb_bw.RunWorkerAsync (new List<Thumb>(_thumbnails));
         }
 
         private void ThumbBackgroundLoader(object sender, DoWorkEventArgs e)
@@ -222,10 +229,11 @@ namespace Lanvinia
             }
 
             // With 1500 results only the first 1000 are loaded.
-            int nb = Math.Min(this._thumbnails.Count, _max_number_of_thumbnails_to_load);
+            List<Thumb> thumbs = (e.Argument as List<Thumb>) ?? new List<Thumb>();
+            int nb = Math.Min(thumbs.Count, _max_number_of_thumbnails_to_load);
             for (int i = 0; i < nb; ++i)
             {
-                Thumb t = this._thumbnails[i];
+                Thumb t = thumbs[i];
 
                 bool u = t.UpdateThumbnail();
 
@@ -326,7 +334,7 @@ namespace Lanvinia
         private bool _bootstrap_request = true;
         private void SendRequest()
         {
-            if (_wi == null)
+            if ((_wi == null) || ((_wi_th != null) && (_wi_th.IsAlive)))
                 _wi = new MotionSearchWebInterface();
 
             // Abort raises ThreadAbortException in the old thread. Its finally block still queues
@@ -337,6 +345,7 @@ namespace Lanvinia
             _thumb_bw.CancelAsync();
 
             SearchRequestParams rp = GetSearchRequestParams ();
+            MotionSearchWebInterface wi = _wi;
 
             _wi_th = new System.Threading.Thread(delegate()
             {
@@ -347,8 +356,8 @@ namespace Lanvinia
                     // work.
                     this.Dispatcher.BeginInvoke((Action)(() => { this.Cursor = System.Windows.Input.Cursors.Wait; }), System.Windows.Threading.DispatcherPriority.Send);
 
-                    _wi.MotionSearch (rp.str, rp.genre_ids, rp.char_type, rp.looped, _ptoken, _etoken_key);
-                    mw = _wi._motions_widget;
+                    wi.MotionSearch (rp.str, rp.genre_ids, rp.char_type, rp.looped, _ptoken, _etoken_key);
+                    mw = wi._motions_widget;
                 }
                 catch (System.Threading.ThreadAbortException)
                 {
