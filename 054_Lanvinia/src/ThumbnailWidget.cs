@@ -22,7 +22,7 @@ namespace Lanvinia
 
         public System.Drawing.Image get_Image_at_frame (int f)
         {
-            if (this._fs_img != null)
+            if ((this._fs_img != null) && (this._fs_img.Count > 0))
             {
                 // Frame indices wrap, so with 12 frames frame 25 gives index 1. The list holds
                 // nw*nh frames, and _count is checked to be no larger.
