@@ -48,6 +48,10 @@ namespace Lanvinia
                 // Flags 4 and 16 hide the progress dialog and answer yes to every prompt.
                 output_folder.CopyHere(zip_items, 20);
 
+                // CopyHere returns before the shell has finished, so wait for every item to arrive.
+                while (output_folder.Items().Count < zip_items.Count)
+                    System.Threading.Thread.Sleep(100);
+
                 // Only set after a successful copy; on failure it stays null and isZip is false.
                 _zip_path = folder;
             }
