@@ -34,7 +34,7 @@ public sealed partial class ElementTypeEqualityComparer<T> : IEqualityComparer<T
     /// <summary>
     /// Get element type hash code
     /// </summary>
-    public int GetHashCode(T obj) => obj.GetElementType().UniqueId.GetHashCode();
+    public int GetHashCode(T obj) => obj.GetElementType()?.UniqueId.GetHashCode() ?? 0;
 }
 
 /// <summary>
