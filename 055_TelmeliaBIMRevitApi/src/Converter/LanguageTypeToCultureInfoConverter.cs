@@ -19,7 +19,7 @@ public static class LanguageTypeToCultureInfoConverter
         return languageType switch
         {
             LanguageType.Unknown => CultureInfo.CurrentUICulture,
-            LanguageType.English_USA => new CultureInfo("en-GB"),
+            LanguageType.English_USA => new CultureInfo("en-US"),
             LanguageType.German => new CultureInfo("de-DE"),
             LanguageType.Spanish => new CultureInfo("es-ES"),
             LanguageType.French => new CultureInfo("fr-FR"),
