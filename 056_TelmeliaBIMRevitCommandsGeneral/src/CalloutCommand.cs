@@ -102,7 +102,8 @@ public sealed class CalloutCommand : IRevitCommand
 
         // The collector is scoped to the plan view, so only elements visible in it count; picks
         // hidden in this view are dropped.
-        var elementCollector = new FilteredElementCollector(uiDocument.Document, planView.Id);
+        var elementCollector = new FilteredElementCollector(uiDocument.Document, planView.Id)
+            .WhereElementIsNotElementType();
         var elementsOnView = elementCollector.ToElementIds();
         var validElements = selectedElements.Where(selectedElement => elementsOnView.Contains(selectedElement.Id))
             .ToList();
