@@ -248,7 +248,7 @@ namespace Telmelia.BIM.Revit.Commands.LogiDll.Synchronization
                         if (synchronizationControllerSubItem.ElevationInstance.Task == ElevationInstanceTask.SetInstance)
                         {
                             elevationInstanceData = synchronizationControllerItem.ApiElevationData.ElevationInstanceData
-                                .FirstOrDefault(instanceData => instanceData.InstanceGuid.Equals(
+                                ?.FirstOrDefault(instanceData => instanceData.InstanceGuid.Equals(
                                     synchronizationControllerSubItem.ElevationInstance.Guid));
                         }
 
