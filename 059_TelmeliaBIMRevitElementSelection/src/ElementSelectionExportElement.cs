@@ -91,7 +91,7 @@ public sealed class ElementSelectionExportElement : ElementSelectionData
     /// </summary>
     public string Mark => _mark ??= ParameterController.TryGetParameter(BuiltInParameter.ALL_MODEL_MARK, ParameterBinding.Instance, out var parameter) ? parameter.String : string.Empty;
 
-    public string TypeMark => _typeMark ??= ParameterController.TryGetParameter(BuiltInParameter.WINDOW_TYPE_ID, ParameterBinding.Instance, out var parameter) ? parameter.String : string.Empty;
+    public string TypeMark => _typeMark ??= ParameterController.TryGetParameter(BuiltInParameter.WINDOW_TYPE_ID, ParameterBinding.Type, out var parameter) ? parameter.String : string.Empty;
 
     public override string Caption => FamilyName;
 
