@@ -12,6 +12,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
@@ -110,17 +111,30 @@ namespace Telmelia.BIM.Revit.ElementSelection
             }
         }
 
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         private BitmapSource ConvertSvgToBitmap(string svgDrawing)
         {
             if (svgDrawing == null) throw new ArgumentNullException(nameof(svgDrawing));
             SvgDocument svgDocument = SvgDocument.FromSvg<SvgDocument>(svgDrawing);
-            Bitmap bitmap = svgDocument.Draw();
-            // The source rectangle covers the whole bitmap, so nothing is cropped.
-            Int32Rect sizeOption = new Int32Rect(0, 0, bitmap.Width, bitmap.Height);
-            // The output keeps the rendered pixel size, for example 400x300 stays 400x300.
-            BitmapSizeOptions sizeOptions = BitmapSizeOptions.FromWidthAndHeight(bitmap.Width, bitmap.Height);
-            // IntPtr.Zero means no palette is passed, which fits a full-colour bitmap.
-            return Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(), IntPtr.Zero, sizeOption, sizeOptions);
+            using (Bitmap bitmap = svgDocument.Draw())
+            {
+                // The source rectangle covers the whole bitmap, so nothing is cropped.
+                Int32Rect sizeOption = new Int32Rect(0, 0, bitmap.Width, bitmap.Height);
+                // The output keeps the rendered pixel size, for example 400x300 stays 400x300.
+                BitmapSizeOptions sizeOptions = BitmapSizeOptions.FromWidthAndHeight(bitmap.Width, bitmap.Height);
+                IntPtr hBitmap = bitmap.GetHbitmap();
+                try
+                {
+                    // IntPtr.Zero means no palette is passed, which fits a full-colour bitmap.
+                    return Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, sizeOption, sizeOptions);
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                }
+            }
         }
 
         public override UserControl SubControl { get; }
