@@ -72,7 +72,7 @@ namespace Telmelia.BIM.Revit.Elevation.Model
         public FileStream CreateFileStream()
         {
             if (!FileExists()) throw new FileNotFoundException(nameof(FileName), FileName);
-            return new FileStream(FileName, FileMode.Open);
+            return new FileStream(FileName, FileMode.Open, FileAccess.Read);
         }
 
         /// <summary>
