@@ -452,8 +452,8 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.ApiV3
         {
             elevationData = null;
             using var hierarchyResult = _loginScope.SelectElevation();
-            // Only Cancel is checked here; other non-OK codes go on and read the core object.
-            if (hierarchyResult.OperationCode == OperationCode.Cancel)
+            // Any code other than OK, including a cancelled dialog, returns false.
+            if (hierarchyResult.OperationCode != OperationCode.OK)
             {
                 return false;
             }
@@ -864,11 +864,12 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.ApiV3
             ElevationData currentElevationData = null;
             if (!ForwardElevationInfoByGuid(originProject, elevationGuid, elevationInfo =>
                 {
-                    // The clone is made through the phase that holds the origin elevation.
-                    using (ICoreObjectResult<IPhaseUi> phaseResult = originProject.GetChild(elevationInfo.ParentInfo))
+                    // The clone is made through the target project's phase matching the one that
+                    // holds the origin elevation.
+                    using (ICoreObjectResult<IPhaseUi> phaseResult = targetProject.GetChild(elevationInfo.ParentInfo))
                     {
                         IPhaseUi currentPhase = phaseResult.CoreObject;
-                        // When that phase cannot be fetched, a new phase is created in the origin
+                        // When that phase cannot be fetched, a new phase is created in the target
                         // project and used instead.
                         if (currentPhase != null)
                         {
@@ -876,8 +877,8 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.ApiV3
                                 out currentElevationData);
                         }
 
-                        using ICoreInfoResult<IPhaseInfo> createdPhase = originProject.CreateChild();
-                        using ICoreObjectResult<IPhaseUi> addedPhaseResult = originProject.GetChild(createdPhase.CoreInfo);
+                        using ICoreInfoResult<IPhaseInfo> createdPhase = targetProject.CreateChild();
+                        using ICoreObjectResult<IPhaseUi> addedPhaseResult = targetProject.GetChild(createdPhase.CoreInfo);
                         return CloneElevationFromPhase(targetProject, addedPhaseResult.CoreObject, elevationInfo, elevationInstancesToAdd,
                             out currentElevationData);
                     }
