@@ -65,9 +65,9 @@ public sealed class ProcessSeperationConnectorServiceWrapper : ConnectorServiceW
                 Thread.Sleep(1000);
             } while (!task.IsCompleted && !task.IsFaulted && !task.IsCanceled);
 
-            // A fault thrown inside the task arrives here wrapped in an AggregateException, so the
-            // FaultException handler below matches only a fault raised outside it.
-            return task.Result;
+            // A fault thrown inside the task is rethrown here unwrapped, so the FaultException
+            // handler below matches it.
+            return task.GetAwaiter().GetResult();
         }
         catch (FaultException faultException)
         {
