@@ -26,10 +26,12 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Создание экземпляра модели плагина.
             var pluginModel = new PluginModel();
             //  Чтение всех тегов, расположенных внутри тега "Plugin".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 // End tags, text, whitespace and comments are passed over. Only start elements
                 // carry data in this format.
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 string elementName = reader.Name;
