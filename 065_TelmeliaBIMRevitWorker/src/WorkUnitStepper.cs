@@ -114,9 +114,8 @@ namespace Telmelia.BIM.Revit.Worker
 			// Example: stepping 2 from 3 with maximum 10 reports last 3, current 5, maximum 10.
 			var workUnitStepperEventArgs = new WorkUnitStepperEventArgs( message, last, CurrentStep, MaximumStep );
 			_observerManager.OnNext( workUnitStepperEventArgs );
-			// Completion is signalled after every single step, not only when the stepper is
-			// finished.
-			_observerManager.OnCompleted();
+			// Completion is signalled only once the stepper is finished.
+			if (Finished) _observerManager.OnCompleted();
 		}
 
 		/// <summary>
