@@ -52,8 +52,9 @@ public static class LanguageSetter
     {
         appliedCultureInfo = null;
 
-        // A neutral culture ends the parent walk: it is either supported or nothing is.
-        if (cultureInfo.IsNeutralCulture && !supportedLanguages.Contains(cultureInfo))
+        // A neutral or the invariant culture ends the parent walk: it is either supported or nothing is.
+        if ((cultureInfo.IsNeutralCulture || cultureInfo.Equals(CultureInfo.InvariantCulture))
+            && !supportedLanguages.Contains(cultureInfo))
         {
             return false;
         }
