@@ -24,6 +24,7 @@ namespace Telmelia.Framework.Core
             // Set before the cleanup so that re-entrant Dispose calls return at once.
             IsDisposed = true;
             Dispose(true);
+            GC.SuppressFinalize(this);
             if (Disposed != null)
             {
                 Disposed(this);
