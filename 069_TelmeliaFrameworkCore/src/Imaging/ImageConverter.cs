@@ -61,22 +61,23 @@ namespace Telmelia.Framework.Core.Imaging
 
             int srcPitch = Image.GetRowPitch(width, srcAlignment, this.SourcePixelSize);
             int dstPitch = Image.GetRowPitch(width, dstAlignment, this.TargetPixelSize);
-            // Counts pixels only, so the byte swap below reaches no row padding. With padded
-            // source rows, the swap covers only the first width*height pixels of the buffer as if
-            // it were contiguous.
+            // Counts pixels only; the byte swap below runs row by row at the source pitch, so it
+            // reaches no row padding.
             int count = width*height;
 
             // The source buffer is byte-swapped in place, converted, then swapped back. The
             // caller's data is altered while this runs and is left unrestored if a row conversion
             // throws.
             if (!IsSameEndianAsCpu)
-                this.ChangeEndian(src, count);
+                for (int y = 0; y < height; ++y)
+                    this.ChangeEndian(src + y * srcPitch, width);
 
             for (int y = 0; y < height; ++y)
                 Convert(src + y * srcPitch, dst + y * dstPitch, width);
 
             if (!IsSameEndianAsCpu)
-                this.ChangeEndian(src, count);
+                for (int y = 0; y < height; ++y)
+                    this.ChangeEndian(src + y * srcPitch, width);
         }
 
         public Image Convert(IntPtr src, int width, int height, int srcAlignment, int dstAlignment = 0)
@@ -123,16 +124,15 @@ namespace Telmelia.Framework.Core.Imaging
         }
 
         /// <summary>
-        /// Formats and sizes are checked before any pixel is written. The target is always written
-        /// with alignment 0, which resolves to packed rows; the target data's own alignment is not
-        /// consulted.
+        /// Formats and sizes are checked before any pixel is written. The target is written with
+        /// the target data's own alignment.
         /// </summary>
         public void Convert(IImageData src, IImageData dst)
         {
             CheckSourceFormat(src.Image);
             CheckTargetFormat(dst.Image);
             CheckSize(src.Image, dst.Image);
-            this.Convert(src, dst.Pointer, 0);
+            this.Convert(src, dst.Pointer, dst.Alignment);
         }
 
         private void CheckSourceFormat(IImage image)
