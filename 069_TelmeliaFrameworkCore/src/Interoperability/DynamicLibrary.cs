@@ -53,7 +53,7 @@ namespace Telmelia.Framework.Core.Interoperability
                 if (disposing) throw;
             }
 
-            FreeLibrary(Handle);
+            if (OwnsHandle) FreeLibrary(Handle);
             Handle = IntPtr.Zero;
         }
 
