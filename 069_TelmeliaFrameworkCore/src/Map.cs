@@ -45,7 +45,15 @@ namespace Telmelia.Framework.Core
             lock (_threadLock)
             {
                 _straight.Add(key, value);
-                _inversed.Add(value, key);
+                try
+                {
+                    _inversed.Add(value, key);
+                }
+                catch
+                {
+                    _straight.Remove(key);
+                    throw;
+                }
             }
         }
 
@@ -63,7 +71,8 @@ namespace Telmelia.Framework.Core
             lock (_threadLock)
             {
                 //WARN: important order
-                return _inversed.Remove(_straight[key]) && _straight.Remove(key);
+                V value;
+                return _straight.TryGetValue(key, out value) && _inversed.Remove(value) && _straight.Remove(key);
             }
         }
 
@@ -128,8 +137,21 @@ namespace Telmelia.Framework.Core
             {
                 // Removing first drops the old value's reverse entry so the old value no longer
                 // maps back.
-                Remove(key);
-                Add(key, value);
+                lock (_threadLock)
+                {
+                    V old;
+                    bool had = _straight.TryGetValue(key, out old);
+                    Remove(key);
+                    try
+                    {
+                        Add(key, value);
+                    }
+                    catch
+                    {
+                        if (had) Add(key, old);
+                        throw;
+                    }
+                }
             }
         }
 
@@ -180,7 +202,8 @@ namespace Telmelia.Framework.Core
             lock (_threadLock)
             {
                 //WARN: important order
-                return _straight.Remove(_inversed[key]) && _inversed.Remove(key);
+                K value;
+                return _inversed.TryGetValue(key, out value) && _straight.Remove(value) && _inversed.Remove(key);
             }
         }
 
