@@ -70,7 +70,7 @@ namespace Telmelia.Framework.Core.Observable
             // in signing order.
             foreach (var subscription in _observers.Reverse())
             {
-                foreach (var subscriber in subscription.Value)
+                foreach (var subscriber in subscription.Value.ToList())
                 {
                     subscriber.OnNext(args);
                 }
@@ -81,7 +81,7 @@ namespace Telmelia.Framework.Core.Observable
         {
             foreach (var subscription in _observers.Reverse())
             {
-                foreach (var subscriber in subscription.Value)
+                foreach (var subscriber in subscription.Value.ToList())
                 {
                     subscriber.OnCompleted();
                 }
@@ -92,7 +92,7 @@ namespace Telmelia.Framework.Core.Observable
         {
             foreach (var subscription in _observers.Reverse())
             {
-                foreach (var subscriber in subscription.Value)
+                foreach (var subscriber in subscription.Value.ToList())
                 {
                     subscriber.OnError(exception);
                 }
@@ -139,8 +139,7 @@ namespace Telmelia.Framework.Core.Observable
                     {
                         if (!levelObservers.Remove(observer))
                         {
-                            // A second dispose of the same contract reaches here and throws,
-                            // because the observer is already gone.
+                            // Reaching here means the observer is already gone.
                             throw new Exception(string.Format("Could not remove observer from container under priority: {0}", underPriority));
                         }
 
@@ -166,6 +165,7 @@ namespace Telmelia.Framework.Core.Observable
             public uint Priority { get; }
 
             readonly IDisposable _contractKiller;
+            private bool _quit;
 
             public event Action OnQuit;
 
@@ -189,6 +189,11 @@ namespace Telmelia.Framework.Core.Observable
             {
                 // The observer is removed before OnQuit runs; if the removal throws, OnQuit never
                 // fires.
+                if (_quit)
+                {
+                    return;
+                }
+                _quit = true;
                 _contractKiller.Dispose();
                 if (OnQuit != null)
                 {
