@@ -89,13 +89,13 @@ namespace Telmelia.Framework.Core.Observable
 
             // An item present before is removed by the symmetric difference and one absent before
             // is added, so the copy decides which event each item of other gets.
-            foreach (var item in other)
+            foreach (var item in new HashSet<T>(other))
             {
                 if (oldHashSet.Contains(item))
                     TryNotify(new CollectionRemoveEventArgs<T>(item));
             }
 
-            foreach (var item in other)
+            foreach (var item in new HashSet<T>(other))
             {
                 if (!oldHashSet.Contains(item))
                     TryNotify(new CollectionAddEventArgs<T>(item));
@@ -111,7 +111,7 @@ namespace Telmelia.Framework.Core.Observable
             // An item already present before the union raises no event.
             foreach (var item in other)
             {
-                if (!oldHashSet.Contains(item))
+                if (oldHashSet.Add(item))
                     TryNotify(new CollectionAddEventArgs<T>(item));
             }
         }
