@@ -170,9 +170,9 @@ namespace Telmelia.Framework.Core.Math.Geometry
             {
                 return true;
             }
-            // Compares list references, not contents, so two distinct paths are unequal here even
-            // when the override of Equals(object) reports them equal.
-            return Equals(_curves, other._curves) && Equals(StartPivot, other.StartPivot);
+            // Compares the start pivot and the curves in order, matching the override of
+            // Equals(object).
+            return Equals(StartPivot, other.StartPivot) && _curves.SequenceEqual(other._curves);
         }
 
         public override int GetHashCode()
