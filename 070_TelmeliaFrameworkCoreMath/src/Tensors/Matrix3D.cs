@@ -23,8 +23,29 @@ namespace Telmelia.Framework.Core.Math.Tensors
         /// <summary>
         /// Laid out as [row, column]. Translation is kept in column 3 of rows 0 to 2.
         /// </summary>
-        [DataMember]
-        private readonly double[,] values;
+        private double[,] values;
+
+        /// <summary>
+        /// Row-major copy of values for the data contract serializer, which cannot handle
+        /// multi-dimensional arrays.
+        /// </summary>
+        [DataMember(Name = "values")]
+        private double[] SerializedValues
+        {
+            get
+            {
+                if (values == null) return null;
+                var flat = new double[values.Length];
+                Buffer.BlockCopy(values, 0, flat, 0, flat.Length * sizeof(double));
+                return flat;
+            }
+            set
+            {
+                if (value == null) { values = null; return; }
+                values = new double[Matrix3DComponentsHigh + 1, Matrix3DComponentsHigh + 1];
+                Buffer.BlockCopy(value, 0, values, 0, value.Length * sizeof(double));
+            }
+        }
 
         /// <summary>
         /// Builds a linear-only matrix. Translation is zero and the bottom row is 0, 0, 0, 1.
