@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows;
 using System.Windows.Interop;
@@ -58,9 +59,9 @@ namespace Telmelia.Framework.Core.Windows.Extensions
         public static BitmapImage ToBitmapImage(this Image image)
         {
             var stream = new MemoryStream();
-            // RawFormat keeps the original encoding; an image created in memory may have no
-            // encoder for it.
-            image.Save(stream, image.RawFormat);
+            // RawFormat keeps the original encoding; an image created in memory has no
+            // encoder for it, so it is encoded as PNG.
+            image.Save(stream, image.RawFormat.Guid == ImageFormat.MemoryBmp.Guid ? ImageFormat.Png : image.RawFormat);
             // Rewind so BitmapImage decodes from the start of the stream.
             stream.Seek(0, SeekOrigin.Begin);
             var bitmapImage = new BitmapImage();
