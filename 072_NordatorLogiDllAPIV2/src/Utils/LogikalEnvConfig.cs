@@ -82,6 +82,7 @@ namespace Nordator.LogiDll.API.V2.Utils
 				index = path.IndexOf(':', 1);
 			}
 
+			path = path.TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
 			temp = Path.Combine(temp, path, Environment.UserName);
 			// On a shared network temp folder the machine name keeps machines apart.
 			if (isNetworkDrive)
