@@ -82,10 +82,10 @@ namespace Nordator.LogiDll.API.V2.Utils
 			{
 				return false;
 			}
-			var remoteDrive = new DriveInfo(_remoteDirectory);
+			var remoteIsNetwork = _remoteDirectory.StartsWith(@"\\") || new DriveInfo(_remoteDirectory).DriveType == DriveType.Network;
 			var targetDrive = new DriveInfo(LocTempDir);
 
-			return remoteDrive.DriveType == DriveType.Network && targetDrive.DriveType == DriveType.Fixed;
+			return remoteIsNetwork && targetDrive.DriveType == DriveType.Fixed;
 		}
 
 		public string LocalizeFiles()
