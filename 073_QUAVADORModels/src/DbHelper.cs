@@ -38,10 +38,15 @@ namespace QUAVADOR.Models
 
             foreach (var f in Directory.GetFiles(Path))
             {
-                // This is a substring test on the full path, so a table name that is part of
-                // another file's name deletes that file too.
-                if (f.IndexOf(tableName, StringComparison.Ordinal) > -1) File.Delete(f);
+                // Only this table's plain or timestamped file name matches.
+                if (IsTableFile(f, tableName)) File.Delete(f);
             }
+        }
+
+        // A table's files are named "<name>.json" or "<name>-<timestamp>[-new].json".
+        private static bool IsTableFile(string file, string tableName)
+        {
+            return Regex.IsMatch(System.IO.Path.GetFileName(file), "^" + Regex.Escape(tableName) + @"(-\d+(-new)?)?\.json$");
         }
 
         #region 文件Helper
@@ -63,7 +68,7 @@ namespace QUAVADOR.Models
 
         public static List<T> FindAllByFile<T>()
         {
-            var path = GetTableName(typeof(T)) + ".json";
+            var path = System.IO.Path.Combine(Path, GetTableName(typeof(T)) + ".json");
 
             if (File.Exists(path))
             {
