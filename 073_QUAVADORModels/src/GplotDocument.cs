@@ -90,6 +90,11 @@ namespace QUAVADOR.Models
             {
                 rect.Union(rects[i]);
             }
+            if (rect.Width == 0 || rect.Height == 0)
+            {
+                rect.Inflate(50, 50);
+                return rect;
+            }
             // The padding is a scale about the rect's centre: move the centre to the origin, scale
             // by (w+100)/w and (h+100)/h, then move it back.
             var matrix1 = new Matrix(1, 0, 0, 1, rect.Location.X + rect.Width / 2, rect.Location.Y + rect.Height / 2);
