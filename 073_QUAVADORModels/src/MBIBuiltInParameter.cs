@@ -128,7 +128,7 @@ namespace QUAVADOR.Models
         /// <summary>
         /// 设备维保商名称
         /// </summary>
-        public static readonly string Maintainer = "\tMaintainer";
+        public static readonly string Maintainer = "Maintainer";
 
         /// <summary>
         /// 设备保险商名称
