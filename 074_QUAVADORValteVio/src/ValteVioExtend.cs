@@ -22,9 +22,8 @@ namespace QUAVADOR.ValteVio
             Autodesk.Revit.DB.Plane plane = null;
             {
 
-                // All three arguments are passed as points the plane passes through, in this
-                // order.
-                plane = Autodesk.Revit.DB.Plane.CreateByThreePoints(xVec, yVec, origin);
+                // Builds the plane through the origin point, spanned by the two basis vectors.
+                plane = Autodesk.Revit.DB.Plane.CreateByOriginAndBasis(origin, xVec, yVec);
             }
 
             return plane;

@@ -1,5 +1,6 @@
 // Stands in for the CAD host's plane construction (Autodesk.Revit.DB.Plane): an origin and two
-// unit vectors in the plane, made from a normal and an origin or from three points.
+// unit vectors in the plane, made from a normal and an origin, from three points or from an origin
+// and two basis vectors.
 namespace Autodesk.Revit.DB
 {
     public partial class Plane
@@ -31,6 +32,12 @@ namespace Autodesk.Revit.DB
             if (normal.IsZeroLength())
                 throw new Autodesk.Revit.Exceptions.ArgumentException("The points lie on one line.");
             return new Plane(point1, xVec, normal.Normalize().CrossProduct(xVec));
+        }
+
+        /// <summary>The plane through the origin spanned by the two basis vectors, which are its x and y directions.</summary>
+        public static Plane CreateByOriginAndBasis(XYZ origin, XYZ basisX, XYZ basisY)
+        {
+            return new Plane(origin, basisX, basisY);
         }
     }
 }
