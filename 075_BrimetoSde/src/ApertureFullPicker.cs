@@ -30,10 +30,14 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Wraps an existing native object; only the handle is set here, and the two helper fields
-        /// stay unassigned.
+        /// Wraps an existing native object; the handle is set by the base, then the two helper fields
+        /// are built.
         /// </summary>
-        internal ApertureFullPicker(SdeObject obj) : base(obj) { }
+        internal ApertureFullPicker(SdeObject obj) : base(obj)
+        {
+            _fullPickerResult = new FullPickerResult(this);
+            _aperturePicker = new AperturePicker(this);
+        }
 
         /// <summary>
         /// Select and picking results come from the same full-result helper, so they describe the
