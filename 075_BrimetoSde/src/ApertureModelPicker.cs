@@ -29,10 +29,13 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Wraps an existing native object; only the base handle is set, and the helper fields stay
-        /// unassigned.
+        /// Wraps an existing native object; the base handle is set, and the helpers are built on it.
         /// </summary>
-        internal ApertureModelPicker(SdeObject obj) : base(obj) { }
+        internal ApertureModelPicker(SdeObject obj) : base(obj)
+        {
+            mModelPickerResult = new ModelPickerResult(this);
+            mAperturePicker = new AperturePicker(this);
+        }
 
         public SelectResult SelectResult => mModelPickerResult.SelectResult;
 
