@@ -30,10 +30,13 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Wraps an existing native object; only the base handle is set, and the helper fields stay
-        /// unassigned.
+        /// Wraps an existing native object; the base handle is set, then the helpers are built on it.
         /// </summary>
-        internal AperturePointPicker(SdeObject obj) : base(obj) { }
+        internal AperturePointPicker(SdeObject obj) : base(obj)
+        {
+            mPointPickerResult = new PointPickerResult(this);
+            mAperturePicker = new AperturePicker(this);
+        }
 
         public PickingResult PickingResult => mPointPickerResult.PickingResult;
 
