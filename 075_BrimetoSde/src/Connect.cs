@@ -37,8 +37,8 @@ namespace Brimeto.Sde
         InternalScanCallbackDelegate mEvNewScanEvent;
 
         /// <summary>
-        /// Called by the engine on its download thread, so the body must not touch graphics or
-        /// database state directly.
+        /// Called by the engine on its download thread, so the body hands graphics and database
+        /// work to the dispatcher when one is set.
         /// </summary>
         [UnmanagedFunctionPointer(CallingConvention.StdCall, SetLastError = true)]
         private delegate void InternalScanCallbackDelegate(Int64 scanNum, string filename, IntPtr userData);
@@ -223,7 +223,12 @@ namespace Brimeto.Sde
                     }));
                 }
                 else
-                    throw new InvalidOperationException("CreateNewScans must be called on the main thread.");
+                {
+                    List<ScanId> result = CreateNewScans();
+                    if (newScanCb != null)
+                        foreach (var scan in result)
+                            newScanCb(scan, userData2);
+                }
             };
             // The pointer is always passed, even without newScanCb, because scans must still be
             // created and recorded in the scan list.
@@ -376,7 +381,7 @@ namespace Brimeto.Sde
         /// </summary>
         protected override void Delete()
         {
-            // Without a dispatcher nothing is released and the native connection stays alive.
+            // Without a dispatcher the native connection is released on the calling thread.
             if (Library.GfxDispatcher != null)
             {
                 //Call the method in the graphic thread
@@ -391,6 +396,13 @@ namespace Brimeto.Sde
                     sde_connect_Delete(ref opaque);
                     mIsOpen = false;
                 }));
+            }
+            else
+            {
+                if (mIsOpen)
+                    sde_connect_Wait(opaque);
+                sde_connect_Delete(ref opaque);
+                mIsOpen = false;
             }
         }
     }
