@@ -48,11 +48,12 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// No result or feedback helper is created here, so PickingResult and BestDirection throw a
-        /// null reference on an instance built this way.
+        /// Wraps an existing native object and creates the result and feedback helpers for it.
         /// </summary>
         internal CurbPicker(SdeObject obj) : base(obj)
         {
+            mPointPickerResult = new PointPickerResult(this);
+            mPickerFeedback = new PickerFeedback(this);
         }
 
 
