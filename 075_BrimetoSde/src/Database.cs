@@ -1021,6 +1021,7 @@ namespace Brimeto.Sde
                                                                   scalingUserData,
                                                                   new SdeXYZ(scanPositionInMeter.X, scanPositionInMeter.Y, scanPositionInMeter.Z),
                                                                   new SdeXYZ(pointScale.X, pointScale.Y, pointScale.Z));
+            GC.KeepAlive(scalingIfNoHeaderCallback);
 
             if (res != SdeResult.Ok)
             {
@@ -1795,11 +1796,19 @@ namespace Brimeto.Sde
             // throws.
             try
             {
-                // Reached from both Dispose and the finalizer. mIsOpen keeps an already closed
-                // database from being closed a second time.
-                if (mIsOpen)
+                // Close runs only on the Dispose path, since it blocks on finalizers and the
+                // dispatcher; the finalizer only queues the native close. mIsOpen keeps an already
+                // closed database from being closed a second time.
+                if (disposing && mIsOpen)
                 {
                     Close();
+                }
+                else if (mIsOpen && Library.GfxDispatcher != null)
+                {
+                    Library.GfxDispatcher.BeginInvoke(global::Brimeto.Sde.Ext.DispatcherPriority.Input, (Action)delegate
+                    {
+                        sde_db_Close(opaque);
+                    });
                 }
             }
 
@@ -1829,8 +1838,8 @@ namespace Brimeto.Sde
         /// </summary>
         ~Database()
         {
-            // Runs only if Dispose was never called. It still attempts Close when the database is
-            // marked open.
+            // Runs only if Dispose was never called. It queues the native close when the database
+            // is marked open, without waiting for it.
             Dispose(false);
         }
         #endregion
