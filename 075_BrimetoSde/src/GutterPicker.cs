@@ -32,6 +32,8 @@ namespace Brimeto.Sde
 		internal GutterPicker(SdeObject obj)
 			: base(obj)
 		{
+			mPointPickerResult = new PointPickerResult(this);
+			mPickerFeedback = new PickerFeedback(this);
 		}
 
 		#region Implementation of IPointPickerResult
