@@ -27,6 +27,8 @@ namespace Brimeto.Sde
 		internal LasExportParameters(SdeObject obj)
 			: base(obj)
 		{
+			mScaleExport = new ScaleExport(this);
+			mFrameExport = new FrameExport(this);
 		}
 
 		public bool ExportColor
