@@ -46,9 +46,9 @@ namespace Brimeto.Sde
             remove
             {
                 mEvLogEvent -= value;
-                // Any unsubscribe stops native listening, even while other handlers are still
-                // attached.
-                sde_StopListeningError(LogCallback);
+                // Native listening stops only once the last handler has been removed.
+                if (mEvLogEvent == null)
+                    sde_StopListeningError(LogCallback);
             }
         }
         private SDE_LogCB mCallback;
