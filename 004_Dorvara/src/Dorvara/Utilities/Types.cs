@@ -343,7 +343,7 @@ namespace Dorvara.Utilities
 			{
 				if (type.IsPrimitive)
 				{
-					return Convert.ChangeType(stringValue, type);
+					return Convert.ChangeType(stringValue, type, Globalization.EnUsFormatter);
 				}
 				// A non-primitive type is parsed only through a (string, CultureInfo) constructor.
 				// This covers types such as the geometry ones, while decimal and string end up
