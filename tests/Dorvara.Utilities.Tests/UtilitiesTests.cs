@@ -109,5 +109,16 @@ namespace Dorvara.Utilities.Tests
             Assert.Same(big, root.SelectNodes("//box[#big and @size=5]").Single());
             Assert.Same(big, root.SelectNodes("//box[starts-with(@size,'5')]").Single());
         }
+
+        [Fact]
+        public void AnUndecoratedGenericNameFromAnotherAssemblyResolves()
+        {
+            const string name = "Dorvara.Utilities.Tests.Holder`1[System.Int32]";
+
+            Assert.Equal(new[] { "System.Int32" }, Types.GetUndecoratedGenericArguments(name));
+            Assert.Equal(typeof(Holder<int>), Types.GetAssemblyType(name));
+        }
     }
+
+    public class Holder<T> { }
 }
