@@ -57,6 +57,25 @@ namespace Autodesk.Max.StateSets.CompositorLink.Tests
         }
 
         [Fact]
+        public void UnitSizedPlaneAndTextReadBackWithTheirSize()
+        {
+            var path = Path.Combine(folder, "unit.sof");
+            Dorvara.Utilities.Serialization.Extensions.SaveXml(new Scene {
+                Elements = new Scene.SceneElement[] {
+                    new Scene.Plane { Name = "Card", Id = 1, Width = 1f, Length = 2f },
+                    new Scene.Text { Name = "Title", Id = 2, Size = 1f, Kerning = 1f, Leading = 1f },
+                }
+            }, path);
+
+            var scene = Scene.LoadFromFile(path);
+            var plane = (Scene.Plane)scene.GetSceneObject(1);
+            var text = (Scene.Text)scene.GetSceneObject(2);
+
+            Assert.Equal(new[] { 1f, 2f }, new[] { plane.Width, plane.Length });
+            Assert.Equal(new[] { 1f, 1f, 1f }, new[] { text.Size, text.Kerning, text.Leading });
+        }
+
+        [Fact]
         public void KeysTextFollowsTheFirstKeysType()
         {
             var keys = new Scene.KeyCollection { KeysString = "f{0,1.5} {2,-4}" };
