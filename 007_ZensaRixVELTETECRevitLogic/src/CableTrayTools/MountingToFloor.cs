@@ -90,8 +90,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
     {
       Document document = cableTray.Document;
       var cableTrayType = (CableTrayType) document.GetElement(cableTray.GetTypeId());
-      var fsMountingFloor = (FamilySymbol) document.GetElement(
-        cableTrayType.get_Parameter(Guids.MountingFloor)?.AsElementId());
+      ElementId idMountingFloor = cableTrayType.get_Parameter(Guids.MountingFloor)?.AsElementId();
+      var fsMountingFloor = idMountingFloor != null ? (FamilySymbol) document.GetElement(idMountingFloor) : null;
       if (fsMountingFloor == null) _errorSymbolMountingFloor += $"   {cableTrayType.Name}\n";
       else
       {
@@ -169,6 +169,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
       try
       {
         Document document = fsMountingFloor.Document;
+        if (!fsMountingFloor.IsActive)
+          fsMountingFloor.Activate();
         XYZ placementPoint = point;
         if (cableTrayOfMounting != null)
           placementPoint -= new XYZ(0, 0, cableTrayOfMounting.ReferenceLevel.Elevation);
