@@ -154,6 +154,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
           CableTray cableTrayOfMounting = GetCableTrayOfMounting(linesCableTray, point);
           FamilyInstance mountingElement = CreateFamilyInstance(familySymbol,
             cableTrayOfMounting, wall, point);
+          if (mountingElement == null) continue;
           idsMountings.Add(mountingElement.Id, cableTrayOfMounting);
           SetOrientation(mountingElement, isVertCableTray, point, angleXY, angleXZ);
         }
@@ -193,9 +194,10 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
       try
       {
         Document document = cableTrayType.Document;
-        var familySymbol = isVertCableTray
-          ? (FamilySymbol) document.GetElement(cableTrayType.get_Parameter(Guids.MountingWallVert)?.AsElementId())
-          : (FamilySymbol) document.GetElement(cableTrayType.get_Parameter(Guids.MountingWall)?.AsElementId());
+        ElementId idMountingWall = isVertCableTray
+          ? cableTrayType.get_Parameter(Guids.MountingWallVert)?.AsElementId()
+          : cableTrayType.get_Parameter(Guids.MountingWall)?.AsElementId();
+        var familySymbol = idMountingWall != null ? (FamilySymbol) document.GetElement(idMountingWall) : null;
         if (familySymbol == null)
           _errorSymbolMountingWall += $"   {cableTrayType.Name}\n";
         return familySymbol;
@@ -331,6 +333,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
       try
       {
         Document document = fsMountingWall.Document;
+        if (!fsMountingWall.IsActive)
+          fsMountingWall.Activate();
         XYZ placementPoint = point;
         // Unlike floor supports, the point is not shifted by the level elevation. Its raw Z is
         // passed on to the wall parameters.
