@@ -84,7 +84,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.RevitVersions.Relevant
 
             public static ParameterTypeProxy GetParameterType(Parameter parameter)
             {
-                return ForgeConverter.GetParameterType(parameter.GetTypeId());
+                return ForgeConverter.GetParameterType(parameter.Definition.GetDataType());
             }
 
             public static ParameterGroupProxy GetParameterGroup(FamilyParameter parameter)
@@ -93,7 +93,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.RevitVersions.Relevant
             }
 
             /// <summary>
-            /// Reads the definition's GetDataType, while the Parameter overload reads GetTypeId. Both results go
+            /// Reads the definition's GetDataType, as the Parameter overload does. Both results go
             /// through the same converter.
             /// </summary>
             public static ParameterTypeProxy GetParameterType(FamilyParameter parameter)
