@@ -792,6 +792,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
+                    deleteIterator();
                 }
                 finally
                 {
@@ -802,7 +803,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
-                    
+                    deleteIterator();
                 }
                 finally
                 {
@@ -1049,6 +1050,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
+                    deleteIterator();
                 }
                 finally
                 {
@@ -1059,7 +1061,7 @@ namespace Autodesk.Revit.DB.Structure
             {
                 try
                 {
-                    
+                    deleteIterator();
                 }
                 finally
                 {
