@@ -71,6 +71,19 @@ namespace RevitAPI.Tests
             Assert.Equal(thrown.FunctionId.File, copy.FunctionId.File);
             Assert.Equal("Autodesk::Revit::DB::XYZ::XYZ", copy.FunctionId.Function);
         }
+
+        [Fact]
+        public void MessageSurvivesSerialization()
+        {
+            var thrown = Assert.Throws<RevitArgumentException>(() => new XYZ(0, double.NaN, 0));
+            var stream = new MemoryStream();
+            var formatter = new BinaryFormatter();
+            formatter.Serialize(stream, thrown);
+            stream.Position = 0;
+
+            var copy = (RevitArgumentException)formatter.Deserialize(stream);
+            Assert.Equal(thrown.Message, copy.Message);
+        }
     }
 
     public class ElementIdTests
