@@ -109,6 +109,14 @@ namespace RevitAPI.Tests
             Assert.False(none < new ElementId(1));
             Assert.False(new ElementId(1).Equals(null));
         }
+
+        [Fact]
+        public void EqualLinkIdsFindEachOtherInAHashSet()
+        {
+            var ids = new System.Collections.Generic.HashSet<LinkElementId> { new LinkElementId(new ElementId(3), new ElementId(9)) };
+            Assert.Contains(new LinkElementId(new ElementId(3), new ElementId(9)), ids);
+            Assert.False(ids.Add(new LinkElementId(new ElementId(3), new ElementId(9))));
+        }
     }
 
     public class FailureCatalogueTests
