@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Autodesk.Revit.RS.Common.ClientServer.DataContract.Model;
 using Autodesk.Revit.RS.Common.ClientServer.PermissionSource;
 using Autodesk.Revit.RS.Common.ClientServer.PermissionSource.Exceptions;
@@ -86,6 +87,23 @@ namespace RS.Common.ClientServer.PermissionSource.Tests
             elements.readRecord(id, out deleted);
             Assert.True(deleted);
             elements.closePermissionSource();
+        }
+
+        [Fact]
+        public void ARequestWithoutElementsIsReadBackWithTheOthers()
+        {
+            var requests = Open<RequestSQLiteDbSource>("requests.db", SourceOption.CreateNew);
+            var pack = new RequestsPack();
+            var element = new ElementPermissionId(GUIDValue.NewGUIDValue(), new OriginalElementId(7));
+            pack.Requests.Add(new ElementPermissionRequest(new PermissionRequestId(GUIDValue.NewGUIDValue()), new UserId(2), new TimeStamp(1ul), new ElementPermissionIdSet(new[] { element })));
+            pack.Requests.Add(new ElementPermissionRequest(new PermissionRequestId(GUIDValue.NewGUIDValue()), new UserId(3), new TimeStamp(2ul), new ElementPermissionIdSet()));
+            requests.writeAll(pack);
+
+            var read = new RequestsPack();
+            Assert.Equal(2, requests.readAll(read));
+            requests.closePermissionSource();
+
+            Assert.Equal(new[] { 1, 0 }, read.Requests.Select(r => r.ElementIdSet.Count));
         }
 
         [Fact]
