@@ -15,6 +15,7 @@ namespace Galmeria.RbimExchange.Tests
     using Galmeria.RBimExchangerCommon.Serializer;
     using Galmeria.EBimSerializer.Serialize.SerializableObjects;
     using Galmeria.RbimExchange.Import;
+    using Galmeria.RbimExchange.Import.GraphicFactory;
     using Galmeria.RbimExchange.Import.ProgressWindow;
     using Galmeria.ValueObjects.Common;
     using Moq;
@@ -72,6 +73,17 @@ namespace Galmeria.RbimExchange.Tests
             // The document remembers which instance stands for the element of this model.
             var link = new PsLinkService().Load(project.Object);
             Assert.Equal(new[] { new RevitElementId(100) }, link.IdConformityCaches["model-1"][element.GlobalId.ToString()]);
+        }
+
+        [Fact]
+        public void ASphereIsRevolvedAFullTurn()
+        {
+            var document = new Mock<IRevitDocument> { DefaultValue = DefaultValue.Mock };
+
+            new SphereGraphicFactory().Create(new EBimSphere(Distance.FromM(1), P(0, 0, 0), new Color(1, 2, 3, 0)), document.Object, "Ball");
+
+            document.Verify(d => d.GeometryFactory.SolidFactory.CreateRevolvedGeometry(
+                It.IsAny<CoordinateSystem3D>(), It.IsAny<IEnumerable<ICurveLoop>>(), Angle.Zero, Angle.TwoPi, It.IsAny<ISolidOptions>()));
         }
 
         [Theory]
