@@ -672,7 +672,7 @@ namespace Tzf.Net
                 List<FileInfos> fileInfos = Tzf.Net.Communication.Octopus.StationHierarchyFromFile(InputFile);
 
                 // Thrown on the caller's thread even when aIsAsync is true.
-                if(fileInfos.Count == 0)
+                if(fileInfos == null || fileInfos.Count == 0)
                 {
                     throw new Exception("[TZFCreator] - StartImport : Nothing to copy ! ");
                 }
