@@ -114,9 +114,11 @@ namespace DorveTia
         if (vpEl != null && vpEl.GetType() == typeof(Viewport))
         {
           Viewport vp = (Viewport)vpEl;
-          ViewPlan viewPlan = (ViewPlan)doc.GetElement(vp.ViewId);
+          // Viewports that do not show a ViewPlan give null here and are skipped.
+          ViewPlan viewPlan = doc.GetElement(vp.ViewId) as ViewPlan;
           ViewSheet layoutSheet = (ViewSheet)doc.GetElement(vp.SheetId);
           TorterioViewPort vp2 = GetViewPort(doc, ta, viewPlan);
+          if (vp2 == null) continue;
           //86*100/3.28=2634.14
           XYZ pt2 = vp.GetBoxCenter();
           // The X and Y factors differ, so a box centre of (1, 1) becomes (303.03, 328.08).
@@ -314,7 +316,7 @@ namespace DorveTia
         if (el is RoomTag)
         {
           RoomTag tag = (RoomTag)el;
-          if (tag.Room.Id == room.Id)
+          if (tag.Room != null && tag.Room.Id == room.Id)
           {
             TorterioRoomTag ts = GetRoomTag(doc, ta, tag);
             rtags.Add(ts);
@@ -380,9 +382,11 @@ namespace DorveTia
         if (el.GetType() == typeof(ViewSheet))
         {
           TorterioLayout l = GetLayout(doc, ta, (ViewSheet)el);
-          // Layouts are keyed by sheet name, so two sheets with the same name throw and end the
-          // export.
-          layouts.Add(l.Name, l);
+          // Layouts are keyed by sheet name; sheets sharing a name get a numbered key, so every
+          // sheet is exported.
+          string key = l.Name;
+          for (int suffix = 1; layouts.ContainsKey(key); suffix++) key = l.Name + "_" + suffix;
+          layouts.Add(key, l);
         }
       }
       return layouts;
