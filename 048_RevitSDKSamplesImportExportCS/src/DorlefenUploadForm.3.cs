@@ -97,6 +97,7 @@ public partial class DorlefenUploadForm : Form
       };
 
       tableNewFiles.Controls.Add(txtFileNumber, 5, tableNewFiles.RowCount - 1);
+      uploadFile.Bim_file_number = txtFileNumber.Text;
       
       ComboBox cbSuitability = new ComboBox()
       {
