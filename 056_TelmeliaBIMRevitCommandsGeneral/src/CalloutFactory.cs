@@ -20,7 +20,8 @@ public static class CalloutFactory
         // on its own; each bad input throws ArgumentException before any transaction opens.
         if (draftingView.ViewType != ViewType.DraftingView)
             throw new ArgumentException("draftingView is not a drafting view");
-        var collector = new FilteredElementCollector(element.Document, planView.Id);
+        var collector = new FilteredElementCollector(element.Document, planView.Id)
+            .WhereElementIsNotElementType();
         if (!collector.ToElementIds().Contains(element.Id))
             throw new ArgumentException("planView does not contain element");
         if (planView.ViewType != ViewType.FloorPlan)
