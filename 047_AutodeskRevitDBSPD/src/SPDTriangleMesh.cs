@@ -184,11 +184,12 @@ namespace Autodesk.Revit.DB.SPD
                 offset += elemCount;
             }
 
-            //marshal uvs
+            //marshal uvs; a piece without UVs gets (0, 0) at each vertex
             for (int i = 0; i < mpCount; ++i)
             {
-                int elemCount = mesh_pieces[i].UVs.Count * FloatUVSize;
-                IList<float> mpUVs = MarshalUtility.ToFloatArray(mesh_pieces[i].UVs);
+                IList<UV> uvs = mesh_pieces[i].UVs;
+                int elemCount = (uvs != null ? uvs.Count : mesh_pieces[i].Vertices.Count) * FloatUVSize;
+                IList<float> mpUVs = uvs != null ? MarshalUtility.ToFloatArray(uvs) : new float[mesh_pieces[i].Vertices.Count * 2];
                 Marshal.Copy(mpUVs.ToArray(), 0, pBuffer + offset, mpUVs.Count);
                 offset += elemCount;
             }         
