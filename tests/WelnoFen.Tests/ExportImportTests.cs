@@ -51,5 +51,17 @@ namespace WelnoFen.Tests
             Assert.Equal(32.8083989501, plan.CropBox.Max.X, 6);
             Assert.Single(sheet.GetAllViewports());
         }
+
+        [Fact]
+        public unsafe void Sheets_that_share_a_name_are_all_exported()
+        {
+            var doc = new Document((global::ADocument*)null);
+            foreach (string name in new[] { "Grundriss", "Grundriss", "Schnitt" })
+                doc.AddNewElement(new ViewSheet((global::DBViewDrafting*)null, true) { Name = name });
+
+            var layouts = new Ish_Export().GetLayouts(doc, null);
+
+            Assert.Equal(new[] { "Grundriss", "Grundriss", "Schnitt" }, layouts.Values.Select(l => l.Name));
+        }
     }
 }
