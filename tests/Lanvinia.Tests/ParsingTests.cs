@@ -79,6 +79,28 @@ namespace Lanvinia.Tests
         }
 
         [Fact]
+        public void AReadEndingBetweenTheHeaderTerminatorAndItsNewlineStillGivesTheFrames()
+        {
+            string header = "max3d-plugin streaming\nfps = 30\nuser_context = walk-7\nSkeletonDataNodes = 0\nFrames = 1\nSTREAMING BEGINS!";
+            var bytes = new System.Collections.Generic.List<byte>(System.Text.Encoding.ASCII.GetBytes(header + "\n"));
+            for (int i = 0; i < 4; ++i)
+            {
+                bytes.AddRange(System.BitConverter.GetBytes(i + 0.5f));
+            }
+            var mss = new MotionStreamState(1024);
+            foreach (int[] read in new[] { new[] { 0, header.Length }, new[] { header.Length, bytes.Count - header.Length } })
+            {
+                bytes.CopyTo(read[0], mss._BufferRead, 0, read[1]);
+                mss.Read(read[1]);
+            }
+            mss._motion_data_done = true;
+
+            var motion = new DownloadedMotionStream(mss, DownloadedMotionStream.InsertPosition.at_current_animation_frame);
+            Assert.Equal(1, motion.FrameCount);
+            Assert.Equal(new[] { 0.5f, 1.5f, 2.5f, 3.5f }, motion.GetFrame(0));
+        }
+
+        [Fact]
         public void UnZipperExtractsADownloadedZipAndLeavesOtherFilesAlone()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
