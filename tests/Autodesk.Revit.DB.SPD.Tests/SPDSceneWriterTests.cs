@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.SPD;
@@ -69,6 +70,24 @@ public class SPDSceneWriterTests : IDisposable
         // Facets, points, normals (one per point) and UVs as 32-bit values: 3*4 + 3*12 + 3*12 + 3*8 bytes.
         Assert.Equal(108, MeshData(doc, "Wall1Brick").Length);
         Assert.Equal(new[] { Path.Combine(m_dir, "scene.spd") }, Directory.GetFileSystemEntries(m_dir));
+    }
+
+    [Fact]
+    public void AMeshWithoutTextureCoordinatesIsWrittenWithZeroUVs()
+    {
+        var topology = new PolymeshTopology(
+            new[] { XYZ.Zero, XYZ.BasisX, XYZ.BasisY }, new[] { new PolymeshFacet(0, 1, 2) },
+            new[] { XYZ.BasisZ }, new UV[0], DistributionOfNormals.OnePerFace);
+        var node = new SPDGeometryNode { NodeID = "Wall1" };
+        SPDTriangleMesh mesh = node.getSPDMesh("Brick");
+        mesh.MaterialName = "Brick";
+        mesh.Add(topology);
+        node.Materials.Add("Brick");
+
+        byte[] data = MeshData(Written("nouv.spd", node), "Wall1Brick");
+
+        Assert.Equal(108, data.Length);
+        Assert.Equal(new byte[24], data.Skip(84).ToArray());
     }
 
     [Fact]
