@@ -105,7 +105,7 @@ namespace Telmelia.BIM.Revit.Commands.LogiDll.Synchronization
                         yield return itemWarning;
                     }
 
-                    foreach (var elevationInstanceData in synchronizationItem.ApiElevationData.ElevationInstanceData)
+                    foreach (var elevationInstanceData in synchronizationItem.ApiElevationData.ElevationInstanceData ?? Array.Empty<ElevationInstanceData>())
                     {
                         // Dictionary.Add throws ArgumentException if the linked position lists the
                         // same instance guid twice.
