@@ -95,8 +95,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             // Создание экземпляра модели команды сборки.
             var assemblyCommandModel = new AssemblyCommandModel();
             //  Чтение всех тегов, расположенных внутри тега "AssemblyCommand".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 switch (reader.Name) {
@@ -125,8 +127,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Создание экземпляра модели статической команды.
             var staticCommandModel = new StaticCommandModel();
             //  Чтение всех тегов, расположенных внутри тега "StaticCommand".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 switch (reader.Name) {
@@ -167,8 +171,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Проверка входящего потока XML-данных.
             reader.ValidateStartElement("Branding");
             //  Чтение всех тегов, расположенных внутри тега "Branding".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 switch (reader.Name) {
@@ -205,8 +211,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Проверка входящего потока XML-данных.
             reader.ValidateStartElement("UserInterface");
             //  Чтение всех тегов, расположенных внутри тега "UserInterface".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 if (reader.Name == "Tabs") {
@@ -227,8 +235,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Проверка входящего потока XML-данных.
             reader.ValidateStartElement("Globalization");
             //  Чтение всех тегов, расположенных внутри тега "Globalization".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 switch (reader.Name) {
@@ -260,8 +270,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Создание экземпляра модели вкладки.
             var tabModel = new TabModel();
             //  Чтение всех тегов, расположенных внутри тега "Tab".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 string elementName = reader.Name;
@@ -296,8 +308,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Создаем информацию о панели.
             var panelModel = new PanelModel();
             //  Чтение всех тегов, расположенных внутри тега "Panel".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 string elementName = reader.Name;
@@ -408,8 +422,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Создание экземпляра модели кнопки.
             var buttonModel = new PushButtonModel();
             //  Чтение всех тегов, расположенных внутри тега "Button".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 //  Чтение данных кнопочного элемента панели.
@@ -437,8 +453,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Создание экземпляра модели кнопки.
             var splitButtonModel = new SplitButtonModel();
             //  Чтение всех тегов, расположенных внутри тега "SplitButton".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 //  Чтение данных кнопочного элемента панели.
@@ -480,8 +498,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Создание экземпляра модели группы кнопок.
             var stackedButtonsModel = new StackedButtonsModel();
             //  Чтение всех тегов, расположенных внутри тега "StackedButtons".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 //  Чтение данных кнопочного элемента панели.
@@ -515,8 +535,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Проверка входящего потока XML-данных.
             reader.ValidateStartElement("Buttons");
             //  Чтение всех тегов, расположенных внутри тега "Buttons".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 switch (reader.Name) {
@@ -542,8 +564,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Проверка входящего потока XML-данных.
             reader.ValidateStartElement("Buttons");
             //  Чтение всех тегов, расположенных внутри тега "Buttons".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 switch (reader.Name) {
@@ -572,8 +596,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Проверка входящего потока XML-данных.
             reader.ValidateStartElement("PanelItems");
             //  Чтение всех тегов, расположенных внутри тега "PanelItems".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 switch (reader.Name) {
@@ -607,8 +633,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Проверка входящего потока XML-данных.
             reader.ValidateStartElement("Panels");
             //  Чтение всех тегов, расположенных внутри тега "Panels".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 if (reader.Name == "Panel") {
@@ -630,8 +658,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Проверка входящего потока XML-данных.
             reader.ValidateStartElement("Tabs");
             //  Чтение всех тегов, расположенных внутри тега "Tabs".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 if (reader.Name == "Tab") {
@@ -653,8 +683,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Проверка входящего потока XML-данных.
             reader.ValidateStartElement("Commands");
             //  Чтение всех тегов, расположенных внутри тега "Commands".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 if (reader.Name == "Command") {
@@ -664,8 +696,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
                     CommandModel value = null;
                     using (var subtreeReader = reader.ReadSubtreeToDescendant("Command")) {
                         //  Чтение всех тегов, расположенных внутри тега "Command".
-                        while (subtreeReader.Read()) {
+                        subtreeReader.Read();
+                        while (!subtreeReader.EOF) {
                             if (subtreeReader.NodeType != XmlNodeType.Element || !subtreeReader.IsStartElement()) {
+                                subtreeReader.Read();
                                 continue;
                             }
                             switch (subtreeReader.Name) {
@@ -714,8 +748,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Проверка входящего потока XML-данных.
             reader.ValidateStartElement("Translations");
             //  Чтение всех тегов, расположенных внутри тега "Translations".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 if (reader.Name == "Translation") {
@@ -724,8 +760,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
                         // is present but empty still counts as supplied.
                         string language = null;
                         string text = null;
-                        while (subtreeReader.Read()) {
+                        subtreeReader.Read();
+                        while (!subtreeReader.EOF) {
                             if (subtreeReader.NodeType != XmlNodeType.Element || !subtreeReader.IsStartElement()) {
+                                subtreeReader.Read();
                                 continue;
                             }
                             switch (subtreeReader.Name) {
@@ -763,8 +801,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
             //  Создание словаря от ключа к значению.
             var dictionary = new Dictionary<string, string>();
             //  Чтение всех тегов, расположенных внутри тега "Arguments".
-            while (reader.Read()) {
+            reader.Read();
+            while (!reader.EOF) {
                 if (reader.NodeType != XmlNodeType.Element || !reader.IsStartElement()) {
+                    reader.Read();
                     continue;
                 }
                 if (reader.Name == "Argument") {
@@ -773,8 +813,10 @@ namespace Telmelia.BIM.Revit.PluginModels.IO {
                         // occurrence wins.
                         string key = null;
                         string value = null;
-                        while (subtreeReader.Read()) {
+                        subtreeReader.Read();
+                        while (!subtreeReader.EOF) {
                             if (subtreeReader.NodeType != XmlNodeType.Element || !subtreeReader.IsStartElement()) {
+                                subtreeReader.Read();
                                 continue;
                             }
                             switch (subtreeReader.Name) {
