@@ -127,6 +127,25 @@ namespace Telmelia.BIM.Revit.PluginModels.Tests
         }
 
         [Fact]
+        public void Reader_keeps_every_sibling_of_a_file_without_whitespace_between_elements()
+        {
+            string file = Path.GetTempFileName();
+            PluginModel model;
+            try
+            {
+                File.WriteAllText(file, "<Definition><Version>2.2</Version><Plugin><SmallImageFilename>s.png</SmallImageFilename><LargeImageFilename>l.png</LargeImageFilename>" +
+                    "<Commands><Command><Guid>{00000000-0000-0000-0000-000000000001}</Guid><AssemblyCommand><AssemblyLocation>a.dll</AssemblyLocation><FullClassName>A.B</FullClassName></AssemblyCommand></Command></Commands>" +
+                    "</Plugin></Definition>");
+                model = new PluginModelXmlFileReader().ReadFromFile(file);
+            }
+            finally { File.Delete(file); }
+
+            Assert.Equal(("s.png", "l.png"), (model.SmallImageFilename, model.LargeImageFilename));
+            var command = Assert.IsType<AssemblyCommandModel>(model.Commands.Values.Single());
+            Assert.Equal(("a.dll", "A.B"), (command.AssemblyLocation, command.FullClassName));
+        }
+
+        [Fact]
         public void File_reader_fails_on_a_missing_file_or_one_without_a_plugin()
         {
             string file = Path.GetTempFileName();
