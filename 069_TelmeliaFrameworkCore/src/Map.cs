@@ -31,13 +31,7 @@ namespace Telmelia.Framework.Core
 
         public void Add(KeyValuePair<K, V> item)
         {
-            lock (_threadLock)
-            {
-                // If the value already exists in the reverse map, the second Add throws after the
-                // forward entry has been stored.
-                _straight.Add(item);
-                _inversed.Add(item.Value, item.Key);
-            }
+            Add(item.Key, item.Value);
         }
 
         public void Add(K key, V value)
@@ -172,11 +166,7 @@ namespace Telmelia.Framework.Core
         /// </summary>
         public void Add(KeyValuePair<V, K> item)
         {
-            lock (_threadLock)
-            {
-                _inversed.Add(item);
-                _straight.Add(item.Value, item.Key);
-            }
+            Add(item.Key, item.Value);
         }
 
         public void Add(V key, K value)
@@ -184,7 +174,15 @@ namespace Telmelia.Framework.Core
             lock (_threadLock)
             {
                 _inversed.Add(key, value);
-                _straight.Add(value, key);
+                try
+                {
+                    _straight.Add(value, key);
+                }
+                catch
+                {
+                    _inversed.Remove(key);
+                    throw;
+                }
             }
         }
 
@@ -263,8 +261,21 @@ namespace Telmelia.Framework.Core
             }
             set
             {
-                Remove(key);
-                Add(key, value);
+                lock (_threadLock)
+                {
+                    K old;
+                    bool had = _inversed.TryGetValue(key, out old);
+                    Remove(key);
+                    try
+                    {
+                        Add(key, value);
+                    }
+                    catch
+                    {
+                        if (had) Add(key, old);
+                        throw;
+                    }
+                }
             }
         }
         #endregion
