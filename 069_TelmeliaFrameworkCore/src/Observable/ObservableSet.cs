@@ -57,9 +57,8 @@ namespace Telmelia.Framework.Core.Observable
             _underlyingHashSet.ExceptWith(other);
 
             // Only items that were present before are reported as removed; each distinct removed
-            // item is reported once per occurrence in other, so duplicates in other repeat the
-            // notification.
-            foreach (var item in other)
+            // item is reported once, however often it occurs in other.
+            foreach (var item in new HashSet<T>(other))
             {
                 if (oldHashSet.Contains(item))
                     TryNotify(new CollectionRemoveEventArgs<T>(item));
