@@ -79,6 +79,21 @@ namespace Telmelia.BIM.Revit.LogiDll.Connector.Tests
         }
 
         [Fact]
+        public void An_elevation_cloned_into_another_project_lands_in_that_project()
+        {
+            var service = (IConnectorService)new ConnectorServiceFactory().CreateFromApiVersion(OutputDirectory, IntPtr.Zero, ApiVersion.V3, true);
+            service.ConnectApi();
+            var project = service.CreateProject().ProjectData;
+            var other = service.CreateProject().ProjectData;
+            var elevation = service.CreateElevation(project.ProjectGuid).ElevationData[0];
+
+            var copy = service.CloneElevation(elevation.ElevationGuid, other.ProjectGuid, 1).ElevationData[0];
+
+            Assert.Equal(other.ProjectGuid, service.GetElevation(new[] { copy.ElevationGuid }).ElevationData[0].ProjectData.ProjectGuid);
+            service.DisconnectApi();
+        }
+
+        [Fact]
         public void A_project_outlives_the_connection_that_created_it()
         {
             // The add-in's commands each connect and disconnect, one after another.
