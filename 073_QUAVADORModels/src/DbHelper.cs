@@ -85,7 +85,7 @@ namespace QUAVADOR.Models
         public static T FindOneByFile<T>(string tableName = "", bool isCreateTimestamp = true)
         {
             // With isCreateTimestamp false, the fixed "<name>.json" is read. Otherwise the first
-            // file whose path contains the name is read. A missing file gives an empty list for
+            // file of the table, plain or timestamped, is read. A missing file gives an empty list for
             // List<T> and default(T) for other types.
             var path = GetTableNamePath<T>(false, tableName, isCreateTimestamp);
 
@@ -109,7 +109,7 @@ namespace QUAVADOR.Models
         public static string GetFileNamePath(string tableName)
         {
             var oldFile = Directory.GetFiles(Path)
-                .FirstOrDefault(f => f.IndexOf(tableName) > -1);
+                .FirstOrDefault(f => IsTableFile(f, tableName));
 
             // Null when nothing matches. File.Exists(null) is false, so callers treat that as no
             // file.
