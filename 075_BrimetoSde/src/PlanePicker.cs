@@ -47,11 +47,13 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Wraps an existing native picker; the components stay null, so every result property
-        /// throws a null reference on such instances.
+        /// Wraps an existing native picker and creates the three components for it.
         /// </summary>
         internal PlanePicker(SdeObject obj) : base(obj)
         {
+            mPointPickerResult = new PointPickerResult(this);
+            mPickerFeedback = new PickerFeedback(this);
+            mRMSPickerFeedback = new RMSPickerFeedback(this);
         }
 
         /// <inheritdoc cref="IPointPickerResult.PickingResult"/>
