@@ -38,10 +38,12 @@ private static extern long sde_podExportParameter_Delete(ref SdeOpaquePtr param)
         }
 
         /// <summary>
-        /// mScaleExport is not set on this path, so ScaleValues throws NullReferenceException on an
-        /// object built this way.
+        /// Wraps an existing native object and builds mScaleExport on it.
         /// </summary>
-        internal PodExportParameters(SdeObject obj) : base(obj) { }
+        internal PodExportParameters(SdeObject obj) : base(obj)
+        {
+            mScaleExport = new ScaleExport(this);
+        }
 
         #endregion
         #region IScaleExport Implementation
