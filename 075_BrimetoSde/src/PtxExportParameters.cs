@@ -50,10 +50,13 @@ private static extern long sde_ptxExportParameter_GetExportMode(SdeOpaquePtr par
         }
 
         /// <summary>
-        /// The helpers are not built on this path, so the forwarded properties throw
-        /// NullReferenceException; only Mode works.
+        /// Wraps an existing native object and builds the helpers on it.
         /// </summary>
-        internal PtxExportParameters(SdeObject obj) : base(obj) { }
+        internal PtxExportParameters(SdeObject obj) : base(obj)
+        {
+            mStructuredExport = new StructuredExport(this);
+            mFrameExport = new FrameExport(this);
+        }
         #endregion
         #region IStructuredExport and IFrameExport Implementation
 
