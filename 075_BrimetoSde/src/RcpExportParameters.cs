@@ -31,11 +31,11 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Wraps an existing native object; this path never builds the scale component, so
-        /// ScaleValues throws a null reference on instances made here.
+        /// Wraps an existing native object and builds the scale component on it.
         /// </summary>
         internal RcpExportParameters(SdeObject obj) : base(obj)
         {
+            mScaleExport = new ScaleExport(this);
         }
 
         public ScaleValues ScaleValues
