@@ -45,11 +45,12 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Wraps an existing native picker; the components stay null, so PickingResult and
-        /// BestDirection throw a null reference on such instances.
+        /// Wraps an existing native picker and creates the result and feedback components for it.
         /// </summary>
         internal RoadmarkPicker(SdeObject obj) : base(obj)
         {
+            mPointPickerResult = new PointPickerResult(this);
+            mPickerFeedback = new PickerFeedback(this);
         }
 
         /// <inheritdoc cref="IPointPickerResult.PickingResult"/>
