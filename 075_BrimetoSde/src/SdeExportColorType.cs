@@ -62,7 +62,9 @@ namespace Brimeto.Sde
         /// </summary>
         /// <param name="obj"> The object.</param>
         internal e57ExportParameters(SdeObject obj) : base(obj)
-        { }
+        {
+            mScaleExport = new ScaleExport(this);
+        }
 
         /// <summary> Gets/Sets a value indicating whether the color should be exported.  </summary>
         /// <value> true if export color, false if not.  </value>
