@@ -14,8 +14,7 @@ namespace Brimeto.Sde
         #region C API imports
 
         /// <summary>
-        /// Set only by the public constructor; the internal constructor leaves these null, so the
-        /// delegated properties need them to have been created.
+        /// Set by both constructors, after the handle is set, for the delegated properties.
         /// </summary>
         private readonly StructuredExport mStructuredExport;
         private readonly FrameExport mFrameExport;
@@ -82,12 +81,14 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Wraps an existing native object; mStructuredExport and mFrameExport stay null on this
-        /// path.
+        /// Wraps an existing native object and builds mStructuredExport and mFrameExport on it.
         /// </summary>
         internal StructuredRCPExportParameters(SdeObject obj)
             : base(obj)
-        { }
+        {
+            mStructuredExport = new StructuredExport(this);
+            mFrameExport = new FrameExport(this);
+        }
 
         public string ScanName
         {
