@@ -50,12 +50,13 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Adopts a native object that already exists; neither helper is built here, so the result
-        /// and aperture members throw a null reference on an instance made this way.
+        /// Adopts a native object that already exists and builds both helpers on it.
         /// </summary>
         internal AperturePointPicker(SdeObject obj)
             : base(obj)
         {
+            mPointPickerResult = new PointPickerResult(this);
+            mAperturePicker = new AperturePicker(this);
         }
 
         #region IPointPickerResult
@@ -147,12 +148,13 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Adopted objects get no helpers, so SelectResult, Size and Strategy throw a null
-        /// reference on them.
+        /// Adopted objects get the same helpers as new ones.
         /// </summary>
         internal ApertureModelPicker(SdeObject obj)
             : base(obj)
         {
+            mModelPickerResult = new ModelPickerResult(this);
+            mAperturePicker = new AperturePicker(this);
         }
 
         #region IModelPickerResult
@@ -229,11 +231,13 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// No helpers are built here; result and aperture members need the public constructor.
+        /// Builds the helpers on the adopted native object.
         /// </summary>
         internal ApertureFullPicker(SdeObject obj)
             : base(obj)
         {
+			_fullPickerResult = new FullPickerResult(this);
+			_aperturePicker = new AperturePicker(this);
         }
 
 		#region IModelPickerResult
@@ -318,12 +322,13 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Adopted curb pickers have no helpers, so PickingResult and BestDirection throw a null
-        /// reference.
+        /// Adopted curb pickers get the result and feedback helpers too.
         /// </summary>
         internal CurbPicker(SdeObject obj)
             : base(obj)
         {
+            mPointPickerResult = new PointPickerResult(this);
+            mPickerFeedback = new PickerFeedback(this);
         }
 
         #region IPointPickerResult
