@@ -51,12 +51,13 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Objects built here from an existing SdeObject leave mStructuredExport and mFrameExport
-        /// unset, so the forwarding properties below need the public constructor.
+        /// Objects built here from an existing SdeObject get mStructuredExport and mFrameExport too.
         /// </summary>
         internal PtxExportParameters(SdeObject obj)
           : base(obj)
         {
+            mStructuredExport = new StructuredExport(this);
+            mFrameExport = new FrameExport(this);
         }
 
         /// <summary>
