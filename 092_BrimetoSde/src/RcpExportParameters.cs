@@ -30,13 +30,13 @@ namespace Brimeto.Sde
             {
                 throw SdeException.Get(sdeRes);
             }
-            // Only this constructor sets mScaleExport; the internal constructor leaves it unset.
             mScaleExport = new ScaleExport(this);
         }
 
         internal RcpExportParameters(SdeObject obj)
           : base(obj)
         {
+            mScaleExport = new ScaleExport(this);
         }
 
         /// <summary>
