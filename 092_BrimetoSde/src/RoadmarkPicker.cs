@@ -36,12 +36,13 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Objects built from an existing SdeObject have no helpers, so PickingResult and
-        /// BestDirection need the public constructor.
+        /// Objects built from an existing SdeObject get the same helpers.
         /// </summary>
         internal RoadmarkPicker(SdeObject obj)
           : base(obj)
         {
+            mPointPickerResult = new PointPickerResult(this);
+            mPickerFeedback = new PickerFeedback(this);
         }
 
         /// <summary>
