@@ -175,8 +175,14 @@ namespace Brimeto.Sde
 				}
 				else
 				{
-					// Thrown on the native callback thread, where managed code cannot catch it.
-					throw new InvalidOperationException("CreateNewScans must be called on the main thread.");
+					var addedScans = CreateNewScans();
+					if(newScanCb != null)
+					{
+						foreach (var scan in addedScans)
+						{
+							newScanCb(scan, userData2);
+						}
+					}
 				}
 			};
 			
@@ -216,7 +222,7 @@ namespace Brimeto.Sde
 		/// </remarks>
 		protected override void Delete()
         {
-            // With no dispatcher nothing runs, and the native connect is never freed.
+            // With no dispatcher the native connect is freed on the calling thread.
             if (Library.GfxDispatcher != null)
             {
                 // calling sde_connect_Delete will automatically close any open connects. This may cause a cross thread call, so invoke it asynchronously here.
@@ -232,6 +238,16 @@ namespace Brimeto.Sde
                     sde_connect_Delete(ref opaque);
                     mIsOpen = false;
                 }));
+            }
+            else
+            {
+                if (mIsOpen == true)
+                {
+                    sde_connect_Wait(opaque);
+                }
+
+                sde_connect_Delete(ref opaque);
+                mIsOpen = false;
             }
         }
 
