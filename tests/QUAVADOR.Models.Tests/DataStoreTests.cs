@@ -103,6 +103,16 @@ namespace QUAVADOR.Models.Tests
         }
 
         [Fact]
+        public void ATableWhoseNameStartsAnothersLeavesThatOnesFile()
+        {
+            DrawDataServer.SaveDuctFloorData(Floor("F1"));
+            DrawDataServer.SaveAsFile(new AcWater(), "Duct");
+            DrawDataServer.ClearData<AcWater>("Duct");
+
+            Assert.Equal("F1", DrawDataServer.GetDuctData().FloorDatas.Single().Name);
+        }
+
+        [Fact]
         public void MissingDataGivesAnEmptyListOrNothing()
         {
             Assert.Empty(DrawDataServer.GetData<List<WallData>>("Nothing"));
