@@ -72,6 +72,14 @@ namespace QUAVADOR.Models.Tests
         }
 
         [Fact]
+        public void PlotOfOneHorizontalLineIsPaddedLikeAnyOther()
+        {
+            var doc = new GplotDocument();
+            doc.NewLine(new Point(0, 0), new Point(200, 0));
+            Assert.Equal(new Rect(-50, -50, 300, 100), doc.GetRect());
+        }
+
+        [Fact]
         public void TreeReportsDepthLeavesAndLevel()
         {
             var root = new TNode { Name = "root" };
