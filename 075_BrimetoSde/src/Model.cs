@@ -217,12 +217,11 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Casts the stored source, so it throws InvalidCastException unless the model was built
-        /// from a DbObject; a model built from a Cloud fails the same way here.
+        /// Returns false unless the model was built from a DbObject.
         /// </summary>
         public bool IsModelOf(DbObject id)
         {
-            return ((DbObject)sourceObject).Id == id.Id;
+            return sourceObject is DbObject source && source.Id == id.Id;
         }
 
         /// <summary>
