@@ -555,7 +555,7 @@ namespace Brimeto.Sde
             {
                 lock (access)
                 {
-                    if (oldProgress != newProgress)
+                    if (oldProgress != newProgress && progressionCallback != null)
                     {
                         // Any result other than Continue sets the stop flag, which the native
                         // callback returns as Stop.
