@@ -222,12 +222,11 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Reads from the shared ScanPoint.container, not from pointContainer, so the result
-        /// reflects whatever was last written into the shared container.
+        /// Reads from pointContainer, so the result reflects the data held by that container.
         /// </summary>
         public static implicit operator ScanPoint(ScanPointContainer pointContainer)
         {
-            var pointInfo = ScanPoint.container.PointInfo;
+            var pointInfo = pointContainer.PointInfo;
             return new ScanPoint()
             {
                 Color = pointInfo.Color,
@@ -384,6 +383,7 @@ namespace Brimeto.Sde
 					swapIndex = 0;
 				}
 			}
+			try {
 			lock (swapObject) {
 				// The buffer's first slot in mContainer, e.g. index 3 starts at 3072.
 				Int64 globalPointIndex = swapIndex * mkPointsPerSwap;
@@ -417,11 +417,12 @@ namespace Brimeto.Sde
 				}
             }
 
-			// The index and token are returned only on the success path; if a native call throws
-			// above, both stay out and Close keeps waiting.
+			} finally {
+			// The index and token are returned whether or not a native call above throws.
 			lock (this.mSwapLock) {
 				this.mSwapObjects.Enqueue(swapObject);
 				this.mTokenPool.Release();
+			}
 			}
 		}
 
