@@ -18,10 +18,10 @@ namespace Brimeto.Sde
         YUp = 0,                    // native; texture (0,0) is lower left corner
         YDown = 0x4,
         /// <summary>
-        /// OpenGL and DirectX both equal 2, the same bit as DepthBuffer32Bit.
+        /// OpenGL equals YUp and DirectX equals YDown.
         /// </summary>
-        OpenGL = 2,
-        DirectX = 2,
+        OpenGL = YUp,
+        DirectX = YDown,
 
         NormalMatrixPositive = 0,   // native
         NormalMatrixNegative = 8,
