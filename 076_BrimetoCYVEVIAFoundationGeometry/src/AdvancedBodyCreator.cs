@@ -146,8 +146,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       double secondWidth = profileWidth * secondWidthFactor;
       // Half the amount by which a branch is wider than the profile; this is negative for a
       // narrower branch, and Abs below turns it into a distance.
-      double firstOverhang = 0.5 * (firstWidth - profileHeight);
-      double secondOverhang = 0.5 * (secondWidth - profileHeight);
+      double firstOverhang = 0.5 * (firstWidth - profileWidth);
+      double secondOverhang = 0.5 * (secondWidth - profileWidth);
       // Turns the overhang into a distance along Z for the branch angle; for example, an overhang
       // of 0.1 at 30 degrees gives 0.2.
       double firstDistance = Math.Abs(firstOverhang / Math.Sin(firstAngle));
