@@ -329,7 +329,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				                               {
 				                               	// Circle snap points that coincide with an endpoint
 				                               	// are skipped, so no point is reported twice.
-				                               	if (!p1.IsEpsilonEqual(p) && !p2.IsEpsilonEqual(p))
+				                               	if (!p1.IsEpsilonEqual(p) && !p2.IsEpsilonEqual(p) && ProjectionPointIsOn(p))
 				                               		receiver(p, PointSnapTypes.None);
 				                               });
 			}
