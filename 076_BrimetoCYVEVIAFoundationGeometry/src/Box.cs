@@ -793,11 +793,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
 		/// <summary>
 		/// Uses CreateBox, which reorders the edges, so negative plusX or plusY large enough to
-		/// cross gives a flipped but valid box. It has no validity check and works on the raw
-		/// fields of an empty box.
+		/// cross gives a flipped but valid box. An empty box stays empty.
 		/// </summary>
 		public Box Enlarge(double plusX, double plusY)
 		{
+			if (!IsValid)
+			{
+				return default(Box);
+			}
 			return CreateBox(leftX - plusX, bottomY - plusY, rightX + plusX, topY + plusY);
 		}
 
