@@ -140,7 +140,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				return null;
 			if( !ParseStringTools.TryParseDouble( blocks[ 1 ], out double radius ) )
 				return null;
-			return new Circle( center, radius );
+			return CreateCircle( center, radius );
 		}
 		#endregion
 
