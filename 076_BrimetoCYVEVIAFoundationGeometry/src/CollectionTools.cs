@@ -137,7 +137,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             // Items are compared in order with Equals on the first list's item, so the same items
             // in a different order give false.
             for (int i = 0; i < list1.Count; ++i)
-                if (!list1[i].Equals(list2[i]))
+                if (!object.Equals(list1[i], list2[i]))
                     return false;
             return true;
         }
