@@ -263,7 +263,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		/// <summary>
 		/// color definition (w3.org)
 		/// </summary>
-		public static readonly ColorData Green = new ColorData(255, 0, 255, 0);
+		public static readonly ColorData Green = new ColorData(255, 0, 128, 0);
 
 		/// <summary>
 		/// color definition (w3.org)
