@@ -186,10 +186,13 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 // The range starts inverted, so the first point always sets both ends. If
                 // vectorization returned no points, the range would stay inverted.
                 var maxValue = -minValue;
+                var points = new List<D3Point>(2 * convexVectors.Count + 2);
                 foreach (var localPoint in convexVectors)
                 {
                     var bottomPoint = GetBottomPointLocal(localPoint).Item1;
                     var topPoint = GetTopPointLocal(localPoint).Item1;
+                    points.Add(bottomPoint);
+                    points.Add(topPoint);
 
                     var valueMin = Math.Min(bottomPoint.Z, topPoint.Z);
                     var valueMax = Math.Max(bottomPoint.Z, topPoint.Z);
@@ -204,8 +207,9 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 var bottom = bottomBoundary != null ? (minValue - delta) : minValue;
                 var top = topBoundary != null ? (maxValue + delta) : maxValue;
 
-                return D3Box.CreateBox(new D3Point(box.LeftBottom, bottom),
-                                       new D3Point(box.RightTop, top));
+                points.Add(new D3Point(box.LeftBottom, bottom));
+                points.Add(new D3Point(box.RightTop, top));
+                return D3Box.CreateBox(points);
             }
         }
 
