@@ -354,12 +354,12 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             get
             {
-                // With zero thickness at both ends the body has no wall volume, so it counts as
-                // open whatever the caps are.
+                // With zero thickness at both ends the body is a solid section, so it is open
+                // only when the caps are not both set.
                 if (NumberExtensions.IsEpsilonEqual(bottomThickness, 0) &&
                     NumberExtensions.IsEpsilonEqual(topThickness, 0))
                 {
-                    return true;
+                    return (capsSettings & D3FaceCaps.Caps) != D3FaceCaps.Caps;
                 }
 
                 return (capsSettings & D3FaceCaps.Caps) != D3FaceCaps.Caps;
