@@ -65,12 +65,12 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             if (value == null) throw new ArgumentNullException(nameof(value), "value must not be null");
             var blocks = ParseStringTools.ParseBlocks(value);
             if (blocks == null || blocks.Length < 3) return null;
-            // Parsed values go straight to the constructor, so a null axis or a radius at or below
-            // epsilon throws here instead of returning null.
+            // Parsed values go through Create, so a null axis or a radius at or below
+            // epsilon returns null.
             if (D3Point.TryParse(blocks[0], out var axisPoint) &&
                 D3Vector.TryParse(blocks[1], out var axisDirection) &&
                 blocks[2].TryParseDouble(out var radius))
-                return new D3CylinderSurface(axisPoint, axisDirection, radius);
+                return Create(axisPoint, axisDirection, radius);
             else
                 return null;
         }
