@@ -47,8 +47,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 throw new ArgumentException("end Height must be greater than epsilon", "endHeight");
             }
 
-            // Width must be at least height at both ends. Create swaps axes to meet this, but
-            // TryParse passes values straight in and can throw here.
+            // Width must be at least height at both ends. Create swaps axes to meet this, and
+            // TryParse goes through Create.
             if (beginWidth < beginHeight)
             {
                 throw new ArgumentException("begin width must not be less than begin height");
@@ -179,9 +179,15 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             if (trans == null)
             { return null; }
 
-            // This skips Create's normalization. Text with width below height throws instead of
-            // being swapped.
-            return new D3OvalReducer(beginWidth, beginHeight, endWidth, endHeight, vector, (D3FaceCaps)caps, trans);
+            // Normalized through Create. Text that cannot form a valid reducer gives null.
+            try
+            {
+                return Create(beginWidth, beginHeight, endWidth, endHeight, vector, (D3FaceCaps)caps, trans);
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
         }
 
         #endregion /////////////////////////////////////////////////////////////////////////////
