@@ -47,7 +47,7 @@ public sealed partial class D3OvalSurface : ID3Surface, ID3Reproducible, ID3RayH
         // on width being at least height.
         if (width < height)
         {
-            return new D3OvalSurface(axisPoint, axisDirection, heightDirection, height, width);
+            return new D3OvalSurface(axisPoint, axisDirection.Normalized, heightDirection, height, width);
         }
         else
         {
