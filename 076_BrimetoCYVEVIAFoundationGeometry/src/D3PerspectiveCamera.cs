@@ -22,8 +22,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         private D3PerspectiveCamera(in D3Point point, in D3Vector direction, in D3Vector upward, double focalLength)
           : base(in point, in direction, in upward)
         {
-            // Throws instead of returning null, so a parsed focal length outside the range raises
-            // from TryParse rather than yielding null.
+            // Throws instead of returning null; callers that must yield null check the range
+            // before constructing.
             if ((focalLength < MinFocalLength) || (focalLength > MaxFocalLength))
                 throw new ArgumentException("required focalLength >= MinFocalLength && focalLength <= MaxFocalLength", nameof(focalLength));
 
@@ -112,10 +112,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             if (D3Point.TryParse(blocks[0], out D3Point point) &&
                 D3Vector.TryParse(blocks[1], out D3Vector direction) &&
                 D3Vector.TryParse(blocks[2], out D3Vector upward) &&
-                ParseStringTools.TryParseDouble(blocks[3], out double focalLength))
+                ParseStringTools.TryParseDouble(blocks[3], out double focalLength) &&
+                (focalLength >= MinFocalLength) && (focalLength <= MaxFocalLength))
             {
                 // Unlike Create, no orthogonality check or normalization happens here, and an
-                // out-of-range focal length throws from the constructor.
+                // out-of-range focal length yields null.
                 return new D3PerspectiveCamera(point, direction, upward, focalLength);
             }
 
