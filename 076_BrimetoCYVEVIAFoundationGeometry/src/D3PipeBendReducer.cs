@@ -324,7 +324,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     /// <summary>
     /// Bounding box.
     /// </summary>
-    public D3Box Box => D3TorusFace.CalculateBendBox(axisArc, pipeRadius);
+    public D3Box Box => D3TorusFace.CalculateBendBox(axisArc, Math.Max(pipeRadius, pipeRadius * bottomToTopRatio));
 
     #endregion
   }
