@@ -583,9 +583,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                     } 
                 ));
 
-            // The area is scaled by ScaleX alone, which assumes uniform scaling in the region's
-            // world transform. For example, an area of 2.0 with ScaleX 3 returns 6.0, not 18.
-            return region.WorldTrans.ScaleX * area;
+            // The area is scaled by the square of ScaleX, which assumes uniform scaling in the region's
+            // world transform. For example, an area of 2.0 with ScaleX 3 returns 18.0.
+            var scale = region.WorldTrans.ScaleX;
+            return scale * scale * area;
         }
 
 
