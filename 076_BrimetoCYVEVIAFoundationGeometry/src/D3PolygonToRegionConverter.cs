@@ -34,6 +34,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
             // The inverse maps 3D points into the flat 2D frame; a singular transform yields no
             // region.
+            if (to2d == null)
+                return null;
             var from3d = to2d.Inverse;
             if (from3d == null)
                 return null;
