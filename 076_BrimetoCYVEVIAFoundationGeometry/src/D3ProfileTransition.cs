@@ -145,10 +145,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       var endProfile = CollectionTools.TryParseList(
         blocks[1],
         (string s, out ICurveBounded c) => { c = DynamicParse.TryParse(s, DynamicParse.CurveBounded); return c != null; });
-      if (beginProfile == null || endProfile == null)
+      if (beginProfile == null || endProfile == null || beginProfile.Count != endProfile.Count)
         return null;
 
-      if (!D3Vector.TryParse(blocks[2], out var axisVector))
+      if (!D3Vector.TryParse(blocks[2], out var axisVector) || axisVector.Z <= Epsilon.ComponentEpsilon)
         return null;
 
       if (!ParseStringTools.TryParseInteger(blocks[3], out var caps))
