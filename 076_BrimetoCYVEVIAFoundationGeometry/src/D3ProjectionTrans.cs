@@ -299,12 +299,12 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
     public static D3ProjectionTrans CreateTranslation(in D3Vector vector)
     {
-      return new D3ProjectionTrans() { matrix = { M30 = vector.X, M31 = vector.Y, M32 = vector.Z } };
+      return new D3ProjectionTrans() { matrix = { M03 = vector.X, M13 = vector.Y, M23 = vector.Z } };
     }
 
     public static D3ProjectionTrans CreateTranslation(double translationX, double translationY, double translationZ)
     {
-      return new D3ProjectionTrans() { matrix = { M30 = translationX, M31 = translationY, M32 = translationZ } };
+      return new D3ProjectionTrans() { matrix = { M03 = translationX, M13 = translationY, M23 = translationZ } };
     }
 
     /// <summary>
@@ -408,7 +408,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         throw new ArgumentNullException(nameof(value), "value must not be null");
 
       string[] blocks = ParseStringTools.ParseBlocks(value);
-      if (blocks == null || blocks.Length < 2)
+      if (blocks == null || blocks.Length < 1)
         return null;
 
       D3ProjectionTrans d3ProjectionTrans = new D3ProjectionTrans();
@@ -546,7 +546,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
       Vector vectorX = trans.VectorX;
       Vector vectorY = trans.VectorY;
-      matrix = new Matrix() { M00 = vectorX.X, M01 = vectorY.X, M10 = vectorX.Y, M11 = vectorY.Y, M22 = 1, M30 = trans.Translation.X, M31 = trans.Translation.Y };
+      matrix = new Matrix() { M00 = vectorX.X, M01 = vectorY.X, M10 = vectorX.Y, M11 = vectorY.Y, M22 = 1, M03 = trans.Translation.X, M13 = trans.Translation.Y, M33 = 1 };
     }
 
     /// <summary>
