@@ -150,9 +150,9 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                     res.AddRange(d3Points);
                 }
                 D3Box box = D3Box.CreateBox(res);
-                // A profile of straight segments only is boxed exactly from its sampled points and
-                // needs no margin.
-                if (!profile.ContainsCurves)
+                // Arcs of rotation bulge past the chords even for straight segments, so only a
+                // negligible step lets a straight-segment profile skip the margin.
+                if (!profile.ContainsCurves && Math.Abs(stepAngle) <= Epsilon.AngleRadianEpsilon)
                 {
                     return box;
                 }
