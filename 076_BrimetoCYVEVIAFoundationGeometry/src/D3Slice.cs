@@ -160,7 +160,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         public override string ToString()
         {
             ParseStringTools tool = new ParseStringTools(4);
-            tool.AppendBlock(contour.ToString());
+            tool.AppendBlock(contour != null ? contour.ToString() : string.Empty);
             tool.AppendBlock(transformation.ToString());
             tool.AppendBlock(ParseStringTools.BooleanToString(visible));
             return tool.ToString();
