@@ -10,8 +10,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         private D3Sphere(in D3Point center, double radius)
         {
-            // Radius must exceed the space epsilon; TryParse reaches this constructor directly, so
-            // a parsed radius too small throws rather than returning null.
+            // Radius must exceed the space epsilon; TryParse goes through CreateSphere, so
+            // a parsed radius too small returns null rather than throwing.
             if (radius <= Epsilon.SpaceEpsilon)
                 throw new ArgumentException("radius must be greater than epsilon", nameof(radius));
             this.center = center;
@@ -37,7 +37,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             if (blocks is null || blocks.Length < 2)
                 return null;
             if (D3Point.TryParse(blocks[0], out var center) && ParseStringTools.TryParseDouble(blocks[1], out var radius))
-                return new D3Sphere(in center, radius);
+                return CreateSphere(in center, radius);
             return null;
         }
 
