@@ -92,6 +92,6 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         //--------------
 
         public D3SplineFitData Reverse() =>
-            new D3SplineFitData(this.EndDirection, this.BeginDirection, this.fitPoints.CreateReversed());
+            new D3SplineFitData(-this.EndDirection, -this.BeginDirection, this.fitPoints.CreateReversed());
     }
 }
