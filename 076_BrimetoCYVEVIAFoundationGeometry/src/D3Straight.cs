@@ -296,10 +296,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				// of the point's projection from the origin. For example, with direction (1,0,0)
 				// the point (3,5,0) gets the key 3.
 				ExtractCoordinate cc = delegate(D3Point p) { return (p.X * direction.X) + (p.Y * direction.Y) + (p.Z * direction.Z); };
-				// Comparing p2 to p1 puts larger keys first, so the points end up in descending
+				// Comparing p1 to p2 puts smaller keys first, so the points end up in ascending
 				// order along Direction. List.Sort is not stable, so points with equal keys may be
 				// reordered.
-				return cc(p2).CompareTo(cc(p1));
+				return cc(p1).CompareTo(cc(p2));
 			});
 		}
 
