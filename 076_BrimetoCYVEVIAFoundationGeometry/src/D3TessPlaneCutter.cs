@@ -94,7 +94,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
             if (isRight1 && isRight3)
             {
-                PerformCut1(ni1, ni3, tessPart.Points[index2]);
+                PerformCut1(ni3, ni1, tessPart.Points[index2]);
                 return;
             }
 
@@ -112,7 +112,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
             if (isRight2)
             {
-                PerformCut2(ni2, tessPart.Points[index1], tessPart.Points[index3]);
+                PerformCut2(ni2, tessPart.Points[index3], tessPart.Points[index1]);
                 return;
             }
 
