@@ -87,7 +87,15 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             IList<IList<int>> triangleStrips = triangulation.TriangleStrips;
             if (triangleStrips != null)
                 foreach (IList<int> list in triangleStrips)
-                    builder.AddStrip(reverseOrientation ? CollectionTools.CreateReversed(list) : list);
+                    if (reverseOrientation && list.Count >= 4 && list.Count % 2 == 0)
+                    {
+                        // An even strip keeps its winding when reversed. Its first triangle is added
+                        // swapped, and the rest of the strip without its first vertex has flipped winding.
+                        builder.AddStrip(new List<int> { list[0], list[2], list[1] });
+                        builder.AddStrip(list.Skip(1).ToList());
+                    }
+                    else
+                        builder.AddStrip(reverseOrientation ? CollectionTools.CreateReversed(list) : list);
 
             // copy fan list
             IList<IList<int>> triangleFans = triangulation.TriangleFans;
