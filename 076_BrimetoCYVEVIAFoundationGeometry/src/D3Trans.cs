@@ -670,7 +670,7 @@ public sealed partial class D3Trans : ID3Trans
     /// <summary>
     /// True when Z does not mix into X or Y, so that X and Y results depend only on input X and Y.
     /// </summary>
-    public bool Is2D => Math.Abs(matrix.M20) < Epsilon.SpaceEpsilon && Math.Abs(matrix.M21) < Epsilon.SpaceEpsilon;
+    public bool Is2D => Math.Abs(matrix.M02) < Epsilon.SpaceEpsilon && Math.Abs(matrix.M12) < Epsilon.SpaceEpsilon;
 
     public bool IsIdentity => translation.IsNull && matrix.IsIdentity;
       
