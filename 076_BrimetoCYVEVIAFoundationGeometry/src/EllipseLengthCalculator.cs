@@ -26,7 +26,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			if( startParameter >= stopParameter )
 				throw new ArgumentException( "start parameter must be less than stop parameter" );
 
-			if( startParameter.IsEpsilonEqual( Epsilon.AngleRadianEpsilon ) )
+			if( stopParameter - startParameter <= Epsilon.AngleRadianEpsilon )
 				return 0.0;
 
 			double a1_2 = axisLength1 * axisLength1;
