@@ -188,7 +188,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
 			return rangeTop.IsValid
 				? Interval.CreateInfiniteTop(rangeTop.TopY + minSize)
-				: rangeBottom.IsValid ? Interval.CreateInfiniteBottom(rangeBottom.BottomY - minSize) : null;
+				: rangeBottom.IsValid ? Interval.CreateInfiniteBottom(rangeBottom.BottomY - minSize)
+				: Interval.CreateInfinite();
 		}
 
 		private ICurveBounded GetSegmentStripIntersection(ICurveBounded segment, double length)
