@@ -222,6 +222,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 throw new ObjectDisposedException("GpcPolygonSet");
             }
             IntPtr handle = GpcCaller.Intersection(element1.unmanagedHandle, element2.unmanagedHandle);
+            GC.KeepAlive(element1);
+            GC.KeepAlive(element2);
             if (handle == IntPtr.Zero)
             {
                 return null;
