@@ -198,6 +198,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             {
                 return 0;
             }
+            int best = -1;
             for (int i = 0; i < outer.Count; i++)
             {
                 IList<Point> vertices = outer[i].MainPolygon.Vertices;
@@ -206,10 +207,15 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 Point firstPoint = hole[0];
                 if (PolygonTools.TestPointInPolygon(vertices, in firstPoint) == ContainState.StrongInside)
                 {
-                    return i;
+                    // Prefer the region that lies inside the best match so far.
+                    Point regionPoint = vertices[0];
+                    if (best < 0 || PolygonTools.TestPointInPolygon(outer[best].MainPolygon.Vertices, in regionPoint) == ContainState.StrongInside)
+                    {
+                        best = i;
+                    }
                 }
             }
-            return -1;
+            return best;
         }
     }
 }
