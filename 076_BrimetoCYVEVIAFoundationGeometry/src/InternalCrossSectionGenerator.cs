@@ -241,7 +241,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             if (radius <= Epsilon.ComponentEpsilon)
                 return null;
             // Centered on the original section, so the offset circle stays concentric.
-            var center = new Point(0.5 * parameter.Width, 0.5 * parameter.Height);
+            var center = new Point(0.5 * parameter.Width, 0.5 * parameter.Width);
             return FlexPolygon.CreateCircle(center, radius, clockwise);
         }
 
