@@ -262,8 +262,12 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 
 
 			// Unlike Create, this path neither sorts nor realigns the parsed elements, relying on
-			// ToString having written them already in order. The constructor still throws
-			// ArgumentException for a zero length or all-empty blocks.
+			// ToString having written them already in order. A zero length or all-empty blocks
+			// yield null.
+			if (Math.Abs(l) < Epsilon.SpaceEpsilon || (lines == null && texts == null && symbols == null))
+			{
+				return null;
+			}
 			return new LineStylePattern(l, (LineStyleAlignment)a, lines, texts, symbols, shapeGeometries);
 		}
 
