@@ -96,6 +96,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
             {
                 int begin = a;
                 a = s.IndexOf(EndSymbolMarker, a);
+                if (a < 0)
+                {
+                    break;
+                }
                 if (a > begin)
                 {
                     bPos.Add(begin);
@@ -139,7 +143,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 				{
 					// remove possible remaining markers at end
 					// remove all commas
-					while (s[begin] == EndSymbolMarker || s[begin] == ',')
+					while (begin < end && (s[begin] == EndSymbolMarker || s[begin] == ','))
 					{
 						begin++;
 					}
