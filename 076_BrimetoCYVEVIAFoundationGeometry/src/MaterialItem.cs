@@ -98,7 +98,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		{
 			var tools = new ParseStringTools(2);
 			tools.AppendBlock(ParseStringTools.StringToString(name));
-			tools.AppendBlock(material.ToString());
+			tools.AppendBlock(material != null ? material.ToString() : string.Empty);
 			return tools.ToString();
 		}
 	}
