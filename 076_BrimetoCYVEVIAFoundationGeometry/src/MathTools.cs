@@ -209,10 +209,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		/// </remarks>
     public static bool IsPrimeNumber(int number)
     {
-      if (number < 1)
+      if (number < 2)
         return false;
 
-      // With the test above, 1, 2 and 3 are reported as prime here.
+      // With the test above, 2 and 3 are reported as prime here.
       if (number <= 3)
         return true;
 
