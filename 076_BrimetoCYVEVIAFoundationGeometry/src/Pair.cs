@@ -51,8 +51,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     /// <returns>True, if the items of the first pair are equal to the items of the seconds pair; otherwise false.</returns>
     public static bool operator ==(in Pair<T1, T2> pair1, in Pair<T1, T2> pair2)
     {
-      // Calls Equals on item1, which throws for a null reference-type item in the first pair.
-      return (pair1.item1.Equals(pair2.item1) && pair1.item2.Equals(pair2.item2));
+      // Compares the items with the default equality comparers, which accept null items.
+      return (System.Collections.Generic.EqualityComparer<T1>.Default.Equals(pair1.item1, pair2.item1) && System.Collections.Generic.EqualityComparer<T2>.Default.Equals(pair1.item2, pair2.item2));
     }
 
     /// <summary>
