@@ -275,9 +275,9 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
             if (receiver == null) {
                 throw new ArgumentNullException(nameof(receiver), "receiver must not be null");
             }
-            // Uses the open loop, so the edge from the last vertex back to the first is not
+            // Uses the closed loop, so the edge from the last vertex back to the first is
             // produced here.
-            List<Point> vertices = Vectorize(false);
+            List<Point> vertices = Vectorize(true);
             for (int index = 1; index < vertices.Count; ++index) {
                 Point lineBegin = vertices[index - 1];
                 Point lineEnd = vertices[index];
