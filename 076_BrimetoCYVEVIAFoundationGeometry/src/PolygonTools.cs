@@ -1033,13 +1033,13 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         public static double TriangleArea(in D3Point point1, in D3Point point2, in D3Point point3)
         {
             // Heron's formula from side lengths, because the points need not lie in a coordinate
-            // plane. Rounding can make the product slightly negative for collinear points, which
-            // gives NaN.
+            // plane. Rounding can make the product slightly negative for collinear points, so it
+            // is clamped at zero.
             var a = point1.Distance(point2);
             var b = point2.Distance(point3);
             var c = point3.Distance(point1);
             var s = (a + b + c) / 2.0;
-            return Math.Sqrt(s * (s - a) * (s - b) * (s - c));
+            return Math.Sqrt(Math.Max(0.0, s * (s - a) * (s - b) * (s - c)));
         }
 
         /// <summary>Returns the area of a triangle strip.</summary>
