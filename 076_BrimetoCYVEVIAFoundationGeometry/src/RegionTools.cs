@@ -233,7 +233,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				}
 				foreach (var hole in region.Holes)
 				{
-					pnts.AddRange(Intersections.Intersection(hole, curve));
+					var holePnts = Intersections.Intersection(hole, curve);
+					if (holePnts != null)
+					{
+						pnts.AddRange(holePnts);
+					}
 				}
 			}
 
