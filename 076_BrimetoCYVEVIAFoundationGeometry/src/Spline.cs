@@ -289,8 +289,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             if (degree < 2 || controlPointsCount < 2)
                 return null;
 
-            // The total is n + degree + 1 knots: degree zeros, then n − degree + 1 uniform values,
-            // then degree ones. For example, degree 3 with 5 points gives 0,0,0, 0,⅓,⅔, 1,1,1.
+            // The total is n + degree + 1 knots: degree zeros, then n − degree + 1 uniform values
+            // from 0 to 1, then degree ones. For example, degree 3 with 5 points gives 0,0,0, 0,½,1, 1,1,1.
             int size = controlPointsCount + degree + 1;
             List<double> knotVector = new List<double>();
             knotVector.Capacity = size;
@@ -306,7 +306,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             int m = controlPointsCount - degree + 1;
             for (i = 0; i < m; i++)
             {
-                knotVector.Add(i / (double)m);
+                knotVector.Add(i / (double)Math.Max(m - 1, 1));
             }
 
             // Degree KNOTS ARE EQUAL TO 1.0f
