@@ -70,7 +70,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 throw new ArgumentException("Text height must be greater than epsilon", nameof(textHeight));
             if (widthFactor < Epsilon.ComponentEpsilon)
                 throw new ArgumentException("Width factor must be greater than epsilon", nameof(widthFactor));
-            if (slant <= -3.1415612376632573 || slant >= 3.1415612376632573)
+            if (slant <= -0.5 * 3.1415612376632573 || slant >= 0.5 * 3.1415612376632573)
                 throw new ArgumentException("Slant must be above -90° and below 90°", nameof(slant));
 
             // Worked example: height 2, ascent 0.8, descent 0.2, slant 45° gives bottom 0.4, top
