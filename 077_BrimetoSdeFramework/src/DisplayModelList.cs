@@ -22,9 +22,23 @@ namespace Brimeto.SdeFramework
         public void Remove(Model model)
         {
             _mutex.WaitOne();
-            // TryTake removes an arbitrary item and overwrites model, so the list entry removed is
-            // whatever the bag returned.
-            base.TryTake(out model);
+            // The bag is emptied and every item except the requested model is put back, so the
+            // same model leaves both the bag and the list.
+            var kept = new System.Collections.Generic.List<Model>();
+            var removed = false;
+            while (base.TryTake(out var taken))
+            {
+                if (!removed && ReferenceEquals(taken, model))
+                {
+                    removed = true;
+                    continue;
+                }
+                kept.Add(taken);
+            }
+            foreach (var item in kept)
+            {
+                base.Add(item);
+            }
             _sdeList.Remove(model);
             _mutex.ReleaseMutex();
         }
