@@ -395,6 +395,15 @@ public class SdeFacade :ISdeFacade
             // Waits for the engine to finish before disposing the connection and saving, including
             // after cancellation.
             connect.Wait();
+            lock (newScanIds)
+            {
+                for (int i = 0; i < newScanIds.Count; i++)
+                {
+                    newScanCb.Invoke(newScanIds[i], newImportIndex - i - 1);
+                }
+                newScanIds.Clear();
+                newimportedCount = 0;
+            }
             connect.Dispose();
             _db.Save();
             return connectedScanIds;
@@ -745,8 +754,13 @@ public class SdeFacade :ISdeFacade
         {
             _cachedModels.Clear();
             DisplayList?.Clear();
-            // Closes the current database even when dbPath names a different one.
-            SdeDb?.Close();
+            // Closes the database registered under dbPath, if it is open.
+            if (_databases.TryGetValue(dbPath, out var target))
+            {
+                target?.Close();
+                if (target == _db)
+                    _db = null;
+            }
 
             if (File.Exists(dbPath))
                 File.Delete(dbPath);
@@ -801,10 +815,11 @@ public class SdeFacade :ISdeFacade
 
         if (_databases.ContainsKey(path))
         {
-            // Closes the current database, not the one registered under path, when the path is
-            // known.
-            _db?.Close();
-            _db = null;
+            // Closes the database registered under path, when the path is known.
+            var target = _databases[path];
+            target?.Close();
+            if (target == _db)
+                _db = null;
             _databases.Remove(path);
         }
     }
