@@ -60,6 +60,7 @@ namespace Brimeto.Revit.Pointcloud
             if (scanData != null)
             {
                 scanData.ScanIds.Remove(scanId);
+                Save(_scanDataset);
             }
         }
 
