@@ -243,6 +243,8 @@ namespace Brimeto.Revit.Pointcloud.UI
             // the worker thread.
             Task.Run(() =>
             {
+              try
+              {
                 ISdeFacade sdeLogic = SdeRevitPlugin.DIContainer.ServiceProvider.GetService(typeof(ISdeFacade)) as ISdeFacade;
 
                 // Progress text is the two string table pieces with the percentage between them;
@@ -287,6 +289,14 @@ namespace Brimeto.Revit.Pointcloud.UI
                         ScanManagerEvent.Raise();
                     });
                 }
+              }
+              catch (Exception)
+              {
+                this.IsBusy = false;
+                this.ProgressValue = string.Empty;
+                this.IsCancelAllowed = System.Windows.Visibility.Collapsed;
+                this.ProgressText = StringTable.GetString148();
+              }
             });
         }
 
@@ -361,6 +371,8 @@ namespace Brimeto.Revit.Pointcloud.UI
         // Starting login command
         private async void LoginViaAuthenticator()
         {
+          try
+          {
             await this._authenticator.LoginAsync();
 
             // Check if authenticated
@@ -386,6 +398,11 @@ namespace Brimeto.Revit.Pointcloud.UI
 
                 this.IsBusy = false;
             }
+          }
+          catch (Exception)
+          {
+            this.IsBusy = false;
+          }
         }
 
         private async void cmbBoxProjects_SelectionChanged(object sender, SelectionChangedEventArgs e)
