@@ -270,10 +270,7 @@ namespace CameraSync
 
         public void SetItem(string key, string value)
         {
-            if (!data.TryGetValue(key, out var existingValue))
-            {
-                data[key] = value;
-            }
+            data[key] = value;
         }
     }
 }
