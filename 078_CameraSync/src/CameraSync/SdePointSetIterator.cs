@@ -24,6 +24,7 @@ namespace CameraSync
         private PointCloudFilter m_filter;
         private SdePointCloudAccess m_sdePCA;
         private int m_currentIndex;
+        private int m_scanned;
 
         private bool m_bIsFree;
         private string m_identifier;
@@ -142,9 +143,9 @@ namespace CameraSync
             else
                 nRead = PointsFromModels(m_filter, buffer, bufferSize, m_currentIndex);
 
-            // The index advances by points written, and successive ReadPoints calls continue from
+            // The index advances by source points scanned, and successive ReadPoints calls continue from
             // there until a new filter resets it.
-            m_currentIndex += nRead;
+            m_currentIndex += m_scanned;
 
             if (nRead > bufferSize)
                 m_bIsFree = true;
@@ -164,16 +165,19 @@ namespace CameraSync
         {
             int noPoints = 0;
 
+            m_scanned = 0;
+            int listStart = 0;
+
             // The caller's buffer must have room for nBufferSize CloudPoint structs. Writing stops
             // as soon as that many are stored.
             CloudPoint* pointArray = (CloudPoint*)buffer.ToPointer();
             foreach (List<CloudPoint> cloudList in RevitCloudManager.Instance.CloudPointsBuffer.Values)
             {
-                // The same start index is applied to every scan list, not a single running
-                // position across them.
-                for (int i = currentIndex; i < cloudList.Count; i++)
+                // The start index is a single running position across all scan lists.
+                for (int i = Math.Max(currentIndex - listStart, 0); i < cloudList.Count; i++)
                 {
                     var item = cloudList[i];
+                    m_scanned = listStart + i + 1 - currentIndex;
                     if (filter.TestPoint(item))
                     {
                         pointArray[noPoints] = item;
@@ -185,6 +189,7 @@ namespace CameraSync
                 }
                 if (noPoints >= nBufferSize)
                     break;
+                listStart += cloudList.Count;
             }
             return noPoints;
         }
@@ -195,11 +200,13 @@ namespace CameraSync
         {
             int noPoints = 0;
 
+            m_scanned = 0;
             CloudPoint* pointArray = (CloudPoint*)buffer.ToPointer();
             ISdeFacade sdeFacade = ServiceResolver.GetSdeFacade();
             for (int i = currentIndex; i < pointCache.Count; i++)
             {
                 CloudPoint item = pointCache[i];
+                m_scanned = i + 1 - currentIndex;
                 // Index i is valid in both lists only because ApplyFilter built pointCache from
                 // CloundPointsFromBuffer in the same order.
                 SdeCloudPoint sdePoint = sdeFacade.CloundPointsFromBuffer[i];
