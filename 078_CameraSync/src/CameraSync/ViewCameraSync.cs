@@ -50,9 +50,9 @@ namespace CameraSync
             {
                 return;
             }
-            // Pixel size comes from the first open UI view. If the rectangle is null, the previous
+            // Pixel size comes from the open UI view of the active view. If the rectangle is null, the previous
             // size or the 1280 × 800 default is kept.
-            Autodesk.Revit.DB.Rectangle rw = uidoc.GetOpenUIViews().FirstOrDefault().GetWindowRectangle();
+            Autodesk.Revit.DB.Rectangle rw = uidoc.GetOpenUIViews().FirstOrDefault(q => q.ViewId == aView.Id)?.GetWindowRectangle();
             if (rw != null)
             {
                 _cameras.WidthInPixel = rw.Right - rw.Left;
@@ -87,7 +87,7 @@ namespace CameraSync
             XYZ viewUpDir = CopyXYZ(viewOrientation3D.UpDirection.Normalize());
             // Right = forward × up. It splits the corner offset into its two screen components.
             XYZ viewRightDir = viewForwardDir.CrossProduct(viewUpDir).Normalize();
-            UIView ui = uidoc.GetOpenUIViews().FirstOrDefault(); // only one UIView, which is the front 3D view
+            UIView ui = uidoc.GetOpenUIViews().FirstOrDefault(q => q.ViewId == view.Id); // the UIView showing this 3D view
             if (ui == null)
                 throw new InvalidOperationException(StringTable.GetString47());
 
