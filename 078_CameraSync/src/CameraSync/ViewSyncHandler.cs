@@ -38,6 +38,8 @@ namespace CameraSync
 
         public void Execute(UIApplication app)
         {
+            try
+            {
             UIDocument uidoc = app.ActiveUIDocument;
 
             View3D activeView = uidoc.ActiveGraphicalView as View3D;
@@ -81,6 +83,12 @@ namespace CameraSync
             // A TaskCompletionSource completes only once, so a second Execute on the same source
             // throws here.
             _funcParamTask.SetResult(newFunctionParams);
+            }
+            catch (Exception ex)
+            {
+                _funcParamTask?.TrySetException(ex);
+                throw;
+            }
         }
 
         // Orthographic view.
@@ -187,8 +195,8 @@ namespace CameraSync
 
             newFunctionParams.FOVY = fovy;
             newFunctionParams.AspectRatio = aspectRatio;
-            newFunctionParams.Near = 0.1;
-            newFunctionParams.Far = 1000;
+            newFunctionParams.Near = nearClip;
+            newFunctionParams.Far = farClip;
         }
 
         /// <summary>
