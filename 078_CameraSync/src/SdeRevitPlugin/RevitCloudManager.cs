@@ -172,6 +172,10 @@ namespace SdeRevitPlugin
                 if (family == null)
                 {
                     doc.LoadFamily(familyPath, out family);
+                    if (family == null)
+                    {
+                        return false;
+                    }
                     
 
                 }
