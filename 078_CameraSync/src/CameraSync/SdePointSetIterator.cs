@@ -33,8 +33,9 @@ namespace CameraSync
         private int[] renderDepth = new int[1024 * 1000];
 
         private List<CloudPoint> pointCache = new();
+        private List<SdeCloudPoint> sdeCache = new();
 
-        public SdePointSetIterator(SdePointCloudAccess pca, PointCloudFilter f, string identifier)
+        public SdePointSetIterator(SdePointCloudAccess pca, PointCloudFilter f, string identifier, bool refresh)
         {
             m_sdePCA = pca;
             m_filter = f;
@@ -42,7 +43,7 @@ namespace CameraSync
 
             // Without an open database no display models are built. ReadPoints also returns 0 in
             // that state.
-            if(ServiceResolver.GetSdeFacade().SdeDb != null)
+            if(refresh && ServiceResolver.GetSdeFacade().SdeDb != null)
             {
                 Refresh();
             }
@@ -101,6 +102,7 @@ namespace CameraSync
             if(ServiceResolver.GetSdeFacade().UseSdeViewBuffer)
             {
                 pointCache.Clear();
+                sdeCache.Clear();
 
                 CameraSyncBase cameraSync = DIContainer.ServiceProvider.GetService(typeof(CameraSyncBase)) as CameraSyncBase;
 
@@ -111,6 +113,7 @@ namespace CameraSync
                 foreach (SdeCloudPoint pt in sdeFacade.CloundPointsFromBuffer)
                 {
                     pointCache.Add(ConvertToRevitPoint(pt));
+                    sdeCache.Add(pt);
                 }
             }
 
@@ -207,9 +210,9 @@ namespace CameraSync
             {
                 CloudPoint item = pointCache[i];
                 m_scanned = i + 1 - currentIndex;
-                // Index i is valid in both lists only because ApplyFilter built pointCache from
-                // CloundPointsFromBuffer in the same order.
-                SdeCloudPoint sdePoint = sdeFacade.CloundPointsFromBuffer[i];
+                // ApplyFilter built pointCache and sdeCache from this iterator's render in the same
+                // order; another iterator's render replaces CloundPointsFromBuffer.
+                SdeCloudPoint sdePoint = sdeCache[i];
                 if (filter.TestPoint(item))
                 {
                     pointArray[noPoints] = item;

@@ -53,14 +53,12 @@ namespace SdeRevitPlugin
         /// <returns>The point set iterator.</returns>
         public IPointSetIterator CreatePointSetIterator(PointCloudFilter rFilter, ElementId viewId)
         {
-            // One iterator is made on the first call and reused afterwards. Later calls only swap
-            // the filter, which also resets the read position to zero.
-            if (m_PointSetIterator == null)
-            {
-                m_PointSetIterator = new SdePointSetIterator(this, rFilter, m_identifier);
-            }
-            m_PointSetIterator.ApplyFilter(rFilter);
-            return m_PointSetIterator;
+            // Each call makes its own iterator, so every caller keeps its own filter and read
+            // position. Only the first one builds the display models.
+            var iterator = new SdePointSetIterator(this, rFilter, m_identifier, m_PointSetIterator == null);
+            iterator.ApplyFilter(rFilter);
+            m_PointSetIterator = iterator;
+            return iterator;
         }
 
         /// <summary>
@@ -77,7 +75,7 @@ namespace SdeRevitPlugin
         /// <returns>The point cloud color encoding.</returns>
         public PointCloudColorEncoding GetColorEncoding()
         {
-            return PointCloudColorEncoding.ABGR;
+            return PointCloudColorEncoding.ARGB;
         }
 
         /// <summary>
@@ -132,9 +130,12 @@ namespace SdeRevitPlugin
         {
             //if we use Sde points regeneration in c++, we don't want this GetPoints duplicates the points into display list
             if (RevitCloudManager.Instance.DisableRegeneratePoints) return 0;
-            // Relies on CreatePointSetIterator having run first, since m_PointSetIterator is only
-            // assigned there.
-            return m_PointSetIterator.ReadPoints(buffer, nBufferSize);
+            // Uses a fresh iterator with the given filter, independent of CreatePointSetIterator.
+            var iterator = new SdePointSetIterator(this, rFilter, m_identifier, m_PointSetIterator == null);
+            iterator.ApplyFilter(rFilter);
+            int count = iterator.ReadPoints(buffer, nBufferSize);
+            ((IPointSetIterator)iterator).Free();
+            return count;
         }
         #endregion
         #region helper
