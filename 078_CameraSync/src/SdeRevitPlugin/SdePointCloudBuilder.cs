@@ -79,7 +79,7 @@ namespace SdeRevitPlugin
 					m_dbPointCache.Add(new CloudPoint(
 						(float)(pWorld.X / 300000.0),
 						(float)(pWorld.Y / 300000.0),
-						(float)(pWorld.Z / 30000.0),
+						(float)(pWorld.Z / 300000.0),
 						argb
 					));
 				}
