@@ -20,7 +20,7 @@ namespace FenraLor.ScandataServices.Sdk.Model
         /// <summary>
         /// Last Update TimeStamp in UTC
         /// </summary>
-        private string? ModifiedTimestampUtc
+        public string? ModifiedTimestampUtc
         {
             get;
             set;
@@ -28,7 +28,7 @@ namespace FenraLor.ScandataServices.Sdk.Model
         /// <summary>
         /// Creation TimeStamp in UTC
         /// </summary>
-        private string? CreatedTimestampUtc
+        public string? CreatedTimestampUtc
         {
             get;
             set;
@@ -36,7 +36,7 @@ namespace FenraLor.ScandataServices.Sdk.Model
         /// <summary>
         /// Storage Url to fetch the preview GLB
         /// </summary>
-        private Uri? PreviewUrl
+        public Uri? PreviewUrl
         {
             get;
             set;
