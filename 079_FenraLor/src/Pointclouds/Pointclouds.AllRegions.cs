@@ -133,7 +133,7 @@ namespace Pointclouds
          {
             // The semaphore stays held across the awaited fetch, so concurrent callers wait
             // instead of fetching the same key twice.
-            _semaphoreSlim.Wait();
+            await _semaphoreSlim.WaitAsync();
 
             CheckForBaseUrlChange();
 
