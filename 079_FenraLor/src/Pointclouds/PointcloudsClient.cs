@@ -294,10 +294,9 @@ namespace Pointclouds
                             break;
 
                         // Retries until an attempt succeeds or cancellation is requested; the
-                        // attempt-and-time check stops only when both maxAttempts is reached and
-                        // maxDuration has passed, so a failing file keeps retrying past three
-                        // attempts until an hour has elapsed.
-                        if (++transferAttempt >= maxAttempts && (DateTimeOffset.UtcNow.Subtract(transferStartTime) >= maxDuration))
+                        // attempt-and-time check stops once maxAttempts is reached or maxDuration
+                        // has passed, whichever comes first.
+                        if (++transferAttempt >= maxAttempts || (DateTimeOffset.UtcNow.Subtract(transferStartTime) >= maxDuration))
                             break;
 
                         if (!(uploadOperation.Status.HasFailedItems))
