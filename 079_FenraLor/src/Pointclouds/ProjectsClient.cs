@@ -63,12 +63,12 @@ namespace Pointclouds
                 ProjectTenancyCreationRequest requestModel = new ProjectTenancyCreationRequest()
                 {
                     ProjectId = projectId,
-                    ProjectLocation = project.ConnectRegion
+                    ProjectLocation = project?.ConnectRegion
                 };
 
                 Project returned = await _sdsApiClient.FindRegionAsync(f =>
-                    _sdsApiClient.PostJsonAsync<ProjectTenancyCreationRequest, Project>(new Uri(EmbeddedStringTable.GetText54(), UriKind.Relative), requestModel, f.SdsBaseUrl), project.ConnectRegion);
-                await _sdsApiClient.WarmRegionAsync(projectId, project.ConnectRegion);
+                    _sdsApiClient.PostJsonAsync<ProjectTenancyCreationRequest, Project>(new Uri(EmbeddedStringTable.GetText54(), UriKind.Relative), requestModel, f.SdsBaseUrl), project?.ConnectRegion);
+                await _sdsApiClient.WarmRegionAsync(projectId, project?.ConnectRegion);
 
                 return returned;
             });
