@@ -63,7 +63,10 @@ namespace Autodesk.RaaS.RevitAddin
           ToolStripDropDownClosedEventArgs e)
         {
             // raice our own event 
-            this.ComboBoxDropDownClosed(sender, e);
+            if (this.ComboBoxDropDownClosed != null)
+            {
+                this.ComboBoxDropDownClosed(sender, e);
+            }
         }
 
         private void dropDown_Closing(
@@ -194,20 +197,20 @@ namespace Autodesk.RaaS.RevitAddin
             {
                 indx = checkedIndices[1];
             }
-            SetItemChecked(indx);
-
             _checkedListBox.ClearSelected();
             foreach (int i in checkedIndices)
             {
                 _checkedListBox.SetItemCheckState(i, CheckState.Unchecked);
             }
+            SetItemChecked(indx);
         }
         public int CheckedItemsCount
         {
             get
             {
                 // Index 0 is not a view, so it is left out of the count when checked.
-                if (_checkedListBox.GetItemChecked(0))
+                var firstItem = _checkedListBox.Items[0] as CheckedListBoxItem;
+                if (_checkedListBox.GetItemChecked(0) && firstItem != null && firstItem.ViewId == -1)
                 {
                     return _checkedListBox.CheckedItems.Count - 1;
                 }
@@ -431,7 +434,7 @@ namespace Autodesk.RaaS.RevitAddin
                     }
                     if (itemcount == 1)
                     {
-                        item = (_checkedListBox.CheckedItems[0] as CheckedListBoxItem).Text;
+                        item = (_checkedListBox.Items[e.Index] as CheckedListBoxItem).Text;
                     }
                     _checkedListBox.UnGreyALL();
                 }
