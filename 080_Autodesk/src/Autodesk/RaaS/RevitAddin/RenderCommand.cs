@@ -248,7 +248,9 @@ namespace Autodesk.RaaS.RevitAddin
                         // The placeholder in the job description is swapped for the address of the
                         // uploaded file in storage.
                         jobJson = jobJson.Replace("$RAASDB_FILEURI", sharinguri);
-                        RenderServiceEntry.Render(adServiceUI, jobJson, out JobList);
+                        List<JobIdNamePair> newJobs;
+                        RenderServiceEntry.Render(adServiceUI, jobJson, out newJobs);
+                        JobList.AddRange(newJobs);
 
                         RenderServiceEntry.EmailNotification(username, notifyUserByMail);
                     }
@@ -317,7 +319,10 @@ namespace Autodesk.RaaS.RevitAddin
             });
             // The thread is added to the pool before it starts so it is always there for the
             // finally block to remove.
-            ThreadsPool.Add(renderThread);
+            lock (poollocker)
+            {
+                ThreadsPool.Add(renderThread);
+            }
             renderThread.Start();
         }
 
@@ -548,7 +553,7 @@ namespace Autodesk.RaaS.RevitAddin
             }
             else if (CountFailRendering - 1 == 1)
             {
-                result = String.Format(Autodesk.RaaS.RevitAddin.Properties.Resources.STR_INFO_RENDERCOMPLETED_TWO, FailedViewName);
+                result = String.Format(Autodesk.RaaS.RevitAddin.Properties.Resources.STR_INFO_RENDERFAILED_TWO, FailedViewName);
             }
             else
             {
