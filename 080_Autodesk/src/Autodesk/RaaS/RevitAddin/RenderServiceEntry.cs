@@ -160,11 +160,12 @@ namespace Autodesk.RaaS.RevitAddin
                 metaData["x-ads-meta-sourcefilesize"] = jsSerilizer.Serialize(fileSize);
                 metaData["x-ads-meta-type"] = "2";   // 2 means it is a supplement file.
                 // JavaScriptSerializer writes a DateTime as a quoted \/Date(milliseconds since
-                // 1970 UTC)\/ string. The trims below remove characters only from its two ends.
+                // 1970 UTC)\/ string. The lines below leave /Date(milliseconds)/.
                 string modifiedtime = jsSerilizer.Serialize(modifiedTime);
                 // remove the leading and trailing quotation mark and slashes
                 modifiedtime = modifiedtime.Trim(new char[] { '"' });
                 modifiedtime = modifiedtime.Trim(new char[] { '\\' });
+                modifiedtime = modifiedtime.Replace("\\/", "/");
                 metaData["x-ads-meta-clientmodificationdate"] = modifiedtime;
                 
                 // The upload date is the local clock at the moment the manifest is created, not
@@ -173,6 +174,7 @@ namespace Autodesk.RaaS.RevitAddin
                 // remove the leading and trailing quotation mark and slashes
                 uploadtime = uploadtime.Trim(new char[] { '"' });
                 uploadtime = uploadtime.Trim(new char[] { '\\' });
+                uploadtime = uploadtime.Replace("\\/", "/");
                 metaData["x-ads-meta-clientuploaddate"] = uploadtime;
 
                 string manifestFileUrl = NitrogenRestClient.GetStoredItemUrl(StorageItemType.File, "@me", "raas", manifestFolderId, manifestFileId);
@@ -364,7 +366,7 @@ namespace Autodesk.RaaS.RevitAddin
                 // Create the web request  
                 HttpWebRequest wrGETURL = WebRequest.Create(url) as HttpWebRequest;
 
-                wrGETURL.GetResponse();
+                wrGETURL.GetResponse().Close();
             }
             catch (System.Threading.ThreadAbortException)
             {
