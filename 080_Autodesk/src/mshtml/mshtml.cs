@@ -16,7 +16,8 @@ namespace mshtml
     [ComImport, Guid("3050f1ff-98b5-11cf-bb82-00aa00bdce0b"), TypeIdentifier]
     public interface IHTMLElement
     {
-        string id { [DispId(-2147417110)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(-2147417110)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        void _VtblGap1_5();
+        string id { [DispId(-2147417110)] [param: In, MarshalAs(UnmanagedType.BStr)] set; [DispId(-2147417110)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     /// <summary>
