@@ -60,7 +60,7 @@ namespace Remotion.Linq.Parsing.ExpressionVisitors.MemberBindings.Fakes
                 // PropertyInfoBinding objects keep the real method. This delegate has no receiver
                 // parameter, unlike the AllInstances form, so Uncurrify adapts it before it is
                 // registered.
-                global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value.Uncurrify(), typeof(global::Remotion.Linq.Parsing.ExpressionVisitors.MemberBindings.PropertyInfoBinding), base.Instance, "MatchesReadAccess", typeof(System.Boolean), new global::System.Type[] {
+                global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value.Uncurrify<global::Remotion.Linq.Parsing.ExpressionVisitors.MemberBindings.PropertyInfoBinding, System.Reflection.MemberInfo, System.Boolean>(), typeof(global::Remotion.Linq.Parsing.ExpressionVisitors.MemberBindings.PropertyInfoBinding), base.Instance, "MatchesReadAccess", typeof(System.Boolean), new global::System.Type[] {
                             typeof(System.Reflection.MemberInfo)});
             }
         }
