@@ -616,7 +616,7 @@ namespace RevitConverter
             // UV indices reuse the vertex indices. This holds because UVs are either one per
             // vertex or generated from the vertices.
             int[] uvFaceIndex = indexArray;
-            float[] uvArray = new float[nuvs * 2];
+            float[] uvArray = new float[Math.Max(nuvs, nvertices) * 2];
 
             // When the UV count differs from the vertex count, planar UVs are derived from each
             // vertex's X and Y, scaled like the geometry.
@@ -657,7 +657,7 @@ namespace RevitConverter
             colladaMesh.numberOfFacet = nfaces;
 
             colladaMesh.uvArray = uvArray;
-            colladaMesh.numberOfUVs = nuvs;
+            colladaMesh.numberOfUVs = Math.Max(nuvs, nvertices);
             colladaMesh.uvFaceIndex = uvFaceIndex;
 
             colladaMesh.normalxArray = normalxArray;
@@ -678,7 +678,9 @@ namespace RevitConverter
             // get asset of RPC
             rpc.asset = node.GetAsset(); 
             // get the last transform of the RPC object
-            rpc.transform = mTransformStack.Peek().Multiply(node.GetTransform());                            
+            Transform rpcTrans = node.GetTransform();
+            rpcTrans.Origin *= Revit2MaxScaleFactor;
+            rpc.transform = mTransformStack.Peek().Multiply(rpcTrans);                            
             mRPCList.Add(rpc);
         }
 
