@@ -212,6 +212,7 @@ namespace RevitConverter
          } catch ( Exception e )
          {
             System.Console.WriteLine( e.StackTrace );
+            return -1;
          } finally
          {
             // Runs on every path, including errors and cancellation, so the peer always sees the
