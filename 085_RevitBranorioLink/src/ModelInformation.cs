@@ -1037,7 +1037,10 @@ namespace RevitBranorioLink
 
 					Module_SLABS4.ImportSlab4Datafile(fileName, ref iResult);
 
-					Module_SLABS4.CreateElements_fromSLABS4();
+					if (iResult == 0)
+					{
+						Module_SLABS4.CreateElements_fromSLABS4();
+					}
 					// Form1's error report button is hidden after each SLABS import.
 					Module_Declaration.Form1.Button9.Visible = false;
 				}
@@ -1161,7 +1164,7 @@ namespace RevitBranorioLink
 					for (int num5 = 1; num5 <= total; num5++)
 					{
 						// Every entry but the last is compared with the next one. The last has no
-						// successor, so it is compared with the one before instead.
+						// successor, so it always ends a run and is always written.
 						if (num5 != Module_Declaration.NError_Total)
 						{
 							if (Module_Declaration.Errorlist[num5].elmentId != Module_Declaration.Errorlist[num5 + 1].elmentId)
@@ -1177,7 +1180,7 @@ namespace RevitBranorioLink
 							num2++;
 							writer.WriteLine(this.BuildErrorLine(num2, num5, false));
 						}
-						else if (Module_Declaration.Errorlist[num5].elmentId != Module_Declaration.Errorlist[num5 - 1].elmentId)
+						else
 						{
 							num2++;
 							writer.WriteLine(this.BuildErrorLine(num2, num5, false));
