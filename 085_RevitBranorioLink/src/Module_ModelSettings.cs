@@ -36,6 +36,8 @@ namespace RevitBranorioLink
         {
             StreamReader FILE_reader;
             Exception ex;
+            // UNITS is reset first, so the material routines below see 0 and apply their defaults.
+            Module_Declaration.UNITS = 0;
             if (itype == Module_Declaration.ExportImportType.RCBuilding)
             {
                 // Numeric state is reset before ClearExtractedModelInfo, so nothing left from the
@@ -58,8 +60,7 @@ namespace RevitBranorioLink
             if (itype == Module_Declaration.ExportImportType.RCBuilding)
             {
                 SetMaterialProperties_RCBUILDING();
-                // SetGridSize reads UNITS. UNITS is still whatever it was before this call,
-                // because it is only reset to 0 further down.
+                // SetGridSize reads UNITS, which was reset to 0 at the start of this call.
                 SetGridSize();
 
                 // This is called last, so the label and factor arrays it allocates replace the
@@ -69,8 +70,7 @@ namespace RevitBranorioLink
                 SetLoadCombinationAndLoadCase(Module_Declaration.LCASE_MAX_RCBuilding);
             }
 
-            // UNITS is reset to 0 only after the defaults were applied. The material routines
-            // therefore saw the previous value, and apply nothing unless it was already 0.
+            // UNITS ends as 0 for every model type.
             Module_Declaration.UNITS = 0;
 
 
