@@ -205,15 +205,8 @@ namespace RevitBranorioLink
                     array_out[nOut, 2] = array_in[i, 2];
                 }
             }
-            // array_Out_No counts the nonzero rows over the whole output array, not nOut. A kept
-            // point at (0,0) is therefore not counted, and neither is any earlier non-zero data
-            // left beyond nOut.
-            array_Out_No = 0;
-            int outUpperBound = Information.UBound(array_out, 1);
-            for (int i1 = 1; i1 <= outUpperBound; i1++)
-            {
-                if (array_out[i1, 1] != 0f | array_out[i1, 2] != 0f) array_Out_No = array_Out_No + 1;
-            }
+            // array_Out_No ends as nOut, the number of rows written above.
+            array_Out_No = nOut;
         }
 
 
