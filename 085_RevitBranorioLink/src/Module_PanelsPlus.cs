@@ -495,7 +495,7 @@ public static float[,,] PANEL_FEATURES = new float[1501, 201, 6];
         /// <summary>
         /// Writes the whole design file as "#"-separated sections in a fixed order that a reader
         /// parses by position. Sections must not be added, removed or reordered on their own. Wall
-        /// geometry is read in metres, scaled in place to mm or inches by UNITS, and each panel is
+        /// geometry is read in metres, scaled to mm or inches by UNITS, and each panel is
         /// laid out in a row along X. UNITS values other than 1 or 2 write no panel geometry at
         /// all.
         /// </summary>
@@ -597,18 +597,17 @@ public static float[,,] PANEL_FEATURES = new float[1501, 201, 6];
                         fo.WriteLine("1");
                         for (int j = 1; j <= nBoundaryCorner; j++)
                         {
-                            // Corner coordinates are scaled in place, so WALLS is left in
-                            // millimetres after the save. A second save in the same session would
-                            // scale the stored values by 1000 again.
-                            Module_Declaration.WALLS[i].BoundaryCorners[j].X = Module_Declaration.WALLS[i].BoundaryCorners[j].X * 1000;
-                            Module_Declaration.WALLS[i].BoundaryCorners[j].Y = Module_Declaration.WALLS[i].BoundaryCorners[j].Y * 1000;
+                            // Corner coordinates are scaled to millimetres in locals, so WALLS
+                            // keeps its values in metres after the save.
+                            var cx = Module_Declaration.WALLS[i].BoundaryCorners[j].X * 1000;
+                            var cy = Module_Declaration.WALLS[i].BoundaryCorners[j].Y * 1000;
 
 
                             // Each panel is shifted along X by deltaX so that panels sit side by
                             // side in the file and do not overlap. The Y value is written
                             // unshifted.
-                            fo.WriteLine((Module_Declaration.WALLS[i].BoundaryCorners[j].X + deltaX).ToString() + "," +
-                                      Conversions.ToString(Module_Declaration.WALLS[i].BoundaryCorners[j].Y));
+                            fo.WriteLine((cx + deltaX).ToString() + "," +
+                                      Conversions.ToString(cy));
                         }
                         // The next panel starts after this panel's length plus a 50 mm gap. For
                         // example, walls 3.0 and 4.5 long start at 0, 3050 and 7600.
@@ -642,13 +641,12 @@ public static float[,,] PANEL_FEATURES = new float[1501, 201, 6];
 
                         for (int l = 1; l <= Module_Declaration.WALLS[k].nDoorWindows; l++)
                         {
-                            // Every opening is scaled in place, including the iflag 2 ones that
-                            // are not written, so all openings stay in the same units as the
-                            // corners.
-                            Module_Declaration.WALLS[k].DoorWindows[l].x0 = Module_Declaration.WALLS[k].DoorWindows[l].x0 * 1000;
-                            Module_Declaration.WALLS[k].DoorWindows[l].y0 = Module_Declaration.WALLS[k].DoorWindows[l].y0 * 1000;
-                            Module_Declaration.WALLS[k].DoorWindows[l].width = Module_Declaration.WALLS[k].DoorWindows[l].width * 1000;
-                            Module_Declaration.WALLS[k].DoorWindows[l].height = Module_Declaration.WALLS[k].DoorWindows[l].height * 1000;
+                            // Each opening is scaled to millimetres in locals, so the stored
+                            // openings stay in the same units as the corners.
+                            var wx0 = Module_Declaration.WALLS[k].DoorWindows[l].x0 * 1000;
+                            var wy0 = Module_Declaration.WALLS[k].DoorWindows[l].y0 * 1000;
+                            var ww = Module_Declaration.WALLS[k].DoorWindows[l].width * 1000;
+                            var wh = Module_Declaration.WALLS[k].DoorWindows[l].height * 1000;
 
                             if (Module_Declaration.WALLS[k].DoorWindows[l].iflag != 2)
                             {
@@ -665,10 +663,10 @@ public static float[,,] PANEL_FEATURES = new float[1501, 201, 6];
                                 fo.WriteLine(nPointProfile.ToString());
                                 // Corners are written counter-clockwise: bottom-left,
                                 // bottom-right, top-right, top-left.
-                                fo.WriteLine(Conversions.ToString((Module_Declaration.WALLS[k].DoorWindows[l].x0 + deltaX)) + "," + Conversions.ToString(Module_Declaration.WALLS[k].DoorWindows[l].y0));
-                                fo.WriteLine((Module_Declaration.WALLS[k].DoorWindows[l].x0 + deltaX + Module_Declaration.WALLS[k].DoorWindows[l].width).ToString() + "," + Conversions.ToString(Module_Declaration.WALLS[k].DoorWindows[l].y0));
-                                fo.WriteLine((Module_Declaration.WALLS[k].DoorWindows[l].x0 + deltaX + Module_Declaration.WALLS[k].DoorWindows[l].width).ToString() + "," + (Module_Declaration.WALLS[k].DoorWindows[l].y0 + Module_Declaration.WALLS[k].DoorWindows[l].height).ToString());
-                                fo.WriteLine(Conversions.ToString((Module_Declaration.WALLS[k].DoorWindows[l].x0 + deltaX)) + "," + (Module_Declaration.WALLS[k].DoorWindows[l].y0 + Module_Declaration.WALLS[k].DoorWindows[l].height).ToString());
+                                fo.WriteLine(Conversions.ToString((wx0 + deltaX)) + "," + Conversions.ToString(wy0));
+                                fo.WriteLine((wx0 + deltaX + ww).ToString() + "," + Conversions.ToString(wy0));
+                                fo.WriteLine((wx0 + deltaX + ww).ToString() + "," + (wy0 + wh).ToString());
+                                fo.WriteLine(Conversions.ToString((wx0 + deltaX)) + "," + (wy0 + wh).ToString());
                             }
                         }
                         deltaX = deltaX + Module_Declaration.WALLS[k].length() * 1000 + 50;
@@ -697,8 +695,8 @@ public static float[,,] PANEL_FEATURES = new float[1501, 201, 6];
                         fo.WriteLine("1");
                         for (int j = 1; j <= nBoundaryCorner; j++)
                         {
-                            // As in the metric branch, the corners are converted in place, so the
-                            // walls stay in inches after the save.
+                            // The corners are converted in place, so the walls stay in inches
+                            // after the save.
                             Module_Declaration.WALLS[i].BoundaryCorners[j].X = Module_Declaration.WALLS[i].BoundaryCorners[j].X * (1000 * inch);
                             Module_Declaration.WALLS[i].BoundaryCorners[j].Y = Module_Declaration.WALLS[i].BoundaryCorners[j].Y * (1000 * inch);
 
