@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Autodesk.Revit.UI;
@@ -576,12 +577,12 @@ namespace RevitBranorioLink
                         for (int k = num5; k <= nDoorWindows; k = checked(k + 1))
                         {
                             @string = "";
-                            // ToString here uses the current culture, unlike Conversion.Str, so
-                            // the decimal separator follows system settings.
-                            @string = @string + Module_Declaration.WALLS[j].DoorWindows[k].x0.ToString() + ",";
-                            @string = @string + Module_Declaration.WALLS[j].DoorWindows[k].y0.ToString() + ",";
-                            @string = @string + Module_Declaration.WALLS[j].DoorWindows[k].width.ToString() + ",";
-                            @string += Module_Declaration.WALLS[j].DoorWindows[k].height.ToString();
+                            // ToString here uses the invariant culture, like Conversion.Str, so
+                            // the decimal separator is always ".".
+                            @string = @string + Module_Declaration.WALLS[j].DoorWindows[k].x0.ToString(CultureInfo.InvariantCulture) + ",";
+                            @string = @string + Module_Declaration.WALLS[j].DoorWindows[k].y0.ToString(CultureInfo.InvariantCulture) + ",";
+                            @string = @string + Module_Declaration.WALLS[j].DoorWindows[k].width.ToString(CultureInfo.InvariantCulture) + ",";
+                            @string += Module_Declaration.WALLS[j].DoorWindows[k].height.ToString(CultureInfo.InvariantCulture);
                             FileSystem.PrintLine(num, new object[]
 						{
                         @string
@@ -693,16 +694,16 @@ namespace RevitBranorioLink
                     @string = string.Concat(new string[]
 				{
                 @string,
-                Module_Declaration.LINELOADS[j].x1.ToString(),
+                Module_Declaration.LINELOADS[j].x1.ToString(CultureInfo.InvariantCulture),
                 ",",
-                Module_Declaration.LINELOADS[j].y1.ToString(),
+                Module_Declaration.LINELOADS[j].y1.ToString(CultureInfo.InvariantCulture),
                 ",",
-                Module_Declaration.LINELOADS[j].x2.ToString(),
+                Module_Declaration.LINELOADS[j].x2.ToString(CultureInfo.InvariantCulture),
                 ",",
-                Module_Declaration.LINELOADS[j].y2.ToString(),
+                Module_Declaration.LINELOADS[j].y2.ToString(CultureInfo.InvariantCulture),
                 ","
 				});
-                    @string = @string + Module_Declaration.LINELOADS[j].magnitute.ToString() + ",";
+                    @string = @string + Module_Declaration.LINELOADS[j].magnitute.ToString(CultureInfo.InvariantCulture) + ",";
                     // Stored load case numbers start at 0 and the file's start at 1, so case 0 is
                     // written as 1. The cast to short goes through checked arithmetic, so a value
                     // outside the short range throws.
