@@ -218,7 +218,7 @@ namespace RevitBranorioLink
                         b[o2 - 1] = b[o2 - 1].Replace("\"", "");
 
                     Module_Declaration.BEAMS[n2].levelID = (int)System.Math.Round(Module_Declaration.NLEVEL - Conversions.ToDouble(Strings.LTrim(b[0])));
-                    Module_Declaration.BEAMS[n2].label = Strings.LTrim(b[0]);
+                    Module_Declaration.BEAMS[n2].label = Strings.LTrim(b[1]);
                     Module_Declaration.BEAMS[n2].x1 = Conversions.ToSingle(b[2]);
                     Module_Declaration.BEAMS[n2].y1 = Conversions.ToSingle(b[3]);
                     Module_Declaration.BEAMS[n2].x2 = Conversions.ToSingle(b[4]);
@@ -238,7 +238,7 @@ namespace RevitBranorioLink
                         b[r2 - 1] = b[r2 - 1].Replace("\"", "");
 
                     Module_Declaration.SLABS[p2].levelID = (int)System.Math.Round(Module_Declaration.NLEVEL - Conversions.ToDouble(Strings.LTrim(b[0])));
-                    Module_Declaration.SLABS[p2].label = Strings.LTrim(b[0]);
+                    Module_Declaration.SLABS[p2].label = Strings.LTrim(b[1]);
                     // Slabs in this section always have four corners, stored from index 1, with
                     // x,y pairs starting at field 2; thickness comes after the eighth coordinate,
                     // in field 10.
@@ -280,32 +280,32 @@ namespace RevitBranorioLink
                     {
                         if (Module_Declaration.SLABS[p2].ncorner == 4)
                         {
-                            float[,] z3 = new float[Module_Declaration.SLABS[Module_Declaration.NSLAB].ncorner + 1, 3];
-                            float[,] y3 = new float[Module_Declaration.SLABS[Module_Declaration.NSLAB].ncorner + 1, 3];
-                            for (int ab = 1; ab <= Module_Declaration.SLABS[Module_Declaration.NSLAB].ncorner; ab++)
+                            float[,] z3 = new float[Module_Declaration.SLABS[p2].ncorner + 1, 3];
+                            float[,] y3 = new float[Module_Declaration.SLABS[p2].ncorner + 1, 3];
+                            for (int ab = 1; ab <= Module_Declaration.SLABS[p2].ncorner; ab++)
                             {
-                                z3[ab, 1] = Module_Declaration.SLABS[Module_Declaration.NSLAB].x[ab];
-                                z3[ab, 2] = Module_Declaration.SLABS[Module_Declaration.NSLAB].y[ab];
+                                z3[ab, 1] = Module_Declaration.SLABS[p2].x[ab];
+                                z3[ab, 2] = Module_Declaration.SLABS[p2].y[ab];
                             }
-                            Module_Numeric.delete_duplicate_elements_in_array_Type2(Module_Declaration.SLABS[Module_Declaration.NSLAB].ncorner, z3, ref y, ref y3);
+                            Module_Numeric.delete_duplicate_elements_in_array_Type2(Module_Declaration.SLABS[p2].ncorner, z3, ref y, ref y3);
 
                             // When one duplicate corner is found among four, the three remaining
                             // points are rounded to four decimals and the first point is repeated
                             // as corner 4, so the slab keeps four corners.
-                            if (y == Module_Declaration.SLABS[Module_Declaration.NSLAB].ncorner - 1)
+                            if (y == Module_Declaration.SLABS[p2].ncorner - 1)
                             {
-                                Module_Declaration.SLABS[Module_Declaration.NSLAB].ncorner = 4;
-                                Module_Declaration.SLABS[Module_Declaration.NSLAB].x = (float[])Utils.CopyArray((Array)Module_Declaration.SLABS[Module_Declaration.NSLAB].x, new float[5]);
-                                Module_Declaration.SLABS[Module_Declaration.NSLAB].y = (float[])Utils.CopyArray((Array)Module_Declaration.SLABS[Module_Declaration.NSLAB].y, new float[5]);
+                                Module_Declaration.SLABS[p2].ncorner = 4;
+                                Module_Declaration.SLABS[p2].x = (float[])Utils.CopyArray((Array)Module_Declaration.SLABS[p2].x, new float[5]);
+                                Module_Declaration.SLABS[p2].y = (float[])Utils.CopyArray((Array)Module_Declaration.SLABS[p2].y, new float[5]);
 
-                                for (int ac = 1; ac <= Module_Declaration.SLABS[Module_Declaration.NSLAB].ncorner - 1; ac++)
+                                for (int ac = 1; ac <= Module_Declaration.SLABS[p2].ncorner - 1; ac++)
                                 {
-                                    Module_Declaration.SLABS[Module_Declaration.NSLAB].x[ac] = Conversions.ToSingle(y3[ac, 1].ToString("0.0000"));
-                                    Module_Declaration.SLABS[Module_Declaration.NSLAB].y[ac] = Conversions.ToSingle(y3[ac, 2].ToString("0.0000"));
+                                    Module_Declaration.SLABS[p2].x[ac] = Conversions.ToSingle(y3[ac, 1].ToString("0.0000"));
+                                    Module_Declaration.SLABS[p2].y[ac] = Conversions.ToSingle(y3[ac, 2].ToString("0.0000"));
                                 }
 
-                                Module_Declaration.SLABS[Module_Declaration.NSLAB].x[4] = Module_Declaration.SLABS[Module_Declaration.NSLAB].x[1];
-                                Module_Declaration.SLABS[Module_Declaration.NSLAB].y[4] = Module_Declaration.SLABS[Module_Declaration.NSLAB].y[1];
+                                Module_Declaration.SLABS[p2].x[4] = Module_Declaration.SLABS[p2].x[1];
+                                Module_Declaration.SLABS[p2].y[4] = Module_Declaration.SLABS[p2].y[1];
                             }
                         }
                     }
