@@ -377,7 +377,7 @@ namespace RevitBranorioLink
                     }
                     else
                     {
-                        level1.Elevation = (double)Module_Declaration.LEVELS[iLEVEL].Elevation;
+                        level1.Elevation = (double)(Module_Declaration.LEVELS[iLEVEL].Elevation / Module_Declaration.factor_Foot2Meter);
                         Module_Declaration.LEVELS[iLEVEL].ID = iLEVEL;
                         Module_Declaration.LEVELS[iLEVEL].Level = level1;
                     }
@@ -388,7 +388,9 @@ namespace RevitBranorioLink
             // elevation equals the reused one is skipped and keeps its old ID and Level.
             if (num1 == 0)
             {
-                level1.Elevation = (double)Module_Declaration.LEVELS[1].Elevation;
+                if (level1 == null)
+                    level1 = Command.rvtDoc.Document.Create.NewLevel(Module_Declaration.LEVELS[1].Elevation / Module_Declaration.factor_Foot2Meter);
+                level1.Elevation = (double)(Module_Declaration.LEVELS[1].Elevation / Module_Declaration.factor_Foot2Meter);
                 Module_Declaration.LEVELS[1].ID = 1;
                 Module_Declaration.LEVELS[1].Level = level1;
                 int num2 = 2;
