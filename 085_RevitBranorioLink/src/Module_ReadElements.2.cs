@@ -46,6 +46,7 @@ namespace RevitBranorioLink
                 if (elem.CanHaveAnalyticalModel())
                 {
                     int elementid = 0;
+                    int nslabDone = Module_Declaration.NSLAB;
                     try
                     {
                         elementid = elem.Id.IntegerValue;
@@ -345,6 +346,7 @@ namespace RevitBranorioLink
                                                 // entry. This lets later entries of the same floor
                                                 // form further slabs.
                                                 StartSlabIndex = SlabPolygonNo + 1;
+                                                nslabDone = Module_Declaration.NSLAB;
                                             }
                                         }
                                     }
@@ -354,6 +356,7 @@ namespace RevitBranorioLink
                     }
                     catch (Exception ex)
                     {
+                        Module_Declaration.NSLAB = nslabDone;
                         MessageBox.Show("Error reading floor element : " + elementid.ToString() + Environment.NewLine + ex.Message);
                     }
                 }
