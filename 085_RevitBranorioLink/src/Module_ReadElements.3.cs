@@ -392,9 +392,18 @@ namespace RevitBranorioLink
                                                         Module_Declaration.WALLS[Module_Declaration.NWALL].Height = Module_Declaration.LEVELS[j + 1].Elevation - Module_Declaration.LEVELS[j].Elevation;
                                                         Module_Declaration.WALLS[Module_Declaration.NWALL].EndFixity = Module_Declaration.EndFixity.FixTop_FixBottom;
                                                         Material material2 = null;
-                                                        // The split branch always takes the material of
-                                                        // layer 0, without looking for a Structure layer.
-                                                        material2 = (Material)Command.rvtDoc.Document.get_Element(wall.WallType.GetCompoundStructure().GetLayers()[0].MaterialId);
+                                                        // The split branch picks the first Structure layer
+                                                        // in the same way, falling back to layer 0.
+                                                        int index2 = 0;
+                                                        for (int layerNumber = 1; layerNumber <= wall.WallType.GetCompoundStructure().LayerCount; layerNumber++)
+                                                        {
+                                                            if (wall.WallType.GetCompoundStructure().GetLayers()[layerNumber - 1].Function == MaterialFunctionAssignment.Structure)
+                                                            {
+                                                                index2 = layerNumber - 1;
+                                                                break;
+                                                            }
+                                                        }
+                                                        material2 = (Material)Command.rvtDoc.Document.get_Element(wall.WallType.GetCompoundStructure().GetLayers()[index2].MaterialId);
                                                         flag = (material2 == null);
                                                         if (flag)
                                                         {
