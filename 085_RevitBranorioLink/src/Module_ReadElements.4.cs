@@ -58,6 +58,8 @@ namespace RevitBranorioLink
                 // branch.
                 int NonExistLevel_Id = 0;
                 var Structural_Model = Revit_Beam.GetAnalyticalModel();
+                if (Structural_Model is null)
+                    continue;
 
                 string CurveSetPlane = "";
                 short NonExist_BeamLevel = 0;
@@ -110,7 +112,7 @@ namespace RevitBranorioLink
                 }
 
                 // Type Parameters
-             var typeParameters = Revit_Beam.Parameters;
+             var typeParameters = Revit_Beam.Symbol.Parameters;
                 foreach (Parameter tParameter in typeParameters)
                 {
                     string paraName = tParameter.Definition.Name;
