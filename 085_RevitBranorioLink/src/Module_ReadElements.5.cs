@@ -175,12 +175,12 @@ namespace RevitBranorioLink
             FilteredElementCollector collector;
             IList<Element> listElements;
 
-            // The collector keeps only elements that are both FamilyInstance and in the Doors
-            // category. The loop below then keeps only those whose category name contains the
-            // opening label and casts them to Opening.
+            // The collector keeps only elements that are both Opening and in the rectangular
+            // straight wall opening category. The loop below then keeps only those whose category
+            // name contains the opening label and casts them to Opening.
             IList<ElementFilter> filters = new List<ElementFilter>(2);
-            filters.Add(new ElementClassFilter(typeof(FamilyInstance)));
-            filters.Add(new ElementCategoryFilter(BuiltInCategory.OST_Doors));
+            filters.Add(new ElementClassFilter(typeof(Opening)));
+            filters.Add(new ElementCategoryFilter(BuiltInCategory.OST_SWallRectOpening));
 
             collector = new FilteredElementCollector(Command.rvtDoc.Document);
             listElements = collector.WherePasses(new LogicalAndFilter(filters)).ToElements();
@@ -268,9 +268,9 @@ namespace RevitBranorioLink
                                 {
                                     if (j != vertex1)
                                     {
-                                        // Profile points are copied from 1 to nBound1, taking
-                                        // every point rather than every second one, so shared
-                                        // vertices appear twice in the profile.
+                                        // Profile points take every second point, the start of
+                                        // each segment, so shared vertices appear once in the
+                                        // profile.
                                         if (xyz[j].DistanceTo(xyz[vertex1]) <= Module_Declaration.ZERO)
                                         {
                                             nBound1 = checked((int)Math.Round((j - vertex1 + 1) / 2d));
@@ -280,7 +280,7 @@ namespace RevitBranorioLink
                                             Module_Declaration.DoorWindow[Module_Declaration.NDoorWindow].nPointProfile = nBound1;
                                             Module_Declaration.DoorWindow[Module_Declaration.NDoorWindow].Profile = (Autodesk.Revit.DB.XYZ[])VBCompatibility.Utils.CopyArray(Module_Declaration.DoorWindow[Module_Declaration.NDoorWindow].Profile, new Autodesk.Revit.DB.XYZ[nBound1 + 1]);
                                             for (k = 1; k <= nBound1; k += 1)
-                                                Module_Declaration.DoorWindow[Module_Declaration.NDoorWindow].Profile[k] = new XYZ(xyz[k].X, xyz[k].Y, xyz[k].Z);
+                                                Module_Declaration.DoorWindow[Module_Declaration.NDoorWindow].Profile[k] = new XYZ(xyz[vertex1 + 2 * (k - 1)].X, xyz[vertex1 + 2 * (k - 1)].Y, xyz[vertex1 + 2 * (k - 1)].Z);
                                         }
                                     }
                                 }

@@ -43,7 +43,7 @@ namespace Autodesk.Revit.DB {
   public enum BooleanOperationsType { }
   public partial class BoundarySegmentArray { }
   public partial class BoundingBoxXYZ { }
-  public enum BuiltInCategory { INVALID = -1, OST_AreaLoads = -2, OST_CableTray = -3, OST_CableTrayFitting = -4, OST_CableTrayFittingTags = -5, OST_CableTrayTags = -6, OST_ConduitFitting = -7, OST_ConduitFittingTags = -8, OST_ConduitTags = -9, OST_Dimensions = -10, OST_Doors = -11, OST_Floors = -12, OST_GenericAnnotation = -13, OST_Levels = -14, OST_Lines = -15, OST_LoadCases = -16, OST_Materials = -17, OST_RoomTags = -18, OST_Rooms = -19, OST_StructuralColumns = -20, OST_StructuralFoundation = -21, OST_StructuralLoadLinear = -22, OST_StructuralLoadPoint = -23, OST_TextNotes = -24, OST_TitleBlocks = -25, OST_Views = -26, OST_Walls = -27, OST_Windows = -28 }
+  public enum BuiltInCategory { INVALID = -1, OST_AreaLoads = -2, OST_CableTray = -3, OST_CableTrayFitting = -4, OST_CableTrayFittingTags = -5, OST_CableTrayTags = -6, OST_ConduitFitting = -7, OST_ConduitFittingTags = -8, OST_ConduitTags = -9, OST_Dimensions = -10, OST_Doors = -11, OST_Floors = -12, OST_GenericAnnotation = -13, OST_Levels = -14, OST_Lines = -15, OST_LoadCases = -16, OST_Materials = -17, OST_RoomTags = -18, OST_Rooms = -19, OST_StructuralColumns = -20, OST_StructuralFoundation = -21, OST_StructuralLoadLinear = -22, OST_StructuralLoadPoint = -23, OST_TextNotes = -24, OST_TitleBlocks = -25, OST_Views = -26, OST_Walls = -27, OST_Windows = -28, OST_SWallRectOpening = -29 }
   public partial class CompoundStructure { }
   public partial class Connector { }
   public partial class ConnectorElement { }
