@@ -460,9 +460,9 @@ namespace RevitBranorioLink
 						for (int component = 1; component <= numberOfComponents; component++)
 						{
 							string compString = loadCombination.get_CombinationCaseName(component - 1);
+							caseIndex = 0;
 							// Case names are matched exactly, with case taken into account. When
-							// no label matches, caseIndex keeps its value from the previous
-							// component, or 0 for the first one.
+							// no label matches, caseIndex stays 0 and the component is skipped.
 							for (int labelIndex = 1; labelIndex <= num; labelIndex++)
 							{
 								if (Operators.CompareString(Module_Declaration.Material.LoadCaseLabels[labelIndex], compString, TextCompare: false) == 0)
@@ -475,7 +475,10 @@ namespace RevitBranorioLink
 							// Factors are added rather than assigned, so a case appearing twice in
 							// one combination sums its factors, and values left over from an
 							// earlier call are added to as well.
-							loadCombFactors[combinationCount, caseIndex] += loadCombination.get_Factor(component - 1);
+							if (caseIndex > 0)
+							{
+								loadCombFactors[combinationCount, caseIndex] += loadCombination.get_Factor(component - 1);
+							}
 						}
 					}
 				}
