@@ -257,13 +257,13 @@ namespace RevitBranorioLink
                         pp = new System.Drawing.PointF[nn + 1];
                         for (jj = 1; jj <= nn; jj++) { pp[jj - 1].X = PL[ii].x[jj]; pp[jj - 1].Y = PL[ii].y[jj]; }
                         qq = null;
-                        // npolyline comes back from the convex-point call, but the area is then
-                        // taken from pp, not qq. The corners used are the first npolyline corners
-                        // of the polyline.
+                        // npolyline comes back from the convex-point call, and the area is then
+                        // taken from qq. The corners used are the npolyline corners of the
+                        // computed point set.
                         Module_Numeric.CreateConvexPointSet_version2(pp, nn, ref qq, ref npolyline);
 
                         array = new float[npolyline + 1, 3];
-                        for (i = 1; i <= npolyline; i++) { array[i, 1] = pp[i - 1].X; array[i, 2] = pp[i - 1].Y; }
+                        for (i = 1; i <= npolyline; i++) { array[i, 1] = qq[i - 1].X; array[i, 2] = qq[i - 1].Y; }
 
                         tmpA = 0;
                         Module_Numeric.AreaPolygon(npolyline, array, 0, ref area_polygon, ref tmpA, ref cx, ref cy);
