@@ -35,9 +35,9 @@ namespace RevitBranorioLink
             var count = 0;
             var j_column = 0;
             var incrementPb = 0;
-            // These four are declared outside the loop and only assigned when a match is found. A
-            // column whose level or release cannot be matched keeps the previous column's values,
-            // so storey span and fixity can carry over from one column to the next.
+            // These four are declared outside the loop and only assigned when a match is found.
+            // They are reset to 0 for each column, so a column whose level or release cannot be
+            // matched gets 0 rather than the previous column's values.
             int levelBaseID = 0, levelEndID = 0;
             int topRelease = 0, bottomRelease = 0;
             foreach (var element in tElements)
@@ -56,6 +56,8 @@ namespace RevitBranorioLink
                 }
                 // Saved before the try block so the catch handler can report which element failed.
                 count = element.Id.IntegerValue;
+                levelBaseID = 0; levelEndID = 0;
+                topRelease = 0; bottomRelease = 0;
                 try
                 {
                     var opt = Command.rvtApp.Application.Create.NewGeometryOptions();
