@@ -1267,9 +1267,11 @@ namespace RevitBranorioLink
             }
             catch (Exception ex)
             {
-                // Any parse failure only shows the message. ierr stays 0 and the success text
-                // below is still written.
+                // Any parse failure shows the message, sets ierr = 1 and returns before the
+                // success text below is written.
                 MessageBox.Show(ex.Message);
+                ierr = 1;
+                return;
             }
 
             Module_Declaration.Form1.RichTextBox1.Clear();
@@ -1659,17 +1661,18 @@ namespace RevitBranorioLink
                         string code = slabThick.Name;   // Get the name of Slab type.
                         string[] myCode;
                         myCode = code.Split(' ');
-                        if (myCode.Length > 0)
+                        if (myCode.Length > 1)
                         {
                             // myCode[1] requires a name with at least two words. A single-word
-                            // "Generic" name throws here.
+                            // "Generic" name is not parsed.
                             code = myCode[1].TrimStart();
                             if (code.EndsWith("mm"))
                                 code = code.Substring(0, code.Length - 2);    // Remove "mm"
 
                             // Exact float comparison, so 200 and 200.0001 do not match. Names in
                             // millimetres only match thicknesses stored in millimetres.
-                            if (Conversions.ToSingle(code) == SlabThickness)
+                            float parsedSlabThickness;
+                            if (float.TryParse(code, out parsedSlabThickness) && parsedSlabThickness == SlabThickness)
                             {
                                 slabIndex[i] = 1;        // If there is a match type, then set it to 1
                                 return;
@@ -1721,9 +1724,13 @@ namespace RevitBranorioLink
                         myCode = code.Split('-');
                         if (myCode.Length > 0)
                         {
-                            // Takes the text after the first '-'. ToSingle throws if it is not
-                            // purely numeric, for example "200mm".
-                            if (Conversions.ToSingle(myCode[1]) == WallThickness) // Same as user's input
+                            // Takes the text after the first '-', with a trailing "mm" removed.
+                            // Text that is not numeric does not match.
+                            code = myCode[1].Trim();
+                            if (code.EndsWith("mm"))
+                                code = code.Substring(0, code.Length - 2).TrimEnd();    // Remove "mm"
+                            float parsedWallThickness;
+                            if (float.TryParse(code, out parsedWallThickness) && parsedWallThickness == WallThickness) // Same as user's input
                             {
                                 wallIndex[i] = 1;        // If there is a match type, then set it to 1
                                 break;
@@ -1804,7 +1811,7 @@ namespace RevitBranorioLink
 
                             if (familyTyoe.Family.Name.StartsWith(typeKeyName2)) // single round type family doesn't have section A & B
                             {
-                                code = code.Substring(typeKeyName.Length);
+                                code = code.Substring(typeKeyName2.Length);
                                 if (Conversions.ToSingle(code) == x) // Same as user's input
                                 {
                                     colIndex[i] = 1;        // If there is a match type, then set it to 1
