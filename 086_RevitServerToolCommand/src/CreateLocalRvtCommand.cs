@@ -190,9 +190,9 @@ namespace RevitServerToolCommand
                                                                                                             true, 
                                                                                                             this.Overwrite);
                         // A false result without an exception is retried as well; when retries run
-                        // out the loop ends quietly, with no error raised.
+                        // out an error is raised.
                         if (!lSuccess)
-                            if (!retryCommand()) break;
+                            if (!retryCommand()) throw new Exception(string.Format(LocalStrings.LocalModelGeneralError, FinalDestinationPath));
                     }
                     catch (Exception)
                     {
