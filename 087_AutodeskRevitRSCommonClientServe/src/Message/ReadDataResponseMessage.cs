@@ -30,9 +30,8 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Message
         {
             get
             {
-                // When Attributes is present but has no file name entry, the indexer throws rather
-                // than returning empty.
-                return Attributes != null ? Attributes["ResourceFileName"] as string : string.Empty;
+                // When Attributes is absent or has no file name entry, empty is returned.
+                return Attributes != null && Attributes.ContainsKey("ResourceFileName") ? Attributes["ResourceFileName"] as string : string.Empty;
             }
             set
             {
