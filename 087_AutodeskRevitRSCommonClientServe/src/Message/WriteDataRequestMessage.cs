@@ -202,12 +202,12 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Message
         }
 
         /// <summary>
-        /// WriteDataInChunk is not among the copied fields, so it keeps whatever value this
-        /// instance already had.
+        /// WriteDataInChunk is among the copied fields, so the write mode survives a round trip.
         /// </summary>
         private void CopyFrom(WriteDataRequestMessage msg)
         {
             ContentLength = msg.ContentLength;
+            WriteDataInChunk = msg.WriteDataInChunk;
             DataAccessToken = msg.DataAccessToken;
             ModelDataResourceFileName = msg.ModelDataResourceFileName;
             ResourceIdToWrite = msg.ResourceIdToWrite;
