@@ -120,7 +120,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked(mPermRcd.GetHashCode() * 31 + mWorksetId.GetHashCode());
         }
 
         public object Clone()
