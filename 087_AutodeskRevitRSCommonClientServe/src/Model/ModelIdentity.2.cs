@@ -149,9 +149,8 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
 
         public override int GetHashCode()
         {
-            // Hashes the path with case, while Equals ignores case, so locations differing only in
-            // case can hash apart.
-            return mRelativePath.GetHashCode();
+            // Hashes the path ignoring case, matching Equals.
+            return StringComparer.CurrentCultureIgnoreCase.GetHashCode(mRelativePath);
         }
 
         public override string ToString()
