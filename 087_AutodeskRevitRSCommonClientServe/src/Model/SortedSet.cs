@@ -237,9 +237,11 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
 
         public override Int32 GetHashCode()
         {
-            // Hash is that of the dictionary instance, not of its contents, so two sets equal by
-            // Equals usually hash differently.
-            return m_set.GetHashCode();
+            // Hash is built from the items in sorted order, so sets equal by Equals hash alike.
+            Int32 hash = 17;
+            foreach (T item in (IEnumerable<T>)this)
+                hash = unchecked(hash * 31 + (ReferenceEquals(item, null) ? 0 : item.GetHashCode()));
+            return hash;
         }
 
         #endregion
