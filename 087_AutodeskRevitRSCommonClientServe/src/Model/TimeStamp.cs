@@ -93,9 +93,8 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         {
             get
             {
-                // DateTime.Now is local time, and assign labels it UTC without converting it, so
-                // the stored value is shifted by the local UTC offset.
-                return new TimeStamp(DateTime.Now);
+                // DateTime.UtcNow is already UTC, so assign stores it without any offset shift.
+                return new TimeStamp(DateTime.UtcNow);
             }
         }
 
