@@ -71,7 +71,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
         {
             // One byte for the length prefix plus the payload; an empty name takes only the length
             // byte.
-            return 1 + (string.IsNullOrEmpty(mName) ? 0 : mName.Length * encoding.GetByteCount(mName));
+            return 1 + (string.IsNullOrEmpty(mName) ? 0 : encoding.GetByteCount(mName));
         }
 
         public bool isNoOne()
