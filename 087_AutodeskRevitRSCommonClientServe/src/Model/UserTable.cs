@@ -84,7 +84,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
             if (!userId.isValid()) throw new global::System.ArithmeticException();
             // A valid id is known exactly when its index is below Count, because ids are list
             // positions.
-            return userId.asShort() < mIdToNameList.Count;
+            return userId.asShort() >= 0 && userId.asShort() < mIdToNameList.Count;
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
             if (ReferenceEquals(userId, null)) throw new global::System.ArgumentNullException("userId");
             if (!userId.isValid()) throw new global::System.ArgumentException("userId is not valid");
             userName = null;
-            if (userId.asShort() >= mIdToNameList.Count)
+            if (userId.asShort() < 0 || userId.asShort() >= mIdToNameList.Count)
                 return false;
             // Returns a new UserName built from the stored one rather than the stored instance
             // itself.
