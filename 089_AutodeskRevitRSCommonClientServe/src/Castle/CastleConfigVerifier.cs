@@ -199,6 +199,9 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Castle
             var assembly = GetAssembly(assemblyName);
 
             var type = GetType(attribute, assembly, typeName);
+
+            if (attribute.Name == "type")
+                Delayed[attribute] = type;
         }
 
         private Assembly GetAssembly(string assemblyName)
