@@ -372,9 +372,9 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper
                         mExistingGreatestFileNum = fileNum;
                     }
 
-                    // A number can appear only once per pattern match, so Add does not collide;
+                    // Names that parse to the same number keep only the last path seen;
                     // the sorted keys give the oldest-first queue.
-                    fileNumToFilePathDict.Add(fileNum, file.FullName);
+                    fileNumToFilePathDict[fileNum] = file.FullName;
                 }
             }
             mExistingNumberedFilePathQueue = new Queue<string>(fileNumToFilePathDict.Values);
