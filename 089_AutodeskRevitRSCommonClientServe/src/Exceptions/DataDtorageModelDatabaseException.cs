@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 
 namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Exceptions
 {
+    [Serializable]
     public class DataDtorageModelDatabaseException : DataStorageException
     {
         public DataDtorageModelDatabaseException(string errMsg, Exception innerException) : base(errMsg, innerException)
