@@ -124,7 +124,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.ModelStorage
                     }
 
                     // upgrade: version.
-                    rootElement.SetAttribute(sVersionAttributeName, sLatestIdentificationFileVersion);
+                    rootElement.SetAttribute(sVersionAttributeName, sIdentificationFileVersion20);
 
                     // upgrade: add new model identity
                     ModelIdentity newModelIdentity = new ModelIdentity(permissionsIdentity.IdentityGUID);
