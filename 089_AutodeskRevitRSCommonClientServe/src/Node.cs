@@ -128,9 +128,9 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper
         /// </summary>
         private void readRolesFromEnvVar()
         {
-            // Resetting first means a role taken off the variable is dropped, rather than
-            // lingering from an earlier read.
-            this.mRole = NodeRole.None;
+            // Starting from None means a role taken off the variable is dropped, rather than
+            // lingering from an earlier read. The set is built locally and stored in one write.
+            NodeRole newRoles = NodeRole.None;
 
             // Read the role assignments from the system environment variables
             string richRoleEnvVarValue = Environment.GetEnvironmentVariable("RSROLE2014", EnvironmentVariableTarget.Machine);
@@ -146,33 +146,27 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper
                 StringSplitOptions.RemoveEmptyEntries));
             roles.ForEach(delegate(String role)
                 {
-                    this.addRole(role);
+                    newRoles |= this.parseRole(role);
                 });
+            this.mRole = newRoles;
         }
 
         /// <summary>
-        /// Adds the given role.
+        /// Parses the given role name, or returns None if it is not valid.
         /// </summary>
-        private void addRole(NodeRole role)
-        {
-            this.mRole |= role;
-        }
-
-        /// <summary>
-        /// Adds the given role.
-        /// </summary>
-        private void addRole(string role)
+        private NodeRole parseRole(string role)
         {
             try
             {
-                // The parse ignores case, and Enum.Parse also accepts numbers, so "6" adds both
+                // The parse ignores case, and Enum.Parse also accepts numbers, so "6" gives both
                 // Host and Admin.
-                this.addRole((NodeRole)Enum.Parse(typeof(NodeRole), role, true));
+                return (NodeRole)Enum.Parse(typeof(NodeRole), role, true);
             }
             catch (ArgumentException)
             {
                 string message = string.Format("Could not add invalid value \"{0}\" as a role.", role);
                 LogUtils.LogMessage(message);
+                return NodeRole.None;
             }
         }
 
