@@ -40,10 +40,10 @@ namespace Brimeto.Sde
             System.Windows.Media.Media3D.Matrix3D rotation = System.Windows.Media.Media3D.Matrix3D.Identity;
             // Rotating the identity leaves the rotation in the upper 3x3 part.
             rotation.Rotate(Direction);
-            // The axes are taken as columns: column one is where the rotation sends the unit X.
-            XDirection = new Vector3D(rotation.M11, rotation.M21, rotation.M31);
-            YDirection = new Vector3D(rotation.M12, rotation.M22, rotation.M32);
-            ZDirection = new Vector3D(rotation.M13, rotation.M23, rotation.M33);
+            // The axes are taken as rows: row one is where the rotation sends the unit X.
+            XDirection = new Vector3D(rotation.M11, rotation.M12, rotation.M13);
+            YDirection = new Vector3D(rotation.M21, rotation.M22, rotation.M23);
+            ZDirection = new Vector3D(rotation.M31, rotation.M32, rotation.M33);
         }
         /// <summary>
         /// Default constructor of the coordinate system. The write function is ignored if this is the sensor coordinate set.
