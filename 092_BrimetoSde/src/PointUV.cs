@@ -55,5 +55,17 @@ namespace Brimeto.Sde
             else
                 throw new ArgumentNullException("other");
         }
+
+        /// <summary>
+        /// Returns a hash code consistent with Equals.
+        /// </summary>
+        /// <returns>Hash code built from U and V.</returns>
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                return (U.GetHashCode() * 397) ^ V.GetHashCode();
+            }
+        }
     }
 }
