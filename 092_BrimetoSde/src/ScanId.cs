@@ -208,13 +208,13 @@ namespace Brimeto.Sde
       /// <param name="quaternion">a quaternion with the coordinates</param>
       public CoordinateSystem(Quaternion quaternion)
       {
-        // The rotated identity matrix supplies the axes. Each axis is read from a column, M1n, M2n
-        // and M3n. The identity quaternion gives (1,0,0), (0,1,0) and (0,0,1).
+        // The rotated identity matrix supplies the axes. Each axis is read from a row, Mn1, Mn2
+        // and Mn3. The identity quaternion gives (1,0,0), (0,1,0) and (0,0,1).
         Matrix3D m = Matrix3D.Identity;
         m.Rotate(quaternion);
-        XDirection = new Vector3D(m.M11, m.M21, m.M31);
-        YDirection = new Vector3D(m.M12, m.M22, m.M32);
-        ZDirection = new Vector3D(m.M13, m.M23, m.M33);
+        XDirection = new Vector3D(m.M11, m.M12, m.M13);
+        YDirection = new Vector3D(m.M21, m.M22, m.M23);
+        ZDirection = new Vector3D(m.M31, m.M32, m.M33);
       }
 
       /// <summary>
@@ -314,7 +314,7 @@ namespace Brimeto.Sde
         if (res == SdeResult.Ok)
         {
           // The native array is ordered red, green, blue.
-          Color c = new Color { R = color[0], G = color[1], B = color[2] };
+          Color c = new Color { A = 255, R = color[0], G = color[1], B = color[2] };
           return c;
         }
         else
@@ -512,7 +512,7 @@ namespace Brimeto.Sde
         {
           // The user is called only when progress changed. A report that repeats the previous
           // value does not reach the caller again.
-          if (p != newProgress)
+          if (p != newProgress && progressionCallback != null)
           {
             r = progressionCallback(newProgress, IntPtr.Zero);
             p = newProgress;
