@@ -391,8 +391,8 @@ namespace Brimeto.Sde
 
     public static implicit operator ScanPoint(ScanPointContainer pointContainer)
     {
-      // Reads from the per-thread shared container.
-      SdePointInfo pi = ScanPoint.container.PointInfo;
+      // Reads from the given container.
+      SdePointInfo pi = pointContainer.PointInfo;
       return new ScanPoint
       {
         Color = pi.Color,
