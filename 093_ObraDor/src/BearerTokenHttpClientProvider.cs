@@ -142,7 +142,7 @@ namespace ObraDor
                     // Blocks the caller until the lookup completes. This cache is separate from
                     // _clientIdTask, so the lookup can run once for each, and a null result is not
                     // cached, so each read retries.
-                    _clientId = GetClientIDFromJwtToken().ConfigureAwait(false).GetAwaiter().GetResult();
+                    _clientId = Task.Run(() => GetClientIDFromJwtToken()).ConfigureAwait(false).GetAwaiter().GetResult();
                 }
                 return _clientId;
             }
