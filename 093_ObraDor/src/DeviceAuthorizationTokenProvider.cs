@@ -308,9 +308,9 @@ namespace ObraDor
                         var responseBody = JObject.Parse(await response.Content.ReadAsStringAsync());
                         var tokenResponse = responseBody.ToObject<TokenResponse>();
                         _accessToken = tokenResponse.AccessToken;
-                        // The server's refresh token replaces the stored one, so if the response
-                        // omits it the next refresh sends null.
-                        _refreshToken = tokenResponse.RefreshToken;
+                        // The server's refresh token replaces the stored one; if the response
+                        // omits it, the stored one is kept.
+                        if (!string.IsNullOrEmpty(tokenResponse.RefreshToken)) _refreshToken = tokenResponse.RefreshToken;
                         _idToken = tokenResponse.IdentityToken;
                         _tokenExpiry = _timeProvider().AddSeconds(tokenResponse.ExpiresIn);
                         
