@@ -46,7 +46,7 @@ namespace ObraDor
             _authorizationEndpoint = authorizationEndpoint;
             _tokenEndpoint = tokenEndpoint;
             _userInfoEndpoint = userInfoEndpoint;
-            _tokenRevocationEndpoint = tokenRevocationEndpoint ?? new Uri(tokenEndpoint.GetLeftPart(UriPartial.Authority) + "/revoke", UriKind.Absolute);
+            _tokenRevocationEndpoint = tokenRevocationEndpoint ?? (tokenEndpoint == null ? null : new Uri(tokenEndpoint.GetLeftPart(UriPartial.Authority) + "/revoke", UriKind.Absolute));
             _jwksEndpoint = jwksEndpoint;
             _endSessionEndpoint = endSessionEndpoint;
             _deviceAuthorizationEndpoint = deviceAuthorizationEndpoint;
