@@ -54,8 +54,8 @@ namespace ObraDor
         {
             lock (locker)
             {
-                // An absent key throws KeyNotFoundException; a missing or unreadable file reads as
-                // empty, so it throws too.
+                // An absent key throws KeyNotFoundException; a missing file or malformed JSON reads
+                // as empty, so it throws too.
                 return ReadFromDisk()[key];
             }
         }
@@ -81,6 +81,10 @@ namespace ObraDor
             // Write uses the same User and Assembly scope; the flag order does not matter, but
             // both sides must name the same flags.
             var storage = IsolatedStorageFile.GetStore(IsolatedStorageScope.User | IsolatedStorageScope.Assembly, null, null);
+            if (!storage.FileExists(_filename))
+            {
+                return new Dictionary<string, string>();
+            }
             try
             {
                 using (var stream = new IsolatedStorageFileStream(_filename, FileMode.Open, storage))
@@ -95,10 +99,10 @@ namespace ObraDor
                     return JsonConvert.DeserializeObject<IDictionary<string, string>>(value) ?? new Dictionary<string, string>();
                 }
             }
-            catch
+            catch (JsonException)
             {
-                // Any failure, including a missing file or malformed JSON, yields an empty
-                // dictionary, so the next write replaces the file.
+                // A missing file or malformed JSON yields an empty dictionary, so the next
+                // write replaces the file; other read errors propagate.
                 return new Dictionary<string, string>();
             }
         }
