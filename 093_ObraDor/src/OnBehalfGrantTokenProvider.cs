@@ -22,10 +22,11 @@ namespace ObraDor
     {
         private readonly IEndpointProvider _endpointProvider;
         /// <summary>
-        /// Null until the first successful exchange; after that the same token is returned and no
-        /// new request is made.
+        /// Null until the first successful exchange; after that the same token is returned until it
+        /// expires, and then a new one is requested.
         /// </summary>
         private string _accessToken;
+        private DateTime _accessTokenExpiry;
         /// <summary>
         /// Scopes accumulate across WithScopes calls; duplicates are kept and sent as given.
         /// </summary>
@@ -75,8 +76,8 @@ namespace ObraDor
         /// <returns>The same <see cref="OnBehalfGrantTokenProvider"/> instance</returns>
         public OnBehalfGrantTokenProvider WithScopes(IEnumerable<string> scopes)
         {
-            // Scopes added after the first token has been retrieved have no effect, because the
-            // cached token is returned from then on.
+            // Scopes added after a token has been retrieved take effect only once the cached token
+            // expires and a new one is requested.
             _scopes.AddRange(scopes);
             return this;
         }
@@ -87,7 +88,7 @@ namespace ObraDor
             TorroTix.SendMethodEvent(nameof(RetrieveToken), _gaParameters);
             // The check and the fetch are not guarded, so concurrent first calls can each send an
             // exchange request.
-            if (_accessToken == null)
+            if (_accessToken == null || _timeProvider() >= _accessTokenExpiry)
                 await _RetrieveTokenInternal();
             return _accessToken;
         }
@@ -145,6 +146,7 @@ namespace ObraDor
                             throw new HttpRequestException(string.Format("Returned: {0} {1}", (int)response.StatusCode, response.StatusCode.ToString()));
                         var tokenResponse = JObject.Parse(await response.Content.ReadAsStringAsync()).ToObject<TokenResponse>();
                         _accessToken = tokenResponse.AccessToken;
+                        _accessTokenExpiry = _timeProvider().AddSeconds(3600);
                     }
                 }
             }
@@ -160,8 +162,8 @@ namespace ObraDor
         {
             var accessToken = await RetrieveToken();
             // The expiry is not read from the response; it is always one hour after the clock
-            // reading at this call, even for a cached token.
-            return new AccessToken(accessToken,_timeProvider().AddSeconds(3600));
+            // reading when the token was obtained.
+            return new AccessToken(accessToken,_accessTokenExpiry);
         }
     }
 }
