@@ -173,13 +173,15 @@ namespace ObraDor
                     throw new HttpRequestException("Failed to load configuration endpoint", new Exception(string.Format( "Returned: {0} {1}", (int)response.StatusCode, response.StatusCode.ToString())));
                 }
                 var configuration = (JObject)JToken.Parse(await response.Content.ReadAsStringAsync());
-                // Every one of these keys must be present and absolute; if one is missing, the
-                // cast yields null and building the Uri throws.
+                // Every one of these keys, except the optional device authorization endpoint, must be
+                // present and absolute; if one is missing, the cast yields null and building the Uri throws.
                 _authorizationEndpoint = new Uri(((string) configuration["authorization_endpoint"]).ToString(), UriKind.Absolute);
                 _tokenEndpoint = new Uri(((string) configuration["token_endpoint"]).ToString(), UriKind.Absolute);
                 _userInfoEndpoint = new Uri(((string) configuration["userinfo_endpoint"]).ToString(), UriKind.Absolute);
                 _jwksEndpoint = new Uri(((string)configuration["jwks_uri"]).ToString(), UriKind.Absolute);
-                _deviceAuthorizationEndpoint = new Uri(((string)configuration["device_authorization_endpoint"]).ToString(), UriKind.Absolute);
+                _deviceAuthorizationEndpoint = configuration.ContainsKey("device_authorization_endpoint")
+                    ? new Uri(((string)configuration["device_authorization_endpoint"]).ToString(), UriKind.Absolute)
+                    : null;
                 
                 if(configuration.ContainsKey("revocation_endpoint"))
                     _tokenRevocationEndpoint = new Uri(((string)configuration["revocation_endpoint"]).ToString(), UriKind.Absolute);
