@@ -292,6 +292,10 @@ namespace ObraDor
                             return new AccessToken(authenticationRecord.AccessToken, authenticationRecord.ExpiresOn);
                         }
                     }
+                    else
+                    {
+                        authenticationRecord = updatedRecord;
+                    }
                 }
                 finally
                 {
