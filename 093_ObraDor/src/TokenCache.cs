@@ -142,6 +142,10 @@ namespace ObraDor
             {
                 OnAfterAccessCore(args);
             }
+            catch (Exception ex)
+            {
+                _logger.LogError($"Failed to write state to persistent storage. Error: {ex}");
+            }
             finally
             {
                 _lock.Release();
