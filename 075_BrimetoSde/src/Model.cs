@@ -225,11 +225,11 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Throws InvalidCastException unless the model was built from a Cloud.
+        /// Returns false unless the model was built from a Cloud.
         /// </summary>
         public bool IsModelOf(Cloud cld)
         {
-            return ((Cloud)sourceObject).HandleId == cld.HandleId;
+            return sourceObject is Cloud source && source.HandleId == cld.HandleId;
         }
 
         public object SourceObject => sourceObject;
