@@ -360,7 +360,7 @@ namespace Brimeto.Sde
                 if (ret != SdeResult.Ok)
                     throw SdeException.Get(ret);
                 // The buffer holds 3 bytes in R, G, B order.
-                return new Color() { R = retVal[0], G = retVal[1], B = retVal[2] };
+                return new Color() { A = 255, R = retVal[0], G = retVal[1], B = retVal[2] };
             }
             set
             {
