@@ -42,6 +42,17 @@ namespace Brimeto.Sde
             if (other != null) return U == other.U && V == other.V;
             throw new ArgumentNullException("other");
         }
+
+        /// <summary>
+        /// Returns a hash code consistent with Equals.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                return (U.GetHashCode() * 397) ^ V.GetHashCode();
+            }
+        }
         #endregion
     }
 }
