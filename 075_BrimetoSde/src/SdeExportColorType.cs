@@ -127,7 +127,7 @@ namespace Brimeto.Sde
         }
 
         /// <summary>
-        /// Delegates to the ScaleExport helper, which only the public constructor creates.
+        /// Delegates to the ScaleExport helper, which both constructors create.
         /// </summary>
         public ScaleValues ScaleValues
         {
