@@ -15,7 +15,7 @@ namespace Brimeto.Sde
 
         /// <summary>
         /// Built in the public constructor only after the native picker exists, so it always wraps
-        /// a valid handle there; the internal constructor leaves it null.
+        /// a valid handle there; the internal constructor builds it on the adopted handle.
         /// </summary>
         private readonly PointPickerResult mPointPickerResult;
         /// <summary>
