@@ -22,6 +22,14 @@ namespace Brimeto.Sde.Tests
             Assert.True(ScanId.CoordinateSystem.NearlyEquals(cs, scaled));
         }
 
+        [Fact]
+        public void EqualPointsUVAreOneKeyInAHashSet()
+        {
+            var set = new System.Collections.Generic.HashSet<PointUV> { new PointUV(0.25, 0.75) };
+            Assert.Contains(new PointUV(0.25, 0.75), set);
+            Assert.False(set.Add(new PointUV(0.25, 0.75)));
+        }
+
         private static void AssertVector(double x, double y, double z, Vector3D v)
         {
             Assert.Equal(x, v.X, 9);
