@@ -114,8 +114,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       if(Point.TryParse(blocks[0], out parsePoint) &&
          Vector.TryParse(blocks[1], out parseVector))
       {
-        // A parsed null vector reaches the throwing constructor, not a null result.
-        return new Straight(parsePoint, parseVector);
+        // A parsed null vector gives null through CreateStraight.
+        return CreateStraight(parsePoint, parseVector);
       }
 
       return null;
