@@ -109,8 +109,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             if (!ParseStringTools.TryParseInteger(blocks[3], out var caps))
                 return null;
 
-            // Out-of-range radius or a negative segmentation makes the constructor throw instead
-            // of returning null.
+            // Out-of-range radius or a negative segmentation gives null, as the constructor
+            // would throw.
+            if (radius <= Epsilon.ComponentEpsilon || segmentation < 0)
+                return null;
             return new D3SplinePipe(spline, radius, segmentation, (D3FaceCaps)caps);
         }
 
