@@ -251,9 +251,15 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             {
                 return null;
             }
-            // Parsed sizes go through the constructor, so out-of-range values throw instead of
-            // returning null.
-            return new D3RectRoundTransition(width, height, radius, axis, (D3FaceCaps)capsCode, tr);
+            // Parsed sizes go through the constructor; out-of-range values give null.
+            try
+            {
+                return new D3RectRoundTransition(width, height, radius, axis, (D3FaceCaps)capsCode, tr);
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
         }
 
         /// <summary>
