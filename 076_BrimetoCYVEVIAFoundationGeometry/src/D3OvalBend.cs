@@ -240,9 +240,16 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             if (trans == null)
             { return null; }
 
-            // This goes straight to the constructor, so out-of-range text throws instead of
-            // returning null, and the layout check is skipped.
-            return new D3OvalBend(angle, beginWidth, endWidth, height, outerRadius, innerRadius, (D3FaceCaps)caps, trans);
+            // This goes straight to the constructor, so the layout check is skipped; out-of-range
+            // text gives null.
+            try
+            {
+                return new D3OvalBend(angle, beginWidth, endWidth, height, outerRadius, innerRadius, (D3FaceCaps)caps, trans);
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
         }
 
         #endregion /////////////////////////////////////////////////////////////////////////////
