@@ -157,14 +157,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         var bottomRadius = 0.0;
         var capsValue = 0;
         var bottomToTopRatio = 0.0;
-        // The ratio is passed on unchecked, and a negative value makes the constructor throw
-        // instead of returning null.
+        // A negative ratio gives null, as the constructor would throw.
         if (
           axisArc != null &&
           ParseStringTools.TryParseDouble(blocks[1], out bottomRadius) &&
           ParseStringTools.TryParseInteger(blocks[2], out capsValue) &&
           ParseStringTools.TryParseDouble(blocks[3], out bottomToTopRatio) &&
-          bottomRadius > Epsilon.SpaceEpsilon)
+          bottomRadius > Epsilon.SpaceEpsilon &&
+          bottomToTopRatio >= 0.0)
         {
           return new D3PipeBendReducer(axisArc, bottomRadius, (D3FaceCaps)capsValue, bottomToTopRatio);
         }
