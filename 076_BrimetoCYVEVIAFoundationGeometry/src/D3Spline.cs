@@ -981,7 +981,12 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 return null;
             }
 
-            // Invalid parameters make the constructor throw here instead of returning null.
+            // Parameters the constructor would refuse give null.
+            if (startParameter < 0.0 || stopParameter > 1.0 || startParameter >= stopParameter)
+            {
+                return null;
+            }
+
             return new D3SplineCut(spline, startParameter, stopParameter);
         }
 
