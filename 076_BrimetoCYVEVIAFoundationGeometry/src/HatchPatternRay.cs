@@ -187,8 +187,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             {
                 dashes = CollectionTools.TryParseDoubleList(blocks[3]);
             }
-            // The constructor throws rather than returning null when the delta Y is zero, so this
-            // method may still throw on parsed input.
+            // A zero delta Y, which the constructor refuses, gives null.
+            if (delta.Y.IsEpsilonEqual(0))
+            {
+                return null;
+            }
             return new HatchPatternRay(origin, delta, angle, dashes);
         }
 
