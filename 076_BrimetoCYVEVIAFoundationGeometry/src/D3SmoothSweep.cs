@@ -94,8 +94,9 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             if (blocks.Length > 4 && !ParseStringTools.TryParseBoolean(blocks[4], out isDoubleSided))
                 return null;
 
-            // An up vector that is not normalized makes the constructor throw rather than return
-            // null.
+            // An up vector that is not normalized, which the constructor refuses, gives null.
+            if (!beginUpwards.IsNormalized)
+                return null;
             return new D3SmoothSweep(axis, profile, beginUpwards, (D3FaceCaps)caps, isDoubleSided);
         }
 
