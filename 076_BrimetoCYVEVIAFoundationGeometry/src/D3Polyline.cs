@@ -150,9 +150,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 throw new ArgumentNullException(nameof(value), "value must not be null");
 
             var points = CollectionTools.TryParseD3PointList (value);
-            // Text that does not parse gives null. Text that parses to an empty list makes the
-            // constructor throw.
-            return points != null ? CreateFromPoints (points) : null;
+            // Text that does not parse, or parses to an empty list, gives null.
+            return points != null && points.Count > 0 ? CreateFromPoints (points) : null;
         }
 
 
