@@ -246,6 +246,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 throw new ObjectDisposedException("GpcPolygonSet");
             }
             IntPtr handle = GpcCaller.Union(element1.unmanagedHandle, element2.unmanagedHandle);
+            GC.KeepAlive(element1);
+            GC.KeepAlive(element2);
             if (handle == IntPtr.Zero)
             {
                 return null;
@@ -300,6 +302,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 throw new ObjectDisposedException("GpcPolygonSet");
             }
             IntPtr handle = GpcCaller.Difference(element1.unmanagedHandle, element2.unmanagedHandle);
+            GC.KeepAlive(element1);
+            GC.KeepAlive(element2);
             if (handle == IntPtr.Zero)
             {
                 return null;
@@ -322,6 +326,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 throw new ObjectDisposedException("GpcPolygonSet");
             }
             IntPtr handle = GpcCaller.Xor(element1.unmanagedHandle, element2.unmanagedHandle);
+            GC.KeepAlive(element1);
+            GC.KeepAlive(element2);
             if (handle == IntPtr.Zero)
             {
                 return null;
@@ -348,6 +354,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 throw new ObjectDisposedException("GpcPolygonSet");
             }
             IntPtr handle = GpcCaller.CreateCut(element.unmanagedHandle, in straightPoint, in straightDirection);
+            GC.KeepAlive(element);
             if (handle == IntPtr.Zero)
             {
                 return null;
