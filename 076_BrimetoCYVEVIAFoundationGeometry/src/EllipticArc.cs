@@ -819,7 +819,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         /// <param name="point">The point to project on the entity</param>
         Point? IPointProjectionTarget.Projection(in Point point2D)
         {
-            return Projection(in point2D);
+            Point? projected = Projection(in point2D);
+            if (projected.HasValue && !ProjectionPointIsOn(projected.Value))
+                return null;
+            return projected;
         }
 
         #endregion
