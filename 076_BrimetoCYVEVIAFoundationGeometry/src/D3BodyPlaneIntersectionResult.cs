@@ -289,13 +289,16 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		}
 
 		private List<D3Polygon> LoopsToWorld(ICollection<IList<Point>> mainPolygons, IList<IList<Point>> holes) {
-			// Each hole goes to the first outer polygon that contains it and is then marked used,
-			// so no hole is given to two polygons.
+			// Each hole goes to the smallest outer polygon that contains it and is then marked used,
+			// so no hole is given to two polygons and the hole of an island inside another polygon's
+			// hole goes to the island.
 			bool[] usedHoles = new bool[holes.Count];
+			var holesOfPolygons = mainPolygons.OrderBy(p => Math.Abs(PolygonTools.PolygonArea(p)))
+				.ToDictionary(p => p, p => GetHolesInPolygon(p, holes, usedHoles));
 			List<D3Polygon> polygons = new List<D3Polygon> { Capacity = mainPolygons.Count };
 			foreach (var mainPolygon in mainPolygons) {
 				var mainD3Polygon = CollectionTools.ToD3PointList(mainPolygon, toWorldTrans);
-				var polyHoles = GetHolesInPolygon(mainPolygon, holes, usedHoles);
+				var polyHoles = holesOfPolygons[mainPolygon];
 				if (polyHoles.Count == 0) {
 					// Polygons that D3Polygon rejects are dropped without notice, so the result
 					// can have fewer entries than there were outer loops.
@@ -324,9 +327,9 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				}
 
 				IList<Point> hole = holes[i];
-				// Every relation other than Outside counts, so a hole that touches or crosses the
-				// polygon is still assigned to it.
-				if (PolygonTools.TestPolygonInPolygon(mainPolygon, hole) != ContainState.Outside) {
+				// Every relation other than Outside counts, so a hole that touches the polygon is
+				// still assigned to it; a hole around the polygon is not.
+				if (PolygonTools.TestPolylineInPolygon(mainPolygon, hole, true) != ContainState.Outside) {
 					holesInMain.Add(hole);
 					usedHoles[i] = true;
 				}
