@@ -51,10 +51,9 @@ namespace CameraSync
 
             try
             {
-                // Uses the first open UI view, which need not be the active one. If this throws
-                // (for example with no open view), the exception is swallowed and the previous
-                // pixel size stays.
-                var rect = uidoc.GetOpenUIViews().FirstOrDefault().GetWindowRectangle();
+                // Uses the open UI view of the active view. If this throws (for example with no
+                // such view), the exception is swallowed and the previous pixel size stays.
+                var rect = uidoc.GetOpenUIViews().FirstOrDefault(v => v.ViewId == activeView.Id).GetWindowRectangle();
                 if (rect != null)
                 {
                     // Pixel size is right minus left: Left 100 and Right 1380 give a width of
@@ -103,7 +102,7 @@ namespace CameraSync
             XYZ rightDir = forwardDir.CrossProduct(upDir).Normalize();
 
             // Dimensions of the crop region. Revit left-handed, that's why front and right are flipped.
-            UIView firstUIView = uidoc.GetOpenUIViews().FirstOrDefault();
+            UIView firstUIView = uidoc.GetOpenUIViews().FirstOrDefault(v => v.ViewId == view.Id);
             if (firstUIView == null)
             {
                 throw new InvalidOperationException(StringTable.GetString47());
