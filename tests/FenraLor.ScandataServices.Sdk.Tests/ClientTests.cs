@@ -89,6 +89,14 @@ namespace FenraLor.ScandataServices.Sdk.Tests
         }
 
         [Fact]
+        public async Task AProjectWithNoTenancyYetIsAdded()
+        {
+            await AddHarbourProject();
+
+            Assert.NotNull(await client.Projects.AddAsync("p2"));
+        }
+
+        [Fact]
         public async Task UserIsAuthorizedOnlyWhereTheServiceAllowsIngestion()
         {
             await AddHarbourProject();
