@@ -116,12 +116,15 @@ namespace FenraLor.ScandataServices.Sdk.Tests
             await AddHarbourProject();
 
             var added = await client.Pointclouds.AddAsync("p1", new PointcloudCreationRequest { Name = "Quay wall" });
-            await service.StoreWhereMissed(() => client.Pointclouds.ListPreviewsAsync("p1", added.Id), "[{\"id\":\"front\"}]");
+            var glb = new Uri(service.BaseUri, "account/previews/front.glb");
+            await service.StoreWhereMissed(() => client.Pointclouds.ListPreviewsAsync("p1", added.Id), "[{\"id\":\"front\",\"previewUrl\":\"" + glb + "\"}]");
             await service.StoreWhereMissed(() => client.Pointclouds.ListFilesAsync("p1", added.Id), "[{\"id\":\"f1\",\"name\":\"quay.e57\",\"size\":12}]");
 
             Assert.Equal("Quay wall", (await client.Pointclouds.GetAsync("p1", added.Id)).Name);
             Assert.Equal(added.Id, Assert.Single((await client.Pointclouds.ListAsync("p1")).Items).Id);
-            Assert.Equal("front", Assert.Single(await client.Pointclouds.ListPreviewsAsync("p1", added.Id)).Id);
+            var preview = Assert.Single(await client.Pointclouds.ListPreviewsAsync("p1", added.Id));
+            Assert.Equal("front", preview.Id);
+            Assert.Equal(glb, preview.PreviewUrl);
             Assert.Equal("quay.e57", Assert.Single((await client.Pointclouds.ListFilesAsync("p1", added.Id)).Items).Name);
             Assert.True(await client.Pointclouds.RemoveAsync("p1", added.Id));
             Assert.Equal(0, (await client.Pointclouds.ListAsync("p1")).TotalItems);
