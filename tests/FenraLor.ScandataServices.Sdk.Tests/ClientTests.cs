@@ -229,7 +229,7 @@ namespace FenraLor.ScandataServices.Sdk.Tests
         {
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".e57");
             File.WriteAllBytes(path, new byte[1000]);
-            // A failing file is retried for an hour: the first reason reported cancels the upload.
+            // The first reason reported cancels the upload.
             var cancellation = new CancellationTokenSource(TimeSpan.FromSeconds(60));
             var reports = new Reports { OnFailure = cancellation.Cancel };
 
@@ -246,6 +246,26 @@ namespace FenraLor.ScandataServices.Sdk.Tests
                 Assert.Contains(Path.GetFileName(path) + ": ", reasons[0]);
                 Assert.Contains("401", reasons[0]);
                 Assert.Equal(error.Message, reasons[1]);
+            }
+        }
+
+        [Fact]
+        public async Task ARefusedUploadStopsAfterThreeAttempts()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".e57");
+            File.WriteAllBytes(path, new byte[1000]);
+            var reports = new Reports();
+
+            using (var storage = new ServiceStandIn { AcceptsToken = token => false })
+            {
+                var link = storage.BaseUri + "account/scans/quay.e57?sv=1&sig=x";
+                var error = await Assert.ThrowsAsync<FileUploadFailedException>(() => client.Pointclouds.UploadFilesAsync(new[] { (path, link, 1000L) }, reports, new CancellationTokenSource(TimeSpan.FromSeconds(30)).Token));
+                File.Delete(path);
+
+                // One reason for each attempt, then the final one.
+                var reasons = reports.All.Select(r => r.FailureReason).Where(r => r != null).ToList();
+                Assert.Equal(4, reasons.Count);
+                Assert.Equal(error.Message, reasons[3]);
             }
         }
 
