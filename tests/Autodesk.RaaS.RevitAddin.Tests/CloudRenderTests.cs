@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading.Tasks;
 using Autodesk.RaaS.API;
 using Autodesk.RaaS.RevitAddin.Utility;
 using Autodesk.RaaS.RevitAddin.ViewModel;
@@ -87,6 +88,17 @@ namespace Autodesk.RaaS.RevitAddin.Tests
 
                 RenderServiceEntry.QueryRenderStatus(SignedIn(), "no-such-job", out status, out progress);
                 Assert.Equal(RenderingStatus.NotFound, status);
+            }
+        }
+
+        [Fact]
+        public void MailChoicesSentInARowDoNotWaitForAConnection()
+        {
+            using (new RaaSCloudStandIn.RaaSCloudStandIn(8651))
+            {
+                // The web site is reached over two connections at a time; a third choice waits for one.
+                Task sent = Task.Run(() => { for (int i = 0; i < 3; i++) RenderServiceEntry.EmailNotification("anna", true); });
+                Assert.True(sent.Wait(TimeSpan.FromSeconds(20)));
             }
         }
 
