@@ -695,13 +695,13 @@ public static float[,,] PANEL_FEATURES = new float[1501, 201, 6];
                         fo.WriteLine("1");
                         for (int j = 1; j <= nBoundaryCorner; j++)
                         {
-                            // The corners are converted in place, so the walls stay in inches
-                            // after the save.
-                            Module_Declaration.WALLS[i].BoundaryCorners[j].X = Module_Declaration.WALLS[i].BoundaryCorners[j].X * (1000 * inch);
-                            Module_Declaration.WALLS[i].BoundaryCorners[j].Y = Module_Declaration.WALLS[i].BoundaryCorners[j].Y * (1000 * inch);
+                            // The corners are converted to inches in locals, so WALLS keeps its
+                            // values in metres after the save.
+                            var cx = Module_Declaration.WALLS[i].BoundaryCorners[j].X * (1000 * inch);
+                            var cy = Module_Declaration.WALLS[i].BoundaryCorners[j].Y * (1000 * inch);
 
 
-                            fo.WriteLine((Module_Declaration.WALLS[i].BoundaryCorners[j].X + deltaX).ToString() + "," + Conversions.ToString(Module_Declaration.WALLS[i].BoundaryCorners[j].Y));
+                            fo.WriteLine((cx + deltaX).ToString() + "," + Conversions.ToString(cy));
                         }
                         // The panel gap is 50 mm expressed in inches, about 1.97 in, so panels are
                         // spaced the same as in the metric layout.
@@ -730,10 +730,10 @@ public static float[,,] PANEL_FEATURES = new float[1501, 201, 6];
 
                         for (int l = 1; l <= Module_Declaration.WALLS[k].nDoorWindows; l++)
                         {
-                            Module_Declaration.WALLS[k].DoorWindows[l].x0 = Module_Declaration.WALLS[k].DoorWindows[l].x0 * (1000 * inch);
-                            Module_Declaration.WALLS[k].DoorWindows[l].y0 = Module_Declaration.WALLS[k].DoorWindows[l].y0 * (1000 * inch);
-                            Module_Declaration.WALLS[k].DoorWindows[l].width = Module_Declaration.WALLS[k].DoorWindows[l].width * (1000 * inch);
-                            Module_Declaration.WALLS[k].DoorWindows[l].height = Module_Declaration.WALLS[k].DoorWindows[l].height * (1000 * inch);
+                            var wx0 = Module_Declaration.WALLS[k].DoorWindows[l].x0 * (1000 * inch);
+                            var wy0 = Module_Declaration.WALLS[k].DoorWindows[l].y0 * (1000 * inch);
+                            var ww = Module_Declaration.WALLS[k].DoorWindows[l].width * (1000 * inch);
+                            var wh = Module_Declaration.WALLS[k].DoorWindows[l].height * (1000 * inch);
 
                             if (Module_Declaration.WALLS[k].DoorWindows[l].iflag != 2)
                             {
@@ -743,10 +743,10 @@ public static float[,,] PANEL_FEATURES = new float[1501, 201, 6];
 
                                 int nPointProfile = Module_Declaration.WALLS[k].DoorWindows[l].nPointProfile;
                                 fo.WriteLine(nPointProfile.ToString());
-                                fo.WriteLine(Conversions.ToString((Module_Declaration.WALLS[k].DoorWindows[l].x0 + deltaX)) + "," + Conversions.ToString(Module_Declaration.WALLS[k].DoorWindows[l].y0));
-                                fo.WriteLine((Module_Declaration.WALLS[k].DoorWindows[l].x0 + deltaX + Module_Declaration.WALLS[k].DoorWindows[l].width).ToString() + "," + Conversions.ToString(Module_Declaration.WALLS[k].DoorWindows[l].y0));
-                                fo.WriteLine((Module_Declaration.WALLS[k].DoorWindows[l].x0 + deltaX + Module_Declaration.WALLS[k].DoorWindows[l].width).ToString() + "," + (Module_Declaration.WALLS[k].DoorWindows[l].y0 + Module_Declaration.WALLS[k].DoorWindows[l].height));
-                                fo.WriteLine(Conversions.ToString((Module_Declaration.WALLS[k].DoorWindows[l].x0 + deltaX)) + "," + (Module_Declaration.WALLS[k].DoorWindows[l].y0 + Module_Declaration.WALLS[k].DoorWindows[l].height));
+                                fo.WriteLine(Conversions.ToString((wx0 + deltaX)) + "," + Conversions.ToString(wy0));
+                                fo.WriteLine((wx0 + deltaX + ww).ToString() + "," + Conversions.ToString(wy0));
+                                fo.WriteLine((wx0 + deltaX + ww).ToString() + "," + (wy0 + wh));
+                                fo.WriteLine(Conversions.ToString((wx0 + deltaX)) + "," + (wy0 + wh));
                             }
                         }
                         deltaX = deltaX + Module_Declaration.WALLS[k].length() * 1000 * inch + 50 * inch;
