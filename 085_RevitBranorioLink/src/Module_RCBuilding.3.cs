@@ -736,12 +736,12 @@ namespace RevitBranorioLink
                     @string = string.Concat(new string[]
 				{
                 @string,
-                Module_Declaration.POINTLOADS[j].x.ToString(),
+                Module_Declaration.POINTLOADS[j].x.ToString(CultureInfo.InvariantCulture),
                 ",",
-                Module_Declaration.POINTLOADS[j].y.ToString(),
+                Module_Declaration.POINTLOADS[j].y.ToString(CultureInfo.InvariantCulture),
                 ","
 				});
-                    @string = @string + Module_Declaration.POINTLOADS[j].magnitute.ToString() + ",";
+                    @string = @string + Module_Declaration.POINTLOADS[j].magnitute.ToString(CultureInfo.InvariantCulture) + ",";
                     @string = @string + Conversion.Str(checked((short)Module_Declaration.POINTLOADS[j].loadcase + 1)) + ",";
                     @string = @string + Conversion.Str(0) + ",";
                     @string += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.POINTLOADS[j].levelID));
@@ -797,7 +797,7 @@ namespace RevitBranorioLink
                     int lcase_MAX_RCBuilding = Module_Declaration.LCASE_MAX_RCBuilding;
                     for (int k = num5; k <= lcase_MAX_RCBuilding; k = checked(k + 1))
                     {
-                        string3 = string3 + Module_Declaration.Material.LoadCombFactors[j, k].ToString() + ",";
+                        string3 = string3 + Module_Declaration.Material.LoadCombFactors[j, k].ToString(CultureInfo.InvariantCulture) + ",";
                     }
                     @string += string3;
                     // This removes the comma left after the last factor.
@@ -966,7 +966,7 @@ namespace RevitBranorioLink
                     int lcase_MAX_RCBuilding = Module_Declaration.LCASE_MAX_RCBuilding;
                     for (int k = num5; k <= lcase_MAX_RCBuilding; k = checked(k + 1))
                     {
-                        @string = @string + Module_Declaration.AREALOADS[j].pressure[k].ToString() + ",";
+                        @string = @string + Module_Declaration.AREALOADS[j].pressure[k].ToString(CultureInfo.InvariantCulture) + ",";
                     }
                     // Strings.Left trims the trailing comma left by the pressure loop.
                     @string = Strings.Left(@string, checked(Strings.Len(@string) - 1));
@@ -1049,9 +1049,9 @@ namespace RevitBranorioLink
                     // The modulus is scaled by 1000 when written, so 30 becomes 30000. The stored
                     // value is left unchanged.
                     float value = array2[m] * 1000f;
-                    @string = @string + value.ToString() + ",";
-                    @string = @string + array3[m].ToString() + ",";
-                    @string += array4[m].ToString();
+                    @string = @string + value.ToString(CultureInfo.InvariantCulture) + ",";
+                    @string = @string + array3[m].ToString(CultureInfo.InvariantCulture) + ",";
+                    @string += array4[m].ToString(CultureInfo.InvariantCulture);
                     FileSystem.PrintLine(num, new object[]
 					{
                 @string
@@ -1079,7 +1079,7 @@ namespace RevitBranorioLink
                         // The strength is scaled by 1000 with two decimals, so 25 becomes
                         // "25000.00".
                         float value = array5[n] * 1000f;
-                        str = value.ToString("0.00");
+                        str = value.ToString("0.00", CultureInfo.InvariantCulture);
                     }
                     FileSystem.PrintLine(num, new object[]
 					{
