@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace RevitBranorioLink.Tests
@@ -80,5 +81,41 @@ namespace RevitBranorioLink.Tests
             Assert.Equal("2", lines[units + 1]);
             Assert.Contains("in", lines);
         }
+
+        [Fact]
+        public void BuildingFileKeepsLoadAndOpeningFieldsApartWhereTheDecimalSeparatorIsAComma()
+        {
+            OneLevelWithABeam(Module_Declaration.ExportImportType.RCBuilding);
+            Module_Declaration.NLINELOAD = 1;
+            Module_Declaration.LINELOADS[1].x2 = 2.5f;
+            Module_Declaration.LINELOADS[1].magnitute = 1.5f;
+            Module_Declaration.LINELOADS[1].levelID = 7;
+            Module_Declaration.NWALL = 1;
+            Module_Declaration.WALLS[1].levelID = 7;
+            Module_Declaration.WALLS[1].hasDoorWindow = 1;
+            Module_Declaration.WALLS[1].nDoorWindows = 1;
+            Module_Declaration.WALLS[1].DoorWindows = new Module_Declaration.Wall_DoorWindow_structure[2];
+            Module_Declaration.WALLS[1].DoorWindows[1].x0 = 1.5f;
+            Module_Declaration.WALLS[1].DoorWindows[1].width = 0.9f;
+            Module_Declaration.WALLS[1].DoorWindows[1].height = 2.1f;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            string[] lines;
+            try
+            {
+                int ierr = 0;
+                lines = Written(file => Module_RCBuilding.Export2RCBuilding2009(file, ref ierr));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            string opening = lines[Array.IndexOf(lines, "Door/Windows") + 2];
+            Assert.Equal("1.5,0,0.9,2.1", opening);
+            string lineLoad = lines[Array.IndexOf(lines, "LINE LOAD 2009") + 2];
+            Assert.Equal(new[] { "0", "0", "2.5", "0", "1.5" }, lineLoad.Split(',').Skip(2).Take(5).ToArray());
+        }
+
     }
 }
