@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -117,5 +118,29 @@ namespace RevitBranorioLink.Tests
             Assert.Equal(new[] { "0", "0", "2.5", "0", "1.5" }, lineLoad.Split(',').Skip(2).Take(5).ToArray());
         }
 
+        [Fact]
+        public void PanelsFileSavedTwiceWritesTheSamePanelsInEitherUnits()
+        {
+            foreach (int units in new[] { 1, 2 })
+            {
+                Module_PanelsPlus.Set_up_PanelsPlus();
+                Module_Declaration.UNITS = units;
+                Module_Declaration.NWALL = 1;
+                Module_Declaration.WALLS[1].x2 = 3f;
+                Module_Declaration.WALLS[1].nBoundadryCorner = 4;
+                Module_Declaration.WALLS[1].BoundaryCorners = new[] { default(PointF), new PointF(0f, 0f), new PointF(3f, 0f), new PointF(3f, 2.5f), new PointF(0f, 2.5f) };
+                Module_Declaration.WALLS[1].nDoorWindows = 1;
+                Module_Declaration.WALLS[1].DoorWindows = new Module_Declaration.Wall_DoorWindow_structure[2];
+                Module_Declaration.WALLS[1].DoorWindows[1].x0 = 1f;
+                Module_Declaration.WALLS[1].DoorWindows[1].width = 0.9f;
+                Module_Declaration.WALLS[1].DoorWindows[1].height = 2.1f;
+                Module_Declaration.WALLS[1].DoorWindows[1].nPointProfile = 4;
+                int ierr = 0;
+                string[] first = Written(file => Module_PanelsPlus.file_save_PanelsPlus(file, ref ierr));
+                string[] second = Written(file => Module_PanelsPlus.file_save_PanelsPlus(file, ref ierr));
+
+                Assert.Equal(first.Skip(4), second.Skip(4));
+            }
+        }
     }
 }
