@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 
 namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Exceptions
 {
+    [Serializable]
     public class DataStorageChecksumMetadataException : DataStorageException
     {
         public DataStorageChecksumMetadataException(string errMsg, Exception innerException)
