@@ -7,6 +7,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Exceptions
     /// Raised for corrupted stored models; the serialization constructor lets it cross remoting
     /// boundaries.
     /// </summary>
+    [Serializable]
     public class DataStorageModelCorruptedException : DataStorageException
     {
         public DataStorageModelCorruptedException(string errMsg, Exception innerException)
