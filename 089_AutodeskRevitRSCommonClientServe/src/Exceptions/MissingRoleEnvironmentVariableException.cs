@@ -6,6 +6,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Exceptions
     /// <summary>
     /// Derives from DataStorageException, so a catch for that type also takes this one.
     /// </summary>
+    [Serializable]
     public class MissingRoleEnvironmentVariableException : DataStorageException
     {
         public MissingRoleEnvironmentVariableException(string errMsg, Exception innerException)
