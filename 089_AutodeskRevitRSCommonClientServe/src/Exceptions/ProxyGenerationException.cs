@@ -7,6 +7,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.Exceptions
     /// Same constructor set as the other DataStorageException types, including the one used for
     /// serialization.
     /// </summary>
+    [Serializable]
     public class ProxyGenerationException : DataStorageException
     {
         public ProxyGenerationException(string errMsg, Exception innerException)
