@@ -67,6 +67,9 @@ namespace SignInStandIn
         /// <summary>Seconds that an issued token lasts (expires_in).</summary>
         public int TokenLifetimeSeconds { get; set; } = 3600;
 
+        /// <summary>Whether discovery names the device authorization endpoint, which is optional.</summary>
+        public bool AdvertisesDeviceAuthorization { get; set; } = true;
+
         /// <summary>Requests the token endpoint has answered.</summary>
         public int TokenRequests { get; private set; }
 
@@ -193,17 +196,19 @@ namespace SignInStandIn
 
         private JObject Discovery()
         {
-            return new JObject
+            var discovery = new JObject
             {
                 ["issuer"] = BaseUri.AbsoluteUri,
                 ["authorization_endpoint"] = new Uri(BaseUri, "authorize").AbsoluteUri,
                 ["token_endpoint"] = new Uri(BaseUri, "token").AbsoluteUri,
                 ["userinfo_endpoint"] = new Uri(BaseUri, "userinfo").AbsoluteUri,
                 ["jwks_uri"] = new Uri(BaseUri, "jwks").AbsoluteUri,
-                ["device_authorization_endpoint"] = new Uri(BaseUri, "device").AbsoluteUri,
                 ["revocation_endpoint"] = new Uri(BaseUri, "revoke").AbsoluteUri,
                 ["end_session_endpoint"] = new Uri(BaseUri, "logout").AbsoluteUri
             };
+            if (AdvertisesDeviceAuthorization)
+                discovery["device_authorization_endpoint"] = new Uri(BaseUri, "device").AbsoluteUri;
+            return discovery;
         }
 
         private void Authorize(HttpListenerResponse response, NameValueCollection query)

@@ -64,6 +64,17 @@ namespace ObraDor.Tests
         }
 
         [Fact]
+        public async Task SignInWorksWhenDiscoveryNamesNoDeviceEndpoint()
+        {
+            signIn.AdvertisesDeviceAuthorization = false;
+
+            var token = await (await SignInWithPkce()).RetrieveToken();
+
+            Assert.True(signIn.Verify(token));
+            Assert.Null(await endpoints.RetrieveDeviceAuthorizationEndpoint());
+        }
+
+        [Fact]
         public async Task AuthorizationCodeWithAnotherVerifierIsRefused()
         {
             await Assert.ThrowsAsync<AuthorizationFailedException>(() => SignInWithPkce(RefreshableTokenProvider.GenerateCodeVerifier()));
