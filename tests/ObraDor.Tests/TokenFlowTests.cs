@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using ObraDor;
@@ -200,6 +202,29 @@ namespace ObraDor.Tests
             await Assert.ThrowsAsync<Exception>(() => Claims(forged));
             var error = await Assert.ThrowsAsync<Exception>(() => Claims(expired));
             Assert.Equal("Token has expired", error.InnerException.Message);
+        }
+
+        /// <summary>Runs posted work only once the thread is free again, as a UI thread's message loop does.</summary>
+        private class UiContext : SynchronizationContext
+        {
+            public readonly BlockingCollection<Action> Posted = new BlockingCollection<Action>();
+            public override void Post(SendOrPostCallback callback, object state) => Posted.Add(() => callback(state));
+        }
+
+        [Fact]
+        public void BearerClientProviderIsBuiltOnAUiThread()
+        {
+            BearerTokenHttpClientProvider provider = null;
+            var ui = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new UiContext());
+                provider = new BearerTokenHttpClientProvider(new ClientCredentialTokenProvider(endpoints, "service", "s3cret"), signIn.BaseUri);
+            }) { IsBackground = true };
+
+            ui.Start();
+
+            Assert.True(ui.Join(20000), "the constructor still waits");
+            Assert.Equal("service", provider.ClientId);
         }
 
         [Fact]
