@@ -61,7 +61,6 @@ namespace RengaToIfcConverter
         public string Convert(ConverterRequest request)
         {
             _rengaApp?.Quit();
-            _rengaApp = null;
             _rengaApp = new Renga.Application();
             if (_rengaApp.OpenProject(request.Path) != 0)
                 throw new InvalidOperationException("Failed to open source file in Renga");
