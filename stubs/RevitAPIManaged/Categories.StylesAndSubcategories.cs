@@ -28,8 +28,7 @@ namespace Autodesk.Revit.DB
         /// <summary>A new subcategory of the parent under the name.</summary>
         public unsafe Category NewSubcategory(Category parentCategory, string name)
         {
-            var subcategory = new Category(null, null) { Name = name, Parent = parentCategory };
-            return subcategory;
+            return new Category(null, null) { Name = name, Parent = parentCategory };
         }
     }
 
