@@ -42,6 +42,6 @@ namespace Autodesk.Revit.DB
     public partial class FamilyManager
     {
         public FamilyParameter get_Parameter(System.Guid guid) =>
-            Parameters.OfType<FamilyParameter>().FirstOrDefault(n => n.IsShared && n.GUID == guid);
+            Parameters.OfType<FamilyParameter>().FirstOrDefault(parameter => parameter.IsShared && parameter.GUID == guid);
     }
 }
