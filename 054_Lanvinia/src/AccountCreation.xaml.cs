@@ -444,7 +444,7 @@ namespace Lanvinia
                     cuw.CharacterUpload(_scene_info.CharacterJson, _loginInfo.Ptoken, _loginInfo.Etoken_key, out character_ID, out ok );
                     if (ok)
                     {
-                        _scene_info.CharacterId = (int)character_ID;
+                        _scene_info.CharacterId = character_ID;
                     }
                 }
                 if(_scene_info.CharacterId >= 0)
@@ -741,7 +741,7 @@ namespace Lanvinia
         /// </summary>
         void DownloadProgressUpdate(object sender, ProgressChangedEventArgs e)
         {
-            DownloadProgress.Value = (double)e.ProgressPercentage;
+            DownloadProgress.Value = e.ProgressPercentage;
         }
 
         /// <summary>

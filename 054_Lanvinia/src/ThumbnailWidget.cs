@@ -61,7 +61,7 @@ namespace Lanvinia
             this._frame_width = int.Parse(filmstrip["frame_width"].ToString());
             this._frame_height = int.Parse(filmstrip["frame_height"].ToString());
             this._count = int.Parse(filmstrip["frame_count"].ToString());
-            this._fps = (float)float.Parse(filmstrip["fps"].ToString());
+            this._fps = float.Parse(filmstrip["fps"].ToString());
             
             // At least one frame and at least one of the two URLs are required, otherwise the
             // motion is rejected.
