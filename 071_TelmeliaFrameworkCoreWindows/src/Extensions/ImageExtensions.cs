@@ -25,8 +25,8 @@ namespace Telmelia.Framework.Core.Windows.Extensions
             {
                 int origW = image.Width;
                 int origH = image.Height;
-                float pcntWidth = (float)w / origW;
-                float pcntHeight = (float)h / origH;
+                float pcntWidth = w / origW;
+                float pcntHeight = h / origH;
                 // The smaller scale factor keeps the image inside the box, e.g. 400x200 into
                 // 100x100 gives 0.25, producing 100x50.
                 float modifier = (pcntHeight < pcntWidth) ? pcntHeight : pcntWidth;
