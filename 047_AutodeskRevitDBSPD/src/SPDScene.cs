@@ -676,8 +676,7 @@ namespace Autodesk.Revit.DB.SPD
          {
             GetIesLibraryPath();
          }
-         string fullPath = s_IesLibraryPath + Path.DirectorySeparatorChar + iesName;
-         return fullPath;
+         return s_IesLibraryPath + Path.DirectorySeparatorChar + iesName;
       }
 
       public static string extractCachedIesFile(Asset lightAsset)
