@@ -519,8 +519,7 @@ namespace Lanvinia
 
             int end_del = _header.IndexOf("\n", inheader);
 
-            string value = _header.Substring(inheader + 1, end_del - inheader - 1).Trim();
-            return value;
+            return _header.Substring(inheader + 1, end_del - inheader - 1).Trim();
         }
 
         /// <summary>

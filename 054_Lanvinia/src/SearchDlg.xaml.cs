@@ -89,9 +89,7 @@ namespace Lanvinia
                     return false;
 
 
-                bool b_eq = ((a.looped == b.looped) && (a.str == b.str) && (a.char_type == b.char_type) && (a.genre_ids == b.genre_ids));
-
-                return b_eq;
+                return ((a.looped == b.looped) && (a.str == b.str) && (a.char_type == b.char_type) && (a.genre_ids == b.genre_ids));
             }
 
             public static bool operator !=(SearchRequestParams a, SearchRequestParams b)
