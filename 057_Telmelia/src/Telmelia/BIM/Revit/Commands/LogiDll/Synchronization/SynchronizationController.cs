@@ -363,9 +363,7 @@ namespace Telmelia.BIM.Revit.Commands.LogiDll.Synchronization
                                                                .Select(subItemToSynchronize => subItemToSynchronize.ElevationInstance.Guid)
                                                                .ToList();
 
-      var unassignedInstanceGuids = new Queue<Guid>(recordedInstanceGuids.Except(assignedInstanceGuids));
-
-      return unassignedInstanceGuids;
+      return new Queue<Guid>(recordedInstanceGuids.Except(assignedInstanceGuids));
     }
 
     private static IReadOnlyList<SynchronizationControllerSubItem> RecreateSynchronizationControllerSubItems(
