@@ -230,8 +230,7 @@ namespace Telmelia.BIM.Revit.Commands.SimpleAsBim
 					// failure.
 					if (!processLauncher.Launch(executableFile, argumentHelper) || !processLauncher.WaitForExit())
 					{
-						int? result = null;
-						return result;
+						return null;
 					}
 					return processLauncher.ProcessResult;
 				}
