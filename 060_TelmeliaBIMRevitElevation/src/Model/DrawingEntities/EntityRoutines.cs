@@ -18,8 +18,7 @@ namespace Telmelia.BIM.Revit.Elevation.Model.DrawingEntities
 
 			// Z is always zero here, so any Z in the end point is dropped while the start point's
 			// Z is kept.
-			var result = new Vector3D(l * Math.Cos(alpha), l * Math.Sin(alpha),0) + arcEntity.StartPoint;
-			return result;
+			return new Vector3D(l * Math.Cos(alpha), l * Math.Sin(alpha),0) + arcEntity.StartPoint;
 		}
 	}
 }
