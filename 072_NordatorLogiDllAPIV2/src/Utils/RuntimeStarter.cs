@@ -320,8 +320,7 @@ namespace Nordator.LogiDll.API.V2.Utils
 			// backslash would not match.
 			string folderToRemove = startFolder + "\\";
 			files.Modify(x => x.Replace(folderToRemove, ""));
-			var fileHash = new HashSet<string>(files);
-			return fileHash;
+			return new HashSet<string>(files);
 		}
 
 		private void CreateSourceHashSet()
