@@ -68,17 +68,17 @@ namespace Revit.SDK.Samples.ImportExport.CS
             // Revising bumps the revision and resets the version to zero, e.g. "P2.3" becomes
             // "P3.0".
             string revisedVersion = file_info["file"]["bim_revision_prefix"] + ((int) file_info["file"]["file_revision"] + 1) + ".0";
-          dynamic item1 = new { Text = "Version " + nextRevision, Value = 0 };
-          // Setting SelectedItem here, before item1 is added to Items, selects nothing, so
+          dynamic newVersionItem = new { Text = "Version " + nextRevision, Value = 0 };
+          // Setting SelectedItem here, before newVersionItem is added to Items, selects nothing, so
           // Checkin_type is only set once the user picks an entry.
           System.Windows.Forms.ComboBox cbRevision = new System.Windows.Forms.ComboBox
           {
             Name = "cbRevision_" + uploadFile.originalName(),
-            SelectedItem = item1,
+            SelectedItem = newVersionItem,
             DisplayMember = "Text",
             ValueMember = "Value"
           };
-          cbRevision.Items.Add(item1);
+          cbRevision.Items.Add(newVersionItem);
           cbRevision.Items.Add(new { Text = "Revise " + revisedVersion, Value = 1 });
           cbRevision.Items.Add(new { Text = "Replace " + lastRevision, Value = 2 });
 

@@ -483,15 +483,15 @@ namespace Revit.SDK.Samples.ImportExport.CS
 		/// </summary>
 		private void populateProjectsComboBox()
 		{
-			string o = (string)this.organisationComboBox.SelectedItem;
-			if (!this.upload_hierarchy.ContainsKey(o))
+			string organisation = (string)this.organisationComboBox.SelectedItem;
+			if (!this.upload_hierarchy.ContainsKey(organisation))
 			{
-				MessageBox.Show("Error: Can't find Organisation " + o + ", please try again.");
+				MessageBox.Show("Error: Can't find Organisation " + organisation + ", please try again.");
 				return;
 			}
 
 			object current_projects_obj;
-			if (this.upload_hierarchy.TryGetValue(o, out current_projects_obj))
+			if (this.upload_hierarchy.TryGetValue(organisation, out current_projects_obj))
 			{
 
 				this.current_projects = (JObject)current_projects_obj;
