@@ -97,7 +97,7 @@ namespace Nordator.LogiDll.API.V2.Proxy
 			if (b)
 				return false;
 
-			if (hresult == 0)
+			if (hresult == HRESULT.S_OK)
 				return true;
 			Throw(new AggregateException(string.Format("{0} {1}", GetCallerMethodName(), Marshal.GetExceptionForHR(hresult))));
 			return false;
