@@ -93,8 +93,8 @@ namespace Nordator.LogiDll.API.V2.Proxy
 		/// </summary>
 		public bool CheckLastErrorAndHRESULT(int hresult)
 		{
-			var b = !CheckLastError();
-			if (b)
+			var lastCallFailed = !CheckLastError();
+			if (lastCallFailed)
 				return false;
 
 			if (hresult == HRESULT.S_OK)
