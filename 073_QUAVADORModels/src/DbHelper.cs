@@ -72,9 +72,7 @@ namespace QUAVADOR.Models
 
             if (File.Exists(path))
             {
-                var re = JsonConvert.DeserializeObject<List<T>>(File.ReadAllText(path));
-
-                return re;
+                return JsonConvert.DeserializeObject<List<T>>(File.ReadAllText(path));
             }
             else
             {
@@ -91,16 +89,14 @@ namespace QUAVADOR.Models
 
             if (File.Exists(path))
             {
-                var re = JsonConvert.DeserializeObject<T>(File.ReadAllText(path));
-                return re;
+                return JsonConvert.DeserializeObject<T>(File.ReadAllText(path));
             }
             else
             {
                 var t = typeof(T);
                 if (t.IsGenericType && t.Name == "List`1")
                 {
-                    var o = (T)Activator.CreateInstance(t);
-                    return o;
+                    return (T)Activator.CreateInstance(t);
                 }
                 return default(T);
             }
@@ -176,9 +172,7 @@ namespace QUAVADOR.Models
             // Turns "YYYYMMDDhhmmss" into "YYYY-MM-DD hh:mm:ss". Text that does not start with 14
             // digits is returned unchanged.
             var rg = new Regex(@"^(\d{4})(\d{2})(\d{2})(\d{2})(\d{2})(\d{2})");
-            var newTimeStr = rg.Replace(timeStr, "$1-$2-$3 $4:$5:$6");
-
-            return newTimeStr;
+            return rg.Replace(timeStr, "$1-$2-$3 $4:$5:$6");
         }
         #endregion
 

@@ -124,33 +124,28 @@ namespace QUAVADOR.Models
         //返回墙信息
         public static WallData GetWallData()
         {
-            var waterData = DbHelper.FindOneByFile<WallData>();
-            return waterData;
+            return DbHelper.FindOneByFile<WallData>();
         }
 
         //返回水管信息
         public static AcWater GetWaterData()
         {
-            var waterData = DbHelper.FindOneByFile<AcWater>();
-            return waterData;
+            return DbHelper.FindOneByFile<AcWater>();
         }
 
         public static AcWater GetDuctData()
         {
-            var waterData = DbHelper.FindOneByFile<AcWater>("DuctData");
-            return waterData;
+            return DbHelper.FindOneByFile<AcWater>("DuctData");
         }
 
         public static DataNode GetDataNode()
         {
-            var dataNode = DbHelper.FindOneByFile<DataNode>();
-            return dataNode;
+            return DbHelper.FindOneByFile<DataNode>();
         }
 
         public static LogicNode GetLogicNode()
         {
-            var logicNode = DbHelper.FindOneByFile<LogicNode>();
-            return logicNode;
+            return DbHelper.FindOneByFile<LogicNode>();
         }
 
         public static void SaveSpaceFloorData(List<FloorSpaceData> fds, List<string> levelNames = null)
@@ -211,9 +206,7 @@ namespace QUAVADOR.Models
 
         public static List<List<Point>> GetWallData(string pathName, bool isAVmWall = false)
         {
-            var allLines = new List<List<Point>>();
-
-            return allLines;
+            return new List<List<Point>>();
         }
 
         //读取文件里的数据（Excel）

@@ -32,8 +32,7 @@ namespace QUAVADOR.Models
         public static string FormatDateTime(string timeStr)
         {
             var rg = new Regex(@"^(\d{4})(\d{2})(\d{2})(\d{2})(\d{2})(\d{2})");
-            var newTimeStr = rg.Replace(timeStr, "$1-$2-$3 $4:$5:$6");
-            return newTimeStr;
+            return rg.Replace(timeStr, "$1-$2-$3 $4:$5:$6");
         }
     }
 }
