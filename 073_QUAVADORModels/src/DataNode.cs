@@ -125,7 +125,7 @@ namespace QUAVADOR.Models
             };
             var txt = new TextBlock()
             {
-                Text = v(FloorName + ":" + Sno + ":" + EName),
+                Text = DropEmptyParts(FloorName + ":" + Sno + ":" + EName),
                 Width = 200,
                 TextWrapping = TextWrapping.Wrap
             };
@@ -137,7 +137,7 @@ namespace QUAVADOR.Models
         /// <summary>
         /// Drops empty colon-separated parts, so "1F::Pump" becomes "1F:Pump" when Sno is empty.
         /// </summary>
-        internal static string v(string str)
+        internal static string DropEmptyParts(string str)
         {
             return string.Join(":", str.Split(':').Where(t => !string.IsNullOrEmpty(t)));
         }

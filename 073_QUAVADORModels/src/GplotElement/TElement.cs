@@ -36,13 +36,13 @@ namespace QUAVADOR.Models.GplotElement
         /// </summary>
         public override Rect GetRect()
         {
-            var list1 = new List<double>() { StartPoint.X, EndPoint.X };
-            var list2 = new List<double>() { StartPoint.Y, EndPoint.Y };
-            list1.Sort();
-            list2.Sort();
+            var xValues = new List<double>() { StartPoint.X, EndPoint.X };
+            var yValues = new List<double>() { StartPoint.Y, EndPoint.Y };
+            xValues.Sort();
+            yValues.Sort();
 
-            var p1 = new Point(list1[0], list2[0]);
-            var p2 = new Point(list1[1], list2[1]);
+            var p1 = new Point(xValues[0], yValues[0]);
+            var p2 = new Point(xValues[1], yValues[1]);
             return new Rect(p1,p2);
         }
     }
