@@ -8,25 +8,14 @@ namespace QUAVADOR.ValteVio
     {
         public static Autodesk.Revit.DB.Plane NewPlane(Autodesk.Revit.DB.XYZ norm, Autodesk.Revit.DB.XYZ origin)
         {
-            Autodesk.Revit.DB.Plane plane = null;
-
             // Builds the plane from its normal and a point on the plane.
-            plane = Autodesk.Revit.DB.Plane.CreateByNormalAndOrigin(norm, origin);
-
-
-            return plane;
+            return Autodesk.Revit.DB.Plane.CreateByNormalAndOrigin(norm, origin);
         }
 
         public static Autodesk.Revit.DB.Plane NewPlane(Autodesk.Revit.DB.XYZ xVec, Autodesk.Revit.DB.XYZ yVec, Autodesk.Revit.DB.XYZ origin)
         {
-            Autodesk.Revit.DB.Plane plane = null;
-            {
-
-                // Builds the plane through the origin point, spanned by the two basis vectors.
-                plane = Autodesk.Revit.DB.Plane.CreateByOriginAndBasis(origin, xVec, yVec);
-            }
-
-            return plane;
+            // Builds the plane through the origin point, spanned by the two basis vectors.
+            return Autodesk.Revit.DB.Plane.CreateByOriginAndBasis(origin, xVec, yVec);
         }
     }
 
