@@ -1651,9 +1651,7 @@ namespace Brimeto.Sde
         public CloudId GetCloudId(Guid guid)
         {
             // Try to retrieve the scan
-            CloudId scan = new CloudId(this, guid);
-
-            return scan;
+            return new CloudId(this, guid);
         }
 
         /// <summary>
@@ -1664,9 +1662,7 @@ namespace Brimeto.Sde
         public InspectionId GetInspectionId(Guid guid)
         {
             // Try to retrieve the scan
-            InspectionId inspId = new InspectionId(this, guid);
-
-            return inspId;
+            return new InspectionId(this, guid);
         }
 
         /// <summary>
