@@ -627,9 +627,9 @@ namespace Brimeto.Sde
             var nativeInspections = new Ext.Vector3D[aControlPoints.Count];
             SdeResult result = SdeResult.Ok;
             if(aProjection)
-                result = (SdeResult)sde_cloud_InspectPointsToPointcloudSurface(this.opaque, nativeControlPoints, nativeControlPointsNormals, (long)realPointCount, nativeInspections);
+                result = (SdeResult)sde_cloud_InspectPointsToPointcloudSurface(this.opaque, nativeControlPoints, nativeControlPointsNormals, realPointCount, nativeInspections);
             else
-                result = (SdeResult)sde_cloud_InspectPointsToPointcloud(this.opaque, nativeControlPoints, (long)realPointCount, nativeInspections);
+                result = (SdeResult)sde_cloud_InspectPointsToPointcloud(this.opaque, nativeControlPoints, realPointCount, nativeInspections);
             if ((long)result != 0L)
                 throw SdeException.Get(result);
 
