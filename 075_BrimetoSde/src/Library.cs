@@ -325,10 +325,10 @@ namespace Brimeto.Sde
         /// </summary>
         internal static byte[] ToUtf8(string aFilePath)
         {
-            byte[] result1 = Encoding.UTF8.GetBytes(aFilePath);
-            var result = new byte[result1.Length + 1];
-            result1.CopyTo(result, 0);
-            result[result1.Length] = 0;
+            byte[] pathBytes = Encoding.UTF8.GetBytes(aFilePath);
+            var result = new byte[pathBytes.Length + 1];
+            pathBytes.CopyTo(result, 0);
+            result[pathBytes.Length] = 0;
             return result;
         }
     }
