@@ -69,8 +69,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 ? polygon.Holes.Select(p => p.Points).ToList()
                 : null;
 
-            var result = PolygonTools.GetGoodInnerPoint(polygon.OuterBoundary.Points, holes);
-            return result;
+            return PolygonTools.GetGoodInnerPoint(polygon.OuterBoundary.Points, holes);
         }
 
         /// <summary>

@@ -289,8 +289,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
         return null;
       }
       String bareString = value.Substring(1, value.Length-2);
-      String unescapedString = bareString.Replace("\\\"", "\"");
-      return unescapedString;
+      return bareString.Replace("\\\"", "\"");
     }
     #endregion
 
