@@ -157,8 +157,7 @@ namespace SdeRevitPlugin
             XYZ start = center - delta;
             XYZ end = center + delta;
 
-            var tmp = new Outline(start, end);
-            return tmp;
+            return new Outline(start, end);
         }
 
 
