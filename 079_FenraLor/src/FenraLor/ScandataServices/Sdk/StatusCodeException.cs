@@ -61,8 +61,7 @@ namespace FenraLor.ScandataServices.Sdk
 
             // The request URL comes from the response's request message, which must not be null. A
             // missing or unreadable body falls back to fixed text.
-            var ex = new StatusCodeException(response.RequestMessage.RequestUri.ToString(), response.StatusCode, content ?? EmbeddedStringTable.GetText39());
-            return ex;
+            return new StatusCodeException(response.RequestMessage.RequestUri.ToString(), response.StatusCode, content ?? EmbeddedStringTable.GetText39());
         }
     }
 }
