@@ -170,13 +170,13 @@ namespace Autodesk.RaaS.RevitAddin
                 {
                     float Ratio = (float)width / (float)height;
                     height = Minimum;
-                    width = (int)(108 * Ratio);
+                    width = (int)(Minimum * Ratio);
                 }
                 else
                 {
                     float Ratio = (float)height / (float)width;
                     width = Minimum;
-                    height = (int)(108 * Ratio);
+                    height = (int)(Minimum * Ratio);
                 }
             }
 
