@@ -1372,7 +1372,7 @@ namespace RevitConverter
 
             // Category and family presets narrow the elements but keep every mesh. The material
             // preset keeps every element but narrows the meshes. Preset 4 keeps both lists whole.
-            int presetToUse = (int)Util.RevitImportOption.presetToUse;
+            int presetToUse = Util.RevitImportOption.presetToUse;
             if (1 == presetToUse || // category
                 2 == presetToUse)//family
             {
