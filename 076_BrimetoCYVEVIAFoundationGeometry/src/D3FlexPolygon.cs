@@ -99,7 +99,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 				} else {
 					// With straight segments only, the angle step has no effect, and the
 					// transformed vertices alone give the box.
-					List<Point> pss = polygon.Vectorize(0.1308996938995747);
+					List<Point> pss = polygon.Vectorize(MathTools.DefaultAngleStep);
 					List<D3Point> pl = CollectionTools.ToD3PointList(pss, worldTrans);
 					return D3Box.CreateBox(pl);
 				}

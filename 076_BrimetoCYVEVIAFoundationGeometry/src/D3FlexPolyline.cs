@@ -82,7 +82,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 				} else {
 					// With straight segments only, the vertices fix the box, so the angle step
 					// does not matter.
-					List<Point> pss = polyline.Vectorize(0.1308996938995747);
+					List<Point> pss = polyline.Vectorize(MathTools.DefaultAngleStep);
 					List<D3Point> pl = CollectionTools.ToD3PointList(pss, worldTrans);
 					return D3Box.CreateBox(pl);
 				}

@@ -59,7 +59,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
                 // The constant is an angle in radians, 7.5 degrees. When clipping splits a hole,
                 // only the largest outer piece is kept.
-                var intersectedHole = PolygonTools.GetLargestOuterBoundary (intersectedHoleSet, 0.1308996938995747);
+                var intersectedHole = PolygonTools.GetLargestOuterBoundary (intersectedHoleSet, MathTools.DefaultAngleStep);
                 if (intersectedHole == null)
                     continue;
 

@@ -69,7 +69,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				D3Box result = new D3Box();
 				// Holes lie inside the outer loops, so they are skipped without changing the box.
 				// The angular step is fixed for this computation.
-				this.face.GetBoundaries(0.1308996938995747, delegate (bool isHole, IList<Point> p)
+				this.face.GetBoundaries(MathTools.DefaultAngleStep, delegate (bool isHole, IList<Point> p)
 				{
 					if (isHole)
 					{

@@ -130,11 +130,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             {
                 // The sweep is cut into steps no wider than the given step angle, with one step
                 // added; for an angle of PI that is 1 + 24 = 25 steps.
-                int n = 1 + (int)Math.Ceiling(Math.Abs(rotationAngle) / 0.1308996938995747);
+                int n = 1 + (int)Math.Ceiling(Math.Abs(rotationAngle) / MathTools.DefaultAngleStep);
                 // The step keeps the sign of the angle, so negative sweeps rotate the other way.
                 double stepAngle = rotationAngle / n;
                 D3Trans rotTrans = D3Trans.CreateRotation(rotationAxis, stepAngle);
-                List<D3Point> d3Points = CollectionTools.ToD3PointList(profile.Vectorize(0.1308996938995747),
+                List<D3Point> d3Points = CollectionTools.ToD3PointList(profile.Vectorize(MathTools.DefaultAngleStep),
                     profileTrans);
                 // Capacity holds the starting profile plus one copy per step.
                 List<D3Point> res = new List<D3Point>

@@ -70,7 +70,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             {
                 // The angle step is 7.5 degrees in radians, finer than the 11.25 degrees used for
                 // the box, so the summed chord length stays close to the arc length.
-                var pointList = this.Vectorize(0.1308996938995747);
+                var pointList = this.Vectorize(MathTools.DefaultAngleStep);
                 if (pointList is null)
                 {
                     return 0.0;
@@ -890,7 +890,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             get
             {
-                var pointList = this.Vectorize(0.1308996938995747);
+                var pointList = this.Vectorize(MathTools.DefaultAngleStep);
                 if (pointList is null)
                 {
                     return 0.0;

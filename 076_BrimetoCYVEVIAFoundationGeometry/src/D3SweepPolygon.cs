@@ -318,7 +318,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             var bottomFactor = 1.0 - bottomToTopRatio;
             // About 7.5 degrees per step for vectorizing the curved axis; the box is only as exact
             // as this sampling.
-            const double angleStep = 0.1308996938995747;
+            const double angleStep = MathTools.DefaultAngleStep;
             var axisPoints = ((ID3Vectorizeable)axis).Vectorize(angleStep);
 
             var poly = D3PolylineHelper.Create(axisPoints, true);
@@ -367,7 +367,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
         private D3Box CalculateNonLinearNonScalingSweepBox()
         {
-            const double angleStep = 0.1308996938995747;
+            const double angleStep = MathTools.DefaultAngleStep;
             var axisPoints = ((ID3Vectorizeable)axis).Vectorize(angleStep);
             var boxList = new List<D3Box>
             {

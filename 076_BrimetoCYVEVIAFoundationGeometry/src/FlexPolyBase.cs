@@ -536,8 +536,8 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
       // Both shapes are flattened with the same 7.5 degree step (pi/24), so they compare at the
       // same resolution.
-      List<Point> thisVertexList = this.VectorizeAsPolygon(0.1308996938995747, null);
-      List<Point> otherVertexList = polygon.VectorizeAsPolygon(0.1308996938995747, null);
+      List<Point> thisVertexList = this.VectorizeAsPolygon(MathTools.DefaultAngleStep, null);
+      List<Point> otherVertexList = polygon.VectorizeAsPolygon(MathTools.DefaultAngleStep, null);
 
       return PolygonTools.TestPolygonInPolygon(thisVertexList, otherVertexList);
       #endregion Check if either path is within the other path

@@ -92,7 +92,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                     // The hole case goes through a GPC polygon set built with a fixed angle step
                     // for curve vectorization, so curved boundaries give an approximate area;
                     // without holes the main polygon's own area is used.
-                    var polygonSet = ToGpcPolygonSet(0.1308996938995747);
+                    var polygonSet = ToGpcPolygonSet(MathTools.DefaultAngleStep);
 
                     return polygonSet == null ? 0.0 : polygonSet.Area;
                 }

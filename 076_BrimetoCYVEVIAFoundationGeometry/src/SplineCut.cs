@@ -185,7 +185,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       var spline2DVectorize = new D3SplineVectorize(baseSplineCut.BaseSpline);
       // The angle step is pi/24 (7.5 degrees); if vectorizing fails, the list is left unsorted and
       // no error is reported.
-      if (spline2DVectorize.Create(0.1308996938995747))
+      if (spline2DVectorize.Create(MathTools.DefaultAngleStep))
       {
         spline2DVectorize.SortAlongSpline(points);
       }

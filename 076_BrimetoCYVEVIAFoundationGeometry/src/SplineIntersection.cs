@@ -88,7 +88,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       var spline2DVectorize = new D3SplineVectorize(spline);
       // The same 7.5 degree step (pi/24) as SortAlongDirection, so both work on the same sampling
       // density.
-      if (!spline2DVectorize.Create(0.1308996938995747))
+      if (!spline2DVectorize.Create(MathTools.DefaultAngleStep))
       {
         // This error should never happen!
         return null;
