@@ -232,7 +232,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 
 			// The angle step has a lower limit, so tiny or non-positive steps cannot make the
 			// vectorization too fine.
-			double aStep = Math.Max(0.026179938779914945, angleStep);
+			double aStep = Math.Max(MathTools.VeryFineAngleStep, angleStep);
 			GetBoundaries(new CurveTolerance(aStep), receiver);
 		}
 

@@ -123,7 +123,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 				}
 				double outerArea = 0;
 				double holesArea = 0;
-				this.face.GetBoundaries(new CurveTolerance(0.05235987755982989), delegate(bool isHole, IList<Point> p)
+				this.face.GetBoundaries(new CurveTolerance(MathTools.FineAngleStep), delegate(bool isHole, IList<Point> p)
 				{
 					List<D3Point> points = CollectionTools.ToD3PointList(p, this.worldTrans);
 					if (isHole)

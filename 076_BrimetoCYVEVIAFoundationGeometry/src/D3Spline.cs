@@ -104,7 +104,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             {
                 // The angle step is 11.25 degrees in radians; coarser sampling is enough for an
                 // enclosing box.
-                var pointList = this.Vectorize(0.19634954084936207);
+                var pointList = this.Vectorize(MathTools.FairAngleStep);
                 if (pointList is not null)
                 {
                     return D3Box.CreateBox(pointList);
@@ -932,7 +932,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
             get
             {
-                var pointList = this.Vectorize(0.19634954084936207);
+                var pointList = this.Vectorize(MathTools.FairAngleStep);
                 if (pointList is null)
                 {
                     return new D3Box();

@@ -151,7 +151,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
         {
           // Curved sides are first flattened with an 11.25 degree step (pi/16); a failed
           // flattening reads as not clockwise.
-          vertexList = this.VectorizeAsPolygon(0.19634954084936207, null);
+          vertexList = this.VectorizeAsPolygon(MathTools.FairAngleStep, null);
         }
         else
         {
@@ -631,7 +631,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     /// </summary>
     private ContainState CurvedPolygonTestPoint(Point point)
     {
-      List<Point> ring = this.VectorizeAsPolygon(0.05235987755982989, null);
+      List<Point> ring = this.VectorizeAsPolygon(MathTools.FineAngleStep, null);
       return ring == null ? ContainState.Outside : PolygonTools.TestPointInPolygon(ring, point);
     }
 

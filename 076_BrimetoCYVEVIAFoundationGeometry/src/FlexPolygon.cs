@@ -44,7 +44,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 		/// Gets the area of the polygon.
 		/// </summary>
 		public double Area
-			=> PolygonTools.PolygonArea(VectorizeAsPolygon(0.05235987755982989, null));
+			=> PolygonTools.PolygonArea(VectorizeAsPolygon(MathTools.FineAngleStep, null));
 
 		/// <summary>
 		/// Gets the perimeter of the polygon.
