@@ -2,8 +2,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 {
 	/// <summary>
 	/// Shared tolerances. Space and angle are 1e-6, the numeric one is 1e-10 and the component one
-	/// is 1e-5. The public space and angle properties return literals, not the private constants,
-	/// so editing those constants alone changes nothing.
+	/// is 1e-5.
 	/// </summary>
 	public static class Epsilon
 	{
@@ -15,12 +14,12 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 
 		private const double ComponentEps = 1E-05;
 
-		public static double SpaceEpsilon => 1E-06;
+		public static double SpaceEpsilon => SpaceEps;
 
 		public static double NumericEpsilon => NumericEps;
 
 		public static double ComponentEpsilon => ComponentEps;
 
-		public static double AngleRadianEpsilon => 1E-06;
+		public static double AngleRadianEpsilon => AngleRadianEps;
 	}
 }
