@@ -176,11 +176,10 @@ namespace Pointclouds
 
       private CacheItemPolicy GetCacheItemPolicy()
       {
-         // Uses the literal 5 and local time rather than CACHE_DURATION_MINUTES; an entry stored
-         // at 10:00 expires at 10:05.
+         // Uses local time; an entry stored at 10:00 expires at 10:05.
          var cacheItemPolicy = new CacheItemPolicy
          {
-            AbsoluteExpiration = new DateTimeOffset(DateTime.Now.AddMinutes(5))
+            AbsoluteExpiration = new DateTimeOffset(DateTime.Now.AddMinutes(CACHE_DURATION_MINUTES))
          };
          // A new monitor is created for every cached item because a change monitor is not reused
          // across policies.
