@@ -56,14 +56,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				throw new ArgumentException("gap length must be greater than epsilon", "gapLength");
 			}
-			double num = Math.Abs(strokeLength);
-			double num2 = Math.Abs(gapLength);
+			double stroke = Math.Abs(strokeLength);
+			double gap = Math.Abs(gapLength);
 			LineStylePatternLine[] lines = new LineStylePatternLine[1]
 			{
-				new LineStylePatternLine(0.0, num)
+				new LineStylePatternLine(0.0, stroke)
 			};
-			LineStylePattern value = LineStylePattern.CreateLines(num + num2, LineStyleAlignment.AlignEnds, lines);
-			return new LineStyle(LineStyleKind.Pattern, name, value);
+			LineStylePattern pattern = LineStylePattern.CreateLines(stroke + gap, LineStyleAlignment.AlignEnds, lines);
+			return new LineStyle(LineStyleKind.Pattern, name, pattern);
 		}
 
 		public static LineStyle CreateDashDot(string name, double strokeLength, double gapLength)
@@ -80,17 +80,17 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				throw new ArgumentException("gap length must be greater than epsilon", "gapLength");
 			}
-			double num = Math.Abs(strokeLength);
-			double num2 = Math.Abs(gapLength);
+			double stroke = Math.Abs(strokeLength);
+			double gap = Math.Abs(gapLength);
 			// The dot sits one gap after the stroke, with a second gap after it, e.g. stroke 5 and
 			// gap 2 give a dot at 7 and period 9.
 			LineStylePatternLine[] lines = new LineStylePatternLine[2]
 			{
-				new LineStylePatternLine(0.0, num),
-				new LineStylePatternLine(num + num2)
+				new LineStylePatternLine(0.0, stroke),
+				new LineStylePatternLine(stroke + gap)
 			};
-			LineStylePattern value = LineStylePattern.CreateLines(num + 2.0 * num2, LineStyleAlignment.AlignEnds, lines);
-			return new LineStyle(LineStyleKind.Pattern, name, value);
+			LineStylePattern pattern = LineStylePattern.CreateLines(stroke + 2.0 * gap, LineStyleAlignment.AlignEnds, lines);
+			return new LineStyle(LineStyleKind.Pattern, name, pattern);
 		}
 
 		public static LineStyle CreatePattern(string name, LineStylePattern pattern)
@@ -121,19 +121,19 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				throw new ArgumentNullException("value", "value must not be null");
 			}
-			string[] array = ParseStringTools.ParseBlocks(value);
-			if (array == null || array.Length < 3)
+			string[] blocks = ParseStringTools.ParseBlocks(value);
+			if (blocks == null || blocks.Length < 3)
 			{
 				return null;
 			}
-			if (!ParseStringTools.TryParseInteger(array[0], out int value2))
+			if (!ParseStringTools.TryParseInteger(blocks[0], out int kindValue))
 			{
 				return null;
 			}
-			LineStyleKind kind = (LineStyleKind)value2;
-			string name = array[1];
+			LineStyleKind kind = (LineStyleKind)kindValue;
+			string name = blocks[1];
 			// An empty third block stands for no pattern, as written by ToString.
-			LineStylePattern pattern = ((array[2].Length > 0) ? LineStylePattern.TryParse(array[2]) : null);
+			LineStylePattern pattern = ((blocks[2].Length > 0) ? LineStylePattern.TryParse(blocks[2]) : null);
 			return new LineStyle(kind, name, pattern);
 		}
 

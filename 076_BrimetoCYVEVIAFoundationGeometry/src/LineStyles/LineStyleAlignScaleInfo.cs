@@ -168,18 +168,18 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 		private AlignScaleInfo GetScaleAlignNone(double nominalPatternLength)
 		{
 			// Whole repeats that fit; fewer than one means the line is too short for the pattern.
-			double num = Math.Truncate(targetPolylineLength / nominalPatternLength);
-			if (num < 0.99)
+			double repeats = Math.Truncate(targetPolylineLength / nominalPatternLength);
+			if (repeats < 0.99)
 			{
 				return default(AlignScaleInfo);
 			}
 			// Adds a repeat to cover the leftover tail, e.g. length 10 and pattern 3 give 3 full
 			// repeats plus one, so 4.
-			if (num * nominalPatternLength < targetPolylineLength - Epsilon.SpaceEpsilon)
+			if (repeats * nominalPatternLength < targetPolylineLength - Epsilon.SpaceEpsilon)
 			{
-				num += 1.0;
+				repeats += 1.0;
 			}
-			return new AlignScaleInfo(nominalScale, 0.0, (int)Math.Round(num));
+			return new AlignScaleInfo(nominalScale, 0.0, (int)Math.Round(repeats));
 		}
 
 		private AlignScaleInfo GetScaleAlignEnds(double nominalPatternLength)
@@ -190,43 +190,43 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				return GetScaleToFit(nominalPatternLength);
 			}
-			double num = Math.Truncate(targetPolylineLength / nominalPatternLength);
-			if (num < 0.99)
+			double repeats = Math.Truncate(targetPolylineLength / nominalPatternLength);
+			if (repeats < 0.99)
 			{
 				return default(AlignScaleInfo);
 			}
-			double num2 = num * nominalPatternLength;
+			double repeatsLength = repeats * nominalPatternLength;
 			// Leftover length is split evenly between both ends, less the first stroke, which is
 			// laid once more at the end (hence the +1). Example: length 10, pattern 3 and first
 			// stroke 1 give 3 repeats, leftover 1, displacement 0, 4 segments.
-			double num3 = targetPolylineLength - num2;
-			double num4 = nominalScale * Math.Abs(pattern.Lines[0].DeltaX);
-			double displacement = 0.5 * (num3 - num4);
-			return new AlignScaleInfo(nominalScale, displacement, 1 + (int)num);
+			double leftover = targetPolylineLength - repeatsLength;
+			double firstStrokeLength = nominalScale * Math.Abs(pattern.Lines[0].DeltaX);
+			double displacement = 0.5 * (leftover - firstStrokeLength);
+			return new AlignScaleInfo(nominalScale, displacement, 1 + (int)repeats);
 		}
 
 		private AlignScaleInfo GetScaleAlignEndsInward(double nominalPatternLength)
 		{
-			double num = Math.Truncate(targetPolylineLength / nominalPatternLength);
-			if (num < 0.99)
+			double repeats = Math.Truncate(targetPolylineLength / nominalPatternLength);
+			if (repeats < 0.99)
 			{
 				return default(AlignScaleInfo);
 			}
-			double num2 = num * nominalPatternLength;
-			double num3 = targetPolylineLength - num2;
+			double repeatsLength = repeats * nominalPatternLength;
+			double leftover = targetPolylineLength - repeatsLength;
 			// Inward: the leftover is split evenly at both ends and no extra repeat is added, so
 			// strokes stay inside the line.
-			double displacement = 0.5 * num3;
-			return new AlignScaleInfo(nominalScale, displacement, (int)num);
+			double displacement = 0.5 * leftover;
+			return new AlignScaleInfo(nominalScale, displacement, (int)repeats);
 		}
 
 		private AlignScaleInfo GetScaleToFit(double nominalPatternLength)
 		{
-			double num = targetPolylineLength / nominalPatternLength;
-			double num2 = Math.Round(num);
+			double exactRepeats = targetPolylineLength / nominalPatternLength;
+			double repeats = Math.Round(exactRepeats);
 			// Rounds the repeat count and rescales so that it fits exactly, e.g. length 10 and
 			// pattern 3 give 3 repeats at scale × 10/9.
-			if (num2 < 0.5)
+			if (repeats < 0.5)
 			{
 				return default(AlignScaleInfo);
 			}
@@ -234,13 +234,13 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				// A closed curve shorter than one nominal repeat is left unpatterned, and it gets
 				// at least 2 repeats.
-				if (num < 0.999999)
+				if (exactRepeats < 0.999999)
 				{
 					return default(AlignScaleInfo);
 				}
-				num2 = Math.Max(2.0, num2);
+				repeats = Math.Max(2.0, repeats);
 			}
-			return new AlignScaleInfo(targetPolylineLength / num2 / nominalPatternLength * nominalScale, 0.0, (int)num2);
+			return new AlignScaleInfo(targetPolylineLength / repeats / nominalPatternLength * nominalScale, 0.0, (int)repeats);
 		}
 	}
 }

@@ -46,7 +46,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 				GenerateTooShort();
 				return;
 			}
-			double num = alignScaleInfo.TargetScale * pattern.Length;
+			double repeatLength = alignScaleInfo.TargetScale * pattern.Length;
 			int targetSegmentCount = alignScaleInfo.TargetSegmentCount;
 			// Lays the pattern through a fresh generator built from the same inputs.
 			LineStyleSegmentGenerator lineStyleSegmentGenerator = new LineStyleSegmentGenerator(polyline, alignScaleInfo, pattern, receiver);
@@ -57,7 +57,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			for (int i = 0; i < targetSegmentCount; i++)
 			{
 				startIndex = lineStyleSegmentGenerator.Generate(targetDisplacement, startIndex);
-				targetDisplacement += num;
+				targetDisplacement += repeatLength;
 			}
 			lineStyleSegmentGenerator.CloseEndGap(startIndex);
 		}
@@ -77,22 +77,22 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 
 		private int Generate(double targetSegmentPosition, int startIndex)
 		{
-			int? num = default(int?);
+			int? endIndex = default(int?);
 			if (pattern.Lines != null)
 			{
-				num = GenerateLines(targetSegmentPosition, startIndex);
+				endIndex = GenerateLines(targetSegmentPosition, startIndex);
 			}
 			if (pattern.Symbols != null)
 			{
-				int val = GenerateSymbols(targetSegmentPosition, startIndex);
-				num = ((!num.HasValue) ? new int?(val) : new int?(Math.Max(val, num.Value)));
+				int symbolsEndIndex = GenerateSymbols(targetSegmentPosition, startIndex);
+				endIndex = ((!endIndex.HasValue) ? new int?(symbolsEndIndex) : new int?(Math.Max(symbolsEndIndex, endIndex.Value)));
 			}
 			if (pattern.Texts != null)
 			{
-				int val2 = GenerateTexts(targetSegmentPosition, startIndex);
-				num = ((!num.HasValue) ? new int?(val2) : new int?(Math.Max(val2, num.Value)));
+				int textsEndIndex = GenerateTexts(targetSegmentPosition, startIndex);
+				endIndex = ((!endIndex.HasValue) ? new int?(textsEndIndex) : new int?(Math.Max(textsEndIndex, endIndex.Value)));
 			}
-			return num ?? startIndex;
+			return endIndex ?? startIndex;
 		}
 
 		private int CloseBeginGap()
@@ -108,13 +108,13 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				return 0;
 			}
-			int num = polyline.SearchSegmentByDistanceToBegin(0.0, preferUpper: true, 0);
-			int num2 = polyline.SearchSegmentByDistanceToBegin(globalTargetMin, preferUpper: false, num);
-			for (int i = num; i <= num2; i++)
+			int beginIndex = polyline.SearchSegmentByDistanceToBegin(0.0, preferUpper: true, 0);
+			int endIndex = polyline.SearchSegmentByDistanceToBegin(globalTargetMin, preferUpper: false, beginIndex);
+			for (int i = beginIndex; i <= endIndex; i++)
 			{
 				GenerateLineOnAxisPerPolylineSegment(0.0, globalTargetMin, i);
 			}
-			return num2;
+			return endIndex;
 		}
 
 		private void CloseEndGap(int startIndex)
@@ -127,9 +127,9 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			}
 			else if (alignScaleInfo.AlignsEnds && globalTargetMin > Epsilon.SpaceEpsilon)
 			{
-				int num = polyline.SearchSegmentByDistanceToBegin(globalTargetMax, preferUpper: true, startIndex);
-				int num2 = polyline.SearchSegmentByDistanceToBegin(polyline.Length, preferUpper: false, num);
-				for (int i = num; i <= num2; i++)
+				int beginIndex = polyline.SearchSegmentByDistanceToBegin(globalTargetMax, preferUpper: true, startIndex);
+				int endIndex = polyline.SearchSegmentByDistanceToBegin(polyline.Length, preferUpper: false, beginIndex);
+				for (int i = beginIndex; i <= endIndex; i++)
 				{
 					GenerateLineOnAxisPerPolylineSegment(globalTargetMax, polyline.Length, i);
 				}
@@ -139,7 +139,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 		private int GenerateLines(double targetSegmentPosition, int startIndex)
 		{
 			int result = startIndex;
-			int num = startIndex;
+			int segmentIndex = startIndex;
 			IList<LineStylePatternLine> lines = pattern.Lines;
 			for (int i = 0; i < lines.Count; i++)
 			{
@@ -148,12 +148,12 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 				// segment, so its search restarts at startIndex.
 				if (i > 0 && patternLine.BeginPosition.X < lines[i - 1].EndPosition.X)
 				{
-					num = startIndex;
+					segmentIndex = startIndex;
 				}
-				num = GenerateLine(patternLine, targetSegmentPosition, num);
-				if (num > result)
+				segmentIndex = GenerateLine(patternLine, targetSegmentPosition, segmentIndex);
+				if (segmentIndex > result)
 				{
-					result = num;
+					result = segmentIndex;
 				}
 			}
 			return result;
@@ -163,36 +163,36 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 		{
 			// Lines may be stored right to left; they are swapped so that begin X is at most end
 			// X.
-			bool flag = patternLine.BeginPosition.X > patternLine.EndPosition.X;
-			Point p2 = MapPatternToTargetPoint((!flag) ? patternLine.BeginPosition : patternLine.EndPosition, targetSegmentPosition);
-			Point p3 = MapPatternToTargetPoint((!flag) ? patternLine.EndPosition : patternLine.BeginPosition, targetSegmentPosition);
-			double x = p2.X;
-			double x2 = p3.X;
-			if (x2 <= globalTargetMin + Epsilon.SpaceEpsilon)
+			bool reversed = patternLine.BeginPosition.X > patternLine.EndPosition.X;
+			Point beginPoint = MapPatternToTargetPoint((!reversed) ? patternLine.BeginPosition : patternLine.EndPosition, targetSegmentPosition);
+			Point endPoint = MapPatternToTargetPoint((!reversed) ? patternLine.EndPosition : patternLine.BeginPosition, targetSegmentPosition);
+			double beginX = beginPoint.X;
+			double endX = endPoint.X;
+			if (endX <= globalTargetMin + Epsilon.SpaceEpsilon)
 			{
 				return lastIndex;
 			}
-			if (x >= globalTargetMax - Epsilon.SpaceEpsilon)
+			if (beginX >= globalTargetMax - Epsilon.SpaceEpsilon)
 			{
 				return lastIndex;
 			}
 			// Lines on the axis follow the polyline through every segment; lines off the axis are
 			// passed as one straight piece across segments.
-			bool flag2 = Math.Abs(p2.Y) < Epsilon.SpaceEpsilon && Math.Abs(p3.Y) < Epsilon.SpaceEpsilon;
-			int num = polyline.SearchSegmentByDistanceToBegin(x, preferUpper: true, lastIndex);
-			int num2 = Math.Max(num, polyline.SearchSegmentByDistanceToBegin(x2, preferUpper: false, num));
-			if (flag2)
+			bool onAxis = Math.Abs(beginPoint.Y) < Epsilon.SpaceEpsilon && Math.Abs(endPoint.Y) < Epsilon.SpaceEpsilon;
+			int beginIndex = polyline.SearchSegmentByDistanceToBegin(beginX, preferUpper: true, lastIndex);
+			int endIndex = Math.Max(beginIndex, polyline.SearchSegmentByDistanceToBegin(endX, preferUpper: false, beginIndex));
+			if (onAxis)
 			{
-				for (int i = num; i <= num2; i++)
+				for (int i = beginIndex; i <= endIndex; i++)
 				{
-					GenerateLineOnAxisPerPolylineSegment(x, x2, i);
+					GenerateLineOnAxisPerPolylineSegment(beginX, endX, i);
 				}
 			}
 			else
 			{
-				GenerateLineAcrossSegments(in p2, in p3, num, num2);
+				GenerateLineAcrossSegments(in beginPoint, in endPoint, beginIndex, endIndex);
 			}
-			return num2;
+			return endIndex;
 		}
 
 		private void GenerateLineOnAxisPerPolylineSegment(double minX, double maxX, int segmentIndex)
@@ -201,33 +201,33 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				throw new ArgumentException("requires segmentIndex >= 0 && segmentIndex < this.polyline.SegmentCount", "segmentIndex");
 			}
-			double num = polyline.DistanceToBegin(segmentIndex);
+			double segmentBegin = polyline.DistanceToBegin(segmentIndex);
 			// The last segment ends at the total length.
-			double num2 = ((segmentIndex < polyline.SegmentCount) ? polyline.DistanceToBegin(segmentIndex + 1) : polyline.Length);
-			if (minX >= num2 + Epsilon.SpaceEpsilon || maxX <= num - Epsilon.SpaceEpsilon)
+			double segmentEnd = ((segmentIndex < polyline.SegmentCount) ? polyline.DistanceToBegin(segmentIndex + 1) : polyline.Length);
+			if (minX >= segmentEnd + Epsilon.SpaceEpsilon || maxX <= segmentBegin - Epsilon.SpaceEpsilon)
 			{
 				return;
 			}
 			// A null bound means the piece runs to that end of the segment, so pieces that cover
 			// the whole segment pass no offsets.
-			if (minX <= num)
+			if (minX <= segmentBegin)
 			{
-				if (maxX < num2)
+				if (maxX < segmentEnd)
 				{
-					receiver.AxisLine(segmentIndex, null, maxX - num);
+					receiver.AxisLine(segmentIndex, null, maxX - segmentBegin);
 				}
 				else
 				{
 					receiver.AxisLine(segmentIndex, null, null);
 				}
 			}
-			else if (maxX < num2)
+			else if (maxX < segmentEnd)
 			{
-				receiver.AxisLine(segmentIndex, minX - num, maxX - num);
+				receiver.AxisLine(segmentIndex, minX - segmentBegin, maxX - segmentBegin);
 			}
 			else
 			{
-				receiver.AxisLine(segmentIndex, minX - num, null);
+				receiver.AxisLine(segmentIndex, minX - segmentBegin, null);
 			}
 		}
 
@@ -290,14 +290,14 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				return lastIndex;
 			}
-			int num = polyline.SearchSegmentByDistanceToBegin(point.X, preferUpper: true, lastIndex);
-			if (num < 0)
+			int segmentIndex = polyline.SearchSegmentByDistanceToBegin(point.X, preferUpper: true, lastIndex);
+			if (segmentIndex < 0)
 			{
 				return lastIndex;
 			}
 			LineStyleSymbolGeometry geometry = pattern.SymbolGeometries[symbol.Index];
-			receiver.Symbol(num, in point, alignScaleInfo.TargetScale, symbol, geometry);
-			return num;
+			receiver.Symbol(segmentIndex, in point, alignScaleInfo.TargetScale, symbol, geometry);
+			return segmentIndex;
 		}
 
 		private int GenerateTexts(double targetSegmentPosition, int startIndex)
@@ -317,13 +317,13 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles
 			{
 				return lastIndex;
 			}
-			int num = polyline.SearchSegmentByDistanceToBegin(point.X, preferUpper: true, lastIndex);
-			if (num < 0)
+			int segmentIndex = polyline.SearchSegmentByDistanceToBegin(point.X, preferUpper: true, lastIndex);
+			if (segmentIndex < 0)
 			{
 				return lastIndex;
 			}
-			receiver.Text(num, in point, alignScaleInfo.TargetScale, text);
-			return num;
+			receiver.Text(segmentIndex, in point, alignScaleInfo.TargetScale, text);
+			return segmentIndex;
 		}
 
 		private Point MapPatternToTargetPoint(in Point point, double targetSegmentPosition)
