@@ -126,11 +126,10 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.LineStyles {
             // Only ICurveBounded curves are lifted to 3D; any other vectorizeable is dropped.
             if (vectorizeable is ICurveBounded) {
                 var curveBounded = (ICurveBounded)vectorizeable;
-                ID3CurveBounded d = D3CurveTools.CreateFrom2D(curveBounded);
-                ID3CurveBounded obj = d == null ? null : GeoTransformer.CreateTransformedCopy<ID3CurveBounded>(d, trans);
-                ID3CurveBounded t = obj;
-                if (t != null) {
-                    receiver.Curve(t);
+                ID3CurveBounded curve = D3CurveTools.CreateFrom2D(curveBounded);
+                ID3CurveBounded transformed = curve == null ? null : GeoTransformer.CreateTransformedCopy<ID3CurveBounded>(curve, trans);
+                if (transformed != null) {
+                    receiver.Curve(transformed);
                 }
             }
         }
