@@ -341,23 +341,23 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
       if (trans1 == null || trans2 == null)
         return false;
 
-      double num = Epsilon.NumericEpsilon;
-      return trans1.matrix.M00.IsEpsilonEqual(trans2.matrix.M00, num) &&
-             trans1.matrix.M01.IsEpsilonEqual(trans2.matrix.M01, num) &&
-             trans1.matrix.M02.IsEpsilonEqual(trans2.matrix.M02, num) &&
-             trans1.matrix.M03.IsEpsilonEqual(trans2.matrix.M03, num) &&
-             trans1.matrix.M10.IsEpsilonEqual(trans2.matrix.M10, num) &&
-             trans1.matrix.M11.IsEpsilonEqual(trans2.matrix.M11, num) &&
-             trans1.matrix.M12.IsEpsilonEqual(trans2.matrix.M12, num) &&
-             trans1.matrix.M13.IsEpsilonEqual(trans2.matrix.M13, num) &&
-             trans1.matrix.M20.IsEpsilonEqual(trans2.matrix.M20, num) &&
-             trans1.matrix.M21.IsEpsilonEqual(trans2.matrix.M21, num) &&
-             trans1.matrix.M22.IsEpsilonEqual(trans2.matrix.M22, num) &&
-             trans1.matrix.M23.IsEpsilonEqual(trans2.matrix.M23, num) &&
-             trans1.matrix.M30.IsEpsilonEqual(trans2.matrix.M30, num) &&
-             trans1.matrix.M31.IsEpsilonEqual(trans2.matrix.M31, num) &&
-             trans1.matrix.M32.IsEpsilonEqual(trans2.matrix.M32, num) &&
-             trans1.matrix.M33.IsEpsilonEqual(trans2.matrix.M33, num);
+      double epsilon = Epsilon.NumericEpsilon;
+      return trans1.matrix.M00.IsEpsilonEqual(trans2.matrix.M00, epsilon) &&
+             trans1.matrix.M01.IsEpsilonEqual(trans2.matrix.M01, epsilon) &&
+             trans1.matrix.M02.IsEpsilonEqual(trans2.matrix.M02, epsilon) &&
+             trans1.matrix.M03.IsEpsilonEqual(trans2.matrix.M03, epsilon) &&
+             trans1.matrix.M10.IsEpsilonEqual(trans2.matrix.M10, epsilon) &&
+             trans1.matrix.M11.IsEpsilonEqual(trans2.matrix.M11, epsilon) &&
+             trans1.matrix.M12.IsEpsilonEqual(trans2.matrix.M12, epsilon) &&
+             trans1.matrix.M13.IsEpsilonEqual(trans2.matrix.M13, epsilon) &&
+             trans1.matrix.M20.IsEpsilonEqual(trans2.matrix.M20, epsilon) &&
+             trans1.matrix.M21.IsEpsilonEqual(trans2.matrix.M21, epsilon) &&
+             trans1.matrix.M22.IsEpsilonEqual(trans2.matrix.M22, epsilon) &&
+             trans1.matrix.M23.IsEpsilonEqual(trans2.matrix.M23, epsilon) &&
+             trans1.matrix.M30.IsEpsilonEqual(trans2.matrix.M30, epsilon) &&
+             trans1.matrix.M31.IsEpsilonEqual(trans2.matrix.M31, epsilon) &&
+             trans1.matrix.M32.IsEpsilonEqual(trans2.matrix.M32, epsilon) &&
+             trans1.matrix.M33.IsEpsilonEqual(trans2.matrix.M33, epsilon);
     }
 
     public static D3ProjectionTrans CreateFromHomogeneous(double[][] homogenousMatrix, bool columnWise)
@@ -470,24 +470,24 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     public D3Vector Transform(in D3Point point, in D3Vector direction)
     {
       // W = 0 makes the direction ignore the translation column. W = 1 makes the point pick it up.
-      D4Vector vector1 = new D4Vector { X = direction.X, Y = direction.Y, Z = direction.Z, W = 0.0 };
-      D4Vector vector2 = new D4Vector() { X = point.X, Y = point.Y, Z = point.Z, W = 1.0 };
-      var vector3 = Transform(vector2);
-      var vector4 = Transform(vector1);
+      D4Vector direction4 = new D4Vector { X = direction.X, Y = direction.Y, Z = direction.Z, W = 0.0 };
+      D4Vector point4 = new D4Vector() { X = point.X, Y = point.Y, Z = point.Z, W = 1.0 };
+      var pointImage = Transform(point4);
+      var directionImage = Transform(direction4);
       // This is the quotient rule for the projected point x/w. The derivative is (v·w − p·w') /
       // w², where p is the image of the point, v is the image of the direction (with W = 0), and
       // w' is v.W. For example, with p = (2,0,0,2) and v = (1,0,0,1), this gives ((1·2 − 2·1), …)
       // / 4 = 0, since the projection is constant along that direction.
-      var denom = vector3.W * vector3.W;
-      var num = vector4;
-      num.Multiply(vector3.W);
-      var vector2_1 = vector3;
-      vector2_1.Multiply(vector4.W);
-      var num_1 = num - vector2_1;
+      var denom = pointImage.W * pointImage.W;
+      var directionTerm = directionImage;
+      directionTerm.Multiply(pointImage.W);
+      var pointTerm = pointImage;
+      pointTerm.Multiply(directionImage.W);
+      var derivative = directionTerm - pointTerm;
       // Divide leaves the vector unscaled when w² is within the default epsilon of zero. A point
       // mapped to infinity therefore yields the unnormalised numerator, not an exception.
-      num_1.Divide(denom);
-      return new D3Vector(num_1.X, num_1.Y, num_1.Z);
+      derivative.Divide(denom);
+      return new D3Vector(derivative.X, derivative.Y, derivative.Z);
     }
 
     /// <summary>
