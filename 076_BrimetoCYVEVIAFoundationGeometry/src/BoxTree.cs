@@ -293,16 +293,16 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
       for (int level = 2; level <= depth; ++level) {
         int start = qo * number - ql;
         int end = start + qo - 1;
-        int num = start;
-        for (; num <= end; ++num) {
-          var thebox = BoxFromNumber(num);
+        int child = start;
+        for (; child <= end; ++child) {
+          var thebox = BoxFromNumber(child);
           if (box.IsInBox(thebox)) {
-            number = num;
+            number = child;
             break;
           }
         }
         // No child contains the box, so the current number is the deepest cell that does.
-        if (num > end) // not found
+        if (child > end) // not found
           break;
       }
       return number;

@@ -50,18 +50,18 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
 			if (structure == null || structure.Length == 0)
 				return null;
 			
-			int num;
-			if (!ParseStringTools.TryParseInteger(structure[0], out num))
+			int curveCount;
+			if (!ParseStringTools.TryParseInteger(structure[0], out curveCount))
 				return null;
 			
 			// The count must equal the number of curve blocks exactly. Text with extra or missing
 			// blocks is rejected as a whole rather than partly read.
-			if (num != structure.Length - 1)
+			if (curveCount != structure.Length - 1)
 				return null;
 			
-			var list = new List<ICurveBounded>() { Capacity = num };
+			var list = new List<ICurveBounded>() { Capacity = curveCount };
 			
-			for (int i = 1; i <= num; i++)
+			for (int i = 1; i <= curveCount; i++)
 			{
 				if (structure[i] != null && structure[i].Length > 0)
 					list.Add(TryParse(structure[i]));

@@ -693,15 +693,15 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry {
 			// The step is fitted to divide the range evenly, with at least 2 segments, so even a
 			// tiny arc yields begin, middle and end points. Example: range π with step 0.5 gives 6
 			// segments and 7 points.
-			int num = (int)Math.Round(range / astep);
-			if (num < 2) {
-				num = 2;
+			int segmentCount = (int)Math.Round(range / astep);
+			if (segmentCount < 2) {
+				segmentCount = 2;
 			}
-			var vectorized = new List<D3Point>() {Capacity = 1 + num };
+			var vectorized = new List<D3Point>() {Capacity = 1 + segmentCount };
 			double t = startParameter;
-			double diff = range / num;
+			double diff = range / segmentCount;
 			//vectorize sampling points between start and stop parameter
-			for (int i = 0; i <= num; i++) {
+			for (int i = 0; i <= segmentCount; i++) {
 				vectorized.Add(baseEllipse.PointFromParameter(t));
 				t += diff;
 			}

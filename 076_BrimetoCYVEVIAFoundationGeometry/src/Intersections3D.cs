@@ -516,11 +516,11 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 {
                     // Add the intervening passing points
                     // and pass them to the receiver
-                    var num = je - j;
+                    var runLength = je - j;
                     // A run of a single point cannot form a segment, so it is dropped.
-                    if (num > 1)
+                    if (runLength > 1)
                     {
-                        var ilph = new List<D3Point>(num) { Capacity = num };
+                        var ilph = new List<D3Point>(runLength) { Capacity = runLength };
                         for (var k = j; k < je; ++k)
                         {
                             ilph.Add(points[k].Item1);
