@@ -41,27 +41,19 @@ namespace QUAVADOR.Models.Graphs
         
         public string CreateJsonStr()
         {
-            string str = string.Empty;
-
             JsonSerializerSettings set = CreateJsonSetting();
 
             JsonSerializer serializer = JsonSerializer.Create(set);
             // Flat array form, the shape LoadJsonStr reads back.
             var jarray = JArray.FromObject(Elements, serializer);
-            str = jarray.ToString();
-
-            return str;
+            return jarray.ToString();
         }
 
         public string CreateJsonStrGroup()
         {
-            string str = string.Empty;
-
             var jobject = CreateJObjectGroup();
 
-            str = jobject.ToString();
-
-            return str;
+            return jobject.ToString();
         }
 
         /// <summary>
