@@ -97,7 +97,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     /// <returns>The angle in radian.</returns>
     public static double DegreeToRadian(double angle)
     {
-      return angle * (3.141592653589793 / 180.0);
+      return angle * (Math.PI / 180.0);
     }
 
     /// <summary>
@@ -107,7 +107,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
     /// <returns>The angle in degree.</returns>
     public static double RadianToDegree(double angle)
     {
-      return angle * (180.0 / 3.141592653589793);
+      return angle * (180.0 / Math.PI);
     }
 
     /// <summary>
