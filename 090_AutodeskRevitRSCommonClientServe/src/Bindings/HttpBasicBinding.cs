@@ -33,7 +33,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Proxy.Bindings
             binding.Name = BindingName;
             binding.Security.Mode = BasicHttpSecurityMode.None;
 
-            //Default transfer mode is StreamedResponse. See issue 9252
+            //Default transfer mode is StreamedResponse.
             binding.TransferMode = TransferMode.Buffered;
 
             binding.OpenTimeout = TimeSpan.FromSeconds(60);
