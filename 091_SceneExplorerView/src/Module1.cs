@@ -765,7 +765,7 @@ internal partial class Module1
         return new SceneExplorerView.MaxFileSceneExplorerIO(iLoad);
     }
 
-    internal static unsafe void OnSceneChangedAll(void* A_0, NotifyInfo* A_1)
+    internal static unsafe void OnSceneChangedAll(void* param, NotifyInfo* info)
     {
         // Runs in this order: refresh, reset saved states, close every explorer, then clear the
         // instance list. The list is emptied only after the explorers in it have been closed.
@@ -775,12 +775,12 @@ internal partial class Module1
         ClearExplorerInstances(GetSceneExplorerManager());
     }
 
-    internal static unsafe void OnSceneChangedSingle(void* A_0, NotifyInfo* A_1)
+    internal static unsafe void OnSceneChangedSingle(void* param, NotifyInfo* info)
     {
         ReloadExplorers(GetSceneExplorerManager());
     }
 
-    internal static unsafe void OnSceneChangedPrimary(void* A_0, NotifyInfo* A_1)
+    internal static unsafe void OnSceneChangedPrimary(void* param, NotifyInfo* info)
     {
         // Ignored until the start-up notification has set SystemStarted.
         bool flag = SystemStarted;
@@ -790,7 +790,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void OnSceneChangedRefresh(void* A_0, NotifyInfo* A_1)
+    internal static unsafe void OnSceneChangedRefresh(void* param, NotifyInfo* info)
     {
         bool flag = SystemStarted;
         if (flag)
