@@ -712,13 +712,11 @@ internal partial class Module1
         for (int i = 0; i < list.Count; i++)
         {
             SceneExplorerView.SceneExplorerInstance instance = list[i];
-            bool flag = instance != null && instance.InstanceDialog != null;
-            if (flag)
+            if (instance != null && instance.InstanceDialog != null)
             {
                 IntPtr handle = ((Control)instance.InstanceDialog).Handle;
                 HWND__* pParent = (HWND__*)handle.ToPointer();
-                bool flag2 = activeWindow == GetParent(pParent);
-                if (flag2)
+                if (activeWindow == GetParent(pParent))
                 {
                     return (FPMixinInterface*)instance.GetFnPubForInstance();
                 }
@@ -727,9 +725,8 @@ internal partial class Module1
         // Falls back to the explorer that last had focus. Returns null when that one is not found
         // or has no dialog.
         SceneExplorerView.SceneExplorerInstance focusInstance = FindExplorerInstance(GetSceneExplorerManager(), GetLastFocusedExplorerName(GetSceneExplorerManager()));
-        bool flag3 = focusInstance != null && focusInstance.InstanceDialog != null;
         FPMixinInterface* result;
-        if (flag3)
+        if (focusInstance != null && focusInstance.InstanceDialog != null)
         {
             result = (FPMixinInterface*)focusInstance.GetFnPubForInstance();
         }
@@ -783,8 +780,7 @@ internal partial class Module1
     internal static unsafe void OnSceneChangedPrimary(void* param, NotifyInfo* info)
     {
         // Ignored until the start-up notification has set SystemStarted.
-        bool flag = SystemStarted;
-        if (flag)
+        if (SystemStarted)
         {
             RefreshExplorers(GetSceneExplorerManager());
         }
@@ -792,8 +788,7 @@ internal partial class Module1
 
     internal static unsafe void OnSceneChangedRefresh(void* param, NotifyInfo* info)
     {
-        bool flag = SystemStarted;
-        if (flag)
+        if (SystemStarted)
         {
             SceneExplorerView.SceneExplorerManager* ptr = GetSceneExplorerManager();
             RefreshExplorers(ptr);
@@ -807,15 +802,13 @@ internal partial class Module1
     {
         // Notification code 80 marks the system as started. Before that, every other notification
         // is ignored. After it, all notifications reach the manager, including code 80 itself.
-        bool flag = *(int*)ni == 80;
-        if (flag)
+        if (*(int*)ni == 80)
         {
             SystemStarted = true;
         }
         else
         {
-            bool flag2 = !SystemStarted;
-            if (flag2)
+            if (!SystemStarted)
             {
                 return;
             }
@@ -827,13 +820,11 @@ internal partial class Module1
     {
         // Dialogs inside an extended viewport are left as they are. Other dialogs are re-parented
         // only when the target window still exists.
-        bool flag = !ManagedServices.AppSDK.IsExtendedViewport(((Control)dialog).Handle);
-        if (flag)
+        if (!ManagedServices.AppSDK.IsExtendedViewport(((Control)dialog).Handle))
         {
             IntPtr handle = ((Control)dialog).Handle;
             HWND__* nativeFormWindow = (HWND__*)handle.ToPointer();
-            bool flag2 = IsWindow(hParentWnd) != 0;
-            if (flag2)
+            if (IsWindow(hParentWnd) != 0)
             {
                 ((MaxCustomControls.MaxForm)dialog).RemoveFrame();
                 // Style index -16 is the window style. int.MinValue sets only the popup bit,
@@ -853,8 +844,7 @@ internal partial class Module1
         // disposes one explorer control, so that cost is paid here rather than when the first
         // explorer opens.
         Assembly assembly = Assembly.Load("MaxCustomControls");
-        bool flag = null != assembly;
-        if (flag)
+        if (null != assembly)
         {
             AssemblyName[] referencedAssemblies = assembly.GetReferencedAssemblies();
             for (int i = 0; i < referencedAssemblies.Length; i++)
@@ -882,8 +872,7 @@ internal partial class Module1
     {
         string instanceName = GetInstanceName(e, anExplorerName);
         SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = CreateExplorerInstance(e, instanceName);
-        bool flag = showInFrame;
-        if (flag)
+        if (showInFrame)
         {
             ((MaxCustomControls.MaxForm)sceneExplorerInstance.InstanceDialog).ShowInFrame();
             ApplyExplorerDockState(e, sceneExplorerInstance, sceneExplorerInstance.SceneExplorerState);
@@ -895,8 +884,7 @@ internal partial class Module1
     {
         string instanceName = GetInstanceName(e, anExplorerName);
         SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = CreateExplorerInstanceAlt(e, instanceName);
-        bool flag = showInFrame;
-        if (flag)
+        if (showInFrame)
         {
             ((MaxCustomControls.MaxForm)sceneExplorerInstance.InstanceDialog).ShowInFrame();
             ApplyExplorerDockState(e, sceneExplorerInstance, sceneExplorerInstance.SceneExplorerState);
@@ -911,9 +899,8 @@ internal partial class Module1
         // string. Returns null when that explorer has no dialog open.
         CreateDefaultExplorerIO(GetSceneExplorerFactory()).ReadCustomizationState(defaultLayerExplorerCustomizationState);
         SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, defaultLayerExplorerCustomizationState.InstanceName);
-        bool flag = sceneExplorerInstance != null && sceneExplorerInstance.InstanceDialog != null;
         SceneExplorerView.SceneExplorerInstance result;
-        if (flag)
+        if (sceneExplorerInstance != null && sceneExplorerInstance.InstanceDialog != null)
         {
             result = sceneExplorerInstance;
         }
@@ -929,16 +916,13 @@ internal partial class Module1
         MaxCustomControls.SceneExplorerControls.DefaultLayerExplorerCustomizationState defaultLayerExplorerCustomizationState = new MaxCustomControls.SceneExplorerControls.DefaultLayerExplorerCustomizationState();
         CreateDefaultExplorerIO(GetSceneExplorerFactory()).ReadCustomizationState(defaultLayerExplorerCustomizationState);
         SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, defaultLayerExplorerCustomizationState.InstanceName);
-        bool flag = sceneExplorerInstance != null;
-        if (flag)
+        if (sceneExplorerInstance != null)
         {
             // The instance exists but its dialog is closed, so it is reopened by name. Returns
             // null if opening fails; an existing dialog is focused instead.
-            bool flag2 = sceneExplorerInstance.InstanceDialog == null;
-            if (flag2)
+            if (sceneExplorerInstance.InstanceDialog == null)
             {
-                bool flag3 = !OpenExplorerByName(e, defaultLayerExplorerCustomizationState.InstanceName, false, null);
-                if (flag3)
+                if (!OpenExplorerByName(e, defaultLayerExplorerCustomizationState.InstanceName, false, null))
                 {
                     return null;
                 }
@@ -948,8 +932,7 @@ internal partial class Module1
                 ((Control)sceneExplorerInstance.InstanceDialog).Focus();
             }
             MaxCustomControls.SceneExplorerControls.RichSceneExplorerControl richSceneExplorerControl = sceneExplorerInstance.InstanceDialog.ExplorerControl as MaxCustomControls.SceneExplorerControls.RichSceneExplorerControl;
-            bool flag4 = richSceneExplorerControl != null;
-            if (flag4)
+            if (richSceneExplorerControl != null)
             {
                 // Forces the view to be organized by layer whether the explorer was reopened or
                 // just focused.
@@ -960,12 +943,12 @@ internal partial class Module1
         // No instance with that name exists, so a new framed one is created and loaded with the
         // default layer state.
         SceneExplorerView.SceneExplorerInstance sceneExplorerInstance2 = ShowExplorerInstanceAlt(e, defaultLayerExplorerCustomizationState.InstanceName, true);
-        bool flag5 = sceneExplorerInstance2 != null;
-        if (flag5)
+        bool explorerCreated = sceneExplorerInstance2 != null;
+        if (explorerCreated)
         {
             sceneExplorerInstance2.InstanceDialog.ExplorerControl.LoadState(defaultLayerExplorerCustomizationState);
         }
-        Debug.Assert(flag5);
+        Debug.Assert(explorerCreated);
         return sceneExplorerInstance2;
     }
 
@@ -992,12 +975,10 @@ internal partial class Module1
             // Anything else is skipped without error.
             Debug.Assert(null != visibleColumns);
             MaxCustomControls.SceneExplorerControls.SceneExplorerDialog sceneExplorerDialog = instance.InstanceDialog as MaxCustomControls.SceneExplorerControls.SceneExplorerDialog;
-            bool flag = null != sceneExplorerDialog;
-            if (flag)
+            if (null != sceneExplorerDialog)
             {
                 MaxCustomControls.SceneExplorerControls.RichSceneExplorerControl richSceneExplorerControl = sceneExplorerDialog.ExplorerControl as MaxCustomControls.SceneExplorerControls.RichSceneExplorerControl;
-                bool flag2 = null != richSceneExplorerControl;
-                if (flag2)
+                if (null != richSceneExplorerControl)
                 {
                     richSceneExplorerControl.SetVisibleColumns(visibleColumns);
                 }
@@ -1009,25 +990,22 @@ internal partial class Module1
     {
         // Returns null when there is no instance, the dialog is not a scene explorer dialog, or
         // the control is not the rich control.
-        bool flag = null == instance;
         string[] result;
-        if (flag)
+        if (null == instance)
         {
             result = null;
         }
         else
         {
             MaxCustomControls.SceneExplorerControls.SceneExplorerDialog sceneExplorerDialog = instance.InstanceDialog as MaxCustomControls.SceneExplorerControls.SceneExplorerDialog;
-            bool flag2 = null == sceneExplorerDialog;
-            if (flag2)
+            if (null == sceneExplorerDialog)
             {
                 result = null;
             }
             else
             {
                 MaxCustomControls.SceneExplorerControls.RichSceneExplorerControl richSceneExplorerControl = sceneExplorerDialog.ExplorerControl as MaxCustomControls.SceneExplorerControls.RichSceneExplorerControl;
-                bool flag3 = null != richSceneExplorerControl;
-                if (flag3)
+                if (null != richSceneExplorerControl)
                 {
                     result = richSceneExplorerControl.GetVisibleColumns();
                 }
@@ -1132,9 +1110,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool SetExplorerLocation(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance instance, System.Drawing.Point location)
     {
-        bool flag = null == instance;
         bool result;
-        if (flag)
+        if (null == instance)
         {
             result = false;
         }
@@ -1142,8 +1119,7 @@ internal partial class Module1
         {
             // An off-screen point is rejected unless the explorer lives in an extended viewport,
             // where the point is not screen-relative in the same way.
-            bool flag2 = !IsExplorerInExtendedViewport(e, instance) && !CSharpUtilities.UserInterfaceUtilities.IsPointOnScreen(location);
-            if (flag2)
+            if (!IsExplorerInExtendedViewport(e, instance) && !CSharpUtilities.UserInterfaceUtilities.IsPointOnScreen(location))
             {
                 result = false;
             }
@@ -1165,8 +1141,7 @@ internal partial class Module1
                     // A hidden explorer is not moved on screen. The location is written into its
                     // saved state instead, and false is returned only when there is no state.
                     MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState sceneExplorerState = instance.SceneExplorerState;
-                    bool flag3 = sceneExplorerState != null;
-                    if (flag3)
+                    if (sceneExplorerState != null)
                     {
                         sceneExplorerState.TopLevelControlState.FormLocation = location;
                         result = true;
@@ -1186,17 +1161,15 @@ internal partial class Module1
     {
         Size formSize = new System.Drawing.Size(width, height);
         SceneExplorerView.SceneExplorerInstance instance = FindExplorerInstance(e, new string(GetStdVectorChars(anExplorerName)));
-        bool flag = null == instance;
         bool result;
-        if (flag)
+        if (null == instance)
         {
             result = false;
         }
         else
         {
             MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState sceneExplorerState = instance.SceneExplorerState;
-            bool flag2 = null != sceneExplorerState;
-            if (flag2)
+            if (null != sceneExplorerState)
             {
                 // The size always goes to the saved state, even for a visible explorer. Returns
                 // false when there is no instance or no state.
@@ -1243,9 +1216,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool SaveExplorerState(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance anInstance, ISave* iSave)
     {
-        bool flag = null != anInstance && iSave != null;
         bool result;
-        if (flag)
+        if (null != anInstance && iSave != null)
         {
             // The live UI is copied into the instance state before writing, so the saved data
             // matches what is currently shown.
@@ -1264,8 +1236,7 @@ internal partial class Module1
     {
         SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, explorerName);
         // Sorting is skipped when the explorer, its dialog or its control is missing.
-        bool flag = null != sceneExplorerInstance && null != sceneExplorerInstance.InstanceDialog && null != sceneExplorerInstance.InstanceDialog.ExplorerControl;
-        if (flag)
+        if (null != sceneExplorerInstance && null != sceneExplorerInstance.InstanceDialog && null != sceneExplorerInstance.InstanceDialog.ExplorerControl)
         {
             sceneExplorerInstance.InstanceDialog.ExplorerControl.SortByColumnFieldName(fieldName, order);
         }
@@ -1274,8 +1245,7 @@ internal partial class Module1
     internal static unsafe void SortExplorerByCaption(SceneExplorerView.SceneExplorerManager* e, string explorerName, string caption, SortOrder order)
     {
         SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, explorerName);
-        bool flag = null != sceneExplorerInstance && null != sceneExplorerInstance.InstanceDialog && null != sceneExplorerInstance.InstanceDialog.ExplorerControl;
-        if (flag)
+        if (null != sceneExplorerInstance && null != sceneExplorerInstance.InstanceDialog && null != sceneExplorerInstance.InstanceDialog.ExplorerControl)
         {
             sceneExplorerInstance.InstanceDialog.ExplorerControl.SortByColumnCaption(caption, order);
         }
@@ -1285,9 +1255,8 @@ internal partial class Module1
     internal static unsafe bool LoadExplorerFromFile(SceneExplorerView.SceneExplorerManager* e, MaxSDK.Util.Path* aConfigFilePath)
     {
         // An empty path fails immediately, without creating a reader.
-        bool flag = IsPathEmpty(aConfigFilePath);
         bool result;
-        if (flag)
+        if (IsPathEmpty(aConfigFilePath))
         {
             result = false;
         }
@@ -1295,8 +1264,7 @@ internal partial class Module1
         {
             ExplorerManagement.IExplorerIO explorerIO = CreateIniExplorerIO(GetSceneExplorerFactory(), aConfigFilePath);
             MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState sceneExplorerCustomizationState = new MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState();
-            bool flag2 = !explorerIO.ReadCustomizationState(sceneExplorerCustomizationState);
-            if (flag2)
+            if (!explorerIO.ReadCustomizationState(sceneExplorerCustomizationState))
             {
                 result = false;
             }
@@ -1320,9 +1288,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool LoadExplorerState(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance anInstance, MaxSDK.Util.Path* aConfigFilePath)
     {
-        bool flag = null == anInstance || IsPathEmpty(aConfigFilePath);
         bool result;
-        if (flag)
+        if (null == anInstance || IsPathEmpty(aConfigFilePath))
         {
             result = false;
         }
@@ -1330,8 +1297,7 @@ internal partial class Module1
         {
             ExplorerManagement.IExplorerIO explorerIO = CreateIniExplorerIO(GetSceneExplorerFactory(), aConfigFilePath);
             MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState sceneExplorerCustomizationState = new MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState();
-            bool flag2 = !explorerIO.ReadCustomizationState(sceneExplorerCustomizationState);
-            if (flag2)
+            if (!explorerIO.ReadCustomizationState(sceneExplorerCustomizationState))
             {
                 result = false;
             }
@@ -1360,14 +1326,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool LoadExplorerState(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance anInstance, ILoad* iLoad)
     {
-        bool flag = null != anInstance && iLoad != null;
         bool result;
-        if (flag)
+        if (null != anInstance && iLoad != null)
         {
             ExplorerManagement.IExplorerIO explorerIO = CreateMaxFileExplorerIORead(GetSceneExplorerFactory(), iLoad);
             MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState sceneExplorerCustomizationState = new MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState();
-            bool flag2 = !explorerIO.ReadCustomizationState(sceneExplorerCustomizationState);
-            if (flag2)
+            if (!explorerIO.ReadCustomizationState(sceneExplorerCustomizationState))
             {
                 result = false;
             }
@@ -1395,9 +1359,8 @@ internal partial class Module1
     {
         SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, aName);
         // The name is kept as is when it is free, unless forceNumbering is set.
-        bool flag = sceneExplorerInstance == null && !forceNumbering;
         string result;
-        if (flag)
+        if (sceneExplorerInstance == null && !forceNumbering)
         {
             result = aName;
         }
@@ -1434,18 +1397,15 @@ internal partial class Module1
 
     internal static unsafe void ApplyExplorerDockState(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance instance, MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState state)
     {
-        bool flag = instance != null && instance.InstanceDialog != null && state != null;
-        if (flag)
+        if (instance != null && instance.InstanceDialog != null && state != null)
         {
             ManagedServices.WinFormsCUIFrame frame = ((MaxCustomControls.MaxForm)instance.InstanceDialog).Frame;
-            bool flag2 = frame != null;
-            if (flag2)
+            if (frame != null)
             {
                 // The dock state is applied first. Only a floating frame then gets the saved
                 // location, because a docked frame's position is set by the docking host.
                 frame.SetDockState(state.DockState);
-                bool flag3 = frame.IsFloating();
-                if (flag3)
+                if (frame.IsFloating())
                 {
                     Point formLocation = state.TopLevelControlState.FormLocation;
                     SetExplorerLocation(e, instance, formLocation);
@@ -1705,17 +1665,15 @@ internal partial class Module1
         // uint.MaxValue means no native load reason was recorded, and that case is treated as
         // true. Otherwise the result is true for any reason other than 1 (process attach) and 0
         // (process detach).
-        bool flag = Module1.__native_dllmain_reason != uint.MaxValue;
-        bool flag2 = !flag;
+        bool reasonRecorded = Module1.__native_dllmain_reason != uint.MaxValue;
         bool result;
-        if (flag2)
+        if (!reasonRecorded)
         {
             result = true;
         }
         else
         {
-            bool flag3 = Module1.__native_dllmain_reason != 1u && Module1.__native_dllmain_reason != 0u;
-            result = flag3;
+            result = Module1.__native_dllmain_reason != 1u && Module1.__native_dllmain_reason != 0u;
         }
         return result;
     }
@@ -1840,8 +1798,7 @@ internal partial class Module1
         // later load can start it again.
         _exit_callback();
         DefaultDomainInitialized = false;
-        bool flag = CrtInitialized;
-        if (flag)
+        if (CrtInitialized)
         {
             _cexit();
             Module1.__native_startup_state = __enative_startup_state.__uninitialized;
@@ -1861,15 +1818,14 @@ internal partial class Module1
         // Runs the unload work at most once. The exchange on UnloadGuard lets only the first
         // caller through, and only after registration has set UnloadRegistered. Later or
         // concurrent unload events fall through and do nothing.
-        bool flag = Module1.UnloadRegistered != 0 && Interlocked.Exchange(ref Module1.UnloadGuard, 1) == 0;
-        if (flag)
+        if (Module1.UnloadRegistered != 0 && Interlocked.Exchange(ref Module1.UnloadGuard, 1) == 0)
         {
             // The decrement happens before the exit callback, but its result is acted on only
             // afterwards. The app exit callback runs on every first unload, while domain-wide
             // teardown runs only when this was the last module reference.
-            bool flag2 = Interlocked.Decrement(ref Module1.ModuleReferenceCount) == 0;
+            bool lastReference = Interlocked.Decrement(ref Module1.ModuleReferenceCount) == 0;
             Module1.RunAppExitCallback();
-            if (flag2)
+            if (lastReference)
             {
                 Module1.RunDomainUnload();
             }
@@ -1885,9 +1841,9 @@ internal partial class Module1
         // cleanup exception are wrapped together, so neither is lost.
         try
         {
-            bool flag = Interlocked.Decrement(ref Module1.ModuleReferenceCount) == 0;
+            bool lastReference = Interlocked.Decrement(ref Module1.ModuleReferenceCount) == 0;
             Module1.RunAppExitCallback();
-            if (flag)
+            if (lastReference)
             {
                 Module1.RunDomainUnload();
             }
@@ -1919,7 +1875,7 @@ internal partial class Module1
         // Records whether ModuleReferenceCount was incremented. The failure path then undoes the
         // increment only when it really happened, so a failure before the increment never drops
         // the count below its true value.
-        bool flag = false;
+        bool referenceTaken = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
@@ -1935,7 +1891,7 @@ internal partial class Module1
             finally
             {
                 Interlocked.Increment(ref Module1.ModuleReferenceCount);
-                flag = true;
+                referenceTaken = true;
             }
             // If initialization throws, the catch below releases the reference taken above and
             // rethrows as a module load exception that carries the stage message.
@@ -1943,7 +1899,7 @@ internal partial class Module1
         }
         catch (Exception ex)
         {
-            if (flag)
+            if (referenceTaken)
             {
                 Module1.ReleaseLoadFailure(e, ex);
             }
@@ -1958,9 +1914,8 @@ internal partial class Module1
     internal static unsafe ValueType GetValueTypeTarget()
     {
         // A null handle is returned as null rather than passed to GCHandle.FromIntPtr.
-        bool flag = Module1.ValueHandle != null;
         ValueType result;
-        if (flag)
+        if (Module1.ValueHandle != null)
         {
             IntPtr value = new IntPtr(Module1.ValueHandle);
             result = (ValueType)GCHandle.FromIntPtr(value);
@@ -1997,8 +1952,7 @@ internal partial class Module1
         // The first caller creates the lock object and resets the depth. Each call adds one level,
         // and DecrementInitDepth frees the object when the depth returns to zero, so increments
         // and decrements must be paired.
-        bool flag = !Module1.HasValueHandle();
-        if (flag)
+        if (!Module1.HasValueHandle())
         {
             Module1.SetValueHandleTarget(new object());
             Module1.InitDepth = 0;
@@ -2011,8 +1965,7 @@ internal partial class Module1
     internal static void DecrementInitDepth()
     {
         Module1.InitDepth = Module1.InitDepth + -1;
-        bool flag = Module1.InitDepth == 0;
-        if (flag)
+        if (Module1.InitDepth == 0)
         {
             Module1.FreeValueHandle();
         }
@@ -2040,8 +1993,7 @@ internal partial class Module1
         // Returns false without locking when no lock object exists. Callers must exit only if
         // entering returned true.
         bool result = false;
-        bool flag = Module1.HasValueHandle();
-        if (flag)
+        if (Module1.HasValueHandle())
         {
             Module1.EnterValueMonitor();
             result = true;
@@ -2055,8 +2007,7 @@ internal partial class Module1
     internal static bool TryExitValueMonitor()
     {
         bool result = false;
-        bool flag = Module1.HasValueHandle();
-        if (flag)
+        if (Module1.HasValueHandle())
         {
             Module1.ExitValueMonitor();
             result = true;
@@ -2088,8 +2039,7 @@ internal partial class Module1
         int result = 0;
         // BeginInitAtExit raises the init depth and reports whether the lock object exists. The
         // list is allocated only when it does.
-        bool flag2 = Module1.BeginInitAtExit() == flag;
-        if (flag2)
+        if (Module1.BeginInitAtExit() == flag)
         {
             // 256 bytes hold the initial exit list of 32 eight-byte function pointers (32 * 8 =
             // 256). Begin equals end marks the list as empty.
@@ -2110,8 +2060,7 @@ internal partial class Module1
     internal static unsafe int _initatexit_app_domain()
     {
         bool flag = true;
-        bool flag2 = Module1.BeginInitAtExit() == flag;
-        if (flag2)
+        if (Module1.BeginInitAtExit() == flag)
         {
             // Same layout as the module list: 32 eight-byte entries in 256 bytes, encoded, with
             // begin equal to end meaning empty. Unlike _initatexit_m, this always returns 1.
