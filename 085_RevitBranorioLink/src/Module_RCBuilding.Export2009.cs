@@ -25,73 +25,73 @@ namespace RevitBranorioLink
         {
             // FreeFile hands out an unused VB file number, and both the normal path and the catch
             // block close it.
-            int num = FileSystem.FreeFile();
+            int fileNumber = FileSystem.FreeFile();
             // Checked arithmetic below raises OverflowException, and a bad array index raises too.
             // Either one lands in the catch block, which closes the file and leaves the output cut
             // off at that point.
             try
             {
-                FileSystem.FileOpen(num, FileName, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
+                FileSystem.FileOpen(fileNumber, FileName, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
                 string @string = "";
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "BUILDING 2009"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             FileName
 				});
                 // The two items are printed in separate print zones on one line, as day/month/year
                 // and then hour:minute. Minutes are not zero-padded, so 9:05 prints as "9:5".
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             checked(DateAndTime.Now.Day + "/" + DateAndTime.Now.Month + "/" + DateAndTime.Now.Year),
             DateAndTime.Now.Hour + ":" + DateAndTime.Now.Minute
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             ""
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             ""
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "(blank)"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "(blank)"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "(blank)"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "(blank)"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "(blank)"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "UNITS, CODE"
 				});
                 // This line prints UNITS and DCODE as they were on entry, before the assignments
                 // below override UNITS. Moving those assignments above this line would change this
                 // output.
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Conversion.Str(Module_Declaration.UNITS) + "," + Conversion.Str(Module_Declaration.DCODE)
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
@@ -126,139 +126,139 @@ namespace RevitBranorioLink
                 Module_Declaration.UNITS_SELF_WEIGHT = "kN/m^3";
                 // The reader takes the UNITS block by position, one value per line. Adding,
                 // removing or reordering a line shifts every field after it.
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "UNITS"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_SECT_FACTOR
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_DEFLECTION_FACTOR
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_LENGTH
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_SECTION
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_DEFLECTION
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_FORCE
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_MASS
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_M_BEAM
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_M_SLAB
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_LINE_LOAD
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_FLOOR_PRESSURE
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_STRESS
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_DENSITY
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_1a
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_2a
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_3a
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_4a
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_5a
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_1b
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_2b
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_3b
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_4b
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_5b
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_SELF_WEIGHT
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.UNITS_STRESS_FACTOR
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "Level Info"
 				});
                 // Conversion.Str puts a leading space before non-negative numbers and always uses
                 // "." as the decimal point. For 4 levels and 3 storeys this line reads " 4, 3".
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Conversion.Str(Module_Declaration.NLEVEL) + "," + Conversion.Str(NSTOREYG)
 				});
-                int num2 = 1;
-                int num3 = Module_Declaration.NLEVEL;
+                int first = 1;
+                int last = Module_Declaration.NLEVEL;
                 // Each level writes a fixed block of 12 lines: name, elevation, storey height, a
                 // blank line, then eight zero fields.
-                for (int i = num2; i <= num3; i = checked(i + 1))
+                for (int i = first; i <= last; i = checked(i + 1))
                 {
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 Module_Declaration.LEVELS[i].Name
 					});
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 Module_Declaration.LEVELS[i].Elevation
 					});
@@ -267,90 +267,90 @@ namespace RevitBranorioLink
                     // assumed to be in ascending elevation order.
                     if (i < Module_Declaration.NLEVEL)
                     {
-                        FileSystem.PrintLine(num, new object[]
+                        FileSystem.PrintLine(fileNumber, new object[]
 					{
                     Module_Declaration.LEVELS[checked(i + 1)].Elevation - Module_Declaration.LEVELS[i].Elevation
 					});
                     }
                     else
                     {
-                        FileSystem.PrintLine(num, new object[]
+                        FileSystem.PrintLine(fileNumber, new object[]
 					{
                     "0"
 					});
                     }
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 ""
 					});
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 "0"
 					});
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 "0"
 					});
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 "0"
 					});
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 "0"
 					});
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 "0"
 					});
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 "0"
 					});
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 "0"
 					});
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 "0"
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "Geometry Line Groups"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.NGEOMETRYLINEGROUP.ToString()
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NGEOMETRYLINEGROUP;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NGEOMETRYLINEGROUP;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    int num4 = 0;
+                    int closedFlag = 0;
                     // The closed flag is 1 for any nonzero closed_line_groupNo, so values such as
                     // 2 or -1 also print 1.
                     if (Module_Declaration.GEOMETRYLINEGROUPS[j].closed_line_groupNo == 0)
                     {
-                        num4 = 0;
+                        closedFlag = 0;
                     }
                     else
                     {
-                        num4 = 1;
+                        closedFlag = 1;
                     }
                     // Labels go through removeCommas because a comma would split the label into
                     // extra fields on this comma-separated line.
-                    @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.GEOMETRYLINEGROUPS[j].label)), ","), Module_Declaration.GEOMETRYLINEGROUPS[j].ncorner.ToString()), ","), num4.ToString()), ","));
-                    int num5 = 1;
+                    @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.GEOMETRYLINEGROUPS[j].label)), ","), Module_Declaration.GEOMETRYLINEGROUPS[j].ncorner.ToString()), ","), closedFlag.ToString()), ","));
+                    int firstCorner = 1;
                     int ncorner = Module_Declaration.GEOMETRYLINEGROUPS[j].ncorner;
                     // The corners follow as x,y pairs, each with a trailing comma. With ncorner =
                     // 0 the line goes straight from the flag to the level number.
-                    for (int k = num5; k <= ncorner; k = checked(k + 1))
+                    for (int k = firstCorner; k <= ncorner; k = checked(k + 1))
                     {
                         @string = string.Concat(new string[]
 					{
@@ -365,62 +365,62 @@ namespace RevitBranorioLink
                     // written as 3 and levelID 5 as 0. The same mapping is used for beams, walls,
                     // columns and loads.
                     @string = @string + Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.GEOMETRYLINEGROUPS[j].levelID)) + ",";
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "Revit-exported Additional Geometry Line Groups information"
 				});
                 // This section repeats the group count, so its rows pair up with the groups above
                 // by index.
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.NGEOMETRYLINEGROUP.ToString()
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NGEOMETRYLINEGROUP;
-                for (int k = num2; k <= num3; k = checked(k + 1))
+                first = 1;
+                last = Module_Declaration.NGEOMETRYLINEGROUP;
+                for (int k = first; k <= last; k = checked(k + 1))
                 {
                     @string = Conversion.Str(k) + ",";
                     @string = @string + Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[k].thickness) + ",";
                     @string = @string + Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[k].offset) + ",";
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "Revit-exported Pressure"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.NGEOMETRYLINEGROUP.ToString()
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NGEOMETRYLINEGROUP;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NGEOMETRYLINEGROUP;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
                     @string = "";
                     @string = Conversion.Str(j) + ",";
                     string string2 = "";
-                    int num5 = 1;
+                    int firstCase = 1;
                     int lcase_MAX_RCBuilding = Module_Declaration.LCASE_MAX_RCBuilding;
                     // There is one pressure per load case for each group, and Val turns each entry
                     // into a number. Text that does not start with a number gives 0, and "12.5abc"
                     // gives 12.5.
-                    for (int k = num5; k <= lcase_MAX_RCBuilding; k = checked(k + 1))
+                    for (int k = firstCase; k <= lcase_MAX_RCBuilding; k = checked(k + 1))
                     {
                         string2 = string2 + Conversion.Str(Conversion.Val(Module_Declaration.GEOMETRYLINEGROUPS[j].pressure[k]) * 1.0) + ",";
                     }
@@ -428,26 +428,26 @@ namespace RevitBranorioLink
                     // This drops the final trailing comma. The line always starts with "j," so
                     // there is at least one character to remove.
                     @string = @string.Remove(checked(@string.Length - 1), 1);
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "BEAMS 2009"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Conversion.Str(Module_Declaration.NBEAM)
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NBEAM;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NBEAM;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
                     @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.BEAMS[j].label)), ","));
                     @string = string.Concat(new string[]
@@ -483,26 +483,26 @@ namespace RevitBranorioLink
                     @string = @string + Conversion.Str(Module_Declaration.BEAMS[j].offset) + ",";
                     // The last field has no trailing comma, unlike the geometry group lines.
                     @string += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.BEAMS[j].levelID));
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "WALLS 2009"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Conversion.Str(Module_Declaration.NWALL)
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NWALL;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NWALL;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
                     @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.WALLS[j].label)), ","));
                     @string = string.Concat(new string[]
@@ -545,36 +545,36 @@ namespace RevitBranorioLink
                     // The top level of the wall uses the same reversed numbering as its base
                     // level.
                     @string += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.WALLS[j].levelID_END));
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
                 // This section has no count line. Only walls with hasDoorWindow == 1 write a
                 // block: a "wallIndex,count" line, then one x0,y0,width,height line per opening.
                 // The wall index ties each block to a wall line above.
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "Door/Windows"
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NWALL;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NWALL;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
                     if (Module_Declaration.WALLS[j].hasDoorWindow == 1)
                     {
                         @string = j.ToString() + "," + Conversions.ToString(Module_Declaration.WALLS[j].nDoorWindows);
-                        FileSystem.PrintLine(num, new object[]
+                        FileSystem.PrintLine(fileNumber, new object[]
 					{
                     @string
 					});
-                        int num5 = 1;
+                        int firstOpening = 1;
                         int nDoorWindows = Module_Declaration.WALLS[j].nDoorWindows;
-                        for (int k = num5; k <= nDoorWindows; k = checked(k + 1))
+                        for (int k = firstOpening; k <= nDoorWindows; k = checked(k + 1))
                         {
                             @string = "";
                             // ToString here uses the invariant culture, like Conversion.Str, so
@@ -583,28 +583,28 @@ namespace RevitBranorioLink
                             @string = @string + Module_Declaration.WALLS[j].DoorWindows[k].y0.ToString(CultureInfo.InvariantCulture) + ",";
                             @string = @string + Module_Declaration.WALLS[j].DoorWindows[k].width.ToString(CultureInfo.InvariantCulture) + ",";
                             @string += Module_Declaration.WALLS[j].DoorWindows[k].height.ToString(CultureInfo.InvariantCulture);
-                            FileSystem.PrintLine(num, new object[]
+                            FileSystem.PrintLine(fileNumber, new object[]
 						{
                         @string
 						});
                         }
                     }
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "COLUMNS 2009"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Conversion.Str(Module_Declaration.NCOL)
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NCOL;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NCOL;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
                     @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.COLUMNS[j].label)), ","));
                     @string = string.Concat(new string[]
@@ -639,7 +639,7 @@ namespace RevitBranorioLink
                     @string = @string + Module_Declaration.COLUMNS[j].PartialFixity + ",";
                     @string = @string + Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.COLUMNS[j].levelID)) + ",";
                     @string += Conversion.Str(Module_Declaration.COLUMNS[j].Support);
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
@@ -650,14 +650,14 @@ namespace RevitBranorioLink
                     if (Module_Declaration.COLUMNS[j].Shape == Module_Declaration.Shape.Complex)
                     {
                         @string = Conversion.Str(Module_Declaration.COLUMNS[j].CurveArray[1].ncorner);
-                        FileSystem.PrintLine(num, new object[]
+                        FileSystem.PrintLine(fileNumber, new object[]
 					{
                     @string
 					});
                         @string = "";
-                        int num5 = 1;
+                        int firstCorner = 1;
                         int ncorner = Module_Declaration.COLUMNS[j].CurveArray[1].ncorner;
-                        for (int k = num5; k <= ncorner; k = checked(k + 1))
+                        for (int k = firstCorner; k <= ncorner; k = checked(k + 1))
                         {
                             @string = string.Concat(new string[]
 						{
@@ -668,27 +668,27 @@ namespace RevitBranorioLink
                         ","
 						});
                         }
-                        FileSystem.PrintLine(num, new object[]
+                        FileSystem.PrintLine(fileNumber, new object[]
 					{
                     @string
 					});
                     }
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "LINE LOAD 2009"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.NLINELOAD.ToString()
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NLINELOAD;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NLINELOAD;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
                     @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.LINELOADS[j].label)), ","));
                     @string = string.Concat(new string[]
@@ -711,26 +711,26 @@ namespace RevitBranorioLink
                     // This is a fixed 0 field between the load case and the level.
                     @string = @string + Conversion.Str(0) + ",";
                     @string += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.LINELOADS[j].levelID));
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "POINT LOAD 2009"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.NPOINTLOAD.ToString()
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NPOINTLOAD;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NPOINTLOAD;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
                     @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.POINTLOADS[j].label)), ","));
                     @string = string.Concat(new string[]
@@ -745,202 +745,202 @@ namespace RevitBranorioLink
                     @string = @string + Conversion.Str(checked((short)Module_Declaration.POINTLOADS[j].loadcase + 1)) + ",";
                     @string = @string + Conversion.Str(0) + ",";
                     @string += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.POINTLOADS[j].levelID));
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "LOAD CASE LABEL 2009"
 				});
                 // The first line is the self-weight load case number, followed by
                 // LCASE_MAX_RCBuilding case labels, one per line.
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.Material.LoadCaseSelfWeight.ToString()
 				});
-                num2 = 1;
-                num3 = Module_Declaration.LCASE_MAX_RCBuilding;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.LCASE_MAX_RCBuilding;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 Module_Declaration.Material.LoadCaseLabels[j]
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "LOAD COMBINATION LABEL AND FACTORS 2009"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.LCASE_MAX_RCBuilding.ToString()
 				});
-                num2 = 1;
-                num3 = Module_Declaration.LCASE_MAX_RCBuilding;
+                first = 1;
+                last = Module_Declaration.LCASE_MAX_RCBuilding;
                 // Each combination line holds its label, then one factor per load case, so the
                 // factors form an LCASE_MAX_RCBuilding square matrix indexed [combination, case].
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
                     @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.Material.LoadCombLabels[j])), ","));
                     string string3 = "";
-                    int num5 = 1;
+                    int firstCase = 1;
                     int lcase_MAX_RCBuilding = Module_Declaration.LCASE_MAX_RCBuilding;
-                    for (int k = num5; k <= lcase_MAX_RCBuilding; k = checked(k + 1))
+                    for (int k = firstCase; k <= lcase_MAX_RCBuilding; k = checked(k + 1))
                     {
                         string3 = string3 + Module_Declaration.Material.LoadCombFactors[j, k].ToString(CultureInfo.InvariantCulture) + ",";
                     }
                     @string += string3;
                     // This removes the comma left after the last factor.
                     @string = @string.Remove(checked(@string.Length - 1), 1);
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "LOAD COMBINATION Envelope 2009"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.LCASE_MAX_RCBuilding.ToString()
 				});
-                num2 = 1;
-                num3 = Module_Declaration.LCASE_MAX_RCBuilding;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.LCASE_MAX_RCBuilding;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
                     // Val turns the envelope entry into a number, so non-numeric text is written
                     // as 0.
                     @string = Conversions.ToString(Conversion.Val(Module_Declaration.Material.LoadCombEnvelope[j]));
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "C.TYPES"
 				});
                 // Val(count) * 1.0 + 0.0 prints the count through a Double.
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Conversion.Val(Module_Declaration.NCOL_TYPE) * 1.0 + 0.0
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NCOL_TYPE;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NCOL_TYPE;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
                     // Each type row prints columns 1 and 2 of the type table, separated by ", ".
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 Module_Declaration.COLUMNS_TYPE[j, 1].ToString() + ", " + Module_Declaration.COLUMNS_TYPE[j, 2].ToString()
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "W.TYPES"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Conversion.Val(Module_Declaration.NWALL_TYPE) * 1.0 + 0.0
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NWALL_TYPE;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NWALL_TYPE;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 Module_Declaration.WALLS_TYPE[j, 1].ToString() + ", " + Module_Declaration.WALLS_TYPE[j, 2].ToString()
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "B.TYPES"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Conversion.Val(Module_Declaration.NBEAM_TYPE) * 1.0 + 0.0
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NBEAM_TYPE;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NBEAM_TYPE;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 Module_Declaration.BEAMS_TYPE[j, 1].ToString() + ", " + Module_Declaration.BEAMS_TYPE[j, 2].ToString()
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "S.TYPES"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Conversion.Val(Module_Declaration.NSLAB_TYPE) * 1.0 + 0.0
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NSLAB_TYPE;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NSLAB_TYPE;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 Module_Declaration.SLABS_TYPE[j, 1].ToString() + ", " + Module_Declaration.SLABS_TYPE[j, 2].ToString()
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "Areaload"
 				});
                 // The count here is printed as a bare integer, so it has no leading space, unlike
                 // the Conversion.Str counts.
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Module_Declaration.NAREALOAD
 				});
-                num2 = 1;
-                num3 = Module_Declaration.NAREALOAD;
-                for (int j = num2; j <= num3; j = checked(j + 1))
+                first = 1;
+                last = Module_Declaration.NAREALOAD;
+                for (int j = first; j <= last; j = checked(j + 1))
                 {
                     // Field order differs from the other sections: the index and corner count come
                     // before the label, and then the corners follow.
                     @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + "," + Conversion.Str(Module_Declaration.AREALOADS[j].ncorner) + ",", Module_Numeric.removeCommas(Module_Declaration.AREALOADS[j].label)), ","));
-                    int num4 = 1;
+                    int closedFlag = 1;
                     int ncorner2 = Module_Declaration.AREALOADS[j].ncorner;
-                    for (int k = num4; k <= ncorner2; k = checked(k + 1))
+                    for (int k = closedFlag; k <= ncorner2; k = checked(k + 1))
                     {
                         @string = string.Concat(new string[]
 					{
@@ -951,41 +951,41 @@ namespace RevitBranorioLink
                     ","
 					});
                     }
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
                     // The level goes on its own line, and a third line holds one pressure per load
                     // case.
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 checked(Module_Declaration.NLEVEL - Module_Declaration.AREALOADS[j].levelID)
 					});
                     @string = "";
-                    int num5 = 1;
+                    int firstCase = 1;
                     int lcase_MAX_RCBuilding = Module_Declaration.LCASE_MAX_RCBuilding;
-                    for (int k = num5; k <= lcase_MAX_RCBuilding; k = checked(k + 1))
+                    for (int k = firstCase; k <= lcase_MAX_RCBuilding; k = checked(k + 1))
                     {
                         @string = @string + Module_Declaration.AREALOADS[j].pressure[k].ToString(CultureInfo.InvariantCulture) + ",";
                     }
                     // Strings.Left trims the trailing comma left by the pressure loop.
                     @string = Strings.Left(@string, checked(Strings.Len(@string) - 1));
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
                 }
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
                 // There are 21 slots so that indices 1..20 can be used. Slot 0 is unused, which
                 // gives a fixed table of 20 concrete materials.
-                string[] array = new string[21];
-                float[] array2 = new float[21];
-                float[] array3 = new float[21];
-                float[] array4 = new float[21];
-                float[] array5 = new float[21];
+                string[] grades = new string[21];
+                float[] moduli = new float[21];
+                float[] poissonRatios = new float[21];
+                float[] unitWeights = new float[21];
+                float[] designStrengths = new float[21];
                 int m = 1;
                 do
                 {
@@ -997,45 +997,45 @@ namespace RevitBranorioLink
                     {
                         // The name is "C" followed by the strength with no decimals, so a strength
                         // of 30 gives "C30" and 32.6 gives "C33".
-                        array[m] = "C" + Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
-                        array2[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
-                        array3[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
-                        array4[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
-                        array5[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
+                        grades[m] = "C" + Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
+                        moduli[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
+                        poissonRatios[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
+                        unitWeights[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
+                        designStrengths[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
                     }
                     if ((double)Module_Declaration.iConcreteMaterialTypes[m, 2] == 2.0)
                     {
-                        array[m] = "C" + Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
-                        array2[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
-                        array3[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
-                        array4[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
-                        array5[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
+                        grades[m] = "C" + Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
+                        moduli[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
+                        poissonRatios[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
+                        unitWeights[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
+                        designStrengths[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
                     }
                     if ((double)Module_Declaration.iConcreteMaterialTypes[m, 2] == 3.0)
                     {
-                        array[m] = "C" + Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
-                        array2[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
-                        array3[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
-                        array4[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
-                        array5[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
+                        grades[m] = "C" + Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
+                        moduli[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
+                        poissonRatios[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
+                        unitWeights[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
+                        designStrengths[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
                     }
                     if ((double)Module_Declaration.iConcreteMaterialTypes[m, 2] == 4.0)
                     {
-                        array[m] = "C" + Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
-                        array2[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
-                        array3[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
-                        array4[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
-                        array5[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
+                        grades[m] = "C" + Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
+                        moduli[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
+                        poissonRatios[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
+                        unitWeights[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
+                        designStrengths[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
                     }
                     m = checked(m + 1);
                 }
                 while (m <= 20);
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "MATERIALS"
 				});
                 // The count is always 20, whether or not every slot was filled.
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             Conversion.Val(20) * 1.0 + 0.0
 				});
@@ -1045,14 +1045,14 @@ namespace RevitBranorioLink
                     // Each row is "0,name,E,poisson,unitWeight". An unfilled slot prints
                     // "0,,0,0,0".
                     @string = "0,";
-                    @string = @string + array[m] + ",";
+                    @string = @string + grades[m] + ",";
                     // The modulus is scaled by 1000 when written, so 30 becomes 30000. The stored
                     // value is left unchanged.
-                    float value = array2[m] * 1000f;
+                    float value = moduli[m] * 1000f;
                     @string = @string + value.ToString(CultureInfo.InvariantCulture) + ",";
-                    @string = @string + array3[m].ToString(CultureInfo.InvariantCulture) + ",";
-                    @string += array4[m].ToString(CultureInfo.InvariantCulture);
-                    FileSystem.PrintLine(num, new object[]
+                    @string = @string + poissonRatios[m].ToString(CultureInfo.InvariantCulture) + ",";
+                    @string += unitWeights[m].ToString(CultureInfo.InvariantCulture);
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 @string
 					});
@@ -1060,11 +1060,11 @@ namespace RevitBranorioLink
                 }
                 while (m <= 20);
 
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "STRENGTH MATERIALS"
 				});
@@ -1078,23 +1078,23 @@ namespace RevitBranorioLink
                     {
                         // The strength is scaled by 1000 with two decimals, so 25 becomes
                         // "25000.00".
-                        float value = array5[n] * 1000f;
+                        float value = designStrengths[n] * 1000f;
                         str = value.ToString("0.00", CultureInfo.InvariantCulture);
                     }
-                    FileSystem.PrintLine(num, new object[]
+                    FileSystem.PrintLine(fileNumber, new object[]
 					{
                 str
 					});
                     n = checked(n + 1);
                 }
                 while (n <= 20);
-                FileSystem.PrintLine(num, new object[]
+                FileSystem.PrintLine(fileNumber, new object[]
 				{
             "#"
 				});
                 FileSystem.FileClose(new int[]
 				{
-            num
+            fileNumber
 				});
             }
             catch (Exception ex)
@@ -1102,7 +1102,7 @@ namespace RevitBranorioLink
                 ProjectData.SetProjectError(ex);
                 FileSystem.FileClose(new int[]
 				{
-            num
+            fileNumber
 				});
                 ProjectData.ClearProjectError();
             }
