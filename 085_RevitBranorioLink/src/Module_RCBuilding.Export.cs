@@ -483,7 +483,7 @@ namespace RevitBranorioLink
 				for (int material = 1; material <= 20; material++)
 				{
 					string grade = "";
-					string text4 = "";
+					string strengthText = "";
 					if (Module_Declaration.iConcreteMaterialTypes[material, 2] == 1f)
 					{
 						int index = checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[material, 3]));
@@ -524,9 +524,9 @@ namespace RevitBranorioLink
 					{
 						// The strength is multiplied by 1000 with two decimals, so 0.025 becomes
 						// "25.00". Rows with type 0 write an empty line.
-						text4 = (designStrength * 1000f).ToString("0.00");
+						strengthText = (designStrength * 1000f).ToString("0.00");
 					}
-					streamWriter.WriteLine(text4);
+					streamWriter.WriteLine(strengthText);
 				}
 				streamWriter.WriteLine("#");
 				streamWriter.WriteLine("POINT LOAD");
@@ -569,17 +569,17 @@ namespace RevitBranorioLink
 					// Conversion.Str puts a leading space before non-negative numbers, so group 3
 					// is written " 3". The label goes through removeCommas before it is placed in
 					// the comma-separated line.
-					string text5 = Conversions.ToString(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Conversion.Str(group) + ",", Module_Numeric.removeCommas(Module_Declaration.GEOMETRYLINEGROUPS[group].label)), ","), Module_Declaration.GEOMETRYLINEGROUPS[group].ncorner.ToString()), ","), Module_Declaration.GEOMETRYLINEGROUPS[group].closed_line_groupNo.ToString()), ","));
+					string groupLine = Conversions.ToString(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Conversion.Str(group) + ",", Module_Numeric.removeCommas(Module_Declaration.GEOMETRYLINEGROUPS[group].label)), ","), Module_Declaration.GEOMETRYLINEGROUPS[group].ncorner.ToString()), ","), Module_Declaration.GEOMETRYLINEGROUPS[group].closed_line_groupNo.ToString()), ","));
 					int cornerCount = Module_Declaration.GEOMETRYLINEGROUPS[group].ncorner;
 					for (int corner = 1; corner <= cornerCount; corner++)
 					{
-						text5 = text5 + Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[group].x[corner]) + ",";
-						text5 = text5 + Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[group].y[corner]) + ",";
+						groupLine = groupLine + Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[group].x[corner]) + ",";
+						groupLine = groupLine + Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[group].y[corner]) + ",";
 					}
 					// The raw levelID is written here, not the storey number used by the other
 					// sections.
-					text5 += Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[group].levelID);
-					streamWriter.WriteLine(text5);
+					groupLine += Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[group].levelID);
+					streamWriter.WriteLine(groupLine);
 				}
 				streamWriter.WriteLine("#");
 				streamWriter.WriteLine("Areaload");
@@ -588,39 +588,39 @@ namespace RevitBranorioLink
 				// then its pressures per load case.
 				for (int areaLoad = 1; areaLoad <= Module_Declaration.NAREALOAD; areaLoad++)
 				{
-					string text6 = "";
+					string areaLoadLine = "";
 					// Here the corner count comes before the label, the reverse of the geometry
 					// line groups.
-					text6 = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(areaLoad) + "," + Conversion.Str(Module_Declaration.AREALOADS[areaLoad].ncorner) + ",", Module_Numeric.removeCommas(Module_Declaration.AREALOADS[areaLoad].label)), ","));
+					areaLoadLine = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(areaLoad) + "," + Conversion.Str(Module_Declaration.AREALOADS[areaLoad].ncorner) + ",", Module_Numeric.removeCommas(Module_Declaration.AREALOADS[areaLoad].label)), ","));
 					int cornerCount = Module_Declaration.AREALOADS[areaLoad].ncorner;
 					for (int corner = 1; corner <= cornerCount; corner++)
 					{
-						text6 = text6 + Conversion.Str(Module_Declaration.AREALOADS[areaLoad].x[corner]) + ",";
-						text6 = text6 + Conversion.Str(Module_Declaration.AREALOADS[areaLoad].y[corner]) + ",";
+						areaLoadLine = areaLoadLine + Conversion.Str(Module_Declaration.AREALOADS[areaLoad].x[corner]) + ",";
+						areaLoadLine = areaLoadLine + Conversion.Str(Module_Declaration.AREALOADS[areaLoad].y[corner]) + ",";
 					}
-					streamWriter.WriteLine(text6);
-					text6 = "";
+					streamWriter.WriteLine(areaLoadLine);
+					areaLoadLine = "";
 					for (int level = 1; level <= Module_Declaration.NLEVEL; level++)
 					{
 						if (Module_Declaration.LEVELS[level].ID == Module_Declaration.AREALOADS[areaLoad].levelID)
 						{
 							int storey = Module_Declaration.NLEVEL - level;
-							text6 = storey.ToString();
+							areaLoadLine = storey.ToString();
 							// The first matching level is used. If none matches, the storey line
 							// is written empty.
 							break;
 						}
 					}
-					streamWriter.WriteLine(text6);
-					text6 = "";
+					streamWriter.WriteLine(areaLoadLine);
+					areaLoadLine = "";
 					for (int loadCase = 1; loadCase <= Module_Declaration.LCASE_MAX_RCBuilding; loadCase++)
 					{
-						text6 = text6 + Module_Declaration.AREALOADS[areaLoad].pressure[loadCase].ToString() + ",";
+						areaLoadLine = areaLoadLine + Module_Declaration.AREALOADS[areaLoad].pressure[loadCase].ToString() + ",";
 					}
 					// Strips the trailing comma. This needs LCASE_MAX_RCBuilding of at least 1,
 					// because an empty string makes Substring throw.
-					text6 = text6.Substring(0, checked(text6.Length - 1));
-					streamWriter.WriteLine(text6);
+					areaLoadLine = areaLoadLine.Substring(0, checked(areaLoadLine.Length - 1));
+					streamWriter.WriteLine(areaLoadLine);
 				}
 				streamWriter.WriteLine("#");
 			}
