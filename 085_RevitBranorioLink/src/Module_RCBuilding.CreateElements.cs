@@ -42,13 +42,11 @@ namespace RevitBranorioLink
             // Old load cases are cleared before cases 1 to LCASE_MAX_RCBuilding are recreated, so
             // iloadcasearray lines up with this run.
             Module_ModelSettings.deleteAllloadcase_category();
-            int num = 1;
             int loadcase_max_RCBuilding = Module_Declaration.LCASE_MAX_RCBuilding;
-            for (int lcase = num; lcase <= loadcase_max_RCBuilding; lcase++)
+            for (int lcase = 1; lcase <= loadcase_max_RCBuilding; lcase++)
                 Module_DrawElements.create_Newloadcase(lcase, Command.rvtApp);
-            int num2 = 1;
             int loadcase_max_RCBuilding2 = Module_Declaration.LCASE_MAX_RCBuilding;
-            for (int i = num2; i <= loadcase_max_RCBuilding2; i++)
+            for (int i = 1; i <= loadcase_max_RCBuilding2; i++)
                 Module_DrawElements.create_Newloadcombination_RCBuilding(i, Command.rvtApp);
             Module_DrawElements.getMaterialType(Command.rvtDoc);
             if (Module_DrawElements.nAvailableMaterialConcreteType > 0)
@@ -58,8 +56,8 @@ namespace RevitBranorioLink
             Level level2 = null;
             // NSLAB is counted twice on purpose: once for the slab pass and once for the area-load
             // pass, which also loops over every slab. Line loads, point loads and area loads each
-            // add one step per item, so x reaches num3 only when every type is available.
-            int num3 = Module_Declaration.NWALL + Module_Declaration.NBEAM + Module_Declaration.NCOL + Module_Declaration.NSLAB + Module_Declaration.NPOINTLOAD + Module_Declaration.NLINELOAD + Module_Declaration.NSLAB;
+            // add one step per item, so x reaches totalSteps only when every type is available.
+            int totalSteps = Module_Declaration.NWALL + Module_Declaration.NBEAM + Module_Declaration.NCOL + Module_Declaration.NSLAB + Module_Declaration.NPOINTLOAD + Module_Declaration.NLINELOAD + Module_Declaration.NSLAB;
             int x = 0;
             // This is used only as both the position and the maximum for the final progress
             // update.
@@ -71,16 +69,14 @@ namespace RevitBranorioLink
             Module_DrawElements.getWallType(Command.rvtDoc);
             if (Module_DrawElements.nAvailableWallType > 0)
             {
-                int num4 = 1;
                 int nWALL = Module_Declaration.NWALL;
-                for (int iWALL = num4; iWALL <= nWALL; iWALL++)
+                for (int iWALL = 1; iWALL <= nWALL; iWALL++)
                 {
                     x += 1;
-                    UpdateProgressBar(x, num3);
+                    UpdateProgressBar(x, totalSteps);
                     int iLEVEL = 0;
-                    int num5 = 1;
                     int nLEVEL = Module_Declaration.NLEVEL;
-                    for (iLEVEL = num5; iLEVEL <= nLEVEL; iLEVEL++)
+                    for (iLEVEL = 1; iLEVEL <= nLEVEL; iLEVEL++)
                     {
                         // A wall spans from its own level to the next one up, so both levels are
                         // captured here.
@@ -107,15 +103,13 @@ namespace RevitBranorioLink
             Module_DrawElements.getBeamType(Command.rvtDoc);
             if (Module_DrawElements.nAvailableBeamType > 0)
             {
-                int num6 = 1;
                 int nBEAM = Module_Declaration.NBEAM;
-                for (int iBEAM = num6; iBEAM <= nBEAM; iBEAM++)
+                for (int iBEAM = 1; iBEAM <= nBEAM; iBEAM++)
                 {
                     x += 1;
-                    UpdateProgressBar(x, num3);
-                    int num7 = 1;
+                    UpdateProgressBar(x, totalSteps);
                     int nLEVEL = Module_Declaration.NLEVEL;
-                    for (int iLEVEL = num7; iLEVEL <= nLEVEL; iLEVEL++)
+                    for (int iLEVEL = 1; iLEVEL <= nLEVEL; iLEVEL++)
                     {
                         // Beams, slabs and loads are placed on a single level, so only level2 is
                         // set.
@@ -136,22 +130,20 @@ namespace RevitBranorioLink
             Module_DrawElements.getColumnType(Command.rvtDoc);
             if (Module_DrawElements.nAvailableColumnType > 0)
             {
-                int num8 = 1;
                 int nCOL = Module_Declaration.NCOL;
-                for (int iCOL = num8; iCOL <= nCOL; iCOL++)
+                for (int iCOL = 1; iCOL <= nCOL; iCOL++)
                 {
                     x += 1;
-                    UpdateProgressBar(x, num3);
+                    UpdateProgressBar(x, totalSteps);
                     // Columns whose shape has no loaded family symbol are skipped, but they still
-                    // advance the progress bar so the step count stays aligned with num3.
+                    // advance the progress bar so the step count stays aligned with totalSteps.
                     if (Module_Declaration.COLUMNS[iCOL].Shape == Module_Declaration.Shape.Circular && Module_DrawElements.iColumnSymbolType_CircularShape == null)
                         continue;
                     if (Module_Declaration.COLUMNS[iCOL].Shape == Module_Declaration.Shape.Rectangular && Module_DrawElements.iColumnSymbolType_RectangularShape == null)
                         continue;
                     int iLEVEL = 0;
-                    int num11 = 1;
                     int nLEVEL = Module_Declaration.NLEVEL;
-                    for (iLEVEL = num11; iLEVEL <= nLEVEL; iLEVEL++)
+                    for (iLEVEL = 1; iLEVEL <= nLEVEL; iLEVEL++)
                     {
                         // As with walls, a column runs from its level to the level above it.
                         if (Module_Declaration.COLUMNS[iCOL].levelID == Module_Declaration.LEVELS[iLEVEL].ID)
@@ -173,15 +165,13 @@ namespace RevitBranorioLink
             Module_DrawElements.getFloorType(Command.rvtDoc);
             if (Module_DrawElements.nAvailableFloorType > 0)
             {
-                int num12 = 1;
                 int nSLAB = Module_Declaration.NSLAB;
-                for (int iSLAB = num12; iSLAB <= nSLAB; iSLAB++)
+                for (int iSLAB = 1; iSLAB <= nSLAB; iSLAB++)
                 {
                     x += 1;
-                    UpdateProgressBar(x, num3);
-                    int num13 = 1;
+                    UpdateProgressBar(x, totalSteps);
                     int nLEVEL = Module_Declaration.NLEVEL;
-                    for (int iLEVEL = num13; iLEVEL <= nLEVEL; iLEVEL++)
+                    for (int iLEVEL = 1; iLEVEL <= nLEVEL; iLEVEL++)
                     {
                         if (Module_Declaration.SLABS[iSLAB].levelID == Module_Declaration.LEVELS[iLEVEL].ID)
                         {
@@ -199,15 +189,13 @@ namespace RevitBranorioLink
             Module_DrawElements.getLineloadType(Command.rvtDoc);
             if (Module_DrawElements.nAvailableLineloadType > 0)
             {
-                int num14 = 1;
                 int nLINELOAD = Module_Declaration.NLINELOAD;
-                for (int iLINELOAD = num14; iLINELOAD <= nLINELOAD; iLINELOAD++)
+                for (int iLINELOAD = 1; iLINELOAD <= nLINELOAD; iLINELOAD++)
                 {
                     x += 1;
-                    UpdateProgressBar(x, num3);
-                    int num15 = 1;
+                    UpdateProgressBar(x, totalSteps);
                     int nLEVEL = Module_Declaration.NLEVEL;
-                    for (int iLEVEL = num15; iLEVEL <= nLEVEL; iLEVEL++)
+                    for (int iLEVEL = 1; iLEVEL <= nLEVEL; iLEVEL++)
                     {
                         // level2 is reassigned on every pass, so a line load whose levelID matches
                         // no level falls back to the last level, not to the level used by the
@@ -230,15 +218,13 @@ namespace RevitBranorioLink
             Module_DrawElements.getPointloadType(Command.rvtDoc);
             if (Module_DrawElements.nAvailablePointloadType > 0)
             {
-                int num16 = 1;
                 int nPOINTLOAD = Module_Declaration.NPOINTLOAD;
-                for (int iPOINTLOAD = num16; iPOINTLOAD <= nPOINTLOAD; iPOINTLOAD++)
+                for (int iPOINTLOAD = 1; iPOINTLOAD <= nPOINTLOAD; iPOINTLOAD++)
                 {
                     x += 1;
-                    UpdateProgressBar(x, num3);
-                    int num17 = 1;
+                    UpdateProgressBar(x, totalSteps);
                     int nLEVEL = Module_Declaration.NLEVEL;
-                    for (int iLEVEL = num17; iLEVEL <= nLEVEL; iLEVEL++)
+                    for (int iLEVEL = 1; iLEVEL <= nLEVEL; iLEVEL++)
                     {
                         if (Module_Declaration.POINTLOADS[iPOINTLOAD].levelID == Module_Declaration.LEVELS[iLEVEL].ID)
                         {
@@ -257,26 +243,23 @@ namespace RevitBranorioLink
             Module_DrawElements.getArealoadType(Command.rvtDoc);
             if (Module_DrawElements.nAvailableArealoadType > 0)
             {
-                int num18 = 1;
                 int nSLAB = Module_Declaration.NSLAB;
-                for (int iSLAB = num18; iSLAB <= nSLAB; iSLAB++)
+                for (int iSLAB = 1; iSLAB <= nSLAB; iSLAB++)
                 {
                     x += 1;
-                    UpdateProgressBar(x, num3);
-                    int num19 = 1;
+                    UpdateProgressBar(x, totalSteps);
                     int loadcase_max_RCBuilding3 = Module_Declaration.LCASE_MAX_RCBuilding;
-                    for (int lcase = num19; lcase <= loadcase_max_RCBuilding3; lcase++)
+                    for (int lcase = 1; lcase <= loadcase_max_RCBuilding3; lcase++)
                     {
                         // iloadcasearray is zero-based while load cases run from 1, so lcase - 1
                         // picks the matching entry. An area load is made only for a load case that
                         // was created and has a non-zero pressure on this slab.
                         if (Module_Declaration.iloadcasearray[checked(lcase - 1)] != null && (double)Module_Declaration.SLABS[iSLAB].pressure[lcase] != 0.0)
                         {
-                            int num20 = 1;
                             int nLEVEL = Module_Declaration.NLEVEL;
                             // The slab's level is looked up again for each load case with a
                             // non-zero pressure on that slab.
-                            for (int iLEVEL = num20; iLEVEL <= nLEVEL; iLEVEL++)
+                            for (int iLEVEL = 1; iLEVEL <= nLEVEL; iLEVEL++)
                             {
                                 if (Module_Declaration.SLABS[iSLAB].levelID == Module_Declaration.LEVELS[iLEVEL].ID)
                                 {
@@ -338,20 +321,19 @@ namespace RevitBranorioLink
                 if (enumerator != null)
                     enumerator.Dispose();
             }
-            // num1 becomes 1 once an imported level's elevation matches "Level 1".
-            int num1 = 0;
+            // level1Found becomes 1 once an imported level's elevation matches "Level 1".
+            int level1Found = 0;
             if (level1 != null)
             {
-                int num2 = 1;
                 int nlevel = Module_Declaration.NLEVEL;
-                for (int iLEVEL = num2; iLEVEL <= nlevel; iLEVEL++)
+                for (int iLEVEL = 1; iLEVEL <= nlevel; iLEVEL++)
                 {
                     // Stored elevations are divided by factor_Foot2Meter to get the value compared
                     // with Revit's Level.Elevation. The comparison is exact, so only an imported
                     // level at the same elevation counts as a match for "Level 1".
                     if (Module_Declaration.LEVELS[iLEVEL].Elevation / Module_Declaration.factor_Foot2Meter == level1.Elevation)
                     {
-                        num1 = 1;
+                        level1Found = 1;
                         break;
                     }
                 }
@@ -359,11 +341,10 @@ namespace RevitBranorioLink
             // When some imported level lines up with "Level 1", that level reuses it and every
             // other level gets a new Revit level. ID is set to the array index, so later levelID
             // lookups depend on this numbering.
-            if (num1 == 1)
+            if (level1Found == 1)
             {
-                int num2 = 1;
                 int nlevel = Module_Declaration.NLEVEL;
-                for (int iLEVEL = num2; iLEVEL <= nlevel; iLEVEL++)
+                for (int iLEVEL = 1; iLEVEL <= nlevel; iLEVEL++)
                 {
                     float Elevation = Module_Declaration.LEVELS[iLEVEL].Elevation;
                     if (Elevation / Module_Declaration.factor_Foot2Meter != level1.Elevation)
@@ -386,20 +367,19 @@ namespace RevitBranorioLink
             // When nothing lines up, the first imported level takes over "Level 1" and is moved to
             // that level's elevation. The remaining levels are created from index 2. A level whose
             // elevation equals the reused one is skipped and keeps its old ID and Level.
-            if (num1 == 0)
+            if (level1Found == 0)
             {
                 if (level1 == null)
                     level1 = Command.rvtDoc.Document.Create.NewLevel(Module_Declaration.LEVELS[1].Elevation / Module_Declaration.factor_Foot2Meter);
                 level1.Elevation = (double)(Module_Declaration.LEVELS[1].Elevation / Module_Declaration.factor_Foot2Meter);
                 Module_Declaration.LEVELS[1].ID = 1;
                 Module_Declaration.LEVELS[1].Level = level1;
-                int num2 = 2;
                 int nlevel = Module_Declaration.NLEVEL;
-                for (int iLEVEL = num2; iLEVEL <= nlevel; iLEVEL++)
+                for (int iLEVEL = 2; iLEVEL <= nlevel; iLEVEL++)
                 {
-                    float num3 = Module_Declaration.LEVELS[iLEVEL].Elevation;
-                    if (num3 / Module_Declaration.factor_Foot2Meter == level1.Elevation) continue;
-                    Level level2 = Command.rvtDoc.Document.Create.NewLevel(num3 / Module_Declaration.factor_Foot2Meter);
+                    float elevation = Module_Declaration.LEVELS[iLEVEL].Elevation;
+                    if (elevation / Module_Declaration.factor_Foot2Meter == level1.Elevation) continue;
+                    Level level2 = Command.rvtDoc.Document.Create.NewLevel(elevation / Module_Declaration.factor_Foot2Meter);
                     level2.Name = Module_Declaration.LEVELS[iLEVEL].Name + " - RC";
                     Module_Declaration.LEVELS[iLEVEL].ID = iLEVEL;
                     Module_Declaration.LEVELS[iLEVEL].Level = level2;
