@@ -357,9 +357,8 @@ namespace RevitBranorioLink
 		public static int GetLevelID_fromRLEVELS(float hh)
 		{
 			int result = 0;
-			int num = 1;
 			int nLEVEL = Module_Declaration.NLEVEL;
-			for (int i = num; i <= nLEVEL; i = checked(i + 1))
+			for (int i = 1; i <= nLEVEL; i = checked(i + 1))
 			{
 				if (Math.Abs(Module_Declaration.LEVELS[i].Elevation - hh) <= 10f * Module_Declaration.ZERO)
 				{
@@ -419,9 +418,8 @@ namespace RevitBranorioLink
 				// untouched; IDs are then renumbered so each ID matches its position after
 				// sorting.
 				Array.Sort(Module_Declaration.LEVELS, 1, Module_Declaration.NLEVEL);
-				int num2 = 1;
 				int nLEVEL = Module_Declaration.NLEVEL;
-				for (int i = num2; i <= nLEVEL; i++)
+				for (int i = 1; i <= nLEVEL; i++)
 				{
 					Module_Declaration.LEVELS[i].ID = i;
 				}
