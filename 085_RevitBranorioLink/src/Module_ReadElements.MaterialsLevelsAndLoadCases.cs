@@ -329,7 +329,7 @@ namespace RevitBranorioLink
 
 		public static void getloadcase(Autodesk.Revit.UI.UIDocument project)
 		{
-			int num = 0;
+			int caseCount = 0;
 			checked
 			{
 				int lCASE_MAX_RCBuilding = Module_Declaration.LCASE_MAX_RCBuilding;
@@ -344,8 +344,8 @@ namespace RevitBranorioLink
 				FilteredElementCollector filteredElementCollector = new FilteredElementCollector(Command.rvtDoc.Document);
 				foreach (LoadCase item in filteredElementCollector.WherePasses(filter).WhereElementIsNotElementType().ToElements().Cast<LoadCase>())
 				{
-					num++;
-					Module_Declaration.Material.LoadCaseLabels[num] = item.Name;
+					caseCount++;
+					Module_Declaration.Material.LoadCaseLabels[caseCount] = item.Name;
 				}
 			}
 		}
@@ -371,14 +371,14 @@ namespace RevitBranorioLink
 
 		public static void PopulateRLEVEL()
 		{
-			int num = 0;
+			int levelsRead = 0;
 			// Levels are read in collector order; they are sorted by elevation only after all of
 			// them are stored.
 			IList<Element> list = new FilteredElementCollector(Command.rvtDoc.Document).OfClass(typeof(Level)).ToElements();
 			int count = list.Count;
 			foreach (Level item in list.Cast<Level>())
 			{
-				num = checked(num + 1);
+				levelsRead = checked(levelsRead + 1);
 				if (Module_Declaration.Form1.ProgressBar1.Visible)
 				{
 					checked
@@ -386,7 +386,7 @@ namespace RevitBranorioLink
 						// The bar moves over the second half of its range, count+1..2*count,
 						// presumably after an earlier step filled the first half; with 4 levels it
 						// runs 5/8 to 8/8.
-						int iCounter = count + num;
+						int iCounter = count + levelsRead;
 						int iMaximum = 2 * count;
 						ModelInformation form = Module_Declaration.Form1;
 						System.Windows.Forms.ProgressBar progressBar = form.ProgressBar1;
@@ -428,7 +428,7 @@ namespace RevitBranorioLink
 
 		public static void GetLoadCaseCombination_fromREVIT(float LCASE_MAX_VALUE)
 		{
-			int num = 0;
+			int caseCount = 0;
 			ElementCategoryFilter filter = new ElementCategoryFilter(BuiltInCategory.OST_LoadCases);
 			IList<Element> list = new FilteredElementCollector(Command.rvtDoc.Document).WherePasses(filter).WhereElementIsNotElementType().ToElements();
 			checked
@@ -437,16 +437,16 @@ namespace RevitBranorioLink
 				{
 					if (item != null)
 					{
-						num++;
+						caseCount++;
 						// Labels are filled from index 1 in collector order, and their positions
 						// become the case columns of LoadCombFactors.
-						Module_Declaration.Material.LoadCaseLabels[num] = item.Name;
+						Module_Declaration.Material.LoadCaseLabels[caseCount] = item.Name;
 					}
 				}
 				int combinationCount = 0;
-				foreach (Element item2 in new FilteredElementCollector(Command.rvtDoc.Document).OfClass(typeof(LoadCombination)).ToElements())
+				foreach (Element combinationElement in new FilteredElementCollector(Command.rvtDoc.Document).OfClass(typeof(LoadCombination)).ToElements())
 				{
-					LoadCombination loadCombination = item2 as LoadCombination;
+					LoadCombination loadCombination = combinationElement as LoadCombination;
 					if (loadCombination != null)
 					{
 						combinationCount++;
@@ -461,7 +461,7 @@ namespace RevitBranorioLink
 							caseIndex = 0;
 							// Case names are matched exactly, with case taken into account. When
 							// no label matches, caseIndex stays 0 and the component is skipped.
-							for (int labelIndex = 1; labelIndex <= num; labelIndex++)
+							for (int labelIndex = 1; labelIndex <= caseCount; labelIndex++)
 							{
 								if (Operators.CompareString(Module_Declaration.Material.LoadCaseLabels[labelIndex], compString, TextCompare: false) == 0)
 								{
