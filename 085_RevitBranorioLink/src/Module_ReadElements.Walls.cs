@@ -43,8 +43,7 @@ namespace RevitBranorioLink
                         Module_ModelSettings.ProgressBarUpdate(count, list.Count, ref progressBar);
                         Module_Declaration.Form1.ProgressBar1 = progressBar;
                     }
-                    bool flag = element.CanHaveAnalyticalModel();
-                    if (flag)
+                    if (element.CanHaveAnalyticalModel())
                     {
 
                         // The id is recorded before the inner try block, so the error message can
@@ -56,13 +55,11 @@ namespace RevitBranorioLink
                             ReadAnalyticalGeometry readAnalyticalGeometry = new ReadAnalyticalGeometry();
                             Reference reference = null;
                             CurveArray curveArray = null;
-                            flag = readAnalyticalGeometry.GetWallGeom(wall, ref reference, ref curveArray);
-                            if (flag)
+                            if (readAnalyticalGeometry.GetWallGeom(wall, ref reference, ref curveArray))
                             {
                                 // GetWallGeom may report success and still leave the curve array
                                 // null. Walls with no outline are skipped.
-                                flag = curveArray != null;
-                                if (flag)
+                                if (curveArray != null)
                                 {
                                     Level bottomLevel = null;
                                     Level topLevel = null;
@@ -109,8 +106,7 @@ namespace RevitBranorioLink
                                     }
                                     finally
                                     {
-                                        bool flag2 = enumerator2 is IDisposable;
-                                        if (flag2)
+                                        if (enumerator2 is IDisposable)
                                         {
                                             ((IDisposable)enumerator2).Dispose();
                                         }
@@ -119,8 +115,7 @@ namespace RevitBranorioLink
                                     int bottomLevelNumber = 0;
                                     // Storey numbers are looked up only when a Top Constraint
                                     // level was found. Otherwise both numbers stay 0.
-                                    flag = (topLevel != null);
-                                    if (flag)
+                                    if (topLevel != null)
                                     {
                                         checked
                                         {
@@ -131,13 +126,11 @@ namespace RevitBranorioLink
                                                 // converted to meters. If two entries in LEVELS fall
                                                 // within the tolerance, the later index wins,
                                                 // because the loop never stops early.
-                                                bool flag2 = Math.Abs(Module_Declaration.LEVELS[levelNumber].Elevation - bottomLevel.Elevation * Module_Declaration.factor_Foot2Meter) <= Module_Declaration.ZERO;
-                                                if (flag2)
+                                                if (Math.Abs(Module_Declaration.LEVELS[levelNumber].Elevation - bottomLevel.Elevation * Module_Declaration.factor_Foot2Meter) <= Module_Declaration.ZERO)
                                                 {
                                                     bottomLevelNumber = levelNumber;
                                                 }
-                                                flag2 = (Math.Abs(Module_Declaration.LEVELS[levelNumber].Elevation - topLevel.Elevation * Module_Declaration.factor_Foot2Meter) <= Module_Declaration.ZERO);
-                                                if (flag2)
+                                                if (Math.Abs(Module_Declaration.LEVELS[levelNumber].Elevation - topLevel.Elevation * Module_Declaration.factor_Foot2Meter) <= Module_Declaration.ZERO)
                                                 {
                                                     topLevelNumber = levelNumber;
                                                 }
@@ -149,8 +142,7 @@ namespace RevitBranorioLink
                                     // CheckBox11 asks to keep it whole. If neither level matched,
                                     // both numbers stay 0 and compare equal, so this branch still
                                     // runs.
-                                    flag = (bottomLevelNumber == topLevelNumber || (bottomLevelNumber < topLevelNumber && Module_Declaration.Form1.CheckBox11.Checked));
-                                    if (flag)
+                                    if (bottomLevelNumber == topLevelNumber || (bottomLevelNumber < topLevelNumber && Module_Declaration.Form1.CheckBox11.Checked))
                                     {
                                         checked
                                         {
@@ -164,8 +156,7 @@ namespace RevitBranorioLink
                                                 // meters are skipped. Only the plan length (x and y)
                                                 // is measured, so a vertical edge of the outline
                                                 // always measures zero and is skipped.
-                                                flag = (Module_Numeric.get_distance_two_points(x1, y1, x2, y2) >= 0.05);
-                                                if (flag)
+                                                if (Module_Numeric.get_distance_two_points(x1, y1, x2, y2) >= 0.05)
                                                 {
                                                     Module_Declaration.NWALL++;
                                                     Module_Declaration.WALLS[Module_Declaration.NWALL].label = mark;
@@ -194,8 +185,7 @@ namespace RevitBranorioLink
                                                     }
                                                     Module_Declaration.WALLS[Module_Declaration.NWALL].thickness = thickness * Module_Declaration.factor_Foot2Meter;
                                                     Module_Declaration.WALLS[Module_Declaration.NWALL].levelID = Module_ReadElements.GetLevelID_fromRLEVELS((float)(element.Level.Elevation * Module_Declaration.factor_Foot2Meter));
-                                                    flag = (bottomLevelNumber < topLevelNumber && Module_Declaration.Form1.CheckBox11.Checked);
-                                                    if (flag)
+                                                    if (bottomLevelNumber < topLevelNumber && Module_Declaration.Form1.CheckBox11.Checked)
                                                     {
                                                         // In whole-wall mode the end storey is the one just
                                                         // below the top constraint. For example, a top level
@@ -227,16 +217,14 @@ namespace RevitBranorioLink
                                                         }
                                                     }
                                                     material = (Material)Command.rvtDoc.Document.get_Element(wall.WallType.GetCompoundStructure().GetLayers()[index].MaterialId);
-                                                    flag = (material == null);
-                                                    if (flag)
+                                                    if (material == null)
                                                     {
                                                         Module_Declaration.NError_Total++;
                                                         // NError_Total is counted for every error, but a
                                                         // record is written only while it is within 10000.
                                                         // Errorlist is indexed from 1. Nerror_Wall counts
                                                         // only the records that were actually stored.
-                                                        flag = (Module_Declaration.NError_Total <= 10000);
-                                                        if (flag)
+                                                        if (Module_Declaration.NError_Total <= 10000)
                                                         {
                                                             Module_Declaration.Errorlist[Module_Declaration.NError_Total].elementtype = Module_Declaration.Enum_StructureType.Wall;
                                                             Module_Declaration.Errorlist[Module_Declaration.NError_Total].elmentId = Conversions.ToInteger(element.Id.IntegerValue.ToString());
@@ -244,19 +232,16 @@ namespace RevitBranorioLink
                                                             Module_Declaration.Nerror_Wall++;
                                                         }
                                                     }
-                                                    bool flag2 = material != null;
-                                                    if (flag2)
+                                                    if (material != null)
                                                     {
                                                         Parameter parameter2 = material.get_Parameter((BuiltInParameter)(-1140400));
                                                         // An integer value of 0 on this material parameter
                                                         // is recorded as a not-concrete error, and no
                                                         // material values are copied.
-                                                        flag = (parameter2.AsInteger() == 0);
-                                                        if (flag)
+                                                        if (parameter2.AsInteger() == 0)
                                                         {
                                                             Module_Declaration.NError_Total++;
-                                                            flag = (Module_Declaration.NError_Total <= 10000);
-                                                            if (flag)
+                                                            if (Module_Declaration.NError_Total <= 10000)
                                                             {
                                                                 Module_Declaration.Errorlist[Module_Declaration.NError_Total].elementtype = Module_Declaration.Enum_StructureType.Wall;
                                                                 Module_Declaration.Errorlist[Module_Declaration.NError_Total].elmentId = Conversions.ToInteger(element.Id.IntegerValue.ToString());
@@ -269,8 +254,7 @@ namespace RevitBranorioLink
                                                         // unit weight. Only the first of the three read
                                                         // components of the modulus and of the Poisson ratio
                                                         // is kept.
-                                                        flag = (parameter2.AsInteger() >= 1);
-                                                        if (flag)
+                                                        if (parameter2.AsInteger() >= 1)
                                                         {
                                                             Module_Declaration.WALLS[Module_Declaration.NWALL].Material.Type = Module_Declaration.MaterialType.Concrete;
                                                             double[] youngModulus = new double[3];
@@ -300,20 +284,17 @@ namespace RevitBranorioLink
                                                             // Strength is read only for the value 1. The value 2
                                                             // keeps the Concrete values copied above but still
                                                             // records a not-concrete error.
-                                                            flag = (parameter2.AsInteger() == 1);
-                                                            if (flag)
+                                                            if (parameter2.AsInteger() == 1)
                                                             {
                                                                 double strength = material.get_Parameter((BuiltInParameter)(-1140314)).AsDouble();
                                                                 Module_Declaration.WALLS[Module_Declaration.NWALL].Material.Strength = (float)(strength / (1000000.0 * Module_Declaration.factor_Foot2Meter));
                                                             }
                                                             else
                                                             {
-                                                                flag = (parameter2.AsInteger() == 2);
-                                                                if (flag)
+                                                                if (parameter2.AsInteger() == 2)
                                                                 {
                                                                     Module_Declaration.NError_Total++;
-                                                                    flag = (Module_Declaration.NError_Total <= 10000);
-                                                                    if (flag)
+                                                                    if (Module_Declaration.NError_Total <= 10000)
                                                                     {
                                                                         Module_Declaration.Errorlist[Module_Declaration.NError_Total].elementtype = Module_Declaration.Enum_StructureType.Wall;
                                                                         Module_Declaration.Errorlist[Module_Declaration.NError_Total].elmentId = Conversions.ToInteger(element.Id.IntegerValue.ToString());
@@ -342,8 +323,7 @@ namespace RevitBranorioLink
                                     // only one for this wall. When CheckBox11 is checked this
                                     // branch is skipped entirely, so a wall that spans several
                                     // storeys stays as the one entry added above.
-                                    bool flag3 = !Module_Declaration.Form1.CheckBox11.Checked;
-                                    if (flag3)
+                                    if (!Module_Declaration.Form1.CheckBox11.Checked)
                                     {
                                         checked
                                         {
@@ -355,8 +335,7 @@ namespace RevitBranorioLink
                                                     float y1 = (float)(curveArray[k].get_EndPoint(0).Y * Module_Declaration.factor_Foot2Meter);
                                                     float x2 = (float)(curveArray[k].get_EndPoint(1).X * Module_Declaration.factor_Foot2Meter);
                                                     float y2 = (float)(curveArray[k].get_EndPoint(1).Y * Module_Declaration.factor_Foot2Meter);
-                                                    flag = (Module_Numeric.get_distance_two_points(x1, y1, x2, y2) >= 0.05);
-                                                    if (flag)
+                                                    if (Module_Numeric.get_distance_two_points(x1, y1, x2, y2) >= 0.05)
                                                     {
                                                         Module_Declaration.NWALL++;
                                                         Module_Declaration.WALLS[Module_Declaration.NWALL].RevitElementNo = element.Id.IntegerValue;
@@ -404,12 +383,10 @@ namespace RevitBranorioLink
                                                             }
                                                         }
                                                         material2 = (Material)Command.rvtDoc.Document.get_Element(wall.WallType.GetCompoundStructure().GetLayers()[index2].MaterialId);
-                                                        flag = (material2 == null);
-                                                        if (flag)
+                                                        if (material2 == null)
                                                         {
                                                             Module_Declaration.NError_Total++;
-                                                            flag = (Module_Declaration.NError_Total <= 10000);
-                                                            if (flag)
+                                                            if (Module_Declaration.NError_Total <= 10000)
                                                             {
                                                                 Module_Declaration.Errorlist[Module_Declaration.NError_Total].elementtype = Module_Declaration.Enum_StructureType.Wall;
                                                                 Module_Declaration.Errorlist[Module_Declaration.NError_Total].elmentId = Conversions.ToInteger(element.Id.IntegerValue.ToString());
@@ -417,16 +394,13 @@ namespace RevitBranorioLink
                                                                 Module_Declaration.Nerror_Wall++;
                                                             }
                                                         }
-                                                        bool flag4 = material2 != null;
-                                                        if (flag4)
+                                                        if (material2 != null)
                                                         {
                                                             Parameter parameter3 = material2.get_Parameter((BuiltInParameter)(-1140400));
-                                                            flag = (parameter3.AsInteger() == 0);
-                                                            if (flag)
+                                                            if (parameter3.AsInteger() == 0)
                                                             {
                                                                 Module_Declaration.NError_Total++;
-                                                                flag = (Module_Declaration.NError_Total <= 10000);
-                                                                if (flag)
+                                                                if (Module_Declaration.NError_Total <= 10000)
                                                                 {
                                                                     Module_Declaration.Errorlist[Module_Declaration.NError_Total].elementtype = Module_Declaration.Enum_StructureType.Wall;
                                                                     Module_Declaration.Errorlist[Module_Declaration.NError_Total].elmentId = Conversions.ToInteger(element.Id.IntegerValue.ToString());
@@ -434,8 +408,7 @@ namespace RevitBranorioLink
                                                                     Module_Declaration.Nerror_Wall++;
                                                                 }
                                                             }
-                                                            flag = (parameter3.AsInteger() >= 1);
-                                                            if (flag)
+                                                            if (parameter3.AsInteger() >= 1)
                                                             {
                                                                 Module_Declaration.WALLS[Module_Declaration.NWALL].Material.Type = Module_Declaration.MaterialType.Concrete;
                                                                 double[] youngModulus = new double[3];
@@ -455,20 +428,17 @@ namespace RevitBranorioLink
                                                                 double unitWeight = material2.get_Parameter((BuiltInParameter)(-1140309)).AsDouble();
                                                                 Module_Declaration.WALLS[Module_Declaration.NWALL].Material.UnitWeight = (float)(unitWeight / (1000.0 * Math.Pow((double)Module_Declaration.factor_Foot2Meter, 2.0)));
                                                                 double materialValue = material2.get_Parameter((BuiltInParameter)(-1140321)).AsDouble();
-                                                                flag = (parameter3.AsInteger() == 1);
-                                                                if (flag)
+                                                                if (parameter3.AsInteger() == 1)
                                                                 {
                                                                     double strength = material2.get_Parameter((BuiltInParameter)(-1140314)).AsDouble();
                                                                     Module_Declaration.WALLS[Module_Declaration.NWALL].Material.Strength = (float)(strength / (1000000.0 * Module_Declaration.factor_Foot2Meter));
                                                                 }
                                                                 else
                                                                 {
-                                                                    flag = (parameter3.AsInteger() == 2);
-                                                                    if (flag)
+                                                                    if (parameter3.AsInteger() == 2)
                                                                     {
                                                                         Module_Declaration.NError_Total++;
-                                                                        flag = (Module_Declaration.NError_Total <= 10000);
-                                                                        if (flag)
+                                                                        if (Module_Declaration.NError_Total <= 10000)
                                                                         {
                                                                             Module_Declaration.Errorlist[Module_Declaration.NError_Total].elementtype = Module_Declaration.Enum_StructureType.Wall;
                                                                             Module_Declaration.Errorlist[Module_Declaration.NError_Total].elmentId = Conversions.ToInteger(element.Id.IntegerValue.ToString());
@@ -507,8 +477,7 @@ namespace RevitBranorioLink
             finally
             {
                 // Disposes the element enumerator even when the loop throws.
-                bool flag = enumerator != null;
-                if (flag)
+                if (enumerator != null)
                 {
                     enumerator.Dispose();
                 }
