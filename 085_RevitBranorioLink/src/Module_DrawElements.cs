@@ -1405,18 +1405,18 @@ namespace RevitBranorioLink
 			if(colShape == 1)
 			{
 				// A rectangle named from b and h: 0.4 by 0.6 m gives about "MC_RECT_COL_400-600".
-				string flag = "MC_" + "RECT" + "_COL_" + ((b * 1000f) * Module_Declaration.factor_Foot2Meter).ToString() + "-" + ((h * 1000f) * Module_Declaration.factor_Foot2Meter).ToString();
+				string typeName = "MC_" + "RECT" + "_COL_" + ((b * 1000f) * Module_Declaration.factor_Foot2Meter).ToString() + "-" + ((h * 1000f) * Module_Declaration.factor_Foot2Meter).ToString();
 				
 				for(int i = 1; i <= nAvailableColumnType; i++)
 				{
 					string name = AvailableColumnType[i].Name;
-					if(Operators.CompareString(name, flag, false) == 0) newElementType = AvailableColumnType[i];
+					if(Operators.CompareString(name, typeName, false) == 0) newElementType = AvailableColumnType[i];
 				}
 				if(newElementType == null)
 				{
 					try
 					{
-						newElementType = iColumnSymbolType_RectangularShape.Duplicate(flag) as Autodesk.Revit.DB.FamilySymbol;
+						newElementType = iColumnSymbolType_RectangularShape.Duplicate(typeName) as Autodesk.Revit.DB.FamilySymbol;
 					}
 					catch(Exception ERROP)
 					{
@@ -1444,18 +1444,18 @@ namespace RevitBranorioLink
 			if(colShape == 0)
 			{
 				// Round columns are named by b only, the diameter.
-				string flag = "MC_" + "ROUND" + "_COL_" + ((b * 1000f) * Module_Declaration.factor_Foot2Meter).ToString();
+				string typeName = "MC_" + "ROUND" + "_COL_" + ((b * 1000f) * Module_Declaration.factor_Foot2Meter).ToString();
 				
 				for(int i = 1; i <= nAvailableColumnType; i++)
 				{
 					string name = AvailableColumnType[i].Name;
-					if(Operators.CompareString(name, flag, false) == 0) newElementType = AvailableColumnType[i];
+					if(Operators.CompareString(name, typeName, false) == 0) newElementType = AvailableColumnType[i];
 				}
 				if(newElementType == null)
 				{
 					try
 					{
-						newElementType = (Autodesk.Revit.DB.FamilySymbol) iColumnSymbolType_CircularShape.Duplicate(flag);
+						newElementType = (Autodesk.Revit.DB.FamilySymbol) iColumnSymbolType_CircularShape.Duplicate(typeName);
 					}
 					catch(Exception ERROP)
 					{
@@ -1483,17 +1483,17 @@ namespace RevitBranorioLink
 			{
 				// Complex columns use their own label as the type name and are duplicated from the
 				// rectangular base.
-				string flag = Module_Declaration.COLUMNS[icol].label;
+				string typeName = Module_Declaration.COLUMNS[icol].label;
 				for(int i = 1; i <= nAvailableColumnType; i++)
 				{
 					string name = AvailableColumnType[i].Name;
-					if(Operators.CompareString(name, flag, false) == 0) newElementType = AvailableColumnType[i];
+					if(Operators.CompareString(name, typeName, false) == 0) newElementType = AvailableColumnType[i];
 				}
 				if(newElementType == null)
 				{
 					try
 					{
-						newElementType = (Autodesk.Revit.DB.FamilySymbol) iColumnSymbolType_RectangularShape.Duplicate(flag);
+						newElementType = (Autodesk.Revit.DB.FamilySymbol) iColumnSymbolType_RectangularShape.Duplicate(typeName);
 					}
 					catch(Exception ERROP)
 					{
