@@ -14,8 +14,8 @@ namespace RevitBranorioLink
 		{
 			// Settings must be applied before any reading, since the reads below depend on them.
 			Module_ModelSettings.SetVariables(itype);
-			int num;
-			int num2;
+			int first;
+			int last;
 			if (itype == Module_Declaration.ExportImportType.RCBuilding)
 			{
 				Module_Declaration.Form1.ProgressBar1.Visible = true;
@@ -27,10 +27,10 @@ namespace RevitBranorioLink
 				Module_Declaration.Form1.ProgressBar1.Value = 0;
 				Module_Declaration.Form1.Label4.Text = "";
 				Module_ReadElements.PopulateRLEVEL();
-				num = 1;
-				num2 = Module_Declaration.NLEVEL;
+				first = 1;
+				last = Module_Declaration.NLEVEL;
 				// LEVELS is read from index 1 to NLEVEL; with NLEVEL below 1 no level is added.
-				for (int i = num; i <= num2; i++)
+				for (int i = first; i <= last; i++)
 				{
 					// The leading space is part of each level entry.
 					Module_Declaration.Form1.ComboBox1.Items.Add(" " + Module_Declaration.LEVELS[i].Name);
@@ -45,8 +45,7 @@ namespace RevitBranorioLink
 				Module_Declaration.Form1.Refresh();
 				Module_Declaration.Form1.RichTextBox1.Text = "";
 				Module_Declaration.Form1.Label4.Text = "";
-				bool flag = Module_Declaration.SHOW_FORM_TYPE == 1;
-				if (flag)
+				if (Module_Declaration.SHOW_FORM_TYPE == 1)
 				{
 					Module_Declaration.Form1.ProgressBar1.Visible = true;
 					Module_Declaration.Form1.ProgressBar1.Value = 0;
