@@ -413,15 +413,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button1_Click);
+				EventHandler handler = new EventHandler(this.Button1_Click);
 				if (this._Button1 != null)
 				{
-					this._Button1.Click -= value2;
+					this._Button1.Click -= handler;
 				}
 				this._Button1 = value;
 				if (this._Button1 != null)
 				{
-					this._Button1.Click += value2;
+					this._Button1.Click += handler;
 				}
 			}
 		}
@@ -435,15 +435,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button2_Click);
+				EventHandler handler = new EventHandler(this.Button2_Click);
 				if (this._Button2 != null)
 				{
-					this._Button2.Click -= value2;
+					this._Button2.Click -= handler;
 				}
 				this._Button2 = value;
 				if (this._Button2 != null)
 				{
-					this._Button2.Click += value2;
+					this._Button2.Click += handler;
 				}
 			}
 		}
@@ -461,15 +461,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.ComboBox1_SelectedIndexChanged);
+				EventHandler handler = new EventHandler(this.ComboBox1_SelectedIndexChanged);
 				if (this._ComboBox1 != null)
 				{
-					this._ComboBox1.SelectedIndexChanged -= value2;
+					this._ComboBox1.SelectedIndexChanged -= handler;
 				}
 				this._ComboBox1 = value;
 				if (this._ComboBox1 != null)
 				{
-					this._ComboBox1.SelectedIndexChanged += value2;
+					this._ComboBox1.SelectedIndexChanged += handler;
 				}
 			}
 		}
@@ -485,15 +485,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button3_Click);
+				EventHandler handler = new EventHandler(this.Button3_Click);
 				if (this._Button3 != null)
 				{
-					this._Button3.Click -= value2;
+					this._Button3.Click -= handler;
 				}
 				this._Button3 = value;
 				if (this._Button3 != null)
 				{
-					this._Button3.Click += value2;
+					this._Button3.Click += handler;
 				}
 			}
 		}
@@ -517,15 +517,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button5_Click);
+				EventHandler handler = new EventHandler(this.Button5_Click);
 				if (this._Button5 != null)
 				{
-					this._Button5.Click -= value2;
+					this._Button5.Click -= handler;
 				}
 				this._Button5 = value;
 				if (this._Button5 != null)
 				{
-					this._Button5.Click += value2;
+					this._Button5.Click += handler;
 				}
 			}
 		}
@@ -539,15 +539,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button4_Click);
+				EventHandler handler = new EventHandler(this.Button4_Click);
 				if (this._Button4 != null)
 				{
-					this._Button4.Click -= value2;
+					this._Button4.Click -= handler;
 				}
 				this._Button4 = value;
 				if (this._Button4 != null)
 				{
-					this._Button4.Click += value2;
+					this._Button4.Click += handler;
 				}
 			}
 		}
@@ -587,15 +587,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button7_Click);
+				EventHandler handler = new EventHandler(this.Button7_Click);
 				if (this._Button7 != null)
 				{
-					this._Button7.Click -= value2;
+					this._Button7.Click -= handler;
 				}
 				this._Button7 = value;
 				if (this._Button7 != null)
 				{
-					this._Button7.Click += value2;
+					this._Button7.Click += handler;
 				}
 			}
 		}
@@ -609,15 +609,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button8_Click);
+				EventHandler handler = new EventHandler(this.Button8_Click);
 				if (this._Button8 != null)
 				{
-					this._Button8.Click -= value2;
+					this._Button8.Click -= handler;
 				}
 				this._Button8 = value;
 				if (this._Button8 != null)
 				{
-					this._Button8.Click += value2;
+					this._Button8.Click += handler;
 				}
 			}
 		}
@@ -631,15 +631,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button9_Click);
+				EventHandler handler = new EventHandler(this.Button9_Click);
 				if (this._Button9 != null)
 				{
-					this._Button9.Click -= value2;
+					this._Button9.Click -= handler;
 				}
 				this._Button9 = value;
 				if (this._Button9 != null)
 				{
-					this._Button9.Click += value2;
+					this._Button9.Click += handler;
 				}
 			}
 		}
@@ -653,15 +653,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button10_Click_3);
+				EventHandler handler = new EventHandler(this.Button10_Click_3);
 				if (this._Button10 != null)
 				{
-					this._Button10.Click -= value2;
+					this._Button10.Click -= handler;
 				}
 				this._Button10 = value;
 				if (this._Button10 != null)
 				{
-					this._Button10.Click += value2;
+					this._Button10.Click += handler;
 				}
 			}
 		}
@@ -675,15 +675,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.CheckBox11_CheckedChanged);
+				EventHandler handler = new EventHandler(this.CheckBox11_CheckedChanged);
 				if (this._CheckBox11 != null)
 				{
-					this._CheckBox11.CheckedChanged -= value2;
+					this._CheckBox11.CheckedChanged -= handler;
 				}
 				this._CheckBox11 = value;
 				if (this._CheckBox11 != null)
 				{
-					this._CheckBox11.CheckedChanged += value2;
+					this._CheckBox11.CheckedChanged += handler;
 				}
 			}
 		}
@@ -697,15 +697,15 @@ namespace RevitBranorioLink
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.Button11_Click);
+				EventHandler handler = new EventHandler(this.Button11_Click);
 				if (this._Button11 != null)
 				{
-					this._Button11.Click -= value2;
+					this._Button11.Click -= handler;
 				}
 				this._Button11 = value;
 				if (this._Button11 != null)
 				{
-					this._Button11.Click += value2;
+					this._Button11.Click += handler;
 				}
 			}
 		}
@@ -772,10 +772,10 @@ namespace RevitBranorioLink
 		/// </summary>
 		private void ShowSelectedElementInfo_InListbox(Module_Declaration.Enum_StructureType st, Element elem)
 		{
-			string str;
-			string str2;
-			string str3;
-			string str4;
+			string wallGeometry;
+			string slabGeometry;
+			string columnGeometry;
+			string braceGeometry;
 			switch (st)
 			{
 				case Module_Declaration.Enum_StructureType.Wall:
@@ -783,27 +783,27 @@ namespace RevitBranorioLink
 					this.RichTextBox1.Text += "Level: " + elem.Level.Name;
 					this.RichTextBox1.Text += "Elevation : " + elem.Level.Elevation.ToString("0.000");
 					this.RichTextBox1.Text += "ID: " + elem.Id.ToString();
-					str = "";
-					Module_Utility.RvtUtils.ListGeometry(Command.rvtApp.Application, elem, ref str);
-					this.RichTextBox1.Text = str;
+					wallGeometry = "";
+					Module_Utility.RvtUtils.ListGeometry(Command.rvtApp.Application, elem, ref wallGeometry);
+					this.RichTextBox1.Text = wallGeometry;
 					return;
 
 				case Module_Declaration.Enum_StructureType.Slab:
-					str2 = "";
-					Module_Utility.RvtUtils.ListGeometry(Command.rvtApp.Application, elem, ref str2);
-					this.RichTextBox1.Text = str2;
+					slabGeometry = "";
+					Module_Utility.RvtUtils.ListGeometry(Command.rvtApp.Application, elem, ref slabGeometry);
+					this.RichTextBox1.Text = slabGeometry;
 					return;
 
 				case Module_Declaration.Enum_StructureType.Column:
-					str3 = "";
-					Module_Utility.RvtUtils.ListGeometry(Command.rvtApp.Application, elem, ref str3);
-					this.RichTextBox1.Text = str3;
+					columnGeometry = "";
+					Module_Utility.RvtUtils.ListGeometry(Command.rvtApp.Application, elem, ref columnGeometry);
+					this.RichTextBox1.Text = columnGeometry;
 					return;
 
 				case Module_Declaration.Enum_StructureType.Brace:
-					str4 = "";
-					Module_Utility.RvtUtils.ListGeometry(Command.rvtApp.Application, elem, ref str4);
-					this.RichTextBox1.Text = str4;
+					braceGeometry = "";
+					Module_Utility.RvtUtils.ListGeometry(Command.rvtApp.Application, elem, ref braceGeometry);
+					this.RichTextBox1.Text = braceGeometry;
 					return;
 			}
 		}
@@ -943,19 +943,19 @@ namespace RevitBranorioLink
 			this.Label2.Visible = false;
 			this.Label3.Visible = false;
 			int levelCount = Module_Declaration.NLEVEL;
-			for (int num3 = 1; num3 <= levelCount; num3++)
+			for (int levelIndex = 1; levelIndex <= levelCount; levelIndex++)
 			{
 				// Combo entries may carry a leading space, as " All levels" does, so the entry is
 				// trimmed before comparing it with level names. LEVELS is indexed from 1 to
 				// NLEVEL. The last match wins, and with no match SELECTED_LEVELINDEX keeps its
 				// earlier value.
-				if (Module_Declaration.LEVELS[num3].Name == Strings.LTrim(selectedLevel))
+				if (Module_Declaration.LEVELS[levelIndex].Name == Strings.LTrim(selectedLevel))
 				{
 					this.Label2.Visible = true;
 					this.Label3.Visible = true;
 					// "#.000" drops a leading zero: 0.5 shows as ".500 m" and 0 as ".000 m".
-					this.Label3.Text = Module_Declaration.LEVELS[num3].Elevation.ToString("#.000") + " m";
-					Module_Declaration.SELECTED_LEVELINDEX = num3;
+					this.Label3.Text = Module_Declaration.LEVELS[levelIndex].Elevation.ToString("#.000") + " m";
+					Module_Declaration.SELECTED_LEVELINDEX = levelIndex;
 				}
 			}
 		}
@@ -975,8 +975,8 @@ namespace RevitBranorioLink
 				// Only the part after the last dot is swapped, and FILE_NAME itself is rewritten:
 				// "model.rcb" becomes "model.slb". Without a dot, LastIndexOf gives -1, Remove(0)
 				// empties the string, and the name becomes "slb".
-				int num2 = Module_Declaration.FILE_NAME.LastIndexOf(".");
-				Module_Declaration.FILE_NAME = Module_Declaration.FILE_NAME.Remove(num2 + 1) + "slb";
+				int dotIndex = Module_Declaration.FILE_NAME.LastIndexOf(".");
+				Module_Declaration.FILE_NAME = Module_Declaration.FILE_NAME.Remove(dotIndex + 1) + "slb";
 				this.SaveFileDialog1.FileName = Module_Declaration.FILE_NAME;
 			}
 			if (this.SaveFileDialog1.ShowDialog() != DialogResult.Cancel)
@@ -1000,8 +1000,8 @@ namespace RevitBranorioLink
 			else
 			{
 				// Same extension swap as the SLABS export: "model.slb" becomes "model.rcb".
-				int num2 = Module_Declaration.FILE_NAME.LastIndexOf(".");
-				Module_Declaration.FILE_NAME = Module_Declaration.FILE_NAME.Remove(num2 + 1) + "rcb";
+				int dotIndex = Module_Declaration.FILE_NAME.LastIndexOf(".");
+				Module_Declaration.FILE_NAME = Module_Declaration.FILE_NAME.Remove(dotIndex + 1) + "rcb";
 				this.SaveFileDialog1.FileName = Module_Declaration.FILE_NAME;
 			}
 			if (this.SaveFileDialog1.ShowDialog() != DialogResult.Cancel)
@@ -1049,17 +1049,17 @@ namespace RevitBranorioLink
 
 		private void Button5_Click(object sender, EventArgs e)
 		{
-			int num3;
+			int modelOpen;
 			// Unlike the SLABS import, this also refuses while any Revit model is open.
 			if (!Module_ModelSettings.isAnymodelSucceffulyRead() && !Module_ModelSettings.isAnyREVITModelsOpened())
 			{
-				num3 = 0;
+				modelOpen = 0;
 			}
 			else
 			{
-				num3 = 1;
+				modelOpen = 1;
 			}
-			if (num3 != 0)
+			if (modelOpen != 0)
 			{
 				MessageBox.Show("There is a model opened. Please manually close it first.", "Import Model", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
@@ -1155,35 +1155,35 @@ namespace RevitBranorioLink
 						writer.WriteLine("Error type " + j.ToString() + ": " + Module_Declaration.getErrorDescription(j - 1));
 					}
 					writer.WriteLine();
-					int num2 = 0;
+					int errorNumber = 0;
 					int total = Module_Declaration.NError_Total;
 					// Errorlist is read from 1 to NError_Total. Each run of neighbouring entries
 					// with the same element id gives one numbered line, taken from the run's last
 					// entry. For ids 5, 5, 7 the lines come from entries 2 and 3, numbered 1 and
 					// 2.
-					for (int num5 = 1; num5 <= total; num5++)
+					for (int entry = 1; entry <= total; entry++)
 					{
 						// Every entry but the last is compared with the next one. The last has no
 						// successor, so it always ends a run and is always written.
-						if (num5 != Module_Declaration.NError_Total)
+						if (entry != Module_Declaration.NError_Total)
 						{
-							if (Module_Declaration.Errorlist[num5].elmentId != Module_Declaration.Errorlist[num5 + 1].elmentId)
+							if (Module_Declaration.Errorlist[entry].elmentId != Module_Declaration.Errorlist[entry + 1].elmentId)
 							{
-								num2++;
-								writer.WriteLine(this.BuildErrorLine(num2, num5, true));
+								errorNumber++;
+								writer.WriteLine(this.BuildErrorLine(errorNumber, entry, true));
 							}
 						}
 						else if (Module_Declaration.NError_Total == 1)
 						{
 							// A single entry has no neighbour to compare with, so it is always
 							// written.
-							num2++;
-							writer.WriteLine(this.BuildErrorLine(num2, num5, false));
+							errorNumber++;
+							writer.WriteLine(this.BuildErrorLine(errorNumber, entry, false));
 						}
 						else
 						{
-							num2++;
-							writer.WriteLine(this.BuildErrorLine(num2, num5, false));
+							errorNumber++;
+							writer.WriteLine(this.BuildErrorLine(errorNumber, entry, false));
 						}
 					}
 				}
