@@ -792,14 +792,14 @@ namespace RevitBranorioLink
                 for (int j = first; j <= last; j = checked(j + 1))
                 {
                     @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.Material.LoadCombLabels[j])), ","));
-                    string string3 = "";
+                    string factorsText = "";
                     int firstCase = 1;
                     int lcase_MAX_RCBuilding = Module_Declaration.LCASE_MAX_RCBuilding;
                     for (int k = firstCase; k <= lcase_MAX_RCBuilding; k = checked(k + 1))
                     {
-                        string3 = string3 + Module_Declaration.Material.LoadCombFactors[j, k].ToString(CultureInfo.InvariantCulture) + ",";
+                        factorsText = factorsText + Module_Declaration.Material.LoadCombFactors[j, k].ToString(CultureInfo.InvariantCulture) + ",";
                     }
-                    @string += string3;
+                    @string += factorsText;
                     // This removes the comma left after the last factor.
                     @string = @string.Remove(checked(@string.Length - 1), 1);
                     FileSystem.PrintLine(fileNumber, new object[]
