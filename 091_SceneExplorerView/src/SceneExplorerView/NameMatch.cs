@@ -84,7 +84,7 @@ namespace b
         {
             // Null parts are formatted as empty strings, so the output always has all four
             // sections.
-            return string.Format((IFormatProvider)null, formatString, (object)this.GetType(), (object)this.Message ?? (object)string.Empty, (object)(this.InnerException == null ? (object)string.Empty : this.InnerException.ToString()) ?? (object)string.Empty, (object)(this.NestedException == null ? (object)string.Empty : this.NestedException.ToString()) ?? (object)string.Empty);
+            return string.Format((IFormatProvider)null, formatString, this.GetType(), this.Message ?? string.Empty, (this.InnerException == null ? string.Empty : this.InnerException.ToString()) ?? string.Empty, (this.NestedException == null ? string.Empty : this.NestedException.ToString()) ?? string.Empty);
         }
 
         [System.Security.SecurityCritical]
@@ -93,7 +93,7 @@ namespace b
             base.GetObjectData(info, context);
             // The nested exception is serialized so it survives a round trip through the
             // deserialization constructor.
-            info.AddValue("NestedException", (object)this.NestedException, typeof(Exception));
+            info.AddValue("NestedException", this.NestedException, typeof(Exception));
         }
     }
 }
