@@ -887,9 +887,9 @@ public static float[,,] PANEL_FEATURES = new float[1501, 201, 6];
                     for (int J = 1; J <= 20; J++)
                     {
                         if (J < 20)
-                            strO = strO + Conversion.Str((object)ELEVATIONS[Int, J]) + ",";
+                            strO = strO + Conversion.Str(ELEVATIONS[Int, J]) + ",";
                         if (J == 20)
-                            strO = strO + Conversion.Str((object)ELEVATIONS[Int, J]);
+                            strO = strO + Conversion.Str(ELEVATIONS[Int, J]);
                     }
                     fo.WriteLine(strO);
 
