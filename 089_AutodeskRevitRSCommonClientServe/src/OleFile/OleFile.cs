@@ -54,7 +54,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.OleFile
             try
             {
                 // Reserved values must be null
-                mCOMStorage.CreateStorage(subStorageName, (uint)grfMode, (uint)0, 0, out storage);
+                mCOMStorage.CreateStorage(subStorageName, (uint)grfMode, 0, 0, out storage);
             }
             catch (System.Runtime.InteropServices.COMException comEx)
             {
@@ -136,7 +136,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Helper.OleFile
             try
             {
                 // Reserved values must be null
-                mCOMStorage.CreateStream(streamName, (uint)grfMode, (uint)0, (uint)0, out stream);
+                mCOMStorage.CreateStream(streamName, (uint)grfMode, 0, 0, out stream);
             }
             catch (System.Runtime.InteropServices.COMException comEx)
             {
