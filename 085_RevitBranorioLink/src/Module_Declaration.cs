@@ -392,8 +392,7 @@ namespace RevitBranorioLink
             /// </summary>
             public float length()
             {
-                var ll = Module_Numeric.get_distance_two_points(x1, y1, x2, y2);
-                return ll;
+                return Module_Numeric.get_distance_two_points(x1, y1, x2, y2);
             }
         }
         public struct PointLoad_Structure
