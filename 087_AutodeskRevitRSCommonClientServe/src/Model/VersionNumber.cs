@@ -33,8 +33,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.DataContract.Model
 
         public override string ToString()
         {
-            String str = String.Format("Major:{0}, Minor:{1}", Major, Minor);
-            return str;
+            return String.Format("Major:{0}, Minor:{1}", Major, Minor);
         }
 
         public override bool Equals(Object obj)
