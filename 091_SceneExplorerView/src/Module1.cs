@@ -1719,7 +1719,7 @@ internal partial class Module1
         }
         else
         {
-            result = (IsInNonDefaultDomain() && !NativeInitialized && (int)Module1.__native_startup_state == 0);
+            result = (IsInNonDefaultDomain() && !NativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
         }
         return result;
     }
