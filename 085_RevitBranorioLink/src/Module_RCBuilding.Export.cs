@@ -394,7 +394,7 @@ namespace RevitBranorioLink
 						// The grade is "C" followed by the strength rounded to a whole number. A
 						// strength of 32.5 prints as "C32" or "C33" depending on midpoint
 						// rounding.
-						int index = checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[material, 3]));
+						int index = checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[material, 3]));
 						grade = "C" + Module_Declaration.SLABS[index].Material.Strength.ToString("0");
 						modulus = Module_Declaration.SLABS[index].Material.ModulusElasticity;
 						poisson = Module_Declaration.SLABS[index].Material.Poisson;
@@ -403,7 +403,7 @@ namespace RevitBranorioLink
 					}
 					if (Module_Declaration.iConcreteMaterialTypes[material, 2] == 2f)
 					{
-						int index = checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[material, 3]));
+						int index = checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[material, 3]));
 						grade = "C" + Module_Declaration.COLUMNS[index].Material.Strength.ToString("0");
 						modulus = Module_Declaration.COLUMNS[index].Material.ModulusElasticity;
 						poisson = Module_Declaration.COLUMNS[index].Material.Poisson;
@@ -412,7 +412,7 @@ namespace RevitBranorioLink
 					}
 					if (Module_Declaration.iConcreteMaterialTypes[material, 2] == 3f)
 					{
-						int index = checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[material, 3]));
+						int index = checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[material, 3]));
 						grade = "C" + Module_Declaration.BEAMS[index].Material.Strength.ToString("0");
 						modulus = Module_Declaration.BEAMS[index].Material.ModulusElasticity;
 						poisson = Module_Declaration.BEAMS[index].Material.Poisson;
@@ -421,7 +421,7 @@ namespace RevitBranorioLink
 					}
 					if (Module_Declaration.iConcreteMaterialTypes[material, 2] == 4f)
 					{
-						int index = checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[material, 3]));
+						int index = checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[material, 3]));
 						grade = "C" + Module_Declaration.WALLS[index].Material.Strength.ToString("0");
 						modulus = Module_Declaration.WALLS[index].Material.ModulusElasticity;
 						poisson = Module_Declaration.WALLS[index].Material.Poisson;
@@ -486,7 +486,7 @@ namespace RevitBranorioLink
 					string strengthText = "";
 					if (Module_Declaration.iConcreteMaterialTypes[material, 2] == 1f)
 					{
-						int index = checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[material, 3]));
+						int index = checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[material, 3]));
 						grade = "C" + Module_Declaration.SLABS[index].Material.Strength.ToString("0");
 						modulus = Module_Declaration.SLABS[index].Material.ModulusElasticity;
 						poisson = Module_Declaration.SLABS[index].Material.Poisson;
@@ -495,7 +495,7 @@ namespace RevitBranorioLink
 					}
 					if (Module_Declaration.iConcreteMaterialTypes[material, 2] == 2f)
 					{
-						int index = checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[material, 3]));
+						int index = checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[material, 3]));
 						grade = "C" + Module_Declaration.COLUMNS[index].Material.Strength.ToString("0");
 						modulus = Module_Declaration.COLUMNS[index].Material.ModulusElasticity;
 						poisson = Module_Declaration.COLUMNS[index].Material.Poisson;
@@ -504,7 +504,7 @@ namespace RevitBranorioLink
 					}
 					if (Module_Declaration.iConcreteMaterialTypes[material, 2] == 3f)
 					{
-						int index = checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[material, 3]));
+						int index = checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[material, 3]));
 						grade = "C" + Module_Declaration.BEAMS[index].Material.Strength.ToString("0");
 						modulus = Module_Declaration.BEAMS[index].Material.ModulusElasticity;
 						poisson = Module_Declaration.BEAMS[index].Material.Poisson;
@@ -513,7 +513,7 @@ namespace RevitBranorioLink
 					}
 					if (Module_Declaration.iConcreteMaterialTypes[material, 2] == 4f)
 					{
-						int index = checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[material, 3]));
+						int index = checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[material, 3]));
 						grade = "C" + Module_Declaration.WALLS[index].Material.Strength.ToString("0");
 						modulus = Module_Declaration.WALLS[index].Material.ModulusElasticity;
 						poisson = Module_Declaration.WALLS[index].Material.Poisson;

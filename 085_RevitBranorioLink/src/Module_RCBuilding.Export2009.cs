@@ -997,35 +997,35 @@ namespace RevitBranorioLink
                     {
                         // The name is "C" followed by the strength with no decimals, so a strength
                         // of 30 gives "C30" and 32.6 gives "C33".
-                        grades[m] = "C" + Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
-                        moduli[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
-                        poissonRatios[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
-                        unitWeights[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
-                        designStrengths[m] = Module_Declaration.SLABS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
+                        grades[m] = "C" + Module_Declaration.SLABS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
+                        moduli[m] = Module_Declaration.SLABS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
+                        poissonRatios[m] = Module_Declaration.SLABS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
+                        unitWeights[m] = Module_Declaration.SLABS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
+                        designStrengths[m] = Module_Declaration.SLABS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
                     }
                     if ((double)Module_Declaration.iConcreteMaterialTypes[m, 2] == 2.0)
                     {
-                        grades[m] = "C" + Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
-                        moduli[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
-                        poissonRatios[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
-                        unitWeights[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
-                        designStrengths[m] = Module_Declaration.COLUMNS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
+                        grades[m] = "C" + Module_Declaration.COLUMNS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
+                        moduli[m] = Module_Declaration.COLUMNS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
+                        poissonRatios[m] = Module_Declaration.COLUMNS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
+                        unitWeights[m] = Module_Declaration.COLUMNS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
+                        designStrengths[m] = Module_Declaration.COLUMNS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
                     }
                     if ((double)Module_Declaration.iConcreteMaterialTypes[m, 2] == 3.0)
                     {
-                        grades[m] = "C" + Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
-                        moduli[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
-                        poissonRatios[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
-                        unitWeights[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
-                        designStrengths[m] = Module_Declaration.BEAMS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
+                        grades[m] = "C" + Module_Declaration.BEAMS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
+                        moduli[m] = Module_Declaration.BEAMS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
+                        poissonRatios[m] = Module_Declaration.BEAMS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
+                        unitWeights[m] = Module_Declaration.BEAMS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
+                        designStrengths[m] = Module_Declaration.BEAMS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
                     }
                     if ((double)Module_Declaration.iConcreteMaterialTypes[m, 2] == 4.0)
                     {
-                        grades[m] = "C" + Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
-                        moduli[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
-                        poissonRatios[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
-                        unitWeights[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
-                        designStrengths[m] = Module_Declaration.WALLS[checked((int)Math.Round((double)Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
+                        grades[m] = "C" + Module_Declaration.WALLS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength.ToString("0");
+                        moduli[m] = Module_Declaration.WALLS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.ModulusElasticity;
+                        poissonRatios[m] = Module_Declaration.WALLS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Poisson;
+                        unitWeights[m] = Module_Declaration.WALLS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.UnitWeight;
+                        designStrengths[m] = Module_Declaration.WALLS[checked((int)Math.Round(Module_Declaration.iConcreteMaterialTypes[m, 3]))].Material.Strength;
                     }
                     m = checked(m + 1);
                 }

@@ -158,7 +158,7 @@ namespace RevitBranorioLink
                     {
                         // The float load case index is rounded back to an integer before it is
                         // used as an array index.
-                        int loadcase = checked((int)Math.Round((double)x[j, 2]));
+                        int loadcase = checked((int)Math.Round(x[j, 2]));
                         Module_Declaration.GEOMETRYLINEGROUPS[i].pressure[loadcase] += x[j, 3];
                     }
                 }
