@@ -31,51 +31,51 @@ internal partial class Module1
     /// <summary>Set once the host reports that it has started; notifications before that are ignored.</summary>
     internal static bool SystemStarted;
 
-    internal static unsafe List<SceneExplorerInstance> GetExplorerInstances(SceneExplorerManager* e)
+    internal static unsafe List<SceneExplorerInstance> GetExplorerInstances(SceneExplorerManager* manager)
     {
-        return GetExplorerListTarget((ControlHandle*)((byte*)e + ExplorerListOffset));
+        return GetExplorerListTarget((ControlHandle*)((byte*)manager + ExplorerListOffset));
     }
 
-    internal static unsafe SceneExplorerManager.ManagerProxy GetManagerProxy(SceneExplorerManager* e)
+    internal static unsafe SceneExplorerManager.ManagerProxy GetManagerProxy(SceneExplorerManager* manager)
     {
-        return GetManagerProxyTarget((CacheEntry*)((byte*)e + ManagerProxyOffset));
+        return GetManagerProxyTarget((CacheEntry*)((byte*)manager + ManagerProxyOffset));
     }
 
-    internal static unsafe List<ExplorerDefaultInfo> GetExplorerDefaults(SceneExplorerManager* e)
+    internal static unsafe List<ExplorerDefaultInfo> GetExplorerDefaults(SceneExplorerManager* manager)
     {
-        return GetExplorerDefaultListTarget((DeferredItem*)((byte*)e + ExplorerDefaultsOffset));
+        return GetExplorerDefaultListTarget((DeferredItem*)((byte*)manager + ExplorerDefaultsOffset));
     }
 
-    internal static unsafe string GetLastFocusedExplorerName(SceneExplorerManager* e)
+    internal static unsafe string GetLastFocusedExplorerName(SceneExplorerManager* manager)
     {
-        return GetStringHandleTarget((ClipState*)((byte*)e + LastFocusedNameOffset));
+        return GetStringHandleTarget((ClipState*)((byte*)manager + LastFocusedNameOffset));
     }
 
-    internal static unsafe void SetLastFocusedExplorerName(SceneExplorerManager* e, string name)
+    internal static unsafe void SetLastFocusedExplorerName(SceneExplorerManager* manager, string name)
     {
-        SetStringHandleTarget((ClipState*)((byte*)e + LastFocusedNameOffset), name);
+        SetStringHandleTarget((ClipState*)((byte*)manager + LastFocusedNameOffset), name);
     }
 
-    internal static unsafe SceneExplorerInstance GetPendingExplorerInstance(SceneExplorerManager* e)
+    internal static unsafe SceneExplorerInstance GetPendingExplorerInstance(SceneExplorerManager* manager)
     {
-        return GetExplorerInstanceTarget((CacheSlot*)((byte*)e + PendingInstanceOffset));
+        return GetExplorerInstanceTarget((CacheSlot*)((byte*)manager + PendingInstanceOffset));
     }
 
-    internal static unsafe SceneExplorerInstance FindExplorerInstance(SceneExplorerManager* e, string anExplorerName)
+    internal static unsafe SceneExplorerInstance FindExplorerInstance(SceneExplorerManager* manager, string anExplorerName)
     {
-        return GetExplorerInstances(e).Find(new InstanceNameMatch(anExplorerName).ThePredicate);
+        return GetExplorerInstances(manager).Find(new InstanceNameMatch(anExplorerName).ThePredicate);
     }
 
-    internal static unsafe ExplorerDefaultInfo FindExplorerDefaultInfo(SceneExplorerManager* e, string anExplorerName)
+    internal static unsafe ExplorerDefaultInfo FindExplorerDefaultInfo(SceneExplorerManager* manager, string anExplorerName)
     {
-        List<ExplorerDefaultInfo> defaults = GetExplorerDefaults(e);
+        List<ExplorerDefaultInfo> defaults = GetExplorerDefaults(manager);
         return defaults == null ? null : defaults.Find(info => info.InstanceName == anExplorerName);
     }
 
     /// <summary>Keeps the explorer's latest layout as its default, if it has a default entry.</summary>
-    internal static unsafe void UpdateExplorerDefaultInfo(SceneExplorerManager* e, SceneExplorerInstance instance, SceneExplorerCustomizationState state)
+    internal static unsafe void UpdateExplorerDefaultInfo(SceneExplorerManager* manager, SceneExplorerInstance instance, SceneExplorerCustomizationState state)
     {
-        List<ExplorerDefaultInfo> defaults = GetExplorerDefaults(e);
+        List<ExplorerDefaultInfo> defaults = GetExplorerDefaults(manager);
         if (defaults == null || instance == null || state == null)
         {
             return;
@@ -90,26 +90,26 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int GetExplorerCount(SceneExplorerManager* e)
+    internal static unsafe int GetExplorerCount(SceneExplorerManager* manager)
     {
-        return GetExplorerInstances(e).Count;
+        return GetExplorerInstances(manager).Count;
     }
 
     /// <summary>True while an explorer window is shown.</summary>
-    internal static unsafe bool IsExplorerManagerActive(SceneExplorerManager* e)
+    internal static unsafe bool IsExplorerManagerActive(SceneExplorerManager* manager)
     {
-        return GetExplorerInstances(e).Exists(instance => instance.InstanceDialogVisible);
+        return GetExplorerInstances(manager).Exists(instance => instance.InstanceDialogVisible);
     }
 
     /// <summary>An explorer is active while its window is shown.</summary>
-    internal static unsafe bool IsInstanceActive(SceneExplorerManager* e, SceneExplorerInstance instance)
+    internal static unsafe bool IsInstanceActive(SceneExplorerManager* manager, SceneExplorerInstance instance)
     {
         return instance != null && instance.InstanceDialogVisible;
     }
 
-    internal static unsafe void ActivateExplorerByName(SceneExplorerManager* e, string anExplorerName)
+    internal static unsafe void ActivateExplorerByName(SceneExplorerManager* manager, string anExplorerName)
     {
-        SceneExplorerInstance instance = FindExplorerInstance(e, anExplorerName);
+        SceneExplorerInstance instance = FindExplorerInstance(manager, anExplorerName);
         if (instance != null && instance.InstanceDialog != null && !instance.InstanceDialog.IsDisposed)
         {
             instance.InstanceDialog.Activate();
@@ -117,7 +117,7 @@ internal partial class Module1
     }
 
     /// <summary>The explorer's window position: of the window when shown, else from its layout.</summary>
-    internal static unsafe bool GetExplorerLocation(SceneExplorerManager* e, SceneExplorerInstance instance, Point2* outLocation)
+    internal static unsafe bool GetExplorerLocation(SceneExplorerManager* manager, SceneExplorerInstance instance, Point2* outLocation)
     {
         if (instance == null)
         {
@@ -144,11 +144,11 @@ internal partial class Module1
     /// The name a new explorer gets: the given name, numbered if it is taken, or a numbered
     /// default name when none is given.
     /// </summary>
-    internal static unsafe string GetInstanceName(SceneExplorerManager* e, string anExplorerName)
+    internal static unsafe string GetInstanceName(SceneExplorerManager* manager, string anExplorerName)
     {
         return string.IsNullOrEmpty(anExplorerName)
-            ? MakeUniqueExplorerName(e, DefaultExplorerName, true)
-            : MakeUniqueExplorerName(e, anExplorerName, false);
+            ? MakeUniqueExplorerName(manager, DefaultExplorerName, true)
+            : MakeUniqueExplorerName(manager, anExplorerName, false);
     }
 
     private static SceneExplorerDialog BuildExplorerDialog(string instanceName)
@@ -156,46 +156,46 @@ internal partial class Module1
         return new SceneExplorerDialog(new RichSceneExplorerControl(instanceName, new DataFacade()));
     }
 
-    private static unsafe SceneExplorerInstance AddExplorerInstance(SceneExplorerManager* e, string instanceName, bool workspaceSceneExplorer)
+    private static unsafe SceneExplorerInstance AddExplorerInstance(SceneExplorerManager* manager, string instanceName, bool workspaceSceneExplorer)
     {
         SceneExplorerInstance instance = new SceneExplorerInstance(instanceName, BuildExplorerDialog(instanceName), workspaceSceneExplorer);
-        GetExplorerInstances(e).Add(instance);
+        GetExplorerInstances(manager).Add(instance);
         return instance;
     }
 
-    internal static unsafe SceneExplorerInstance CreateExplorerInstance(SceneExplorerManager* e, string instanceName, bool workspaceSceneExplorer = false)
+    internal static unsafe SceneExplorerInstance CreateExplorerInstance(SceneExplorerManager* manager, string instanceName, bool workspaceSceneExplorer = false)
     {
-        SceneExplorerInstance instance = AddExplorerInstance(e, instanceName, workspaceSceneExplorer);
-        AttachDialog(e, (SceneExplorerDialog)instance.InstanceDialog);
+        SceneExplorerInstance instance = AddExplorerInstance(manager, instanceName, workspaceSceneExplorer);
+        AttachDialog(manager, (SceneExplorerDialog)instance.InstanceDialog);
         return instance;
     }
 
     /// <summary>Like CreateExplorerInstance, for an explorer of the workspace (which keeps its name).</summary>
-    internal static unsafe SceneExplorerInstance CreateExplorerInstanceAlt(SceneExplorerManager* e, string instanceName)
+    internal static unsafe SceneExplorerInstance CreateExplorerInstanceAlt(SceneExplorerManager* manager, string instanceName)
     {
-        return CreateExplorerInstance(e, instanceName, true);
+        return CreateExplorerInstance(manager, instanceName, true);
     }
 
     /// <summary>Joins the dialog's events to the manager and adds it to the host's action table.</summary>
-    private static unsafe void AttachDialog(SceneExplorerManager* e, SceneExplorerDialog dialog)
+    private static unsafe void AttachDialog(SceneExplorerManager* manager, SceneExplorerDialog dialog)
     {
-        AttachDialogEvents(e, dialog);
-        AttachDialogActions(e, dialog);
+        AttachDialogEvents(manager, dialog);
+        AttachDialogActions(manager, dialog);
     }
 
     /// <summary>A new explorer, shown in a frame, with the given layout under a free name.</summary>
-    internal static unsafe SceneExplorerInstance ShowExplorerInstance(SceneExplorerManager* e, ExplorerCustomizationState state)
+    internal static unsafe SceneExplorerInstance ShowExplorerInstance(SceneExplorerManager* manager, ExplorerCustomizationState state)
     {
         SceneExplorerCustomizationState sceneState = state as SceneExplorerCustomizationState;
-        string instanceName = GetInstanceName(e, sceneState != null ? sceneState.InstanceName : null);
-        SceneExplorerInstance instance = CreateExplorerInstance(e, instanceName);
+        string instanceName = GetInstanceName(manager, sceneState != null ? sceneState.InstanceName : null);
+        SceneExplorerInstance instance = CreateExplorerInstance(manager, instanceName);
         SceneExplorerDialog dialog = (SceneExplorerDialog)instance.InstanceDialog;
         dialog.ExplorerControl.LoadState(state);
         dialog.ExplorerControl.SetControlName(instanceName);
         dialog.UpdateDialogTitle();
         instance.InstanceState = dialog.ExplorerControl.SaveState();
         dialog.ShowInFrame();
-        ApplyExplorerDockState(e, instance, instance.SceneExplorerState);
+        ApplyExplorerDockState(manager, instance, instance.SceneExplorerState);
         return instance;
     }
 
@@ -203,13 +203,13 @@ internal partial class Module1
     /// Shows the named explorer, in a frame or inside the given parent window. A closed explorer
     /// gets a new window with its kept layout; an unknown name makes a new explorer.
     /// </summary>
-    internal static unsafe bool OpenExplorerByName(SceneExplorerManager* e, string anExplorerName, bool withParent, HWND__* hParent)
+    internal static unsafe bool OpenExplorerByName(SceneExplorerManager* manager, string anExplorerName, bool withParent, HWND__* hParent)
     {
-        SceneExplorerInstance instance = FindExplorerInstance(e, anExplorerName);
+        SceneExplorerInstance instance = FindExplorerInstance(manager, anExplorerName);
         SceneExplorerDialog dialog;
         if (instance == null)
         {
-            instance = CreateExplorerInstance(e, GetInstanceName(e, anExplorerName));
+            instance = CreateExplorerInstance(manager, GetInstanceName(manager, anExplorerName));
             dialog = (SceneExplorerDialog)instance.InstanceDialog;
         }
         else if (instance.InstanceDialog == null || instance.InstanceDialog.IsDisposed)
@@ -220,7 +220,7 @@ internal partial class Module1
             {
                 dialog.ExplorerControl.LoadState(instance.InstanceState);
             }
-            AttachDialog(e, dialog);
+            AttachDialog(manager, dialog);
         }
         else
         {
@@ -234,13 +234,13 @@ internal partial class Module1
         else
         {
             dialog.ShowInFrame();
-            ApplyExplorerDockState(e, instance, instance.SceneExplorerState);
+            ApplyExplorerDockState(manager, instance, instance.SceneExplorerState);
         }
         return true;
     }
 
     /// <summary>Closes the explorer's window; the explorer and its layout stay.</summary>
-    internal static unsafe void CloseExplorerInstance(SceneExplorerManager* e, SceneExplorerInstance instance)
+    internal static unsafe void CloseExplorerInstance(SceneExplorerManager* manager, SceneExplorerInstance instance)
     {
         if (instance != null && instance.InstanceDialog != null && !instance.InstanceDialog.IsDisposed)
         {
@@ -249,42 +249,42 @@ internal partial class Module1
     }
 
     /// <summary>Closes the explorer and forgets it.</summary>
-    internal static unsafe void DisposeExplorerInstance(SceneExplorerManager* e, SceneExplorerInstance instance)
+    internal static unsafe void DisposeExplorerInstance(SceneExplorerManager* manager, SceneExplorerInstance instance)
     {
         if (instance == null)
         {
             return;
         }
-        CloseExplorerInstance(e, instance);
-        GetExplorerInstances(e).Remove(instance);
+        CloseExplorerInstance(manager, instance);
+        GetExplorerInstances(manager).Remove(instance);
         instance.Dispose();
     }
 
-    internal static unsafe void RenameExplorer(SceneExplorerManager* e, string aPreviousName, string aNewName)
+    internal static unsafe void RenameExplorer(SceneExplorerManager* manager, string aPreviousName, string aNewName)
     {
-        SceneExplorerInstance instance = FindExplorerInstance(e, aPreviousName);
+        SceneExplorerInstance instance = FindExplorerInstance(manager, aPreviousName);
         if (instance != null)
         {
             instance.InstanceName = aNewName;
         }
     }
 
-    internal static unsafe void CloseDefaultLayerExplorer(SceneExplorerManager* e)
+    internal static unsafe void CloseDefaultLayerExplorer(SceneExplorerManager* manager)
     {
-        CloseExplorerInstance(e, FindDefaultLayerExplorer(e));
+        CloseExplorerInstance(manager, FindDefaultLayerExplorer(manager));
     }
 
-    internal static unsafe void CloseAllExplorers(SceneExplorerManager* e)
+    internal static unsafe void CloseAllExplorers(SceneExplorerManager* manager)
     {
-        foreach (SceneExplorerInstance instance in GetExplorerInstances(e).ToArray())
+        foreach (SceneExplorerInstance instance in GetExplorerInstances(manager).ToArray())
         {
-            CloseExplorerInstance(e, instance);
+            CloseExplorerInstance(manager, instance);
         }
     }
 
-    internal static unsafe void ClearExplorerInstances(SceneExplorerManager* e)
+    internal static unsafe void ClearExplorerInstances(SceneExplorerManager* manager)
     {
-        List<SceneExplorerInstance> instances = GetExplorerInstances(e);
+        List<SceneExplorerInstance> instances = GetExplorerInstances(manager);
         foreach (SceneExplorerInstance instance in instances.ToArray())
         {
             instance.Dispose();
@@ -293,18 +293,18 @@ internal partial class Module1
     }
 
     /// <summary>The layouts are dropped: explorers opened again start from their defaults.</summary>
-    internal static unsafe void ResetExplorerStates(SceneExplorerManager* e)
+    internal static unsafe void ResetExplorerStates(SceneExplorerManager* manager)
     {
-        foreach (SceneExplorerInstance instance in GetExplorerInstances(e))
+        foreach (SceneExplorerInstance instance in GetExplorerInstances(manager))
         {
             instance.InstanceState = null;
         }
     }
 
     /// <summary>Shown explorers read the scene again from their root.</summary>
-    internal static unsafe void RefreshExplorers(SceneExplorerManager* e)
+    internal static unsafe void RefreshExplorers(SceneExplorerManager* manager)
     {
-        foreach (SceneExplorerInstance instance in GetExplorerInstances(e))
+        foreach (SceneExplorerInstance instance in GetExplorerInstances(manager))
         {
             if (instance.InstanceDialogVisible)
             {
@@ -315,28 +315,28 @@ internal partial class Module1
     }
 
     /// <summary>Shown explorers take their kept layout again and read the scene again.</summary>
-    internal static unsafe void ReloadExplorers(SceneExplorerManager* e)
+    internal static unsafe void ReloadExplorers(SceneExplorerManager* manager)
     {
-        foreach (SceneExplorerInstance instance in GetExplorerInstances(e))
+        foreach (SceneExplorerInstance instance in GetExplorerInstances(manager))
         {
             if (instance.InstanceDialogVisible && instance.InstanceState != null)
             {
                 instance.InstanceDialog.ExplorerControl.LoadState(instance.InstanceState);
             }
         }
-        RefreshExplorers(e);
+        RefreshExplorers(manager);
     }
 
-    internal static unsafe void AttachDialogEvents(SceneExplorerManager* e, SceneExplorerDialog dialog)
+    internal static unsafe void AttachDialogEvents(SceneExplorerManager* manager, SceneExplorerDialog dialog)
     {
         if (dialog != null)
         {
-            SubscribeManagerProxyEvents(e, dialog, GetManagerProxy(e));
+            SubscribeManagerProxyEvents(manager, dialog, GetManagerProxy(manager));
         }
     }
 
     /// <summary>Adds the explorer, by name, to the host's Scene Explorer action table.</summary>
-    internal static unsafe void AttachDialogActions(SceneExplorerManager* e, SceneExplorerDialog dialog)
+    internal static unsafe void AttachDialogActions(SceneExplorerManager* manager, SceneExplorerDialog dialog)
     {
         if (dialog == null)
         {
@@ -353,7 +353,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SaveExplorerState(SceneExplorerManager* e, SceneExplorerInstance anInstance, MaxSDK.Util.Path* aConfigFilePath)
+    internal static unsafe bool SaveExplorerState(SceneExplorerManager* manager, SceneExplorerInstance anInstance, MaxSDK.Util.Path* aConfigFilePath)
     {
         if (null == anInstance || IsPathEmpty(aConfigFilePath))
         {
@@ -369,9 +369,9 @@ internal partial class Module1
     }
 
     /// <summary>Writes the number of explorers, then each explorer's layout, into the scene file.</summary>
-    internal static unsafe IOResult SaveExplorers(SceneExplorerManager* e, ISave* iSave)
+    internal static unsafe IOResult SaveExplorers(SceneExplorerManager* manager, ISave* iSave)
     {
-        List<SceneExplorerInstance> instances = GetExplorerInstances(e);
+        List<SceneExplorerInstance> instances = GetExplorerInstances(manager);
         int count = instances.Count;
         uint written = 0;
         IOResult result = WriteChunkValue(iSave, &count, sizeof(int), &written);
@@ -381,7 +381,7 @@ internal partial class Module1
             {
                 break;
             }
-            if (!SaveExplorerState(e, instance, iSave))
+            if (!SaveExplorerState(manager, instance, iSave))
             {
                 result = IOResult.IO_ERROR;
             }
@@ -393,17 +393,17 @@ internal partial class Module1
     /// Reads the explorers that SaveExplorers wrote, each under a free name. A new explorer has no
     /// name until its layout is read, so it is not taken for a clash with its own name.
     /// </summary>
-    internal static unsafe IOResult LoadExplorers(SceneExplorerManager* e, ILoad* iLoad)
+    internal static unsafe IOResult LoadExplorers(SceneExplorerManager* manager, ILoad* iLoad)
     {
         int count = 0;
         uint read = 0;
         IOResult result = ReadChunkValue(iLoad, &count, sizeof(int), &read);
         for (int i = 0; i < count && result == IOResult.IO_OK; i++)
         {
-            SceneExplorerInstance instance = AddExplorerInstance(e, null, false);
-            if (!LoadExplorerState(e, instance, iLoad))
+            SceneExplorerInstance instance = AddExplorerInstance(manager, null, false);
+            if (!LoadExplorerState(manager, instance, iLoad))
             {
-                DisposeExplorerInstance(e, instance);
+                DisposeExplorerInstance(manager, instance);
                 result = IOResult.IO_ERROR;
             }
         }

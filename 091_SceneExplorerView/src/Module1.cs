@@ -628,14 +628,14 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool FpApplyModalPolicy(SceneExplorerView.FPSceneExplorerManager* e, SceneExplorerView.ModalSceneExplorerConfigurationPolicy* policy)
+    internal static unsafe bool FpApplyModalPolicy(SceneExplorerView.FPSceneExplorerManager* fpManager, SceneExplorerView.ModalSceneExplorerConfigurationPolicy* policy)
     {
-        SceneExplorerView.SceneExplorerManager* ptr = GetSceneExplorerManager();
+        SceneExplorerView.SceneExplorerManager* manager = GetSceneExplorerManager();
         bool result;
         // With no manager, the policy is not applied and false is returned.
-        if (ptr != null)
+        if (manager != null)
         {
-            result = ApplyModalConfigurationPolicy(ptr, policy);
+            result = ApplyModalConfigurationPolicy(manager, policy);
         }
         else
         {
@@ -644,64 +644,64 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe IOResult FpSaveExplorers(SceneExplorerView.FPSceneExplorerManager* e, ISave* iSave)
+    internal static unsafe IOResult FpSaveExplorers(SceneExplorerView.FPSceneExplorerManager* fpManager, ISave* iSave)
     {
         return SaveExplorers(GetSceneExplorerManager(), iSave);
     }
 
-    internal static unsafe IOResult FpLoadExplorers(SceneExplorerView.FPSceneExplorerManager* e, ILoad* iLoad)
+    internal static unsafe IOResult FpLoadExplorers(SceneExplorerView.FPSceneExplorerManager* fpManager, ILoad* iLoad)
     {
         return LoadExplorers(GetSceneExplorerManager(), iLoad);
     }
 
-    internal static unsafe void FpRemoveNodeProperty(SceneExplorerView.FPSceneExplorerManager* e, char* propertyName)
+    internal static unsafe void FpRemoveNodeProperty(SceneExplorerView.FPSceneExplorerManager* fpManager, char* propertyName)
     {
         RemoveNodeProperty(GetSceneExplorerManager(), propertyName);
     }
 
-    internal static unsafe int FpGetExplorerCount(SceneExplorerView.FPSceneExplorerManager* e)
+    internal static unsafe int FpGetExplorerCount(SceneExplorerView.FPSceneExplorerManager* fpManager)
     {
         return GetExplorerCount(GetSceneExplorerManager());
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool FpIsExplorerManagerActive(SceneExplorerView.FPSceneExplorerManager* e)
+    internal static unsafe bool FpIsExplorerManagerActive(SceneExplorerView.FPSceneExplorerManager* fpManager)
     {
         return IsExplorerManagerActive(GetSceneExplorerManager());
     }
 
-    internal static unsafe void FpRestoreDefaultLayerExplorer(SceneExplorerView.FPSceneExplorerManager* e)
+    internal static unsafe void FpRestoreDefaultLayerExplorer(SceneExplorerView.FPSceneExplorerManager* fpManager)
     {
         RestoreDefaultLayerExplorer(GetSceneExplorerManager());
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool FpHasDefaultLayerExplorer(SceneExplorerView.FPSceneExplorerManager* e)
+    internal static unsafe bool FpHasDefaultLayerExplorer(SceneExplorerView.FPSceneExplorerManager* fpManager)
     {
         return HasDefaultLayerExplorer(GetSceneExplorerManager());
     }
 
-    internal static unsafe void FpCloseDefaultLayerExplorer(SceneExplorerView.FPSceneExplorerManager* e)
+    internal static unsafe void FpCloseDefaultLayerExplorer(SceneExplorerView.FPSceneExplorerManager* fpManager)
     {
         CloseDefaultLayerExplorer(GetSceneExplorerManager());
     }
 
-    internal static unsafe void FpSortExplorerByField(SceneExplorerView.FPSceneExplorerManager* e, char* explorerName, char* fieldName, int ascending)
+    internal static unsafe void FpSortExplorerByField(SceneExplorerView.FPSceneExplorerManager* fpManager, char* explorerName, char* fieldName, int ascending)
     {
         SceneExplorerView.Utils.SortExplorerByColumnFieldName(explorerName, fieldName, ascending);
     }
 
-    internal static unsafe void FpSortExplorerByCaption(SceneExplorerView.FPSceneExplorerManager* e, char* explorerName, char* caption, int ascending)
+    internal static unsafe void FpSortExplorerByCaption(SceneExplorerView.FPSceneExplorerManager* fpManager, char* explorerName, char* caption, int ascending)
     {
         SceneExplorerView.Utils.SortExplorerByColumnCaption(explorerName, caption, ascending);
     }
 
-    internal static unsafe void FpActivateExplorerByName(SceneExplorerView.FPSceneExplorerManager* e, char* explorerName)
+    internal static unsafe void FpActivateExplorerByName(SceneExplorerView.FPSceneExplorerManager* fpManager, char* explorerName)
     {
         ActivateExplorerByName(GetSceneExplorerManager(), new string(explorerName));
     }
 
-    internal static unsafe FPMixinInterface* FpGetActiveExplorerInterface(SceneExplorerView.FPSceneExplorerManager* e)
+    internal static unsafe FPMixinInterface* FpGetActiveExplorerInterface(SceneExplorerView.FPSceneExplorerManager* fpManager)
     {
         // An explorer dialog is hosted inside a parent frame window. An explorer therefore counts
         // as active when its parent, not the dialog itself, is the active window.
@@ -747,17 +747,17 @@ internal partial class Module1
         ReleaseFilterListHandle((ConfigEntry*)e);
     }
 
-    internal static unsafe ExplorerManagement.IExplorerIO CreateIniExplorerIO(SceneExplorerView.SceneExplorerFactory* e, MaxSDK.Util.Path* aFileName)
+    internal static unsafe ExplorerManagement.IExplorerIO CreateIniExplorerIO(SceneExplorerView.SceneExplorerFactory* factory, MaxSDK.Util.Path* aFileName)
     {
         return new ExplorerManagement.INIExplorerIO(new string(GetPathChars(aFileName)));
     }
 
-    internal static unsafe ExplorerManagement.IExplorerIO CreateMaxFileExplorerIOWrite(SceneExplorerView.SceneExplorerFactory* e, ISave* iSave)
+    internal static unsafe ExplorerManagement.IExplorerIO CreateMaxFileExplorerIOWrite(SceneExplorerView.SceneExplorerFactory* factory, ISave* iSave)
     {
         return new SceneExplorerView.MaxFileSceneExplorerIO(iSave);
     }
 
-    internal static unsafe ExplorerManagement.IExplorerIO CreateMaxFileExplorerIORead(SceneExplorerView.SceneExplorerFactory* e, ILoad* iLoad)
+    internal static unsafe ExplorerManagement.IExplorerIO CreateMaxFileExplorerIORead(SceneExplorerView.SceneExplorerFactory* factory, ILoad* iLoad)
     {
         return new SceneExplorerView.MaxFileSceneExplorerIO(iLoad);
     }
@@ -790,15 +790,15 @@ internal partial class Module1
     {
         if (SystemStarted)
         {
-            SceneExplorerView.SceneExplorerManager* ptr = GetSceneExplorerManager();
-            RefreshExplorers(ptr);
+            SceneExplorerView.SceneExplorerManager* manager = GetSceneExplorerManager();
+            RefreshExplorers(manager);
             // The pending instance is closed after the refresh. It is fetched from the same
             // manager pointer.
-            CloseExplorerInstance(ptr, GetPendingExplorerInstance(ptr));
+            CloseExplorerInstance(manager, GetPendingExplorerInstance(manager));
         }
     }
 
-    internal static unsafe void OnNotifyCode80(void* __unnamed000, NotifyInfo* ni)
+    internal static unsafe void OnNotifyCode80(void* param, NotifyInfo* ni)
     {
         // Notification code 80 marks the system as started. Before that, every other notification
         // is ignored. After it, all notifications reach the manager, including code 80 itself.
@@ -838,7 +838,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void PreloadCustomControlsAssembly(SceneExplorerView.SceneExplorerManager* e)
+    internal static unsafe void PreloadCustomControlsAssembly(SceneExplorerView.SceneExplorerManager* manager)
     {
         // Loads the controls assembly and its direct references up front. It then creates and
         // disposes one explorer control, so that cost is paid here rather than when the first
@@ -856,7 +856,7 @@ internal partial class Module1
         ((IDisposable)richSceneExplorerControl).Dispose();
     }
 
-    internal static unsafe void SubscribeManagerProxyEvents(SceneExplorerView.SceneExplorerManager* e, MaxCustomControls.SceneExplorerControls.SceneExplorerDialog dialog, SceneExplorerView.SceneExplorerManager.ManagerProxy proxy)
+    internal static unsafe void SubscribeManagerProxyEvents(SceneExplorerView.SceneExplorerManager* manager, MaxCustomControls.SceneExplorerControls.SceneExplorerDialog dialog, SceneExplorerView.SceneExplorerManager.ManagerProxy proxy)
     {
         // Every dialog event is routed to the same proxy. The FormClosed handler is what lets the
         // manager learn that a dialog has gone away.
@@ -868,37 +868,37 @@ internal partial class Module1
         dialog.ExplorerControl.ViewModified += proxy.HandleViewChanged;
     }
 
-    internal static unsafe SceneExplorerView.SceneExplorerInstance ShowExplorerInstance(SceneExplorerView.SceneExplorerManager* e, string anExplorerName, [MarshalAs(UnmanagedType.U1)] bool showInFrame)
+    internal static unsafe SceneExplorerView.SceneExplorerInstance ShowExplorerInstance(SceneExplorerView.SceneExplorerManager* manager, string anExplorerName, [MarshalAs(UnmanagedType.U1)] bool showInFrame)
     {
-        string instanceName = GetInstanceName(e, anExplorerName);
-        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = CreateExplorerInstance(e, instanceName);
+        string instanceName = GetInstanceName(manager, anExplorerName);
+        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = CreateExplorerInstance(manager, instanceName);
         if (showInFrame)
         {
             ((MaxCustomControls.MaxForm)sceneExplorerInstance.InstanceDialog).ShowInFrame();
-            ApplyExplorerDockState(e, sceneExplorerInstance, sceneExplorerInstance.SceneExplorerState);
+            ApplyExplorerDockState(manager, sceneExplorerInstance, sceneExplorerInstance.SceneExplorerState);
         }
         return sceneExplorerInstance;
     }
 
-    internal static unsafe SceneExplorerView.SceneExplorerInstance ShowExplorerInstanceAlt(SceneExplorerView.SceneExplorerManager* e, string anExplorerName, [MarshalAs(UnmanagedType.U1)] bool showInFrame)
+    internal static unsafe SceneExplorerView.SceneExplorerInstance ShowExplorerInstanceAlt(SceneExplorerView.SceneExplorerManager* manager, string anExplorerName, [MarshalAs(UnmanagedType.U1)] bool showInFrame)
     {
-        string instanceName = GetInstanceName(e, anExplorerName);
-        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = CreateExplorerInstanceAlt(e, instanceName);
+        string instanceName = GetInstanceName(manager, anExplorerName);
+        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = CreateExplorerInstanceAlt(manager, instanceName);
         if (showInFrame)
         {
             ((MaxCustomControls.MaxForm)sceneExplorerInstance.InstanceDialog).ShowInFrame();
-            ApplyExplorerDockState(e, sceneExplorerInstance, sceneExplorerInstance.SceneExplorerState);
+            ApplyExplorerDockState(manager, sceneExplorerInstance, sceneExplorerInstance.SceneExplorerState);
         }
         return sceneExplorerInstance;
     }
 
-    internal static unsafe SceneExplorerView.SceneExplorerInstance FindDefaultLayerExplorer(SceneExplorerView.SceneExplorerManager* e)
+    internal static unsafe SceneExplorerView.SceneExplorerInstance FindDefaultLayerExplorer(SceneExplorerView.SceneExplorerManager* manager)
     {
         MaxCustomControls.SceneExplorerControls.DefaultLayerExplorerCustomizationState defaultLayerExplorerCustomizationState = new MaxCustomControls.SceneExplorerControls.DefaultLayerExplorerCustomizationState();
         // The default layer explorer's name comes from its stored customization state, not a fixed
         // string. Returns null when that explorer has no dialog open.
         CreateDefaultExplorerIO(GetSceneExplorerFactory()).ReadCustomizationState(defaultLayerExplorerCustomizationState);
-        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, defaultLayerExplorerCustomizationState.InstanceName);
+        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(manager, defaultLayerExplorerCustomizationState.InstanceName);
         SceneExplorerView.SceneExplorerInstance result;
         if (sceneExplorerInstance != null && sceneExplorerInstance.InstanceDialog != null)
         {
@@ -911,18 +911,18 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe SceneExplorerView.SceneExplorerInstance RestoreDefaultLayerExplorer(SceneExplorerView.SceneExplorerManager* e)
+    internal static unsafe SceneExplorerView.SceneExplorerInstance RestoreDefaultLayerExplorer(SceneExplorerView.SceneExplorerManager* manager)
     {
         MaxCustomControls.SceneExplorerControls.DefaultLayerExplorerCustomizationState defaultLayerExplorerCustomizationState = new MaxCustomControls.SceneExplorerControls.DefaultLayerExplorerCustomizationState();
         CreateDefaultExplorerIO(GetSceneExplorerFactory()).ReadCustomizationState(defaultLayerExplorerCustomizationState);
-        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, defaultLayerExplorerCustomizationState.InstanceName);
+        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(manager, defaultLayerExplorerCustomizationState.InstanceName);
         if (sceneExplorerInstance != null)
         {
             // The instance exists but its dialog is closed, so it is reopened by name. Returns
             // null if opening fails; an existing dialog is focused instead.
             if (sceneExplorerInstance.InstanceDialog == null)
             {
-                if (!OpenExplorerByName(e, defaultLayerExplorerCustomizationState.InstanceName, false, null))
+                if (!OpenExplorerByName(manager, defaultLayerExplorerCustomizationState.InstanceName, false, null))
                 {
                     return null;
                 }
@@ -942,7 +942,7 @@ internal partial class Module1
         }
         // No instance with that name exists, so a new framed one is created and loaded with the
         // default layer state.
-        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance2 = ShowExplorerInstanceAlt(e, defaultLayerExplorerCustomizationState.InstanceName, true);
+        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance2 = ShowExplorerInstanceAlt(manager, defaultLayerExplorerCustomizationState.InstanceName, true);
         bool explorerCreated = sceneExplorerInstance2 != null;
         if (explorerCreated)
         {
@@ -953,21 +953,21 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasDefaultLayerExplorer(SceneExplorerView.SceneExplorerManager* e)
+    internal static unsafe bool HasDefaultLayerExplorer(SceneExplorerView.SceneExplorerManager* manager)
     {
-        return FindDefaultLayerExplorer(e) != null;
+        return FindDefaultLayerExplorer(manager) != null;
     }
 
-    internal static unsafe SceneExplorerView.SceneExplorerInstance ShowExplorerInstance(SceneExplorerView.SceneExplorerManager* e, string aExplorerName, string[] visibleColumns)
+    internal static unsafe SceneExplorerView.SceneExplorerInstance ShowExplorerInstance(SceneExplorerView.SceneExplorerManager* manager, string aExplorerName, string[] visibleColumns)
     {
-        string instanceName = GetInstanceName(e, aExplorerName);
-        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = CreateExplorerInstance(e, instanceName);
-        SetExplorerVisibleColumns(e, sceneExplorerInstance, visibleColumns);
+        string instanceName = GetInstanceName(manager, aExplorerName);
+        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = CreateExplorerInstance(manager, instanceName);
+        SetExplorerVisibleColumns(manager, sceneExplorerInstance, visibleColumns);
         ((MaxCustomControls.MaxForm)sceneExplorerInstance.InstanceDialog).ShowInFrame();
         return sceneExplorerInstance;
     }
 
-    internal static unsafe void SetExplorerVisibleColumns(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance instance, string[] visibleColumns)
+    internal static unsafe void SetExplorerVisibleColumns(SceneExplorerView.SceneExplorerManager* manager, SceneExplorerView.SceneExplorerInstance instance, string[] visibleColumns)
     {
         if (null != instance)
         {
@@ -986,7 +986,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe string[] GetExplorerVisibleColumns(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance instance)
+    internal static unsafe string[] GetExplorerVisibleColumns(SceneExplorerView.SceneExplorerManager* manager, SceneExplorerView.SceneExplorerInstance instance)
     {
         // Returns null when there is no instance, the dialog is not a scene explorer dialog, or
         // the control is not the rich control.
@@ -1018,7 +1018,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ApplyModalPolicy(SceneExplorerView.SceneExplorerManager* e, MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState modalState, SceneExplorerView.ModalSceneExplorerInstance modalSEDialog)
+    internal static unsafe void ApplyModalPolicy(SceneExplorerView.SceneExplorerManager* manager, MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState modalState, SceneExplorerView.ModalSceneExplorerInstance modalSEDialog)
     {
         // Each policy flag overrides only its own setting. Settings whose flag is off keep the
         // value already in modalState.
@@ -1035,27 +1035,27 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsExplorerVisible(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName)
+    internal static unsafe bool IsExplorerVisible(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName)
     {
-        return IsExplorerVisible(e, new string(GetStdVectorChars(anExplorerName)));
+        return IsExplorerVisible(manager, new string(GetStdVectorChars(anExplorerName)));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsExplorerVisible(SceneExplorerView.SceneExplorerManager* e, string anExplorerName)
+    internal static unsafe bool IsExplorerVisible(SceneExplorerView.SceneExplorerManager* manager, string anExplorerName)
     {
-        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, anExplorerName);
+        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(manager, anExplorerName);
         return null != sceneExplorerInstance && sceneExplorerInstance.InstanceDialogVisible;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsExplorerInExtendedViewport(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName)
+    internal static unsafe bool IsExplorerInExtendedViewport(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName)
     {
         string explorerName = new string(GetStdVectorChars(anExplorerName));
-        return IsExplorerInExtendedViewport(e, FindExplorerInstance(e, explorerName));
+        return IsExplorerInExtendedViewport(manager, FindExplorerInstance(manager, explorerName));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsExplorerInExtendedViewport(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance instance)
+    internal static unsafe bool IsExplorerInExtendedViewport(SceneExplorerView.SceneExplorerManager* manager, SceneExplorerView.SceneExplorerInstance instance)
     {
         // A disposed dialog counts as not in a viewport. The check comes before reading Handle,
         // which would otherwise create the handle again.
@@ -1063,52 +1063,52 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsExplorerInViewportPanel(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName)
+    internal static unsafe bool IsExplorerInViewportPanel(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName)
     {
-        return IsExplorerInViewportPanel(e, new string(GetStdVectorChars(anExplorerName)));
+        return IsExplorerInViewportPanel(manager, new string(GetStdVectorChars(anExplorerName)));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsExplorerInViewportPanel(SceneExplorerView.SceneExplorerManager* e, string anExplorerName)
+    internal static unsafe bool IsExplorerInViewportPanel(SceneExplorerView.SceneExplorerManager* manager, string anExplorerName)
     {
-        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, anExplorerName);
+        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(manager, anExplorerName);
         return null != sceneExplorerInstance && sceneExplorerInstance.InstanceDialog != null && !((Control)sceneExplorerInstance.InstanceDialog).IsDisposed && ManagedServices.AppSDK.IsExtendedViewportInViewportPanel(((Control)sceneExplorerInstance.InstanceDialog).Handle);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool OpenExplorerByName(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName)
+    internal static unsafe bool OpenExplorerByName(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName)
     {
-        return OpenExplorerByName(e, new string(GetStdVectorChars(anExplorerName)), false, null);
+        return OpenExplorerByName(manager, new string(GetStdVectorChars(anExplorerName)), false, null);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool OpenExplorerWithParent(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName, HWND__* hParent)
+    internal static unsafe bool OpenExplorerWithParent(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName, HWND__* hParent)
     {
-        return OpenExplorerByName(e, new string(GetStdVectorChars(anExplorerName)), true, hParent);
+        return OpenExplorerByName(manager, new string(GetStdVectorChars(anExplorerName)), true, hParent);
     }
 
-    internal static unsafe void CloseExplorerInstance(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName)
+    internal static unsafe void CloseExplorerInstance(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName)
     {
-        CloseExplorerInstance(e, FindExplorerInstance(e, new string(GetStdVectorChars(anExplorerName))));
-    }
-
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool GetExplorerLocation(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName, Point2* outLocation)
-    {
-        SceneExplorerView.SceneExplorerInstance instance = FindExplorerInstance(e, new string(GetStdVectorChars(anExplorerName)));
-        return GetExplorerLocation(e, instance, outLocation);
+        CloseExplorerInstance(manager, FindExplorerInstance(manager, new string(GetStdVectorChars(anExplorerName))));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SetExplorerLocation(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName, int x, int y)
+    internal static unsafe bool GetExplorerLocation(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName, Point2* outLocation)
+    {
+        SceneExplorerView.SceneExplorerInstance instance = FindExplorerInstance(manager, new string(GetStdVectorChars(anExplorerName)));
+        return GetExplorerLocation(manager, instance, outLocation);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool SetExplorerLocation(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName, int x, int y)
     {
         Point location = new System.Drawing.Point(x, y);
-        SceneExplorerView.SceneExplorerInstance instance = FindExplorerInstance(e, new string(GetStdVectorChars(anExplorerName)));
-        return SetExplorerLocation(e, instance, location);
+        SceneExplorerView.SceneExplorerInstance instance = FindExplorerInstance(manager, new string(GetStdVectorChars(anExplorerName)));
+        return SetExplorerLocation(manager, instance, location);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SetExplorerLocation(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance instance, System.Drawing.Point location)
+    internal static unsafe bool SetExplorerLocation(SceneExplorerView.SceneExplorerManager* manager, SceneExplorerView.SceneExplorerInstance instance, System.Drawing.Point location)
     {
         bool result;
         if (null == instance)
@@ -1119,7 +1119,7 @@ internal partial class Module1
         {
             // An off-screen point is rejected unless the explorer lives in an extended viewport,
             // where the point is not screen-relative in the same way.
-            if (!IsExplorerInExtendedViewport(e, instance) && !CSharpUtilities.UserInterfaceUtilities.IsPointOnScreen(location))
+            if (!IsExplorerInExtendedViewport(manager, instance) && !CSharpUtilities.UserInterfaceUtilities.IsPointOnScreen(location))
             {
                 result = false;
             }
@@ -1157,10 +1157,10 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SetExplorerSize(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName, int width, int height)
+    internal static unsafe bool SetExplorerSize(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName, int width, int height)
     {
         Size formSize = new System.Drawing.Size(width, height);
-        SceneExplorerView.SceneExplorerInstance instance = FindExplorerInstance(e, new string(GetStdVectorChars(anExplorerName)));
+        SceneExplorerView.SceneExplorerInstance instance = FindExplorerInstance(manager, new string(GetStdVectorChars(anExplorerName)));
         bool result;
         if (null == instance)
         {
@@ -1184,37 +1184,37 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DisposeExplorerInstance(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName)
+    internal static unsafe void DisposeExplorerInstance(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName)
     {
-        DisposeExplorerInstance(e, FindExplorerInstance(e, new string(GetStdVectorChars(anExplorerName))));
+        DisposeExplorerInstance(manager, FindExplorerInstance(manager, new string(GetStdVectorChars(anExplorerName))));
     }
 
-    internal static unsafe SceneExplorerView.SceneExplorerInstance FindExplorerInstance(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName)
+    internal static unsafe SceneExplorerView.SceneExplorerInstance FindExplorerInstance(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName)
     {
-        return FindExplorerInstance(e, new string(GetStdVectorChars(anExplorerName)));
+        return FindExplorerInstance(manager, new string(GetStdVectorChars(anExplorerName)));
     }
 
-    internal static unsafe void RenameExplorer(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* aPreviousName, ThreadSlot* aNewName)
+    internal static unsafe void RenameExplorer(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* aPreviousName, ThreadSlot* aNewName)
     {
-        RenameExplorer(e, new string(GetStdVectorChars(aPreviousName)), new string(GetStdVectorChars(aNewName)));
-    }
-
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SaveExplorerState(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName, MaxSDK.Util.Path* aConfigFilePath)
-    {
-        SceneExplorerView.SceneExplorerInstance instance = FindExplorerInstance(e, new string(GetStdVectorChars(anExplorerName)));
-        return SaveExplorerState(e, instance, aConfigFilePath);
+        RenameExplorer(manager, new string(GetStdVectorChars(aPreviousName)), new string(GetStdVectorChars(aNewName)));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SaveExplorerState(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName, ISave* iSave)
+    internal static unsafe bool SaveExplorerState(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName, MaxSDK.Util.Path* aConfigFilePath)
     {
-        SceneExplorerView.SceneExplorerInstance instance = FindExplorerInstance(e, new string(GetStdVectorChars(anExplorerName)));
-        return SaveExplorerState(e, instance, iSave);
+        SceneExplorerView.SceneExplorerInstance instance = FindExplorerInstance(manager, new string(GetStdVectorChars(anExplorerName)));
+        return SaveExplorerState(manager, instance, aConfigFilePath);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SaveExplorerState(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance anInstance, ISave* iSave)
+    internal static unsafe bool SaveExplorerState(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName, ISave* iSave)
+    {
+        SceneExplorerView.SceneExplorerInstance instance = FindExplorerInstance(manager, new string(GetStdVectorChars(anExplorerName)));
+        return SaveExplorerState(manager, instance, iSave);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool SaveExplorerState(SceneExplorerView.SceneExplorerManager* manager, SceneExplorerView.SceneExplorerInstance anInstance, ISave* iSave)
     {
         bool result;
         if (null != anInstance && iSave != null)
@@ -1232,9 +1232,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void SortExplorerByField(SceneExplorerView.SceneExplorerManager* e, string explorerName, string fieldName, SortOrder order)
+    internal static unsafe void SortExplorerByField(SceneExplorerView.SceneExplorerManager* manager, string explorerName, string fieldName, SortOrder order)
     {
-        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, explorerName);
+        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(manager, explorerName);
         // Sorting is skipped when the explorer, its dialog or its control is missing.
         if (null != sceneExplorerInstance && null != sceneExplorerInstance.InstanceDialog && null != sceneExplorerInstance.InstanceDialog.ExplorerControl)
         {
@@ -1242,9 +1242,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SortExplorerByCaption(SceneExplorerView.SceneExplorerManager* e, string explorerName, string caption, SortOrder order)
+    internal static unsafe void SortExplorerByCaption(SceneExplorerView.SceneExplorerManager* manager, string explorerName, string caption, SortOrder order)
     {
-        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, explorerName);
+        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(manager, explorerName);
         if (null != sceneExplorerInstance && null != sceneExplorerInstance.InstanceDialog && null != sceneExplorerInstance.InstanceDialog.ExplorerControl)
         {
             sceneExplorerInstance.InstanceDialog.ExplorerControl.SortByColumnCaption(caption, order);
@@ -1252,7 +1252,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LoadExplorerFromFile(SceneExplorerView.SceneExplorerManager* e, MaxSDK.Util.Path* aConfigFilePath)
+    internal static unsafe bool LoadExplorerFromFile(SceneExplorerView.SceneExplorerManager* manager, MaxSDK.Util.Path* aConfigFilePath)
     {
         // An empty path fails immediately, without creating a reader.
         bool result;
@@ -1272,7 +1272,7 @@ internal partial class Module1
             {
                 // A new explorer is created from the file contents. The result reports only
                 // whether the file could be read.
-                ShowExplorerInstance(e, (MaxCustomControls.ExplorerCustomizationState)sceneExplorerCustomizationState);
+                ShowExplorerInstance(manager, (MaxCustomControls.ExplorerCustomizationState)sceneExplorerCustomizationState);
                 result = true;
             }
         }
@@ -1280,13 +1280,13 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LoadExplorerState(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* aExplorerName, MaxSDK.Util.Path* aConfigFilePath)
+    internal static unsafe bool LoadExplorerState(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* aExplorerName, MaxSDK.Util.Path* aConfigFilePath)
     {
-        return LoadExplorerState(e, FindExplorerInstance(e, new string(GetStdVectorChars(aExplorerName))), aConfigFilePath);
+        return LoadExplorerState(manager, FindExplorerInstance(manager, new string(GetStdVectorChars(aExplorerName))), aConfigFilePath);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LoadExplorerState(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance anInstance, MaxSDK.Util.Path* aConfigFilePath)
+    internal static unsafe bool LoadExplorerState(SceneExplorerView.SceneExplorerManager* manager, SceneExplorerView.SceneExplorerInstance anInstance, MaxSDK.Util.Path* aConfigFilePath)
     {
         bool result;
         if (null == anInstance || IsPathEmpty(aConfigFilePath))
@@ -1318,13 +1318,13 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LoadExplorerState(SceneExplorerView.SceneExplorerManager* e, ThreadSlot* anExplorerName, ILoad* iLoad)
+    internal static unsafe bool LoadExplorerState(SceneExplorerView.SceneExplorerManager* manager, ThreadSlot* anExplorerName, ILoad* iLoad)
     {
-        return LoadExplorerState(e, FindExplorerInstance(e, new string(GetStdVectorChars(anExplorerName))), iLoad);
+        return LoadExplorerState(manager, FindExplorerInstance(manager, new string(GetStdVectorChars(anExplorerName))), iLoad);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool LoadExplorerState(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance anInstance, ILoad* iLoad)
+    internal static unsafe bool LoadExplorerState(SceneExplorerView.SceneExplorerManager* manager, SceneExplorerView.SceneExplorerInstance anInstance, ILoad* iLoad)
     {
         bool result;
         if (null != anInstance && iLoad != null)
@@ -1340,11 +1340,11 @@ internal partial class Module1
                 anInstance.InstanceState = sceneExplorerCustomizationState;
                 // The name read from the scene may clash with an existing explorer, so it is made
                 // unique before the dialog events and actions are attached.
-                anInstance.InstanceName = MakeUniqueExplorerName(e, sceneExplorerCustomizationState.InstanceName, false);
+                anInstance.InstanceName = MakeUniqueExplorerName(manager, sceneExplorerCustomizationState.InstanceName, false);
                 anInstance.InstanceDialog.ExplorerControl.LoadState(sceneExplorerCustomizationState);
                 MaxCustomControls.SceneExplorerControls.SceneExplorerDialog sceneExplorerDialog = anInstance.InstanceDialog as MaxCustomControls.SceneExplorerControls.SceneExplorerDialog;
-                AttachDialogEvents(e, sceneExplorerDialog);
-                AttachDialogActions(e, sceneExplorerDialog);
+                AttachDialogEvents(manager, sceneExplorerDialog);
+                AttachDialogActions(manager, sceneExplorerDialog);
                 result = true;
             }
         }
@@ -1355,9 +1355,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe string MakeUniqueExplorerName(SceneExplorerView.SceneExplorerManager* e, string aName, [MarshalAs(UnmanagedType.U1)] bool forceNumbering)
+    internal static unsafe string MakeUniqueExplorerName(SceneExplorerView.SceneExplorerManager* manager, string aName, [MarshalAs(UnmanagedType.U1)] bool forceNumbering)
     {
-        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(e, aName);
+        SceneExplorerView.SceneExplorerInstance sceneExplorerInstance = FindExplorerInstance(manager, aName);
         // The name is kept as is when it is free, unless forceNumbering is set.
         string result;
         if (sceneExplorerInstance == null && !forceNumbering)
@@ -1377,25 +1377,25 @@ internal partial class Module1
                 text = string.Format(format, n);
                 n += 1UL;
             }
-            while (FindExplorerInstance(e, text) != null);
+            while (FindExplorerInstance(manager, text) != null);
             result = text;
         }
         return result;
     }
 
-    internal static unsafe void RemoveNodeProperty(SceneExplorerView.SceneExplorerManager* e, char* propertyName)
+    internal static unsafe void RemoveNodeProperty(SceneExplorerView.SceneExplorerManager* manager, char* propertyName)
     {
         ((ExplorerFramework.PropertyRegistry)SceneExplorer.NodePropertyRegistry.GetInstance()).RemoveProperty(new string(propertyName));
     }
 
-    internal static unsafe int GetExplorerDefaultCount(SceneExplorerView.SceneExplorerManager* e)
+    internal static unsafe int GetExplorerDefaultCount(SceneExplorerView.SceneExplorerManager* manager)
     {
-        List<SceneExplorerView.ExplorerDefaultInfo> managedDefaultValues = GetExplorerDefaults(e);
+        List<SceneExplorerView.ExplorerDefaultInfo> managedDefaultValues = GetExplorerDefaults(manager);
         // A missing defaults list counts as zero.
         return (managedDefaultValues != null) ? managedDefaultValues.Count : 0;
     }
 
-    internal static unsafe void ApplyExplorerDockState(SceneExplorerView.SceneExplorerManager* e, SceneExplorerView.SceneExplorerInstance instance, MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState state)
+    internal static unsafe void ApplyExplorerDockState(SceneExplorerView.SceneExplorerManager* manager, SceneExplorerView.SceneExplorerInstance instance, MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState state)
     {
         if (instance != null && instance.InstanceDialog != null && state != null)
         {
@@ -1408,7 +1408,7 @@ internal partial class Module1
                 if (frame.IsFloating())
                 {
                     Point formLocation = state.TopLevelControlState.FormLocation;
-                    SetExplorerLocation(e, instance, formLocation);
+                    SetExplorerLocation(manager, instance, formLocation);
                 }
             }
         }
