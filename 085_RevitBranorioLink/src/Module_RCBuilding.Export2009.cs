@@ -32,7 +32,7 @@ namespace RevitBranorioLink
             try
             {
                 FileSystem.FileOpen(fileNumber, FileName, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
-                string @string = "";
+                string line = "";
                 FileSystem.PrintLine(fileNumber, new object[]
 				{
             "BUILDING 2009"
@@ -345,16 +345,16 @@ namespace RevitBranorioLink
                     }
                     // Labels go through removeCommas because a comma would split the label into
                     // extra fields on this comma-separated line.
-                    @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.GEOMETRYLINEGROUPS[j].label)), ","), Module_Declaration.GEOMETRYLINEGROUPS[j].ncorner.ToString()), ","), closedFlag.ToString()), ","));
+                    line = Conversions.ToString(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.GEOMETRYLINEGROUPS[j].label)), ","), Module_Declaration.GEOMETRYLINEGROUPS[j].ncorner.ToString()), ","), closedFlag.ToString()), ","));
                     int firstCorner = 1;
                     int ncorner = Module_Declaration.GEOMETRYLINEGROUPS[j].ncorner;
                     // The corners follow as x,y pairs, each with a trailing comma. With ncorner =
                     // 0 the line goes straight from the flag to the level number.
                     for (int k = firstCorner; k <= ncorner; k = checked(k + 1))
                     {
-                        @string = string.Concat(new string[]
+                        line = string.Concat(new string[]
 					{
-                    @string,
+                    line,
                     Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[j].x[k]),
                     ",",
                     Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[j].y[k]),
@@ -364,10 +364,10 @@ namespace RevitBranorioLink
                     // Level numbers are counted from the other end. With NLEVEL = 5, levelID 2 is
                     // written as 3 and levelID 5 as 0. The same mapping is used for beams, walls,
                     // columns and loads.
-                    @string = @string + Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.GEOMETRYLINEGROUPS[j].levelID)) + ",";
+                    line = line + Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.GEOMETRYLINEGROUPS[j].levelID)) + ",";
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                 }
                 FileSystem.PrintLine(fileNumber, new object[]
@@ -388,12 +388,12 @@ namespace RevitBranorioLink
                 last = Module_Declaration.NGEOMETRYLINEGROUP;
                 for (int k = first; k <= last; k = checked(k + 1))
                 {
-                    @string = Conversion.Str(k) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[k].thickness) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[k].offset) + ",";
+                    line = Conversion.Str(k) + ",";
+                    line = line + Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[k].thickness) + ",";
+                    line = line + Conversion.Str(Module_Declaration.GEOMETRYLINEGROUPS[k].offset) + ",";
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                 }
                 FileSystem.PrintLine(fileNumber, new object[]
@@ -412,8 +412,8 @@ namespace RevitBranorioLink
                 last = Module_Declaration.NGEOMETRYLINEGROUP;
                 for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    @string = "";
-                    @string = Conversion.Str(j) + ",";
+                    line = "";
+                    line = Conversion.Str(j) + ",";
                     string string2 = "";
                     int firstCase = 1;
                     int lcase_MAX_RCBuilding = Module_Declaration.LCASE_MAX_RCBuilding;
@@ -424,13 +424,13 @@ namespace RevitBranorioLink
                     {
                         string2 = string2 + Conversion.Str(Conversion.Val(Module_Declaration.GEOMETRYLINEGROUPS[j].pressure[k]) * 1.0) + ",";
                     }
-                    @string += string2;
+                    line += string2;
                     // This drops the final trailing comma. The line always starts with "j," so
                     // there is at least one character to remove.
-                    @string = @string.Remove(checked(@string.Length - 1), 1);
+                    line = line.Remove(checked(line.Length - 1), 1);
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                 }
                 FileSystem.PrintLine(fileNumber, new object[]
@@ -449,18 +449,18 @@ namespace RevitBranorioLink
                 last = Module_Declaration.NBEAM;
                 for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.BEAMS[j].label)), ","));
-                    @string = string.Concat(new string[]
+                    line = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.BEAMS[j].label)), ","));
+                    line = string.Concat(new string[]
 				{
-                @string,
+                line,
                 Conversion.Str(Module_Declaration.BEAMS[j].x1),
                 ",",
                 Conversion.Str(Module_Declaration.BEAMS[j].y1),
                 ","
 				});
-                    @string = string.Concat(new string[]
+                    line = string.Concat(new string[]
 				{
-                @string,
+                line,
                 Conversion.Str(Module_Declaration.BEAMS[j].x2),
                 ",",
                 Conversion.Str(Module_Declaration.BEAMS[j].y2),
@@ -476,16 +476,16 @@ namespace RevitBranorioLink
                     {
                         Module_Declaration.BEAMS[j].depth = 0.25f;
                     }
-                    @string = @string + Conversion.Str(Module_Declaration.BEAMS[j].width) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.BEAMS[j].depth) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.BEAMS[j].EndFixity) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.BEAMS[j].type) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.BEAMS[j].offset) + ",";
+                    line = line + Conversion.Str(Module_Declaration.BEAMS[j].width) + ",";
+                    line = line + Conversion.Str(Module_Declaration.BEAMS[j].depth) + ",";
+                    line = line + Conversion.Str(Module_Declaration.BEAMS[j].EndFixity) + ",";
+                    line = line + Conversion.Str(Module_Declaration.BEAMS[j].type) + ",";
+                    line = line + Conversion.Str(Module_Declaration.BEAMS[j].offset) + ",";
                     // The last field has no trailing comma, unlike the geometry group lines.
-                    @string += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.BEAMS[j].levelID));
+                    line += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.BEAMS[j].levelID));
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                 }
                 FileSystem.PrintLine(fileNumber, new object[]
@@ -504,18 +504,18 @@ namespace RevitBranorioLink
                 last = Module_Declaration.NWALL;
                 for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.WALLS[j].label)), ","));
-                    @string = string.Concat(new string[]
+                    line = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.WALLS[j].label)), ","));
+                    line = string.Concat(new string[]
 				{
-                @string,
+                line,
                 Conversion.Str(Module_Declaration.WALLS[j].x1),
                 ",",
                 Conversion.Str(Module_Declaration.WALLS[j].y1),
                 ","
 				});
-                    @string = string.Concat(new string[]
+                    line = string.Concat(new string[]
 				{
-                @string,
+                line,
                 Conversion.Str(Module_Declaration.WALLS[j].x2),
                 ",",
                 Conversion.Str(Module_Declaration.WALLS[j].y2),
@@ -525,29 +525,29 @@ namespace RevitBranorioLink
                     {
                         Module_Declaration.WALLS[j].thickness = 0.2f;
                     }
-                    @string = @string + Conversion.Str(Module_Declaration.WALLS[j].thickness) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.WALLS[j].EndFixity) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.WALLS[j].type) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.WALLS[j].Height) + ",";
+                    line = line + Conversion.Str(Module_Declaration.WALLS[j].thickness) + ",";
+                    line = line + Conversion.Str(Module_Declaration.WALLS[j].EndFixity) + ",";
+                    line = line + Conversion.Str(Module_Declaration.WALLS[j].type) + ",";
+                    line = line + Conversion.Str(Module_Declaration.WALLS[j].Height) + ",";
                     // This field is followed by ", " with a space, and the same holds for the
                     // column line. Any reader that splits only on commas sees a leading space in
                     // the next field.
-                    @string = @string + Conversion.Str(Module_Declaration.WALLS[j].BelowAbove) + ", ";
+                    line = line + Conversion.Str(Module_Declaration.WALLS[j].BelowAbove) + ", ";
                     // PartialFixity is appended as is, without Conversion.Str, so it gets no
                     // leading space and its formatting follows its own ToString.
-                    @string = @string + Module_Declaration.WALLS[j].PartialFixity + ",";
-                    @string = @string + Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.WALLS[j].levelID)) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.WALLS[j].Support) + ",";
+                    line = line + Module_Declaration.WALLS[j].PartialFixity + ",";
+                    line = line + Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.WALLS[j].levelID)) + ",";
+                    line = line + Conversion.Str(Module_Declaration.WALLS[j].Support) + ",";
                     // The group number is always written as 0, and the reset also stays in the
                     // shared WALLS array.
                     Module_Declaration.WALLS[j].GroupNumber = 0;
-                    @string = @string + Conversion.Str(Module_Declaration.WALLS[j].GroupNumber) + ",";
+                    line = line + Conversion.Str(Module_Declaration.WALLS[j].GroupNumber) + ",";
                     // The top level of the wall uses the same reversed numbering as its base
                     // level.
-                    @string += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.WALLS[j].levelID_END));
+                    line += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.WALLS[j].levelID_END));
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                 }
                 FileSystem.PrintLine(fileNumber, new object[]
@@ -567,25 +567,25 @@ namespace RevitBranorioLink
                 {
                     if (Module_Declaration.WALLS[j].hasDoorWindow == 1)
                     {
-                        @string = j.ToString() + "," + Conversions.ToString(Module_Declaration.WALLS[j].nDoorWindows);
+                        line = j.ToString() + "," + Conversions.ToString(Module_Declaration.WALLS[j].nDoorWindows);
                         FileSystem.PrintLine(fileNumber, new object[]
 					{
-                    @string
+                    line
 					});
                         int firstOpening = 1;
                         int nDoorWindows = Module_Declaration.WALLS[j].nDoorWindows;
                         for (int k = firstOpening; k <= nDoorWindows; k = checked(k + 1))
                         {
-                            @string = "";
+                            line = "";
                             // ToString here uses the invariant culture, like Conversion.Str, so
                             // the decimal separator is always ".".
-                            @string = @string + Module_Declaration.WALLS[j].DoorWindows[k].x0.ToString(CultureInfo.InvariantCulture) + ",";
-                            @string = @string + Module_Declaration.WALLS[j].DoorWindows[k].y0.ToString(CultureInfo.InvariantCulture) + ",";
-                            @string = @string + Module_Declaration.WALLS[j].DoorWindows[k].width.ToString(CultureInfo.InvariantCulture) + ",";
-                            @string += Module_Declaration.WALLS[j].DoorWindows[k].height.ToString(CultureInfo.InvariantCulture);
+                            line = line + Module_Declaration.WALLS[j].DoorWindows[k].x0.ToString(CultureInfo.InvariantCulture) + ",";
+                            line = line + Module_Declaration.WALLS[j].DoorWindows[k].y0.ToString(CultureInfo.InvariantCulture) + ",";
+                            line = line + Module_Declaration.WALLS[j].DoorWindows[k].width.ToString(CultureInfo.InvariantCulture) + ",";
+                            line += Module_Declaration.WALLS[j].DoorWindows[k].height.ToString(CultureInfo.InvariantCulture);
                             FileSystem.PrintLine(fileNumber, new object[]
 						{
-                        @string
+                        line
 						});
                         }
                     }
@@ -606,16 +606,16 @@ namespace RevitBranorioLink
                 last = Module_Declaration.NCOL;
                 for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.COLUMNS[j].label)), ","));
-                    @string = string.Concat(new string[]
+                    line = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.COLUMNS[j].label)), ","));
+                    line = string.Concat(new string[]
 				{
-                @string,
+                line,
                 Conversion.Str(Module_Declaration.COLUMNS[j].x),
                 ",",
                 Conversion.Str(Module_Declaration.COLUMNS[j].y),
                 ","
 				});
-                    @string = @string + Conversion.Str(Module_Declaration.COLUMNS[j].Shape) + ",";
+                    line = line + Conversion.Str(Module_Declaration.COLUMNS[j].Shape) + ",";
                     // A zero product means that A or B is zero, and in that case both are reset to
                     // 0.3. This runs after Shape has been written but before A and B are, so the
                     // written sizes already include the defaults.
@@ -629,19 +629,19 @@ namespace RevitBranorioLink
                     {
                         Module_Declaration.COLUMNS[j].A = 0.3f;
                     }
-                    @string = @string + Conversion.Str(Module_Declaration.COLUMNS[j].A) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.COLUMNS[j].B) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.COLUMNS[j].Angle) + ", ";
-                    @string = @string + Conversion.Str(Module_Declaration.COLUMNS[j].EndFixity) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.COLUMNS[j].type) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.COLUMNS[j].Height) + ",";
-                    @string = @string + Conversion.Str(Module_Declaration.COLUMNS[j].BelowAbove) + ", ";
-                    @string = @string + Module_Declaration.COLUMNS[j].PartialFixity + ",";
-                    @string = @string + Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.COLUMNS[j].levelID)) + ",";
-                    @string += Conversion.Str(Module_Declaration.COLUMNS[j].Support);
+                    line = line + Conversion.Str(Module_Declaration.COLUMNS[j].A) + ",";
+                    line = line + Conversion.Str(Module_Declaration.COLUMNS[j].B) + ",";
+                    line = line + Conversion.Str(Module_Declaration.COLUMNS[j].Angle) + ", ";
+                    line = line + Conversion.Str(Module_Declaration.COLUMNS[j].EndFixity) + ",";
+                    line = line + Conversion.Str(Module_Declaration.COLUMNS[j].type) + ",";
+                    line = line + Conversion.Str(Module_Declaration.COLUMNS[j].Height) + ",";
+                    line = line + Conversion.Str(Module_Declaration.COLUMNS[j].BelowAbove) + ", ";
+                    line = line + Module_Declaration.COLUMNS[j].PartialFixity + ",";
+                    line = line + Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.COLUMNS[j].levelID)) + ",";
+                    line += Conversion.Str(Module_Declaration.COLUMNS[j].Support);
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                     // A complex column takes two extra lines after its main line: the corner
                     // count, then all corners from CurveArray[1] as x,y pairs. Only the first
@@ -649,19 +649,19 @@ namespace RevitBranorioLink
                     // shape.
                     if (Module_Declaration.COLUMNS[j].Shape == Module_Declaration.Shape.Complex)
                     {
-                        @string = Conversion.Str(Module_Declaration.COLUMNS[j].CurveArray[1].ncorner);
+                        line = Conversion.Str(Module_Declaration.COLUMNS[j].CurveArray[1].ncorner);
                         FileSystem.PrintLine(fileNumber, new object[]
 					{
-                    @string
+                    line
 					});
-                        @string = "";
+                        line = "";
                         int firstCorner = 1;
                         int ncorner = Module_Declaration.COLUMNS[j].CurveArray[1].ncorner;
                         for (int k = firstCorner; k <= ncorner; k = checked(k + 1))
                         {
-                            @string = string.Concat(new string[]
+                            line = string.Concat(new string[]
 						{
-                        @string,
+                        line,
                         Conversion.Str(Module_Declaration.COLUMNS[j].CurveArray[1].x[k]),
                         ",",
                         Conversion.Str(Module_Declaration.COLUMNS[j].CurveArray[1].y[k]),
@@ -670,7 +670,7 @@ namespace RevitBranorioLink
                         }
                         FileSystem.PrintLine(fileNumber, new object[]
 					{
-                    @string
+                    line
 					});
                     }
                 }
@@ -690,10 +690,10 @@ namespace RevitBranorioLink
                 last = Module_Declaration.NLINELOAD;
                 for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.LINELOADS[j].label)), ","));
-                    @string = string.Concat(new string[]
+                    line = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.LINELOADS[j].label)), ","));
+                    line = string.Concat(new string[]
 				{
-                @string,
+                line,
                 Module_Declaration.LINELOADS[j].x1.ToString(CultureInfo.InvariantCulture),
                 ",",
                 Module_Declaration.LINELOADS[j].y1.ToString(CultureInfo.InvariantCulture),
@@ -703,17 +703,17 @@ namespace RevitBranorioLink
                 Module_Declaration.LINELOADS[j].y2.ToString(CultureInfo.InvariantCulture),
                 ","
 				});
-                    @string = @string + Module_Declaration.LINELOADS[j].magnitute.ToString(CultureInfo.InvariantCulture) + ",";
+                    line = line + Module_Declaration.LINELOADS[j].magnitute.ToString(CultureInfo.InvariantCulture) + ",";
                     // Stored load case numbers start at 0 and the file's start at 1, so case 0 is
                     // written as 1. The cast to short goes through checked arithmetic, so a value
                     // outside the short range throws.
-                    @string = @string + Conversion.Str(checked((short)Module_Declaration.LINELOADS[j].loadcase + 1)) + ",";
+                    line = line + Conversion.Str(checked((short)Module_Declaration.LINELOADS[j].loadcase + 1)) + ",";
                     // This is a fixed 0 field between the load case and the level.
-                    @string = @string + Conversion.Str(0) + ",";
-                    @string += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.LINELOADS[j].levelID));
+                    line = line + Conversion.Str(0) + ",";
+                    line += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.LINELOADS[j].levelID));
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                 }
                 FileSystem.PrintLine(fileNumber, new object[]
@@ -732,22 +732,22 @@ namespace RevitBranorioLink
                 last = Module_Declaration.NPOINTLOAD;
                 for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.POINTLOADS[j].label)), ","));
-                    @string = string.Concat(new string[]
+                    line = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.POINTLOADS[j].label)), ","));
+                    line = string.Concat(new string[]
 				{
-                @string,
+                line,
                 Module_Declaration.POINTLOADS[j].x.ToString(CultureInfo.InvariantCulture),
                 ",",
                 Module_Declaration.POINTLOADS[j].y.ToString(CultureInfo.InvariantCulture),
                 ","
 				});
-                    @string = @string + Module_Declaration.POINTLOADS[j].magnitute.ToString(CultureInfo.InvariantCulture) + ",";
-                    @string = @string + Conversion.Str(checked((short)Module_Declaration.POINTLOADS[j].loadcase + 1)) + ",";
-                    @string = @string + Conversion.Str(0) + ",";
-                    @string += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.POINTLOADS[j].levelID));
+                    line = line + Module_Declaration.POINTLOADS[j].magnitute.ToString(CultureInfo.InvariantCulture) + ",";
+                    line = line + Conversion.Str(checked((short)Module_Declaration.POINTLOADS[j].loadcase + 1)) + ",";
+                    line = line + Conversion.Str(0) + ",";
+                    line += Conversion.Str(checked(Module_Declaration.NLEVEL - Module_Declaration.POINTLOADS[j].levelID));
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                 }
                 FileSystem.PrintLine(fileNumber, new object[]
@@ -791,7 +791,7 @@ namespace RevitBranorioLink
                 // factors form an LCASE_MAX_RCBuilding square matrix indexed [combination, case].
                 for (int j = first; j <= last; j = checked(j + 1))
                 {
-                    @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.Material.LoadCombLabels[j])), ","));
+                    line = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + ",", Module_Numeric.removeCommas(Module_Declaration.Material.LoadCombLabels[j])), ","));
                     string factorsText = "";
                     int firstCase = 1;
                     int lcase_MAX_RCBuilding = Module_Declaration.LCASE_MAX_RCBuilding;
@@ -799,12 +799,12 @@ namespace RevitBranorioLink
                     {
                         factorsText = factorsText + Module_Declaration.Material.LoadCombFactors[j, k].ToString(CultureInfo.InvariantCulture) + ",";
                     }
-                    @string += factorsText;
+                    line += factorsText;
                     // This removes the comma left after the last factor.
-                    @string = @string.Remove(checked(@string.Length - 1), 1);
+                    line = line.Remove(checked(line.Length - 1), 1);
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                 }
                 FileSystem.PrintLine(fileNumber, new object[]
@@ -825,10 +825,10 @@ namespace RevitBranorioLink
                 {
                     // Val turns the envelope entry into a number, so non-numeric text is written
                     // as 0.
-                    @string = Conversions.ToString(Conversion.Val(Module_Declaration.Material.LoadCombEnvelope[j]));
+                    line = Conversions.ToString(Conversion.Val(Module_Declaration.Material.LoadCombEnvelope[j]));
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                 }
                 FileSystem.PrintLine(fileNumber, new object[]
@@ -937,14 +937,14 @@ namespace RevitBranorioLink
                 {
                     // Field order differs from the other sections: the index and corner count come
                     // before the label, and then the corners follow.
-                    @string = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + "," + Conversion.Str(Module_Declaration.AREALOADS[j].ncorner) + ",", Module_Numeric.removeCommas(Module_Declaration.AREALOADS[j].label)), ","));
+                    line = Conversions.ToString(Operators.AddObject(Operators.AddObject(Conversion.Str(j) + "," + Conversion.Str(Module_Declaration.AREALOADS[j].ncorner) + ",", Module_Numeric.removeCommas(Module_Declaration.AREALOADS[j].label)), ","));
                     int closedFlag = 1;
                     int ncorner2 = Module_Declaration.AREALOADS[j].ncorner;
                     for (int k = closedFlag; k <= ncorner2; k = checked(k + 1))
                     {
-                        @string = string.Concat(new string[]
+                        line = string.Concat(new string[]
 					{
-                    @string,
+                    line,
                     Conversion.Str(Module_Declaration.AREALOADS[j].x[k]),
                     ",",
                     Conversion.Str(Module_Declaration.AREALOADS[j].y[k]),
@@ -953,7 +953,7 @@ namespace RevitBranorioLink
                     }
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                     // The level goes on its own line, and a third line holds one pressure per load
                     // case.
@@ -961,18 +961,18 @@ namespace RevitBranorioLink
 					{
                 checked(Module_Declaration.NLEVEL - Module_Declaration.AREALOADS[j].levelID)
 					});
-                    @string = "";
+                    line = "";
                     int firstCase = 1;
                     int lcase_MAX_RCBuilding = Module_Declaration.LCASE_MAX_RCBuilding;
                     for (int k = firstCase; k <= lcase_MAX_RCBuilding; k = checked(k + 1))
                     {
-                        @string = @string + Module_Declaration.AREALOADS[j].pressure[k].ToString(CultureInfo.InvariantCulture) + ",";
+                        line = line + Module_Declaration.AREALOADS[j].pressure[k].ToString(CultureInfo.InvariantCulture) + ",";
                     }
                     // Strings.Left trims the trailing comma left by the pressure loop.
-                    @string = Strings.Left(@string, checked(Strings.Len(@string) - 1));
+                    line = Strings.Left(line, checked(Strings.Len(line) - 1));
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                 }
                 FileSystem.PrintLine(fileNumber, new object[]
@@ -1044,17 +1044,17 @@ namespace RevitBranorioLink
                 {
                     // Each row is "0,name,E,poisson,unitWeight". An unfilled slot prints
                     // "0,,0,0,0".
-                    @string = "0,";
-                    @string = @string + grades[m] + ",";
+                    line = "0,";
+                    line = line + grades[m] + ",";
                     // The modulus is scaled by 1000 when written, so 30 becomes 30000. The stored
                     // value is left unchanged.
                     float value = moduli[m] * 1000f;
-                    @string = @string + value.ToString(CultureInfo.InvariantCulture) + ",";
-                    @string = @string + poissonRatios[m].ToString(CultureInfo.InvariantCulture) + ",";
-                    @string += unitWeights[m].ToString(CultureInfo.InvariantCulture);
+                    line = line + value.ToString(CultureInfo.InvariantCulture) + ",";
+                    line = line + poissonRatios[m].ToString(CultureInfo.InvariantCulture) + ",";
+                    line += unitWeights[m].ToString(CultureInfo.InvariantCulture);
                     FileSystem.PrintLine(fileNumber, new object[]
 					{
-                @string
+                line
 					});
                     m = checked(m + 1);
                 }
