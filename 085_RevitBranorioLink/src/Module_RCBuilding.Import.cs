@@ -17,9 +17,9 @@ namespace RevitBranorioLink
             Module_ModelSettings.ClearExtractedModelInfo();
             Module_ModelSettings.SetVariables(Module_Declaration.ExportImportType.RCBuilding);
             ierr = 0;
-            using (var withBlock = new System.IO.StreamReader(fn))
+            using (var reader = new System.IO.StreamReader(fn))
             {
-                string a = withBlock.ReadLine();
+                string a = reader.ReadLine();
                 // Only the first line is checked for the format marker; a file without it sets
                 // ierr to 1 and nothing is loaded.
                 if (a.Contains("BUILDING 2000") == false)
@@ -36,21 +36,21 @@ namespace RevitBranorioLink
 
             // The file is opened again so reading starts over from the first line. The header
             // block is skipped by a fixed number of lines, so the layout must match exactly.
-            using (var composite5 = new System.IO.StreamReader(fn))
+            using (var reader = new System.IO.StreamReader(fn))
             {
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
                 NSTOREYG = 0;
 
-                string temp = composite5.ReadLine();
+                string temp = reader.ReadLine();
                 b = temp.Split(',');
                 // The first field is the storey count, and one is added for the roof level, which
                 // is set after the loop; 4 storeys gives NLEVEL 5, with the roof at index 5.
@@ -59,12 +59,12 @@ namespace RevitBranorioLink
                 int iMax = 0;
                 // iMax is read from the second field but nothing later in the method uses it.
                 iMax = Conversions.ToInteger(b[1]) + 1;
-                a2 = composite5.ReadLine();
+                a2 = reader.ReadLine();
                 float z = 0f;
                 int iMax1 = Module_Declaration.NLEVEL - 1;
                 for (int i2 = 1; i2 <= iMax1; i2++)
                 {
-                    string temp2 = composite5.ReadLine();
+                    string temp2 = reader.ReadLine();
                     b = temp2.Split(',');
                     // Each storey takes the running height sum before its own height is added, so
                     // a storey sits at the top of the storeys listed before it. Heights of 3.0 and
@@ -72,7 +72,7 @@ namespace RevitBranorioLink
                     Module_Declaration.LEVELS[i2].Elevation = z;
                     // The storey name is on the line after its data line, so each storey uses two
                     // lines and the pair must be read in this order.
-                    Module_Declaration.LEVELS[i2].Name = composite5.ReadLine();
+                    Module_Declaration.LEVELS[i2].Name = reader.ReadLine();
                     z = z + Conversions.ToSingle(b[1]);
                 }
                 Module_Declaration.LEVELS[Module_Declaration.NLEVEL].Name = "Roof";
@@ -80,10 +80,10 @@ namespace RevitBranorioLink
                 // has been added.
                 Module_Declaration.LEVELS[Module_Declaration.NLEVEL].Elevation = z;
 
-                a2 = composite5.ReadLine();
+                a2 = reader.ReadLine();
                 // Levels must be fully filled in, including the roof, before this call.
                 SetUpBuildingLevels();
-                a2 = composite5.ReadLine();
+                a2 = reader.ReadLine();
                 // Units are fixed for this format: lengths in m, forces in kN and deflections in
                 // mm. The deflection factor of 1000 converts m to mm.
                 Module_Declaration.UNITS = 1;
@@ -112,36 +112,36 @@ namespace RevitBranorioLink
                 Module_Declaration.UNITS_5b = 1;
                 Module_Declaration.UNITS_STRESS_FACTOR = 1;
                 Module_Declaration.UNITS_SELF_WEIGHT = "kN/m^3";
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
                 // GRID IDS
-                string temp3 = composite5.ReadLine();
+                string temp3 = reader.ReadLine();
                 b = temp3.Split(',');
                 // The eight grid values are taken by position from a single comma-separated line.
                 Module_Declaration.Grid[1] = Conversions.ToInteger(b[0]);
@@ -153,14 +153,14 @@ namespace RevitBranorioLink
                 Module_Declaration.Grid[7] = Conversions.ToInteger(b[6]);
                 Module_Declaration.Grid[8] = Conversions.ToInteger(b[7]);
 
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
                 // The count line is the third of these three lines; the first two are headers.
                 Module_Declaration.NCOL = Conversions.ToInteger(a2);
                 for (int j2 = 1; j2 <= Module_Declaration.NCOL; j2++)
                 {
-                    string temp2 = composite5.ReadLine();
+                    string temp2 = reader.ReadLine();
                     b = temp2.Split(',');
                     // Quote marks are removed from every field so that quoted labels and numbers
                     // parse the same way.
@@ -188,12 +188,12 @@ namespace RevitBranorioLink
                     Module_Declaration.COLUMNS[j2].type = 1;
                 }
 
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                Module_Declaration.NWALL = Conversions.ToInteger(composite5.ReadLine());
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                Module_Declaration.NWALL = Conversions.ToInteger(reader.ReadLine());
                 for (int l2 = 1; l2 <= Module_Declaration.NWALL; l2++)
                 {
-                    string temp2 = composite5.ReadLine();
+                    string temp2 = reader.ReadLine();
                     b = temp2.Split(',');
                     for (int m2 = 1; m2 <= b.Length; m2++)
                         b[m2 - 1] = b[m2 - 1].Replace("\"", "");
@@ -207,12 +207,12 @@ namespace RevitBranorioLink
                     Module_Declaration.WALLS[l2].thickness = Conversions.ToSingle(b[6]);
                 }
 
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                Module_Declaration.NBEAM = Conversions.ToInteger(composite5.ReadLine());
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                Module_Declaration.NBEAM = Conversions.ToInteger(reader.ReadLine());
                 for (int n2 = 1; n2 <= Module_Declaration.NBEAM; n2++)
                 {
-                    string temp2 = composite5.ReadLine();
+                    string temp2 = reader.ReadLine();
                     b = temp2.Split(',');
                     for (int o2 = 1; o2 <= b.Length; o2++)
                         b[o2 - 1] = b[o2 - 1].Replace("\"", "");
@@ -227,12 +227,12 @@ namespace RevitBranorioLink
                     Module_Declaration.BEAMS[n2].depth = Conversions.ToSingle(b[7]);
                 }
 
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                Module_Declaration.NSLAB = Conversions.ToInteger(composite5.ReadLine());
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                Module_Declaration.NSLAB = Conversions.ToInteger(reader.ReadLine());
                 for (int p2 = 1; p2 <= Module_Declaration.NSLAB; p2++)
                 {
-                    string temp2 = composite5.ReadLine();
+                    string temp2 = reader.ReadLine();
                     b = temp2.Split(',');
                     for (int r2 = 1; r2 <= b.Length; r2++)
                         b[r2 - 1] = b[r2 - 1].Replace("\"", "");
@@ -312,15 +312,15 @@ namespace RevitBranorioLink
                     Module_Declaration.SLABS[p2].thickness = Conversions.ToSingle(b[(2 * q + 2)]);
                 }
 
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
-                int nLoadComb = Conversions.ToInteger(composite5.ReadLine());
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
+                int nLoadComb = Conversions.ToInteger(reader.ReadLine());
                 // The label block always holds LCASE_MAX_RCBuilding rows whatever count was read
                 // above, so the fixed number of rows keeps the reader aligned with the factor
                 // block that follows.
                 for (int ad = 1; ad <= Module_Declaration.LCASE_MAX_RCBuilding; ad++)
                 {
-                    string temp2 = composite5.ReadLine();
+                    string temp2 = reader.ReadLine();
                     b = temp2.Split(',');
                     for (int ae = 1; ae <= b.Length; ae++)
                         b[ae - 1] = b[ae - 1].Replace("\"", "");
@@ -330,7 +330,7 @@ namespace RevitBranorioLink
                 }
                 for (int af = 1; af <= Module_Declaration.LCASE_MAX_RCBuilding; af++)
                 {
-                    string temp2 = composite5.ReadLine();
+                    string temp2 = reader.ReadLine();
                     b = temp2.Split(',');
                     for (int ag = 1; ag <= b.Length; ag++)
                         b[ag - 1] = b[ag - 1].Replace("\"", "");
@@ -346,39 +346,39 @@ namespace RevitBranorioLink
                             Module_Declaration.Material.LoadCombFactors[af, ah] = 0.0;
                     }
                 }
-                a2 = composite5.ReadLine();
-                a2 = composite5.ReadLine();
+                a2 = reader.ReadLine();
+                a2 = reader.ReadLine();
                 for (int ai = 1; ai <= Module_Declaration.LCASE_MAX_RCBuilding; ai++)
-                    a2 = composite5.ReadLine();
+                    a2 = reader.ReadLine();
 
                 // These rows are skipped at a fixed count of nLevel times the number of load
                 // cases; if either count differs from the file, every section read after this
                 // point is shifted.
                 for (int aj = 1; aj <= nLevel; aj++)
                     for (int ak = 1; ak <= Module_Declaration.LCASE_MAX_RCBuilding; ak++)
-                        a2 = composite5.ReadLine();
+                        a2 = reader.ReadLine();
 
                 // Line load
-                a2 = composite5.ReadLine();
+                a2 = reader.ReadLine();
                 // The search stops either at the marker or at end of file. If the marker is
                 // missing, the reader is at the end and the count below is not read as a number.
                 while (true)
                 {
-                    a2 = composite5.ReadLine();
+                    a2 = reader.ReadLine();
                     if (Operators.CompareString(Strings.Trim(a2), "LINE LOAD", false) == 0)
                         break;
 
-                    if (composite5.EndOfStream)
+                    if (reader.EndOfStream)
                         break;
                 }
-                a2 = composite5.ReadLine();
+                a2 = reader.ReadLine();
                 // A blank count line leaves NLINELOAD with the value it already had.
                 if (Operators.CompareString(Strings.Trim(a2), "", false) != 0)
                     Module_Declaration.NLINELOAD = Conversions.ToInteger(a2);
 
                 for (int al = 1; al <= Module_Declaration.NLINELOAD; al++)
                 {
-                    string temp2 = composite5.ReadLine();
+                    string temp2 = reader.ReadLine();
                     b = temp2.Split(',');
                     for (int am = 1; am <= b.Length; am++)
                         b[am - 1] = b[am - 1].Replace("\"", "");
@@ -401,12 +401,12 @@ namespace RevitBranorioLink
             }
 
             // Point load
-            using (var composite4 = new System.IO.StreamReader(fn))
+            using (var reader = new System.IO.StreamReader(fn))
             {
                 int l = 0;
                 while (true)
                 {
-                    a2 = composite4.ReadLine();
+                    a2 = reader.ReadLine();
                     // The flag is set only when the marker matches; reaching end of file without
                     // it skips the whole section.
                     if (Operators.CompareString(Strings.Trim(a2), "POINT LOAD", false) == 0)
@@ -414,18 +414,18 @@ namespace RevitBranorioLink
                         l = 1;
                         break;
                     }
-                    if (composite4.EndOfStream)
+                    if (reader.EndOfStream)
                         break;
                 }
                 if (l == 1)
                 {
-                    a2 = composite4.ReadLine();
+                    a2 = reader.ReadLine();
                     if (Operators.CompareString(Strings.Trim(a2), "", false) != 0)
                         Module_Declaration.NPOINTLOAD = Conversions.ToInteger(a2);
 
                     for (int ap = 1; ap <= Module_Declaration.NPOINTLOAD; ap++)
                     {
-                        string temp3 = composite4.ReadLine();
+                        string temp3 = reader.ReadLine();
                         b = temp3.Split(',');
                         for (int aq = 1; aq <= b.Length; aq++)
                             b[aq - 1] = b[aq - 1].Replace("\"", "");
@@ -441,18 +441,18 @@ namespace RevitBranorioLink
             }
 
             // Pressure on slab
-            using (var composite3 = new System.IO.StreamReader(fn))
+            using (var reader = new System.IO.StreamReader(fn))
             {
                 int l2 = 0;
                 while (true)
                 {
-                    a2 = composite3.ReadLine();
+                    a2 = reader.ReadLine();
                     if (Operators.CompareString(Strings.Trim(a2), "PRESSURE LOADING ON SLABS", false) == 0)
                     {
                         l2 = 1;
                         break;
                     }
-                    if (composite3.EndOfStream)
+                    if (reader.EndOfStream)
                         break;
                 }
                 if (l2 == 1)
@@ -461,7 +461,7 @@ namespace RevitBranorioLink
                     // list, so NSLAB must already have been read.
                     for (int at = 1; at <= Module_Declaration.NSLAB; at++)
                     {
-                        string temp3 = composite3.ReadLine();
+                        string temp3 = reader.ReadLine();
                         b = temp3.Split(',');
                         for (int au = 1; au <= b.Length; au++)
                             b[au - 1] = b[au - 1].Replace("\"", "");
@@ -484,17 +484,17 @@ namespace RevitBranorioLink
             }
 
             // Slab geometry line
-            using (var composite2 = new System.IO.StreamReader(fn))
+            using (var reader = new System.IO.StreamReader(fn))
             {
                 int l3 = 0;
                 while (true)
                 {
                     // End of stream is tested before each read here, so an empty file never yields
                     // a null line to LTrim.
-                    if (composite2.EndOfStream)
+                    if (reader.EndOfStream)
                         break;
 
-                    a2 = Strings.LTrim(composite2.ReadLine());
+                    a2 = Strings.LTrim(reader.ReadLine());
                     if (Operators.CompareString(a2, "SLAB GEOMETRY LINE", false) == 0)
                     {
                         l3 = 1;
@@ -503,11 +503,11 @@ namespace RevitBranorioLink
                 }
                 if (l3 == 1)
                 {
-                    a2 = Strings.LTrim(composite2.ReadLine());
+                    a2 = Strings.LTrim(reader.ReadLine());
                     Module_Declaration.NSLABGEOMETRYLINE = Conversions.ToInteger(a2);
                     for (int ay = 1; ay <= Module_Declaration.NSLABGEOMETRYLINE; ay++)
                     {
-                        string temp3 = Strings.LTrim(composite2.ReadLine());
+                        string temp3 = Strings.LTrim(reader.ReadLine());
                         b = temp3.Split(',');
                         for (int ba = 1; ba <= b.Length; ba++)
                             b[ba - 1] = b[ba - 1].Replace("\"", "");
@@ -535,15 +535,15 @@ namespace RevitBranorioLink
             }
 
             // Slab geometry line group
-            using (var composite = new System.IO.StreamReader(fn))
+            using (var reader = new System.IO.StreamReader(fn))
             {
                 int l4 = 0;
                 while (true)
                 {
-                    if (composite.EndOfStream)
+                    if (reader.EndOfStream)
                         break;
 
-                    a2 = Strings.LTrim(composite.ReadLine());
+                    a2 = Strings.LTrim(reader.ReadLine());
                     if (Operators.CompareString(a2, "SLAB Geometry Line Group", false) == 0)
                     {
                         l4 = 1;
@@ -552,47 +552,47 @@ namespace RevitBranorioLink
                 }
                 if (l4 == 1)
                 {
-                    a2 = Strings.LTrim(composite.ReadLine());
+                    a2 = Strings.LTrim(reader.ReadLine());
                     // Val reads any leading number and returns 0 when none is found, so a bad
                     // count line gives no groups rather than an error.
                     Module_Declaration.NSLABGEOMETRYLINEGROUP = (int)System.Math.Round(Conversion.Val(a2));
                     for (int bd = 1; bd <= Module_Declaration.NSLABGEOMETRYLINEGROUP; bd++)
                     {
-                        a2 = Strings.LTrim(composite.ReadLine());
+                        a2 = Strings.LTrim(reader.ReadLine());
                         // Each group takes two lines: a storey number, then its element list kept
                         // as raw text.
                         Module_Declaration.SLABGEOMETRYLINEGROUP[bd].level = (Module_Declaration.NLEVEL - Conversions.ToInteger(a2));
 
-                        a2 = Strings.LTrim(composite.ReadLine());
+                        a2 = Strings.LTrim(reader.ReadLine());
                         Module_Declaration.SLABGEOMETRYLINEGROUP[bd].elementList = a2;
                     }
                 }
             }
 
             // Material data
-            using (var composite6 = new System.IO.StreamReader(fn))
+            using (var reader = new System.IO.StreamReader(fn))
             {
                 int l5 = 0;
                 while (true)
                 {
-                    a2 = composite6.ReadLine();
+                    a2 = reader.ReadLine();
                     if (Operators.CompareString(Strings.Trim(a2), "MATERIALS", false) == 0)
                     {
                         l5 = 1;
                         break;
                     }
-                    if (composite6.EndOfStream)
+                    if (reader.EndOfStream)
                         break;
                 }
                 if (l5 == 1)
                 {
-                    a2 = composite6.ReadLine();
+                    a2 = reader.ReadLine();
                     Module_Declaration.NBuildingMaterialTypes = (int)System.Math.Round(Conversion.Val(a2));
 
                     // Twenty material rows are always read, whatever the declared type count.
                     for (int bi = 1; bi <= 20; bi++)
                     {
-                        string temp3 = Strings.LTrim(composite6.ReadLine());
+                        string temp3 = Strings.LTrim(reader.ReadLine());
                         // Fields are split on quote marks so that names containing commas stay
                         // whole. The pieces that are empty or only a comma are the gaps between
                         // quoted fields and are dropped, so kept values start at index 1.
@@ -652,18 +652,18 @@ namespace RevitBranorioLink
                 Module_Declaration.BuildingMaterialTypes[bo].Strength = 0f;
 
             // Strength materials
-            using (var composite7 = new System.IO.StreamReader(fn))
+            using (var reader = new System.IO.StreamReader(fn))
             {
                 int l6 = 0;
                 while (true)
                 {
-                    a2 = composite7.ReadLine();
+                    a2 = reader.ReadLine();
                     if (Operators.CompareString(Strings.Trim(a2), "STRENGTH MATERIALS", false) == 0)
                     {
                         l6 = 1;
                         break;
                     }
-                    if (composite7.EndOfStream)
+                    if (reader.EndOfStream)
                         break;
                 }
                 if (l6 == 1)
@@ -672,7 +672,7 @@ namespace RevitBranorioLink
                     // after quotes are removed.
                     for (int br = 1; br <= 20; br++)
                     {
-                        a2 = composite7.ReadLine();
+                        a2 = reader.ReadLine();
                         a2 = a2.Replace("\"", "");
                         Module_Declaration.BuildingMaterialTypes[br].Strength = (float)Conversion.Val(a2);
                     }
