@@ -167,7 +167,7 @@ namespace RevitBranorioLink
 							{
 								// The type lists store row numbers as strings, so they are parsed
 								// back for comparison; each row is added at most once per kind.
-								if ((double)typeIndex == Conversions.ToDouble(Module_Declaration.SLABS_TYPE[slabType, 2]))
+								if (typeIndex == Conversions.ToDouble(Module_Declaration.SLABS_TYPE[slabType, 2]))
 								{
 									found = 1;
 									break;
@@ -202,7 +202,7 @@ namespace RevitBranorioLink
 							int nCOL_TYPE = Module_Declaration.NCOL_TYPE;
 							for (int columnType = 1; columnType <= nCOL_TYPE; columnType++)
 							{
-								if ((double)typeIndex == Conversions.ToDouble(Module_Declaration.COLUMNS_TYPE[columnType, 2]))
+								if (typeIndex == Conversions.ToDouble(Module_Declaration.COLUMNS_TYPE[columnType, 2]))
 								{
 									found = 1;
 									break;
@@ -235,7 +235,7 @@ namespace RevitBranorioLink
 							int nWALL_TYPE = Module_Declaration.NWALL_TYPE;
 							for (int wallType = 1; wallType <= nWALL_TYPE; wallType++)
 							{
-								if ((double)typeIndex == Conversions.ToDouble(Module_Declaration.WALLS_TYPE[wallType, 2]))
+								if (typeIndex == Conversions.ToDouble(Module_Declaration.WALLS_TYPE[wallType, 2]))
 								{
 									found = 1;
 									break;
@@ -268,7 +268,7 @@ namespace RevitBranorioLink
 							int nBEAM_TYPE = Module_Declaration.NBEAM_TYPE;
 							for (int beamType = 1; beamType <= nBEAM_TYPE; beamType++)
 							{
-								if ((double)typeIndex == Conversions.ToDouble(Module_Declaration.BEAMS_TYPE[beamType, 2]))
+								if (typeIndex == Conversions.ToDouble(Module_Declaration.BEAMS_TYPE[beamType, 2]))
 								{
 									found = 1;
 									break;
