@@ -198,8 +198,8 @@ namespace WelnoFen
         /// </summary>
         private void ConvertToMeter(ref TorterioPoint point)
         {
-            point.X = point.X * 0.3048000000012192d;
-            point.Y = point.Y * 0.3048000000012192d;
+            point.X = point.X * TORTERIOMath.FaktorFeetToMeter;
+            point.Y = point.Y * TORTERIOMath.FaktorFeetToMeter;
         }
 
         /// <summary>

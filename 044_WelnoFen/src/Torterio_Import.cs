@@ -388,10 +388,10 @@ namespace WelnoFen
 						newViewPlan.CropBoxVisible = true;
 						BoundingBoxXYZ cropBox = newViewPlan.CropBox;
 						cropBox.Enabled = true;
-						// 3.280839895 is feet per metre, so a corner at 10 m lands at about 32.8
+						// FaktorMeterToFeet is feet per metre, so a corner at 10 m lands at about 32.8
 						// ft.
-						cropBox.Max = curViewPort.UR.CorrectPoint(3.280839895).TorterioPointToXYZ();
-						cropBox.Min = curViewPort.LL.CorrectPoint(3.280839895).TorterioPointToXYZ();
+						cropBox.Max = curViewPort.UR.CorrectPoint(TORTERIOMath.FaktorMeterToFeet).TorterioPointToXYZ();
+						cropBox.Min = curViewPort.LL.CorrectPoint(TORTERIOMath.FaktorMeterToFeet).TorterioPointToXYZ();
 						newViewPlan.CropBox = cropBox;
 
 						RevitFunctions.FinishTransaction(ref trans, true);
@@ -654,7 +654,7 @@ namespace WelnoFen
 						try
 						{
 							//Einfügepunkt in Revit Format
-							XYZ startPoint = torterioBlock.Position.CorrectPoint(3.280839895).TorterioPointToXYZ();
+							XYZ startPoint = torterioBlock.Position.CorrectPoint(TORTERIOMath.FaktorMeterToFeet).TorterioPointToXYZ();
 
 							FamilySymbol famSymbol = null; //einzufügende Familie
 							if (tryFamily)
@@ -869,9 +869,9 @@ namespace WelnoFen
 		{
 			try
 			{
-				XYZ rvtStartPoint = startPoint.CorrectPoint(3.280839895).TorterioPointToXYZ();
+				XYZ rvtStartPoint = startPoint.CorrectPoint(TORTERIOMath.FaktorMeterToFeet).TorterioPointToXYZ();
 				XYZ startPoint2;
-				XYZ rvtEndPoint = endpoint.CorrectPoint(3.280839895).TorterioPointToXYZ();
+				XYZ rvtEndPoint = endpoint.CorrectPoint(TORTERIOMath.FaktorMeterToFeet).TorterioPointToXYZ();
 				XYZ endPoint2;
 
 				// Twice the short curve tolerance keeps the witness lines long enough for
@@ -903,8 +903,8 @@ namespace WelnoFen
 				referencesArr.Append(modelLine1.GeometryCurve.Reference);
 				referencesArr.Append(modelLine2.GeometryCurve.Reference);
 
-				XYZ startReferPoint = startPoint.CorrectPoint(3.280839895).TorterioPointToXYZ();
-				XYZ endReferPoint = endpoint.CorrectPoint(3.280839895).TorterioPointToXYZ();
+				XYZ startReferPoint = startPoint.CorrectPoint(TORTERIOMath.FaktorMeterToFeet).TorterioPointToXYZ();
+				XYZ endReferPoint = endpoint.CorrectPoint(TORTERIOMath.FaktorMeterToFeet).TorterioPointToXYZ();
 				Line referenceLine = Line.CreateBound(startReferPoint, endReferPoint);
 				// The dimension line runs straight between the two given points.
 				Dimension modelDim = doc.Create.NewDimension(rvtsheet, referenceLine, referencesArr);
@@ -951,8 +951,8 @@ namespace WelnoFen
 								//Unterkategorie
 								string subcatname = torterioLine.Layer + "_" + Convert.ToString((int)Math.Round(torterioLine.Width));
 								//Start- und Endpunkt
-								XYZ rvtStartPoint = torterioLine.StartPoint.CorrectPoint(3.280839895).TorterioPointToXYZ();
-								XYZ rvtEndPoint = torterioLine.EndPoint.CorrectPoint(3.280839895).TorterioPointToXYZ();
+								XYZ rvtStartPoint = torterioLine.StartPoint.CorrectPoint(TORTERIOMath.FaktorMeterToFeet).TorterioPointToXYZ();
+								XYZ rvtEndPoint = torterioLine.EndPoint.CorrectPoint(TORTERIOMath.FaktorMeterToFeet).TorterioPointToXYZ();
 
 								//Prüfung ob brauchbare Linie
 								double distance = doc.Application.ShortCurveTolerance;
@@ -1029,7 +1029,7 @@ namespace WelnoFen
 						try
 						{
 							//Einfügepunkt in Revit Format
-							XYZ startPoint = torterioText.Position.CorrectPoint(3.280839895).TorterioPointToXYZ();
+							XYZ startPoint = torterioText.Position.CorrectPoint(TORTERIOMath.FaktorMeterToFeet).TorterioPointToXYZ();
 							//TextID aus Dictionary
 							ElementId textTypeID = null;
 							//Wert für die Texthöhe
