@@ -584,7 +584,7 @@ namespace WelnoFen
                             Autodesk.Revit.DB.Color col = ((GraphicsStyle)line.LineStyle).GraphicsStyleCategory.LineColor;
                             // The alpha is dropped from the Revit color; FromArgb with three
                             // values makes it fully opaque.
-                            System.Drawing.Color defCol = System.Drawing.Color.FromArgb((int)col.Red, (int)col.Green, (int)col.Blue);
+                            System.Drawing.Color defCol = System.Drawing.Color.FromArgb(col.Red, col.Green, col.Blue);
                             ishLine.Layer = line.LineStyle.Name;
                             // The line weight number is divided by 100. Example: weight 25 gives
                             // width 0.25.
@@ -642,7 +642,7 @@ namespace WelnoFen
             {
                 ishText = new QuaroRo.TorterioAttribut();
                 // Example: a text height of 0.01 gives 0.001 times 304.79999, about 0.3048.
-                ishText.Height = (double)(att.Height / 10d * (304.79999024640026d));
+                ishText.Height = att.Height / 10d * (304.79999024640026d);
                 ishText.Position = RevitFunctions.XYZToIshPoint(att.Coord).CorrectPoint();
                 // Remove trailing carriage returns which are a problem when importing to autocad
                 ishText.Text = att.Text.TrimEnd('\r');
@@ -652,7 +652,7 @@ namespace WelnoFen
                 {
                     // The color comes from the first Farbe parameter of the text type, read as a
                     // Win32 color value; if it is missing only the color stays unset.
-                    ishText.Color = System.Drawing.ColorTranslator.FromWin32(((Element)att.Symbol).GetParameters("Farbe").First().AsInteger()).ToArgb();
+                    ishText.Color = System.Drawing.ColorTranslator.FromWin32(att.Symbol.GetParameters("Farbe").First().AsInteger()).ToArgb();
                 }
                 catch (Exception ex)
                 {

@@ -27,7 +27,7 @@ namespace WelnoFen
             {
                 Definition definition = definitionGroup.Definitions.get_Item(name)
                     ?? definitionGroup.Definitions.Create(new ExternalDefinitionCreationOptions(name, SpecTypeId.String.Text));
-                ElementBinding binding = instance ? new InstanceBinding(categories) : (ElementBinding)new TypeBinding(categories);
+                ElementBinding binding = instance ? new InstanceBinding(categories) : new TypeBinding(categories);
                 foreach (Document doc in app.Documents)
                 {
                     if (!doc.IsFamilyDocument && !doc.ParameterBindings.Contains(definition))
