@@ -124,7 +124,7 @@ namespace CommandServiceClient
           try
           {
               // Create new retry instance (not singleton)
-              Retry curRetry = new Retry(new HostFailoverRetryAlgo((ModelIdentity)null));
+              Retry curRetry = new Retry(new HostFailoverRetryAlgo(null));
               // This call builds its own HostFailoverRetryAlgo per call instead of using the
               // shared GeneralRetryAlgo, so the retry policy here differs from the other calls.
               return curRetry.RetBoolThreeDiffParamIIIIII<ServiceSessionToken, String, EpisodeGuid>(DataStorageDataClientImplementation.DownloadFile, token, sourceFile, destFile, acceleratorNode, hostNode, creationDate);
@@ -495,7 +495,7 @@ namespace CommandServiceClient
          try
          {
             // Create new retry instance (not singleton)
-            Retry curRetry = new Retry(new HostFailoverRetryAlgo((ModelIdentity)null));
+            Retry curRetry = new Retry(new HostFailoverRetryAlgo(null));
             bAlive = curRetry.RetBoolTwoDiffParamIII(DataStorageDataClientImplementation.IsServiceAlive, sessionToken, acceleratorNode, hostNode);
          }
          catch (TimeoutException)
