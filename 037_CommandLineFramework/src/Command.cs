@@ -38,7 +38,7 @@ namespace CommandLineFramework
             {
                 try
                 {
-                    var types = (Type[])assembly.GetTypes();
+                    var types = assembly.GetTypes();
 
                     foreach (var type in types)
                     {

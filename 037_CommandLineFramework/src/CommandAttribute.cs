@@ -45,7 +45,7 @@ namespace CommandLineFramework
     /// Initializes a new instance of the <see cref="CommandAttribute"/> class.
     /// </summary>
     public CommandAttribute()
-      : base(null, (Type)null)
+      : base(null, null)
     {
     }
 
