@@ -291,7 +291,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
             {
                 // A NULL or non-text UserName cell makes GetString throw, and that is reported as
                 // corruption of the source.
-                return new UserName((string)reader.GetString((int)Columns.UserName));
+                return new UserName(reader.GetString((int)Columns.UserName));
             }
             catch (Exception ex)
             {

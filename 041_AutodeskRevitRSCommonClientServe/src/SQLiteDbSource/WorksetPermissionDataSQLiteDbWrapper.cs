@@ -143,7 +143,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
 
          // A null id leaves the shared GUID parameter untouched; this query has no parameters, so
          // its stale value does not matter.
-         using (SQLiteDataReader reader = executeQueryCommand((WorksetPermissionId)null, mReadAllPermissionsCmd))
+         using (SQLiteDataReader reader = executeQueryCommand(null, mReadAllPermissionsCmd))
          {
             while (reader.Read())
             {
@@ -194,7 +194,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
 
          // Rows come back in ID order, which is insertion order because ID is an autoincrement
          // key.
-         using (SQLiteDataReader reader = executeQueryCommand((WorksetPermissionId)null, mReadAllCmd))
+         using (SQLiteDataReader reader = executeQueryCommand(null, mReadAllCmd))
          {
             while (reader.Read())
             {

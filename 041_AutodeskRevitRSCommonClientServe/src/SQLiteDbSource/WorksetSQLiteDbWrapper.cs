@@ -482,7 +482,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
             {
                 // A null id leaves the GUID parameter as it was, which suits commands without a
                 // placeholder, such as read-all.
-                mParameters[(int)Columns.WorksetGuid].Value = ((PermissionElementId)id).GUIDValue.GUID;
+                mParameters[(int)Columns.WorksetGuid].Value = id.GUIDValue.GUID;
             }
             return cmd.ExecuteReaderWithRetry();
         }
@@ -491,12 +491,12 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
         {
             // Delete passes no permission info, so the user id parameter keeps its last value, but
             // the DELETE text never uses it.
-            mParameters[(int)Columns.WorksetGuid].Value = ((PermissionElementId)id).GUIDValue.GUID;
+            mParameters[(int)Columns.WorksetGuid].Value = id.GUIDValue.GUID;
             if (permInfo != null)
             {
                 // The owner is stored as a 16-bit value and read back with GetInt16, so user ids
                 // must fit in a short.
-                mParameters[(int)Columns.UserId].Value= ((PermissionInfo)permInfo).Owner.asShort();
+                mParameters[(int)Columns.UserId].Value= permInfo.Owner.asShort();
             }
             // Any affected-row count other than one is reported as corruption. For update and
             // delete, zero means no record has that GUID.

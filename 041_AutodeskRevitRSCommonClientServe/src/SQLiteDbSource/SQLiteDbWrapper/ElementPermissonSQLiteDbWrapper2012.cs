@@ -208,7 +208,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource.
             }
 
             mParameters[(int)Columns.OriginalElementId].Value = eId.OriginalElementId.asInteger();
-            mParameters[(int)Columns.ElementGuid].Value = ((PermissionId)eId).GUIDValue.GUID;
+            mParameters[(int)Columns.ElementGuid].Value = eId.GUIDValue.GUID;
             return mContainCmd;
         }
 
@@ -223,7 +223,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource.
             }
 
             mParameters[(int)Columns.OriginalElementId].Value = eId.OriginalElementId.asInteger();
-            mParameters[(int)Columns.ElementGuid].Value = ((PermissionId)eId).GUIDValue.GUID;
+            mParameters[(int)Columns.ElementGuid].Value = eId.GUIDValue.GUID;
             return mReadOneCmd;
         }
 
@@ -266,9 +266,9 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource.
             ElementPermissionId eId = record.PermElementId as ElementPermissionId;
             ElementPermissionInfoExt info = record.PermInfo as ElementPermissionInfoExt;
             mParameters[(int)Columns.OriginalElementId].Value = eId.OriginalElementId.asInteger();
-            mParameters[(int)Columns.ElementGuid].Value = ((PermissionId)eId).GUIDValue.GUID;
-            mParameters[(int)Columns.GrantDate].Value = ((PermissionInfo)info).GrantDate.asInteger();
-            mParameters[(int)Columns.BorrowerId].Value = ((PermissionInfo)info).Owner.asShort();
+            mParameters[(int)Columns.ElementGuid].Value = eId.GUIDValue.GUID;
+            mParameters[(int)Columns.GrantDate].Value = info.GrantDate.asInteger();
+            mParameters[(int)Columns.BorrowerId].Value = info.Owner.asShort();
             mParameters[(int)Columns.ModifierId].Value = info.Modifier.asShort();
             mParameters[(int)Columns.UpdateTransactionId].Value = transactionId.asInteger();
             return mInsertCmd;
@@ -295,9 +295,9 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource.
             ElementPermissionId eId = record.PermElementId as ElementPermissionId;
             ElementPermissionInfoExt info = record.PermInfo as ElementPermissionInfoExt;
             mParameters[(int)Columns.OriginalElementId].Value = eId.OriginalElementId.asInteger();
-            mParameters[(int)Columns.ElementGuid].Value = ((PermissionId)eId).GUIDValue.GUID;
-            mParameters[(int)Columns.GrantDate].Value = ((PermissionInfo)info).GrantDate.asInteger();
-            mParameters[(int)Columns.BorrowerId].Value = ((PermissionInfo)info).Owner.asShort();
+            mParameters[(int)Columns.ElementGuid].Value = eId.GUIDValue.GUID;
+            mParameters[(int)Columns.GrantDate].Value = info.GrantDate.asInteger();
+            mParameters[(int)Columns.BorrowerId].Value = info.Owner.asShort();
             mParameters[(int)Columns.ModifierId].Value = info.Modifier.asShort();
             mParameters[(int)Columns.UpdateTransactionId].Value = transactionId.asInteger();
             return mUpdateCmd;
