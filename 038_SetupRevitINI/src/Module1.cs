@@ -10,20 +10,20 @@ namespace SetupRevitINI {
         /// </summary>
         public static string SearchFile(string path, string fileName, string pattern = "") {
             try {
-                string text = "";
+                string file = "";
                 string[] files = Directory.GetFiles(path);
                 int i = 0;
                 while (i < files.Length) {
-                    text = files[i];
+                    file = files[i];
                     // Binary, case-sensitive comparison of the whole path, so the name must match
                     // the casing Directory.GetFiles returns.
-                    if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(path + "\\" + fileName, text, false) == 0) {
+                    if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(path + "\\" + fileName, file, false) == 0) {
                         if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(pattern, "", false) == 0) {
-                            return text;
+                            return file;
                         }
 
-                        if (text.Contains(pattern)) {
-                            return text;
+                        if (file.Contains(pattern)) {
+                            return file;
                         }
                     }
 
@@ -36,16 +36,16 @@ namespace SetupRevitINI {
                 // wins.
                 string[] directories = Directory.GetDirectories(path);
                 for (int j = 0; j < directories.Length; j = checked(j + 1)) {
-                    string path2 = directories[j];
-                    string text2 = SearchFile(path2, fileName, pattern);
-                    if (text2 != null) {
-                        text = text2;
+                    string directory = directories[j];
+                    string found = SearchFile(directory, fileName, pattern);
+                    if (found != null) {
+                        file = found;
                         if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(pattern, "", false) == 0) {
-                            return text;
+                            return file;
                         }
 
-                        if (text.Contains(pattern)) {
-                            return text;
+                        if (file.Contains(pattern)) {
+                            return file;
                         }
                     }
                 }

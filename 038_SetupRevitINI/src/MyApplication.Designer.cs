@@ -14,35 +14,35 @@ namespace My {
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private static void __ENCAddToList(object value) {
-            WeakReference __ptr = default;
+            WeakReference reference = default;
             checked {
-                System.Collections.Generic.List<WeakReference> obj = __ENCList;
-                System.Threading.Monitor.Enter(obj);
+                System.Collections.Generic.List<WeakReference> list = __ENCList;
+                System.Threading.Monitor.Enter(list);
                 try {
                     if (__ENCList.Count == __ENCList.Capacity) {
-                        int num = 0;
-                        int num2 = (__ENCList.Count - 1);
-                        int num3 = num;
-                        while (num3 <= num2) {
-                            __ptr = __ENCList[num3];
-                            if (__ptr.IsAlive)
+                        int kept = 0;
+                        int last = (__ENCList.Count - 1);
+                        int index = kept;
+                        while (index <= last) {
+                            reference = __ENCList[index];
+                            if (reference.IsAlive)
                             {
-                                if (num3 != num)
-                                    __ENCList[num] = __ptr;
+                                if (index != kept)
+                                    __ENCList[kept] = reference;
 
-                                ++num;
+                                ++kept;
                             }
 
-                            ++num3;
+                            ++index;
                         }
 
-                        __ENCList.RemoveRange(num, (__ENCList.Count - num));
+                        __ENCList.RemoveRange(kept, (__ENCList.Count - kept));
                         __ENCList.Capacity = __ENCList.Count;
                     }
 
                     __ENCList.Add(new WeakReference(RuntimeHelpers.GetObjectValue(value)));
                 } finally {
-                    System.Threading.Monitor.Exit(obj);
+                    System.Threading.Monitor.Exit(list);
                 }
             }
         }

@@ -22,9 +22,9 @@ namespace SetupRevitINI.My {
         public static MySettings Default {
             get {
                 if (addedHandler == false) {
-                    object obj = addedHandlerLockObject;
-                    global::Microsoft.VisualBasic.CompilerServices.ObjectFlowControl.CheckForSyncLockOnValueType(obj);
-                    lock (obj) {
+                    object lockObject = addedHandlerLockObject;
+                    global::Microsoft.VisualBasic.CompilerServices.ObjectFlowControl.CheckForSyncLockOnValueType(lockObject);
+                    lock (lockObject) {
                         if (addedHandler == false) {
                             global::SetupRevitINI.My.MyProject.Application.Shutdown += AutoSaveSettings;
                             addedHandler = true;
