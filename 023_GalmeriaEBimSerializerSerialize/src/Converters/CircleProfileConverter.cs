@@ -24,10 +24,7 @@ namespace Galmeria.EBimSerializer.Serialize.Converters
         public SerializableCircleProfile ConvertFrom(EBimCircleProfile source)
         {
             Guard.ThrowIf.Argument.IsNull(source, nameof(source));
-            var serializableCircle =
-                new SerializableCircleProfile(source.Center.ToPoint(), source.Radius.GetValueInM().Value, source.Color);
-
-            return serializableCircle;
+            return new SerializableCircleProfile(source.Center.ToPoint(), source.Radius.GetValueInM().Value, source.Color);
         }
     }
 }

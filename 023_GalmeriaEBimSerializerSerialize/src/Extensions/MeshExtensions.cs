@@ -14,9 +14,7 @@ namespace Galmeria.EBimSerializer.Serialize.Extensions
             Guard.ThrowIf.Argument.IsNull(serializableMesh, nameof(serializableMesh));
             // Vertex order is kept, since face entries index into this list.
             var vertices = serializableMesh.Vertices.Select(vertex => vertex.ToPosition()).ToList();
-            var mesh = new Mesh(vertices.AsReadOnly(), serializableMesh.Faces);
-            
-            return mesh;
+            return new Mesh(vertices.AsReadOnly(), serializableMesh.Faces);
         }
 
         public static SerializableMesh ToSerializableMesh(this Mesh mesh)

@@ -11,8 +11,7 @@ namespace Galmeria.EBimSerializer.Serialize.Extensions
     {
         public static Position3D ToPosition(this Point3d point)
         {
-            var position3d = new Position3D(Coordinate.FromM(point.X), Coordinate.FromM(point.Y), Coordinate.FromM(point.Z));
-            return position3d;
+            return new Position3D(Coordinate.FromM(point.X), Coordinate.FromM(point.Y), Coordinate.FromM(point.Z));
         }
     }
 }

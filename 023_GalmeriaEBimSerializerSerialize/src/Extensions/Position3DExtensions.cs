@@ -12,8 +12,7 @@ namespace Galmeria.EBimSerializer.Serialize.Extensions
         {
             Guard.ThrowIf.Argument.IsNull(position3D, nameof(position3D));
             
-            var point3d = new Point3d(position3D.X.GetValueInM().Value, position3D.Y.GetValueInM().Value, position3D.Z.GetValueInM().Value);
-            return point3d;
+            return new Point3d(position3D.X.GetValueInM().Value, position3D.Y.GetValueInM().Value, position3D.Z.GetValueInM().Value);
         }
     }
 }
