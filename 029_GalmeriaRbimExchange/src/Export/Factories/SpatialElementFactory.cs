@@ -65,8 +65,7 @@ namespace Galmeria.RbimExchange.Export.Factories
             var outerContour = GetOuterContour(boundarySegments);
             var unboundedHeight = spatialElement.UnboundedHeight.GetValueInMm().Value;
             var levelId = spatialElementLevel.UniqueId;
-            var level = new SpatialElement(id, number, name, outerContour, levelId, unboundedHeight);
-            return level;
+            return new SpatialElement(id, number, name, outerContour, levelId, unboundedHeight);
         }
 
         /// <summary>
