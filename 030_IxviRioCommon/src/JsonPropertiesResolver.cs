@@ -22,8 +22,7 @@ namespace IxviRio.Common
         /// </summary>
         protected override JsonLinqContract CreateLinqContract(System.Type objectType)
         {
-            var contract = base.CreateLinqContract(objectType);
-            return contract;
+            return base.CreateLinqContract(objectType);
         }
     }
 }
