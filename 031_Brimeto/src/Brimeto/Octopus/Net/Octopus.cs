@@ -106,8 +106,7 @@ namespace Brimeto.Octopus.Net
 
         public static OctopusOutputParameter<PAYLOAD> DecodeString<PAYLOAD>(string json)
         {
-            OctopusOutputParameter<PAYLOAD> response = Newtonsoft.Json.JsonConvert.DeserializeObject<OctopusOutputParameter<PAYLOAD>>(json);
-            return response;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<OctopusOutputParameter<PAYLOAD>>(json);
         }
 
         /// <summary>
