@@ -116,9 +116,7 @@ namespace QuaroRo
             // Closing the writer flushes and closes the gzip stream, which must happen before
             // ToArray or the data is cut short.
             sr.Close();
-            string base64Str = Convert.ToBase64String(memStream.ToArray());
-
-            return base64Str;
+            return Convert.ToBase64String(memStream.ToArray());
         }
 
         /// <summary>

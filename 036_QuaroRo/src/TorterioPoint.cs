@@ -76,8 +76,7 @@ namespace QuaroRo
         public TorterioPoint CorrectPoint(double faktor)
         {
             // Scales both coordinates; e.g. (2, 3) with factor 0.5 gives (1, 1.5).
-            TorterioPoint neupoint = new TorterioPoint(this.X * faktor, this.Y * faktor);
-            return neupoint;
+            return new TorterioPoint(this.X * faktor, this.Y * faktor);
         }
 
         /// <summary>
