@@ -10,8 +10,7 @@ namespace PilotFilesListener.Operations.UpdateScripts
             {
                 // The new column allows NULL, so rows that already exist read as NULL.
                 // ServerOperationSelector.Read maps that to Guid.Empty.
-                var sql = "ALTER TABLE [server_operations] ADD COLUMN [settings_source] GUID;";
-                return sql;
+                return "ALTER TABLE [server_operations] ADD COLUMN [settings_source] GUID;";
             }
         }
 
