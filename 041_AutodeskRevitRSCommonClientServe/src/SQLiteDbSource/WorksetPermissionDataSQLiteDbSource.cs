@@ -142,8 +142,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
             {
                 using (WorksetPermissionDataSQLiteDbWrapper wrapper = getDbWrapper())
                 {
-                    WorksetPermissionRecord result = wrapper.readWorksetRecord(toReadId);
-                    return result;
+                    return wrapper.readWorksetRecord(toReadId);
                 }
             }
             catch (PermissionSourceException)
