@@ -210,8 +210,7 @@ namespace CommandLineFramework
             var sArgumentIdentifiers = Resources.LocalStrings.ArgumentIdentifiers;
             for (int i = 0; i < sArgumentIdentifiers.Length; i++)
             {
-                var o = sArgumentIdentifiers[i];
-                argumentIdentifiers.Add(o);
+                argumentIdentifiers.Add(sArgumentIdentifiers[i]);
             }
 
             for (int i = 0; i < arguments.Count; i++)
