@@ -535,8 +535,8 @@ namespace DorveTia
     private double CorrectExport(double x)    // 304.8
     {
       // Multiplies internal lengths by about 0.3048, so 10 internal units give about 3.048.
-      double mm2inch = 0.3047999902464003;
-      return x * mm2inch;
+      double feetToMeter = 0.3047999902464003;
+      return x * feetToMeter;
     }
 
     #region DelWall
