@@ -243,7 +243,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.FileSource
         /// </summary>
         private bool hasReadableElementInfo()
         {
-            return (int)this.mFormatVersion >= 2;
+            return this.mFormatVersion >= PermissionsFormatVersion.AddReadableElementInfoInRequest;
         }
     }
 }
