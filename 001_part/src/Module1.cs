@@ -1880,14 +1880,14 @@ internal static unsafe partial class  Module1
     }
 
     internal static void* DeleteApplicationRecentDocumentList(MaxApp.ApplicationRecentDocumentList* d,
-    uint A_0)
+    uint flags)
     {
         // The managed handle is freed first, so the object no longer roots the recent-document
         // list before any memory release.
         FreeRecentDocumentListHandle((ab*)d);
-        // Bit 0 of A_0 selects whether memory is also freed. When it is clear, only the contained
+        // Bit 0 of flags selects whether memory is also freed. When it is clear, only the contained
         // state is torn down.
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(d);
         }
@@ -1895,12 +1895,12 @@ internal static unsafe partial class  Module1
         return d;
     }
 
-    internal static void* DeleteInfoCenterHost(InfoCenterHostImp* d, uint A_0)
+    internal static void* DeleteInfoCenterHost(InfoCenterHostImp* d, uint flags)
     {
         // DestroyInfoCenterHost has an empty body, so only the optional delete has any effect
         // here.
         DestroyInfoCenterHost(d);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(d);
         }
@@ -1908,10 +1908,10 @@ internal static unsafe partial class  Module1
         return d;
     }
 
-    internal static void* DeleteWelcomeScreenManager(WelcomeScreen.Manager* d, uint A_0)
+    internal static void* DeleteWelcomeScreenManager(WelcomeScreen.Manager* d, uint flags)
     {
         DestroyWelcomeScreenManager(d);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(d);
         }
@@ -1919,10 +1919,10 @@ internal static unsafe partial class  Module1
         return d;
     }
 
-    internal static void* DeleteApplicationMenuBuilder(MaxApp.ApplicationMenuBuilder* d, uint A_0)
+    internal static void* DeleteApplicationMenuBuilder(MaxApp.ApplicationMenuBuilder* d, uint flags)
     {
         acg(d);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(d);
         }
@@ -1931,11 +1931,11 @@ internal static unsafe partial class  Module1
     }
 
     internal static void* DeleteDocument(WelcomeScreen.IWelcomeScreenAPI.Document* d,
-    uint A_0)
+    uint flags)
     {
         // The document is torn down as a WStr, which treats its leading storage as that string.
         DestroyWStr((WStr*)d);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(d);
         }
