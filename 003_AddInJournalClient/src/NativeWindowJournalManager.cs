@@ -91,7 +91,7 @@ namespace AddInJournalClient
 				if (methodParameters.Count == 1 && string.IsNullOrEmpty(methodParameters[0]))
 				{
 					// no parameters
-					ReflectionUtil.Invoke((object)jwin, methodName);
+					ReflectionUtil.Invoke(jwin, methodName);
 				}
 				else
 				{
@@ -99,7 +99,7 @@ namespace AddInJournalClient
 					string[] args = new string[methodParameters.Count];
 					methodParameters.CopyTo(args, 0);
 
-					ReflectionUtil.Invoke((object)jwin, methodName, (object[])args);
+					ReflectionUtil.Invoke(jwin, methodName, args);
 				}
 			}
 			catch (Exception e)
