@@ -2051,7 +2051,7 @@ internal static unsafe partial class  Module1
     {
         // The ribbon may be absent or of another control type, and both cases report no open
         // tooltip.
-        var ribbon = (object)Autodesk.Windows.ComponentManager.Ribbon as
+        var ribbon = Autodesk.Windows.ComponentManager.Ribbon as
         WPFCustomControls.MaxRibbonControl;
         return ribbon != null && ribbon.IsMainToolTipOpen;
     }
@@ -2442,14 +2442,14 @@ internal static unsafe partial class  Module1
         .QuickAccessStandardCommands.Open, 40003, 0);
         adq(GetHostApplicationServices(), Autodesk.Windows.ToolBars
         .QuickAccessStandardCommands.Save, 40006, 0);
-        // adq's result is cast to ToolBarHistoryButton through object. If it is not a history
+        // adq's result is cast to ToolBarHistoryButton. If it is not a history
         // button the cast throws. A null result stays null and is caught by the check below.
         Autodesk.Windows.ToolBars.ToolBarHistoryButton undoButton =
-        (Autodesk.Windows.ToolBars.ToolBarHistoryButton)(object)
+        (Autodesk.Windows.ToolBars.ToolBarHistoryButton)
         adq(GetHostApplicationServices(), Autodesk.Windows.ToolBars
         .QuickAccessStandardCommands.Undo, 40015, 0);
         Autodesk.Windows.ToolBars.ToolBarHistoryButton redoButton =
-        (Autodesk.Windows.ToolBars.ToolBarHistoryButton)(object)adq(
+        (Autodesk.Windows.ToolBars.ToolBarHistoryButton)adq(
         GetHostApplicationServices(), Autodesk.Windows.ToolBars.QuickAccessStandardCommands
         .Redo, 40016, 0);
         // Command requery and the tooltip hook run only when the toolbar and both history buttons
