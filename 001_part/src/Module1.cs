@@ -2334,7 +2334,7 @@ internal static unsafe partial class  Module1
                     // native string is copied into a managed string at once, so the list does not
                     // hold the native pointer.
                     dropDownCommands.Add(new
-                    c.DropDownCommandItem(new string(GetUndoTitle(getUndoMgr(), GetUndoEntry(getUndoMgr(), actionIndex),
+                    QATCommands.DropDownCommandItem(new string(GetUndoTitle(getUndoMgr(), GetUndoEntry(getUndoMgr(), actionIndex),
                     20883))));
                     actionIndex++;
                 }
@@ -2377,7 +2377,7 @@ internal static unsafe partial class  Module1
                     // Redo titles use resource ID 20884 in place of the undo ID 20883. Otherwise
                     // the call is the same as the undo one.
                     dropDownCommands.Add(new
-                    c.DropDownCommandItem(new string(GetUndoTitle(getUndoMgr(), GetRedoEntry(getUndoMgr(), actionIndex),
+                    QATCommands.DropDownCommandItem(new string(GetUndoTitle(getUndoMgr(), GetRedoEntry(getUndoMgr(), actionIndex),
                     20884))));
                     actionIndex++;
                 }
@@ -2404,7 +2404,7 @@ internal static unsafe partial class  Module1
         // The command handler must be in place before IsEnabled is read from it.
         // EnableUsingCommandHandler then keeps the enabled state driven by the handler after this.
         var undoCommandHandler = new
-        c.UndoCommandHandler(undoButton);
+        QATCommands.UndoCommandHandler(undoButton);
         undoButton.CommandHandler = undoCommandHandler;
         undoButton.IsEnabled = undoCommandHandler.CanExecute(undoButton);
         undoButton.EnableUsingCommandHandler = true;
@@ -2417,7 +2417,7 @@ internal static unsafe partial class  Module1
     {
         // The same order as for undo applies: set the handler, take the initial enabled state from
         // it, then hand enabling over to it.
-        var redoCommandHandler = new c.RedoCommandHandler(redoButton);
+        var redoCommandHandler = new QATCommands.RedoCommandHandler(redoButton);
         redoButton.CommandHandler = redoCommandHandler;
         redoButton.IsEnabled = redoCommandHandler.CanExecute(redoButton);
         redoButton.EnableUsingCommandHandler = true;

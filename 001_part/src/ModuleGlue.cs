@@ -89,7 +89,7 @@ internal static unsafe partial class Module1
         }
         else
         {
-            item = new RibbonItem { CommandHandler = new c.ApplicationCommand(commandId) };
+            item = new RibbonItem { CommandHandler = new QATCommands.ApplicationCommand(commandId) };
         }
         toolBar.Items.Add(item);
         return item;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Input;
 using Autodesk.Windows.ToolBars;
 
-namespace c
+namespace QATCommands
 {
     /// <summary>
     /// Runs the undo command of the quick access toolbar (command 40015) while there is something to
