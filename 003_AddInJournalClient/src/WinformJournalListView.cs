@@ -119,10 +119,10 @@ namespace AddInJournalClient
 		void Select(string index, string text, string value)
 		{
 			var i = int.Parse(index);
-			bool flag = bool.Parse(value);
+			bool selected = bool.Parse(value);
 			Get<ListView>().Items[i].EnsureVisible();
-			Get<ListView>().Items[i].Selected = flag;
-			Get<ListView>().Items[i].Focused = flag;
+			Get<ListView>().Items[i].Selected = selected;
+			Get<ListView>().Items[i].Focused = selected;
 		}
 		#endregion
 	}
