@@ -136,7 +136,7 @@ namespace Autodesk.Plugins.Adobe.AfterFX.SceneIO
         /// Idle can run off the dialog's thread, so the link check is marshalled onto it with
         /// Invoke.
         /// </summary>
-        private int AEIO_Idle(IntPtr param1, IntPtr param2, IntPtr param3)
+        private int AEIO_Idle(IntPtr basicData, IntPtr sig, IntPtr idleFlags)
         {
             if (CompositorLinkDialog != null)
             {
@@ -146,9 +146,9 @@ namespace Autodesk.Plugins.Adobe.AfterFX.SceneIO
             return 9992;
         }
 
-        private int AEIO_Idle_CS4(IntPtr param1, Int32 param2, IntPtr param3)
+        private int AEIO_Idle_CS4(IntPtr basicData, Int32 sig, IntPtr idleFlags)
         {
-            return AEIO_Idle(param1, IntPtr.Zero, param3);
+            return AEIO_Idle(basicData, IntPtr.Zero, idleFlags);
         }
 
         /// <summary>
