@@ -124,14 +124,14 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
                 {
                     continue;
                 }
-                HashSet<ElementId> value = builtInFailuresElement.Value;
-                FailureController.ShowFailures(document, failureDefinitionId, value);
+                HashSet<ElementId> elementIds = builtInFailuresElement.Value;
+                FailureController.ShowFailures(document, failureDefinitionId, elementIds);
             }
             foreach (KeyValuePair<FailureDefinitionId, HashSet<ElementId>> failureDefinitionsIdsElement in FailureController.FailureDefinitionsIdsElements)
             {
                 FailureDefinitionId key = failureDefinitionsIdsElement.Key;
-                HashSet<ElementId> value1 = failureDefinitionsIdsElement.Value;
-                FailureController.ShowFailures(document, key, value1);
+                HashSet<ElementId> elementIds = failureDefinitionsIdsElement.Value;
+                FailureController.ShowFailures(document, key, elementIds);
             }
             // The collected failures are cleared only after every group was posted, so each one is
             // shown once. If posting throws, this line is not reached and the collected ids
