@@ -62,20 +62,17 @@ namespace AddInJournalClient
                 // Message boxes and file dialogs keep the title in the second parameter, after the
                 // type; folder browsers have only the title, so they use the first. Keep these
                 // indexes in step with the formats in NameFromWinHandle.
-                IntPtr hwnd = threadWins.FindMessageBox(paras[1]);
-                return hwnd;
+                return threadWins.FindMessageBox(paras[1]);
             }
             else if (method.Equals(fileDlg_str))
             {
                 ThreadWindows threadWins = new ThreadWindows();
-                IntPtr hwnd = threadWins.FindFileDialog(paras[1]);
-                return hwnd;
+                return threadWins.FindFileDialog(paras[1]);
             }
             else if (method.Equals(folderBrowser_str))
             {
                 ThreadWindows threadWins = new ThreadWindows();
-                IntPtr hwnd = threadWins.FindFolderBrowser(paras[0]);
-                return hwnd;
+                return threadWins.FindFolderBrowser(paras[0]);
             }
 
             // Zero means the name is not a supported dialog or no matching window was found.

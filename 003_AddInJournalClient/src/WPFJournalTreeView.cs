@@ -41,8 +41,7 @@ namespace AddInJournalClient
         {
             // ParentTreeView is read by reflection because TreeViewItem does not expose it
             // publicly.
-            TreeView root = (TreeView)ReflectionUtil.GetProperty<TreeViewItem>(this.WPFControl, "ParentTreeView");
-            return root;
+            return (TreeView)ReflectionUtil.GetProperty<TreeViewItem>(this.WPFControl, "ParentTreeView");
         }
 
         public void OnCollapsed(object sender, RoutedEventArgs e)

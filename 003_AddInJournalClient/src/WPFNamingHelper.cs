@@ -96,10 +96,9 @@ namespace AddInJournalClient
             }
             else
             {
-                String path = String.Format("{0}({1},{2})",
+                return String.Format("{0}({1},{2})",
                     GetControlClass(parent.GetType()),
                     parent.Name, JournalParser.Encode(parent.Title));
-                return path;
             }
         }
 

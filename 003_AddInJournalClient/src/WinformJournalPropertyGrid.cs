@@ -95,8 +95,7 @@ namespace AddInJournalClient
 
         ToolStrip GetToolBar()
         {
-            ToolStrip toolbar = (ToolStrip)ReflectionUtil.GetProperty<PropertyGrid>(WinformControl, "toolStrip");
-            return toolbar;
+            return (ToolStrip)ReflectionUtil.GetProperty<PropertyGrid>(WinformControl, "toolStrip");
         }
 
         object GetGridView()
