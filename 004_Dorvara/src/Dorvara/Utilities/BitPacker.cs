@@ -128,9 +128,7 @@ namespace Dorvara.Utilities {
 
 			var ratio = val / (double)end;
 			// The cast to int truncates toward zero rather than rounding.
-			var value = (int)(rangeMin + ratio * (rangeMax - rangeMin));
-
-			return value;
+			return (int)(rangeMin + ratio * (rangeMax - rangeMin));
 		}
 
 		public static double DecodeReal(byte[] data, int startIndex, double rangeMin, double rangeMax, ushort numBits) {
@@ -165,9 +163,7 @@ namespace Dorvara.Utilities {
 			}
 
 			var ratio = val / (double)end;
-			var value = rangeMin + ratio * (rangeMax - rangeMin);
-
-			return value;
+			return rangeMin + ratio * (rangeMax - rangeMin);
 		}
 
 		public static byte[] Resize(byte[] buffer, int length) {

@@ -69,9 +69,7 @@ namespace Dorvara.Utilities {
 			return result;
 		}
 		public static System.Drawing.Bitmap Crop(this System.Drawing.Bitmap bitmap, int left, int top, int width, int height) {
-			var result = bitmap.Clone(new System.Drawing.Rectangle(left, top, width, height), bitmap.PixelFormat);
-
-			return result;
+			return bitmap.Clone(new System.Drawing.Rectangle(left, top, width, height), bitmap.PixelFormat);
 		}
 		/// <summary>
 		/// Locks the bitmap as 32bpp ARGB whatever its own format, so alpha is always byte 3 of

@@ -10,9 +10,7 @@ namespace Dorvara.Utilities {
 		/// original colour.
 		/// </summary>
 		public static System.Drawing.Color ConvertRgbToBgr(System.Drawing.Color color) {
-			var result = System.Drawing.Color.FromArgb(color.A, color.B, color.G, color.R);
-
-			return result;
+			return System.Drawing.Color.FromArgb(color.A, color.B, color.G, color.R);
 		}
 		/// <summary>
 		/// Expects hue in degrees from 0 to 360 and saturation and value from 0 to 1; any hue
@@ -72,9 +70,7 @@ namespace Dorvara.Utilities {
 			}
 
 			// Truncates rather than rounds, so a channel of 0.999 becomes 254, not 255.
-			var result = System.Drawing.Color.FromArgb((int)(colorR * 255), (int)(colorG * 255), (int)(colorB * 255));
-
-			return result;
+			return System.Drawing.Color.FromArgb((int)(colorR * 255), (int)(colorG * 255), (int)(colorB * 255));
 		}
 		/// <summary>
 		/// Hue comes out in degrees from 0 up to 360, and saturation and value from 0 to 1; grey

@@ -46,22 +46,19 @@ namespace Dorvara.Utilities
 		public static double EvalToDouble(string statement)
 		{
 			var returnString = EvalToString(statement);
-			var f = double.Parse(returnString, Globalization.EnUsFormatter);
-			return f;
+			return double.Parse(returnString, Globalization.EnUsFormatter);
 		}
 
 		public static string EvalToString(string statement)
 		{
 			var o = EvalToObject(statement);
-			var s = o.ToString();
-			return s;
+			return o.ToString();
 		}
 
 		public static object EvalToObject(string statement)
 		{
-			var returnObject = evaluatorType.InvokeMember(
+			return evaluatorType.InvokeMember(
 				"Eval", BindingFlags.InvokeMethod, null, evaluator, new object[] { statement } );
-			return returnObject;
 		}
 	}
 }

@@ -14,8 +14,7 @@ namespace Dorvara.Utilities
 		{
 			// Returns the open type parameter T of IEnumerable<T>, usable as a placeholder for any
 			// generic argument.
-			Type collectionType = typeof(IEnumerable<>).GetGenericArguments()[0];
-			return collectionType;
+			return typeof(IEnumerable<>).GetGenericArguments()[0];
 		}
 
 		public static bool HasConversionOperator(Type from, Type to)
@@ -29,8 +28,7 @@ namespace Dorvara.Utilities
 
 		public static bool CanCastTo(this Type type, Type otherType)
 		{
-			bool result = CanCastTo(type, otherType, considerConversions: true);
-			return result;
+			return CanCastTo(type, otherType, considerConversions: true);
 		}
 
 		public static bool CanCastTo(this Type type, Type otherType, bool considerConversions)
@@ -107,8 +105,7 @@ namespace Dorvara.Utilities
 
 		public static bool IsParams(this ParameterInfo param)
 		{
-			bool result = Attribute.IsDefined(param, typeof(ParamArrayAttribute));
-			return result;
+			return Attribute.IsDefined(param, typeof(ParamArrayAttribute));
 		}
 
 		public static bool IsGenericParameterOrAGenericParameterCollection(this Type type)
@@ -125,8 +122,7 @@ namespace Dorvara.Utilities
 
 		public static Type[] ToTypes(this string[] typeNames)
 		{
-			Type[] result = ToTypes(typeNames, true);
-			return result;
+			return ToTypes(typeNames, true);
 		}
 
 		public static Type[] ToTypes(this string[] typeNames, bool useUserFriendlyTypeNames)
@@ -142,8 +138,7 @@ namespace Dorvara.Utilities
 
 		public static string GetUndecoratedFullName(this MethodInfo method)
 		{
-			string result = GetUndecoratedFullName(method, true);
-			return result;
+			return GetUndecoratedFullName(method, true);
 		}
 		
 		public static string GetUndecoratedFullName(this MethodInfo method, bool includeGenericArguments)
@@ -207,8 +202,7 @@ namespace Dorvara.Utilities
 			{
 				result = type.GetInterfaces().Any(interfaceType =>
 				{
-					bool check = interfaceType.IsGenericType == true && interfaceType.GetGenericTypeDefinition() == typeof(ICollection<>);
-					return check;
+					return interfaceType.IsGenericType == true && interfaceType.GetGenericTypeDefinition() == typeof(ICollection<>);
 				});
 			}
 			
@@ -247,8 +241,7 @@ namespace Dorvara.Utilities
 				throw new ArgumentException();
 				
 			// The generic Count is read by reflection since the element type is not known here.
-			int result = (int)iCollectionType.GetProperty("Count").GetValue(collection, null);
-			return result;
+			return (int)iCollectionType.GetProperty("Count").GetValue(collection, null);
 		}
 		
 		public static int GetCollectionNestingDepth(this Type type, out Type baseElementType)

@@ -41,8 +41,7 @@ namespace Dorvara.Utilities
 		{
 			pwd = "x0R3" + pwd.Substring(0, 2) + "$#g2Z" + pwd.Substring(2, pwd.Length - 2) + "6%$";
 			pwd = FormsAuthentication.HashPasswordForStoringInConfigFile(pwd, "MD5");
-			string hashedPassNoHyphens = FormsAuthentication.HashPasswordForStoringInConfigFile(pwd, "MD5");
-			return hashedPassNoHyphens;
+			return FormsAuthentication.HashPasswordForStoringInConfigFile(pwd, "MD5");
 		}
 
 		private static readonly SHA1Managed Sha1 = new SHA1Managed();

@@ -45,9 +45,7 @@ namespace Dorvara.Modeling.XPath
 
             // Ordinal, case-sensitive match; returns default(T) when nothing matches, and the
             // first one when names repeat.
-            var result = nodes.FirstOrDefault(node => (node.XPathName == name));
-
-            return result;
+            return nodes.FirstOrDefault(node => (node.XPathName == name));
         }
 
         /// <summary>

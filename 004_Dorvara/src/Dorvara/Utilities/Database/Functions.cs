@@ -34,8 +34,7 @@ namespace Dorvara.Utilities.Database {
 		}
 
 		public static Transaction CreateTransaction() {
-			var t = new Transaction(new SqlConnection(ConnectionString));
-			return t;
+			return new Transaction(new SqlConnection(ConnectionString));
 		}
 
 		#region XML
@@ -83,8 +82,7 @@ namespace Dorvara.Utilities.Database {
 
 		public static bool FindAttributeBool(this XmlNode node, string name, bool defVal) {
 			string sVal = FindAttribute(node, name);
-			bool val = defVal ? (sVal != "false") : (sVal == "true");
-			return val;
+			return defVal ? (sVal != "false") : (sVal == "true");
 		}
 
 		public static int FindAttributeInt(this XmlNode node, string name) {
@@ -99,23 +97,19 @@ namespace Dorvara.Utilities.Database {
 		#endregion
 
 		public static bool DateValid(System.DateTime date) {
-			bool fRes = Functions.InRange(date.Year, 1753, 2999) && Functions.InRange(date.Day, 1, 31) && Functions.InRange(date.Month, 1, 12);
-			return fRes;
+			return Functions.InRange(date.Year, 1753, 2999) && Functions.InRange(date.Day, 1, 31) && Functions.InRange(date.Month, 1, 12);
 		}
 
 		public static bool InRange(float val, float a, float b) {
-			bool fRes = (val >= a) && (val <= b);
-			return fRes;
+			return (val >= a) && (val <= b);
 		}
 
 		public static bool InRange(int val, int a, int b) {
-			bool fRes = (val >= a) && (val <= b);
-			return fRes;
+			return (val >= a) && (val <= b);
 		}
 
 		public static bool InRange(decimal val, decimal a, decimal b) {
-			bool fRes = (val >= a) && (val <= b);
-			return fRes;
+			return (val >= a) && (val <= b);
 		}
 
 		public static bool ContainsOrNull(string[] strArray, string val) {
@@ -505,8 +499,7 @@ namespace Dorvara.Utilities.Database {
 		}
 	
 		public static T[] Array<T>(T item) {
-			T[] itemArr = new T[] {item};
-			return itemArr;
+			return new T[] {item};
 		}
 		
 		public static T[] Combine<T>(T[] a, T[] b) {
@@ -540,8 +533,7 @@ namespace Dorvara.Utilities.Database {
 		}
 		
 		public static bool Assigned(PersistentInformation ubase) {
-			bool fRes = ubase != null && !ubase.IsEmpty();
-			return fRes;
+			return ubase != null && !ubase.IsEmpty();
 		}
 
 		public static string MakeAddressString(string country, string state, string city, string street, string zipcode) {

@@ -975,8 +975,7 @@ namespace Dorvara.Utilities.Database {
 		/// converter function for parameters, from values to string values
 		/// </summary>
 		public string GetValue(string paramName) {
-			string strResult = GetValue(paramName, new CultureInfo("en"));
-			return strResult;
+			return GetValue(paramName, new CultureInfo("en"));
 		}
 		/// <summary>
 		/// converter function for parameters, from values to string values
@@ -1449,8 +1448,7 @@ namespace Dorvara.Utilities.Database {
 		/// Returns an unopened connection; the caller opens and closes it.
 		/// </summary>
 		protected static SqlConnection NewConnection() {
-			var connDesc = new SqlConnection(Functions.ConnectionString);
-			return connDesc;
+			return new SqlConnection(Functions.ConnectionString);
 		}
 	}
 #endregion

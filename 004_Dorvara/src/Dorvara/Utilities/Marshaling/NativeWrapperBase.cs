@@ -25,8 +25,7 @@ namespace Dorvara.Utilities.Marshaling {
 				return null;
 
 			// No deleter is set, so the wrapper never frees this memory.
-			var wrapper = new TWrapper { NativePointer = nativePointer };
-			return wrapper;
+			return new TWrapper { NativePointer = nativePointer };
 		}
 
 		~NativeWrapperBase() {

@@ -85,15 +85,13 @@ namespace Dorvara.Utilities.Net
 				EncodeAndAddItem(ref sb, PostItems.GetKey(i), PostItems[i]);
 			}
 
-			string result = PostData(Url, sb.ToString());
-			return result;
+			return PostData(Url, sb.ToString());
 		}
 
 		public string Post(string url)
 		{
 			Url = url;
-			string result = Post();
-			return result;
+			return Post();
 		}
 
 		/// <summary>
@@ -102,8 +100,7 @@ namespace Dorvara.Utilities.Net
 		public string Post(string url, NameValueCollection values)
 		{
 			PostItems = values;
-			string result = Post(url);
-			return result;
+			return Post(url);
 		}
 
 		private string PostData(string url, string postData)
