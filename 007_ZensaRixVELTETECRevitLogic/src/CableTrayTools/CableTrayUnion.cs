@@ -76,8 +76,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
                 // Null when the tray type has no union family. Any error also counts as having no
                 // union.
                 var f = cableTrayType.Union;
-                var isDefineUnion = f != null;
-                return isDefineUnion;
+                return f != null;
             }
             catch (Exception exception)
             {

@@ -95,11 +95,10 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports
         public override string ToString()
         {
             // Numbers follow the current culture, e.g. "Left: 1.5, Right: 2, Top: 0, Bottom: 0".
-            string result = string.Format("{0}: {1}, ", "Left", this.Left) +
-                            string.Format("{0}: {1}, ", "Right", this.Right) +
-                            string.Format("{0}: {1}, ", "Top", this.Top) +
-                            string.Format("{0}: {1}", "Bottom", this.Bottom);
-            return result;
+            return string.Format("{0}: {1}, ", "Left", this.Left) +
+                   string.Format("{0}: {1}, ", "Right", this.Right) +
+                   string.Format("{0}: {1}, ", "Top", this.Top) +
+                   string.Format("{0}: {1}", "Bottom", this.Bottom);
         }
 
         public override bool Equals(object obj)

@@ -64,9 +64,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports
 
             // OrderBy is stable, so items of the same Type keep the order in which their part
             // numbers first appeared.
-            var itemsOrderByType = items.OrderBy(keySelector: n => n.Type).ToList();
-
-            return itemsOrderByType;
+            return items.OrderBy(keySelector: n => n.Type).ToList();
         }
 
         private static void CreateItem(ICollection<Item> items, ISet<string> partNrs, Item itemInstance)

@@ -44,9 +44,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Settings
             // Read and write both use the system default encoding, so the file round-trips only on
             // matching code pages.
             var data = File.ReadAllText(SettingPath, System.Text.Encoding.Default);
-            var result = JsonConvert.DeserializeObject<VeltetecSettings>(data);
-
-            return result;
+            return JsonConvert.DeserializeObject<VeltetecSettings>(data);
         }
 
         public static void Save(Action<VeltetecSettings> action)

@@ -75,10 +75,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories
                     dictionary.Add(key: element, value: 1);
             }
 
-            var resultNames = dictionary.OrderByDescending(keySelector: n => n.Value)
+            return dictionary.OrderByDescending(keySelector: n => n.Value)
                 .Select(selector: n => n.Key).ToList();
-
-            return resultNames;
         }
     }
 }
