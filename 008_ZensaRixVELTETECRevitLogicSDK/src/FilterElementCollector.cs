@@ -82,15 +82,12 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
         {
             try
             {
-                var families
-                    = new global::Autodesk.Revit.DB.FilteredElementCollector(doc)
+                return new global::Autodesk.Revit.DB.FilteredElementCollector(doc)
                         .OfClass(typeof(Family))
                         .OfType<Family>()
                         .Where(n => n.FamilyCategoryId == new ElementId(BuiltInCategory.OST_CableTrayFitting)
                                || n.FamilyCategoryId == new ElementId(BuiltInCategory.OST_ConduitFitting))
                         .ToList();
-
-                return families;
             }
             catch (Exception exception)
             {
@@ -158,13 +155,10 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
         {
             try
             {
-                var families
-                    = new global::Autodesk.Revit.DB.FilteredElementCollector(doc)
+                return new global::Autodesk.Revit.DB.FilteredElementCollector(doc)
                         .OfClass(typeof(Family))
                         .OfType<Family>()
                         .FirstOrDefault(n => n.Name == familyName);
-
-                return families;
             }
             catch (Exception exception)
             {
@@ -190,22 +184,17 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
 
                 if ((int)builtInCategory == totalNoValues)
                 {
-                    var familiesAllCategories
-                        = new global::Autodesk.Revit.DB.FilteredElementCollector(document)
+                    return new global::Autodesk.Revit.DB.FilteredElementCollector(document)
                             .OfClass(typeof(Family))
                             .OfType<Family>()
                             .ToList();
-                    return familiesAllCategories;
                 }
 
-                var families
-                    = new global::Autodesk.Revit.DB.FilteredElementCollector(document)
+                return new global::Autodesk.Revit.DB.FilteredElementCollector(document)
                         .OfClass(typeof(Family))
                         .OfType<Family>()
                         .Where(n => n.FamilyCategoryId.IntegerValue == (int)builtInCategory)
                         .ToList();
-
-                return families;
             }
             catch (Exception exception)
             {
@@ -221,14 +210,11 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK
         {
             try
             {
-                var levels
-                    = new global::Autodesk.Revit.DB.FilteredElementCollector(doc)
+                return new global::Autodesk.Revit.DB.FilteredElementCollector(doc)
                         .OfClass(typeof(Level))
                         .OfType<Level>()
                         .OrderBy(n => n.Elevation)
                         .ToList();
-
-                return levels;
             }
             catch (Exception exception)
             {

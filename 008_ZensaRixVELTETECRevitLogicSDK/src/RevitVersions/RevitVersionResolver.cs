@@ -194,9 +194,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.RevitVersions
             {
                 if (viewSheet.Document.Application.VersionNumber.FirstInt() < 2018)
                 {
-                    var elementIds = ValteVio2016.Revit2016.GetGenericAnnotationElements(viewSheet);
-
-                    return elementIds;
+                    return ValteVio2016.Revit2016.GetGenericAnnotationElements(viewSheet);
                 }
                 else
                 {

@@ -54,9 +54,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.RevitVersions.Relevant
             {
                 var groupId = ForgeConverter.GetGroupId(parameterGroup);
                 var typeId = ForgeConverter.GetParameterTypesId(parameterType);
-                var familyParameter = familyManager.AddParameter(parameterName, groupId, typeId, isInstance);
-
-                return familyParameter;
+                return familyManager.AddParameter(parameterName, groupId, typeId, isInstance);
             }
 
             /// <summary>
@@ -66,9 +64,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.RevitVersions.Relevant
             public static Autodesk.Revit.DB.FamilyParameter AddParameter(Autodesk.Revit.DB.FamilyManager familyManager, ExternalDefinition externalDefinition, ParameterGroupProxy parameterGroup, bool isInstance)
             {
                 var groupId = ForgeConverter.GetGroupId(parameterGroup);
-                var familyParameter = familyManager.AddParameter(externalDefinition, groupId, isInstance);
-
-                return familyParameter;
+                return familyManager.AddParameter(externalDefinition, groupId, isInstance);
             }
         }
 
@@ -196,8 +192,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.RevitVersions.Relevant
                 ParameterGroupProxy parameterGroup, bool isInstance)
             {
                 var groupId = ForgeConverter.GetGroupId(parameterGroup);
-                var result = familyManager.ReplaceParameter(familyParameter, externalDefinition, groupId, isInstance);
-                return result;
+                return familyManager.ReplaceParameter(familyParameter, externalDefinition, groupId, isInstance);
             }
 
             /// <summary>
@@ -209,8 +204,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.SDK.RevitVersions.Relevant
                 bool isInstance)
             {
                 var groupId = ForgeConverter.GetGroupId(parameterGroup);
-                var result = familyManager.ReplaceParameter(familyParameter, parameterName, groupId, isInstance);
-                return result;
+                return familyManager.ReplaceParameter(familyParameter, parameterName, groupId, isInstance);
             }
         }
     }
