@@ -186,8 +186,7 @@ namespace ZensaRix.VELTETEC.UI.AddCableTrayTypes
                 if (elementId == null) return null;
                 var image = ((ImageType)familySymbol.Document.GetElement(elementId))?.GetImage();
                 image?.MakeTransparent();
-                var result = image.Bitmap2BitmapSource();
-                return result;
+                return image.Bitmap2BitmapSource();
             }
             catch (Exception exc)
             {

@@ -184,10 +184,8 @@ namespace ZensaRix.VELTETEC.UI.AddCableTrayTypes
 
                 // Names are compared exactly, and only against existing cable tray types whose
                 // name contains "veltetec" in any letter case.
-                var familySymbols = idsNewFamilySymbols.Select(doc.GetElement)
+                return idsNewFamilySymbols.Select(doc.GetElement)
                     .Where(n => !existedCableTrayTypeNames.Contains(n.Name)).OfType<FamilySymbol>().ToList();
-
-                return familySymbols;
             }
             catch (Exception e)
             {
@@ -661,9 +659,7 @@ namespace ZensaRix.VELTETEC.UI.AddCableTrayTypes
 
                 if (family == null) return ElementId.InvalidElementId;
 
-                var idElement = family.GetFamilySymbolIds()?.FirstOrDefault();
-
-                return idElement;
+                return family.GetFamilySymbolIds()?.FirstOrDefault();
             }
             catch (Exception e)
             {
@@ -752,7 +748,7 @@ namespace ZensaRix.VELTETEC.UI.AddCableTrayTypes
                 // comparing, so 0.0049213 ft is about 1.5 mm. If some candidates have a thickness
                 // but none is within 0.0001 mm, this returns null. If none has a value at all, it
                 // returns the first candidate.
-                var idElement = fittingsThickness.Any()
+                return fittingsThickness.Any()
                     ? fittingsThickness.FirstOrDefault(n => Math.Abs(UnitConverter.Convert(n
                                                                              .get_Parameter(Guids.CableTrayFittingThickness)
                                                                              ?.AsDouble() ?? 0,
@@ -760,8 +756,6 @@ namespace ZensaRix.VELTETEC.UI.AddCableTrayTypes
                                                                      thickness) <
                                                             0.0001)
                     : fittings.FirstOrDefault();
-
-                return idElement;
             }
             catch (Exception e)
             {

@@ -27,10 +27,9 @@ namespace ZensaRix.VELTETEC.UI.AddCableTrayTypes
         {
             try
             {
-                var existed = new FilteredElementCollector(doc)
+                return new FilteredElementCollector(doc)
                     .OfClass(typeof(Family))
                     .Where(n => n.Name.ToLower().Contains("veltetec - #")).Select(n =>n.Name).ToList();
-                return existed;
             }
             catch (Exception exc)
             {
