@@ -191,8 +191,8 @@ namespace Dorvara.Utilities {
 		/// bit already set stays set.
 		/// </summary>
 		private static void WriteBit(int index, bool value, byte[] buffer) {
-			var byteIndex = index / 8;
-			var byteOffset = index % 8;
+			var byteIndex = index / BitsPerByte;
+			var byteOffset = index % BitsPerByte;
 
 			buffer[byteIndex] |= (byte)((value ? 1 : 0) << (7 - byteOffset));
 		}
@@ -202,24 +202,24 @@ namespace Dorvara.Utilities {
 		/// little-endian value from its lowest bit.
 		/// </summary>
 		private static void WriteBitReverse(int index, bool value, byte[] buffer) {
-			var byteIndex = index / 8;
-			var byteOffset = index % 8;
+			var byteIndex = index / BitsPerByte;
+			var byteOffset = index % BitsPerByte;
 
 			buffer[byteIndex] |= (byte)((value ? 1 : 0) << (byteOffset));
 		}
 
 		private static bool ReadBit(int index, byte[] buffer)
 		{
-			var byteIndex = index / 8;
-			var byteOffset = index % 8;
+			var byteIndex = index / BitsPerByte;
+			var byteOffset = index % BitsPerByte;
 
 			return ((buffer[byteIndex] >> (7 - byteOffset) & 1) != 0);
 		}
 
 		private static bool ReadBitReverse(int index, byte[] buf)
 		{
-			var byteIndex = index / 8;
-			var byteOffset = index % 8;
+			var byteIndex = index / BitsPerByte;
+			var byteOffset = index % BitsPerByte;
 
 			return ((buf[byteIndex] >> (byteOffset) & 1) != 0);
 		}
@@ -238,7 +238,7 @@ namespace Dorvara.Utilities {
 				var extraBits = bitPointer;
 
 				// Rounds the written bit count up to whole bytes, e.g. 13 bits gives 2 bytes.
-				var length = extraBits / 8 + (extraBits % 8 == 0 ? 0 : 1);
+				var length = extraBits / BitsPerByte + (extraBits % BitsPerByte == 0 ? 0 : 1);
 
 				var newBuffer = new List<byte>(buffer);
 				newBuffer.RemoveRange(length, newBuffer.Count - length);
