@@ -83,7 +83,7 @@ namespace AddInJournalClient
             IntPtr handlerButton = WindowsAPI.GetDlgItem(this.NativeHandle, buttonId);
             // Waits about 2 seconds, 100 tries of 20 ms, for the button to become visible and
             // enabled, then reports a fatal error but still sends the click.
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < JournalManager.MAXPOLLINGCOUNT; i++)
             {
                 // Wait for 2 second for button is invisible or disable.
                 if (WindowsAPI.IsWindowVisible(handlerButton) && WindowsAPI.IsWindowEnabled(handlerButton))

@@ -161,7 +161,7 @@ namespace AddInJournalClient
         {
             // Polls about 2 seconds, 100 tries of 20 ms, for the control to become visible and
             // enabled.
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < JournalManager.MAXPOLLINGCOUNT; i++)
             {
                 // Wait for 2 second for add-in is invisible or disable.
                 if (this.WPFControl.IsVisible && this.WPFControl.IsEnabled)

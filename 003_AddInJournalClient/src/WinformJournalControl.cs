@@ -172,7 +172,7 @@ namespace AddInJournalClient
         {
             // Polls up to 100 times at 20 ms, about 2 seconds, for the control to become both
             // visible and enabled.
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < JournalManager.MAXPOLLINGCOUNT; i++)
             {
                 // Wait for 2 second for add-in is invisible or disable.
                 if (this.WinformControl.Visible && this.WinformControl.Enabled)
