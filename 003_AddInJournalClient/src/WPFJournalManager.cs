@@ -119,8 +119,8 @@ namespace AddInJournalClient
         {
             System.Collections.Generic.IList<String> list = JournalParser.SplitWithDot(journal);
 
-            String functionName1 = JournalParser.GetMethodName(list[0]);
-            if (!functionName1.Equals("WpfWindow"))
+            String className = JournalParser.GetMethodName(list[0]);
+            if (!className.Equals("WpfWindow"))
             {
                 //Not for me
                 return false;
@@ -140,31 +140,31 @@ namespace AddInJournalClient
                 return true;
             }
 
-            WPFJournalControl dddControl = GetOrCreateJournalControl(wpfControl);
-            if (null == dddControl)
+            WPFJournalControl journalControl = GetOrCreateJournalControl(wpfControl);
+            if (null == journalControl)
             {
                 JournalWriter.WriteFatalError("Can't find the Journal Control with name: {0}", controlName);
                 return true;
             }
 
-            String functionName3 = JournalParser.GetMethodName(list[list.Count-1]);
-            System.Collections.Generic.IList<String> paras3 = JournalParser.GetMethodParameters(list[list.Count - 1]);
+            String methodName = JournalParser.GetMethodName(list[list.Count-1]);
+            System.Collections.Generic.IList<String> methodParameters = JournalParser.GetMethodParameters(list[list.Count - 1]);
 
             try
             {
-                dddControl.WaitForPlaybackReady();
-                dddControl.WPFControl.Focus();
+                journalControl.WaitForPlaybackReady();
+                journalControl.WPFControl.Focus();
                 // An empty argument list parses as one empty string, so that case invokes the
                 // method with no arguments.
-                if (1 == paras3.Count && String.IsNullOrEmpty(paras3[0]))
+                if (1 == methodParameters.Count && String.IsNullOrEmpty(methodParameters[0]))
                 {
-                    ReflectionUtil.Invoke(dddControl, functionName3);
+                    ReflectionUtil.Invoke(journalControl, methodName);
                 }
                 else
                 {
-                    String[] paras = new String[paras3.Count];
-                    paras3.CopyTo(paras, 0);
-                    ReflectionUtil.Invoke(dddControl, functionName3, paras);
+                    String[] paras = new String[methodParameters.Count];
+                    methodParameters.CopyTo(paras, 0);
+                    ReflectionUtil.Invoke(journalControl, methodName, paras);
                 }
             }
             catch (Exception e)
