@@ -75,8 +75,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
                 var cableTrayType = (CableTrayType) doc.GetElement(cableTray.GetTypeId());
                 // Null when the tray type has no union family. Any error also counts as having no
                 // union.
-                var f = cableTrayType.Union;
-                return f != null;
+                var union = cableTrayType.Union;
+                return union != null;
             }
             catch (Exception exception)
             {
