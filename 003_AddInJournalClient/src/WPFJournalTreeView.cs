@@ -24,7 +24,7 @@ namespace AddInJournalClient
         /// </summary>
         public string GetTreeViewItemFullPath(TreeView root, TreeViewItem item)
         {
-            ItemsControl current = (ItemsControl)item;
+            ItemsControl current = item;
             string path = ((ItemsControl)item.Parent).ItemContainerGenerator.IndexFromContainer(item).ToString();
             current = (ItemsControl)item.Parent;
             while (current != root)

@@ -142,7 +142,7 @@ namespace AddInJournalClient
             // Everything except the last segment is the control path; the last segment is the
             // method call.
             string ctrlName = JournalParser.CombineWithDot(pathNames, 0, pathNames.Count - 2);
-            Control control = (Control)WinformNamingHelper.ControlFromPathName(ctrlName);
+            Control control = WinformNamingHelper.ControlFromPathName(ctrlName);
             if (control == null)
             {
                 JournalWriter.WriteFatalError("Can't find the control with name: {0}", new object[] { ctrlName });
