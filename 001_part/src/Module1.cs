@@ -2769,7 +2769,7 @@ internal static unsafe partial class  Module1
                 CleanupAfterFailure(d, null);
             }
             
-            ThrowModuleLoadException(GetInitExceptionMessage((ed*)d), (System.Exception)null);
+            ThrowModuleLoadException(GetInitExceptionMessage((ed*)d), null);
         }
     }
 
