@@ -315,7 +315,7 @@ namespace Dorvara.Utilities.Collections
 			for (int i = 0; i < items.Length; i++)
 			{
 				// Throws InvalidCastException if an element is not a TType.
-				result[i] = (TType)(T)items[i];
+				result[i] = (TType)items[i];
 			}
 			return result;
 		}

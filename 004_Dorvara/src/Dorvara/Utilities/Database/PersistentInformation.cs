@@ -1033,7 +1033,7 @@ namespace Dorvara.Utilities.Database {
 			foreach(Type t in GetTypeHierarchyList()) {
 				MethodInfo mi;
 				GetTypeDescriptor(t).StateArrays.TryGetValue(name, out mi);
-				if(mi != (MethodInfo)null) {
+				if(mi != null) {
 					// A state array method must take a SearchContext and a string[] and return a
 					// SearchResult.
 					object[] pars = new object[] { sc, strParams };
@@ -1251,7 +1251,7 @@ namespace Dorvara.Utilities.Database {
 				else if(val.FieldInfo.FieldType == typeof(decimal)) {
 					var d = (decimal)pVal;
 					command.Parameters.Add(new SqlParameter("@" + val.NameInDatabase,
-					                                        d == (decimal)-1 ? (object)DBNull.Value : pVal));
+					                                        d == -1 ? (object)DBNull.Value : pVal));
 				}
 				else {
 					command.Parameters.Add(new SqlParameter("@" + val.NameInDatabase,
@@ -1285,7 +1285,7 @@ namespace Dorvara.Utilities.Database {
 			foreach(Type t in GetTypeHierarchyList()) {
 				PropertyInfo pi;
 				GetTypeDescriptor(t).ChangeTrackers.TryGetValue(ps.FieldName, out pi);
-				if(pi != (PropertyInfo)null) {
+				if(pi != null) {
 					// The first table in the hierarchy with a change tracker for the name supplies
 					// the date.
 					dateLastUpdate = (System.DateTime)pi.GetValue(this, null);

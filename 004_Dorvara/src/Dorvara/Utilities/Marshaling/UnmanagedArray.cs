@@ -44,7 +44,7 @@ namespace Dorvara.Utilities.Marshaling {
 		void InitElement(int index, T value) {
 			// fDeleteOld is false because freshly allocated memory holds no old structure to
 			// destroy.
-			Marshal.StructureToPtr(value, (IntPtr)array.Address + Marshal.SizeOf(typeof(T)) * index, false);
+			Marshal.StructureToPtr(value, array.Address + Marshal.SizeOf(typeof(T)) * index, false);
 		}
 		
 		public IntPtr Address { get { return array.Address; } }
@@ -80,7 +80,7 @@ namespace Dorvara.Utilities.Marshaling {
 			set {
 				// fDeleteOld is true so a replaced element's owned native data is released first;
 				// no bounds check is made.
-				Marshal.StructureToPtr(value, (IntPtr)array.Address + Marshal.SizeOf(typeof(T)) * index, true);
+				Marshal.StructureToPtr(value, array.Address + Marshal.SizeOf(typeof(T)) * index, true);
 			}
 		}
 
@@ -99,7 +99,7 @@ namespace Dorvara.Utilities.Marshaling {
 			if (array.Address != IntPtr.Zero) {
 				int elementSize = Marshal.SizeOf(typeof(T));
 				for (int i = 0; i < array.Count; ++i)
-					Marshal.DestroyStructure((IntPtr)array.Address + elementSize * i, typeof(T));
+					Marshal.DestroyStructure(array.Address + elementSize * i, typeof(T));
 				
 				Marshal.FreeHGlobal(array.Address);
 				array = default(UnmanagedArrayWrapper<T>);

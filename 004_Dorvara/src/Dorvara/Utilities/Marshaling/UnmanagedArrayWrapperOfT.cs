@@ -75,7 +75,7 @@ namespace Dorvara.Utilities.Marshaling {
 					throw new NullReferenceException();
 				}
 				
-				return ((IntPtr)this.address + Marshal.SizeOf(typeof(T)) * index).ToStructure<T>();
+				return (this.address + Marshal.SizeOf(typeof(T)) * index).ToStructure<T>();
 			}
 			
 			set {
