@@ -307,9 +307,9 @@ namespace ZensaRix.VELTETEC.Revit.Logic.CableTrayTools
                 
                 var connectorComparer = new ConnectorOriginComparer();
 
-                var connectorsX = ((CYVEVIACurve) x).ConnectorManager.Connectors.OfType<Connector>()
+                var connectorsX = x.ConnectorManager.Connectors.OfType<Connector>()
                     .Where(c => c.ConnectorType == ConnectorType.End).ToArray();
-                var connectorsY = ((CYVEVIACurve) y).ConnectorManager.Connectors.OfType<Connector>()
+                var connectorsY = y.ConnectorManager.Connectors.OfType<Connector>()
                     .Where(c => c.ConnectorType == ConnectorType.End).ToArray();
 
                 var connectorXOne = connectorsX.ElementAtOrDefault(0);
