@@ -149,7 +149,7 @@ namespace ZensaRix.VELTETEC.UI.AddCableTrayTypes
 
                 if (textBlockName != null) textBlockName.Text = cableTrayFileName;
                 if (textBlockText != null) textBlockText.Text = toolTipContent?.ToolTipText ?? string.Empty;
-                if (image != null) image.Source = (ImageSource)BitmapConverter.Bitmap2BitmapSource(toolTipContent?.ToolTipImage);
+                if (image != null) image.Source = BitmapConverter.Bitmap2BitmapSource(toolTipContent?.ToolTipImage);
             }
             catch (Exception exc)
             {
