@@ -39,8 +39,8 @@ namespace ZensaRix.VELTETEC.UI.CableTrayTypes
                     ElementId id = _selectedCableTrayType?.Id;
                     // The id is null when the selection is cleared. The GetElement check skips a
                     // type no longer in the document, such as one deleted before a refresh.
-                    if (id != (ElementId)null && ViewModelParameters.Document.GetElement(id) != null)
-                        ViewModelParameters.Document.Transaction((Action)(() => ViewModelParameters.Document.SetDefaultElementTypeId(ElementTypeGroup.CableTrayType, id)), (string)null);
+                    if (id != null && ViewModelParameters.Document.GetElement(id) != null)
+                        ViewModelParameters.Document.Transaction(() => ViewModelParameters.Document.SetDefaultElementTypeId(ElementTypeGroup.CableTrayType, id), null);
                 }
                 catch (Exception exception)
                 {
@@ -72,10 +72,10 @@ namespace ZensaRix.VELTETEC.UI.CableTrayTypes
                 ItemsCableTrayTypes = GetItemsCableTrayTypes(doc);
                 // The refresh delegate goes back to the caller through the ref parameter. It
                 // replaces the whole collection, so bindings see a new ItemsCableTrayTypes.
-                refreshCableTrayTypes = (Action)(() => ItemsCableTrayTypes = GetItemsCableTrayTypes(doc));
+                refreshCableTrayTypes = () => ItemsCableTrayTypes = GetItemsCableTrayTypes(doc);
                 ElementId idCurrentCableTrayType = doc.GetDefaultElementTypeId(ElementTypeGroup.CableTrayType);
                 // If the current default is not one of the listed types, nothing is preselected.
-                ItemCableTrayType itemCableTrayType = ItemsCableTrayTypes.FirstOrDefault((Func<ItemCableTrayType, bool>)(n => n.Id == idCurrentCableTrayType));
+                ItemCableTrayType itemCableTrayType = ItemsCableTrayTypes.FirstOrDefault(n => n.Id == idCurrentCableTrayType);
                 if (itemCableTrayType != null)
                     SelectedCableTrayType = itemCableTrayType;
                 ViewModelParameters.IsBlock = false;
@@ -99,7 +99,7 @@ namespace ZensaRix.VELTETEC.UI.CableTrayTypes
                 Dictionary<string, List<FamilySymbol>> compatibilityFamilySymbols = ViewModel.GetCodeCompatibilityFamilySymbols(doc);
                 // Items keep the order of GetCableTrayTypes, and every item gets the same code
                 // lookup.
-                cableTrayTypes.ForEach((Action<CableTrayType>)(n => itemsCableTrayTypes.Add(new ItemCableTrayType(n, compatibilityFamilySymbols))));
+                cableTrayTypes.ForEach(n => itemsCableTrayTypes.Add(new ItemCableTrayType(n, compatibilityFamilySymbols)));
                 return itemsCableTrayTypes;
             }
             catch (Exception exception)
