@@ -62,11 +62,11 @@ namespace Autodesk
                     ///Frees the unmanaged memory associated with this object
                     ///</summary>
                     [HandleProcessCorruptedStateExceptions]
-                    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+                    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                     {
                         // Both branches forward the flag unchanged. The true/false split only
                         // keeps the disposing-versus-finalizing distinction visible.
-                        if ( A_0)
+                        if ( disposing)
                         {
                             ReleaseUnmanagedResources(true);
                         }
@@ -272,9 +272,9 @@ namespace Autodesk
                 ///Frees the unmanaged memory associated with this object
                 ///</summary>
                 [HandleProcessCorruptedStateExceptions]
-                protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+                protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                 {
-                    if ( A_0)
+                    if ( disposing)
                     {
                         ReleaseUnmanagedResources(true);
                     }
@@ -556,9 +556,9 @@ namespace Autodesk
                     ///Frees the unmanaged memory associated with this object
                     ///</summary>
                     [HandleProcessCorruptedStateExceptions]
-                    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+                    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                     {
-                        if ( A_0)
+                        if ( disposing)
                         {
                             ReleaseUnmanagedResources(true);
                         }
@@ -746,9 +746,9 @@ namespace Autodesk
                     ///Frees the unmanaged memory associated with this object
                     ///</summary>
                     [HandleProcessCorruptedStateExceptions]
-                    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+                    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                     {
-                        if ( A_0)
+                        if ( disposing)
                         {
                             ReleaseUnmanagedResources(true);
                         }
@@ -826,9 +826,9 @@ namespace Autodesk
                 ///Frees the unmanaged memory associated with this object
                 ///</summary>
                 [HandleProcessCorruptedStateExceptions]
-                protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+                protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                 {
-                    if ( A_0)
+                    if ( disposing)
                     {
                         ReleaseUnmanagedResources(true);
                     }

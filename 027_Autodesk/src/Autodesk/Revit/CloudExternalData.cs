@@ -70,9 +70,9 @@ namespace Autodesk.Revit
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose(
-      bool A_0)
+      bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         // Loaded is 2 and not 1.
         this.ReleaseUnmanagedResources(true);

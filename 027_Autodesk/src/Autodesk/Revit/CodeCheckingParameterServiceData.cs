@@ -18,9 +18,9 @@ namespace Autodesk.Revit
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual unsafe void Dispose(bool A_0)
+        protected virtual unsafe void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
                 return;
@@ -88,7 +88,7 @@ namespace Autodesk.Revit.DB
 
             ~CodeCheckingParameterServiceData()
             {
-                Dispose(A_0: false);
+                Dispose(disposing: false);
             }
 
             /// <summary>
@@ -147,9 +147,9 @@ namespace Autodesk.Revit.DB
             /// even if release throws.
             /// </summary>
             [HandleProcessCorruptedStateExceptions]
-            protected virtual void Dispose(bool A_0)
+            protected virtual void Dispose(bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {
@@ -166,7 +166,7 @@ namespace Autodesk.Revit.DB
 
             public void Dispose()
             {
-                Dispose(A_0: true);
+                Dispose(disposing: true);
                 GC.SuppressFinalize(this);
             }
         }

@@ -41,9 +41,9 @@ namespace Autodesk.Revit
 
 
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose(bool A_0)
+      protected virtual void Dispose(bool disposing)
       {
-         if(A_0) {
+         if(disposing) {
             deleteWeakPointer();
          } else {
             deleteWeakPointer();

@@ -12,11 +12,11 @@ namespace Autodesk.Revit
         private unsafe NativeStruct43* m_weakPtr;
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Both paths delete the weak pointer, because deleting it never frees the table
             // itself.
-            if (A_0)
+            if (disposing)
             {
                 this.deleteWeakPointer();
             }

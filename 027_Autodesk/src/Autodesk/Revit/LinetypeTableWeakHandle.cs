@@ -12,10 +12,10 @@ namespace Autodesk.Revit
         private unsafe NativeStruct44* m_weakPtr;
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Both paths delete the weak pointer; this never frees the table it points to.
-            if (A_0)
+            if (disposing)
             {
                 this.deleteWeakPointer();
             }

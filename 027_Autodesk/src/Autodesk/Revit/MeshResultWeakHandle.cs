@@ -31,9 +31,9 @@ namespace Autodesk.Revit
         /// <summary>
         /// Both disposal paths free the weak link, since it must not outlive this wrapper.
         /// </summary>
-        protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0 )
+        protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
         {
-            if( A_0 )
+            if( disposing )
             {
                 deleteWeakPointer();
             }

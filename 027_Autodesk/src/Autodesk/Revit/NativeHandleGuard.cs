@@ -19,9 +19,9 @@ namespace Autodesk.Revit
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual unsafe void Dispose(bool A_0)
+        protected virtual unsafe void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
                 return;

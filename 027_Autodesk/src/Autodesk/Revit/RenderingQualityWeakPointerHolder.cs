@@ -49,11 +49,11 @@ namespace Autodesk.Revit
         
       //!< Framework disposal
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+      protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
       {
          // Both branches do the same thing, because dropping a weak reference is allowed on either
          // path.
-         if (A_0)
+         if (disposing)
             deleteWeakPointer();
          else
             deleteWeakPointer();

@@ -55,7 +55,7 @@ namespace Autodesk.Revit
 
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose(bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
       deleteWeakPointer();
     }

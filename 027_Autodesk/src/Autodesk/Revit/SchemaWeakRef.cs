@@ -59,11 +59,11 @@ namespace Autodesk.Revit
             }
         }
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
             // Both paths do the same work, because deleting the proxy does not touch other managed
             // objects.
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }

@@ -23,7 +23,7 @@ internal partial class WeakRefWrapper : IDisposable
     }
   }
   [HandleProcessCorruptedStateExceptions]
-  protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0 )
+  protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
   {
     deleteWeakPointer();
   }

@@ -24,7 +24,7 @@ namespace Autodesk.Revit
 
         #region IDisposable Members
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             this.deleteWeakPointer();
             return;

@@ -50,11 +50,11 @@ namespace Autodesk.Revit
         }
 
         [HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Both branches do the same thing: release happens the same way from Dispose or a
             // finalizer.
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }

@@ -35,11 +35,11 @@ namespace Autodesk.Revit
     }
     /// <exclude/>
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose(bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
       // Both paths do the same thing, because only a native pointer is held and nothing managed
       // needs separate handling.
-      if (A_0)
+      if (disposing)
       {
         deleteWeakPointer();
       }

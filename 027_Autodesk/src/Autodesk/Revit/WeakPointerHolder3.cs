@@ -40,10 +40,10 @@ namespace Autodesk.Revit
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0 )
+        protected virtual void Dispose( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing )
         {
             // Disposing and finalizing end in the same deleteWeakPointer call here.
-            if (A_0)
+            if (disposing)
             {
                 unsafe
                 {

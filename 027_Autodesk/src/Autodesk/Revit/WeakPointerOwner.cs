@@ -39,10 +39,10 @@ namespace Autodesk.Revit
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0 )
+        protected virtual void Dispose( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing )
         {
             // Both paths end in the same deleteWeakPointer.
-            if (A_0)
+            if (disposing)
             {
                 unsafe
                 {

@@ -22,9 +22,9 @@ namespace Autodesk.Revit
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual unsafe void Dispose(bool A_0)
+        protected virtual unsafe void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
                 return;
@@ -130,7 +130,7 @@ namespace Autodesk.Revit.DB
 
         ~CopyPasteOptions()
         {
-            Dispose(A_0: false);
+            Dispose(disposing: false);
         }
 
         /// <summary>
@@ -187,9 +187,9 @@ namespace Autodesk.Revit.DB
         /// The weak handle is a managed object, so only explicit disposal touches it.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -209,7 +209,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         public void Dispose()
         {
-            Dispose(A_0: true);
+            Dispose(disposing: true);
             GC.SuppressFinalize(this);
         }
     }

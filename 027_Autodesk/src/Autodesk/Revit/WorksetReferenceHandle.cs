@@ -35,10 +35,10 @@ namespace Autodesk.Revit
     }
     /// <exclude/>
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose(bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
       // Both branches are identical, because there is only native state to free.
-      if (A_0)
+      if (disposing)
       {
         deleteWeakPointer();
       }

@@ -43,9 +43,9 @@ namespace Autodesk.Revit
 		}
 
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				deleteWeakPointer();
 				return;

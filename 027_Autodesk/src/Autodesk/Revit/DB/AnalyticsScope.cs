@@ -90,9 +90,9 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// Releases all unmanaged resources related to the proxied object.
 		/// </summary>
-		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				ReleaseUnmanagedResources(true);
 				System.GC.SuppressFinalize(this);

@@ -91,9 +91,9 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Releases all unmanaged resources related to the proxied object.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);

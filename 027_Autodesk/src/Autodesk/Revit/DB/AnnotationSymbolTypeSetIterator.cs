@@ -102,11 +102,11 @@ namespace Autodesk.Revit.DB
       }
 
       [HandleProcessCorruptedStateExceptions]
-      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
       {
          // Only an explicit Dispose runs ReleaseResources. base.Dispose sits in finally, so it
          // runs even if that throws.
-         if (A_0)
+         if (disposing)
          {
             try
             {
@@ -114,12 +114,12 @@ namespace Autodesk.Revit.DB
             }
             finally
             {
-               base.Dispose(A_0);
+               base.Dispose(disposing);
             }
          }
          else
          {
-            base.Dispose(A_0);
+            base.Dispose(disposing);
          }
       }
    }
@@ -199,9 +199,9 @@ namespace Autodesk.Revit.DB
       }
 
       [HandleProcessCorruptedStateExceptions]
-      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
       {
-         if (A_0)
+         if (disposing)
          {
             try
             {
@@ -209,12 +209,12 @@ namespace Autodesk.Revit.DB
             }
             finally
             {
-               base.Dispose(A_0);
+               base.Dispose(disposing);
             }
          }
          else
          {
-            base.Dispose(A_0);
+            base.Dispose(disposing);
          }
       }
 
@@ -293,9 +293,9 @@ namespace Autodesk.Revit.DB
       }
 
       [HandleProcessCorruptedStateExceptions]
-      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
       {
-         if (A_0)
+         if (disposing)
          {
             try
             {
@@ -303,12 +303,12 @@ namespace Autodesk.Revit.DB
             }
             finally
             {
-               base.Dispose(A_0);
+               base.Dispose(disposing);
             }
          }
          else
          {
-            base.Dispose(A_0);
+            base.Dispose(disposing);
          }
       }
    }

@@ -30,11 +30,11 @@ namespace Autodesk.Revit.DB
       /// runs, because it is called in finally.
       /// </summary>
       [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected override void Dispose(bool A_0)
+      protected override void Dispose(bool disposing)
       {
          // The return inside try still runs the finally block, so the base is disposed exactly
          // once per path.
-         if(A_0) {
+         if(disposing) {
             try {
                ReleaseUnmanagedResources(true);
                return;

@@ -64,11 +64,11 @@ namespace Autodesk.Revit.DB
 
       #region Disposal framework
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+      protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
       {
          // The owned object is released before the weak reference, and the weak reference is
          // dropped even if that release throws.
-         if (A_0)
+         if (disposing)
          {
             try
             {

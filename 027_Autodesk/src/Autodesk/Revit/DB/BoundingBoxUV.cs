@@ -122,10 +122,10 @@ namespace Autodesk.Revit.DB
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(
-            [MarshalAs(UnmanagedType.U1)] bool A_0)
+            [MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True comes from Dispose(); false comes from the finalization path.
-            if (A_0)
+            if (disposing)
             {
                 OnDestruct();
             }

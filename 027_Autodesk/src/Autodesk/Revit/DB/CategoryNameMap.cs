@@ -83,9 +83,9 @@ namespace Autodesk.Revit.DB
     internal unsafe NativePebble* container() => this.m_pContainer;
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {

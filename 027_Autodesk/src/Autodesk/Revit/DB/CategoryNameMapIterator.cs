@@ -118,13 +118,13 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// A protected method for IDisposable implementation.  
         /// </summary>
-        /// <param name="A_0">True if it is explicit call. False if executing within finalizer.</param>
+        /// <param name="disposing">True if it is explicit call. False if executing within finalizer.</param>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The disposing flag goes to the base unchanged. This class releases nothing beyond
             // what the base releases.
-            if (A_0)
+            if (disposing)
             {
                 base.Dispose(true);
             }

@@ -82,9 +82,9 @@ namespace Autodesk.Revit.DB {
 			return m_proxy;
 		}
 
-		protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.ReleaseUnmanagedResources(true);
 				System.GC.SuppressFinalize(this);

@@ -31,9 +31,9 @@ namespace Autodesk.Revit.DB
         /// Subclass hook, then Element disposal in finally, on both paths.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -21,9 +21,9 @@ namespace Autodesk.Revit.DB
             /// hook throws.
             /// </summary>
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose(bool A_0)
+            protected override void Dispose(bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {

@@ -36,9 +36,9 @@ namespace Autodesk.Revit.DB
             /// The base Dispose always runs via finally, whatever the hook does.
             /// </summary>
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose(bool A_0)
+            protected override void Dispose(bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {

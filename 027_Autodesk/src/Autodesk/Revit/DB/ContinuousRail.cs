@@ -37,9 +37,9 @@ namespace Autodesk.Revit.DB
             /// Element cleanup runs in finally on both paths, so a throwing hook cannot skip it.
             /// </summary>
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose(bool A_0)
+            protected override void Dispose(bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {

@@ -37,9 +37,9 @@ namespace Autodesk.Revit.DB
             /// Base disposal is in finally, so the ElementType cleanup always runs.
             /// </summary>
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose(bool A_0)
+            protected override void Dispose(bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {

@@ -127,11 +127,11 @@ namespace Autodesk.Revit.DB
         /// Default protected destructor for CurtainSystemTypeSet
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True on explicit disposal. False on the finalizer path, which skips managed cleanup
             // and goes straight to the base.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -87,12 +87,12 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// A protected method for IDisposable implementation.  
         /// </summary>
-        /// <param name="A_0">True if it is explicit call. False if executing within finalizer.</param>
+        /// <param name="disposing">True if it is explicit call. False if executing within finalizer.</param>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The flag passes to the base unchanged. This class frees nothing of its own.
-            if (A_0)
+            if (disposing)
             {
                 base.Dispose(true);
             }

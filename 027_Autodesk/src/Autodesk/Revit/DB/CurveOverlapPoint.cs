@@ -49,9 +49,9 @@ namespace Autodesk.Revit.DB
 
         internal CurveOverlapPointProxy getProxy() { return m_proxy; }
         internal CurveOverlapPointProxy getProxyAsCurveOverlapPointProxy() { return m_proxy; }
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.__dtor__();
             }

@@ -85,12 +85,12 @@ namespace Autodesk.Revit.DB
 
         #region IDisposable Members
         /// <summary>
-        /// A_0 is true for an explicit Dispose and false otherwise. Only the true path suppresses
+        /// disposing is true for an explicit Dispose and false otherwise. Only the true path suppresses
         /// the finalizer.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);

@@ -83,11 +83,11 @@ namespace Autodesk.Revit.DB
 
         #region IDisposable Members
         /// <summary>
-        /// A_0 marks an explicit Dispose. Only that path suppresses the finalizer.
+        /// disposing marks an explicit Dispose. Only that path suppresses the finalizer.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);

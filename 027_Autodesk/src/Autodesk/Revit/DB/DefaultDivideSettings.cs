@@ -25,11 +25,11 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Base cleanup runs in finally even if this level's release throws, whether disposing
 			// or finalizing.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

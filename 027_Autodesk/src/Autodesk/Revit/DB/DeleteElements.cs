@@ -25,11 +25,11 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Base Dispose in finally guarantees the owned pointer and weak link are released even
 			// if this level throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

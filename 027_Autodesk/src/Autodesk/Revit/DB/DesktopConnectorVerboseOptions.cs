@@ -55,7 +55,7 @@ namespace Autodesk.Revit.DB
         /// Mirrors ReleaseOnDispose and ReleaseOnFinalize inline; calling SuppressFinalize twice
         /// through the public Dispose is harmless.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) { if (A_0) { ReleaseUnmanagedResources(true); System.GC.SuppressFinalize(this); } else { ReleaseUnmanagedResources(false); } }
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) { if (disposing) { ReleaseUnmanagedResources(true); System.GC.SuppressFinalize(this); } else { ReleaseUnmanagedResources(false); } }
         public void Dispose() { Dispose(true); System.GC.SuppressFinalize(this); GC.KeepAlive(this); }
     }
 }

@@ -53,7 +53,7 @@ namespace Autodesk.Revit.DB
         { return m_proxy; }
         internal Autodesk.Revit.Proxy.DB.DimensionEqualityLabelFormattingProxy getProxyAsDimensionEqualityLabelFormattingProxy()
         { return m_proxy; }
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) { if (A_0) { ReleaseUnmanagedResources(true); System.GC.SuppressFinalize(this); } else { ReleaseUnmanagedResources(false); } }
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) { if (disposing) { ReleaseUnmanagedResources(true); System.GC.SuppressFinalize(this); } else { ReleaseUnmanagedResources(false); } }
         public void Dispose() { Dispose(true); System.GC.SuppressFinalize(this); GC.KeepAlive(this); }
     }
 }

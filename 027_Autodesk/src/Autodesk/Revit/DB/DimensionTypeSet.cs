@@ -126,11 +126,11 @@ namespace Autodesk.Revit.DB
         /// Default protected destructor for DimensionTypeSet
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True on explicit disposal. False on the finalizer path, where only base cleanup
             // runs.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

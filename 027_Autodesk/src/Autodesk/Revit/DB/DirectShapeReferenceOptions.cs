@@ -117,9 +117,9 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// The proxy reference is kept after disposal, so a repeated Dispose calls the proxy again.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 System.GC.SuppressFinalize(this);

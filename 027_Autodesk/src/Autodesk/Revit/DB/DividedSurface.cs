@@ -50,11 +50,11 @@ namespace Autodesk.Revit.DB
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0 )
+        protected override void Dispose( [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing )
         {
             // The base Dispose runs in finally, so the element's own release still happens if the
             // hook throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

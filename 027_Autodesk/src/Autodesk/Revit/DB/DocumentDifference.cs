@@ -48,17 +48,17 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Releases unmanaged and - optionally - managed resources.
         /// </summary>
-        /// <param name="A_0">True if managed resources should be disposed; otherwise, false.</param>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        /// <param name="disposing">True if managed resources should be disposed; otherwise, false.</param>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
-                ReleaseUnmanagedResources(A_0);
+                ReleaseUnmanagedResources(disposing);
                 System.GC.SuppressFinalize(this);
             }
             else
             {
-                ReleaseUnmanagedResources(A_0);
+                ReleaseUnmanagedResources(disposing);
             }
         }
         /// <summary>

@@ -39,11 +39,11 @@ namespace Autodesk.Revit.DB
         }
 
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The release step runs inside try so that base.Dispose always runs, on both dispose
             // and finalize paths.
-            if (A_0)
+            if (disposing)
                 try { ReleaseOnDispose(); } finally { base.Dispose(true); }
             else
                 try { ReleaseOnFinalize(); } finally { base.Dispose(false); }

@@ -32,9 +32,9 @@ public partial class ElementStructuralTypeFilter : ElementQuickFilter
   {
   }
   [HandleProcessCorruptedStateExceptions]
-  protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0 )
+  protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
   {
-    if ( A_0 ) {
+    if ( disposing ) {
       try {
         ReleaseUnmanagedResources(true);
       }

@@ -92,9 +92,9 @@ namespace Autodesk.Revit.DB
             this.getNativeObject();
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // The weak handle is disposed even if the release throws.
                 try

@@ -87,9 +87,9 @@ namespace Autodesk.Revit.DB
             this.getNativeObject();
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // The finally block disposes the weak handle even if releasing the table throws.
                 try

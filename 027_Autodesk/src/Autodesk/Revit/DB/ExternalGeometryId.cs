@@ -107,9 +107,9 @@ namespace Autodesk.Revit.DB
 
         internal ExternalGeometryIdProxy getProxy() { return m_proxy; }
         internal ExternalGeometryIdProxy getProxyAsExternalGeometryIdProxy() { return m_proxy; }
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.__dtor__();
             }

@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         ~ExternalResourceLoadContent()
         {
-            Dispose(A_0: false);
+            Dispose(disposing: false);
         }
 
         /// <summary>
@@ -52,9 +52,9 @@ namespace Autodesk.Revit.DB
         /// after the early return.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -73,7 +73,7 @@ namespace Autodesk.Revit.DB
 
         public void Dispose()
         {
-            Dispose(A_0: true);
+            Dispose(disposing: true);
             GC.SuppressFinalize(this);
         }
     }
@@ -109,9 +109,9 @@ namespace Autodesk.Revit.DB
         /// throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -150,9 +150,9 @@ namespace Autodesk.Revit
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual unsafe void Dispose(bool A_0)
+        protected virtual unsafe void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
                 return;
@@ -230,9 +230,9 @@ namespace Autodesk.Revit.DB
         /// paths.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -48,9 +48,9 @@ namespace Autodesk.Revit.DB
 
         internal FabricationItemFileProxy getProxy() { return m_proxy; }
         internal FabricationItemFileProxy getProxyAsFabricationItemFileProxy() { return m_proxy; }
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.__dtor__();
             }

@@ -25,9 +25,9 @@ namespace Autodesk.Revit.DB
         // methods
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             ReleaseUnmanagedResources(true);
             else
             {

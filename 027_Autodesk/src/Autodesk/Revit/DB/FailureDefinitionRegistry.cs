@@ -38,11 +38,11 @@ namespace Autodesk.Revit.DB
 
 
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose(bool A_0)
+      protected virtual void Dispose(bool disposing)
       {
          // The finally block disposes the weak pointer even if _Dispose throws. The return keeps
          // _Finalize from also running.
-         if(A_0) {
+         if(disposing) {
             try {
                this._Dispose();
                return;

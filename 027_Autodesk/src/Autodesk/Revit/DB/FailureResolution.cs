@@ -44,11 +44,11 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// The weak link is disposed in finally so it is freed even if releasing the owned
 			// object throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -123,11 +123,11 @@ namespace Autodesk.Revit.DB
 
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose(
-            [MarshalAs(UnmanagedType.U1)] bool A_0)
+            [MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Only the disposing path calls OnDestruct, which does nothing here. Both paths reach
             // the base Dispose.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

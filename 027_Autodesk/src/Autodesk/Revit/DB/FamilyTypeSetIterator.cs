@@ -64,9 +64,9 @@ namespace Autodesk.Revit.DB
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected override void Dispose(
-bool A_0)
+bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
 
                 try

@@ -18,11 +18,11 @@ public partial class FilterIntegerRule : FilterNumericValueRule
   {
   }
   [HandleProcessCorruptedStateExceptions]
-  protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0 )
+  protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
   {
     // A true flag means an explicit Dispose call; false means the finalizer path, where other
     // managed objects may already be gone.
-    if ( A_0 ) {
+    if ( disposing ) {
       try {
         OnDisposing();
       }

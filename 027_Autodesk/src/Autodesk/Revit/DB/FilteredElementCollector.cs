@@ -168,9 +168,9 @@ bool disposing)
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(
-bool A_0)
+bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
 
                 // The handle is disposed in the finally block, so it is released even if native

@@ -121,11 +121,11 @@ bool disposing)
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(
-bool A_0)
+bool disposing)
         {
             // true comes from the public Dispose and releases native memory at once. false comes
             // from the finalizer path.
-            if (A_0)
+            if (disposing)
             {
 
                 DisposeNative();

@@ -87,11 +87,11 @@ namespace Autodesk.Revit.DB
     }
 
     [ HandleProcessCorruptedStateExceptions ]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
       // base.Dispose(true) sits in the finally so it runs even if finalizeResources throws; the
       // return skips base.Dispose(false).
-      if( A_0 )
+      if( disposing )
       {
          try
          {

@@ -88,9 +88,9 @@ namespace Autodesk.Revit.DB
         ///     Do not use this. Called only from the SDK interop layer.
         /// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -84,11 +84,11 @@ namespace Autodesk.Revit.DB
     }
 
     [ HandleProcessCorruptedStateExceptions ]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
       // The finally runs base.Dispose(true) even when finalizeResources throws, and the return
       // prevents base.Dispose(false) as well.
-      if( A_0 )
+      if( disposing )
       {
          try
          {

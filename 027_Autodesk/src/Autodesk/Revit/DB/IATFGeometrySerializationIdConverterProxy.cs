@@ -54,9 +54,9 @@ namespace Autodesk.Revit.DB
 		/// <summary>
 		/// Does the same work as DisposeManaged and DisposeUnmanaged, written out inline.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				ReleaseUnmanagedResources(disposing: true);
 				GC.SuppressFinalize(this);

@@ -56,10 +56,10 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Implementation of IDisposable pattern.
         /// </summary>
-        /// <param name="A_0">True to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
+        /// <param name="disposing">True to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
            { 
-                if (A_0) {
+                if (disposing) {
                     // The wrapper is disposed first, and then finalization is suppressed.
                     ReleaseUnmanagedResources(true);
                     System.GC.SuppressFinalize(this); 

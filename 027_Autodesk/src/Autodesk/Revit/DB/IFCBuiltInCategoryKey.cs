@@ -95,9 +95,9 @@ public class IFCBuiltInCategoryKey: IDisposable
   /// <summary>
   /// Runs the same steps as the Release helpers, but inline.
   /// </summary>
-  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
         GC.SuppressFinalize(this);

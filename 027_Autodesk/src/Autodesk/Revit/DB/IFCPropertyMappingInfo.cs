@@ -122,9 +122,9 @@ public class IFCPropertyMappingInfo: IDisposable
   /// <summary>
   /// True means explicit disposal; false means finalization.
   /// </summary>
-  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
         GC.SuppressFinalize(this);

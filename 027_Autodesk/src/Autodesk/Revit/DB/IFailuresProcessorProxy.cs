@@ -36,10 +36,10 @@ namespace Autodesk.Revit.DB
 
 
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose(bool A_0)
+      protected virtual void Dispose(bool disposing)
       {
          // The weak pointer is disposed in finally, so it is released even if _Dispose throws.
-         if(A_0) {
+         if(disposing) {
             try {
                this._Dispose();
                return;

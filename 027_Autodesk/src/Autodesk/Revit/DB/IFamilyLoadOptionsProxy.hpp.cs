@@ -37,9 +37,9 @@ return getNativeObject();
 }
 
 [HandleProcessCorruptedStateExceptions]
-     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
   {
-   if ( A_0 )
+   if ( disposing )
    {
     try
    {

@@ -79,9 +79,9 @@ namespace Autodesk.Revit.DB
         /// ReleaseOnFinalize. The result is the same, and SuppressFinalize still runs on the true
         /// path.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseAll();
             }

@@ -16,11 +16,11 @@ namespace Autodesk.Revit.DB
 		private global::IUpdater* m_pOwnedObject;
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
 			// Only explicit disposal tears down the weak reference; the finalizer path skips it
 			// because that object may already be finalized.
-			if (A_0) 
+			if (disposing) 
 			{
 				try
 				{

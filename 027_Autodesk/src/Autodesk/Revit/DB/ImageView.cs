@@ -17,10 +17,10 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Base cleanup runs in finally so it happens even if this level's release throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -27,9 +27,9 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.ReleaseUnmanagedResources(true);
 				return;
@@ -107,9 +107,9 @@ namespace Autodesk.Revit.DB
 		/// The base Dispose runs in finally, so the Element release always happens.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -151,9 +151,9 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.ReleaseUnmanagedResources(true);
 				return;
@@ -226,9 +226,9 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.ReleaseUnmanagedResources(true);
 				return;
@@ -301,9 +301,9 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -359,9 +359,9 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -395,9 +395,9 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -6,11 +6,11 @@ namespace Autodesk.Revit.DB
   public class InternalDefinitions : Definitions
   {
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
       // Both paths only forward the disposing flag to Definitions; this class releases nothing of
       // its own.
-      if (A_0)
+      if (disposing)
       {
         base.Dispose(true);
         return;

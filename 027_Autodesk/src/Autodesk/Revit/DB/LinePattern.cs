@@ -59,9 +59,9 @@ namespace Autodesk.Revit.DB
         unsafe internal global::LinePattern* getNativeObjectAsLinePattern() { return (global::LinePattern*) getNativeObject(); }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if(A_0)
+            if(disposing)
             {
                 DisposeManagedResources();
             }

@@ -66,9 +66,9 @@ namespace Autodesk.Revit.DB
     unsafe internal global::MassInstanceUtils* getNativeObjectAsMassInstanceUtils() { return (global::MassInstanceUtils*)getNativeObject(); }
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         // The weak reference is disposed in finally so proxy tracking is stopped even if the owned
         // release throws.

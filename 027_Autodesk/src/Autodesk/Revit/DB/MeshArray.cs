@@ -77,9 +77,9 @@ namespace Autodesk.Revit.DB
 		}
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0) {
+			if (disposing) {
 				try {
 				} finally {
 					base.Dispose(true);

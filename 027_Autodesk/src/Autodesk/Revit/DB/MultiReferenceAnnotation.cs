@@ -38,9 +38,9 @@ namespace Autodesk.Revit.DB
     /// The base Dispose sits in finally so the base releases the native element even if the derived
     /// release throws.
     /// </summary>
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
-      switch (A_0)
+      switch (disposing)
       {
         case true:
           try

@@ -32,9 +32,9 @@ namespace Autodesk.Revit.DB
 
     #region IDisposable Members
 
-    protected virtual void Dispose(bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }

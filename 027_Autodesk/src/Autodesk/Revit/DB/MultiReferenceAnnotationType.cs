@@ -38,9 +38,9 @@ namespace Autodesk.Revit.DB
     /// The base Dispose runs in finally so the native type is released even if the derived step
     /// throws.
     /// </summary>
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
-      switch (A_0)
+      switch (disposing)
       {
         case true:
           try

@@ -179,7 +179,7 @@ namespace Autodesk.Revit.DB
     }
   #region Destroy
     /// <exclude/>
-    protected virtual void Dispose(bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
     }
 

@@ -53,7 +53,7 @@ namespace Autodesk.Revit.DB
         /// Routes through ReleaseOnDispose and ReleaseOnFinalize, unlike the inline form used by
         /// the other option wrappers.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) { if (A_0) { ReleaseOnDispose(); } else { ReleaseOnFinalize(); } }
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) { if (disposing) { ReleaseOnDispose(); } else { ReleaseOnFinalize(); } }
         public void Dispose() { Dispose(true); System.GC.SuppressFinalize(this); GC.KeepAlive(this); }
     }
 }

@@ -58,11 +58,11 @@ namespace Autodesk.Revit.DB
         /// A protected method for IDisposable implementation.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Explicit dispose releases the native id, then the base, then the weak reference.
             // Each later step sits in a finally so it still runs if an earlier one throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

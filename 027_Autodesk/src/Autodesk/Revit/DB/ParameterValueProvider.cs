@@ -53,9 +53,9 @@ namespace Autodesk.Revit.DB
     /// The base Dispose runs in finally so the owned native provider is released even if the
     /// derived step throws.
     /// </summary>
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
-      switch (A_0)
+      switch (disposing)
       {
         case true:
           try

@@ -26,10 +26,10 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Base Dispose is in finally so it runs even when this level's release fails.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -24,10 +24,10 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Both branches end in base Dispose via finally, so base cleanup cannot be skipped.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -72,22 +72,22 @@ namespace Autodesk.Revit.DB
    
  
    [HandleProcessCorruptedStateExceptions]
-   protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+   protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
    {
     // base.Dispose runs on both paths, and inside finally on the explicit one.
-    if (A_0)
+    if (disposing)
     {
       try
       {
       }
       finally
       {
-         base.Dispose(A_0);
+         base.Dispose(disposing);
       }
     }
     else
     {
-      base.Dispose(A_0) ;
+      base.Dispose(disposing) ;
     }
   }
   }

@@ -47,9 +47,9 @@ namespace Autodesk.Revit.DB
             /// freed even if the hook throws.
             /// </summary>
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose(bool A_0)
+            protected override void Dispose(bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {

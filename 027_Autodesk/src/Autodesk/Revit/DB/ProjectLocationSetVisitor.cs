@@ -25,11 +25,11 @@ namespace Autodesk.Revit.DB
         }
 
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Only an explicit Dispose runs the local release step; the finalizer path goes
             // straight to the base.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(); } finally { base.Dispose(true); }
             else
                 base.Dispose(false);
@@ -113,9 +113,9 @@ namespace Autodesk.Revit.DB
         }
 
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(); } finally { base.Dispose(true); }
             else
                 base.Dispose(false);

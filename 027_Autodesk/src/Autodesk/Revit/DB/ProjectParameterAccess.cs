@@ -98,9 +98,9 @@ internal class ProjectParameterAccess: IDisposable
   /// <summary>
   /// True means explicit disposal; false means finalization.
   /// </summary>
-  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseOnDispose();
       }

@@ -122,9 +122,9 @@ namespace Autodesk.Revit.DB
         /// The true path already calls SuppressFinalize, and Dispose() calls it again. The repeat
         /// has no further effect.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.ReleaseUnmanagedResources(true);
                 System.GC.SuppressFinalize(this);
@@ -234,9 +234,9 @@ namespace Autodesk.Revit.DB
             return m_proxy;
         }
     
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.ReleaseUnmanagedResources(true);
                 System.GC.SuppressFinalize(this);
@@ -338,9 +338,9 @@ namespace Autodesk.Revit.DB
             return m_proxy;
         }
     
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.ReleaseUnmanagedResources(true);
                 System.GC.SuppressFinalize(this);
@@ -442,9 +442,9 @@ namespace Autodesk.Revit.DB
             return m_proxy;
         }
     
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.ReleaseUnmanagedResources(true);
                 System.GC.SuppressFinalize(this);
@@ -548,9 +548,9 @@ namespace Autodesk.Revit.DB
             return m_proxy;
         }
     
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.ReleaseUnmanagedResources(true);
                 System.GC.SuppressFinalize(this);
@@ -824,9 +824,9 @@ namespace Autodesk.Revit.DB
         /// Unlike IFCUserDefinedProperty, this goes through _Dispose and _Dispose_. Both paths end
         /// in ReleaseUnmanagedResources with the same flag.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 _Dispose();
             }
@@ -1175,9 +1175,9 @@ namespace Autodesk.Revit.DB
             return m_proxy;
         }
     
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 _Dispose();
             }

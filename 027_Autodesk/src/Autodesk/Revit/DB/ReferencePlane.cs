@@ -24,11 +24,11 @@ namespace Autodesk.Revit.DB
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // ReferencePlane adds no cleanup of its own. Both branches simply forward to
             // Element.Dispose.
-            if (A_0)
+            if (disposing)
                 try { }
                 finally { base.Dispose(true); }
             else

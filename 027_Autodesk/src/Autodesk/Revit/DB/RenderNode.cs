@@ -28,11 +28,11 @@ public partial class RenderNode : IDisposable
     return getNativeObject();
   }
   [HandleProcessCorruptedStateExceptions]
-  protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0 )
+  protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
   {
     // Only explicit disposal releases the weak reference; the finalizer path leaves it alone,
     // since it is a managed object that may already be collected.
-    if ( A_0 ) {
+    if ( disposing ) {
       try {
         OnDisposing();
       }

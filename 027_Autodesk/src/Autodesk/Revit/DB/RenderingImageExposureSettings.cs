@@ -107,11 +107,11 @@ namespace Autodesk.Revit.DB
       /// Framework disposal
       /// </summary>
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+      protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
       {
          // True means explicit disposal and false means finalization; only the explicit path frees
          // the object directly.
-         if (A_0)
+         if (disposing)
             Destruct();
          else
             FinalizeNative();

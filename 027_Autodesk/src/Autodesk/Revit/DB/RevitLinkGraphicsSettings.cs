@@ -81,10 +81,10 @@ namespace Autodesk.Revit.DB
         /// <summary>
         /// Implementation of IDisposable pattern.
         /// </summary>
-        /// <param name="A_0">True to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
+        /// <param name="disposing">True to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
            { 
-                if (A_0) {
+                if (disposing) {
                     ReleaseUnmanagedResources(true);
                     // Once the proxy has been released, suppressing finalization stops the
                     // finalizer from running the release path again.

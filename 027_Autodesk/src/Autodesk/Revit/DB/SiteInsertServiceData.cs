@@ -63,9 +63,9 @@ namespace Autodesk.Revit.DB
       /// SuppressFinalize runs only on the disposing path; Dispose() calls it again, which has no
       /// further effect.
       /// </summary>
-      protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+      protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
       {
-          if (A_0)
+          if (disposing)
           {
               this.ReleaseUnmanagedResources(true);
               System.GC.SuppressFinalize(this);

@@ -33,9 +33,9 @@ namespace Autodesk.Revit.DB
 		/// base.Dispose is in finally so the element is still released if an override of
 		/// ReleaseUnmanagedResources throws.
 		/// </summary>
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if(A_0)
+			if(disposing)
 			{
 				try
 				{
@@ -43,7 +43,7 @@ namespace Autodesk.Revit.DB
 				}
 				finally
 				{
-					base.Dispose(A_0);
+					base.Dispose(disposing);
 				}
 			}
 			else
@@ -54,7 +54,7 @@ namespace Autodesk.Revit.DB
 				}
 				finally
 				{
-					base.Dispose(A_0);
+					base.Dispose(disposing);
 				}
 			}
 		}

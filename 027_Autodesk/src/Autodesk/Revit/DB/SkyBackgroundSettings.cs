@@ -54,11 +54,11 @@ namespace Autodesk.Revit.DB
       }
 
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected override void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+      protected override void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
       {
          // This level cleans up first, and the base disposal runs in finally so the shared pointer
          // is always released.
-         if (A_0)
+         if (disposing)
          {
             try
             {

@@ -32,9 +32,9 @@ namespace Autodesk.Revit.DB
 		/// The base Dispose runs in finally, so Element cleanup happens even if this level throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

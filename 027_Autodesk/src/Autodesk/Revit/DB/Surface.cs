@@ -47,9 +47,9 @@ namespace Autodesk.Revit.DB
 
         internal SurfaceProxy getProxy() { return m_proxy; }
         internal SurfaceProxy getProxyAsSurfaceProxy() { return m_proxy; }
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.__dtor__();
             }

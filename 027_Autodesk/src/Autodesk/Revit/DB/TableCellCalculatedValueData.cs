@@ -100,11 +100,11 @@ namespace Autodesk.Revit.DB
 
       #region Disposal framework
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+      protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
       {
          // On explicit disposal the owned object is released first, then the weak reference, even
          // if the first step throws.
-         if (A_0)
+         if (disposing)
          {
             try
             {

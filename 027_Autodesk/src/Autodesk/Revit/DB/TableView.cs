@@ -54,11 +54,11 @@ namespace Autodesk.Revit.DB
       }
 
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected override void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+      protected override void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
       {
          // This level's cleanup runs first, and the base Dispose follows in finally so the view is
          // released even if this level throws.
-         if (A_0)
+         if (disposing)
          {
             try
             {

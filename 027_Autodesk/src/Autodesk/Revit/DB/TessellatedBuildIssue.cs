@@ -73,9 +73,9 @@ namespace Autodesk.Revit.DB
         unsafe internal global::TessellatedBuildIssue* getNativeObjectAsTessellatedBuildIssue() { return (global::TessellatedBuildIssue*) getNativeObject(); }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if(A_0)
+            if(disposing)
             {
                 DisposeManagedResources();
             }

@@ -59,9 +59,9 @@ namespace Autodesk.Revit.DB
         unsafe internal global::TessellatedFace* getNativeObjectAsTessellatedFace() { return getNativeObject(); }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if(A_0)
+            if(disposing)
             {
                 // The weak reference is released in finally so tracking is still stopped if
                 // freeing the owned face throws.

@@ -33,9 +33,9 @@ namespace Autodesk.Revit.DB
         /// The weak handle is disposed in finally so it is freed even if releasing the builder
         /// throws.
         /// </summary>
-        protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0 )
+        protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
         {
-            if( A_0 )
+            if( disposing )
             {
                 try
 				{

@@ -34,9 +34,9 @@ namespace Autodesk.Revit.DB
         /// The weak handle is disposed only on explicit disposal, in finally, so a failing native
         /// release cannot leak the handle.
         /// </summary>
-        protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0 )
+        protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
         {
-            if( A_0 )
+            if( disposing )
             {
                 try
 				{

@@ -19,8 +19,8 @@ namespace Autodesk.Revit.DB
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0) {
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing) {
         try {
           ReleaseUnmanagedResources(true);
         }

@@ -119,9 +119,9 @@ namespace Autodesk.Revit.DB
       /// With true it releases the proxy and suppresses finalization; with false it only releases
       /// unmanaged state, as the finalizer does.
       /// </summary>
-      protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool A_0)
+      protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
       {
-       if (A_0)
+       if (disposing)
        {
         ReleaseUnmanagedResources(true);
         GC.SuppressFinalize(this);

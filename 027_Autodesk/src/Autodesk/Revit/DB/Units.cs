@@ -66,9 +66,9 @@ namespace Autodesk.Revit.DB
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         DisposeManagedResources();
       }
@@ -83,7 +83,7 @@ namespace Autodesk.Revit.DB
     /// </summary>
     public void Dispose()
     {
-      Dispose(A_0: true);
+      Dispose(disposing: true);
       GC.SuppressFinalize(this);
     }
   }

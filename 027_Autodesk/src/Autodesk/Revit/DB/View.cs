@@ -97,11 +97,11 @@ namespace Autodesk.Revit.DB
 
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose(
-            [MarshalAs(UnmanagedType.U1)] bool A_0)
+            [MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The base Dispose runs in finally, so the Element resources are released even if
             // OnDestruct throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

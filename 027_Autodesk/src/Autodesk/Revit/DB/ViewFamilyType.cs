@@ -24,10 +24,10 @@ namespace Autodesk.Revit.DB
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Base Dispose sits in finally so base cleanup always runs, on both paths.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

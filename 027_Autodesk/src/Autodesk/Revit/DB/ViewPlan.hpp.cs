@@ -10,9 +10,9 @@ namespace Autodesk.Revit.DB
     public unsafe partial class ViewPlan : View
     {
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if ( A_0 )
+            if ( disposing )
             { 
                 try
                 {

@@ -55,11 +55,11 @@ namespace Autodesk.Revit.DB
       }
 
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected override void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+      protected override void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
       {
          // This level's cleanup runs first, and the base Dispose follows in finally so the base
          // always releases the view.
-         if (A_0)
+         if (disposing)
          {
             try
             {

@@ -83,11 +83,11 @@ namespace Autodesk.Revit.DB
       }
 
       [HandleProcessCorruptedStateExceptions]
-      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
       {
          // Only an explicit Dispose runs ReleaseResources. base.Dispose sits in finally, so it
          // still runs if that throws.
-         if (A_0)
+         if (disposing)
          {
             try
             {
@@ -95,12 +95,12 @@ namespace Autodesk.Revit.DB
             }
             finally
             {
-               base.Dispose(A_0);
+               base.Dispose(disposing);
             }
          }
          else
          {
-            base.Dispose(A_0);
+            base.Dispose(disposing);
          }
       }
 
@@ -175,9 +175,9 @@ namespace Autodesk.Revit.DB
       }
 
       [HandleProcessCorruptedStateExceptions]
-      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
       {
-         if (A_0)
+         if (disposing)
          {
             try
             {
@@ -185,12 +185,12 @@ namespace Autodesk.Revit.DB
             }
             finally
             {
-               base.Dispose(A_0);
+               base.Dispose(disposing);
             }
          }
          else
          {
-            base.Dispose(A_0);
+            base.Dispose(disposing);
          }
       }
    }

@@ -21,11 +21,11 @@ namespace Autodesk.Revit.DB
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // Wall releases its own resources before HostObject cleanup. The finally ensures the
             // base call happens even if the release throws.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(true); }
                 finally { base.Dispose(true); }
             else

@@ -22,9 +22,9 @@ namespace Autodesk.Revit.DB
 		}
 
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// The base class is always disposed, even if this level's release throws, so
 				// subclasses overriding the hook cannot skip it.

@@ -41,7 +41,7 @@ Module1.ReleaseLinkAndFree5(weakPointer, 1u);
 
 #endregion
   [HandleProcessCorruptedStateExceptions]
-     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
  {
     deleteWeakPointer();
   }

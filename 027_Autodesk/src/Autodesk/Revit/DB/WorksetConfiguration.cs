@@ -26,9 +26,9 @@ namespace Autodesk.Revit.DB
     /// Both branches delegate; only the release step tells explicit disposal apart from
     /// finalization.
     /// </summary>
-    protected virtual void Dispose(bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }

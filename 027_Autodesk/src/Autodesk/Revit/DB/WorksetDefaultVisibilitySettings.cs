@@ -23,9 +23,9 @@ namespace Autodesk.Revit.DB
 		}
 
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// The finally makes sure Element releases its pointer even when an override of the
 				// hook throws.

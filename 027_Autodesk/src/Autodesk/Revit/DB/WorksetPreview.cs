@@ -23,11 +23,11 @@ namespace Autodesk.Revit.DB
     #region Destroy
     /// <exclude/>
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose(System.Boolean A_0)
+    protected virtual void Dispose(System.Boolean disposing)
     {
       // The reference handle is disposed only on an explicit Dispose. During finalization it may
       // already have been finalized, because it has its own finalizer.
-      if (A_0)
+      if (disposing)
       {
         try
         {
@@ -103,11 +103,11 @@ private protected unsafe global::WorksetPreview* getNativeObject()
 
         /// <exclude/>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // Each level releases its own resources before the base runs. A finally block
             // guarantees that the base cleanup still happens if this level throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

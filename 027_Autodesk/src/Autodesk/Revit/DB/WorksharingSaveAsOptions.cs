@@ -101,9 +101,9 @@ namespace Autodesk.Revit.DB
     
     #region Dispose
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose(bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }

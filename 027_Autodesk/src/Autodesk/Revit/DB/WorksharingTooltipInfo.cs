@@ -61,9 +61,9 @@ namespace Autodesk.Revit.DB
 		}
 
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				ReleaseUnmanagedResources(true);
 				return;

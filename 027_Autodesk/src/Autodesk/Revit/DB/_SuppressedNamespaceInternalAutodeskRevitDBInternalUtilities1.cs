@@ -94,9 +94,9 @@ namespace Autodesk.Revit.DB
         /// For internal use only.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -104,12 +104,12 @@ namespace Autodesk.Revit.DB
                 finally
                 {
                     // The base disposal is in finally, so it runs on every disposing call.
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
     }
@@ -259,9 +259,9 @@ namespace Autodesk.Revit.DB
         /// For internal use only.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -272,13 +272,13 @@ namespace Autodesk.Revit.DB
                 finally
                 {
                     // Base disposal always runs, whatever CleanupManaged did.
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
             {
                 // When finalizing, managed cleanup is skipped and only the base disposal runs.
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
     }
@@ -396,9 +396,9 @@ namespace Autodesk.Revit.DB
         /// For internal use only.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -406,12 +406,12 @@ namespace Autodesk.Revit.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
     }
@@ -496,9 +496,9 @@ namespace Autodesk.Revit.DB
         /// For internal use only.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -506,12 +506,12 @@ namespace Autodesk.Revit.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
     }
@@ -594,9 +594,9 @@ namespace Autodesk.Revit.DB
         /// For internal use only.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -604,12 +604,12 @@ namespace Autodesk.Revit.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
     }
@@ -750,21 +750,21 @@ namespace Autodesk.Revit.DB
         /// For internal use only.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
     }
@@ -881,21 +881,21 @@ namespace Autodesk.Revit.DB
         /// For internal use only.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
     }
@@ -976,21 +976,21 @@ namespace Autodesk.Revit.DB
         /// For internal use only.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
     }
@@ -1070,21 +1070,21 @@ namespace Autodesk.Revit.DB
         /// For internal use only.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
     }
@@ -1155,9 +1155,9 @@ namespace Autodesk.Revit.DB
         /// For internal use only.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

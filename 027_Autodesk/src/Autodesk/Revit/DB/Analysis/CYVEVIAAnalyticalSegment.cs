@@ -81,11 +81,11 @@ namespace Autodesk.Revit.DB.Analysis
         /// <summary>
         /// Releases all resources used by the CYVEVIAAnalyticalSegment.  
         /// </summary>
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
             // True means an explicit Dispose call; false means finalization, which leaves the
             // proxy alone.
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);

@@ -120,11 +120,11 @@ namespace Autodesk.Revit.DB.Analysis
         /// <summary>
         /// Releases all resources used by the CYVEVIANetworkIterator.  
         /// </summary>
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            // A_0 is true from Dispose() and false from finalization; only the true path releases
+            // disposing is true from Dispose() and false from finalization; only the true path releases
             // the proxy.
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);

@@ -79,9 +79,9 @@ namespace Autodesk.Revit.DB.Analysis
         /// Unlike the sibling wrappers, this routes through DisposeObject and FinalizeObject, which
         /// give the same release behaviour.
         /// </summary>
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeObject();
             }

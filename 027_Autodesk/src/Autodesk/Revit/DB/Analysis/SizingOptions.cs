@@ -81,9 +81,9 @@ namespace Autodesk.Revit.DB.Analysis
           return this.m_proxy;
       }
       
-      protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+      protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
       {
-          if (A_0)
+          if (disposing)
           {
               this.ReleaseUnmanagedResources(true);
               System.GC.SuppressFinalize(this);

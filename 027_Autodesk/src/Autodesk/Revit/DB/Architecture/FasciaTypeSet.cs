@@ -87,11 +87,11 @@ namespace Autodesk.Revit.DB.Architecture
     }
 
     [ HandleProcessCorruptedStateExceptions ]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
       // The finally calls base.Dispose(true) even if finalizeResources throws; the return keeps
       // base.Dispose(false) from also running.
-      if( A_0 )
+      if( disposing )
       {
          try
          {

@@ -87,11 +87,11 @@ namespace Autodesk.Revit.DB.Architecture
     }
 
     [ HandleProcessCorruptedStateExceptions ]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
       // base.Dispose(true) in the finally runs even if finalizeResources throws; the return stops
       // base.Dispose(false) running too.
-      if( A_0 )
+      if( disposing )
       {
          try
          {

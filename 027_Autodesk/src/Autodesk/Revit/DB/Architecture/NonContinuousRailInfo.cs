@@ -66,10 +66,10 @@ namespace Autodesk.Revit.DB.Architecture
         {
             return this.m_proxy;
         }
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
             // The finalizer path (false) releases nothing.
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);

@@ -66,10 +66,10 @@ namespace Autodesk.Revit.DB.Architecture
         {
             return this.m_proxy;
         }
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
             // True comes from Dispose(); false leaves the proxy for its own finalization.
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);

@@ -21,12 +21,12 @@ namespace Autodesk.Revit.DB.Architecture
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // The surface's release hook runs before Element cleanup. The finally keeps
             // base.Dispose running even if the hook throws, in both the dispose and finalize
             // paths.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(true); }
                 finally { base.Dispose(true); }
             else

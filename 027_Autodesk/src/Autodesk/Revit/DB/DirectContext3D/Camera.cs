@@ -104,9 +104,9 @@ namespace Autodesk.Revit.DB.DirectContext3D
         /// <summary>
         /// The proxy reference survives disposal, so a repeated call disposes it again.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 System.GC.SuppressFinalize(this);

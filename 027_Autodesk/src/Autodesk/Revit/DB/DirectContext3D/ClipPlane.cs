@@ -107,9 +107,9 @@ namespace Autodesk.Revit.DB.DirectContext3D
         /// <summary>
         /// m_proxy is not cleared, so a second disposal disposes the proxy again.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 System.GC.SuppressFinalize(this);

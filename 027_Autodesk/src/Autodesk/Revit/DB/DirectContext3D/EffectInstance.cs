@@ -111,9 +111,9 @@ namespace Autodesk.Revit.DB.DirectContext3D
         /// <summary>
         /// m_proxy stays set after disposal, so a second Dispose reaches the proxy again.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 System.GC.SuppressFinalize(this);

@@ -45,7 +45,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         { return m_proxy; }
         internal Autodesk.Revit.Proxy.DB.DirectContext3D.IndexPrimitiveProxy getProxyAsIndexPrimitiveProxy()
         { return m_proxy; }
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) { if (A_0) { ReleaseOnDispose(); } else { ReleaseOnFinalize(); } }
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) { if (disposing) { ReleaseOnDispose(); } else { ReleaseOnFinalize(); } }
         public void Dispose() { Dispose(true); System.GC.SuppressFinalize(this); GC.KeepAlive(this); }
     }
     public partial class IndexPoint : IndexPrimitive

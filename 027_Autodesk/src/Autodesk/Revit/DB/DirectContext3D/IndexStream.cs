@@ -99,9 +99,9 @@ namespace Autodesk.Revit.DB.DirectContext3D
         /// With true, this disposes the proxy and suppresses finalization. With false, nothing is
         /// disposed. m_proxy is never cleared, so calling it twice calls the proxy's Dispose twice.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 System.GC.SuppressFinalize(this);

@@ -50,7 +50,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         /// Calling ReleaseOnDispose and then the outer SuppressFinalize suppresses twice; that is
         /// harmless.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) { if (A_0) { ReleaseOnDispose(); } else { ReleaseOnFinalize(); } }
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) { if (disposing) { ReleaseOnDispose(); } else { ReleaseOnFinalize(); } }
         public void Dispose() { Dispose(true); System.GC.SuppressFinalize(this); GC.KeepAlive(this); }
     }
     public partial class VertexPosition : Vertex
@@ -117,7 +117,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         { return m_proxy; }
         internal Autodesk.Revit.Proxy.DB.DirectContext3D.VertexStreamProxy getProxyAsVertexStreamProxy()
         { return m_proxy; }
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) { if (A_0) { ReleaseOnDispose(); } else { ReleaseOnFinalize(); } }
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) { if (disposing) { ReleaseOnDispose(); } else { ReleaseOnFinalize(); } }
         public void Dispose() { Dispose(true); System.GC.SuppressFinalize(this); GC.KeepAlive(this); }
     }
     public partial class VertexStreamPosition : VertexStream
@@ -193,7 +193,7 @@ namespace Autodesk.Revit.DB.DirectContext3D
         { return m_proxy; }
         internal Autodesk.Revit.Proxy.DB.DirectContext3D.VertexBufferProxy getProxyAsVertexBufferProxy()
         { return m_proxy; }
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) { if (A_0) { ReleaseOnDispose(); } else { ReleaseOnFinalize(); } }
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) { if (disposing) { ReleaseOnDispose(); } else { ReleaseOnFinalize(); } }
         public void Dispose() { Dispose(true); System.GC.SuppressFinalize(this); GC.KeepAlive(this); }
     }
 }

@@ -47,8 +47,8 @@ namespace Autodesk.Revit.DB.Electrical {
 
         internal AnalyticalCurrentCalculationDataProxy getProxyAsAnalyticalCurrentCalculationDataProxy() => m_proxy;
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);
             } else

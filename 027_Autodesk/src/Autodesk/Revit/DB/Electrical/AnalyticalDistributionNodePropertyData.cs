@@ -57,8 +57,8 @@ namespace Autodesk.Revit.DB.Electrical {
 
         internal AnalyticalDistributionNodePropertyDataProxy getProxyAsAnalyticalDistributionNodePropertyDataProxy() => m_proxy;
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);
             } else

@@ -81,11 +81,11 @@ namespace Autodesk.Revit.DB.Electrical
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The native iterator block is freed here, whether called from Dispose or from the
             // finalizer, before the base class releases its own state.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -76,11 +76,11 @@ namespace Autodesk.Revit.DB.Electrical
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Both the disposing and finalizer paths release the native block, then defer to the
             // base class.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -65,11 +65,11 @@ namespace Autodesk.Revit.DB.Electrical
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Both paths defer to the base; the native iterator's release is left to the base's
             // disposal.
-            if (A_0)
+            if (disposing)
                 base.Dispose(true);
             else
                 base.Dispose(false);
@@ -129,9 +129,9 @@ namespace Autodesk.Revit.DB.Electrical
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
                 base.Dispose(true);
             else
                 base.Dispose(false);

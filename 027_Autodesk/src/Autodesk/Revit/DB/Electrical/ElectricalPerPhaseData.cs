@@ -89,11 +89,11 @@ namespace Autodesk.Revit.DB.Electrical
         /// <summary>
         /// Releases all unmanaged resources related to the proxied object.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // ReleaseAll also suppresses finalization, so Dispose suppresses it a second time,
             // which does no harm.
-            if (A_0)
+            if (disposing)
             {
                 ReleaseAll();
             }

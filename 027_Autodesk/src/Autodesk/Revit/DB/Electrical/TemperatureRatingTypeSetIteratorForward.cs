@@ -76,10 +76,10 @@ namespace Autodesk.Revit.DB.Electrical
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The base class performs all release work on both paths.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -75,10 +75,10 @@ namespace Autodesk.Revit.DB.Electrical
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Both the disposing and finalizer paths only forward to the base class.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

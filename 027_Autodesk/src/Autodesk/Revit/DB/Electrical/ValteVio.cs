@@ -103,9 +103,9 @@ namespace Autodesk.Revit.DB.Electrical
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }
@@ -176,9 +176,9 @@ namespace Autodesk.Revit.DB.Electrical
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
@@ -305,9 +305,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }
@@ -482,9 +482,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
       }
@@ -556,9 +556,9 @@ namespace Autodesk.Revit
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         deleteWeakPointer();
       }
@@ -665,9 +665,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
@@ -774,9 +774,9 @@ namespace Autodesk.Revit
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         deleteWeakPointer();
       }
@@ -869,9 +869,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
@@ -949,9 +949,9 @@ namespace Autodesk.Revit
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         deleteWeakPointer();
       }
@@ -1026,9 +1026,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
@@ -1113,9 +1113,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         // The try/finally makes sure the base data object is always disposed, even if this class's
         // own release step throws.
@@ -1199,9 +1199,9 @@ namespace Autodesk.Revit
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         deleteWeakPointer();
       }
@@ -1364,9 +1364,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
@@ -1450,9 +1450,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
@@ -1534,9 +1534,9 @@ namespace Autodesk.Revit
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         deleteWeakPointer();
       }
@@ -1694,9 +1694,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
@@ -1760,9 +1760,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         // The try/finally makes sure the base filter is always disposed, even if this class's own
         // release step throws.
@@ -1826,9 +1826,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
@@ -1890,9 +1890,9 @@ namespace Autodesk.Revit.DB
     /// Implements the Disposable pattern
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0)
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {

@@ -21,11 +21,11 @@ namespace Autodesk.Revit.DB.Electrical
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // Wire's release hook comes before CYVEVIACurve cleanup in both branches. The finally
             // keeps the base call when the hook throws.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(true); }
                 finally { base.Dispose(true); }
             else

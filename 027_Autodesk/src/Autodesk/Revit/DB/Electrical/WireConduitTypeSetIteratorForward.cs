@@ -76,10 +76,10 @@ namespace Autodesk.Revit.DB.Electrical
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Cleanup is left to the base class on both the disposing and finalizer paths.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

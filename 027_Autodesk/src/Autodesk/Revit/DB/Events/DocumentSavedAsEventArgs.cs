@@ -39,11 +39,11 @@ namespace Autodesk.Revit.DB.Events
     }
     /// <exclude/>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
       // Both branches release this level first and then the base, so the base teardown runs even
       // if the release here throws.
-      if (A_0)
+      if (disposing)
       {
         try
         {

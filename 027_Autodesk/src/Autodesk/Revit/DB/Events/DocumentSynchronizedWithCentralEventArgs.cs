@@ -36,11 +36,11 @@ namespace Autodesk.Revit.DB.Events
     }
     /// <exclude/>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
       // Derived cleanup comes before base cleanup, and a finally block guarantees the base call,
       // both on Dispose and on finalization.
-      if (A_0)
+      if (disposing)
       {
         try
         {

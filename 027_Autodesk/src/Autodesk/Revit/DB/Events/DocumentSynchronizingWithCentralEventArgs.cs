@@ -36,11 +36,11 @@ namespace Autodesk.Revit.DB.Events
     }
     /// <exclude/>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
       // Both paths release this level first and then the base, so the shared native data is freed
       // exactly once by the base.
-      if (A_0)
+      if (disposing)
       {
         try
         {

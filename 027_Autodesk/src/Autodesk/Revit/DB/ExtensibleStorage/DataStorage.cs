@@ -25,10 +25,10 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Finally makes the base cleanup run even if release at this level throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

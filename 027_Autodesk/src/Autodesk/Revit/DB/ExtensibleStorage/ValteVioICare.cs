@@ -77,9 +77,9 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -169,9 +169,9 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
             }
@@ -253,9 +253,9 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
             }
@@ -322,9 +322,9 @@ namespace Autodesk.Revit
             }
         }
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -392,9 +392,9 @@ namespace Autodesk.Revit.DB
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -497,9 +497,9 @@ namespace Autodesk.Revit
         }
         #endregion
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -562,9 +562,9 @@ namespace Autodesk.Revit.DB
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -646,9 +646,9 @@ namespace Autodesk.Revit.DB.Electrical
         /// base always frees its native element even if this level throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override  void Dispose(bool A_0)
+        protected override  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -36,9 +36,9 @@ namespace Autodesk.Revit.DB.ExternalService
     /// The base Dispose runs in finally so the base releases the native service even if the derived
     /// step throws.
     /// </summary>
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
-      switch (A_0)
+      switch (disposing)
       {
         case true:
           try

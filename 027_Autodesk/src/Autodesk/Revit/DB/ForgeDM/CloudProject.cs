@@ -90,9 +90,9 @@ namespace Autodesk.Revit.DB.ForgeDM {
 			return m_proxy;
 		}
 
-		protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.ReleaseUnmanagedResources(true);
 				System.GC.SuppressFinalize(this);

@@ -74,11 +74,11 @@ namespace Autodesk.Revit.DB.IFC
       }
 
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose(bool A_0)
+      protected virtual void Dispose(bool disposing)
       {
          // Both private helpers go through ReleaseUnmanagedResources, differing only in the
          // disposing flag.
-         if(A_0) {
+         if(disposing) {
             this._Dispose();
          } else {
             this._Finalize();

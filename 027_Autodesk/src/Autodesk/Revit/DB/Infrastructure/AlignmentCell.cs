@@ -60,9 +60,9 @@ internal class AlignmentCell : IDisposable
 
   internal AlignmentCellProxy getProxyAsAlignmentCellProxy() => this.m_proxy;
 
-  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
   {
-    if (A_0)
+    if (disposing)
     {
       this.ReleaseUnmanagedResources(true);
       GC.SuppressFinalize((object) this);
@@ -131,9 +131,9 @@ internal class AlignmentCell : IDisposable
 
     internal AlignmentServiceDataProxy getProxyAsAlignmentServiceDataProxy() => this.m_proxy;
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         this.ReleaseUnmanagedResources(true);
         GC.SuppressFinalize((object) this);

@@ -15,11 +15,11 @@ namespace Autodesk.Revit.DB.Lighting
 		private unsafe global::InitialIntensity* m_pOwnedObject;
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
 			// The weak reference is disposed only on explicit disposal; during finalization it may
 			// already have been collected.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -107,9 +107,9 @@ namespace Autodesk.Revit.DB.Lighting
 		/// level throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -171,9 +171,9 @@ namespace Autodesk.Revit.DB.Lighting
 		/// releases in finally.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -230,9 +230,9 @@ namespace Autodesk.Revit.DB.Lighting
 		/// The base Dispose is always reached through finally, whether disposing or finalizing.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -288,9 +288,9 @@ namespace Autodesk.Revit.DB.Lighting
 		/// The base Dispose is always reached through finally, whether disposing or finalizing.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -16,11 +16,11 @@ namespace Autodesk.Revit.DB.Lighting
 		private unsafe global::LightFamily* m_pOwnedObject;
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
 			// The weak reference is disposed only when disposing explicitly, never from the
 			// finalizer.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -67,9 +67,9 @@ namespace Autodesk.Revit.DB.Lighting
         unsafe internal global::LightGroupProxy* getNativeObjectAsLightGroupProxy() { return (LightGroupProxy*) getNativeObject(); }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if(A_0)
+            if(disposing)
             {
                 // The weak reference is released in finally so tracking is still stopped if
                 // freeing the owned proxy throws.

@@ -76,9 +76,9 @@ namespace Autodesk.Revit.DB.Lighting
         unsafe internal global::LightGroupManager* getNativeObjectAsLightGroupManager() { return (global::LightGroupManager*) getNativeObject(); }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if(A_0)
+            if(disposing)
             {
                 // The weak reference is disposed in finally so proxy tracking is stopped even when
                 // releasing the owned object throws.

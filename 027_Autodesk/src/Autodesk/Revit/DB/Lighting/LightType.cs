@@ -16,11 +16,11 @@ namespace Autodesk.Revit.DB.Lighting
 		private unsafe global::LightType* m_pOwnedObject;
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
 			// The weak reference is released only on explicit disposal; from the finalizer it may
 			// already be gone.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

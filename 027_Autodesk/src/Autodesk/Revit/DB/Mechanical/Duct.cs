@@ -21,11 +21,11 @@ namespace Autodesk.Revit.DB.Mechanical
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // Duct's release hook runs before CYVEVIACurve's cleanup. The finally makes the base run
             // even if the hook throws.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(true); }
                 finally { base.Dispose(true); }
             else

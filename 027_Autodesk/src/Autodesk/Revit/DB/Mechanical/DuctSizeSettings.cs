@@ -68,10 +68,10 @@ namespace Autodesk.Revit.DB.Mechanical
         }
 
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The release step runs inside try so that base.Dispose still runs when it throws.
-            if (A_0)
+            if (disposing)
                 try { ReleaseOnDispose(); } finally { base.Dispose(true); }
             else
                 try { ReleaseOnFinalize(); } finally { base.Dispose(false); }

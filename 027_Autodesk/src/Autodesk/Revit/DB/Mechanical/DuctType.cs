@@ -12,11 +12,11 @@ namespace Autodesk.Revit.DB.Mechanical
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // DuctType's release hook runs first. Base cleanup is in a finally, so it still runs
             // when the hook throws.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(true); }
                 finally { base.Dispose(true); }
             else

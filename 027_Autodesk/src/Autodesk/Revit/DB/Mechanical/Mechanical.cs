@@ -99,9 +99,9 @@ namespace Autodesk.Revit.DB.Mechanical
         /// runtime silently tearing down the process.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -212,9 +212,9 @@ namespace Autodesk.Revit.DB.Mechanical
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -320,9 +320,9 @@ namespace Autodesk.Revit.DB.Mechanical
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -425,9 +425,9 @@ namespace Autodesk.Revit.DB.Mechanical
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -529,9 +529,9 @@ namespace Autodesk.Revit.DB.Mechanical
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -623,11 +623,11 @@ namespace Autodesk.Revit
             }
         }
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
             // Both branches do the same thing, because deleting only the proxy does not depend on
             // other managed objects.
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -701,9 +701,9 @@ namespace Autodesk.Revit
             }
         }
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -777,9 +777,9 @@ namespace Autodesk.Revit
             }
         }
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }
@@ -852,9 +852,9 @@ namespace Autodesk.Revit
             }
         }
         [HandleProcessCorruptedStateExceptions]
-        protected virtual  void Dispose(bool A_0)
+        protected virtual  void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 deleteWeakPointer();
             }

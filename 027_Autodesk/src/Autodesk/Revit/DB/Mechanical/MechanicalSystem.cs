@@ -11,11 +11,11 @@ namespace Autodesk.Revit.DB.Mechanical
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // The release hook runs before CYVEVIASystem cleanup. The finally keeps the base call even
             // if the hook throws.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(true); }
                 finally { base.Dispose(true); }
             else

@@ -34,9 +34,9 @@ namespace Autodesk.Revit.DB.Mechanical
       /// filter is always released.
       /// </summary>
       [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected override void Dispose(bool A_0)
+      protected override void Dispose(bool disposing)
       {
-         if(A_0) {
+         if(disposing) {
             try {
                ReleaseUnmanagedResources(true);
                return;

@@ -21,11 +21,11 @@ namespace Autodesk.Revit.DB.Plumbing
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // Pipe's release hook comes before CYVEVIACurve cleanup. The finally makes sure the base
             // still runs if it throws.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(true); }
                 finally { base.Dispose(true); }
             else

@@ -12,11 +12,11 @@ namespace Autodesk.Revit.DB.Plumbing
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // PipingSystem releases its own resources first. The finally guarantees CYVEVIASystem
             // cleanup even if that throws.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(true); }
                 finally { base.Dispose(true); }
             else

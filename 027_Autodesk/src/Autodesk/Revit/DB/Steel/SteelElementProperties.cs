@@ -56,9 +56,9 @@ namespace Autodesk.Revit.DB.Steel
       /// The try/finally makes sure the base Dispose always runs, even if releasing the proxy
       /// throws.
       /// </summary>
-      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
       {
-          if (A_0)
+          if (disposing)
           {
               try
               {

@@ -54,8 +54,8 @@ namespace Autodesk.Revit.DB.Structure {
 
         internal AnalyticalAutomationClientManagerProxy getProxyAsAnalyticalAutomationClientManagerProxy() => m_proxy;
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);
             } else
@@ -130,8 +130,8 @@ namespace Autodesk.Revit.DB.Structure {
         /// Routes to the same helpers as the private dispose methods, so both paths share one
         /// release routine.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing)
                 DisposeExplicitly();
             else
                 DisposeFromFinalizer();
@@ -178,8 +178,8 @@ namespace Autodesk.Revit.DB.Structure {
 
         internal IAnalyticalAutomationCallbackNativeWrapper getProxyAsIAnalyticalAutomationCallbackBase() => m_proxy;
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing)
                 DisposeExplicitly();
             else
                 DisposeFromFinalizer();

@@ -57,11 +57,11 @@ namespace Autodesk.Revit.DB.Structure
       }
 
       [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose(bool A_0)
+      protected virtual void Dispose(bool disposing)
       {
          // Both branches go to the same release routine. Only the flag tells it whether to delete
          // directly or go through the application.
-         if(A_0) {
+         if(disposing) {
             ReleaseUnmanagedResources(true);
          } else {
             ReleaseUnmanagedResources(false);
@@ -116,11 +116,11 @@ namespace Autodesk.Revit.DB.Structure
 
 
       [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose(bool A_0)
+      protected virtual void Dispose(bool disposing)
       {
          // The finally block releases the weak pointer even if releasing the owned object throws.
          // The return skips the finalizer path.
-         if(A_0) {
+         if(disposing) {
             try {
                ReleaseUnmanagedResources(true);
                return;

@@ -39,11 +39,11 @@ namespace Autodesk.Revit.DB.Structure
 
 
       [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose(bool A_0)
+      protected virtual void Dispose(bool disposing)
       {
          // Disposes the weak pointer in finally, so it is released even if the owned release
          // throws.
-         if(A_0) {
+         if(disposing) {
             try {
                ReleaseUnmanagedResources(true);
                return;

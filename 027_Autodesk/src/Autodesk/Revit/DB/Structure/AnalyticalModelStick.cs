@@ -25,11 +25,11 @@ namespace Autodesk.Revit.DB.Structure
 		{
 		}
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
 			// The base Dispose runs in finally on both paths, so the base releases its native
 			// object even if this level throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

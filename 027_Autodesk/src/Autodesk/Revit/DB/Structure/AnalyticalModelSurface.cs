@@ -20,11 +20,11 @@ namespace Autodesk.Revit.DB.Structure
       }
 
       [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-      protected override void Dispose(bool A_0)
+      protected override void Dispose(bool disposing)
       {
          // Disposes this level first and the base last, inside finally, so a throw here cannot
          // skip the base release.
-         if(A_0) {
+         if(disposing) {
             try {
                ReleaseUnmanagedResources(true);
                return;

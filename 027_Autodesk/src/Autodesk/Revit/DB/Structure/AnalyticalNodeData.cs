@@ -93,10 +93,10 @@ namespace Autodesk.Revit.DB.Structure
         /// <summary>
         /// Releases all unmanaged resources related to the proxied object.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True means an explicit Dispose call, false means the finalizer path.
-            if (A_0)
+            if (disposing)
             {
                 ReleaseUnmanagedResources(true);
                 GC.SuppressFinalize(this);

@@ -21,12 +21,12 @@ namespace Autodesk.Revit.DB.Structure
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // The release hook runs first. base.Dispose sits in a finally, so Element cleanup
             // still runs if an override of ReleaseUnmanagedResources throws. Keep this order in
             // both branches.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(true); }
                 finally { base.Dispose(true); }
             else

@@ -28,10 +28,10 @@ namespace Autodesk.Revit.DB.Structure
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // LoadCombination adds no cleanup. Disposing only forwards to Element.
-            if (A_0)
+            if (disposing)
                 try { }
                 finally { base.Dispose(true); }
             else

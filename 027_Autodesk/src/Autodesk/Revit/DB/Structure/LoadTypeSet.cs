@@ -88,16 +88,16 @@ namespace Autodesk.Revit.DB.Structure
         /// Nothing of its own to release. base.Dispose sits in finally so it always runs, on both
         /// the Dispose (true) and finalizer (false) paths.
         /// </summary>
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -108,7 +108,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }
@@ -175,9 +175,9 @@ namespace Autodesk.Revit.DB.Structure
                 m_pIterator = (LinkListBase.iterator*)0;
             }
         }
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -185,7 +185,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -196,7 +196,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }
@@ -261,9 +261,9 @@ namespace Autodesk.Revit.DB.Structure
                 m_pIterator = (SizedBlock16_41*)0;
             }
         }
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -271,7 +271,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -282,7 +282,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }
@@ -360,16 +360,16 @@ namespace Autodesk.Revit.DB.Structure
         {
             return (global::NativeBlock15*)(m_pContainer.container());
         }
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -380,7 +380,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }
@@ -445,9 +445,9 @@ namespace Autodesk.Revit.DB.Structure
                 m_pIterator = (NativePointLoadTypeBase.iterator*)0;
             }
         }
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -455,7 +455,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -466,7 +466,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }
@@ -526,9 +526,9 @@ namespace Autodesk.Revit.DB.Structure
                 m_pIterator = (SizedBlock16_42*)0;
             }
         }
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -536,7 +536,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -547,7 +547,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }
@@ -623,16 +623,16 @@ namespace Autodesk.Revit.DB.Structure
         {
             return (global::NativeBlock13*)(m_pContainer.container());
         }
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -643,7 +643,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }
@@ -705,9 +705,9 @@ namespace Autodesk.Revit.DB.Structure
                 m_pIterator = (MapListBase.iterator*)0;
             }
         }
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -715,7 +715,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -726,7 +726,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }
@@ -786,9 +786,9 @@ namespace Autodesk.Revit.DB.Structure
                 m_pIterator = (SizedBlock16_40*)0;
             }
         }
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -796,7 +796,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -807,7 +807,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }
@@ -882,16 +882,16 @@ namespace Autodesk.Revit.DB.Structure
         {
             return (global::NativeBlock12*)(m_pContainer.container());
         }
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -902,7 +902,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }
@@ -962,9 +962,9 @@ namespace Autodesk.Revit.DB.Structure
                 m_pIterator = (NativeAreaLoadTypeBase.iterator*)0;
             }
         }
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -972,7 +972,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -983,7 +983,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }
@@ -1044,9 +1044,9 @@ namespace Autodesk.Revit.DB.Structure
                 m_pIterator = (SizedBlock16_39*)0;
             }
         }
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -1054,7 +1054,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
             else
@@ -1065,7 +1065,7 @@ namespace Autodesk.Revit.DB.Structure
                 }
                 finally
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
         }

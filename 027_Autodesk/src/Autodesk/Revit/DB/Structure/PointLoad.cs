@@ -19,11 +19,11 @@ namespace Autodesk.Revit.DB.Structure
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // PointLoad adds no cleanup of its own. Both branches forward to LoadBase.Dispose,
             // which still calls the release hook.
-            if (A_0)
+            if (disposing)
                 try { }
                 finally { base.Dispose(true); }
             else

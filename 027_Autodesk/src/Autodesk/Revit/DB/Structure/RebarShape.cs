@@ -21,12 +21,12 @@ namespace Autodesk.Revit.DB.Structure
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // RebarShape's release hook runs before ElementType cleanup in both branches. Because
             // base.Dispose is in a finally, the type's native handle is still handled when an
             // override throws.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(true); }
                 finally { base.Dispose(true); }
             else

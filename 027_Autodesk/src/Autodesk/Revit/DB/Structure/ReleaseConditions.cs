@@ -65,8 +65,8 @@ namespace Autodesk.Revit.DB.Structure {
         /// Both branches go through the private helpers; the finalizer path does not dispose the
         /// proxy.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing)
                 DisposeExplicitly();
             else
                 DisposeFromFinalizer();

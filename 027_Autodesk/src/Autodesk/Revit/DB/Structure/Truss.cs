@@ -27,11 +27,11 @@ namespace Autodesk.Revit.DB.Structure
         /// Dispose pattern. See ECMA 335, 8.9.15 "Dispose() Pattern".
         /// </summary>
         /// <exclude />
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // Truss's release hook runs before Element cleanup. base.Dispose sits in a finally, so
             // it still runs when an override of the hook throws.
-            if (A_0)
+            if (disposing)
                 try { ReleaseUnmanagedResources(true); }
                 finally { base.Dispose(true); }
             else

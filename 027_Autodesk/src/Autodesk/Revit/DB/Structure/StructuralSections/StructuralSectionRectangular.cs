@@ -38,9 +38,9 @@ namespace Autodesk.Revit.DB.Structure.StructuralSections
     
     #region Dispose
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
