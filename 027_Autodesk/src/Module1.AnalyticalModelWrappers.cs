@@ -69,16 +69,16 @@ internal partial class Module1 : System.Object
   }
 
   /// <summary>
-  /// Tears down a native colour entry in place, then frees its storage only when bit 0 of A_0 is
+  /// Tears down a native colour entry in place, then frees its storage only when bit 0 of flags is
   /// set. With the bit clear, only the first call runs and the memory stays allocated. The other
-  /// bits of A_0 are ignored.
+  /// bits of flags are ignored.
   /// </summary>
-  internal static unsafe void* ReleaseColorEntry(AnalysisDisplayColorEntry* e, uint A_0)
+  internal static unsafe void* ReleaseColorEntry(AnalysisDisplayColorEntry* e, uint flags)
   {
     Module1.ezom(e);
     // Teardown must run before the free so the object is never torn down after its storage has
     // gone.
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.eytu((void*)e);
     }
@@ -88,12 +88,12 @@ internal partial class Module1 : System.Object
   }
 
   /// <summary>
-  /// Same contract as ReleaseColorEntry: teardown always, free only when bit 0 of A_0 is set.
+  /// Same contract as ReleaseColorEntry: teardown always, free only when bit 0 of flags is set.
   /// </summary>
-  internal static unsafe void* ReleaseColorSettings(AnalysisDisplayColorSettings* e, uint A_0)
+  internal static unsafe void* ReleaseColorSettings(AnalysisDisplayColorSettings* e, uint flags)
   {
     Module1.ezoi(e);
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.eytz((void*)e);
     }
@@ -103,10 +103,10 @@ internal partial class Module1 : System.Object
   /// <summary>
   /// Same contract as ReleaseColorEntry.
   /// </summary>
-  internal static unsafe void* ReleaseLegendSettings(AnalysisDisplayLegendSettings* e, uint A_0)
+  internal static unsafe void* ReleaseLegendSettings(AnalysisDisplayLegendSettings* e, uint flags)
   {
     Module1.eznv(e);
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.eyuc((void*)e);
     }
@@ -116,10 +116,10 @@ internal partial class Module1 : System.Object
   /// <summary>
   /// Same contract as ReleaseColorEntry.
   /// </summary>
-  internal static unsafe void* ReleaseColoredSurfaceSettings(AnalysisDisplayColoredSurfaceSettings* e, uint A_0)
+  internal static unsafe void* ReleaseColoredSurfaceSettings(AnalysisDisplayColoredSurfaceSettings* e, uint flags)
   {
     Module1.eznc(e);
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.eyun((void*)e);
     }
@@ -129,10 +129,10 @@ internal partial class Module1 : System.Object
   /// <summary>
   /// Same contract as ReleaseColorEntry.
   /// </summary>
-  internal static unsafe void* ReleaseMarkersAndTextSettings(AnalysisDisplayMarkersAndTextSettings* e, uint A_0)
+  internal static unsafe void* ReleaseMarkersAndTextSettings(AnalysisDisplayMarkersAndTextSettings* e, uint flags)
   {
     Module1.ezmv(e);
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.eyuu((void*)e);
     }
@@ -142,10 +142,10 @@ internal partial class Module1 : System.Object
   /// <summary>
   /// Same contract as ReleaseColorEntry.
   /// </summary>
-  internal static unsafe void* ReleaseDiagramSettings(AnalysisDisplayDiagramSettings* e, uint A_0)
+  internal static unsafe void* ReleaseDiagramSettings(AnalysisDisplayDiagramSettings* e, uint flags)
   {
     Module1.ezmk(e);
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.eyuz((void*)e);
     }
@@ -155,10 +155,10 @@ internal partial class Module1 : System.Object
   /// <summary>
   /// Same contract as ReleaseColorEntry.
   /// </summary>
-  internal static unsafe void* ReleaseVectorSettings(AnalysisDisplayVectorSettings* e, uint A_0)
+  internal static unsafe void* ReleaseVectorSettings(AnalysisDisplayVectorSettings* e, uint flags)
   {
     Module1.ezlv(e);
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.eyve((void*)e);
     }
@@ -168,10 +168,10 @@ internal partial class Module1 : System.Object
   /// <summary>
   /// Same contract as ReleaseColorEntry.
   /// </summary>
-  internal static unsafe void* ReleaseDeformedShapeSettings(AnalysisDisplayDeformedShapeSettings* e, uint A_0)
+  internal static unsafe void* ReleaseDeformedShapeSettings(AnalysisDisplayDeformedShapeSettings* e, uint flags)
   {
     Module1.ezli(e);
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.eyvl((void*)e);
     }
@@ -216,10 +216,10 @@ internal partial class Module1 : System.Object
   /// <summary>
   /// Same contract as ReleaseColorEntry.
   /// </summary>
-  internal static unsafe void* ReleaseResultSchema(AnalysisResultSchema* e, uint A_0)
+  internal static unsafe void* ReleaseResultSchema(AnalysisResultSchema* e, uint flags)
   {
     Module1.ezju(e);
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.eyvt((void*)e);
     }
@@ -468,10 +468,10 @@ internal partial class Module1 : System.Object
   /// <summary>
   /// Same two-step contract as ReleaseColorEntry, with a different free routine.
   /// </summary>
-  internal static unsafe void* ReleaseSweptProfile(AnalyticalModelSweptProfile* e, uint A_0)
+  internal static unsafe void* ReleaseSweptProfile(AnalyticalModelSweptProfile* e, uint flags)
   {
     Module1.ezcx(e);
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.delete((void*)e);
     }
@@ -486,10 +486,10 @@ internal partial class Module1 : System.Object
   /// <summary>
   /// Same two-step contract as ReleaseColorEntry.
   /// </summary>
-  internal static unsafe void* ReleasePropertiesCell(AnalyticalPropertiesCell* e, uint A_0)
+  internal static unsafe void* ReleasePropertiesCell(AnalyticalPropertiesCell* e, uint flags)
   {
     Module1.ezct(e);
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.eywd((void*)e);
     }
@@ -653,10 +653,10 @@ internal partial class Module1 : System.Object
   /// <summary>
   /// Same two-step contract as ReleaseColorEntry.
   /// </summary>
-  internal static unsafe void* ReleaseRevitApplication(RevitApplication* e, uint A_0)
+  internal static unsafe void* ReleaseRevitApplication(RevitApplication* e, uint flags)
   {
     Module1.eywg(e);
-    if ((A_0 & 1U) != 0U)
+    if ((flags & 1U) != 0U)
     {
       Module1.delete((void*)e);
     }

@@ -204,14 +204,14 @@ internal partial class Module1
 
    /// <summary>
    /// Follows the deleting-destructor convention. The contents are always torn down, and bit 0 of
-   /// A_0 alone decides whether the memory is freed as well. Other bits are ignored. The return
+   /// flags alone decides whether the memory is freed as well. Other bits are ignored. The return
    /// value is e even after it has been freed, so it must not be dereferenced then.
    /// </summary>
-   internal unsafe static void* DestroyMapStorage(NativeRidge* e, uint A_0)
+   internal unsafe static void* DestroyMapStorage(NativeRidge* e, uint flags)
    {
       ecll((NativeKgiContainer*)e);
 
-      if ((A_0 & 0x00000001u) != 0u)
+      if ((flags & 0x00000001u) != 0u)
          delete((void*)e);
 
       return e;
@@ -351,11 +351,11 @@ internal partial class Module1
    /// <summary>
    /// Same flag rule, using eclt for teardown.
    /// </summary>
-   internal unsafe static void* DestroyTxStorage(NativeSummit* e, uint A_0)
+   internal unsafe static void* DestroyTxStorage(NativeSummit* e, uint flags)
    {
       eclt((NativeRdContainer*)e);
 
-      if ((A_0 & 0x00000001u) != 0u)
+      if ((flags & 0x00000001u) != 0u)
          delete((void*)e);
 
       return e;
@@ -557,24 +557,24 @@ internal partial class Module1
    /// Same flag rule as DestroyMapStorage: bit 0 set means tear down and free, bit 0 clear means
    /// tear down only.
    /// </summary>
-   internal unsafe static void* DestroyKfqWithFlag(NativeKfqContainer* e, uint A_0)
+   internal unsafe static void* DestroyKfqWithFlag(NativeKfqContainer* e, uint flags)
    {
       ecom(e);
 
-      if ((A_0 & 0x00000001u) != 0u)
+      if ((flags & 0x00000001u) != 0u)
          delete((void*)e);
 
       return e;
    }
 
    /// <summary>
-   /// Same flag rule: ecol always runs, and the delete happens only when bit 0 of A_0 is set.
+   /// Same flag rule: ecol always runs, and the delete happens only when bit 0 of flags is set.
    /// </summary>
-   internal unsafe static void* DestroyRbWithFlag(NativeRbContainer* e, uint A_0)
+   internal unsafe static void* DestroyRbWithFlag(NativeRbContainer* e, uint flags)
    {
       ecol(e);
 
-      if ((A_0 & 0x00000001u) != 0u)
+      if ((flags & 0x00000001u) != 0u)
          delete((void*)e);
 
       return e;
@@ -715,11 +715,11 @@ internal partial class Module1
    /// Same flag rule, but the memory goes back through eytg rather than delete, so it must come
    /// from the matching allocator.
    /// </summary>
-   internal unsafe static void* DestroyUnitsWithFlag(AUnits* e, uint A_0)
+   internal unsafe static void* DestroyUnitsWithFlag(AUnits* e, uint flags)
    {
       ezrm(e);
 
-      if ((A_0 & 0x00000001u) != 0u)
+      if ((flags & 0x00000001u) != 0u)
          eytg((void*)e);
 
       return e;

@@ -2,14 +2,14 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1 {
     /// <summary>
-    /// Destroy-and-maybe-free release. The destructor always runs, and bit 0 of A_0 decides whether
-    /// the object's own storage is deleted. A_0 = 1 or 3 frees it; A_0 = 0 or 2 runs the destructor
+    /// Destroy-and-maybe-free release. The destructor always runs, and bit 0 of flags decides whether
+    /// the object's own storage is deleted. flags = 1 or 3 frees it; flags = 0 or 2 runs the destructor
     /// only and leaves the memory to whoever holds it.
     /// </summary>
-    internal static unsafe void* ReleaseFilteredWorksetIterator(FilteredWorksetIterator* pthis, uint A_0) {
+    internal static unsafe void* ReleaseFilteredWorksetIterator(FilteredWorksetIterator* pthis, uint flags) {
         DestroyFilteredWorksetIterator(pthis);
-        // Only bit 0 is tested, so any higher bits in A_0 make no difference.
-        if ((A_0 & 1U) != 0U) {
+        // Only bit 0 is tested, so any higher bits in flags make no difference.
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         // The same address comes back whether or not it was freed. When bit 0 was set, it no
@@ -17,9 +17,9 @@ internal partial class Module1 {
         return (void*)pthis;
     }
 
-    internal static unsafe void* ReleaseFilteredWorksetCollector(FilteredWorksetCollector* pthis, uint A_0) {
+    internal static unsafe void* ReleaseFilteredWorksetCollector(FilteredWorksetCollector* pthis, uint flags) {
         DestroyFilteredWorksetCollector(pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
@@ -44,9 +44,9 @@ internal partial class Module1 {
         return new Autodesk.Revit.DB.Form(pthis, owned);
     }
 
-    internal static unsafe void* ReleaseFormatValueOptions(FormatValueOptions* pthis, uint A_0) {
+    internal static unsafe void* ReleaseFormatValueOptions(FormatValueOptions* pthis, uint flags) {
         DestroyFormatValueOptions(pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
@@ -494,9 +494,9 @@ internal partial class Module1 {
         DestroyNativeStdHandle((Native.Layouts.NativeStdHandle*)pthis);
     }
 
-    internal static unsafe void* ReleaseFabricRoundingManager(FabricRoundingManager* pthis, uint A_0) {
+    internal static unsafe void* ReleaseFabricRoundingManager(FabricRoundingManager* pthis, uint flags) {
         DestroyFabricRoundingManager(pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
@@ -664,20 +664,20 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Releases the link's reference first, then frees the block only when bit 0 of A_0 is set, for
-    /// example A_0 = 1. The returned address is stale in that case.
+    /// Releases the link's reference first, then frees the block only when bit 0 of flags is set, for
+    /// example flags = 1. The returned address is stale in that case.
     /// </summary>
-    internal static unsafe void* ReleaseProxyHandleOne(NativeBlock0663* pthis, uint A_0) {
+    internal static unsafe void* ReleaseProxyHandleOne(NativeBlock0663* pthis, uint flags) {
         ReleaseProxyLink((ProxyLink*)pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
     }
 
-    internal static unsafe void* ReleaseProxyHandleTwo(NativeBlock1082* pthis, uint A_0) {
+    internal static unsafe void* ReleaseProxyHandleTwo(NativeBlock1082* pthis, uint flags) {
         ReleaseProxyLink((ProxyLink*)pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
@@ -686,65 +686,65 @@ internal partial class Module1 {
     /// <summary>
     /// The same link release as ReleaseProxyHandleOne, applied to the failure-definition link.
     /// </summary>
-    internal static unsafe void* ReleaseFailureDefinitionLinkHandle(NativeStruct55* pthis, uint A_0) {
+    internal static unsafe void* ReleaseFailureDefinitionLinkHandle(NativeStruct55* pthis, uint flags) {
         ReleaseProxyLink((ProxyLink*)pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
     }
 
-    internal static unsafe void* ReleaseProxyHandleThree(NativeBlock0212* pthis, uint A_0) {
+    internal static unsafe void* ReleaseProxyHandleThree(NativeBlock0212* pthis, uint flags) {
         ReleaseProxyLink((ProxyLink*)pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
     }
 
-    internal static unsafe void* ReleaseFailuresAccessorLinkHandle(NativeStruct59* pthis, uint A_0) {
+    internal static unsafe void* ReleaseFailuresAccessorLinkHandle(NativeStruct59* pthis, uint flags) {
         ReleaseProxyLink((ProxyLink*)pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
     }
 
-    internal static unsafe void* ReleaseFamilySizeTableErrorInfoLinkHandle(NativeStruct61* pthis, uint A_0) {
+    internal static unsafe void* ReleaseFamilySizeTableErrorInfoLinkHandle(NativeStruct61* pthis, uint flags) {
         ReleaseProxyLink((ProxyLink*)pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
     }
 
-    internal static unsafe void* ReleaseProxyHandleFour(NativeStruct62* pthis, uint A_0) {
+    internal static unsafe void* ReleaseProxyHandleFour(NativeStruct62* pthis, uint flags) {
         ReleaseProxyLink((ProxyLink*)pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
     }
 
-    internal static unsafe void* ReleaseProxyHandleFive(NativeBlock0862* pthis, uint A_0) {
+    internal static unsafe void* ReleaseProxyHandleFive(NativeBlock0862* pthis, uint flags) {
         ReleaseProxyLink((ProxyLink*)pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
     }
 
-    internal static unsafe void* ReleaseProxyHandleSix(NativeStruct63* pthis, uint A_0) {
+    internal static unsafe void* ReleaseProxyHandleSix(NativeStruct63* pthis, uint flags) {
         ReleaseProxyLink((ProxyLink*)pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
     }
 
-    internal static unsafe void* ReleaseProxyHandleSeven(NativeBlock1112* pthis, uint A_0) {
+    internal static unsafe void* ReleaseProxyHandleSeven(NativeBlock1112* pthis, uint flags) {
         ReleaseProxyLink((ProxyLink*)pthis);
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;
@@ -846,16 +846,16 @@ internal partial class Module1 {
 
     /// <summary>
     /// The held grid is released before the holder itself, because the slot cannot be read once
-    /// pthis is deleted. With A_0 = 0 only the grid goes; with A_0 = 1 the holder's memory goes
+    /// pthis is deleted. With flags = 0 only the grid goes; with flags = 1 the holder's memory goes
     /// too.
     /// </summary>
-    internal static unsafe void* ReleaseFillGridHolderWithFlags(FillGridHandle* pthis, uint A_0) {
+    internal static unsafe void* ReleaseFillGridHolderWithFlags(FillGridHandle* pthis, uint flags) {
         FillGrid* num = (FillGrid*)(*(long*)pthis);
         if (num != null) {
             DestroyFillGrid(num);
             FreeFillGrid((void*)num);
         }
-        if ((A_0 & 1U) != 0U) {
+        if ((flags & 1U) != 0U) {
             delete((void*)pthis);
         }
         return (void*)pthis;

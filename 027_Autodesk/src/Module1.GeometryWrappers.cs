@@ -296,15 +296,15 @@ internal static unsafe NativeBasinHandle* AssignTreeNodeAllocator(NativeBasinHan
     }
     
     /// <summary>
-    /// Always destroys the object's contents in place, then frees its memory only when bit 0 of A_0
-    /// is set; other bits are ignored. For example, A_0 = 1 or 3 destroys and frees, while A_0 = 0
+    /// Always destroys the object's contents in place, then frees its memory only when bit 0 of flags
+    /// is set; other bits are ignored. For example, flags = 1 or 3 destroys and frees, while flags = 0
     /// or 2 only destroys and leaves the memory to its allocator.
     /// </summary>
-    internal static unsafe void* ReleaseRenderingQualitySettings(RenderingQualitySettings* naitiveObj, uint A_0) {
+    internal static unsafe void* ReleaseRenderingQualitySettings(RenderingQualitySettings* naitiveObj, uint flags) {
         {
             DestroyRenderingQualitySettings(naitiveObj);
         }
-        if (((A_0 & 1) != 0))
+        if (((flags & 1) != 0))
         {
             delete(naitiveObj);
         }
@@ -314,14 +314,14 @@ internal static unsafe NativeBasinHandle* AssignTreeNodeAllocator(NativeBasinHan
     }
     
     /// <summary>
-    /// Same rule as the quality-settings release: always destroy, and free only when bit 0 of A_0
+    /// Same rule as the quality-settings release: always destroy, and free only when bit 0 of flags
     /// is set.
     /// </summary>
-    internal static unsafe void* ReleaseRenderingImageExposureSettings(RenderingImageExposureSettings* naitiveObj, uint A_0) {
+    internal static unsafe void* ReleaseRenderingImageExposureSettings(RenderingImageExposureSettings* naitiveObj, uint flags) {
         {
             DestroyRenderingImageExposureSettings(naitiveObj);
         }
-        if (((A_0 & 1) != 0))
+        if (((flags & 1) != 0))
         {
             delete(naitiveObj);
         }
@@ -587,14 +587,14 @@ internal static unsafe NativeSlot002* ResetNativeHandleSlot(NativeSlot002* naiti
 }
 /// <summary>
 /// Same rule as the settings releases: the buffer is always destroyed, and the handle's memory is
-/// freed only when bit 0 of A_0 is set.
+/// freed only when bit 0 of flags is set.
 /// </summary>
-internal static unsafe void* ReleaseNativeResource(Native.NativeHandleF* naitiveObj, uint A_0)
+internal static unsafe void* ReleaseNativeResource(Native.NativeHandleF* naitiveObj, uint flags)
 {
             {
                 DestroyNativeBuffer((Native.Layouts.NativeBufferP*)naitiveObj);
             }
-            if (((A_0 & 1) != 0))
+            if (((flags & 1) != 0))
             {
                 delete(naitiveObj);
             }

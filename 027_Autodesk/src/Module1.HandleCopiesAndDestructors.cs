@@ -223,13 +223,13 @@ internal unsafe partial class Module1
     
     /// <summary>
     /// Deleting form of the teardown. dptt always runs first. The storage is freed only when bit 0
-    /// of A_0 is set, and the other bits are ignored. The returned address is e even when it has
+    /// of flags is set, and the other bits are ignored. The returned address is e even when it has
     /// been freed, so callers must not dereference it after a deleting call.
     /// </summary>
-    internal static unsafe void* DestroyBztDeleting(Native.AnnotationSymbolTypeContainer* e, uint A_0)
+    internal static unsafe void* DestroyBztDeleting(Native.AnnotationSymbolTypeContainer* e, uint flags)
     {
       dptt((Native.Layouts.NativeFlag*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -279,23 +279,23 @@ internal unsafe partial class Module1
     }
     
     /// <summary>
-    /// The teardown is exic, and the storage is released through exib, not delete. Bit 0 of A_0
+    /// The teardown is exic, and the storage is released through exib, not delete. Bit 0 of flags
     /// decides whether the release happens.
     /// </summary>
-    internal static unsafe void* DestroyRoomBoundarySegmentDeleting(RoomBoundarySegment* e, uint A_0)
+    internal static unsafe void* DestroyRoomBoundarySegmentDeleting(RoomBoundarySegment* e, uint flags)
     {
       exic(e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         exib((void*) e);
       }
       return (void*) e;
     }
     
-    internal static unsafe void* DestroyHfyDeleting(Native.NativeContainer* e, uint A_0)
+    internal static unsafe void* DestroyHfyDeleting(Native.NativeContainer* e, uint flags)
     {
       dput((Native.Layouts.NativeForwardContainer*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -312,10 +312,10 @@ internal unsafe partial class Module1
       dput((Native.Layouts.NativeForwardContainer*) e);
     }
     
-    internal static unsafe void* DestroyBzuDeleting(Native.BeamSystemTypeContainer* e, uint A_0)
+    internal static unsafe void* DestroyBzuDeleting(Native.BeamSystemTypeContainer* e, uint flags)
     {
       dpvm((Native.Layouts.NativeBeamSystemTypeCollection*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -342,10 +342,10 @@ internal unsafe partial class Module1
       dpwk((Native.Layouts.NativeBufferP*) e);
     }
     
-    internal static unsafe void* DestroyAdeDeleting(Native.NativePebble* e, uint A_0)
+    internal static unsafe void* DestroyAdeDeleting(Native.NativePebble* e, uint flags)
     {
       dpwz((Native.Layouts.NativeCategoryData*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -362,10 +362,10 @@ internal unsafe partial class Module1
       dpwz((Native.Layouts.NativeCategoryData*) e);
     }
     
-    internal static unsafe void* DestroyBxkDeleting(Native.NativeBlock25* e, uint A_0)
+    internal static unsafe void* DestroyBxkDeleting(Native.NativeBlock25* e, uint flags)
     {
       dpxq((Native.Layouts.NativeCategorySet*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -390,10 +390,10 @@ internal unsafe partial class Module1
       return e;
     }
     
-    internal static unsafe void* DestroyBzvDeleting(Native.bzv* e, uint A_0)
+    internal static unsafe void* DestroyBzvDeleting(Native.bzv* e, uint flags)
     {
       dpyy((Native.Layouts.NativeSlotI*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -419,10 +419,10 @@ internal unsafe partial class Module1
       dqaa((Native.hnd.iterator_base*) e);
     }
     
-    internal static unsafe void* DestroyHgjDeleting(Native.hgj* e, uint A_0)
+    internal static unsafe void* DestroyHgjDeleting(Native.hgj* e, uint flags)
     {
       dqan((Native.Layouts.NativeSlotK*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -439,10 +439,10 @@ internal unsafe partial class Module1
       dqan((Native.Layouts.NativeSlotK*) e);
     }
     
-    internal static unsafe void* DestroyBzwDeleting(Native.bzw* e, uint A_0)
+    internal static unsafe void* DestroyBzwDeleting(Native.bzw* e, uint flags)
     {
       dqbd((Native.Layouts.NativeSlotL*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -475,10 +475,10 @@ internal unsafe partial class Module1
       return e;
     }
     
-    internal static unsafe void* DestroyBzxDeleting(Native.bzx* e, uint A_0)
+    internal static unsafe void* DestroyBzxDeleting(Native.bzx* e, uint flags)
     {
       dqcj((Native.Layouts.NativeSlotN*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -511,10 +511,10 @@ internal unsafe partial class Module1
       dpva((Native.Layouts.NativeSlotB*) e);
     }
     
-    internal static unsafe void* DestroyBxqDeleting(Native.NativeBlock01* e, uint A_0)
+    internal static unsafe void* DestroyBxqDeleting(Native.NativeBlock01* e, uint flags)
     {
       dpvz((Native.Layouts.NativeSet*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -532,33 +532,33 @@ internal unsafe partial class Module1
     }
     
     /// <summary>
-    /// Same pattern as the other deleting forms, with exln as the teardown. Only bit 0 of A_0 leads
+    /// Same pattern as the other deleting forms, with exln as the teardown. Only bit 0 of flags leads
     /// to delete.
     /// </summary>
-    internal static unsafe void* ReleaseFamilyPointPlacementReferenceDeleting(FamilyPointPlacementReference* e, uint A_0)
+    internal static unsafe void* ReleaseFamilyPointPlacementReferenceDeleting(FamilyPointPlacementReference* e, uint flags)
     {
       exln(e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
       return (void*) e;
     }
     
-    internal static unsafe void* ReleaseFamilyPointLocationDeleting(FamilyPointLocation* e, uint A_0)
+    internal static unsafe void* ReleaseFamilyPointLocationDeleting(FamilyPointLocation* e, uint flags)
     {
       exlo(e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
       return (void*) e;
     }
     
-    internal static unsafe void* DestroyBznDeleting(Native.NativeBlock02* e, uint A_0)
+    internal static unsafe void* DestroyBznDeleting(Native.NativeBlock02* e, uint flags)
     {
       dqdu((Native.Layouts.NativeFamilySymbolSet*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -575,10 +575,10 @@ internal unsafe partial class Module1
       dqdu((Native.Layouts.NativeFamilySymbolSet*) e);
     }
     
-    internal static unsafe void* DestroyBzyDeleting(Native.NativeFasciaTypeSet* e, uint A_0)
+    internal static unsafe void* DestroyBzyDeleting(Native.NativeFasciaTypeSet* e, uint flags)
     {
       dqeo((Native.Layouts.NativeFasciaSetBase*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -595,10 +595,10 @@ internal unsafe partial class Module1
       dqeo((Native.Layouts.NativeFasciaSetBase*) e);
     }
     
-    internal static unsafe void* DestroyBzzDeleting(Native.NativeBlock03* e, uint A_0)
+    internal static unsafe void* DestroyBzzDeleting(Native.NativeBlock03* e, uint flags)
     {
       dqfe((Native.Layouts.NativeFloorSetBase*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -627,10 +627,10 @@ internal unsafe partial class Module1
       return e;
     }
     
-    internal static unsafe void* DestroyHgzDeleting(Native.NativeBlock04* e, uint A_0)
+    internal static unsafe void* DestroyHgzDeleting(Native.NativeBlock04* e, uint flags)
     {
       dqgc((Native.Layouts.NativeFormSetList*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -647,10 +647,10 @@ internal unsafe partial class Module1
       dqgc((Native.Layouts.NativeFormSetList*) e);
     }
     
-    internal static unsafe void* DestroyHgeDeleting(Native.hge* e, uint A_0)
+    internal static unsafe void* DestroyHgeDeleting(Native.hge* e, uint flags)
     {
       dpyg((Native.Layouts.NativeSlotH*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -667,10 +667,10 @@ internal unsafe partial class Module1
       dpyg((Native.Layouts.NativeSlotH*) e);
     }
     
-    internal static unsafe void* DestroyCaaDeleting(Native.NativeBlock05* e, uint A_0)
+    internal static unsafe void* DestroyCaaDeleting(Native.NativeBlock05* e, uint flags)
     {
       dqgw((Native.Layouts.NativeGridSetBase*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -687,10 +687,10 @@ internal unsafe partial class Module1
       dqgw((Native.Layouts.NativeGridSetBase*) e);
     }
     
-    internal static unsafe void* DestroyHhcDeleting(Native.NativeGroupSetContainer* e, uint A_0)
+    internal static unsafe void* DestroyHhcDeleting(Native.NativeGroupSetContainer* e, uint flags)
     {
       dqhm((Native.Layouts.NativeGroupSetBase*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -707,10 +707,10 @@ internal unsafe partial class Module1
       dqhm((Native.Layouts.NativeGroupSetBase*) e);
     }
     
-    internal static unsafe void* DestroyCabDeleting(Native.NativeGutterTypeSet* e, uint A_0)
+    internal static unsafe void* DestroyCabDeleting(Native.NativeGutterTypeSet* e, uint flags)
     {
       dqic((Native.Layouts.GutterNativeSet*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -727,10 +727,10 @@ internal unsafe partial class Module1
       dqic((Native.Layouts.GutterNativeSet*) e);
     }
     
-    internal static unsafe void* DestroyCacDeleting(Native.NativeBlock06* e, uint A_0)
+    internal static unsafe void* DestroyCacDeleting(Native.NativeBlock06* e, uint flags)
     {
       dqit((Native.Layouts.LevelNativeSet*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -747,10 +747,10 @@ internal unsafe partial class Module1
       dqit((Native.Layouts.LevelNativeSet*) e);
     }
     
-    internal static unsafe void* DestroyBydDeleting(Native.NativeBlock07* e, uint A_0)
+    internal static unsafe void* DestroyBydDeleting(Native.NativeBlock07* e, uint flags)
     {
       dqdb((Native.Layouts.NativeMaterialCollection*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -773,10 +773,10 @@ internal unsafe partial class Module1
       return e;
     }
     
-    internal static unsafe void* DestroyCadDeleting(Native.MullionTypeContainer* e, uint A_0)
+    internal static unsafe void* DestroyCadDeleting(Native.MullionTypeContainer* e, uint flags)
     {
       dqjq((Native.Layouts.NativeMullionTypeList*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -793,10 +793,10 @@ internal unsafe partial class Module1
       dqjq((Native.Layouts.NativeMullionTypeList*) e);
     }
     
-    internal static unsafe void* DestroyCaeDeleting(Native.PanelTypeContainer* e, uint A_0)
+    internal static unsafe void* DestroyCaeDeleting(Native.PanelTypeContainer* e, uint flags)
     {
       dqkg((Native.Layouts.NativePanelTypeList*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -819,10 +819,10 @@ internal unsafe partial class Module1
       return e;
     }
     
-    internal static unsafe void* DestroyCagDeleting(Native.NativeBlock16* e, uint A_0)
+    internal static unsafe void* DestroyCagDeleting(Native.NativeBlock16* e, uint flags)
     {
       dqla((Native.Layouts.NativeBarTypeSet*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -839,10 +839,10 @@ internal unsafe partial class Module1
       dqla((Native.Layouts.NativeBarTypeSet*) e);
     }
     
-    internal static unsafe void* DestroyCahDeleting(Native.NativeBlock18* e, uint A_0)
+    internal static unsafe void* DestroyCahDeleting(Native.NativeBlock18* e, uint flags)
     {
       dqln((Native.Layouts.NativeHookTypeSet*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -859,10 +859,10 @@ internal unsafe partial class Module1
       dqln((Native.Layouts.NativeHookTypeSet*) e);
     }
     
-    internal static unsafe void* DestroyCaiDeleting(Native.NativeBlock17* e, uint A_0)
+    internal static unsafe void* DestroyCaiDeleting(Native.NativeBlock17* e, uint flags)
     {
       dqma((Native.Layouts.NativeCoverTypeSet*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -879,10 +879,10 @@ internal unsafe partial class Module1
       dqma((Native.Layouts.NativeCoverTypeSet*) e);
     }
     
-    internal static unsafe void* DestroyCajDeleting(Native.NativeBlock19* e, uint A_0)
+    internal static unsafe void* DestroyCajDeleting(Native.NativeBlock19* e, uint flags)
     {
       dqmn((Native.Layouts.NativeRebarShapeSet*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -925,23 +925,23 @@ internal unsafe partial class Module1
     }
     
     /// <summary>
-    /// The teardown is extn, and the storage is released through exmx, not delete. Bit 0 of A_0
+    /// The teardown is extn, and the storage is released through exmx, not delete. Bit 0 of flags
     /// decides whether the release happens.
     /// </summary>
-    internal static unsafe void* ReleasePointLocationOnCurveDeleting(PointLocationOnCurve* e, uint A_0)
+    internal static unsafe void* ReleasePointLocationOnCurveDeleting(PointLocationOnCurve* e, uint flags)
     {
       extn(e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         exmx((void*) e);
       }
       return (void*) e;
     }
     
-    internal static unsafe void* DestroyCakDeleting(Native.NativeBlock09* e, uint A_0)
+    internal static unsafe void* DestroyCakDeleting(Native.NativeBlock09* e, uint flags)
     {
       dqno((Native.Layouts.NativeRoofTypeBase*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -958,10 +958,10 @@ internal unsafe partial class Module1
       dqno((Native.Layouts.NativeRoofTypeBase*) e);
     }
     
-    internal static unsafe void* DestroyCalDeleting(Native.NativeRoomTagTypeSet* e, uint A_0)
+    internal static unsafe void* DestroyCalDeleting(Native.NativeRoomTagTypeSet* e, uint flags)
     {
       dqor((Native.Layouts.DequeBase*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -1000,10 +1000,10 @@ internal unsafe partial class Module1
       *nativeObj = managedObj.getNativeObjectAsPlane();
     }
     
-    internal static unsafe void* DestroyCamDeleting(Native.NativeBlock10* e, uint A_0)
+    internal static unsafe void* DestroyCamDeleting(Native.NativeBlock10* e, uint flags)
     {
       dqph((Native.Layouts.NativeSlabEdgeTypeBase*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -1020,10 +1020,10 @@ internal unsafe partial class Module1
       dqph((Native.Layouts.NativeSlabEdgeTypeBase*) e);
     }
     
-    internal static unsafe void* DestroyCaoDeleting(Native.NativeBlock11* e, uint A_0)
+    internal static unsafe void* DestroyCaoDeleting(Native.NativeBlock11* e, uint flags)
     {
       dqpx((Native.Layouts.IndexBase*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -1046,10 +1046,10 @@ internal unsafe partial class Module1
       return e;
     }
     
-    internal static unsafe void* DestroyCapDeleting(Native.NativeBlock21* e, uint A_0)
+    internal static unsafe void* DestroyCapDeleting(Native.NativeBlock21* e, uint flags)
     {
       dqqs((Native.Layouts.CacheBase*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -1066,10 +1066,10 @@ internal unsafe partial class Module1
       dqqs((Native.Layouts.CacheBase*) e);
     }
     
-    internal static unsafe void* DestroyCaqDeleting(Native.NativeBlock20* e, uint A_0)
+    internal static unsafe void* DestroyCaqDeleting(Native.NativeBlock20* e, uint flags)
     {
       dqri((Native.Layouts.NativeSlotAi*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -1086,10 +1086,10 @@ internal unsafe partial class Module1
       dqri((Native.Layouts.NativeSlotAi*) e);
     }
     
-    internal static unsafe void* DestroyBzoDeleting(Native.NativeBlock23* e, uint A_0)
+    internal static unsafe void* DestroyBzoDeleting(Native.NativeBlock23* e, uint flags)
     {
       dqry((Native.Layouts.NativeSheetSetCollection*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }
@@ -1106,10 +1106,10 @@ internal unsafe partial class Module1
       dqry((Native.Layouts.NativeSheetSetCollection*) e);
     }
     
-    internal static unsafe void* DestroyCarDeleting(Native.NativeBlock24* e, uint A_0)
+    internal static unsafe void* DestroyCarDeleting(Native.NativeBlock24* e, uint flags)
     {
       dpzt((Native.Layouts.NativeSlotJ*) e);
-      if (((int) A_0 & 1) != 0)
+      if (((int) flags & 1) != 0)
       {
         delete((void*) e);
       }

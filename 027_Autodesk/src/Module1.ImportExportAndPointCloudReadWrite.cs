@@ -939,13 +939,13 @@ unsafe internal partial class Module1
 				
 				/// <summary>
 				/// Destroys and frees the FailureMessage this handle owns, then frees the handle's
-				/// own storage only when bit 0 of A_0 is set. When the bit is clear, the handle's
+				/// own storage only when bit 0 of flags is set. When the bit is clear, the handle's
 				/// storage stays with its caller.
 				/// </summary>
-				internal static unsafe void* DeleteFailureMessageHandle(FailureMessageHandle* e, uint A_0)
+				internal static unsafe void* DeleteFailureMessageHandle(FailureMessageHandle* e, uint flags)
 				{
 					 // The owned pointer is read before the handle's storage can be freed below,
-					 // so this step must stay ahead of the A_0 check.
+					 // so this step must stay ahead of the flags check.
 					 FailureMessage* pointer = (FailureMessage*)(*((long*)e));
 					 
 					 if (pointer != null)
@@ -954,7 +954,7 @@ unsafe internal partial class Module1
 						FreeNativeMemory((void*)pointer);
 					 }
 					
-					 if ((A_0 & 1) != 0)
+					 if ((flags & 1) != 0)
 					 {
 						FreeNativeMemory((void*)e);
 					 }

@@ -1143,12 +1143,12 @@ internal partial class Module1
 	/// was freed.
 	/// </summary>
 	internal static unsafe void* ReleaseStairsLogicJoin(global::StairsLogicJoin* e,
-		uint A_0)
+		uint flags)
 	{
 		Module1.DestroyStairsLogicJoin(e);
 		// Only bit 0 of the flag is tested. A value of 1 or 3 destroys and then frees the memory,
 		// while 0 or 2 only destroys, leaving the storage to whoever allocated it.
-		if ((A_0 & 1u) != 0u)
+		if ((flags & 1u) != 0u)
 		{
 			Module1.FreeNativeMemory((void*)e);
 		}
@@ -1201,13 +1201,13 @@ internal partial class Module1
 
 	/// <summary>
 	/// The destroy-then-optionally-free order is the same as in the other release helpers. Here the
-	/// free goes through delete, and bit 0 of A_0 selects it.
+	/// free goes through delete, and bit 0 of flags selects it.
 	/// </summary>
 	internal static unsafe void* ReleaseSaveAsOptions(global::SaveAsOptions* e,
-		uint A_0)
+		uint flags)
 	{
 		Module1.DestroySaveAsOptions(e);
-		if ((A_0 & 1u) != 0u)
+		if ((flags & 1u) != 0u)
 		{
 			Module1.delete((void*)e);
 		}
@@ -1231,14 +1231,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Destroys the field and, when bit 0 of A_0 is set, deletes the storage as well. The incoming
+	/// Destroys the field and, when bit 0 of flags is set, deletes the storage as well. The incoming
 	/// pointer is returned in every case.
 	/// </summary>
 	internal static unsafe void* ReleaseSchedulableField(global::SchedulableField* e,
-		uint A_0)
+		uint flags)
 	{
 		Module1.DestroySchedulableField(e);
-		if ((A_0 & 1u) != 0u)
+		if ((flags & 1u) != 0u)
 		{
 			Module1.delete((void*)e);
 		}

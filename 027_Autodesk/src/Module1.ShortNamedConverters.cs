@@ -142,83 +142,83 @@ internal partial class Module1
 
 	/// <summary>
 	/// Destructor shape shared by efmt through efna. The proxy link is always released. Bit 0 of
-	/// A_0 decides whether the object's own memory is also freed, so a caller passing 0 keeps the
+	/// flags decides whether the object's own memory is also freed, so a caller passing 0 keeps the
 	/// storage, e.g. when it is embedded or on the stack.
 	/// </summary>
-	internal unsafe static void* efmt(NativeStruct07* e, uint A_0)
+	internal unsafe static void* efmt(NativeStruct07* e, uint flags)
 	{
 		ReleaseProxyLink((ProxyLink*)e);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(e);
 		}
 		return e;
 	}
 
-	internal unsafe static void* efmu(NativeStruct09* e, uint A_0)
+	internal unsafe static void* efmu(NativeStruct09* e, uint flags)
 	{
 		ReleaseProxyLink((ProxyLink*)e);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(e);
 		}
 		return e;
 	}
 
-	internal unsafe static void* efmv(NativeStruct23* e, uint A_0)
+	internal unsafe static void* efmv(NativeStruct23* e, uint flags)
 	{
 		ReleaseProxyLink((ProxyLink*)e);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(e);
 		}
 		return e;
 	}
 
-	internal unsafe static void* efmw(NativeStruct65* e, uint A_0)
+	internal unsafe static void* efmw(NativeStruct65* e, uint flags)
 	{
 		ReleaseProxyLink((ProxyLink*)e);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(e);
 		}
 		return e;
 	}
 
-	internal unsafe static void* efmx(NativeBlock0012* e, uint A_0)
+	internal unsafe static void* efmx(NativeBlock0012* e, uint flags)
 	{
 		ReleaseProxyLink((ProxyLink*)e);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(e);
 		}
 		return e;
 	}
 
-	internal unsafe static void* efmy(NativeStruct66* e, uint A_0)
+	internal unsafe static void* efmy(NativeStruct66* e, uint flags)
 	{
 		ReleaseProxyLink((ProxyLink*)e);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(e);
 		}
 		return e;
 	}
 
-	internal unsafe static void* efmz(NativeStruct64* e, uint A_0)
+	internal unsafe static void* efmz(NativeStruct64* e, uint flags)
 	{
 		ReleaseProxyLink((ProxyLink*)e);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(e);
 		}
 		return e;
 	}
 
-	internal unsafe static void* efna(NativeBlock0412* e, uint A_0)
+	internal unsafe static void* efna(NativeBlock0412* e, uint flags)
 	{
 		ReleaseProxyLink((ProxyLink*)e);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(e);
 		}
@@ -527,12 +527,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same flag rule as efmt: efql always runs, and delete happens only when bit 0 of A_0 is set.
+	/// Same flag rule as efmt: efql always runs, and delete happens only when bit 0 of flags is set.
 	/// </summary>
-	internal unsafe static void* efqg(NativeMarshal.NativeKxpBase* e, uint A_0)
+	internal unsafe static void* efqg(NativeMarshal.NativeKxpBase* e, uint flags)
 	{
 		efql(e);
-		if ((A_0 & 1) != 0)
+		if ((flags & 1) != 0)
 		{
 			delete(e);
 		}

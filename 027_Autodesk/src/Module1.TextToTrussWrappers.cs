@@ -77,25 +77,25 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Destroys the object and frees its storage when bit 0 of A_0 is set. The returned pointer
+    /// Destroys the object and frees its storage when bit 0 of flags is set. The returned pointer
     /// equals e either way, so after a free it must not be dereferenced.
     /// </summary>
-    internal unsafe static void* ReleaseTransformApiUtils(TransformAPIUtils* e, uint A_0)
+    internal unsafe static void* ReleaseTransformApiUtils(TransformAPIUtils* e, uint flags)
     {
         DestroyTransformApiUtils(e);
-        // Only bit 0 of A_0 is tested. A_0 = 1 destroys and frees, A_0 = 0 only destroys, and A_0
+        // Only bit 0 of flags is tested. flags = 1 destroys and frees, flags = 0 only destroys, and flags
         // = 3 also frees because higher bits are ignored.
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
         {
             delete((void*)e);
         }
         return (void*)e;
     }
 
-    internal unsafe static void* ReleaseGRepKeeper(TransientGRepKeeper* e, uint A_0)
+    internal unsafe static void* ReleaseGRepKeeper(TransientGRepKeeper* e, uint flags)
     {
         DestroyGRepKeeper(e);
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
         {
             delete((void*)e);
         }
@@ -153,10 +153,10 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void* ReleaseTransmissionData(TransmissionData* e, uint A_0)
+    internal unsafe static void* ReleaseTransmissionData(TransmissionData* e, uint flags)
     {
         DestroyTransmissionData(e);
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
         {
             delete((void*)e);
         }
@@ -524,43 +524,43 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Releases the proxy link first, then frees the proxy block itself only when bit 0 of A_0 is
+    /// Releases the proxy link first, then frees the proxy block itself only when bit 0 of flags is
     /// set.
     /// </summary>
-    internal unsafe static void* ReleaseProxyOog(NativeBlock1015* e, uint A_0)
+    internal unsafe static void* ReleaseProxyOog(NativeBlock1015* e, uint flags)
     {
         ReleaseProxyLink((ProxyLink*)e);
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
         {
             delete((void*)e);
         }
         return (void*)e;
     }
 
-    internal unsafe static void* ReleaseProxyOoh(NativeBlock1005* e, uint A_0)
+    internal unsafe static void* ReleaseProxyOoh(NativeBlock1005* e, uint flags)
     {
         ReleaseProxyLink((ProxyLink*)e);
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
         {
             delete((void*)e);
         }
         return (void*)e;
     }
 
-    internal unsafe static void* ReleaseProxyGRepKeeper(NativeBlock1034* e, uint A_0)
+    internal unsafe static void* ReleaseProxyGRepKeeper(NativeBlock1034* e, uint flags)
     {
         ReleaseProxyLink((ProxyLink*)e);
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
         {
             delete((void*)e);
         }
         return (void*)e;
     }
 
-    internal unsafe static void* ReleaseProxyTransmissionData(NativeBlock1044* e, uint A_0)
+    internal unsafe static void* ReleaseProxyTransmissionData(NativeBlock1044* e, uint flags)
     {
         ReleaseProxyLink((ProxyLink*)e);
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
         {
             delete((void*)e);
         }
@@ -601,10 +601,10 @@ internal partial class Module1
 
     /// <summary>
     /// The pointer is read out of the block, so the contents are released before the block's own
-    /// storage is freed. A zero handle skips that step. The block is freed only when bit 0 of A_0
+    /// storage is freed. A zero handle skips that step. The block is freed only when bit 0 of flags
     /// is set.
     /// </summary>
-    internal unsafe static void* ReleaseCombinedParameterData(NativeBlock0555* e, uint A_0)
+    internal unsafe static void* ReleaseCombinedParameterData(NativeBlock0555* e, uint flags)
     {
         TableCellCombinedParameterData* ptr = (TableCellCombinedParameterData*)(*(ulong*)e);
         if (ptr != null)
@@ -612,7 +612,7 @@ internal partial class Module1
             DestroyCombinedParameterData(ptr);
             DeallocateCombinedParameterData((void*)ptr);
         }
-        if ((A_0 & 1U) != 0U)
+        if ((flags & 1U) != 0U)
         {
             delete((void*)e);
         }
