@@ -382,11 +382,11 @@ internal unsafe partial class Module1
       dpxq((Native.Layouts.NativeCategorySet*) e);
     }
     
-    internal static unsafe NativeHmq* AssignIrkPair(NativeHmq* e, NativeHmq* A_0)
+    internal static unsafe NativeHmq* AssignIrkPair(NativeHmq* e, NativeHmq* source)
     {
       // dual receives the destination first and the source second. e is returned so assignments
       // can be chained.
-      dual((irk*) e, (irk*) A_0);
+      dual((irk*) e, (irk*) source);
       return e;
     }
     
@@ -469,9 +469,9 @@ internal unsafe partial class Module1
       dqbt((Native.Layouts.NativeSlotM*) e);
     }
     
-    internal static unsafe NativeHnl* AssignIrnPair(NativeHnl* e, NativeHnl* A_0)
+    internal static unsafe NativeHnl* AssignIrnPair(NativeHnl* e, NativeHnl* source)
     {
-      dubx((irn*) e, (irn*) A_0);
+      dubx((irn*) e, (irn*) source);
       return e;
     }
     
@@ -495,9 +495,9 @@ internal unsafe partial class Module1
       dqcj((Native.Layouts.NativeSlotN*) e);
     }
     
-    internal static unsafe NativeHnn* AssignIrpPair(NativeHnn* e, NativeHnn* A_0)
+    internal static unsafe NativeHnn* AssignIrpPair(NativeHnn* e, NativeHnn* source)
     {
-      ducr((irp*) e, (irp*) A_0);
+      ducr((irp*) e, (irp*) source);
       return e;
     }
     
@@ -621,9 +621,9 @@ internal unsafe partial class Module1
       return dmsq(exxx(pForm, pick), false);
     }
     
-    internal static unsafe NativeHnz* AssignIrtPair(NativeHnz* e, NativeHnz* A_0)
+    internal static unsafe NativeHnz* AssignIrtPair(NativeHnz* e, NativeHnz* source)
     {
-      duee((irt*) e, (irt*) A_0);
+      duee((irt*) e, (irt*) source);
       return e;
     }
     
@@ -767,9 +767,9 @@ internal unsafe partial class Module1
       dqdb((Native.Layouts.NativeMaterialCollection*) e);
     }
     
-    internal static unsafe NativeHoj* AssignIszPair(NativeHoj* e, NativeHoj* A_0)
+    internal static unsafe NativeHoj* AssignIszPair(NativeHoj* e, NativeHoj* source)
     {
-      dugk((isb*) e, (isb*) A_0);
+      dugk((isb*) e, (isb*) source);
       return e;
     }
     
@@ -813,9 +813,9 @@ internal unsafe partial class Module1
       dqkg((Native.Layouts.NativePanelTypeList*) e);
     }
     
-    internal static unsafe NativeHom* AssignIsePair(NativeHom* e, NativeHom* A_0)
+    internal static unsafe NativeHom* AssignIsePair(NativeHom* e, NativeHom* source)
     {
-      duhh((ise*) e, (ise*) A_0);
+      duhh((ise*) e, (ise*) source);
       return e;
     }
     
@@ -1040,9 +1040,9 @@ internal unsafe partial class Module1
       dqpx((Native.Layouts.IndexBase*) e);
     }
     
-    internal static unsafe NativeHpa* AssignIsnPair(NativeHpa* e, NativeHpa* A_0)
+    internal static unsafe NativeHpa* AssignIsnPair(NativeHpa* e, NativeHpa* source)
     {
-      dukw((isn*) e, (isn*) A_0);
+      dukw((isn*) e, (isn*) source);
       return e;
     }
     

@@ -787,20 +787,20 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Copies the single 8-byte word of A_0 into e and returns e, as an assignment operator does.
+	/// Copies the single 8-byte word of source into e and returns e, as an assignment operator does.
 	/// Any further bytes of these records are not copied.
 	/// </summary>
 	[SpecialName]
-	internal static unsafe Native.Layouts.Block8Record39* AssignJluFromJlt(Native.Layouts.Block8Record39* e, Native.Layouts.Block8Record39* A_0)
+	internal static unsafe Native.Layouts.Block8Record39* AssignJluFromJlt(Native.Layouts.Block8Record39* e, Native.Layouts.Block8Record39* source)
 	{
-		*(long*)e = *(long*)A_0;
+		*(long*)e = *(long*)source;
 		return e;
 	}
 
 	[SpecialName]
-	internal static unsafe Native.Layouts.Block8Record40* AssignJlxFromJlw(Native.Layouts.Block8Record40* e, Native.Layouts.Block8Record40* A_0)
+	internal static unsafe Native.Layouts.Block8Record40* AssignJlxFromJlw(Native.Layouts.Block8Record40* e, Native.Layouts.Block8Record40* source)
 	{
-		*(long*)e = *(long*)A_0;
+		*(long*)e = *(long*)source;
 		return e;
 	}
 
@@ -808,16 +808,16 @@ internal partial class Module1
 	/// Same one-word copy, for the reverse record.
 	/// </summary>
 	[SpecialName]
-	internal static unsafe Native.Layouts.ReverseRecord39* AssignJsuFromJlt(Native.Layouts.ReverseRecord39* e, Native.Layouts.ReverseRecord39* A_0)
+	internal static unsafe Native.Layouts.ReverseRecord39* AssignJsuFromJlt(Native.Layouts.ReverseRecord39* e, Native.Layouts.ReverseRecord39* source)
 	{
-		*(long*)e = *(long*)A_0;
+		*(long*)e = *(long*)source;
 		return e;
 	}
 
 	[SpecialName]
-	internal static unsafe Native.Layouts.ReverseRecord40* AssignJsvFromJlw(Native.Layouts.ReverseRecord40* e, Native.Layouts.ReverseRecord40* A_0)
+	internal static unsafe Native.Layouts.ReverseRecord40* AssignJsvFromJlw(Native.Layouts.ReverseRecord40* e, Native.Layouts.ReverseRecord40* source)
 	{
-		*(long*)e = *(long*)A_0;
+		*(long*)e = *(long*)source;
 		return e;
 	}
 

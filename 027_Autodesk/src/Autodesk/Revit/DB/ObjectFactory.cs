@@ -35,7 +35,7 @@ namespace Autodesk.Revit.DB
     /// a non-generic Hashtable, so the values come back as object.
     /// </summary>
     private static Hashtable m_pAPIObjects = null;
-    virtual internal unsafe object CreateDebugInstance(CRuntimeClass* A_0, void* A_1)
+    virtual internal unsafe object CreateDebugInstance(CRuntimeClass* pRuntimeClass, void* pData)
     {
       return null;
     }

@@ -12,7 +12,7 @@ namespace Autodesk.Revit.DB
         /// Each concrete reference applies itself to the native point within the given document and
         /// reports success.
         /// </summary>
-        internal abstract unsafe bool apply(ADocument* A_0, global::ReferencePoint* A_1);
+        internal abstract unsafe bool apply(ADocument* doc, global::ReferencePoint* p);
 
         public PointElementReference()
         {
