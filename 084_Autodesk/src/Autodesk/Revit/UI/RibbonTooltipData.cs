@@ -1,6 +1,6 @@
 using System.Windows.Media;
 
-namespace g
+namespace Autodesk.Revit.UI
 {
     /// <summary>
     /// This is a plain holder for tooltip data. It does no validation, so every field can be null.
