@@ -85,8 +85,8 @@ internal static unsafe MapStorage._Node* GetConstIteratorNode(MapStorage.const_i
 /// </summary>
 internal static unsafe void ConvertElementIdToManaged(ElementId* nativeObj, ref Autodesk.Revit.DB.ElementId managedObj)
 {
-	int num = *(int*)nativeObj;
-	managedObj = new Autodesk.Revit.DB.ElementId(num);
+	int integerValue = *(int*)nativeObj;
+	managedObj = new Autodesk.Revit.DB.ElementId(integerValue);
 }
 
 /// <summary>
@@ -188,16 +188,16 @@ internal static unsafe CRect* ZeroRect(CRect* self) {
 
 [System.Runtime.CompilerServices.SpecialName]
 internal static unsafe CVariantBoolPair* MoveAssignPair(CVariantBoolPair* self, CVariantBoolPair* rhs) {
-    int* num;
-    int num2;
-    num = (int*)*(int*)rhs;
-    num2 = *(int*)((nint)rhs + 8);
-    if (num2 != 0) {
+    int* firstValue;
+    int ownsFirst;
+    firstValue = (int*)*(int*)rhs;
+    ownsFirst = *(int*)((nint)rhs + 8);
+    if (ownsFirst != 0) {
         *(int*)rhs = 0;
     }
-    *(int*)self = (int)num;
+    *(int*)self = (int)firstValue;
     *(int*)((nint)self + 4) = *(int*)((nint)rhs + 4);
-    *(int*)((nint)self + 8) = num2;
+    *(int*)((nint)self + 8) = ownsFirst;
     return self;
 }
 
@@ -206,11 +206,11 @@ internal static unsafe CVariantBoolPair* MoveAssignPair(CVariantBoolPair* self, 
 /// to the caller.
 /// </summary>
 internal static unsafe int* ReleaseFirstValue(CVariantBoolPair* self) {
-    int num = *(int*)self;
+    int firstValue = *(int*)self;
     if (*(int*)((nint)self + 8) != 0) {
         *(int*)self = 0;
     }
-    return (int*)num;
+    return (int*)firstValue;
 }
 
 internal static unsafe void MarshalElementIdToNative(Autodesk.Revit.DB.ElementId managedObj, ElementId* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_elementid typeTag)
@@ -341,11 +341,9 @@ internal static System.IntPtr ChildHwndSourceHook(System.IntPtr hwnd, int msg, S
 	if (msg == 135)
 	{
 		handled = true;
-		System.IntPtr result = new System.IntPtr(4);
-		return result;
+		return new System.IntPtr(4);
 	}
-	System.IntPtr result2 = new System.IntPtr(0);
-	return result2;
+	return new System.IntPtr(0);
 }
 
 /// <summary>
@@ -494,9 +492,9 @@ internal static unsafe APIUIUnmanaged.DialogTemplate* ReleaseUniquePointer(Uniqu
 /// </summary>
 internal static unsafe void ReplaceUniquePointer(UniqueTemplateHolder* self, APIUIUnmanaged.DialogTemplate* p) {
     APIUIUnmanaged.DialogTemplate* ptr;
-    uint num = (uint)(*(int*)self);
-    if (!((int)num == (nint)p)) {
-        ptr = (APIUIUnmanaged.DialogTemplate*)num;
+    uint heldPointer = (uint)(*(int*)self);
+    if (!((int)heldPointer == (nint)p)) {
+        ptr = (APIUIUnmanaged.DialogTemplate*)heldPointer;
         if (ptr != null) {
             if (*(int*)ptr != 0) {
                 OrphanAllIterators((StdCompat._Container_base0*)ptr);
@@ -617,22 +615,22 @@ internal static unsafe void NoOpRangeFill(ByteVector* self, byte* _First, byte* 
 /// uint.MaxValue, the growth falls to 0 and _Count is returned.
 /// </summary>
 internal static unsafe uint CalculateGrowCapacity(ByteVector* self, uint _Count) {
-    uint num;
+    uint grownCapacity;
     // Capacity is the end-of-storage word at offset 8 minus the first-element word, not the used
     // size at offset 4.
-    uint num2 = (uint)(*(int*)((nint)self + 8) - *(int*)self);
-    uint num3 = num2 >> 1;
-    // Checks for overflow before adding, so num3 + num2 never wraps.
-    if (uint.MaxValue - num3 < num2) {
-        num = 0u;
+    uint capacity = (uint)(*(int*)((nint)self + 8) - *(int*)self);
+    uint halfCapacity = capacity >> 1;
+    // Checks for overflow before adding, so halfCapacity + capacity never wraps.
+    if (uint.MaxValue - halfCapacity < capacity) {
+        grownCapacity = 0u;
     } else {
-        num = num3 + num2;
+        grownCapacity = halfCapacity + capacity;
     }
-    uint num4 = num;
-    if (num < _Count) {
-        num4 = _Count;
+    uint newCapacity = grownCapacity;
+    if (grownCapacity < _Count) {
+        newCapacity = _Count;
     }
-    return num4;
+    return newCapacity;
 }
 
 /// <summary>
@@ -641,14 +639,14 @@ internal static unsafe uint CalculateGrowCapacity(ByteVector* self, uint _Count)
 /// </summary>
 internal static unsafe byte* FillBytes(ByteVector* self, byte* _Ptr, uint _Count, byte* _Pval) {
     byte* ptr;
-    uint num = _Count;
+    uint remaining = _Count;
     ptr = _Ptr;
     if (0u < _Count) {
         do {
             *ptr = *_Pval;
-            num--;
+            remaining--;
             ptr = (byte*)((nint)ptr + 1);
-        } while (num > 0u);
+        } while (remaining > 0u);
     }
     return (byte*)((nint)_Ptr + (int)_Count);
 }
@@ -714,9 +712,9 @@ internal static unsafe void FillRange(byte* _First, byte* _Last, byte* _Val)
 internal static unsafe byte* MoveBytesBackward(byte* _First, byte* _Last, byte* _Dest)
 {
     // Length is truncated to 32 bits, which matches the 32-bit pointers the object layout assumes.
-    int num = (int)((nint)_Last - (nint)_First);
-    int result = (int)((nint)_Dest - num);
-    memmove((void*)result, (void*)_First, (uint)num);
+    int length = (int)((nint)_Last - (nint)_First);
+    int result = (int)((nint)_Dest - length);
+    memmove((void*)result, (void*)_First, (uint)length);
     return (byte*)result;
 }
 
@@ -725,14 +723,14 @@ internal static unsafe void NoOpDeallocateRange(byte* _First, byte* _Last, ByteA
 
 internal static unsafe void FillCount(byte* _First, uint _Count, byte* _Pval, ByteAllocator* _Al) {
     byte* ptr;
-    uint num = _Count;
+    uint remaining = _Count;
     ptr = _First;
     if (0u < _Count) {
         do {
             *ptr = *_Pval;
-            num--;
+            remaining--;
             ptr = (byte*)((nint)ptr + 1);
-        } while (num > 0u);
+        } while (remaining > 0u);
     }
 }
 
@@ -790,9 +788,9 @@ internal static unsafe StdCompat._Scalar_ptr_iterator_tag GetScalarIteratorTag(b
 /// </summary>
 internal static unsafe byte* MoveBytesBackwardTagged(byte* _First, byte* _Last, byte* _Dest, StdCompat._Scalar_ptr_iterator_tag iteratorTag)
 {
-    int num = (int)((nint)_Last - (nint)_First);
-    int result = (int)((nint)_Dest - num);
-    memmove((void*)result, (void*)_First, (uint)num);
+    int length = (int)((nint)_Last - (nint)_First);
+    int result = (int)((nint)_Dest - length);
+    memmove((void*)result, (void*)_First, (uint)length);
     return (byte*)result;
 }
 
@@ -805,14 +803,14 @@ internal static unsafe byte* GetNullBytePtr(byte* ptr) {
 
 internal static unsafe void FillCountTagged(byte* _First, uint _Count, byte* _Pval, ByteAllocator* allocator, byte* valueTag, StdCompat._Scalar_ptr_iterator_tag iteratorTag) {
     byte* ptr;
-    uint num = _Count;
+    uint remaining = _Count;
     ptr = _First;
     if (0u < _Count) {
         do {
             *ptr = *_Pval;
-            num--;
+            remaining--;
             ptr = (byte*)((nint)ptr + 1);
-        } while (num > 0u);
+        } while (remaining > 0u);
     }
 }
 
@@ -934,11 +932,11 @@ internal static unsafe int DestroyCriticalSection(ATL.CComCriticalSection* self)
 [System.Runtime.CompilerServices.SpecialName]
 internal static unsafe ATL.CComBSTR* AssignBstr(ATL.CComBSTR* self, ATL.CComBSTR* src) {
     char* result;
-    uint num = (uint)(*(int*)src);
-    if (num == 0) {
+    uint sourceString = (uint)(*(int*)src);
+    if (sourceString == 0) {
         result = null;
-    } else if (num != 0) {
-        result = SysAllocStringByteLen((sbyte*)(*(int*)src), SysStringByteLen((char*)num));
+    } else if (sourceString != 0) {
+        result = SysAllocStringByteLen((sbyte*)(*(int*)src), SysStringByteLen((char*)sourceString));
     } else {
         result = SysAllocStringByteLen(null, 0u);
     }
@@ -953,12 +951,12 @@ internal static unsafe ATL.CComBSTR* AssignBstr(ATL.CComBSTR* self, ATL.CComBSTR
 /// The caller owns the returned BSTR. Null in gives null out.
 /// </summary>
 internal static unsafe char* CopyBstr(ATL.CComBSTR* self) {
-    uint num = (uint)(*(int*)self);
-    if (num == 0) {
+    uint heldString = (uint)(*(int*)self);
+    if (heldString == 0) {
         return null;
     }
-    if (num != 0) {
-        return SysAllocStringByteLen((sbyte*)(*(int*)self), SysStringByteLen((char*)num));
+    if (heldString != 0) {
+        return SysAllocStringByteLen((sbyte*)(*(int*)self), SysStringByteLen((char*)heldString));
     }
     return SysAllocStringByteLen(null, 0u);
 }
@@ -972,12 +970,12 @@ internal static unsafe bool IsBstrEmpty(ATL.CComBSTR* self) {
 internal static unsafe ATL.CComVariant* AssignVariant(ATL.CComVariant* self, ATL.CComVariant* varSrc)
 {
 	*(short*)self = 0;
-	int num = VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc);
-	if (num < 0)
+	int hr = VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc);
+	if (hr < 0)
 	{
 		*(short*)self = 10;
-		*(int*)((nint)self + 8) = num;
-		ThrowIfFailed(num);
+		*(int*)((nint)self + 8) = hr;
+		ThrowIfFailed(hr);
 	}
 	return self;
 }
@@ -996,12 +994,12 @@ internal static unsafe int CopyVariantFrom(ATL.CComVariant* self, tagVARIANT* pS
 /// </summary>
 internal static unsafe void SetVariantFrom(ATL.CComVariant* self, tagVARIANT* pSrc)
 {
-	int num = VariantCopy((tagVARIANT*)self, pSrc);
-	if (num < 0)
+	int hr = VariantCopy((tagVARIANT*)self, pSrc);
+	if (hr < 0)
 	{
 		*(short*)self = 10;
-		*(int*)((nint)self + 8) = num;
-		ThrowIfFailed(num);
+		*(int*)((nint)self + 8) = hr;
+		ThrowIfFailed(hr);
 	}
 }
 
@@ -1122,9 +1120,9 @@ internal static unsafe void DestroyRuntimeError(StdCompat.runtime_error* self) {
 internal static unsafe StdCompat.locale* AssignLocale(StdCompat.locale* self, StdCompat.locale* _Right) {
     // The new locale's reference count is increased after the copy. No release of a locale already
     // held by self is made here.
-    int num = *(int*)_Right;
-    *(int*)self = num;
-    AddLocaleReference(num);
+    int localeImpl = *(int*)_Right;
+    *(int*)self = localeImpl;
+    AddLocaleReference(localeImpl);
     return self;
 }
 
