@@ -59,9 +59,9 @@ internal unsafe partial class Module1
         // The slot must hold a live handle from InitObjectHandle or CopyObjectHandle. Freeing the
         // same value twice, or freeing a zero slot, fails when the handle is cast or freed.
         nint h = new System.IntPtr(*(int*)e);
-        GCHandle obj = (GCHandle)h;
+        GCHandle gcHandle = (GCHandle)h;
         // After Free the slot is set to zero, so a zeroed slot means no handle is held.
-        obj.Free();
+        gcHandle.Free();
         *(int*)e = 0;
     }
 
@@ -179,8 +179,8 @@ internal unsafe partial class Module1
         // The slot must hold a live handle. It is zeroed after Free so that a stale value is not
         // freed a second time.
         nint h = new System.IntPtr(*(int*)e);
-        GCHandle obj = (GCHandle)h;
-        obj.Free();
+        GCHandle gcHandle = (GCHandle)h;
+        gcHandle.Free();
         *(int*)e = 0;
     }
 
