@@ -778,8 +778,7 @@ internal static unsafe void FillRangeInPlace(byte* _First, byte* _Last, byte* _V
 }
 
 internal static unsafe StdCompat._Scalar_ptr_iterator_tag GetScalarIteratorTag(byte* first, byte* last) {
-	StdCompat._Scalar_ptr_iterator_tag result = default(StdCompat._Scalar_ptr_iterator_tag);
-	return result;
+	return default(StdCompat._Scalar_ptr_iterator_tag);
 }
 
 /// <summary>
