@@ -14,8 +14,7 @@ namespace Autodesk.Revit
 			try
 			{
 				NativeBlock078* weakPtr = this.m_weakPtr;
-				bool flag = weakPtr != null;
-				if (flag)
+				if (weakPtr != null)
 				{
 					Module1.DestroyProxyLinkC(weakPtr, 1U);
 				}
@@ -55,12 +54,10 @@ namespace Autodesk.Revit
 			NativeBlock078* ptr2;
 			try
 			{
-				bool flag = ptr != null;
-				if (flag)
+				if (ptr != null)
 				{
 					ReferenceableClass* referenceable;
-					bool flag3 = pObject == null;
-					if (flag3)
+					if (pObject == null)
 					{
 						referenceable = null;
 					}
@@ -80,8 +77,7 @@ namespace Autodesk.Revit
 			}
 			finally
 			{
-				bool flag5 = !flag2;
-				if (flag5)
+				if (!flag2)
 				{
 					// Reached only when evbu or evbv throws; the 8-byte block is freed and
 					// m_weakPtr stays null from the earlier release.

@@ -18,8 +18,7 @@ namespace Autodesk.Revit
 			try
 			{
 				NativeStruct08* weakPtr = this.m_weakPtr;
-				bool flag = weakPtr != null;
-				if (flag)
+				if (weakPtr != null)
 				{
 					Module1.DestroyProxyLinkB(weakPtr, 1U);
 				}

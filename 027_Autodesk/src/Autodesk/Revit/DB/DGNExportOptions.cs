@@ -16,8 +16,7 @@ namespace Autodesk.Revit.DB
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			bool flag2 = disposing;
-			if (flag2)
+			if (disposing)
 			{
 				try
 				{

@@ -98,8 +98,7 @@ namespace Autodesk.Revit.DB
             NativeBlock01* pContainer;
             // A read-only set refuses Clear before it touches the native container, so the set is
             // left unchanged.
-            bool flag = this.IsReadOnly;
-            if (flag)
+            if (this.IsReadOnly)
             {
                 global::Autodesk.Revit.Exceptions.FunctionId functionId = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIElementSet.cpp", 25, "Autodesk::Revit::DB::ElementSet::Clear");
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(functionId, "Collection is read-only");
@@ -107,8 +106,7 @@ namespace Autodesk.Revit.DB
             pContainer = this.m_pContainer;
             // The first word of the container is read as a count or head value; when it is zero
             // the set is empty and erase is skipped.
-            bool flag2 = *(long*)pContainer != 0L;
-            if (flag2)
+            if (*(long*)pContainer != 0L)
             {
                 // Erase starts at begin and removes the stored elements; the container itself
                 // stays allocated for reuse.
@@ -223,8 +221,7 @@ namespace Autodesk.Revit.DB
             NativeSet.iterator* result;
             // Any earlier iterator is freed first, so restarting a traversal does not leak the old
             // 16-byte block.
-            bool flag = this.hasIterator();
-            if (flag)
+            if (this.hasIterator())
             {
                 this.deleteIterator();
             }
@@ -234,8 +231,7 @@ namespace Autodesk.Revit.DB
             bool flag2 = false;
             try
             {
-                bool flag3 = ptr != null;
-                if (flag3)
+                if (ptr != null)
                 {
                     Module1.cbegin((NativeSet*)this.container(), ptr);
                     result = ptr;
@@ -250,8 +246,7 @@ namespace Autodesk.Revit.DB
             }
             finally
             {
-                bool flag4 = !flag2;
-                if (flag4)
+                if (!flag2)
                 {
                     Module1.operator_delete((void*)ptr);
                 }
@@ -268,8 +263,7 @@ namespace Autodesk.Revit.DB
         {
             // Guarding on hasIterator lets deleteIterator be called repeatedly without freeing the
             // block twice.
-            bool flag = this.hasIterator();
-            if (flag)
+            if (this.hasIterator())
             {
                 Module1.operator_delete((void*)this.m_pIterator);
                 this.m_pIterator = null;
@@ -331,8 +325,7 @@ namespace Autodesk.Revit.DB
             SizedBlock16_21* result;
             // Same steps as the forward iterator, except that crbegin places the iterator at the
             // last element.
-            bool flag = this.hasIterator();
-            if (flag)
+            if (this.hasIterator())
             {
                 this.deleteIterator();
             }
@@ -344,8 +337,7 @@ namespace Autodesk.Revit.DB
             bool flag2 = false;
             try
             {
-                bool flag3 = ptr != null;
-                if (flag3)
+                if (ptr != null)
                 {
                     Module1.crbegin((NativeSet*)this.container(), ptr);
                     result = ptr;
@@ -360,8 +352,7 @@ namespace Autodesk.Revit.DB
             }
             finally
             {
-                bool flag4 = !flag2;
-                if (flag4)
+                if (!flag2)
                 {
                     Module1.operator_delete((void*)ptr);
                 }
@@ -374,8 +365,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         private protected override unsafe void deleteIterator()
         {
-            bool flag = this.hasIterator();
-            if (flag)
+            if (this.hasIterator())
             {
                 // The block is freed without calling a destructor, which matches how it was filled
                 // in newIterator.

@@ -19,8 +19,7 @@ namespace Autodesk.Revit.DB
 			this.m_pOwnedObject = @object;
 			// The pointer is stored before the null check, so a null input throws
 			// ArgumentNullException and never yields a usable wrapper.
-			bool flag = @object == (global::IntegerRange*)0;
-			if (flag)
+			if (@object == (global::IntegerRange*)0)
 			{
 				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIIntegerRange.cpp", 27, "Autodesk::Revit::DB::IntegerRange::IntegerRange"), "object");
 			}
@@ -47,11 +46,9 @@ namespace Autodesk.Revit.DB
 		{
 			// A null pointer means already released or never set, which makes repeated Dispose a
 			// no-op.
-			bool flag = this.m_pOwnedObject != (global::IntegerRange*)0;
-			if (flag)
+			if (this.m_pOwnedObject != (global::IntegerRange*)0)
 			{
-				bool flag2 = disposing;
-				if (flag2)
+				if (disposing)
 				{
 					// Explicit disposal deletes the native range directly on the calling thread.
 					Deps.delete((void*)this.m_pOwnedObject);
@@ -61,8 +58,7 @@ namespace Autodesk.Revit.DB
 					// On the finalizer thread the object is handed to the application's garbage
 					// collector instead of being deleted here; if no runtime application exists,
 					// it is left alone.
-					bool flag3 = RuntimeApplication.getRuntimeApplication() != (RevitApplication*)0;
-					if (flag3)
+					if (RuntimeApplication.getRuntimeApplication() != (RevitApplication*)0)
 					{
 						Deps._GarbageCollectorMgr(Deps._garbageCollectorOf(RuntimeApplication.getRuntimeApplication()), this.m_pOwnedObject);
 					}
@@ -143,8 +139,7 @@ namespace Autodesk.Revit.DB
 		internal unsafe KeyBasedTreeEntryError(global::KeyBasedTreeEntryError* @object)
 		{
 			this.m_pOwnedObject = @object;
-			bool flag = @object == (global::KeyBasedTreeEntryError*)0;
-			if (flag)
+			if (@object == (global::KeyBasedTreeEntryError*)0)
 			{
 				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIKeyBasedTreeEntryError.cpp", 32, "Autodesk::Revit::DB::KeyBasedTreeEntryError::KeyBasedTreeEntryError"), "object");
 			}
@@ -169,11 +164,9 @@ namespace Autodesk.Revit.DB
 	
 		protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			bool flag = this.m_pOwnedObject != (global::KeyBasedTreeEntryError*)0;
-			if (flag)
+			if (this.m_pOwnedObject != (global::KeyBasedTreeEntryError*)0)
 			{
-				bool flag2 = disposing;
-				if (flag2)
+				if (disposing)
 				{
 					// The pointer is copied first because cleanup must run on the same object
 					// before the delete frees it.
@@ -183,8 +176,7 @@ namespace Autodesk.Revit.DB
 				}
 				else
 				{
-					bool flag3 = RuntimeApplication.getRuntimeApplication() != (RevitApplication*)0;
-					if (flag3)
+					if (RuntimeApplication.getRuntimeApplication() != (RevitApplication*)0)
 					{
 						// The finalizer defers freeing to the application's collector, and skips
 						// it if no runtime application exists.
@@ -218,8 +210,7 @@ namespace Autodesk.Revit.DB
 		internal unsafe KeyBasedTreeEntriesLoadResults(global::KeyBasedTreeEntriesLoadResults* @object)
 		{
 			this.m_pOwnedObject = @object;
-			bool flag = @object == (global::KeyBasedTreeEntriesLoadResults*)0;
-			if (flag)
+			if (@object == (global::KeyBasedTreeEntriesLoadResults*)0)
 			{
 				throw new Autodesk.Revit.Exceptions.ArgumentNullException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\gensrc\\APIKeyBasedTreeEntriesLoadResults.cpp", 35, "Autodesk::Revit::DB::KeyBasedTreeEntriesLoadResults::KeyBasedTreeEntriesLoadResults"), "object");
 			}
@@ -244,11 +235,9 @@ namespace Autodesk.Revit.DB
 	
 		protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			bool flag = this.m_pOwnedObject != (global::KeyBasedTreeEntriesLoadResults*)0;
-			if (flag)
+			if (this.m_pOwnedObject != (global::KeyBasedTreeEntriesLoadResults*)0)
 			{
-				bool flag2 = disposing;
-				if (flag2)
+				if (disposing)
 				{
 					global::KeyBasedTreeEntriesLoadResults* ptr = this.m_pOwnedObject;
 					// Cleanup runs before delete; reversing them would touch freed memory.
@@ -257,8 +246,7 @@ namespace Autodesk.Revit.DB
 				}
 				else
 				{
-					bool flag3 = RuntimeApplication.getRuntimeApplication() != (RevitApplication*)0;
-					if (flag3)
+					if (RuntimeApplication.getRuntimeApplication() != (RevitApplication*)0)
 					{
 						// The finalizer hands the object to the application's collector, or skips
 						// it when no runtime application exists.

@@ -17,12 +17,10 @@ namespace Autodesk.Revit.DB
 		internal unsafe DBView3d* getDBView3d()
 		{
 			AObject* element = (AObject*)this.getElement();
-			bool flag = element != null;
-			if (flag)
+			if (element != null)
 			{
 				ARuntimeClass* runtimeClass = Module1.evzx();
-				bool flag2 = Module1.evhv(element, runtimeClass);
-				if (flag2)
+				if (Module1.evhv(element, runtimeClass))
 				{
 					return (DBView3d*)element;
 				}
@@ -36,8 +34,7 @@ namespace Autodesk.Revit.DB
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			bool flag2 = disposing;
-			if (flag2)
+			if (disposing)
 			{
 				try
 				{

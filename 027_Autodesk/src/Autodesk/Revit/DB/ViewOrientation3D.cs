@@ -15,8 +15,7 @@ namespace Autodesk.Revit.DB
 		protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			global::ViewOrientation3D* ptr = this.m_pOwnedObject;
-			bool flag = ptr != null;
-			if (flag)
+			if (ptr != null)
 			{
 				bool flag2 = disposing;
 				// Explicit disposal deletes directly; on the finalizer path the object goes to
@@ -27,8 +26,7 @@ namespace Autodesk.Revit.DB
 				}
 				else
 				{
-					bool flag3 = Module1.evni() != null;
-					if (flag3)
+					if (Module1.evni() != null)
 					{
 						Module1.ehpx(Module1.evrh(Module1.evni()), this.m_pOwnedObject);
 					}
@@ -50,8 +48,7 @@ namespace Autodesk.Revit.DB
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			bool flag2 = disposing;
-			if (flag2)
+			if (disposing)
 			{
 				this.ReleaseOnDispose();
 			}

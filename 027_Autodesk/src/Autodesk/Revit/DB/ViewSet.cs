@@ -19,8 +19,7 @@ namespace Autodesk.Revit.DB
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			bool flag2 = disposing;
-			if (flag2)
+			if (disposing)
 			{
 				try
 				{
@@ -45,12 +44,10 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		protected override unsafe void ReleaseUnmanagedResources()
 		{
-			bool flag = this.m_pContainer != null && this.getAutoDestruct();
-			if (flag)
+			if (this.m_pContainer != null && this.getAutoDestruct())
 			{
 				NativeBlock22* container = this.m_pContainer;
-				bool flag2 = container != null;
-				if (flag2)
+				if (container != null)
 				{
 					Module1.dxvh((NativeViewCollection*)container);
 					Module1.delete((void*)container);
@@ -68,14 +65,12 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		public virtual unsafe void Clear()
 		{
-			bool flag = this.IsReadOnly;
-			if (flag)
+			if (this.IsReadOnly)
 			{
 				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\views\\APIViewSet.cpp", 24, "Autodesk::Revit::DB::ViewSet::Clear"), "Collection is read-only");
 			}
 			NativeBlock22* container = this.m_pContainer;
-			bool flag2 = *(long*)container != 0L;
-			if (flag2)
+			if (*(long*)container != 0L)
 			{
 				Module1.dxvx(Module1.dxvn((NativeViewCollection*)container));
 			}

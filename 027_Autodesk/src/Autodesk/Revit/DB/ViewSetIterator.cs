@@ -48,8 +48,7 @@ namespace Autodesk.Revit.DB
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			bool flag2 = disposing;
-			if (flag2)
+			if (disposing)
 			{
 				try
 				{
@@ -73,11 +72,9 @@ namespace Autodesk.Revit.DB
 		{
 			// On the first call an empty collection returns false without making an iterator;
 			// otherwise one is created and its presence is the result. Later calls advance it.
-			bool flag = !this.hasIterator();
-			if (flag)
+			if (!this.hasIterator())
 			{
-				bool flag2 = Module1.dxvc((NativeViewCollection*)this.container());
-				if (flag2)
+				if (Module1.dxvc((NativeViewCollection*)this.container()))
 				{
 					return false;
 				}
@@ -94,8 +91,7 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		public virtual void Reset()
 		{
-			bool flag = this.hasIterator();
-			if (flag)
+			if (this.hasIterator())
 			{
 				this.deleteIterator();
 			}

@@ -12,8 +12,7 @@ namespace Autodesk.Revit.DB
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			bool flag2 = disposing;
-			if (flag2)
+			if (disposing)
 			{
 				try
 				{
@@ -43,8 +42,7 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		private protected override unsafe void newIterator()
 		{
-			bool flag = this.hasIterator();
-			if (flag)
+			if (this.hasIterator())
 			{
 				this.deleteIterator();
 			}
@@ -53,8 +51,7 @@ namespace Autodesk.Revit.DB
 			bool flag2 = false;
 			try
 			{
-				bool flag3 = ptr != null;
-				if (flag3)
+				if (ptr != null)
 				{
 					Module1.dxuz((NativeViewCollection*)this.container(), ptr);
 					ptr2 = ptr;
@@ -69,8 +66,7 @@ namespace Autodesk.Revit.DB
 			finally
 			{
 				// Only when dxuz throws: the block is freed and m_pIterator is left unchanged.
-				bool flag5 = !flag2;
-				if (flag5)
+				if (!flag2)
 				{
 					Module1.delete((void*)ptr);
 				}
@@ -80,8 +76,7 @@ namespace Autodesk.Revit.DB
 
 		private protected override unsafe void deleteIterator()
 		{
-			bool flag = this.hasIterator();
-			if (flag)
+			if (this.hasIterator())
 			{
 				Module1.delete((void*)this.m_pIterator);
 				this.m_pIterator = null;

@@ -45,11 +45,9 @@ namespace Autodesk.Revit.DB.Lighting
 		
 		protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)]bool disposing)
 		{
-			bool flag = m_pOwnedObject != null;
-			if (flag)
+			if (m_pOwnedObject != null)
 			{
-				bool flag2 = disposing;
-				if (flag2)
+				if (disposing)
 				{
 					// Cleanup runs on the object before delete frees it.
 					global::LightType* ptr = this.m_pOwnedObject;
@@ -60,8 +58,7 @@ namespace Autodesk.Revit.DB.Lighting
 				{
 					// On the finalizer path, freeing is left to the application's collector, and
 					// skipped when none exists.
-					bool flag3 = RuntimeApplication.getRuntimeApplication() != (RevitApplication*)0;
-					if (flag3)
+					if (RuntimeApplication.getRuntimeApplication() != (RevitApplication*)0)
 					{
 						Deps._GarbageCollectorMgr(Deps._garbageCollectorOf(RuntimeApplication.getRuntimeApplication()), this.m_pOwnedObject);
 					}
