@@ -148,20 +148,20 @@ internal partial class Module1
         // or once construction finishes, so the finally block frees the block only when evep
         // throws. The exception still reaches the caller.
         IndexPlusElementId* ptr = (IndexPlusElementId*)@new(8, _Ptr);
-        bool flag = false;
+        bool completed = false;
         try
         {
             if (ptr == null)
             {
-                flag = true;
+                completed = true;
                 return;
             }
             evep(ptr, _Val);
-            flag = true;
+            completed = true;
         }
         finally
         {
-            if (!flag)
+            if (!completed)
                 delete((void*)ptr, (void*)_Ptr);
         }
     }
@@ -171,20 +171,20 @@ internal partial class Module1
         // Same guard as AllocateIndexPlusElementId: the 8-byte block is released only if eves
         // throws.
         ElementIdPlusIndex* ptr = (ElementIdPlusIndex*)@new(8, _Ptr);
-        bool flag = false;
+        bool completed = false;
         try
         {
             if (ptr == null)
             {
-                flag = true;
+                completed = true;
                 return;
             }
             eves(ptr, _Val);
-            flag = true;
+            completed = true;
         }
         finally
         {
-            if (!flag)
+            if (!completed)
                 delete((void*)ptr, (void*)_Ptr);
         }
     }
@@ -194,20 +194,20 @@ internal partial class Module1
         // Same guard with a 48-byte block, released only if evev throws. The size passed must
         // match the PickPlusIndex layout.
         PickPlusIndex* ptr = (PickPlusIndex*)@new(48, _Ptr);
-        bool flag = false;
+        bool completed = false;
         try
         {
             if (ptr == null)
             {
-                flag = true;
+                completed = true;
                 return;
             }
             evev(ptr, _Val);
-            flag = true;
+            completed = true;
         }
         finally
         {
-            if (!flag)
+            if (!completed)
                 delete((void*)ptr, (void*)_Ptr);
         }
     }
@@ -216,20 +216,20 @@ internal partial class Module1
     {
         // Same guard with a 48-byte block, released only if evey throws.
         IndexPlusPick* ptr = (IndexPlusPick*)@new(48, _Ptr);
-        bool flag = false;
+        bool completed = false;
         try
         {
             if (ptr == null)
             {
-                flag = true;
+                completed = true;
                 return;
             }
             evey(ptr, _Val);
-            flag = true;
+            completed = true;
         }
         finally
         {
-            if (!flag)
+            if (!completed)
                 delete((void*)ptr, (void*)_Ptr);
         }
     }

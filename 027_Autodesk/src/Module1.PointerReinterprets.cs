@@ -982,7 +982,7 @@ internal partial class Module1
 		// layout, or the copy constructor will write outside the storage. Sibling methods use 40
 		// and 24 for their own element types.
 		NativeEzsPointer* ptr = (NativeEzsPointer*)Module1.PlacementNew(32UL, (void*)_P);
-		bool flag = false;
+		bool completed = false;
 		try
 		{
 			// If placement new gives back null, construction is skipped and the method still
@@ -993,13 +993,13 @@ internal partial class Module1
 			}
 			// The flag is set only after construction returns normally. An exception thrown by
 			// CopyConstructEzs leaves it false, and that is what triggers the cleanup below.
-			flag = true;
+			completed = true;
 		}
 		finally
 		{
 			// Cleanup runs only when construction did not finish. On success the finally block
 			// does nothing, and the new element belongs to the container.
-			if (!flag)
+			if (!completed)
 			{
 				Module1.PlacementDelete((void*)ptr, ptr2);
 			}
@@ -1010,18 +1010,18 @@ internal partial class Module1
 	{
 		void* ptr2 = (void*)_P;
 		NativeFarPointer* ptr = (NativeFarPointer*)Module1.PlacementNew(32UL, (void*)_P);
-		bool flag = false;
+		bool completed = false;
 		try
 		{
 			if (ptr != null)
 			{
 				Module1.CopyConstructFar(ptr, _V);
 			}
-			flag = true;
+			completed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!completed)
 			{
 				Module1.PlacementDelete((void*)ptr, ptr2);
 			}
@@ -1055,18 +1055,18 @@ internal partial class Module1
 	{
 		void* ptr2 = (void*)_P;
 		NativeFbzPointer* ptr = (NativeFbzPointer*)Module1.PlacementNew(32UL, (void*)_P);
-		bool flag = false;
+		bool completed = false;
 		try
 		{
 			if (ptr != null)
 			{
 				Module1.CopyConstructFbz(ptr, _V);
 			}
-			flag = true;
+			completed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!completed)
 			{
 				Module1.PlacementDelete((void*)ptr, ptr2);
 			}
@@ -1097,18 +1097,18 @@ internal partial class Module1
 	{
 		void* ptr2 = (void*)_P;
 		OpaqueLongRecord32_11* ptr = (OpaqueLongRecord32_11*)Module1.PlacementNew(32UL, (void*)_P);
-		bool flag = false;
+		bool completed = false;
 		try
 		{
 			if (ptr != null)
 			{
 				Module1.CopyConstructFdi(ptr, _V);
 			}
-			flag = true;
+			completed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!completed)
 			{
 				Module1.PlacementDelete((void*)ptr, ptr2);
 			}
@@ -1142,18 +1142,18 @@ internal partial class Module1
 	{
 		void* ptr2 = (void*)_P;
 		NativeFekPointer* ptr = (NativeFekPointer*)Module1.PlacementNew(32UL, (void*)_P);
-		bool flag = false;
+		bool completed = false;
 		try
 		{
 			if (ptr != null)
 			{
 				Module1.CopyConstructFek(ptr, _V);
 			}
-			flag = true;
+			completed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!completed)
 			{
 				Module1.PlacementDelete((void*)ptr, ptr2);
 			}
@@ -1216,18 +1216,18 @@ internal partial class Module1
 		// The byte size here is 40, not 32, because this element type is larger than the others
 		// built by placement here.
 		NativeFfrPointer* ptr = (NativeFfrPointer*)Module1.PlacementNew(40UL, (void*)_P);
-		bool flag = false;
+		bool completed = false;
 		try
 		{
 			if (ptr != null)
 			{
 				Module1.CopyConstructFfr(ptr, _V);
 			}
-			flag = true;
+			completed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!completed)
 			{
 				Module1.PlacementDelete((void*)ptr, ptr2);
 			}
@@ -1238,18 +1238,18 @@ internal partial class Module1
 	{
 		void* ptr2 = (void*)_P;
 		NativeFfuPointer* ptr = (NativeFfuPointer*)Module1.PlacementNew(32UL, (void*)_P);
-		bool flag = false;
+		bool completed = false;
 		try
 		{
 			if (ptr != null)
 			{
 				Module1.CopyConstructFfu(ptr, _V);
 			}
-			flag = true;
+			completed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!completed)
 			{
 				Module1.PlacementDelete((void*)ptr, ptr2);
 			}
@@ -1320,18 +1320,18 @@ internal partial class Module1
 	{
 		void* ptr2 = (void*)_P;
 		NativeEymPointer* ptr = (NativeEymPointer*)Module1.PlacementNew(32UL, (void*)_P);
-		bool flag = false;
+		bool completed = false;
 		try
 		{
 			if (ptr != null)
 			{
 				Module1.CopyConstructEym(ptr, _V);
 			}
-			flag = true;
+			completed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!completed)
 			{
 				Module1.PlacementDelete((void*)ptr, ptr2);
 			}
@@ -1344,18 +1344,18 @@ internal partial class Module1
 		// The byte size here is 24. Every placement-built element uses its own type's size, so
 		// copying this block to a new type means changing the number.
 		NativeEynPointer* ptr = (NativeEynPointer*)Module1.PlacementNew(24UL, (void*)_P);
-		bool flag = false;
+		bool completed = false;
 		try
 		{
 			if (ptr != null)
 			{
 				Module1.CopyConstructEyn(ptr, _V);
 			}
-			flag = true;
+			completed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!completed)
 			{
 				Module1.PlacementDelete((void*)ptr, ptr2);
 			}

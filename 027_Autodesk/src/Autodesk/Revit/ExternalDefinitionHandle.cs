@@ -60,7 +60,7 @@ namespace Autodesk.Revit
 			// The 8-byte link block is freed in finally only if linking throws; if allocation
 			// returns null, the handle is left empty.
 			NativeStruct47* ptr = (NativeStruct47*)Module1.@new(8uL);
-			bool flag = false;
+			bool completed = false;
 			NativeStruct47* ptr2;
 			try
 			{
@@ -78,17 +78,17 @@ namespace Autodesk.Revit
 					}
 					Module1.evbv((ProxyLink*)ptr, pObj);
 					ptr2 = ptr;
-					flag = true;
+					completed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag = true;
+					completed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!completed)
 				{
 					Module1.delete(ptr);
 				}

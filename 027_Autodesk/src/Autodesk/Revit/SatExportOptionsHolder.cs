@@ -50,7 +50,7 @@ namespace Autodesk.Revit
 		{
 			this.deleteWeakPointer();
 			NativeBlock078* ptr = (NativeBlock078*)Module1.@new(8UL);
-			bool flag2 = false;
+			bool completed = false;
 			NativeBlock078* ptr2;
 			try
 			{
@@ -67,17 +67,17 @@ namespace Autodesk.Revit
 					}
 					Module1.evbv((ProxyLink*)ptr, referenceable);
 					ptr2 = ptr;
-					flag2 = true;
+					completed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag2 = true;
+					completed = true;
 				}
 			}
 			finally
 			{
-				if (!flag2)
+				if (!completed)
 				{
 					// Reached only when evbu or evbv throws; the 8-byte block is freed and
 					// m_weakPtr stays null from the earlier release.

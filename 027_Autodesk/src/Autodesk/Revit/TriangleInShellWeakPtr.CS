@@ -46,7 +46,7 @@ namespace Autodesk.Revit
         {
             this.deleteWeakPointer();
             NativeBlock105* linkPtr1 = (NativeBlock105*)NativeMethods.@new(8UL);
-            bool flag = false;
+            bool completed = false;
             NativeBlock105* linkPtr2;
             try
             {
@@ -68,11 +68,11 @@ namespace Autodesk.Revit
                 {
                     linkPtr2 = null;
                 }
-                flag = true;
+                completed = true;
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                 {
                     NativeMethods.delete((void*)linkPtr1);
                 }

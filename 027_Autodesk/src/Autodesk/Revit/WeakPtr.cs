@@ -46,7 +46,7 @@ namespace Autodesk.Revit
             deleteWeakPointer();
             // Allocates 8 bytes for the weak-pointer block.
             NativeStruct18* intPtr = (NativeStruct18*)Module1.@new(8ul);
-            bool flag = false;
+            bool completed = false;
             NativeStruct18* result;
             try
             {
@@ -71,11 +71,11 @@ namespace Autodesk.Revit
                 }
                 // Set only once linking succeeds; if it throws, finally deletes the half-built
                 // block.
-                flag = true;
+                completed = true;
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                 {
                     Module1.delete(intPtr);
                 }

@@ -34,26 +34,26 @@ namespace Autodesk.Revit.DB
             ptr = (Native.Layouts.NativeBeamSystemTypeCollection.iterator*)NativeMethods.@new(16uL);
             // This flag stays false only if BeamSystemTypeSetBegin throws. The finally then frees
             // the block and m_pIterator keeps its old null.
-            bool flag = false;
+            bool completed = false;
             try
             {
                 if (ptr != null)
                 {
                     NativeMethods.BeamSystemTypeSetBegin((Native.Layouts.NativeBeamSystemTypeCollection*)container(), ptr);
                     result = ptr;
-                    flag = true;
+                    completed = true;
                 }
                 else
                 {
                     // A failed allocation leaves m_pIterator null. hasIterator() is then false and
                     // MoveNext returns false.
                     result = null;
-                    flag = true;
+                    completed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                 {
                     NativeMethods.delete(ptr);
                 }

@@ -44,20 +44,20 @@ namespace Autodesk.Revit.DB
 				deleteIterator();
 			}
 			pIterator = (NativeCategoryData.iterator*)Operators.NewObject(16U);
-			bool flag = false;
+			bool completed = false;
 			try
 			{
 				if (pIterator != null)
 				{
 					Operators.ConstructMapBegin((NativeCategoryData*)container(), pIterator);
 				}
-				flag = true;
+				completed = true;
 			}
 			finally
 			{
 				// If building the begin position throws, the 16-byte block is freed and
 				// m_pIterator keeps its null value.
-				if (!flag)
+				if (!completed)
 				{
 					Operators.DeleteObject((void*)pIterator);
 				}

@@ -42,7 +42,7 @@ namespace Autodesk.Revit.DB
 				deleteIterator();
 			}
 			pIterator = (Block16Record24*)Operators.NewObject(16U);
-			bool flag = false;
+			bool completed = false;
 			try
 			{
 				if (pIterator != null)
@@ -50,11 +50,11 @@ namespace Autodesk.Revit.DB
 					// Uses the reverse begin position rather than the forward one.
 					Operators.ConstructMapReverseBegin((NativeCategoryData*)container(), pIterator);
 				}
-				flag = true;
+				completed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!completed)
 				{
 					// If construction throws, the 16-byte block is freed and is never stored in
 					// m_pIterator.

@@ -45,7 +45,7 @@ namespace Autodesk.Revit.DB
           this.deleteIterator();
         }
         pIterator = (NativeCurveArrArrayIterator*)Operators.NewObject(8);
-        bool flag = false;
+        bool completed = false;
 
         try
         {
@@ -62,11 +62,11 @@ namespace Autodesk.Revit.DB
 
             *(long*)pIterator = *(long*)pNative;
           }
-          flag = true;
+          completed = true;
         }
         finally
         {
-          if (!flag)
+          if (!completed)
           {
             // If reading the container throws, the block is freed and never stored in m_pIterator.
             Operators.DeleteObject((void*)pIterator);

@@ -45,7 +45,7 @@ namespace Autodesk.Revit.DB
           this.deleteIterator();
         }
         pIterator = (Block8Record32*)Operators.NewObject(8);
-        bool flag = false;
+        bool completed = false;
 
         try
         {
@@ -62,11 +62,11 @@ namespace Autodesk.Revit.DB
 
             *(long*)pIterator = (long)Operators.evie((sbyte*)*(long*)pNative);
           }
-          flag = true;
+          completed = true;
         }
         finally
         {
-          if (!flag)
+          if (!completed)
           {
             // If computing the position throws, the block is freed and never stored.
             Operators.DeleteObject((void*)pIterator);

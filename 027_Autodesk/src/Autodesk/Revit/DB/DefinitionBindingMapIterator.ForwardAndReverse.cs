@@ -34,7 +34,7 @@ namespace Autodesk.Revit.DB
 			// The block is freed in finally only if initialising throws; a null allocation leaves
 			// no iterator.
 			HandleSlot.iterator* ptr = (HandleSlot.iterator*)Module1.@new(16uL);
-			bool flag = false;
+			bool completed = false;
 			HandleSlot.iterator* ptr2;
 			try
 			{
@@ -42,17 +42,17 @@ namespace Autodesk.Revit.DB
 				{
 					Module1.dlvo((HandleSlot*)container(), ptr);
 					ptr2 = ptr;
-					flag = true;
+					completed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag = true;
+					completed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!completed)
 				{
 					Module1.delete(ptr);
 				}
@@ -116,7 +116,7 @@ namespace Autodesk.Revit.DB
 				deleteIterator();
 			}
 			SizedBlock16_02* ptr = (SizedBlock16_02*)Module1.@new(16uL);
-			bool flag = false;
+			bool completed = false;
 			SizedBlock16_02* ptr2;
 			try
 			{
@@ -124,17 +124,17 @@ namespace Autodesk.Revit.DB
 				{
 					Module1.dlvq((HandleSlot*)container(), ptr);
 					ptr2 = ptr;
-					flag = true;
+					completed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag = true;
+					completed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!completed)
 				{
 					Module1.delete(ptr);
 				}

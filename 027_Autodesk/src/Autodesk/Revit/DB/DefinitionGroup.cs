@@ -20,20 +20,20 @@ namespace Autodesk.Revit.DB
 		{
 			bool flag = true;
 			m_pExternalParamGroup = @object;
-			bool flag2 = false;
+			bool completed = false;
 			try
 			{
 				if (flag == owned)
 				{
 					throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIParametersDefinitionGroup.cpp", 35, "Autodesk::Revit::DB::DefinitionGroup::DefinitionGroup"), "Illegal use of owned=true for the construction of the API object.");
 				}
-				flag2 = true;
+				completed = true;
 			}
 			finally
 			{
-				if (!flag2)
+				if (!completed)
 				{
-					// flag2 is still false only when the check threw, so the partly built base is
+					// completed is still false only when the check threw, so the partly built base is
 					// disposed before the exception leaves.
 					base.Dispose(true);
 				}

@@ -33,25 +33,25 @@ namespace Autodesk.Revit.DB
             ptr = (Native.Layouts.SizedBlock16_12*)NativeMethods.@new(16uL);
             // This flag stays false only if DimensionTypeSetReverseBegin throws. The finally then
             // frees the block and m_pIterator stays null.
-            bool flag = false;
+            bool completed = false;
             try
             {
                 if (ptr != null)
                 {
                     NativeMethods.DimensionTypeSetReverseBegin((Native.Layouts.NativeSlotN*)container(), ptr);
                     result = ptr;
-                    flag = true;
+                    completed = true;
                 }
                 else
                 {
                     // A failed allocation leaves m_pIterator null, so MoveNext returns false.
                     result = null;
-                    flag = true;
+                    completed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                 {
                     NativeMethods.delete(ptr);
                 }

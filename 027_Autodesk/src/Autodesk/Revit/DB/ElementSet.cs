@@ -228,7 +228,7 @@ namespace Autodesk.Revit.DB
             // The 16-byte block must match the size of the native iterator that cbegin writes into
             // it.
             ptr = (NativeSet.iterator*)Module1.operator_new(16uL);
-            bool flag2 = false;
+            bool completed = false;
             try
             {
                 if (ptr != null)
@@ -242,11 +242,11 @@ namespace Autodesk.Revit.DB
                 }
                 // The flag is set only after cbegin returns; if it throws, the finally block frees
                 // the block so nothing leaks.
-                flag2 = true;
+                completed = true;
             }
             finally
             {
-                if (!flag2)
+                if (!completed)
                 {
                     Module1.operator_delete((void*)ptr);
                 }
@@ -334,7 +334,7 @@ namespace Autodesk.Revit.DB
             ptr = 
                 (SizedBlock16_21*)
                 Module1.operator_new(16uL);
-            bool flag2 = false;
+            bool completed = false;
             try
             {
                 if (ptr != null)
@@ -348,11 +348,11 @@ namespace Autodesk.Revit.DB
                 }
                 // The flag is set only after crbegin succeeds; any failure before then frees the
                 // raw block in the finally.
-                flag2 = true;
+                completed = true;
             }
             finally
             {
-                if (!flag2)
+                if (!completed)
                 {
                     Module1.operator_delete((void*)ptr);
                 }

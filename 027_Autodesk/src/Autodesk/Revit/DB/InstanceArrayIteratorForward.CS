@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB
                 this.deleteIterator();
             }
             NativeForwardInstanceIterator* iTPtr1 = (NativeForwardInstanceIterator*)NativeMethods.@new(8UL);
-            bool flag = false;
+            bool completed = false;
             NativeForwardInstanceIterator* ptr3;
             try
             {
@@ -32,11 +32,11 @@ namespace Autodesk.Revit.DB
                 {
                     ptr3 = null;
                 }
-                flag = true;
+                completed = true;
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                 {
                     NativeMethods.delete((void*)iTPtr1);
                 }

@@ -18,7 +18,7 @@ namespace Autodesk.Revit.DB
                 this.deleteIterator();
             }
             Block8Record36* iTPtr1 = (Block8Record36*)NativeMethods.@new(8UL);
-            bool flag = false;
+            bool completed = false;
             Block8Record36* ptr4;
             try
             {
@@ -32,11 +32,11 @@ namespace Autodesk.Revit.DB
                 {
                     ptr4 = null;
                 }
-                flag = true;
+                completed = true;
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                 {
                     NativeMethods.delete((void*)iTPtr1);
                 }

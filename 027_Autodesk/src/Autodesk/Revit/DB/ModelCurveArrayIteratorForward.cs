@@ -28,26 +28,26 @@ namespace Autodesk.Revit.DB
             // An 8-byte native slot is allocated and seeded with the container's first word as the
             // start position.
             Native.Std70.NativeIteratorNode* iteratorSaver = (Native.Std70.NativeIteratorNode*)Module1.@new(8uL);
-            bool flag = false;
+            bool completed = false;
             Native.Std70.NativeIteratorNode* ptr;
-            // flag is set on both branches, so the finally block frees the allocation only if the
+            // completed is set on both branches, so the finally block frees the allocation only if the
             // copy throws.
             try {
                 {
                     if (iteratorSaver != null) {
                         (*(long*)iteratorSaver) = (*(long*)container());
                         ptr = iteratorSaver;
-                        flag = true;
+                        completed = true;
                     }
                     else {
                         ptr = null;
-                        flag = true;
+                        completed = true;
                     }
                 }
             }
             finally {
                 {
-                    if (!flag) {
+                    if (!completed) {
                         Module1.delete((void*)iteratorSaver);
                     }
                 }

@@ -28,26 +28,26 @@ namespace Autodesk.Revit.DB
             // An 8-byte native slot is allocated and seeded with Module1.evie applied to the
             // container's first word, not the raw word as in the forward iterator.
             Native.Layouts.NativeGkm* iteratorSaver = (Native.Layouts.NativeGkm*)Module1.@new(8uL);
-            bool flag = false;
+            bool completed = false;
             Native.Layouts.NativeGkm* ptr;
-            // flag is set on both branches, so the finally block frees the allocation only if the
+            // completed is set on both branches, so the finally block frees the allocation only if the
             // seeding throws.
             try {
                 {
                     if (iteratorSaver != null) {
                         (*(long*)iteratorSaver) = Module1.evie(*(long*)container());
                         ptr = iteratorSaver;
-                        flag = true;
+                        completed = true;
                     }
                     else {
                         ptr = null;
-                        flag = true;
+                        completed = true;
                     }
                 }
             }
             finally {
                 {
-                    if (!flag) {
+                    if (!completed) {
                         Module1.delete((void*)iteratorSaver);
                     }
                 }

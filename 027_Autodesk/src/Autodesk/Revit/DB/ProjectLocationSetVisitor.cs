@@ -50,7 +50,7 @@ namespace Autodesk.Revit.DB
             // The 16 bytes must match the size of the native iterator that dycm initialises.
             arg0 = (NativeContainer.iterator*)Module1.@new(16ul);
 
-            bool flag0 = false;
+            bool completed = false;
             try
             {
                 // A null allocation leaves m_pIterator null instead of throwing.
@@ -58,18 +58,18 @@ namespace Autodesk.Revit.DB
                 {
                     Module1.dycm((NativeContainer*)container(), arg0);
                     pIterOrNull = arg0;
-                    flag0 = true;
+                    completed = true;
                 }
                 else
                 {
                     pIterOrNull = (NativeContainer.iterator*)0;
-                    flag0 = true;
+                    completed = true;
                 }
             }
             finally
             {
                 // Frees the block only when dycm throws, so a half-made iterator is never kept.
-                if (!flag0)
+                if (!completed)
                 {
                     Module1.delete((void*) arg0);
                 }
@@ -134,25 +134,25 @@ namespace Autodesk.Revit.DB
             // Same 16-byte block size as the forward iterator.
             arg0 = (SizedBlock16_35*)Module1.@new(16ul);
 
-            bool flag0 = false;
+            bool completed = false;
             try
             {
                 if (arg0 != null)
                 {
                     Module1.dyco((NativeContainer*)container(), arg0);
                     pIterOrNull = arg0;
-                    flag0 = true;
+                    completed = true;
                 }
                 else
                 {
                     pIterOrNull = (SizedBlock16_35*)0;
-                    flag0 = true;
+                    completed = true;
                 }
             }
             finally
             {
                 // Frees the block only when dyco throws.
-                if (!flag0)
+                if (!completed)
                 {
                     Module1.delete((void*) arg0);
                 }

@@ -158,7 +158,7 @@ namespace Autodesk.Revit.DB
                 this.deleteIterator();
             // The cursor is a single 8-byte slot that holds a position in the native storage.
             Native.Std70.NativeForwardIterator3* local = (Native.Std70.NativeForwardIterator3*)Module1.@new(8UL);
-            bool flag = false;
+            bool completed = false;
             Native.Std70.NativeForwardIterator3* iteratorPtr;
             try
             {
@@ -167,21 +167,21 @@ namespace Autodesk.Revit.DB
                     NativeRefArray* pvVar1 = this.container();
                     *(long*)local = *(long*)pvVar1;
                     iteratorPtr = local;
-                    flag = true;
+                    completed = true;
                 }
                 else
                 {
                     // A failed allocation leaves the iterator without a cursor instead of throwing
                     // here.
                     iteratorPtr = (Native.Std70.NativeForwardIterator3*)null;
-                    flag = true;
+                    completed = true;
                 }
             }
             finally
             {
-                // flag is still false only if an exception left the try early. The block is then
+                // completed is still false only if an exception left the try early. The block is then
                 // freed so it does not leak.
-                if (!flag)
+                if (!completed)
                     Module1.delete((void*)local);
             }
             this.m_pIterator = iteratorPtr;
@@ -229,7 +229,7 @@ namespace Autodesk.Revit.DB
                 this.deleteIterator();
             // This is the same 8-byte slot as the forward cursor.
             Native.Layouts.ForwardCursorD* local = (Native.Layouts.ForwardCursorD*)Module1.@new(8UL);
-            bool flag = false;
+            bool completed = false;
             Native.Layouts.ForwardCursorD* iteratorPtr;
             try
             {
@@ -240,17 +240,17 @@ namespace Autodesk.Revit.DB
                     NativeRefArray* pvVar1 = this.container();
                     *(long*)local = (long)Module1.evie(*(sbyte**)pvVar1);
                     iteratorPtr = local;
-                    flag = true;
+                    completed = true;
                 }
                 else
                 {
                     iteratorPtr = (Native.Layouts.ForwardCursorD*)null;
-                    flag = true;
+                    completed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                     Module1.delete((void*)local);
             }
             this.m_pIterator = iteratorPtr;

@@ -29,7 +29,7 @@ namespace Autodesk.Revit.DB
       // Eight bytes hold one 64-bit value, filled below from the first 64-bit field of the
       // container.
       NativeIterator* intPtr = (NativeIterator*) Module1.@new ((ulong) 8);
-      bool flag = false;
+      bool completed = false;
       NativeIterator* pIterator;
       try
       {
@@ -38,18 +38,18 @@ namespace Autodesk.Revit.DB
           NativeVertexArray* container = this.container();
           *(long*) intPtr = Module1.evie(*(long*) container);
           pIterator = intPtr;
-          flag = true;
+          completed = true;
         }
         else
         {
           pIterator = null;
-          flag = true;
+          completed = true;
         }
       }
       finally
       {
-        // The buffer is freed only if an exception skipped both branches before flag was set.
-        if (!flag)
+        // The buffer is freed only if an exception skipped both branches before completed was set.
+        if (!completed)
           Module1.delete((void*) intPtr);
       }
       // Assigned after the try, so the field never points at a buffer that the finally block

@@ -62,7 +62,7 @@ namespace Autodesk.Revit.DB
             }
             // The cell is 8 bytes, exactly the one long copied into it below.
             void* pVoid = Module1.@new((ulong)8);
-            bool flag = false;
+            bool completed = false;
             try
             {
                 // A null allocation leaves the iterator null and counts as handled, so the finally
@@ -70,7 +70,7 @@ namespace Autodesk.Revit.DB
                 if (pVoid == null)
                 {
                     this.m_pIterator = null;
-                    flag = true;
+                    completed = true;
                 }
                 else
                 {
@@ -79,14 +79,14 @@ namespace Autodesk.Revit.DB
                     NativeHandle07* containerPointer = base.container();
                     *(long*)pVoid = *(long*)containerPointer;
                     this.m_pIterator = (Native.Std70.EdgeIteratorNative*)pVoid;
-                    flag = true;
+                    completed = true;
                 }
             }
             finally
             {
                 // The flag is false only if something threw between allocation and hand-off; then
                 // the cell is freed here so it does not leak.
-                if (!flag)
+                if (!completed)
                 {
                     Module1.delete(pVoid);
                 }
@@ -140,13 +140,13 @@ namespace Autodesk.Revit.DB
                 this.deleteIterator();
             }
             void* pVoid = Module1.@new((ulong)8);
-            bool flag = false;
+            bool completed = false;
             try
             {
                 if (pVoid == null)
                 {
                     this.m_pIterator = null;
-                    flag = true;
+                    completed = true;
                 }
                 else
                 {
@@ -155,12 +155,12 @@ namespace Autodesk.Revit.DB
                     NativeHandle07* containerPointer = base.container();
                     *(long*)pVoid = Module1.evie(*(long*)containerPointer);
                     this.m_pIterator = (Native.Layouts.Block8Record34*)pVoid;
-                    flag = true;
+                    completed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                 {
                     Module1.delete(pVoid);
                 }
@@ -216,13 +216,13 @@ namespace Autodesk.Revit.DB
                 this.deleteIterator();
             }
             void* pVoid = Module1.@new((ulong)8);
-            bool flag = false;
+            bool completed = false;
             try
             {
                 if (pVoid == null)
                 {
                     this.m_pIterator = null;
-                    flag = true;
+                    completed = true;
                 }
                 else
                 {
@@ -231,12 +231,12 @@ namespace Autodesk.Revit.DB
                     NativeHandle08* containerPointer = base.container();
                     *(long*)pVoid = *(long*)containerPointer;
                     this.m_pIterator = (Native.Std70.EdgeArrayIteratorNative*)pVoid;
-                    flag = true;
+                    completed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                 {
                     Module1.delete(pVoid);
                 }
@@ -290,25 +290,25 @@ namespace Autodesk.Revit.DB
                 this.deleteIterator();
             }
             void* pVoid = Module1.@new((ulong)8);
-            bool flag = false;
+            bool completed = false;
             try
             {
                 if (pVoid == null)
                 {
                     this.m_pIterator = null;
-                    flag = true;
+                    completed = true;
                 }
                 else
                 {
                     NativeHandle08* containerPointer = base.container();
                     *(long*)pVoid = Module1.evie(*(long*)containerPointer);
                     this.m_pIterator = (Native.Layouts.Block8Record35*)pVoid;
-                    flag = true;
+                    completed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                 {
                     Module1.delete(pVoid);
                 }
@@ -364,25 +364,25 @@ namespace Autodesk.Revit.DB
                 this.deleteIterator();
             }
             void* pVoid = Module1.@new((ulong)8);
-            bool flag = false;
+            bool completed = false;
             try
             {
                 if (pVoid == null)
                 {
                     this.m_pIterator = null;
-                    flag = true;
+                    completed = true;
                 }
                 else
                 {
                     NativeHandle10* containerPointer = base.container();
                     *(long*)pVoid = *(long*)containerPointer;
                     this.m_pIterator = (Native.Std70.ObjectIteratorNative*)pVoid;
-                    flag = true;
+                    completed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                 {
                     Module1.delete(pVoid);
                 }
@@ -438,25 +438,25 @@ namespace Autodesk.Revit.DB
                 this.deleteIterator();
             }
             void* pVoid = Module1.@new((ulong)8);
-            bool flag = false;
+            bool completed = false;
             try
             {
                 if (pVoid == null)
                 {
                     this.m_pIterator = null;
-                    flag = true;
+                    completed = true;
                 }
                 else
                 {
                     NativeHandle10* containerPointer = base.container();
                     *(long*)pVoid = Module1.evie(*(long*)containerPointer);
                     this.m_pIterator = (Native.Layouts.Block8Record37*)pVoid;
-                    flag = true;
+                    completed = true;
                 }
             }
             finally
             {
-                if (!flag)
+                if (!completed)
                 {
                     Module1.delete(pVoid);
                 }

@@ -49,24 +49,24 @@ namespace Autodesk.Revit.DB
 			// 16-byte block.
 			NativeViewCollection.iterator* ptr = (NativeViewCollection.iterator*)Module1.@new(16UL);
 			NativeViewCollection.iterator* ptr2;
-			bool flag2 = false;
+			bool completed = false;
 			try
 			{
 				if (ptr != null)
 				{
 					Module1.dxux((NativeViewCollection*)this.container(), ptr);
 					ptr2 = ptr;
-					flag2 = true;
+					completed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag2 = true;
+					completed = true;
 				}
 			}
 			finally
 			{
-				if (!flag2)
+				if (!completed)
 				{
 					Module1.delete((void*)ptr);
 				}

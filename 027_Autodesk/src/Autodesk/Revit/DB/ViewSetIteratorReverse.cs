@@ -48,25 +48,25 @@ namespace Autodesk.Revit.DB
 			}
 			Block16Record04* ptr = (Block16Record04*)Module1.@new(16UL);
 			Block16Record04* ptr2;
-			bool flag2 = false;
+			bool completed = false;
 			try
 			{
 				if (ptr != null)
 				{
 					Module1.dxuz((NativeViewCollection*)this.container(), ptr);
 					ptr2 = ptr;
-					flag2 = true;
+					completed = true;
 				}
 				else
 				{
 					ptr2 = null;
-					flag2 = true;
+					completed = true;
 				}
 			}
 			finally
 			{
 				// Only when dxuz throws: the block is freed and m_pIterator is left unchanged.
-				if (!flag2)
+				if (!completed)
 				{
 					Module1.delete((void*)ptr);
 				}
