@@ -436,8 +436,7 @@ internal static unsafe void DestroyCopy(NativeDksAllocator* self, RbsSystemEdge*
 internal static unsafe UndefinedSerializerType* GetSerializerType()
 {
     // This always returns a null pointer.
-    UndefinedSerializerType* result = default(UndefinedSerializerType*);
-    return result;
+    return default(UndefinedSerializerType*);
 }
 internal static unsafe ARuntimeClass* GetRuntimeClass()
 {

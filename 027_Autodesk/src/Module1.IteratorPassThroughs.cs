@@ -30,8 +30,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe global::ARuntimeClass* GetRuntimeClassPointer()
     {
-        var __ret = Module1.ReadRuntimeClassPointer();
-        return __ret;
+        return Module1.ReadRuntimeClassPointer();
     }
 
     /// <summary>

@@ -496,8 +496,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe StairsLogicJoin* ReadStairsLogicJoinPointer(NativeRecord30* e)
 	{
-		StairsLogicJoin* result = *(StairsLogicJoin**)e;
-		return result;
+		return *(StairsLogicJoin**)e;
 	}
 
 	/// <summary>
@@ -522,8 +521,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe ScheduleFieldId* ReadScheduleFieldIdPointer(NativeRecord27* e)
 	{
-		ScheduleFieldId* result = *(ScheduleFieldId**)e;
-		return result;
+		return *(ScheduleFieldId**)e;
 	}
 
 	/// <summary>
@@ -544,8 +542,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe ScheduleSortGroupField* ReadScheduleSortGroupFieldPointer(NativeRecord29* e)
 	{
-		ScheduleSortGroupField* result = *(ScheduleSortGroupField**)e;
-		return result;
+		return *(ScheduleSortGroupField**)e;
 	}
 
 	/// <summary>
@@ -566,8 +563,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe ScheduleFilter* ReadScheduleFilterPointer(NativeRecord28* e)
 	{
-		ScheduleFilter* result = *(ScheduleFilter**)e;
-		return result;
+		return *(ScheduleFilter**)e;
 	}
 
 	/// <summary>
@@ -588,8 +584,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe SchedulableField* ReadSchedulableFieldPointer(NativeRecord26* e)
 	{
-		SchedulableField* result = *(SchedulableField**)e;
-		return result;
+		return *(SchedulableField**)e;
 	}
 
 	/// <summary>
@@ -609,8 +604,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe LgHandle* ReadLgPointer(NativeRecord06* e)
 	{
-		LgHandle* result = *(LgHandle**)e;
-		return result;
+		return *(LgHandle**)e;
 	}
 
 	/// <summary>

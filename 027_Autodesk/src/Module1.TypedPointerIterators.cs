@@ -732,8 +732,7 @@ internal partial class Module1
 
 	internal unsafe static _Nonscalar_ptr_iterator_tag CreateNonscalarPointerTag(NativeCcwPointer* A_0, RbsSystemEdge*** A_1)
 	{
-		_Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static bool* IdentityBoolPointer(bool* t)

@@ -66,14 +66,12 @@ namespace Autodesk.Revit.DB
 
 		private protected unsafe global::CYVEVIACalculationServerInfo* getNativeObject()
 		{
-			global::CYVEVIACalculationServerInfo* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		internal unsafe global::CYVEVIACalculationServerInfo* getNativeObjectAsCYVEVIACalculationServerInfo()
 		{
-			global::CYVEVIACalculationServerInfo* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

@@ -10,8 +10,7 @@ namespace Autodesk.Revit.DB
     private protected unsafe global::ChangeType* getNativeObject()
     {
       // An owned object takes precedence. Otherwise the weakly referenced one is used.
-      global::ChangeType* pObj = m_pOwnedObject != null ? m_pOwnedObject : (global::ChangeType*)m_wpRefObject.getValidPtr();
-      return pObj;
+      return m_pOwnedObject != null ? m_pOwnedObject : (global::ChangeType*)m_wpRefObject.getValidPtr();
     }
 
     internal unsafe global::ChangeType* getNativeObjectAsChangeType()

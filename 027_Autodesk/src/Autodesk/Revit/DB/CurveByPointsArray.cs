@@ -38,8 +38,7 @@ namespace Autodesk.Revit.DB
 		}
 		internal unsafe NativeArray* container()
 		{
-			NativeArray* pContainer = m_pContainer;
-			return pContainer;
+			return m_pContainer;
 		}
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

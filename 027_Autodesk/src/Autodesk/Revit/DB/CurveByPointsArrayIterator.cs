@@ -27,8 +27,7 @@ namespace Autodesk.Revit.DB
 			{
 				if (hasIterator())
 				{
-					CurveByPoints result = fromIterator();
-					return result;
+					return fromIterator();
 				}
 				throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APICurveByPoints.cpp", 279, "Autodesk::Revit::DB::CurveByPointsArrayIterator::Current::get"), string.Empty);
 			}
@@ -65,8 +64,7 @@ namespace Autodesk.Revit.DB
 		}
 		private protected unsafe NativeArray* container()
 		{
-			NativeArray* result = m_pContainer.container();
-			return result;
+			return m_pContainer.container();
 		}
 	}
 }

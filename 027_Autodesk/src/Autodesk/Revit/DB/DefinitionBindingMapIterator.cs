@@ -60,8 +60,7 @@ namespace Autodesk.Revit.DB
 		}
 		private protected unsafe Native.NativeOrchard* container()
 		{
-			Native.NativeOrchard* result = (global::Native.NativeOrchard*)(m_pContainer.container());
-			return result;
+			return (global::Native.NativeOrchard*)(m_pContainer.container());
 		}
 		/// <summary>
 		/// Has the same precondition as Current: it throws unless MoveNext has produced a live

@@ -33,8 +33,7 @@ namespace Autodesk.Revit.DB
             // The first word of the document access is read as the file handle needed to look up
             // the element.
             void* aFileCDA = (void*)(*(long*)this.m_pCda);
-            global::Element* result = Module1.enbw(aFileCDA, ele);
-            return result;
+            return Module1.enbw(aFileCDA, ele);
         }
 
         internal unsafe global::ControlledDocAccess* getCDA()
@@ -47,8 +46,7 @@ namespace Autodesk.Revit.DB
             global::ElementId ele = *this.m_pId;
             void* aFileCDA = (void*)(*(long*)this.m_pCda);
             // Looks the element up again the same way, then maps it to its divided-surface cell.
-            DividedSurfaceMapForHostCell* result = Module1.doqb((void*)Module1.enbw(aFileCDA, ele));
-            return result;
+            return Module1.doqb((void*)Module1.enbw(aFileCDA, ele));
         }
     }
 }

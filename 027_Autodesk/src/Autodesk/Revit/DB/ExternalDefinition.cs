@@ -75,8 +75,7 @@ namespace Autodesk.Revit.DB
 		}
 		internal unsafe ExternalParam* getNativeObjectAsExternalParam()
 		{
-			ExternalParam* nativeObject = getNativeObject();
-			return nativeObject;
+			return getNativeObject();
 		}
 	}
 }

@@ -83,8 +83,7 @@ namespace Autodesk.Revit.DB
             {
                 return this.m_wpRefObject.getValidPtr();
             }
-            global::FaceAPIUtils* faceAPIUtilsPointer = this.m_pOwnedObject;
-            return faceAPIUtilsPointer;
+            return this.m_pOwnedObject;
         }
 
         internal unsafe global::FaceAPIUtils* getNativeObjectAsFaceAPIUtils()

@@ -55,14 +55,12 @@ namespace Autodesk.Revit.DB
 
 		private protected unsafe global::FillGrid* getNativeObject()
 		{
-			global::FillGrid* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		internal unsafe global::FillGrid* getNativeObjectAsFillGrid()
 		{
-			global::FillGrid* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

@@ -53,14 +53,12 @@ namespace Autodesk.Revit.DB
 
 		private protected unsafe global::FillPattern* getNativeObject()
 		{
-			global::FillPattern* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		internal unsafe global::FillPattern* getNativeObjectAsFillPattern()
 		{
-			global::FillPattern* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

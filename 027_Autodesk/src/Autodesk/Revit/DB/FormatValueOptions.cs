@@ -58,8 +58,7 @@ namespace Autodesk.Revit.DB
     /// </summary>
 		private protected unsafe global::FormatValueOptions* getNativeObject()
 		{
-			global::FormatValueOptions* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
     /// <summary>
@@ -67,8 +66,7 @@ namespace Autodesk.Revit.DB
     /// </summary>
 		internal unsafe global::FormatValueOptions* getNativeObjectAsFormatValueOptions()
 		{
-			global::FormatValueOptions* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

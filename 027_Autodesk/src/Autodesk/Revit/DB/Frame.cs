@@ -53,8 +53,7 @@ namespace Autodesk.Revit.DB
     /// </summary>
 		private protected unsafe global::Frame* getNativeObject()
 		{
-			global::Frame* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
     /// <summary>
@@ -62,8 +61,7 @@ namespace Autodesk.Revit.DB
     /// </summary>
 		internal unsafe global::Frame* getNativeObjectAsFrame()
 		{
-			global::Frame* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

@@ -119,8 +119,7 @@ namespace Autodesk.Revit.DB
 		}
 		internal unsafe global::PlanCircuit* getNativeObjectAsPlanCircuit()
 		{
-			global::PlanCircuit* planCircuit = getPlanCircuit();
-			return planCircuit;
+			return getPlanCircuit();
 		}
 		internal unsafe CircuitId* getCircuitId()
 		{
@@ -128,13 +127,11 @@ namespace Autodesk.Revit.DB
 		}
 		internal unsafe global::ElementId* getLevelId()
 		{
-			global::ElementId* levelId = m_levelId;
-			return levelId;
+			return m_levelId;
 		}
 		internal unsafe global::ElementId* getPhaseId()
 		{
-			global::ElementId* phaseId = m_phaseId;
-			return phaseId;
+			return m_phaseId;
 		}
 		internal unsafe void setADocument(ADocument* pADoc)
 		{

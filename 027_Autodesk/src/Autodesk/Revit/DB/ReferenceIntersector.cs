@@ -53,14 +53,12 @@ namespace Autodesk.Revit.DB
 
 		private protected unsafe global::ReferenceIntersector* getNativeObject()
 		{
-			global::ReferenceIntersector* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		internal unsafe global::ReferenceIntersector* getNativeObjectAsReferenceIntersector()
 		{
-			global::ReferenceIntersector* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

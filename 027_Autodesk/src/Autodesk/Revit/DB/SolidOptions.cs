@@ -61,14 +61,12 @@ namespace Autodesk.Revit.DB
 
 		private protected unsafe global::SolidOptions* getNativeObject()
 		{
-			global::SolidOptions* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		internal unsafe global::SolidOptions* getNativeObjectAsSolidOptions()
 		{
-			global::SolidOptions* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

@@ -53,14 +53,12 @@ namespace Autodesk.Revit.DB
 
 		private protected unsafe global::VertexPair* getNativeObject()
 		{
-			global::VertexPair* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		internal unsafe global::VertexPair* getNativeObjectAsVertexPair()
 		{
-			global::VertexPair* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

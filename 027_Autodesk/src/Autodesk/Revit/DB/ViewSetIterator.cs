@@ -79,11 +79,9 @@ namespace Autodesk.Revit.DB
 					return false;
 				}
 				this.newIterator();
-				bool result = this.hasIterator();
-				return result;
+				return this.hasIterator();
 			}
-			bool result2 = this.incrementIterator();
-			return result2;
+			return this.incrementIterator();
 		}
 
 		/// <summary>

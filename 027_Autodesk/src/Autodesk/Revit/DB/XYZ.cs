@@ -194,8 +194,7 @@ namespace Autodesk.Revit.DB
             // The squares are summed without rescaling. A component above roughly 1.34e154 squares
             // to infinity, so the returned length is infinity even though every component is
             // finite.
-            double num = System.Math.Sqrt(dbl5 * dbl4 + dbl2 * dbl1 + dbl8 * dbl7);
-            return num;
+            return System.Math.Sqrt(dbl5 * dbl4 + dbl2 * dbl1 + dbl8 * dbl7);
         }
 
         public static Autodesk.Revit.DB.XYZ operator +(Autodesk.Revit.DB.XYZ left, Autodesk.Revit.DB.XYZ right)
@@ -209,8 +208,7 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 270, "Autodesk::Revit::DB::XYZ::operator +"), "right");
             }
-            Autodesk.Revit.DB.XYZ result = left.Add(right);
-            return result;
+            return left.Add(right);
         }
 
         public static Autodesk.Revit.DB.XYZ operator -(Autodesk.Revit.DB.XYZ source)
@@ -219,8 +217,7 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 230, "Autodesk::Revit::DB::XYZ::operator -"), "source");
             }
-            Autodesk.Revit.DB.XYZ result = source.Negate();
-            return result;
+            return source.Negate();
         }
 
         public static Autodesk.Revit.DB.XYZ operator -(Autodesk.Revit.DB.XYZ left, Autodesk.Revit.DB.XYZ right)
@@ -233,8 +230,7 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 285, "Autodesk::Revit::DB::XYZ::operator -"), "right");
             }
-            Autodesk.Revit.DB.XYZ result = left.Subtract(right);
-            return result;
+            return left.Subtract(right);
         }
 
         public static Autodesk.Revit.DB.XYZ operator *(Autodesk.Revit.DB.XYZ left, double value)
@@ -249,8 +245,7 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 315, "Autodesk::Revit::DB::XYZ::operator *"), "value must be a finite number.", "value");
             }
-            Autodesk.Revit.DB.XYZ result = left.Multiply(value);
-            return result;
+            return left.Multiply(value);
         }
 
         public static Autodesk.Revit.DB.XYZ operator *(double value, Autodesk.Revit.DB.XYZ right)
@@ -263,8 +258,7 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 300, "Autodesk::Revit::DB::XYZ::operator *"), "value must be a finite number.", "value");
             }
-            Autodesk.Revit.DB.XYZ result = right.Multiply(value);
-            return result;
+            return right.Multiply(value);
         }
 
         public static Autodesk.Revit.DB.XYZ operator /(Autodesk.Revit.DB.XYZ left, double value)
@@ -283,8 +277,7 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 335, "Autodesk::Revit::DB::XYZ::operator /"), "Cannot devide by zero.", "value");
             }
-            Autodesk.Revit.DB.XYZ result = left.Divide(value);
-            return result;
+            return left.Divide(value);
         }
 
         public double DotProduct(Autodesk.Revit.DB.XYZ source)
@@ -293,8 +286,7 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 345, "Autodesk::Revit::DB::XYZ::DotProduct"), "source");
             }
-            double num = source.m_y * this.m_y + source.m_x * this.m_x + source.m_z * this.m_z;
-            return num;
+            return source.m_y * this.m_y + source.m_x * this.m_x + source.m_z * this.m_z;
         }
 
         public Autodesk.Revit.DB.XYZ CrossProduct(Autodesk.Revit.DB.XYZ source)
@@ -319,8 +311,7 @@ namespace Autodesk.Revit.DB
             double dbl10 = dbl7 * num - dbl9 * dbl8;
             double dbl11 = dbl4 * dbl8 - dbl6 * dbl5;
             double dbl13 = dbl2 * dbl - dbl3 * dbl1;
-            Autodesk.Revit.DB.XYZ xYZ = new Autodesk.Revit.DB.XYZ(dbl10, dbl11, dbl13);
-            return xYZ;
+            return new Autodesk.Revit.DB.XYZ(dbl10, dbl11, dbl13);
         }
 
         public double TripleProduct(Autodesk.Revit.DB.XYZ middle, Autodesk.Revit.DB.XYZ right)
@@ -354,8 +345,7 @@ namespace Autodesk.Revit.DB
             double dbl2 = source.m_y;
             double dbl3 = this.m_x;
             double dbl4 = source.m_x;
-            Autodesk.Revit.DB.XYZ xYZ = new Autodesk.Revit.DB.XYZ(dbl4 + dbl3, dbl2 + dbl1, num + dbl);
-            return xYZ;
+            return new Autodesk.Revit.DB.XYZ(dbl4 + dbl3, dbl2 + dbl1, num + dbl);
         }
 
         public Autodesk.Revit.DB.XYZ Subtract(Autodesk.Revit.DB.XYZ source)
@@ -372,8 +362,7 @@ namespace Autodesk.Revit.DB
             double dbl4 = source.m_x;
             // The result is this - source, component by component, so operator -(left, right)
             // yields left - right.
-            Autodesk.Revit.DB.XYZ xYZ = new Autodesk.Revit.DB.XYZ(dbl3 - dbl4, dbl1 - dbl2, dbl - num);
-            return xYZ;
+            return new Autodesk.Revit.DB.XYZ(dbl3 - dbl4, dbl1 - dbl2, dbl - num);
         }
 
         public Autodesk.Revit.DB.XYZ Negate()
@@ -381,8 +370,7 @@ namespace Autodesk.Revit.DB
             double dbl = this.m_z;
             double num = this.m_y;
             double dbl1 = this.m_x;
-            Autodesk.Revit.DB.XYZ xYZ = new Autodesk.Revit.DB.XYZ(-dbl1, -num, -dbl);
-            return xYZ;
+            return new Autodesk.Revit.DB.XYZ(-dbl1, -num, -dbl);
         }
 
         public Autodesk.Revit.DB.XYZ Multiply(double value)
@@ -394,8 +382,7 @@ namespace Autodesk.Revit.DB
             double dbl = this.m_z;
             double num = this.m_y;
             double dbl1 = this.m_x;
-            Autodesk.Revit.DB.XYZ xYZ = new Autodesk.Revit.DB.XYZ(dbl1 * value, num * value, dbl * value);
-            return xYZ;
+            return new Autodesk.Revit.DB.XYZ(dbl1 * value, num * value, dbl * value);
         }
 
         public Autodesk.Revit.DB.XYZ Divide(double value)
@@ -411,8 +398,7 @@ namespace Autodesk.Revit.DB
             double dbl = this.m_z;
             double num = this.m_y;
             double dbl1 = this.m_x;
-            Autodesk.Revit.DB.XYZ xYZ = new Autodesk.Revit.DB.XYZ(dbl1 / value, num / value, dbl / value);
-            return xYZ;
+            return new Autodesk.Revit.DB.XYZ(dbl1 / value, num / value, dbl / value);
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

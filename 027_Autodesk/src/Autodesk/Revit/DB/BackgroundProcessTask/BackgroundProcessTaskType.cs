@@ -40,8 +40,7 @@ namespace Autodesk.Revit.DB.BackgroundProcessTask
                return false;
 
 				{
-			   bool _v_return = (first.Guid == second.Guid);
-			   return _v_return;
+			   return (first.Guid == second.Guid);
 				}
          }
 

@@ -69,14 +69,12 @@ namespace Autodesk.Revit.DB.Plumbing
 
 		private protected unsafe RbsFluidTemperature* getNativeObject()
 		{
-			RbsFluidTemperature* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		internal unsafe RbsFluidTemperature* getNativeObjectAsRbsFluidTemperature()
 		{
-			RbsFluidTemperature* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

@@ -97,14 +97,12 @@ namespace Autodesk.Revit.DB.Plumbing
 
 		private protected unsafe global::FluidTemperatureSetIterator* getNativeObject()
 		{
-			global::FluidTemperatureSetIterator* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		internal unsafe global::FluidTemperatureSetIterator* getNativeObjectAsFluidTemperatureSetIterator()
 		{
-			global::FluidTemperatureSetIterator* pOwnedObject = this.m_pOwnedObject;
-			return pOwnedObject;
+			return this.m_pOwnedObject;
 		}
 
 		[HandleProcessCorruptedStateExceptions]

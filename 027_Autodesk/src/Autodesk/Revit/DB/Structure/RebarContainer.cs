@@ -18,14 +18,12 @@ namespace Autodesk.Revit.DB.Structure
         /// </summary>
         internal virtual System.Collections.IEnumerator GetBasicIEnumerator()
         {
-            System.Collections.IEnumerator ret_val = this.GetEnumerator();
-            return ret_val;
+            return this.GetEnumerator();
         }
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
-            System.Collections.IEnumerator ret_val = GetBasicIEnumerator();
-            return ret_val;
+            return GetBasicIEnumerator();
         }
 
         /// <summary>
@@ -33,8 +31,7 @@ namespace Autodesk.Revit.DB.Structure
         /// </summary>
         public virtual System.Collections.Generic.IEnumerator<RebarContainerItem> GetEnumerator()
         {
-            System.Collections.Generic.IEnumerator<RebarContainerItem> ret_val = this.GetRebarContainerIterator();
-            return ret_val;
+            return this.GetRebarContainerIterator();
         }
 
         internal Autodesk.Revit.Proxy.DB.Structure.RebarContainerProxy getProxyAsRebarContainerProxy()
