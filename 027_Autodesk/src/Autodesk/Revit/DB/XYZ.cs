@@ -131,17 +131,17 @@ namespace Autodesk.Revit.DB
             // Each component is tested on its own rather than the length, so (9e-10, 9e-10, 9e-10)
             // counts as zero even though its length is about 1.56e-9. This threshold differs from
             // the squared-length threshold in Normalize.
-            double dbl = this.m_x;
-            double num = System.Math.Abs(dbl);
-            if (num < 1E-09)
+            double x = this.m_x;
+            double absX = System.Math.Abs(x);
+            if (absX < 1E-09)
             {
-                double dbl1 = this.m_y;
-                double num1 = System.Math.Abs(dbl1);
-                if (num1 < 1E-09)
+                double y = this.m_y;
+                double absY = System.Math.Abs(y);
+                if (absY < 1E-09)
                 {
-                    double dbl2 = this.m_z;
-                    double num2 = System.Math.Abs(dbl2);
-                    return num2 < 1E-09;
+                    double z = this.m_z;
+                    double absZ = System.Math.Abs(z);
+                    return absZ < 1E-09;
                 }
                 else
                 {
@@ -164,10 +164,10 @@ namespace Autodesk.Revit.DB
 
         public Autodesk.Revit.DB.XYZ Normalize()
         {
-            double num = this.DotProduct(this);
+            double squaredLength = this.DotProduct(this);
             // The threshold applies to the squared length, so any vector shorter than about
             // 3.16e-5 (the square root of 1e-9) normalizes to the zero vector instead of throwing.
-            if (num < 1E-09)
+            if (squaredLength < 1E-09)
             {
                 return new Autodesk.Revit.DB.XYZ(0, 0, 0);
             }
@@ -182,19 +182,10 @@ namespace Autodesk.Revit.DB
 
         public double GetLength()
         {
-            double dbl = this.m_x;
-            double dbl1 = dbl;
-            double dbl2 = dbl;
-            double dbl3 = this.m_y;
-            double dbl4 = dbl3;
-            double dbl5 = dbl3;
-            double dbl6 = this.m_z;
-            double dbl7 = dbl6;
-            double dbl8 = dbl6;
             // The squares are summed without rescaling. A component above roughly 1.34e154 squares
             // to infinity, so the returned length is infinity even though every component is
             // finite.
-            return System.Math.Sqrt(dbl5 * dbl4 + dbl2 * dbl1 + dbl8 * dbl7);
+            return System.Math.Sqrt(this.m_y * this.m_y + this.m_x * this.m_x + this.m_z * this.m_z);
         }
 
         public static Autodesk.Revit.DB.XYZ operator +(Autodesk.Revit.DB.XYZ left, Autodesk.Revit.DB.XYZ right)
@@ -295,28 +286,16 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 355, "Autodesk::Revit::DB::XYZ::CrossProduct"), "source");
             }
-            double dbl = this.m_x;
-            double dbl1 = this.m_y;
-            double dbl2 = source.m_y;
-            double dbl3 = source.m_x;
-            double dbl4 = source.m_x;
-            double dbl5 = this.m_x;
-            double dbl6 = source.m_z;
-            double num = source.m_z;
-            double dbl7 = this.m_y;
-            double dbl8 = this.m_z;
-            double dbl9 = source.m_y;
             // This computes (y1·z2 - z1·y2, z1·x2 - x1·z2, x1·y2 - y1·x2) with this as the first
             // operand. Order matters: BasisX × BasisY is BasisZ, and BasisY × BasisX is -BasisZ.
-            double dbl10 = dbl7 * num - dbl9 * dbl8;
-            double dbl11 = dbl4 * dbl8 - dbl6 * dbl5;
-            double dbl13 = dbl2 * dbl - dbl3 * dbl1;
-            return new Autodesk.Revit.DB.XYZ(dbl10, dbl11, dbl13);
+            double x = this.m_y * source.m_z - source.m_y * this.m_z;
+            double y = source.m_x * this.m_z - source.m_z * this.m_x;
+            double z = source.m_y * this.m_x - source.m_x * this.m_y;
+            return new Autodesk.Revit.DB.XYZ(x, y, z);
         }
 
         public double TripleProduct(Autodesk.Revit.DB.XYZ middle, Autodesk.Revit.DB.XYZ right)
         {
-            double crossProduct;
             if (null == middle)
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 367, "Autodesk::Revit::DB::XYZ::TripleProduct"), "middle");
@@ -328,9 +307,8 @@ namespace Autodesk.Revit.DB
             // (this × middle)·right is the signed volume of the parallelepiped spanned by the
             // three vectors. It is 1 for BasisX, BasisY, BasisZ, -1 with two of them swapped, and
             // 0 when they are coplanar.
-            Autodesk.Revit.DB.XYZ xYZ = this.CrossProduct(middle);
-            crossProduct = xYZ.DotProduct(right);
-            return crossProduct;
+            Autodesk.Revit.DB.XYZ crossProduct = this.CrossProduct(middle);
+            return crossProduct.DotProduct(right);
         }
 
         public Autodesk.Revit.DB.XYZ Add(Autodesk.Revit.DB.XYZ source)
@@ -339,13 +317,7 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 205, "Autodesk::Revit::DB::XYZ::Add"), "source");
             }
-            double dbl = this.m_z;
-            double num = source.m_z;
-            double dbl1 = this.m_y;
-            double dbl2 = source.m_y;
-            double dbl3 = this.m_x;
-            double dbl4 = source.m_x;
-            return new Autodesk.Revit.DB.XYZ(dbl4 + dbl3, dbl2 + dbl1, num + dbl);
+            return new Autodesk.Revit.DB.XYZ(source.m_x + this.m_x, source.m_y + this.m_y, source.m_z + this.m_z);
         }
 
         public Autodesk.Revit.DB.XYZ Subtract(Autodesk.Revit.DB.XYZ source)
@@ -354,23 +326,14 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 215, "Autodesk::Revit::DB::XYZ::Subtract"), "source");
             }
-            double dbl = this.m_z;
-            double num = source.m_z;
-            double dbl1 = this.m_y;
-            double dbl2 = source.m_y;
-            double dbl3 = this.m_x;
-            double dbl4 = source.m_x;
             // The result is this - source, component by component, so operator -(left, right)
             // yields left - right.
-            return new Autodesk.Revit.DB.XYZ(dbl3 - dbl4, dbl1 - dbl2, dbl - num);
+            return new Autodesk.Revit.DB.XYZ(this.m_x - source.m_x, this.m_y - source.m_y, this.m_z - source.m_z);
         }
 
         public Autodesk.Revit.DB.XYZ Negate()
         {
-            double dbl = this.m_z;
-            double num = this.m_y;
-            double dbl1 = this.m_x;
-            return new Autodesk.Revit.DB.XYZ(-dbl1, -num, -dbl);
+            return new Autodesk.Revit.DB.XYZ(-this.m_x, -this.m_y, -this.m_z);
         }
 
         public Autodesk.Revit.DB.XYZ Multiply(double value)
@@ -379,10 +342,7 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 240, "Autodesk::Revit::DB::XYZ::Multiply"), "value must be a finite number.", "value");
             }
-            double dbl = this.m_z;
-            double num = this.m_y;
-            double dbl1 = this.m_x;
-            return new Autodesk.Revit.DB.XYZ(dbl1 * value, num * value, dbl * value);
+            return new Autodesk.Revit.DB.XYZ(this.m_x * value, this.m_y * value, this.m_z * value);
         }
 
         public Autodesk.Revit.DB.XYZ Divide(double value)
@@ -395,10 +355,7 @@ namespace Autodesk.Revit.DB
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 255, "Autodesk::Revit::DB::XYZ::Divide"), "Cannot devide by zero.", "value");
             }
-            double dbl = this.m_z;
-            double num = this.m_y;
-            double dbl1 = this.m_x;
-            return new Autodesk.Revit.DB.XYZ(dbl1 / value, num / value, dbl / value);
+            return new Autodesk.Revit.DB.XYZ(this.m_x / value, this.m_y / value, this.m_z / value);
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -419,19 +376,19 @@ namespace Autodesk.Revit.DB
             // |source|²)·tolerance². With tolerance 1e-9, (1000,0,0) and (1000.000001,0,0) match,
             // since 1e-12 < 2e6·1e-18 = 2e-12, while (1,0,0) and (1.000001,0,0) do not, since
             // 1e-12 is not below 2e-18.
-            double dbl = tolerance * tolerance;
-            double num = this.DotProduct(this) + source.DotProduct(source);
+            double toleranceSquared = tolerance * tolerance;
+            double squaredLengths = this.DotProduct(this) + source.DotProduct(source);
             // When the two squared lengths together fall below tolerance², both vectors count as
             // near zero and equal. This keeps the relative test from rejecting two tiny vectors
             // whose difference is large compared to their own size.
-            if (num < dbl)
+            if (squaredLengths < toleranceSquared)
             {
                 return true;
             }
             else
             {
-                Autodesk.Revit.DB.XYZ xYZ = this - source;
-                if (xYZ.DotProduct(xYZ) >= num * dbl)
+                Autodesk.Revit.DB.XYZ difference = this - source;
+                if (difference.DotProduct(difference) >= squaredLengths * toleranceSquared)
                 {
                     return false;
                 }
@@ -462,8 +419,8 @@ namespace Autodesk.Revit.DB
             }
             // The distance is the Euclidean length of this - source. It is symmetric in the two
             // operands and never negative.
-            Autodesk.Revit.DB.XYZ xYZ = this - source;
-            return xYZ.GetLength();
+            Autodesk.Revit.DB.XYZ difference = this - source;
+            return difference.GetLength();
         }
 
         public double AngleTo(Autodesk.Revit.DB.XYZ source)
@@ -476,23 +433,23 @@ namespace Autodesk.Revit.DB
             // and neither vector needs unit length. The first argument is never negative, so the
             // result lies in [0, π]. BasisX to BasisY gives π/2, and a zero vector on either side
             // gives 0.
-            double num = this.DotProduct(source);
-            Autodesk.Revit.DB.XYZ xYZ = this.CrossProduct(source);
-            double length = xYZ.GetLength();
-            double num1 = System.Math.Atan2(length, num);
-            if (num1 >= 0)
+            double dot = this.DotProduct(source);
+            Autodesk.Revit.DB.XYZ cross = this.CrossProduct(source);
+            double length = cross.GetLength();
+            double angle = System.Math.Atan2(length, dot);
+            if (angle >= 0)
             {
-                return num1;
+                return angle;
             }
             else
             {
-                return num1 + 6.283185307179586;
+                return angle + 6.283185307179586;
             }
         }
 
         public double AngleOnPlaneTo(Autodesk.Revit.DB.XYZ right, Autodesk.Revit.DB.XYZ normal)
         {
-            int num;
+            int unitNormal;
             if (null == right)
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentNullException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 180, "Autodesk::Revit::DB::XYZ::AngleOnPlaneTo"), "right");
@@ -507,34 +464,34 @@ namespace Autodesk.Revit.DB
             double length = normal.GetLength();
             if (System.Math.Abs(length - 1) < 1E-09)
             {
-                num = 1;
+                unitNormal = 1;
             }
             else
             {
-                num = 0;
+                unitNormal = 0;
             }
-            if (num == 0)
+            if (unitNormal == 0)
             {
                 throw new Autodesk.Revit.Exceptions.ArgumentException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\basictypes\\APIXYZ.cpp", 189, "Autodesk::Revit::DB::XYZ::AngleOnPlaneTo"), "norm vector must be normal.", "normal");
             }
-            double num1 = this.DotProduct(right);
-            double dbl = right.DotProduct(normal);
-            double num2 = this.DotProduct(normal);
-            Autodesk.Revit.DB.XYZ xYZ = this.CrossProduct(right);
-            double num3 = xYZ.DotProduct(normal);
+            double dotRight = this.DotProduct(right);
+            double rightDotNormal = right.DotProduct(normal);
+            double thisDotNormal = this.DotProduct(normal);
+            Autodesk.Revit.DB.XYZ cross = this.CrossProduct(right);
+            double crossDotNormal = cross.DotProduct(normal);
             // This is atan2(y, x) with y = (this × right)·normal and x = this·right -
             // (this·normal)(right·normal). These are the cross and dot products of the two vectors
             // projected into the plane of normal. The result is the angle from this to right,
             // turned counterclockwise about normal, in [0, 2π). For example, BasisX to BasisY is
             // π/2 about BasisZ and 3π/2 about -BasisZ.
-            double num4 = System.Math.Atan2(num3, num1 - num2 * dbl);
-            if (num4 >= 0)
+            double angle = System.Math.Atan2(crossDotNormal, dotRight - thisDotNormal * rightDotNormal);
+            if (angle >= 0)
             {
-                return num4;
+                return angle;
             }
             else
             {
-                return num4 + 6.283185307179586;
+                return angle + 6.283185307179586;
             }
         }
     }
