@@ -40,9 +40,9 @@ namespace Autodesk.Revit
 			// Validation runs before and after the lookup, so a dead handle or a freed native
 			// object fails here rather than being used.
 			Deps.validateManagedInstance(m_weakPtr);
-			LightFamily* num = (LightFamily*)Deps._WeakPointerGetManagedInstance((ProxyLink*)m_weakPtr);
-			Deps.validateNativeInstance(num);
-			return num;
+			LightFamily* target = (LightFamily*)Deps._WeakPointerGetManagedInstance((ProxyLink*)m_weakPtr);
+			Deps.validateNativeInstance(target);
+			return target;
 		}
 		
 		/// <summary>
@@ -52,10 +52,10 @@ namespace Autodesk.Revit
 		{
 			try
 			{
-				NativeBlock0303* num = this.m_weakPtr;
-				if (num != (NativeBlock0303*)0)
+				NativeBlock0303* weakPtr = this.m_weakPtr;
+				if (weakPtr != (NativeBlock0303*)0)
 				{
-					void* num2 = global::Lookup._WeakPointerListRemove(num, 1u);
+					global::Lookup._WeakPointerListRemove(weakPtr, 1u);
 				}
 			}
 			finally

@@ -39,9 +39,9 @@ namespace Autodesk.Revit
 			// Both the handle and the resolved native pointer are checked, so a freed manager
 			// fails here instead of being returned.
 			Deps.validateManagedInstance(m_weakPtr);
-			LightGroupManager* num = (LightGroupManager*)Deps._WeakPointerGetManagedInstance((ProxyLink*)m_weakPtr);
-			Deps.validateNativeInstance(num);
-			return num;
+			LightGroupManager* target = (LightGroupManager*)Deps._WeakPointerGetManagedInstance((ProxyLink*)m_weakPtr);
+			Deps.validateNativeInstance(target);
+			return target;
 		}
 		
 		/// <summary>
@@ -52,10 +52,10 @@ namespace Autodesk.Revit
 		{
 			try
 			{
-				NativeBlock0313* num = this.m_weakPtr;
-				if (num != (NativeBlock0313*)0)
+				NativeBlock0313* weakPtr = this.m_weakPtr;
+				if (weakPtr != (NativeBlock0313*)0)
 				{
-					void* num2 = global::Lookup._WeakPointerListRemove(num, 1u);
+					global::Lookup._WeakPointerListRemove(weakPtr, 1u);
 				}
 			}
 			finally

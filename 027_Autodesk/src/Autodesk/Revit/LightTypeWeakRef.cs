@@ -39,9 +39,9 @@ namespace Autodesk.Revit
 			// Validation runs before and after the lookup, so a stale handle fails here rather
 			// than returning a dangling pointer.
 			Deps.validateManagedInstance(m_weakPtr);
-			LightType* num = (LightType*)Deps._WeakPointerGetManagedInstance((ProxyLink*)m_weakPtr);
-			Deps.validateNativeInstance(num);
-			return num;
+			LightType* target = (LightType*)Deps._WeakPointerGetManagedInstance((ProxyLink*)m_weakPtr);
+			Deps.validateNativeInstance(target);
+			return target;
 		}
 		
 		/// <summary>
@@ -51,10 +51,10 @@ namespace Autodesk.Revit
 		{
 			try
 			{
-				NativeBlock0344* num = this.m_weakPtr;
-				if (num != (NativeBlock0344*)0)
+				NativeBlock0344* weakPtr = this.m_weakPtr;
+				if (weakPtr != (NativeBlock0344*)0)
 				{
-					void* num2 = global::Lookup._WeakPointerListRemove(num, 1u);
+					global::Lookup._WeakPointerListRemove(weakPtr, 1u);
 				}
 			}
 			finally

@@ -43,11 +43,11 @@ namespace Autodesk.Revit
 		{
 			try
 			{
-				NativeBlock0262* num = this.m_weakPtr;
-				if (num != (NativeBlock0262*)0)
+				NativeBlock0262* weakPtr = this.m_weakPtr;
+				if (weakPtr != (NativeBlock0262*)0)
 				{
 					// The return value is not used; only the removal matters.
-					void* num2 = global::Lookup._WeakPointerListRemove(num, 1u);
+					global::Lookup._WeakPointerListRemove(weakPtr, 1u);
 				}
 			}
 			finally
