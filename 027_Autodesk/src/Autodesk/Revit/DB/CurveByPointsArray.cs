@@ -80,8 +80,7 @@ namespace Autodesk.Revit.DB
 					global::Autodesk.Revit.Exceptions.FunctionId functionId = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APICurveByPoints.cpp", 279, "Autodesk::Revit::DB::CurveByPointsArray::Item::get");
 					throw new Autodesk.Revit.Exceptions.ArgumentException(functionId, "The index is outside of the range of permitted values for this collection.", "index");
 				}
-				CurveByPoints result2 = (CurveByPoints)result;
-				return result2;
+				return (CurveByPoints)result;
 			}
 		}
 	}

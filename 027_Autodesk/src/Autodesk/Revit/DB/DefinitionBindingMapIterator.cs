@@ -74,8 +74,7 @@ namespace Autodesk.Revit.DB
 				{
 					throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIDefinitionBindingMap.cpp", 26, "Autodesk::Revit::DB::DefinitionBindingMapIterator::Key::get"), string.Empty);
 				}
-				Definition result2 = fromIteratorKey();
-				return result2;
+				return fromIteratorKey();
 			}
 		}
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

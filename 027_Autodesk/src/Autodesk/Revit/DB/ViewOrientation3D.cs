@@ -17,10 +17,9 @@ namespace Autodesk.Revit.DB
 			global::ViewOrientation3D* ptr = this.m_pOwnedObject;
 			if (ptr != null)
 			{
-				bool flag2 = disposing;
 				// Explicit disposal deletes directly; on the finalizer path the object goes to
 				// ehpx only when evni returns non-null, else the pointer is just cleared.
-				if (flag2)
+				if (disposing)
 				{
 					Module1.delete((void*)ptr);
 				}
