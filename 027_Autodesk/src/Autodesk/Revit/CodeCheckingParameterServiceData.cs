@@ -124,17 +124,17 @@ namespace Autodesk.Revit.DB
             /// </summary>
             private protected unsafe global::CodeCheckingParameterServiceData* getNativeObject()
             {
-                global::CodeCheckingParameterServiceData* result = m_pOwnedObject;
-                global::CodeCheckingParameterServiceData* result2;
-                if (result != null)
+                global::CodeCheckingParameterServiceData* ownedObject = m_pOwnedObject;
+                global::CodeCheckingParameterServiceData* nativeObject;
+                if (ownedObject != null)
                 {
-                    result2 = result;
+                    nativeObject = ownedObject;
                 }
                 else
                 {
-                    result2 = m_wpRefObject.getValidPtr();
+                    nativeObject = m_wpRefObject.getValidPtr();
                 }
-                return result2;
+                return nativeObject;
             }
 
             internal unsafe global::CodeCheckingParameterServiceData* getNativeObjectAsCodeCheckingParameterServiceData()

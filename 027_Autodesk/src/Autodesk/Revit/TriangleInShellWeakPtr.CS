@@ -52,16 +52,16 @@ namespace Autodesk.Revit
             {
                 if (linkPtr1 != null)
                 {
-                    ReferenceableClass* obj1;
+                    ReferenceableClass* referenceable;
                     if (pObject != null)
                     {
-                        obj1 = NativeMethods.asReferenceableClassAlways((ReferenceableClass*)pObject);
+                        referenceable = NativeMethods.asReferenceableClassAlways((ReferenceableClass*)pObject);
                     }
                     else
                     {
-                        obj1 = null;
+                        referenceable = null;
                     }
-                    NativeMethods.ctor((ProxyLink*)linkPtr1, obj1);
+                    NativeMethods.ctor((ProxyLink*)linkPtr1, referenceable);
                     linkPtr2 = linkPtr1;
                 }
                 else

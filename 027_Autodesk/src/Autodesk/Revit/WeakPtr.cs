@@ -165,17 +165,17 @@ namespace Autodesk.Revit.DB
         /// </summary>
         private protected unsafe global::CopyPasteOptions* getNativeObject()
         {
-            global::CopyPasteOptions* result = m_pOwnedObject;
-            global::CopyPasteOptions* result2;
-            if (result != null)
+            global::CopyPasteOptions* ownedObject = m_pOwnedObject;
+            global::CopyPasteOptions* nativeObject;
+            if (ownedObject != null)
             {
-                result2 = result;
+                nativeObject = ownedObject;
             }
             else
             {
-                result2 = m_wpRefObject.getValidPtr();
+                nativeObject = m_wpRefObject.getValidPtr();
             }
-            return result2;
+            return nativeObject;
         }
 
         internal unsafe global::CopyPasteOptions* getNativeObjectAsCopyPasteOptions()

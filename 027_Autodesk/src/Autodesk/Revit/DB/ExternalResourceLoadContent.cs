@@ -29,17 +29,17 @@ namespace Autodesk.Revit.DB
         /// </summary>
         private protected unsafe global::ExternalResourceLoadContent* getNativeObject()
         {
-            global::ExternalResourceLoadContent* result = m_pOwnedObject;
-            global::ExternalResourceLoadContent* result2;
-            if (result != null)
+            global::ExternalResourceLoadContent* ownedObject = m_pOwnedObject;
+            global::ExternalResourceLoadContent* nativeObject;
+            if (ownedObject != null)
             {
-                result2 = result;
+                nativeObject = ownedObject;
             }
             else
             {
-                result2 = m_wpRefObject.getValidPtr();
+                nativeObject = m_wpRefObject.getValidPtr();
             }
-            return result2;
+            return nativeObject;
         }
 
         internal unsafe global::ExternalResourceLoadContent* getNativeObjectAsExternalResourceLoadContent()

@@ -107,13 +107,13 @@ namespace Autodesk.Revit.DB
 			{
 				// If this phase is 3 and the other is 5, the result is -1. If the phases are
 				// reversed, it is 1.
-				int num = *(int*)otherDef.m_phaseId > *(int*)m_phaseId ? 1 : 0;
-				int num2 = -1;
-				if (num == 0)
+				int otherPhaseIsLater = *(int*)otherDef.m_phaseId > *(int*)m_phaseId ? 1 : 0;
+				int sign = -1;
+				if (otherPhaseIsLater == 0)
 				{
-					num2 = -num2;
+					sign = -sign;
 				}
-				result = num2;
+				result = sign;
 			}
 			return result;
 		}

@@ -102,14 +102,14 @@ namespace Autodesk.Revit.DB
     /// </summary>
     public System.Int32 Compare( WorksetId id )
     {
-      int val1 = m_Id;
-      int val2 = id.m_Id;
-      if (val1 == val2)
+      int thisId = m_Id;
+      int otherId = id.m_Id;
+      if (thisId == otherId)
       {
         return 0;
       }
       System.Int32 result = 1;
-      if (val1 <= val2)
+      if (thisId <= otherId)
       {
         result = -result;
       }
