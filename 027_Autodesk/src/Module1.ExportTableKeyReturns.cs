@@ -434,18 +434,18 @@ internal partial class Module1
 	{
 		// Take: the caller gets the raw pointer and the holder is left null, so a second take on
 		// the same holder returns null rather than a second owner.
-		long num = *(long*)e;
+		long taken = *(long*)e;
 		*(long*)e = 0L;
-		return (ImportFileData*)num;
+		return (ImportFileData*)taken;
 	}
 
 	internal unsafe static EnergyAnalysisDetailModel* TakeEnergyAnalysisDetailNative(OpaqueRecord077* e)
 	{
 		// The same take pattern: the returned model pointer belongs to the caller and the holder
 		// is emptied.
-		long num = *(long*)e;
+		long taken = *(long*)e;
 		*(long*)e = 0L;
-		return (EnergyAnalysisDetailModel*)num;
+		return (EnergyAnalysisDetailModel*)taken;
 	}
 
 	internal unsafe static Block8Record18* CopyEnergyAnalysisSpaceIterator(NativeBlock1110* e, Block8Record18* h)
@@ -488,9 +488,9 @@ internal partial class Module1
 	{
 		// The same take pattern: the holder is cleared, so only the caller refers to the returned
 		// Polyloop.
-		long num = *(long*)e;
+		long taken = *(long*)e;
 		*(long*)e = 0L;
-		return (Polyloop*)num;
+		return (Polyloop*)taken;
 	}
 
 	internal unsafe static NativeRecord10* CopyExtrusionIterator(NativeKey* e, NativeRecord10* h)
@@ -665,9 +665,9 @@ internal partial class Module1
 	{
 		// The same take pattern: after this call the holder is null and the caller holds the only
 		// pointer.
-		long num = *(long*)e;
+		long taken = *(long*)e;
 		*(long*)e = 0L;
-		return (ExternalResourceReference*)num;
+		return (ExternalResourceReference*)taken;
 	}
 
 	internal unsafe static Block8Record42* CopyExternalResourceServerIterator(ExternalResourceServerIterator* e, Block8Record42* h)

@@ -45,27 +45,27 @@ internal partial class Module1
 
 	internal static unsafe uint CountListMatches(Native.NativeBlock086* e, ListKey* _Kv)
 	{
-		int num;
+		int hasStorage;
 		// A zero first word means no storage is attached. The count is then 0 and the storage
 		// helpers are never reached.
 		if (*(long*)e == 0L)
 		{
-			num = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num = 1;
+			hasStorage = 1;
 		}
-		uint num2;
-		if ((byte)num != 0)
+		uint count;
+		if ((byte)hasStorage != 0)
 		{
-			num2 = CountListStorageMatches(GetListStorage((Native.Layouts.NativeList*)e), _Kv);
+			count = CountListStorageMatches(GetListStorage((Native.Layouts.NativeList*)e), _Kv);
 		}
 		else
 		{
-			num2 = 0U;
+			count = 0U;
 		}
-		return num2;
+		return count;
 	}
 
 	/// <summary>
@@ -74,16 +74,16 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReleaseListNodes(Native.NativeBlock086* e)
 	{
-		int num;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num != 0)
+		if ((byte)hasStorage != 0)
 		{
 			ReleaseListStorageNodes(GetListStorage((Native.Layouts.NativeList*)e));
 		}
@@ -146,9 +146,9 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe ConstructionSet* TakeConstructionSet(ConstructionSetHolder* e)
 	{
-		long num = *(long*)e;
+		long taken = *(long*)e;
 		*(long*)e = 0L;
-		return (ConstructionSet*)num;
+		return (ConstructionSet*)taken;
 	}
 
 	/// <summary>
@@ -293,9 +293,9 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe Native.Std70.Record16Iterator* AdvanceIteratorCopy(Native.Std70.Record16Iterator* e, Native.Std70.Record16Iterator* h, int A_0)
 	{
-		long num = *(long*)e;
-		*(long*)h = num;
-		*(long*)e = num + 16L;
+		long position = *(long*)e;
+		*(long*)h = position;
+		*(long*)e = position + 16L;
 		return h;
 	}
 
@@ -321,9 +321,9 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe Native.Layouts.Block8Record39* RetreatIteratorCopy(Native.Layouts.Block8Record39* e, Native.Layouts.Block8Record39* h, int A_0)
 	{
-		long num = *(long*)e;
-		*(long*)h = num;
-		*(long*)e = num - 16L;
+		long position = *(long*)e;
+		*(long*)h = position;
+		*(long*)e = position - 16L;
 		return h;
 	}
 
@@ -344,9 +344,9 @@ internal partial class Module1
 
 	internal static unsafe Native.Std70.Record16Cursor* AdvanceCursorCopy(Native.Std70.Record16Cursor* e, Native.Std70.Record16Cursor* h, int A_0)
 	{
-		long num = *(long*)e;
-		*(long*)h = num;
-		*(long*)e = num + 16L;
+		long position = *(long*)e;
+		*(long*)h = position;
+		*(long*)e = position + 16L;
 		return h;
 	}
 
@@ -364,9 +364,9 @@ internal partial class Module1
 
 	internal static unsafe Native.Layouts.Block8Record40* RetreatCursorCopy(Native.Layouts.Block8Record40* e, Native.Layouts.Block8Record40* h, int A_0)
 	{
-		long num = *(long*)e;
-		*(long*)h = num;
-		*(long*)e = num - 16L;
+		long position = *(long*)e;
+		*(long*)h = position;
+		*(long*)e = position - 16L;
 		return h;
 	}
 
@@ -423,25 +423,25 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint CountSpaceMatches(Native.NativeBlock087* e, SpaceKey* _Kv)
 	{
-		int num;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num = 1;
+			hasStorage = 1;
 		}
-		uint num2;
-		if ((byte)num != 0)
+		uint count;
+		if ((byte)hasStorage != 0)
 		{
-			num2 = CountSpaceStorageMatches(GetSpaceStorage((Native.Layouts.NativeSpaceCollection*)e), _Kv);
+			count = CountSpaceStorageMatches(GetSpaceStorage((Native.Layouts.NativeSpaceCollection*)e), _Kv);
 		}
 		else
 		{
-			num2 = 0U;
+			count = 0U;
 		}
-		return num2;
+		return count;
 	}
 
 	/// <summary>
@@ -449,16 +449,16 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReleaseSpaceNodes(Native.NativeBlock087* e)
 	{
-		int num;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num != 0)
+		if ((byte)hasStorage != 0)
 		{
 			ReleaseSpaceStorageNodes(GetSpaceStorage((Native.Layouts.NativeSpaceCollection*)e));
 		}
@@ -535,25 +535,25 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint CountTagMatches(Native.NativeBlock088* e, NativeBlock51* _Kv)
 	{
-		int num;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num = 1;
+			hasStorage = 1;
 		}
-		uint num2;
-		if ((byte)num != 0)
+		uint count;
+		if ((byte)hasStorage != 0)
 		{
-			num2 = CountTagStorageMatches(GetTagStorage((Native.Layouts.NativeSpaceTagTypeBase*)e), _Kv);
+			count = CountTagStorageMatches(GetTagStorage((Native.Layouts.NativeSpaceTagTypeBase*)e), _Kv);
 		}
 		else
 		{
-			num2 = 0U;
+			count = 0U;
 		}
-		return num2;
+		return count;
 	}
 
 	/// <summary>
@@ -561,16 +561,16 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReleaseTagNodes(Native.NativeBlock088* e)
 	{
-		int num;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num != 0)
+		if ((byte)hasStorage != 0)
 		{
 			ReleaseTagStorageNodes(GetTagStorage((Native.Layouts.NativeSpaceTagTypeBase*)e));
 		}

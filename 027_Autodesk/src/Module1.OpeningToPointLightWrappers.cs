@@ -239,9 +239,9 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe WorksetConfiguration* epjw(WorksetConfigurationPtr* e)
 	{
-		long num = *(long*)e;
+		long taken = *(long*)e;
 		*(long*)e = 0L;
-		return (WorksetConfiguration*)num;
+		return (WorksetConfiguration*)taken;
 	}
 
 	/// <summary>
@@ -375,9 +375,9 @@ internal partial class Module1
 	internal static unsafe WorksetConfiguration* epla(ShackleBlock* e)
 	{
 		// Same release as epjw: read, zero the slot, hand the raw pointer to the caller.
-		long num = *(long*)e;
+		long taken = *(long*)e;
 		*(long*)e = 0L;
-		return (WorksetConfiguration*)num;
+		return (WorksetConfiguration*)taken;
 	}
 
 	internal static unsafe void eplw(ref global::Autodesk.Revit.DB.ElementComparisonResult managedObj, global::ElementComparisonResult.Enum* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_enum tag)
