@@ -170,8 +170,8 @@ internal partial class Module1
     internal unsafe static void FreeHandle(OptionsHandle* e)
     {
       // The slot is read at the same 64-bit width it was written with in AllocHandle.
-      GCHandle num = (GCHandle) new IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -188,9 +188,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static GeometryElementHandle* AllocHandle(GeometryElementHandle* e, Autodesk.Revit.DB.GeometryElement t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -198,8 +198,8 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static void FreeHandle(GeometryElementHandle* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -231,9 +231,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static DataCellP* AllocHandle(DataCellP* e, Autodesk.Revit.DB.CurveArray t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -247,9 +247,9 @@ internal partial class Module1
       // r must hold a live handle. Converting a zero value to a GCHandle throws
       // InvalidOperationException.
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -257,8 +257,8 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static void FreeHandle(DataCellP* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -279,18 +279,18 @@ internal partial class Module1
     /// </summary>
     internal unsafe static DataCellO* AllocHandle(DataCellO* e, Autodesk.Revit.DB.Curve t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
     internal unsafe static DataCellO* CopyHandle(DataCellO* e, DataCellO* r)
     {
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -298,8 +298,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static void FreeHandle(DataCellO* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -328,18 +328,18 @@ internal partial class Module1
     /// </summary>
     internal unsafe static DataCellS* AllocHandle(DataCellS* e, Autodesk.Revit.DB.Edge t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
     internal unsafe static DataCellS* CopyHandle(DataCellS* e, DataCellS* r)
     {
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -347,8 +347,8 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static void FreeHandle(DataCellS* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -362,18 +362,18 @@ internal partial class Module1
 
     internal unsafe static DataCellT* AllocHandle(DataCellT* e, Autodesk.Revit.DB.EdgeArray t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
     internal unsafe static DataCellT* CopyHandle(DataCellT* e, DataCellT* r)
     {
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -381,8 +381,8 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static void FreeHandle(DataCellT* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -399,18 +399,18 @@ internal partial class Module1
     /// </summary>
     internal unsafe static FaceHandle2* AllocHandle(FaceHandle2* e, Autodesk.Revit.DB.Face t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
     internal unsafe static FaceHandle2* CopyHandle(FaceHandle2* e, FaceHandle2* r)
     {
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -418,8 +418,8 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static void FreeHandle(FaceHandle2* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -433,18 +433,18 @@ internal partial class Module1
 
     internal unsafe static NativeBlock04* AllocHandle(NativeBlock04* e, Autodesk.Revit.DB.GeometryInstance t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
     internal unsafe static NativeBlock04* CopyHandle(NativeBlock04* e, NativeBlock04* r)
     {
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -452,8 +452,8 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static void FreeHandle(NativeBlock04* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -467,18 +467,18 @@ internal partial class Module1
 
     internal unsafe static NativeBlock13* AllocHandle(NativeBlock13* e, Autodesk.Revit.DB.Mesh t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
     internal unsafe static NativeBlock13* CopyHandle(NativeBlock13* e, NativeBlock13* r)
     {
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -486,8 +486,8 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static void FreeHandle(NativeBlock13* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -505,18 +505,18 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeBlock05* AllocHandle(NativeBlock05* e, Autodesk.Revit.DB.GeometryObject t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
     internal unsafe static NativeBlock05* CopyHandle(NativeBlock05* e, NativeBlock05* r)
     {
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -524,8 +524,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static void FreeHandle(NativeBlock05* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -543,18 +543,18 @@ internal partial class Module1
     /// </summary>
     internal unsafe static ReferenceHandle* AllocHandle(ReferenceHandle* e, Autodesk.Revit.DB.Reference t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
     internal unsafe static ReferenceHandle* CopyHandle(ReferenceHandle* e, ReferenceHandle* r)
     {
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -562,8 +562,8 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static void FreeHandle(ReferenceHandle* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -577,18 +577,18 @@ internal partial class Module1
 
     internal unsafe static ReferenceArrayHandle* AllocHandle(ReferenceArrayHandle* e, Autodesk.Revit.DB.ReferenceArray t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
     internal unsafe static ReferenceArrayHandle* CopyHandle(ReferenceArrayHandle* e, ReferenceArrayHandle* r)
     {
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -596,8 +596,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static void FreeHandle(ReferenceArrayHandle* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -611,18 +611,18 @@ internal partial class Module1
 
     internal unsafe static NativeBlock16* AllocHandle(NativeBlock16* e, Autodesk.Revit.DB.Solid t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
     internal unsafe static NativeBlock16* CopyHandle(NativeBlock16* e, NativeBlock16* r)
     {
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -630,8 +630,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static void FreeHandle(NativeBlock16* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
@@ -649,18 +649,18 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeBlock073* AllocHandle(NativeBlock073* e, Autodesk.Revit.DB.IntersectionResult t)
     {
-      System.IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
     internal unsafe static NativeBlock073* CopyHandle(NativeBlock073* e, NativeBlock073* r)
     {
       GCHandle target = (GCHandle) new System.IntPtr(*(long*) r);
-      System.IntPtr num = (IntPtr) GCHandle.Alloc(target.Target);
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      System.IntPtr handle = (IntPtr) GCHandle.Alloc(target.Target);
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -668,8 +668,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static void FreeHandle(NativeBlock073* e)
     {
-      GCHandle num = (GCHandle) new System.IntPtr(*(long*) e);
-      num.Free();
+      GCHandle gcHandle = (GCHandle) new System.IntPtr(*(long*) e);
+      gcHandle.Free();
       *(long*) e = 0L;
     }
 
