@@ -273,9 +273,9 @@ internal partial class Module1
 	{
 		// Compares the stored addresses, never the elements they point to. Two holders on equal
 		// values at different addresses count as not equal.
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return !(num == num2);
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return !(position == rightPosition);
 	}
 
 	internal static unsafe sbyte* DerefSBytePointer(NativeRecord40* e)
@@ -292,9 +292,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool NotEqualSBytePointers(NativeRecord40* e, NativeRecord40* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return !(num == num2);
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return !(position == rightPosition);
 	}
 
 	internal static unsafe short* DerefShortPointer(NativeRecord55* e)
@@ -311,9 +311,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool NotEqualShortPointers(NativeRecord55* e, NativeRecord55* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return !(num == num2);
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return !(position == rightPosition);
 	}
 
 	internal static unsafe int* DerefIntPointer(NativeRecord53* e)
@@ -330,9 +330,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool NotEqualIntPointers(NativeRecord53* e, NativeRecord53* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return !(num == num2);
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return !(position == rightPosition);
 	}
 
 	internal static unsafe float* DerefFloatPointer(NativeRecord51* e)
@@ -349,9 +349,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool NotEqualFloatPointers(NativeRecord51* e, NativeRecord51* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return !(num == num2);
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return !(position == rightPosition);
 	}
 
 	internal static unsafe double* DerefDoublePointer(NativeLongIterator* e)
@@ -368,9 +368,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool NotEqualDoublePointers(NativeLongIterator* e, NativeLongIterator* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return !(num == num2);
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return !(position == rightPosition);
 	}
 
 	internal static unsafe XYZ* DerefXyzPointer(NativeRecord36* e)
@@ -387,9 +387,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool NotEqualXyzPointers(NativeRecord36* e, NativeRecord36* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return !(num == num2);
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return !(position == rightPosition);
 	}
 
 	internal static unsafe UV* DerefUvPointer(NativeRecord33* e)
@@ -406,9 +406,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool NotEqualUvPointers(NativeRecord33* e, NativeRecord33* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return !(num == num2);
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return !(position == rightPosition);
 	}
 
 	internal static unsafe GUIDvalue* DerefGuidPointer(Block8Record39* e)
@@ -425,9 +425,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool NotEqualGuidPointers(Block8Record39* e, Block8Record39* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return !(num == num2);
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return !(position == rightPosition);
 	}
 
 	internal static unsafe AString* DerefAStringPointer(gcm* e)
@@ -444,9 +444,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool NotEqualAStringPointers(gcm* e, gcm* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return !(num == num2);
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return !(position == rightPosition);
 	}
 
 	internal static unsafe ESEntity* DerefEntityPointer(Block8Record12* e)
@@ -463,9 +463,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool NotEqualEntityPointers(Block8Record12* e, Block8Record12* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return !(num == num2);
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return !(position == rightPosition);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -473,9 +473,9 @@ internal partial class Module1
 	{
 		// Equality here likewise looks only at the first 8 bytes of each handle. Handles holding
 		// the same native address compare equal whatever they point to.
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	/// <summary>
@@ -493,9 +493,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool EqualBoolPointers(NativeRecord38* e, NativeRecord38* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	internal static unsafe NativeRecord40* SetSBytePointer(NativeRecord40* e, sbyte* _Ptr)
@@ -507,9 +507,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool EqualSBytePointers(NativeRecord40* e, NativeRecord40* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	internal static unsafe NativeRecord55* SetShortPointer(NativeRecord55* e, short* _Ptr)
@@ -521,9 +521,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool EqualShortPointers(NativeRecord55* e, NativeRecord55* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	internal static unsafe NativeRecord53* SetIntPointer(NativeRecord53* e, int* _Ptr)
@@ -535,9 +535,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool EqualIntPointers(NativeRecord53* e, NativeRecord53* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	internal static unsafe NativeRecord51* SetFloatPointer(NativeRecord51* e, float* _Ptr)
@@ -549,9 +549,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool EqualFloatPointers(NativeRecord51* e, NativeRecord51* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	internal static unsafe NativeLongIterator* SetDoublePointer(NativeLongIterator* e, double* _Ptr)
@@ -563,9 +563,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool EqualDoublePointers(NativeLongIterator* e, NativeLongIterator* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	internal static unsafe NativeRecord36* SetXyzPointer(NativeRecord36* e, XYZ* _Ptr)
@@ -577,9 +577,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool EqualXyzPointers(NativeRecord36* e, NativeRecord36* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	internal static unsafe NativeRecord33* SetUvPointer(NativeRecord33* e, UV* _Ptr)
@@ -591,9 +591,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool EqualUvPointers(NativeRecord33* e, NativeRecord33* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	internal static unsafe Block8Record39* SetGuidPointer(Block8Record39* e, GUIDvalue* _Ptr)
@@ -605,9 +605,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool EqualGuidPointers(Block8Record39* e, Block8Record39* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	internal static unsafe gcm* SetAStringPointer(gcm* e, AString* _Ptr)
@@ -619,9 +619,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool EqualAStringPointers(gcm* e, gcm* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	internal static unsafe Block8Record12* SetEntityPointer(Block8Record12* e, ESEntity* _Ptr)
@@ -633,9 +633,9 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool EqualEntityPointers(Block8Record12* e, Block8Record12* _Right)
 	{
-		long num = *(long*)(e);
-		long num2 = *(long*)(_Right);
-		return num == num2;
+		long position = *(long*)(e);
+		long rightPosition = *(long*)(_Right);
+		return position == rightPosition;
 	}
 
 	/// <summary>
