@@ -301,9 +301,9 @@ internal partial class Module1
 		// Move: the value is read before the source is cleared, so the call also works when e and
 		// p are the same slot, which then keeps the pointer. Otherwise p ends up null and e holds
 		// the reference.
-		long num = *(long*)p;
+		long taken = *(long*)p;
 		*(long*)p = 0L;
-		*(long*)e = num;
+		*(long*)e = taken;
 		return e;
 	}
 

@@ -111,9 +111,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static HandleSlot3* MoveHandle(HandleSlot3* e, PlinthBlock* p)
     {
-      long num = *(long*) p;
+      long taken = *(long*) p;
       *(long*) p = 0L;
-      *((long*) e) = num;
+      *((long*) e) = taken;
       return e;
     }
 
@@ -152,11 +152,11 @@ internal partial class Module1
     /// </summary>
     internal unsafe static OptionsHandle* AllocHandle(OptionsHandle* e, Autodesk.Revit.DB.Options t)
     {
-      IntPtr num = (IntPtr) GCHandle.Alloc((object) t);
+      IntPtr handle = (IntPtr) GCHandle.Alloc((object) t);
       // Stores the handle as a full 64-bit integer. Every getter, AssignTarget and FreeHandle
       // reads the first 8 bytes of the slot back at this width.
-      long num2 = (long) num.ToPointer();
-      *(long*) e = num2;
+      long handleValue = (long) handle.ToPointer();
+      *(long*) e = handleValue;
       return e;
     }
 
@@ -317,9 +317,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static GCylindricalHelix* TakeHandle(OpaqueRecord130* e)
     {
-      long num = *(long*) e;
+      long taken = *(long*) e;
       *(long*) e = 0L;
-      return (GCylindricalHelix*) num;
+      return (GCylindricalHelix*) taken;
     }
 
     /// <summary>
@@ -687,9 +687,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Pick* TakeHandle(PlinthBlock* e)
     {
-      long num = *(long*) e;
+      long taken = *(long*) e;
       *(long*) e = 0L;
-      return (Pick*) num;
+      return (Pick*) taken;
     }
 
     /// <summary>

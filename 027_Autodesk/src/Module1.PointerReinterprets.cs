@@ -977,7 +977,7 @@ internal partial class Module1
 	{
 		// Keeps the original storage address so the cleanup can pass it back as the placement
 		// argument, whatever address placement new returned.
-		void* ptr2 = (void*)_P;
+		void* place = (void*)_P;
 		// The 32 is the byte size of the element being built. It must match the native type's
 		// layout, or the copy constructor will write outside the storage. Sibling methods use 40
 		// and 24 for their own element types.
@@ -1001,14 +1001,14 @@ internal partial class Module1
 			// does nothing, and the new element belongs to the container.
 			if (!completed)
 			{
-				Module1.PlacementDelete((void*)ptr, ptr2);
+				Module1.PlacementDelete((void*)ptr, place);
 			}
 		}
 	}
 
 	internal unsafe static void CloneIntoNewCfz(CfzContainer* allocator, NativeFarPointer* _P, NativeFarPointer* _V)
 	{
-		void* ptr2 = (void*)_P;
+		void* place = (void*)_P;
 		NativeFarPointer* ptr = (NativeFarPointer*)Module1.PlacementNew(32UL, (void*)_P);
 		bool completed = false;
 		try
@@ -1023,7 +1023,7 @@ internal partial class Module1
 		{
 			if (!completed)
 			{
-				Module1.PlacementDelete((void*)ptr, ptr2);
+				Module1.PlacementDelete((void*)ptr, place);
 			}
 		}
 	}
@@ -1053,7 +1053,7 @@ internal partial class Module1
 
 	internal unsafe static void CloneIntoNewCgx(CgxContainer* allocator, NativeFbzPointer* _P, NativeFbzPointer* _V)
 	{
-		void* ptr2 = (void*)_P;
+		void* place = (void*)_P;
 		NativeFbzPointer* ptr = (NativeFbzPointer*)Module1.PlacementNew(32UL, (void*)_P);
 		bool completed = false;
 		try
@@ -1068,7 +1068,7 @@ internal partial class Module1
 		{
 			if (!completed)
 			{
-				Module1.PlacementDelete((void*)ptr, ptr2);
+				Module1.PlacementDelete((void*)ptr, place);
 			}
 		}
 	}
@@ -1095,7 +1095,7 @@ internal partial class Module1
 
 	internal unsafe static void CloneIntoNewChv(ChvContainer* allocator, OpaqueLongRecord32_11* _P, OpaqueLongRecord32_11* _V)
 	{
-		void* ptr2 = (void*)_P;
+		void* place = (void*)_P;
 		OpaqueLongRecord32_11* ptr = (OpaqueLongRecord32_11*)Module1.PlacementNew(32UL, (void*)_P);
 		bool completed = false;
 		try
@@ -1110,7 +1110,7 @@ internal partial class Module1
 		{
 			if (!completed)
 			{
-				Module1.PlacementDelete((void*)ptr, ptr2);
+				Module1.PlacementDelete((void*)ptr, place);
 			}
 		}
 	}
@@ -1140,7 +1140,7 @@ internal partial class Module1
 
 	internal unsafe static void CloneIntoNewCip(CipContainer* allocator, NativeFekPointer* _P, NativeFekPointer* _V)
 	{
-		void* ptr2 = (void*)_P;
+		void* place = (void*)_P;
 		NativeFekPointer* ptr = (NativeFekPointer*)Module1.PlacementNew(32UL, (void*)_P);
 		bool completed = false;
 		try
@@ -1155,7 +1155,7 @@ internal partial class Module1
 		{
 			if (!completed)
 			{
-				Module1.PlacementDelete((void*)ptr, ptr2);
+				Module1.PlacementDelete((void*)ptr, place);
 			}
 		}
 	}
@@ -1212,7 +1212,7 @@ internal partial class Module1
 
 	internal unsafe static void CloneIntoNewCjl(CjlContainer* allocator, NativeFfrPointer* _P, NativeFfrPointer* _V)
 	{
-		void* ptr2 = (void*)_P;
+		void* place = (void*)_P;
 		// The byte size here is 40, not 32, because this element type is larger than the others
 		// built by placement here.
 		NativeFfrPointer* ptr = (NativeFfrPointer*)Module1.PlacementNew(40UL, (void*)_P);
@@ -1229,14 +1229,14 @@ internal partial class Module1
 		{
 			if (!completed)
 			{
-				Module1.PlacementDelete((void*)ptr, ptr2);
+				Module1.PlacementDelete((void*)ptr, place);
 			}
 		}
 	}
 
 	internal unsafe static void CloneIntoNewCjn(CjnContainer* allocator, NativeFfuPointer* _P, NativeFfuPointer* _V)
 	{
-		void* ptr2 = (void*)_P;
+		void* place = (void*)_P;
 		NativeFfuPointer* ptr = (NativeFfuPointer*)Module1.PlacementNew(32UL, (void*)_P);
 		bool completed = false;
 		try
@@ -1251,7 +1251,7 @@ internal partial class Module1
 		{
 			if (!completed)
 			{
-				Module1.PlacementDelete((void*)ptr, ptr2);
+				Module1.PlacementDelete((void*)ptr, place);
 			}
 		}
 	}
@@ -1318,7 +1318,7 @@ internal partial class Module1
 
 	internal unsafe static void CloneIntoNewCkv(CkvContainer* allocator, NativeEymPointer* _P, NativeEymPointer* _V)
 	{
-		void* ptr2 = (void*)_P;
+		void* place = (void*)_P;
 		NativeEymPointer* ptr = (NativeEymPointer*)Module1.PlacementNew(32UL, (void*)_P);
 		bool completed = false;
 		try
@@ -1333,14 +1333,14 @@ internal partial class Module1
 		{
 			if (!completed)
 			{
-				Module1.PlacementDelete((void*)ptr, ptr2);
+				Module1.PlacementDelete((void*)ptr, place);
 			}
 		}
 	}
 
 	internal unsafe static void CloneIntoNewCkx(CkxContainer* allocator, NativeEynPointer* _P, NativeEynPointer* _V)
 	{
-		void* ptr2 = (void*)_P;
+		void* place = (void*)_P;
 		// The byte size here is 24. Every placement-built element uses its own type's size, so
 		// copying this block to a new type means changing the number.
 		NativeEynPointer* ptr = (NativeEynPointer*)Module1.PlacementNew(24UL, (void*)_P);
@@ -1357,7 +1357,7 @@ internal partial class Module1
 		{
 			if (!completed)
 			{
-				Module1.PlacementDelete((void*)ptr, ptr2);
+				Module1.PlacementDelete((void*)ptr, place);
 			}
 		}
 	}

@@ -441,15 +441,15 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void FromNativeBoundingBoxXYZ (NativeBoundingBoxHandle* nativeObj, ref Autodesk.Revit.DB.BoundingBoxXYZ managedObj, _api_type_tag_owner __unnamed002)
 	{
-		ulong num;
-		BoundedSpace* obj0;
-		num = (ulong)(*((long*)nativeObj));
-		if ((num == 0)) {
+		ulong address;
+		BoundedSpace* owned;
+		address = (ulong)(*((long*)nativeObj));
+		if ((address == 0)) {
 			managedObj = null;
 		} else {
-			obj0 = (BoundedSpace*)num;
+			owned = (BoundedSpace*)address;
 			*((long*)nativeObj) = 0;
-			managedObj = new Autodesk.Revit.DB.BoundingBoxXYZ (obj0, true);
+			managedObj = new Autodesk.Revit.DB.BoundingBoxXYZ (owned, true);
 		}
 		return;
 	}
@@ -486,15 +486,15 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void FromNativeExportLayerTable (NativeExportLayerHandle* nativeObj, ref Autodesk.Revit.DB.ExportLayerTable managedObj, _api_type_tag_owner __unnamed002)
 	{
-		ulong num;
-		ExportLayerTable* obj0;
-		num = (ulong)(*((long*)nativeObj));
-		if ((num == 0)) {
+		ulong address;
+		ExportLayerTable* owned;
+		address = (ulong)(*((long*)nativeObj));
+		if ((address == 0)) {
 			managedObj = null;
 		} else {
-			obj0 = (ExportLayerTable*)num;
+			owned = (ExportLayerTable*)address;
 			*((long*)nativeObj) = 0;
-			managedObj = new Autodesk.Revit.DB.ExportLayerTable (obj0, true);
+			managedObj = new Autodesk.Revit.DB.ExportLayerTable (owned, true);
 		}
 		return;
 	}
@@ -735,15 +735,15 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void FromNativeDuctFittingAndAccessoryData (NativeCppUplinkStub* nativeObj, ref Autodesk.Revit.DB.Mechanical.DuctFittingAndAccessoryData managedObj, _api_type_tag_owner __unnamed002)
 	{
-		ulong num;
-		DuctFittingAndAccessoryData* obj0;
-		num = (ulong)(*((long*)nativeObj));
-		if ((num == 0)) {
+		ulong address;
+		DuctFittingAndAccessoryData* owned;
+		address = (ulong)(*((long*)nativeObj));
+		if ((address == 0)) {
 			managedObj = null;
 		} else {
-			obj0 = (DuctFittingAndAccessoryData*)num;
+			owned = (DuctFittingAndAccessoryData*)address;
 			*((long*)nativeObj) = 0;
-			managedObj = new Autodesk.Revit.DB.Mechanical.DuctFittingAndAccessoryData (obj0, true);
+			managedObj = new Autodesk.Revit.DB.Mechanical.DuctFittingAndAccessoryData (owned, true);
 		}
 		return;
 	}
@@ -1112,15 +1112,15 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void FromNativeBoundingBoxXYZNoCheck (NativeBoundingBoxHandle* nativeObj, ref Autodesk.Revit.DB.BoundingBoxXYZ managedObj, _api_type_tag_refclass __unnamed002)
 	{
-		ulong num;
-		BoundedSpace* obj0;
-		num = (ulong)(*((long*)nativeObj));
-		if ((num == 0)) {
+		ulong address;
+		BoundedSpace* owned;
+		address = (ulong)(*((long*)nativeObj));
+		if ((address == 0)) {
 			managedObj = null;
 		} else {
-			obj0 = (BoundedSpace*)num;
+			owned = (BoundedSpace*)address;
 			*((long*)nativeObj) = 0;
-			managedObj = new Autodesk.Revit.DB.BoundingBoxXYZ (obj0, true);
+			managedObj = new Autodesk.Revit.DB.BoundingBoxXYZ (owned, true);
 		}
 		return;
 	}
@@ -1147,15 +1147,15 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void FromNativeExportLayerTableNoCheck (NativeExportLayerHandle* nativeObj, ref Autodesk.Revit.DB.ExportLayerTable managedObj, _api_type_tag_refclass __unnamed002)
 	{
-		ulong num;
-		ExportLayerTable* obj0;
-		num = (ulong)(*((long*)nativeObj));
-		if ((num == 0)) {
+		ulong address;
+		ExportLayerTable* owned;
+		address = (ulong)(*((long*)nativeObj));
+		if ((address == 0)) {
 			managedObj = null;
 		} else {
-			obj0 = (ExportLayerTable*)num;
+			owned = (ExportLayerTable*)address;
 			*((long*)nativeObj) = 0;
-			managedObj = new Autodesk.Revit.DB.ExportLayerTable (obj0, true);
+			managedObj = new Autodesk.Revit.DB.ExportLayerTable (owned, true);
 		}
 		return;
 	}
