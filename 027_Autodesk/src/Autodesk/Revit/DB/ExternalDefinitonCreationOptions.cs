@@ -33,9 +33,8 @@ namespace Autodesk.Revit.DB
 				// finalizer it goes to the application, and only when one is available.
 				if (disposing)
 				{
-					global::ExternalDefinitonCreationOptions* ptr2 = ptr;
-					Module1.fbsh(ptr2);
-					Module1.delete(ptr2);
+					Module1.fbsh(ptr);
+					Module1.delete(ptr);
 				}
 				else if (Module1.evni() != null)
 				{

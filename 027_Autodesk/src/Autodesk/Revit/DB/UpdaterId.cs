@@ -18,8 +18,7 @@ namespace Autodesk.Revit.DB
 				// Explicit disposal frees the native object directly on the calling thread.
 				if (disposing)
 				{
-					global::UpdaterId* ptr2 = ptr;
-					var a0 = (void*)ptr2;
+					var a0 = (void*)ptr;
 					api.fjbh(
 						a0);
 				}

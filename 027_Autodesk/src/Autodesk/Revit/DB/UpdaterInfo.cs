@@ -28,12 +28,11 @@ namespace Autodesk.Revit.DB
 			{
 				if (disposing)
 				{
-					global::UpdaterInfo* ptr2 = ptr;
 					// This call runs on the object before its memory is released on the next call;
 					// keep that order.
 					api.fjcd(
-						ptr2);
-					var a1 = (void*)ptr2;
+						ptr);
+					var a1 = (void*)ptr;
 					api.fjbj(
 						a1);
 				}

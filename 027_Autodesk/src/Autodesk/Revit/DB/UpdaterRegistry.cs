@@ -21,10 +21,9 @@ namespace Autodesk.Revit.DB
 				{
 					// This call runs on the registry before its memory is deleted; keep that
 					// order.
-					global::UpdaterRegistry* ptr2 = ptr;
 					api.fjbz(
-						ptr2);
-					var a1 = (void*)ptr2;
+						ptr);
+					var a1 = (void*)ptr;
 					api.delete(
 						a1);
 				}

@@ -26,9 +26,8 @@ namespace Autodesk.Revit.DB
 			{
 				if (disposing)
 				{
-					global::PartMakerMethodToDivideVolumes* ptr2 = ptr;
-					Module1.eztu(ptr2);
-					Module1.ezsl(ptr2);
+					Module1.eztu(ptr);
+					Module1.ezsl(ptr);
 				}
 				else if (Module1.evni() != null)
 				{

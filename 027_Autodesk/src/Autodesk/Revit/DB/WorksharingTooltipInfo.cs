@@ -26,12 +26,11 @@ namespace Autodesk.Revit.DB
 			{
 				if (disposing)
 				{
-					global::WorksharingTooltipInfo* ptr2 = ptr;
 					// This call runs on the object before its memory is deleted on the next call;
 					// keep that order.
 					api.fjla(
-						ptr2);
-					var a1 = (void*)ptr2;
+						ptr);
+					var a1 = (void*)ptr;
 					api.delete(
 						a1);
 				}

@@ -18,11 +18,10 @@ namespace Autodesk.Revit.DB
 			{
 				if (disposing)
 				{
-					global::WorksharingUtils* ptr2 = ptr;
 					// This call runs on the object before its memory is deleted; keep that order.
 					api.fjjt(
-						ptr2);
-					var a1 = (void*)ptr2;
+						ptr);
+					var a1 = (void*)ptr;
 					api.delete(
 						a1);
 				}
