@@ -1289,25 +1289,25 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe uint GetHlsCount(Native.NativeBlock060* e, NativeBlock36* _Kv)
     {
-      bool flag;
+      bool hasStorage;
       if (*(long*) e == 0L)
       {
-        flag = false;
+        hasStorage = false;
       }
       else
       {
-        flag = true;
+        hasStorage = true;
       }
-      uint num2;
-      if (flag)
+      uint count;
+      if (hasStorage)
       {
-        num2 = dquv(dqum((Native.Layouts.NativeFlag*) e), _Kv);
+        count = dquv(dqum((Native.Layouts.NativeFlag*) e), _Kv);
       }
       else
       {
-        num2 = 0;
+        count = 0;
       }
-      return num2;
+      return count;
     }
     
     /// <summary>
@@ -1316,16 +1316,16 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void ClearHlsContents(Native.NativeBlock060* e)
     {
-      bool flag;
+      bool hasStorage;
       if (*(long*) e == 0L)
       {
-        flag = false;
+        hasStorage = false;
       }
       else
       {
-        flag = true;
+        hasStorage = true;
       }
-      if (flag)
+      if (hasStorage)
       {
         dquw(dqum((Native.Layouts.NativeFlag*) e));
       }

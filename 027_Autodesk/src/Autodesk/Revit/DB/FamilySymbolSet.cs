@@ -47,16 +47,16 @@ namespace Autodesk.Revit.DB
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIFamilySymbolSet.cpp", 24, "Autodesk::Revit::DB::FamilySymbolSet::Clear"), "Collection is read-only");
             }
             pContainer = m_pContainer;
-            bool flag;
+            bool hasStorage;
             // When the container's first word is zero, finalizing is skipped and Clear does
             // nothing further.
             if(*(long*)pContainer == 0L) {
-                flag = false;
+                hasStorage = false;
             }
             else {
-                flag = true;
+                hasStorage = true;
             }
-            if(flag) {
+            if(hasStorage) {
                 Module1.finalizeList(Module1.listHead((Native.Layouts.NativeFamilySymbolSet*)pContainer));
             }
         }

@@ -34,9 +34,9 @@ namespace Autodesk.Revit.DB
 		{
 			get
 			{
-				bool flag = this.hasIterator();
+				bool iteratorExists = this.hasIterator();
 				object result;
-				if (flag)
+				if (iteratorExists)
 				{
 					result = this.fromIterator();
 					return result;

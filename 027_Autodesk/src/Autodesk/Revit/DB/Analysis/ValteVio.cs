@@ -210,9 +210,9 @@ namespace Autodesk.Revit.DB.Plumbing
       ValteVio.ToManagedPipeFittingAndAccessoryPressureDropData(data, ref pressureDropData);
       // The same cast assumption holds as for the other wrappers. The creator only wraps objects
       // that implement this interface.
-      bool flag = (this.m_managedInstance as IPipeFittingAndAccessoryPressureDropServer).Calculate(pressureDropData);
+      bool calculated = (this.m_managedInstance as IPipeFittingAndAccessoryPressureDropServer).Calculate(pressureDropData);
       System.GC.KeepAlive((object) this);
-      return flag;
+      return calculated;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -222,9 +222,9 @@ namespace Autodesk.Revit.DB.Plumbing
       ValteVio.ToManagedPipeFittingAndAccessoryPressureDropData(data, ref pressureDropData);
       // IsApplicable converts the data the same way as Calculate. Each call builds its own managed
       // data object from the proxy.
-      bool flag = (this.m_managedInstance as IPipeFittingAndAccessoryPressureDropServer).IsApplicable(pressureDropData);
+      bool applicable = (this.m_managedInstance as IPipeFittingAndAccessoryPressureDropServer).IsApplicable(pressureDropData);
       System.GC.KeepAlive((object) this);
-      return flag;
+      return applicable;
     }
 
     public virtual Autodesk.Revit.Proxy.DB.ExtensibleStorage.SchemaProxy GetDataSchema()

@@ -56,13 +56,13 @@ namespace Autodesk.Revit.DB.Structure
             if (this.IsReadOnly)
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\structural\\APILoadCaseSet.cpp", (uint)28, "Autodesk::Revit::DB::Structure::LoadCaseSet::Clear"), "Collection is read-only");
             Native.NativeBlock26* pvVar1 = this.m_pContainer;
-            bool flag;
+            bool hasStorage;
             // A zero first word in the native block makes Clear return without touching the tree.
             if (*(long*)pvVar1 == 0L)
-                flag = false;
+                hasStorage = false;
             else
-                flag = true;
-            if (!flag)
+                hasStorage = true;
+            if (!hasStorage)
                 return;
             // The set is cleared through the tree fetched from its native block.
             Module1.ClearLoadCaseSetTree(Module1.GetLoadCaseSetTree((Native.Layouts.NativeLoadCaseSet*)pvVar1));
