@@ -838,12 +838,12 @@ internal unsafe partial class Module1
     /// The referenceable part lies 188 bytes into the application object. GetMfcAppFromBb subtracts
     /// the same 188, so both offsets must change together. A null app links a null reference.
     /// </summary>
-    internal static ProxyB* InitBbFromMfcApp(ProxyB* self, MFCApp* ptr)
+    internal static ProxyB* InitBbFromMfcApp(ProxyB* self, MFCApp* app)
     {
         ReferenceableClass* referenceable;
-        if (ptr != null)
+        if (app != null)
         {
-            referenceable = eqf((ReferenceableClass*)((byte*)ptr + 188));
+            referenceable = eqf((ReferenceableClass*)((byte*)app + 188));
         }
         else
         {

@@ -461,16 +461,16 @@ internal static unsafe UniqueTemplateHolder* InitUniqueHolderWithPointer(UniqueT
 /// twice is harmless.
 /// </summary>
 internal static unsafe void ResetUniqueHolder(UniqueTemplateHolder* self) {
-    APIUIUnmanaged.DialogTemplate* ptr = (APIUIUnmanaged.DialogTemplate*)*(int*)self;
-    if (ptr != null) {
-        if (*(int*)ptr != 0) {
-            OrphanAllIterators((StdCompat._Container_base0*)ptr);
-            delete((void*)*(int*)ptr);
+    APIUIUnmanaged.DialogTemplate* heldTemplate = (APIUIUnmanaged.DialogTemplate*)*(int*)self;
+    if (heldTemplate != null) {
+        if (*(int*)heldTemplate != 0) {
+            OrphanAllIterators((StdCompat._Container_base0*)heldTemplate);
+            delete((void*)*(int*)heldTemplate);
         }
-        *(int*)ptr = 0;
-        *(int*)((nint)ptr + 4) = 0;
-        *(int*)((nint)ptr + 8) = 0;
-        delete((void*)ptr);
+        *(int*)heldTemplate = 0;
+        *(int*)((nint)heldTemplate + 4) = 0;
+        *(int*)((nint)heldTemplate + 8) = 0;
+        delete((void*)heldTemplate);
     }
     *(int*)self = 0;
 }
@@ -491,19 +491,19 @@ internal static unsafe APIUIUnmanaged.DialogTemplate* ReleaseUniquePointer(Uniqu
 /// then is p stored.
 /// </summary>
 internal static unsafe void ReplaceUniquePointer(UniqueTemplateHolder* self, APIUIUnmanaged.DialogTemplate* p) {
-    APIUIUnmanaged.DialogTemplate* ptr;
+    APIUIUnmanaged.DialogTemplate* heldTemplate;
     uint heldPointer = (uint)(*(int*)self);
     if (!((int)heldPointer == (nint)p)) {
-        ptr = (APIUIUnmanaged.DialogTemplate*)heldPointer;
-        if (ptr != null) {
-            if (*(int*)ptr != 0) {
-                OrphanAllIterators((StdCompat._Container_base0*)ptr);
-                delete((void*)*(int*)ptr);
+        heldTemplate = (APIUIUnmanaged.DialogTemplate*)heldPointer;
+        if (heldTemplate != null) {
+            if (*(int*)heldTemplate != 0) {
+                OrphanAllIterators((StdCompat._Container_base0*)heldTemplate);
+                delete((void*)*(int*)heldTemplate);
             }
-            *(int*)ptr = 0;
-            *(int*)((nint)ptr + 4) = 0;
-            *(int*)((nint)ptr + 8) = 0;
-            delete((void*)ptr);
+            *(int*)heldTemplate = 0;
+            *(int*)((nint)heldTemplate + 4) = 0;
+            *(int*)((nint)heldTemplate + 8) = 0;
+            delete((void*)heldTemplate);
         }
         *(int*)self = (int)p;
     }
@@ -580,16 +580,16 @@ internal static unsafe ByteAllocator* AssignAllocator(ByteAllocator* self, ByteA
 /// cleared.
 /// </summary>
 internal static unsafe void DestroyUniqueTemplate(UniqueTemplateHolder* self) {
-    APIUIUnmanaged.DialogTemplate* ptr = (APIUIUnmanaged.DialogTemplate*)*(int*)self;
-    if (ptr != null) {
-        if (*(int*)ptr != 0) {
-            OrphanAllIterators((StdCompat._Container_base0*)ptr);
-            delete((void*)*(int*)ptr);
+    APIUIUnmanaged.DialogTemplate* heldTemplate = (APIUIUnmanaged.DialogTemplate*)*(int*)self;
+    if (heldTemplate != null) {
+        if (*(int*)heldTemplate != 0) {
+            OrphanAllIterators((StdCompat._Container_base0*)heldTemplate);
+            delete((void*)*(int*)heldTemplate);
         }
-        *(int*)ptr = 0;
-        *(int*)((nint)ptr + 4) = 0;
-        *(int*)((nint)ptr + 8) = 0;
-        delete((void*)ptr);
+        *(int*)heldTemplate = 0;
+        *(int*)((nint)heldTemplate + 4) = 0;
+        *(int*)((nint)heldTemplate + 8) = 0;
+        delete((void*)heldTemplate);
     }
     *(int*)self = 0;
 }
@@ -638,14 +638,14 @@ internal static unsafe uint CalculateGrowCapacity(ByteVector* self, uint _Count)
 /// nothing.
 /// </summary>
 internal static unsafe byte* FillBytes(ByteVector* self, byte* _Ptr, uint _Count, byte* _Pval) {
-    byte* ptr;
+    byte* dest;
     uint remaining = _Count;
-    ptr = _Ptr;
+    dest = _Ptr;
     if (0u < _Count) {
         do {
-            *ptr = *_Pval;
+            *dest = *_Pval;
             remaining--;
-            ptr = (byte*)((nint)ptr + 1);
+            dest = (byte*)((nint)dest + 1);
         } while (remaining > 0u);
     }
     return (byte*)((nint)_Ptr + (int)_Count);
@@ -722,14 +722,14 @@ internal static unsafe void NoOpDeallocateRange(byte* _First, byte* _Last, ByteA
 }
 
 internal static unsafe void FillCount(byte* _First, uint _Count, byte* _Pval, ByteAllocator* _Al) {
-    byte* ptr;
+    byte* dest;
     uint remaining = _Count;
-    ptr = _First;
+    dest = _First;
     if (0u < _Count) {
         do {
-            *ptr = *_Pval;
+            *dest = *_Pval;
             remaining--;
-            ptr = (byte*)((nint)ptr + 1);
+            dest = (byte*)((nint)dest + 1);
         } while (remaining > 0u);
     }
 }
@@ -801,14 +801,14 @@ internal static unsafe byte* GetNullBytePtr(byte* ptr) {
 }
 
 internal static unsafe void FillCountTagged(byte* _First, uint _Count, byte* _Pval, ByteAllocator* allocator, byte* valueTag, StdCompat._Scalar_ptr_iterator_tag iteratorTag) {
-    byte* ptr;
+    byte* dest;
     uint remaining = _Count;
-    ptr = _First;
+    dest = _First;
     if (0u < _Count) {
         do {
-            *ptr = *_Pval;
+            *dest = *_Pval;
             remaining--;
-            ptr = (byte*)((nint)ptr + 1);
+            dest = (byte*)((nint)dest + 1);
         } while (remaining > 0u);
     }
 }

@@ -332,10 +332,10 @@ internal unsafe partial class Module1
         return e;
     }
     
-    internal static ExternalEventLink* InitExternalEventLink(ExternalEventLink* e, ExternalEvent* ptr)
+    internal static ExternalEventLink* InitExternalEventLink(ExternalEventLink* e, ExternalEvent* externalEvent)
     {
         ExternalEventLink* hThis = (ExternalEventLink*)e;
-        ExternalEvent* hEEPtr= (ExternalEvent*)ptr;
+        ExternalEvent* hEEPtr= (ExternalEvent*)externalEvent;
         
         ReferenceableClass* v7;
         // A null event leaves the link empty. Otherwise the link holds its own added reference,
