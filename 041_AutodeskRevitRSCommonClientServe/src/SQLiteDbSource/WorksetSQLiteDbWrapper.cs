@@ -334,18 +334,18 @@ namespace Autodesk.Revit.RS.Common.ClientServer.PermissionSource.SQLiteDbSource
 
             // Records are appended without clearing recCol, and the return value counts only those
             // added by this call, in ascending ID order.
-            int num = 0;
+            int count = 0;
             using (SQLiteDataReader reader = executeQueryCommand(null, mReadAllCmd))
             {
                 while (reader.Read())
                 {
                     PermissionRecord record = readOneRecord(reader);
                     recCol.Add(record);
-                    ++num;
+                    ++count;
                 }
             }
 
-            return num;
+            return count;
         }
 
         public bool containRecord(WorksetElementId id)
