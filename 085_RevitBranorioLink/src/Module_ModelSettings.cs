@@ -1736,10 +1736,10 @@ namespace RevitBranorioLink
         /// </summary>
         public static bool isAnyREVITModelsOpened()
         {
-            bool flag = false;
+            bool isRvtProject = false;
             if (Command.rvtDoc.Document.PathName.EndsWith(".rvt", StringComparison.OrdinalIgnoreCase) == true)
-                flag = true;
-            return flag;
+                isRvtProject = true;
+            return isRvtProject;
         }
 
         public static void detectRvtLinkings(ref int NLinks)
