@@ -313,8 +313,8 @@ internal unsafe static class Module1 {
       // zero back means the block never keeps a handle that has already been released. Calling
       // this twice would convert a zero value back into a handle and free it again, so each block
       // is freed only once.
-      System.IntPtr ptr = new IntPtr(*(long*)thisPtr);
-      global::System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)ptr;
+      System.IntPtr handleValue = new IntPtr(*(long*)thisPtr);
+      global::System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)handleValue;
       thisRef.Free();
       *(long*)thisPtr = 0L;
     }
@@ -328,8 +328,8 @@ internal unsafe static class Module1 {
     [DebuggerStepThrough]
     internal unsafe static NativeBlock8B* SetMaterialDialogHandleTarget(NativeBlock8B* thisPtr, MaxCustomControls.MaterialExplorerControls.MaterialExplorerDialog value)
     {
-      IntPtr ptr = new System.IntPtr(*(long*)thisPtr);
-      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)ptr;
+      IntPtr handleValue = new System.IntPtr(*(long*)thisPtr);
+      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)handleValue;
       thisRef.Target = value;
       return thisPtr;
     }
@@ -341,8 +341,8 @@ internal unsafe static class Module1 {
     [SecuritySafeCritical]
     internal unsafe static MaxCustomControls.MaterialExplorerControls.MaterialExplorerDialog GetMaterialDialogFromHandle(NativeBlock8B* thisPtr)
     {
-      IntPtr ptr = new System.IntPtr(*(long*)thisPtr);
-      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)ptr;
+      IntPtr handleValue = new System.IntPtr(*(long*)thisPtr);
+      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)handleValue;
       return (MaxCustomControls.MaterialExplorerControls.MaterialExplorerDialog)thisRef.Target;
     }
 
@@ -353,8 +353,8 @@ internal unsafe static class Module1 {
     [SecuritySafeCritical]
     internal unsafe static MaxCustomControls.MaterialExplorerControls.MaterialExplorerDialog GetMaterialDialogTarget(NativeBlock8B* thisPtr)
     {
-      System.IntPtr ptr = new System.IntPtr(*(long*)thisPtr);
-      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)ptr;
+      System.IntPtr handleValue = new System.IntPtr(*(long*)thisPtr);
+      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)handleValue;
       return (MaxCustomControls.MaterialExplorerControls.MaterialExplorerDialog)thisRef.Target;
     }
 
@@ -366,8 +366,8 @@ internal unsafe static class Module1 {
     [DebuggerStepThrough]
     internal unsafe static void FreeExplorerHandle(NativeBlock8A* thisPtr)
     {
-      System.IntPtr ptr = new IntPtr(*(long*)thisPtr);
-      global::System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)ptr;
+      System.IntPtr handleValue = new IntPtr(*(long*)thisPtr);
+      global::System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)handleValue;
       thisRef.Free();
       *(long*)thisPtr = 0L;
     }
@@ -380,8 +380,8 @@ internal unsafe static class Module1 {
     [DebuggerStepThrough]
     internal unsafe static NativeBlock8A* SetExplorerHandleTarget(NativeBlock8A* thisPtr, ExplorerFramework.Explorer value)
     {
-      IntPtr ptr = new System.IntPtr(*(long*)thisPtr);
-      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)ptr;
+      IntPtr handleValue = new System.IntPtr(*(long*)thisPtr);
+      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)handleValue;
       thisRef.Target = value;
       return thisPtr;
     }
@@ -393,16 +393,16 @@ internal unsafe static class Module1 {
     [SecuritySafeCritical]
     internal unsafe static ExplorerFramework.Explorer GetExplorerFromHandle(NativeBlock8A* thisPtr)
     {
-      IntPtr ptr = new System.IntPtr(*(long*)thisPtr);
-      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)ptr;
+      IntPtr handleValue = new System.IntPtr(*(long*)thisPtr);
+      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)handleValue;
       return (ExplorerFramework.Explorer)thisRef.Target;
     }
 
     [SecuritySafeCritical]
     internal unsafe static ExplorerFramework.Explorer GetExplorerTarget(NativeBlock8A* thisPtr)
     {
-      IntPtr ptr = new System.IntPtr(*(long*)thisPtr);
-      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)ptr;
+      IntPtr handleValue = new System.IntPtr(*(long*)thisPtr);
+      System.Runtime.InteropServices.GCHandle thisRef = (global::System.Runtime.InteropServices.GCHandle)handleValue;
       return (ExplorerFramework.Explorer)thisRef.Target;
     }
 
@@ -483,8 +483,8 @@ internal unsafe static class Module1 {
     {
       if(!ManagedServices.AppSDK.IsExtendedViewport(dialog.Handle))
       {
-        IntPtr ptr = dialog.Handle;
-        HWND__* hwnd = (HWND__*)ptr.ToPointer();
+        IntPtr dialogHandle = dialog.Handle;
+        HWND__* hwnd = (HWND__*)dialogHandle.ToPointer();
         if(IsWindow(hParentWnd) != 0)
         {
           // The style word is replaced with this single value before the dialog is shown and
