@@ -152,7 +152,7 @@ namespace Lanvinia
 
             System.Drawing.Imaging.BitmapData bmpData = res.LockBits(rec, System.Drawing.Imaging.ImageLockMode.ReadOnly,res.PixelFormat);
 
-            IntPtr ptr = bmpData.Scan0;
+            IntPtr scan0 = bmpData.Scan0;
             System.Console.WriteLine("STRIDE="+bmpData.Stride.ToString ());
 
             int bytes = Math.Abs(bmpData.Stride) * res.Height;
@@ -168,7 +168,7 @@ namespace Lanvinia
             {
                 // Rows are packed with no padding: each destination row is width*bpp/8 bytes,
                 // whatever the source stride.
-                System.Runtime.InteropServices.Marshal.Copy(ptr + (bmpData.Stride * i), rgbValues, (width*(bpp / 8)) * i, (width * (bpp / 8)) );
+                System.Runtime.InteropServices.Marshal.Copy(scan0 + (bmpData.Stride * i), rgbValues, (width*(bpp / 8)) * i, (width * (bpp / 8)) );
             }
             res.UnlockBits(bmpData);
             
