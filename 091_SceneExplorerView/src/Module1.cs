@@ -2035,11 +2035,10 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
         // BeginInitAtExit raises the init depth and reports whether the lock object exists. The
         // list is allocated only when it does.
-        if (Module1.BeginInitAtExit() == flag)
+        if (Module1.BeginInitAtExit())
         {
             // 256 bytes hold the initial exit list of 32 eight-byte function pointers (32 * 8 =
             // 256). Begin equals end marks the list as empty.
@@ -2059,8 +2058,7 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (Module1.BeginInitAtExit() == flag)
+        if (Module1.BeginInitAtExit())
         {
             // Same layout as the module list: 32 eight-byte entries in 256 bytes, encoded, with
             // begin equal to end meaning empty. Unlike _initatexit_m, this always returns 1.
