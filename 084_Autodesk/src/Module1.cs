@@ -109,54 +109,54 @@ internal unsafe partial class Module1
 
     internal static ReferenceLink* CopyReferenceLink(ReferenceLink* e, ReferenceLink* wp)
     {
-        bool v8;
+        bool hasTarget;
         // A reference is added only when the source has a target, so an empty source makes an
         // empty copy instead of calling AddReference on null. The new owner takes its own count,
         // so each link releases on its own.
         if (GetProxyTarget((ProxyLink*)wp) == null)
         {
-            v8 = false;
+            hasTarget = false;
         }
         else
         {
-            v8 = true;
+            hasTarget = true;
         }
-        ReferenceableClass* v9;
-        if (v8)
+        ReferenceableClass* addedReference;
+        if (hasTarget)
         {
-            v9 = AddReference(GetProxyTarget((ProxyLink*)wp));
+            addedReference = AddReference(GetProxyTarget((ProxyLink*)wp));
         }
         else
         {
-            v9 = null;
+            addedReference = null;
         }
-        SetProxyTarget((ProxyLink*)e, (ReferenceableClass*)v9);
+        SetProxyTarget((ProxyLink*)e, (ReferenceableClass*)addedReference);
         return e;
     }
     
     internal static ReferenceLinkM* CopyReferenceLinkM(ReferenceLinkM* e, ReferenceLinkM* wp)
     {
-        bool v8;
+        bool hasTarget;
         // The same null-guarded reference copy as CopyReferenceLink is done here for the M
         // variant.
         if (GetProxyTarget((ProxyLink*)wp) == null)
         {
-            v8 = false;
+            hasTarget = false;
         }
         else
         {
-            v8 = true;
+            hasTarget = true;
         }
-        ReferenceableClass* v9;
-        if (v8)
+        ReferenceableClass* addedReference;
+        if (hasTarget)
         {
-            v9 = AddReference(GetProxyTarget((ProxyLink*)wp));
+            addedReference = AddReference(GetProxyTarget((ProxyLink*)wp));
         }
         else
         {
-            v9 = null;
+            addedReference = null;
         }
-        SetProxyTarget((ProxyLink*)e, (ReferenceableClass*)v9);
+        SetProxyTarget((ProxyLink*)e, (ReferenceableClass*)addedReference);
         return e;
     }
 
@@ -267,36 +267,36 @@ internal unsafe partial class Module1
         }
         else
         {
-            bool v10;
+            bool bridgeReady;
             // This is an 8-byte bridge block. The finally block deletes it only if bridge setup
-            // threw before v10 was set, so a failed setup does not leak the block.
-            Autodesk.Revit.UI.IDropHandlerBridge* v12 = (Autodesk.Revit.UI.IDropHandlerBridge*)@new(8u);
-            v10 = false;
+            // threw before bridgeReady was set, so a failed setup does not leak the block.
+            Autodesk.Revit.UI.IDropHandlerBridge* bridgeBlock = (Autodesk.Revit.UI.IDropHandlerBridge*)@new(8u);
+            bridgeReady = false;
 
-            Autodesk.Revit.UI.IDropHandlerBridge* v14;
+            Autodesk.Revit.UI.IDropHandlerBridge* bridge;
             try
             {
                 // If allocation returned null, the native slot receives null instead of a bridge.
-                if (v12 != null)
+                if (bridgeBlock != null)
                 {
-                    v14 = (Autodesk.Revit.UI.IDropHandlerBridge*)InitDropHandlerBridge(v12, managedObj);
-                    v10 = true;
+                    bridge = (Autodesk.Revit.UI.IDropHandlerBridge*)InitDropHandlerBridge(bridgeBlock, managedObj);
+                    bridgeReady = true;
                 }
                 else
                 {
-                    v14 = null;
-                    v10 = true;
+                    bridge = null;
+                    bridgeReady = true;
                 }
             }
             finally
             {
-                if (!v10)
+                if (!bridgeReady)
                 {
-                    delete(v12);
+                    delete(bridgeBlock);
                 }
             }
 
-            *(int*)nativeObj = (int)v14;
+            *(int*)nativeObj = (int)bridge;
         }
     }
     
@@ -337,18 +337,18 @@ internal unsafe partial class Module1
         ExternalEventLink* hThis = (ExternalEventLink*)e;
         ExternalEvent* hEEPtr= (ExternalEvent*)externalEvent;
         
-        ReferenceableClass* v7;
+        ReferenceableClass* addedReference;
         // A null event leaves the link empty. Otherwise the link holds its own added reference,
         // which ReleaseExternalEventLink gives back.
         if(hEEPtr != null)
         {
-            v7 = AddReference((ReferenceableClass*)hEEPtr);
+            addedReference = AddReference((ReferenceableClass*)hEEPtr);
         }
         else
         {
-            v7 = null;
+            addedReference = null;
         }
-        SetProxyTarget((ProxyLink*)hThis, (ReferenceableClass*)v7);
+        SetProxyTarget((ProxyLink*)hThis, (ReferenceableClass*)addedReference);
         return (ExternalEventLink*)hThis;
     }
     
@@ -507,29 +507,29 @@ internal unsafe partial class Module1
 
     internal static void ConstructMapPair(StdCompat.StdMap* e, StdCompat.StdPair* _P, StdCompat.StdPair* _V)
     {
-        StdCompat.StdPair* v3;
-        void* v4 = (void*)_P;
-        v3 = _P;
+        StdCompat.StdPair* pair;
+        void* placement = (void*)_P;
+        pair = _P;
 
-        bool v6 = false;
+        bool constructed = false;
         try
         {
             if (_P == null)
             {
-                v6 = true;
+                constructed = true;
             }
             else
             {
                 *(int*)_P = *(int*)_V;
                 *(int*)((int)_P + 4) = *(int*)((int)_V + 4);
-                v6 = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!v6)
+            if (!constructed)
             {
-                delete(v3, v4);
+                delete(pair, placement);
             }
         }
     }
@@ -577,29 +577,29 @@ internal unsafe partial class Module1
 
     internal static void ConstructStdPair(StdCompat.StdPair* _Ptr, StdCompat.StdPair* _Val)
     {
-        StdCompat.StdPair* v2;
-        void* v3 = (void*)_Ptr;
-        v2 = _Ptr;
+        StdCompat.StdPair* pair;
+        void* placement = (void*)_Ptr;
+        pair = _Ptr;
 
-        bool v5 = false;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                v5 = true;
+                constructed = true;
             }
             else
             {
                 *(int*)_Ptr = *(int*)_Val;
                 *(int*)((int)_Ptr + 4) = *(int*)((int)_Val + 4);
-                v5 = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!v5)
+            if (!constructed)
             {
-                delete(v2, v3);
+                delete(pair, placement);
             }
         }
     }
@@ -703,21 +703,21 @@ internal unsafe partial class Module1
     
     internal static void ExternalEventToManaged(ExternalEventHandle* nativeObj, ref Autodesk.Revit.UI.ExternalEvent managedObj)
     {
-        ExternalEvent* v6;
+        ExternalEvent* nativeEvent;
 		
         // This overload takes ownership. It clears the handle before wrapping the event, so only
         // the managed ExternalEvent, created with true, owns the pointer afterwards.
-        v6 = (ExternalEvent*)(*(int*)nativeObj);
+        nativeEvent = (ExternalEvent*)(*(int*)nativeObj);
 		
-        if (v6 == null)
+        if (nativeEvent == null)
         {
             managedObj = null;
         }
         else
         {
-            ExternalEvent* v4 = v6;
+            ExternalEvent* wrappedEvent = nativeEvent;
             *(int*)nativeObj = 0;
-            managedObj = new Autodesk.Revit.UI.ExternalEvent(v4, true);
+            managedObj = new Autodesk.Revit.UI.ExternalEvent(wrappedEvent, true);
         }
     }
 
@@ -727,17 +727,17 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void ExternalEventToManagedUnowned(ExternalEventHandle* nativeObj, ref Autodesk.Revit.UI.ExternalEvent managedObj)
     {
-        ExternalEvent* v6 = (ExternalEvent*)(*(int*)nativeObj);
+        ExternalEvent* nativeEvent = (ExternalEvent*)(*(int*)nativeObj);
 
-        if (v6 == null)
+        if (nativeEvent == null)
         {
             managedObj = null;
         }
         else
         {
-            ExternalEvent* v4 = v6;
+            ExternalEvent* wrappedEvent = nativeEvent;
 
-            managedObj = new Autodesk.Revit.UI.ExternalEvent(v4, false);
+            managedObj = new Autodesk.Revit.UI.ExternalEvent(wrappedEvent, false);
         }
     }
     
@@ -746,15 +746,15 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ExternalEventToManaged(ExternalEvent* nativeObj, ref Autodesk.Revit.UI.ExternalEvent managedObj)
     {
-        ExternalEvent* v4 = (ExternalEvent*)nativeObj;
+        ExternalEvent* nativeEvent = (ExternalEvent*)nativeObj;
 
-        if (v4 == null)
+        if (nativeEvent == null)
         {
             managedObj = null;
         }
         else
         {
-            managedObj = new Autodesk.Revit.UI.ExternalEvent(v4, false);
+            managedObj = new Autodesk.Revit.UI.ExternalEvent(nativeEvent, false);
         }
     }
 
@@ -814,49 +814,49 @@ internal unsafe partial class Module1
         }
         else
         {
-            bool v10;
+            bool bridgeReady;
             // This is the same allocation and cleanup pattern as DropHandlerToNative. The block is
             // deleted in finally only when InitExternalEventHandlerBridge throws.
-            Autodesk.Revit.UI.IExternalEventHandlerBridge* v12 = (Autodesk.Revit.UI.IExternalEventHandlerBridge*)@new(8u);
-            v10 = false;
+            Autodesk.Revit.UI.IExternalEventHandlerBridge* bridgeBlock = (Autodesk.Revit.UI.IExternalEventHandlerBridge*)@new(8u);
+            bridgeReady = false;
 
-            Autodesk.Revit.UI.IExternalEventHandlerBridge* v14;
+            Autodesk.Revit.UI.IExternalEventHandlerBridge* bridge;
             try
             {
-                if (v12 != null)
+                if (bridgeBlock != null)
                 {
-                    v14 = (Autodesk.Revit.UI.IExternalEventHandlerBridge*)InitExternalEventHandlerBridge(v12, managedObj);
-                    v10 = true;
+                    bridge = (Autodesk.Revit.UI.IExternalEventHandlerBridge*)InitExternalEventHandlerBridge(bridgeBlock, managedObj);
+                    bridgeReady = true;
                 }
                 else
                 {
-                    v14 = null;
-                    v10 = true;
+                    bridge = null;
+                    bridgeReady = true;
                 }
             }
             finally
             {
-                if (!v10)
+                if (!bridgeReady)
                 {
-                    delete(v12);
+                    delete(bridgeBlock);
                 }
             }
 
-            *(int*)nativeObj = (int)v14;
+            *(int*)nativeObj = (int)bridge;
         }
     }
 
     internal static void ElementIdToManaged(ElementId* nativeObj, ref Autodesk.Revit.DB.ElementId managedObj)
     {
-        ElementId* v7;
-        v7 = (ElementId*)nativeObj;
+        ElementId* nativeId;
+        nativeId = (ElementId*)nativeObj;
 
-        int v5;
-        v5 = *(int*)v7;
+        int idValue;
+        idValue = *(int*)nativeId;
         
         // Only the 32-bit integer in the native id's first field is carried over into the managed
         // ElementId.
-        managedObj = new Autodesk.Revit.DB.ElementId(v5);
+        managedObj = new Autodesk.Revit.DB.ElementId(idValue);
     }
 
     internal static void MarshalXyzToNative(Autodesk.Revit.DB.XYZ managedObj, XYZ* nativeObj, ManagedToNativeParameter convParam, _api_type_tag_xyz __unnamed003)
@@ -866,10 +866,10 @@ internal unsafe partial class Module1
 
     internal static void ElementIdToManaged(ElementId* nativeObj, ref Autodesk.Revit.DB.ElementId managedObj, _api_type_tag_elementid __unnamed002)
     {
-        ElementId* v7 = (ElementId*)nativeObj;
+        ElementId* nativeId = (ElementId*)nativeObj;
 
-        int v5 = *(int*)v7;
-        managedObj = new Autodesk.Revit.DB.ElementId(v5);
+        int idValue = *(int*)nativeId;
+        managedObj = new Autodesk.Revit.DB.ElementId(idValue);
     }
     
     internal static long GetInt64Value(Int64Wrapper* e)
@@ -957,24 +957,24 @@ internal unsafe partial class Module1
 
     internal static void DestroyCoreLc(NativeRuntime.CoreLc* e)
     {
-        int v1;
-        uint v2;
+        int hasStorage;
+        uint storage;
 
-        v2 = (uint)(*(int*)e);
+        storage = (uint)(*(int*)e);
 
-        if (v2 != 0)
+        if (storage != 0)
         {
-            v1 = 1;
+            hasStorage = 1;
         }
         else
         {
-            v1 = 0;
+            hasStorage = 0;
         }
-        if (v1 != 0)
+        if (hasStorage != 0)
         {
             // As with DestroyStdVector, the storage contents are destroyed first and then the
             // memory is freed, and only when the pointer is non-zero.
-            DestroyMapStorage((MapStorage*)v2);
+            DestroyMapStorage((MapStorage*)storage);
             FreeMemory(*(int*)e, 1u);
         }
     }
@@ -987,69 +987,69 @@ internal unsafe partial class Module1
     
     internal static ElementIterationOptions* CopyElementIterationOptions(ElementIterationOptions* e, ElementIterationOptions* rhs)
     {
-        ElementIterationOptions* v3;
-        v3 = e;
+        ElementIterationOptions* destination;
+        destination = e;
 
-        int v2 = (int)rhs;
+        int sourceAddress = (int)rhs;
 
-        *(int*)v3 = *(int*)v2;
-        return v3;
+        *(int*)destination = *(int*)sourceAddress;
+        return destination;
     }
 
     internal static StdCompat.StdVector* CopyStdVector(StdCompat.StdVector* e, StdCompat.StdVector* _X)
     {
         *(int*)e = 0;
 
-        int v5;
+        int hasStorage;
 
-        StdCompat.StdVector* v13;
+        StdCompat.StdVector* source;
 
-        v13 = (StdCompat.StdVector*)_X;
+        source = (StdCompat.StdVector*)_X;
 
         // An empty source vector (zero storage pointer) copies as empty, with no allocation.
         // Otherwise a new 20-byte storage block is filled from the source's storage. If that copy
         // throws, the finally block deletes the block.
-        if (*(int*)v13 == 0)
+        if (*(int*)source == 0)
         {
-            v5 = 0;
+            hasStorage = 0;
         }
         else
         {
-            v5 = 1;
+            hasStorage = 1;
         }
-        if (v5 != 0)
+        if (hasStorage != 0)
         {
             // The destination was zeroed first, so if allocation or copying fails it stays empty
             // instead of holding an undefined value.
-            StdCompat.MapStorage* v3 = (StdCompat.MapStorage*)AllocateMemory(1u, 20u, 0);
+            StdCompat.MapStorage* storage = (StdCompat.MapStorage*)AllocateMemory(1u, 20u, 0);
 
-            StdCompat.MapStorage* v14;
+            StdCompat.MapStorage* sourceStorage;
 
-            StdCompat.MapStorage* v8 = v3;
+            StdCompat.MapStorage* placement = storage;
 
-            bool v9 = false;
+            bool copied = false;
             try
             {
-                if (v3 == null)
+                if (storage == null)
                 {
-                    v9 = true;
+                    copied = true;
                 }
                 else
                 {
-                    v14 = (StdCompat.MapStorage*)(*(int*)v13);
-                    CopyMapStorage(v3, v14);
-                    v9 = true;
+                    sourceStorage = (StdCompat.MapStorage*)(*(int*)source);
+                    CopyMapStorage(storage, sourceStorage);
+                    copied = true;
                 }
             }
             finally
             {
-                if (!v9)
+                if (!copied)
                 {
-                    delete(v8, v3);
+                    delete(placement, storage);
                 }
             }
 
-            *(int*)e = (int)v3;
+            *(int*)e = (int)storage;
         }
 
         return e;
@@ -1057,70 +1057,70 @@ internal unsafe partial class Module1
 
     internal static void DestroyStdVector(StdCompat.StdVector* e)
     {
-        int v1;
-        uint v2;
+        int hasStorage;
+        uint storage;
 
-        v2 = (uint)(*(int*)e);
+        storage = (uint)(*(int*)e);
 
-        if (v2 != 0)
+        if (storage != 0)
         {
-            v1 = 1;
+            hasStorage = 1;
         }
         else
         {
-            v1 = 0;
+            hasStorage = 0;
         }
 
         // Storage is destroyed and freed only when it is present, so an empty vector is left
         // alone.
-        if (v1 != 0)
+        if (hasStorage != 0)
         {
-            DestroyMapStorage((MapStorage*)v2);
+            DestroyMapStorage((MapStorage*)storage);
             FreeMemory(*(int*)e, 1u);
         }
     }
 
     internal static TransactionFinalizerHandle* CopyTransactionFinalizerHandle(TransactionFinalizerHandle* e, TransactionFinalizerHandle* rp)
     {
-        ITransactionFinalizer* v4;
+        ITransactionFinalizer* finalizer;
         // The handle is copied and then the reference count is raised. The count is the 32-bit
         // field at byte offset 4 of the object, raised atomically so copies made on different
         // threads each count once. A null source copies as null with no increment.
         int p = *(int*)rp;
         *(int*)e = p;
-        v4 = (ITransactionFinalizer*)p;
-        if (v4 != null)
+        finalizer = (ITransactionFinalizer*)p;
+        if (finalizer != null)
         {
-            InterlockedIncrement((int*)((int)v4 + 4));
+            InterlockedIncrement((int*)((int)finalizer + 4));
         }
         return e;
     }
 
     internal static FailuresHandle* CopyFailuresHandle(FailuresHandle* e, FailuresHandle* rp)
     {
-		IFailuresPreprocessor* v4;
+		IFailuresPreprocessor* preprocessor;
 		// This uses the same shared-count copy as CopyTransactionFinalizerHandle, with the count
 		// at offset 4.
 		int p = *(int*)rp;
         *(int*)e = p;
-        v4 = (IFailuresPreprocessor*)p;
-        if (v4 != null)
+        preprocessor = (IFailuresPreprocessor*)p;
+        if (preprocessor != null)
         {
-            InterlockedIncrement((int*)((int)v4 + 4));
+            InterlockedIncrement((int*)((int)preprocessor + 4));
         }
         return e;
     }
 
     internal static HookupHandle* CopyHookupHandle(HookupHandle* e, HookupHandle* rp)
     {
-        IEndOfPendingTransactionHookup* v4;
+        IEndOfPendingTransactionHookup* hookup;
         // This uses the same shared-count copy, again with the count at offset 4.
         int p = *(int*)rp;
         *(int*)e = p;
-        v4 = (IEndOfPendingTransactionHookup*)p;
-        if (v4 != null)
+        hookup = (IEndOfPendingTransactionHookup*)p;
+        if (hookup != null)
         {
-            InterlockedIncrement((int*)((int)v4 + 4));
+            InterlockedIncrement((int*)((int)hookup + 4));
         }
         return e;
     }
@@ -1139,15 +1139,15 @@ internal unsafe partial class Module1
     {
         ParameterValue* p;
 
-        ParameterValueHandle* v1;
-        v1 = (ParameterValueHandle*)other;
+        ParameterValueHandle* source;
+        source = (ParameterValueHandle*)other;
 
         int p2;
 
         // This is a move: the source is zeroed before the destination takes the pointer, so only
         // one handle owns it.
-        p2 = *(int*)v1;
-        *(int*)v1 = 0;
+        p2 = *(int*)source;
+        *(int*)source = 0;
         p = (ParameterValue*)p2;
         *(int*)e = (int)p;
         return e;
@@ -1156,11 +1156,11 @@ internal unsafe partial class Module1
     internal static DrawFilterHandle* MoveDrawFilterHandle(DrawFilterHandle* e, DrawFilterHandle* other)
     {
         DrawFilter* p;
-        DrawFilterHandle* v1 = other;
+        DrawFilterHandle* source = other;
 
         // This is a move. The source ends empty and the destination owns the filter.
-        p = (DrawFilter*)(*(int*)v1);
-        *(int*)v1 = 0;
+        p = (DrawFilter*)(*(int*)source);
+        *(int*)source = 0;
         *(int*)e = (int)p;
         return e;
     }
@@ -1183,25 +1183,25 @@ internal unsafe partial class Module1
 
     internal static void ClearStdVector(StdCompat.StdVector* e)
     {
-        int v1;
-        uint v2;
+        int hasStorage;
+        uint storage;
 
-        v2 = (uint)(*(int*)e);
+        storage = (uint)(*(int*)e);
 
-        if (v2 != 0)
+        if (storage != 0)
         {
-            v1 = 1;
+            hasStorage = 1;
         }
         else
         {
-            v1 = 0;
+            hasStorage = 0;
         }
 
-        if (v1 != 0)
+        if (hasStorage != 0)
         {
             // Clearing releases the storage when present. The storage field itself is not reset to
             // zero here.
-            DestroyMapStorage((MapStorage*)v2);
+            DestroyMapStorage((MapStorage*)storage);
             FreeMemory(*(int*)e, 1u);
         }
     }
@@ -1255,11 +1255,11 @@ internal unsafe partial class Module1
     internal static NamingHelperHandle* MoveNamingHelperHandle(NamingHelperHandle* e, NamingHelperHandle* other)
     {
         NamingHelper* p;
-        NamingHelperHandle* v1 = other;
+        NamingHelperHandle* source = other;
 
         // This is a move. The source ends empty and the destination owns the helper.
-        p = (NamingHelper*)(*(int*)v1);
-        *(int*)v1 = 0;
+        p = (NamingHelper*)(*(int*)source);
+        *(int*)source = 0;
         *(int*)e = (int)p;
         return e;
     }
@@ -1268,12 +1268,12 @@ internal unsafe partial class Module1
     {
         DrawFilter* p;
 
-        DrawFilterHandle* v1;
-        v1 = (DrawFilterHandle*)e;
+        DrawFilterHandle* handle;
+        handle = (DrawFilterHandle*)e;
 
         // The handle is emptied and the caller receives ownership of the filter.
-        p = (DrawFilter*)(*(int*)v1);
-        *(int*)v1 = 0;
+        p = (DrawFilter*)(*(int*)handle);
+        *(int*)handle = 0;
         return p;
     }
 
@@ -1290,11 +1290,11 @@ internal unsafe partial class Module1
             // that gap to the source address to reach the matching destination entry. Entries are
             // 4 bytes apart. For example, count 3 copies the entries at source offsets 0, 4 and 8.
             // A count of 0 copies nothing.
-            int v2 = (int)toObj - (int)fromObj;
+            int offset = (int)toObj - (int)fromObj;
             do
             {
                 --count;
-                CopyPointerValue((void*)(v2 + (int)fromObj), (PickFilter**)fromObj);
+                CopyPointerValue((void*)(offset + (int)fromObj), (PickFilter**)fromObj);
                 fromObj = (void*)((int)fromObj + 4);
             }
             while (count != 0u);
@@ -1308,9 +1308,9 @@ internal unsafe partial class Module1
     internal static ObHandle* CopyObHandle(ObHandle* e, ObHandle* h)
     {
         ObHandle* hThis = (ObHandle*)e;
-        void* v3 = (void*)h;
+        void* source = (void*)h;
         
-        InitAllocatorInfo((TreeNodeAllocator.info*)hThis, (TreeNodeAllocator.info*)v3);
+        InitAllocatorInfo((TreeNodeAllocator.info*)hThis, (TreeNodeAllocator.info*)source);
         return (ObHandle*)hThis;
     }
 
@@ -1324,11 +1324,11 @@ internal unsafe partial class Module1
     internal static NamingHelper* ReleaseNamingHelper(NamingHelperHandle* e)
     {
         NamingHelper* p;
-        NamingHelperHandle* v1 = (NamingHelperHandle*)e;
+        NamingHelperHandle* handle = (NamingHelperHandle*)e;
 
         // The handle is emptied and the caller receives ownership of the helper.
-        p = (NamingHelper*)(*(int*)v1);
-        *(int*)v1 = 0;
+        p = (NamingHelper*)(*(int*)handle);
+        *(int*)handle = 0;
         return p;
     }
     
