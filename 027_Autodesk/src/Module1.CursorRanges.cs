@@ -325,9 +325,9 @@ internal partial class Module1 {
     /// element.
     /// </summary>
     internal static unsafe NativeCurveArrArrayIterator* AdvanceRingIterator(NativeCurveArrArrayIterator* self, NativeCurveArrArrayIterator* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 16L;
         return result;
     }
 
@@ -349,9 +349,9 @@ internal partial class Module1 {
     /// Postfix step backwards: result keeps the old position, then self moves back 16 bytes.
     /// </summary>
     internal static unsafe Block8Record33* RetreatRingIterator(Block8Record33* self, Block8Record33* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 16L;
         return result;
     }
 
@@ -368,9 +368,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeCurveArrayIterator* AdvanceSpanIterator(NativeCurveArrayIterator* self, NativeCurveArrayIterator* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 16L;
         return result;
     }
 
@@ -385,9 +385,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe Block8Record32* RetreatSpanIterator(Block8Record32* self, Block8Record32* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 16L;
         return result;
     }
 
@@ -409,9 +409,9 @@ internal partial class Module1 {
     /// The same postfix step with an 8-byte stride, for arrays of 64-bit values.
     /// </summary>
     internal static unsafe NativeLongIterator* AdvanceLongIterator(NativeLongIterator* self, NativeLongIterator* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 8L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 8L;
         return result;
     }
 
@@ -419,9 +419,9 @@ internal partial class Module1 {
     /// A backward postfix step with an 8-byte stride: result keeps the old position.
     /// </summary>
     internal static unsafe NativeHandleIterator* RetreatHandleIterator(NativeHandleIterator* self, NativeHandleIterator* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 8L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 8L;
         return result;
     }
 
@@ -466,9 +466,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe EdgeIteratorNative* AdvancePointIterator(EdgeIteratorNative* self, EdgeIteratorNative* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 16L;
         return result;
     }
 
@@ -483,9 +483,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe Block8Record34* RetreatPointIterator(Block8Record34* self, Block8Record34* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 16L;
         return result;
     }
 
@@ -527,9 +527,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe EdgeArrayIteratorNative* AdvanceFaceIterator(EdgeArrayIteratorNative* self, EdgeArrayIteratorNative* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 16L;
         return result;
     }
 
@@ -544,9 +544,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe Block8Record35* RetreatFaceIterator(Block8Record35* self, Block8Record35* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 16L;
         return result;
     }
 
@@ -690,9 +690,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeVectorIterator* AdvanceVectorIterator(NativeVectorIterator* self, NativeVectorIterator* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 16L;
         return result;
     }
 
@@ -707,9 +707,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeVectorIteratorPtr* RetreatVectorIterator(NativeVectorIteratorPtr* self, NativeVectorIteratorPtr* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 16L;
         return result;
     }
 
@@ -751,9 +751,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeForwardInstanceIterator* AdvanceTreeIterator(NativeForwardInstanceIterator* self, NativeForwardInstanceIterator* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 16L;
         return result;
     }
 
@@ -768,9 +768,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe Block8Record36* RetreatTreeIterator(Block8Record36* self, Block8Record36* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 16L;
         return result;
     }
 
@@ -812,9 +812,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeForwardMeshIterator* AdvanceMapIterator(NativeForwardMeshIterator* self, NativeForwardMeshIterator* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 16L;
         return result;
     }
 
@@ -829,9 +829,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe Block8Record41* RetreatMapIterator(Block8Record41* self, Block8Record41* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 16L;
         return result;
     }
 
@@ -856,9 +856,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe ObjectIteratorNative* AdvanceEdgeIterator(ObjectIteratorNative* self, ObjectIteratorNative* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 16L;
         return result;
     }
 
@@ -873,9 +873,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe Block8Record37* RetreatEdgeIterator(Block8Record37* self, Block8Record37* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 16L;
         return result;
     }
 
@@ -917,9 +917,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeForwardIterator3* AdvanceSetIterator(NativeForwardIterator3* self, NativeForwardIterator3* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 16L;
         return result;
     }
 
@@ -934,9 +934,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe ForwardCursorD* RetreatSetIterator(ForwardCursorD* self, ForwardCursorD* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 16L;
         return result;
     }
 
@@ -978,9 +978,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeForwardIteration* AdvanceListIterator(NativeForwardIteration* self, NativeForwardIteration* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 16L;
         return result;
     }
 
@@ -995,9 +995,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe ForwardCursorE* RetreatListIterator(ForwardCursorE* self, ForwardCursorE* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 16L;
         return result;
     }
 
@@ -1039,9 +1039,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeQueueIterator* AdvanceQueueIterator(NativeQueueIterator* self, NativeQueueIterator* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num + 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position + 16L;
         return result;
     }
 
@@ -1056,9 +1056,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe Block8Record42* RetreatQueueIterator(Block8Record42* self, Block8Record42* result, int postfix) {
-        long num = *(long*)self;
-        *(long*)result = num;
-        *(long*)self = num - 16L;
+        long position = *(long*)self;
+        *(long*)result = position;
+        *(long*)self = position - 16L;
         return result;
     }
 
