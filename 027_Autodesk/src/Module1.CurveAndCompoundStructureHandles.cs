@@ -138,11 +138,11 @@ unsafe internal partial class Module1
     /// </summary>
     internal static void ReleaseComponentRepeaterIterator(NativeBlob083* e)
     {
-      ComponentRepeaterIterator* num = *(ComponentRepeaterIterator**)e;
-      if (num != null)
+      ComponentRepeaterIterator* owned = *(ComponentRepeaterIterator**)e;
+      if (owned != null)
       {
-        DestroyComponentRepeaterIterator(num, default);
-        delete((void*) num);
+        DestroyComponentRepeaterIterator(owned, default);
+        delete((void*) owned);
       }
     }
 
@@ -159,11 +159,11 @@ unsafe internal partial class Module1
     /// </summary>
     internal static void ReleaseRepeaterIterator(OpaqueRecord061* e)
     {
-      ComponentRepeaterIterator* num = *(ComponentRepeaterIterator**)e;
-      if (num != null)
+      ComponentRepeaterIterator* owned = *(ComponentRepeaterIterator**)e;
+      if (owned != null)
       {
-        DestroyComponentRepeaterIterator(num, default);
-        delete((void*) num);
+        DestroyComponentRepeaterIterator(owned, default);
+        delete((void*) owned);
       }
     }
 
@@ -215,11 +215,11 @@ unsafe internal partial class Module1
     /// </summary>
     internal static void ReleaseWallSweepInfoHandle(PackedLongRecord09* e)
     {
-      WallSweepInfo* num = *(WallSweepInfo**)e;
-      if (num != null)
+      WallSweepInfo* owned = *(WallSweepInfo**)e;
+      if (owned != null)
       {
-        DestroyWallSweepInfo(num);
-        FreeWallSweepInfo((void*) num);
+        DestroyWallSweepInfo(owned);
+        FreeWallSweepInfo((void*) owned);
       }
     }
 
@@ -246,11 +246,11 @@ unsafe internal partial class Module1
 
     internal static void ReleaseCompoundStructureHandle(OpaqueRecord062* e)
     {
-      CompoundStructure* num = *(CompoundStructure**)e;
-      if (num != null)
+      CompoundStructure* owned = *(CompoundStructure**)e;
+      if (owned != null)
       {
-        DestroyCompoundStructure(num);
-        FreeCompoundStructure((void*) num);
+        DestroyCompoundStructure(owned);
+        FreeCompoundStructure((void*) owned);
       }
     }
 
@@ -305,31 +305,31 @@ unsafe internal partial class Module1
 
     internal static void ReleaseGLineHandle(OpaqueRecord135* e)
     {
-      GLine* num = *(GLine**)e;
-      if (num != null)
+      GLine* owned = *(GLine**)e;
+      if (owned != null)
       {
-        DestroyGLine(num, default);
-        FreeGLine((void*) num);
+        DestroyGLine(owned, default);
+        FreeGLine((void*) owned);
       }
     }
 
     internal static void ReleaseGArcHandle(OpaqueRecord127* e)
     {
-      GraphicArc* num = *(GraphicArc**)e;
-      if (num != null)
+      GraphicArc* owned = *(GraphicArc**)e;
+      if (owned != null)
       {
-        DestroyGArc(num);
-        FreeGArc((void*) num);
+        DestroyGArc(owned);
+        FreeGArc((void*) owned);
       }
     }
 
     internal static void ReleaseCurveLoopHandle(OpaqueRecord064* e)
     {
-      CurveLoop* num = *(CurveLoop**)e;
-      if (num != null)
+      CurveLoop* owned = *(CurveLoop**)e;
+      if (owned != null)
       {
-        DestroyCurveLoop(num);
-        FreeCurveLoop((void*) num);
+        DestroyCurveLoop(owned);
+        FreeCurveLoop((void*) owned);
       }
     }
 

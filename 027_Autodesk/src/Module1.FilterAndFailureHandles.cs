@@ -70,12 +70,12 @@ internal partial class Module1 {
     /// empty slot makes this a no-op, so it may follow a Take.
     /// </summary>
     internal static unsafe void ReleaseFailureMessageAccessorHandle(OpaqueRecord110* pthis) {
-        FailureMessageAccessor* num = (FailureMessageAccessor*)(*(long*)pthis);
-        if (num != null) {
+        FailureMessageAccessor* owned = (FailureMessageAccessor*)(*(long*)pthis);
+        if (owned != null) {
             // The destructor runs before delete so it still sees valid memory. Swapping these two
             // calls would destroy an already-freed object.
-            DestroyFailureMessageAccessor(num);
-            delete((void*)num);
+            DestroyFailureMessageAccessor(owned);
+            delete((void*)owned);
         }
     }
 
@@ -98,10 +98,10 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseFabricRoundingManagerHandle(OpaqueRecord107* pthis) {
-        FabricRoundingManager* num = (FabricRoundingManager*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFabricRoundingManager(num);
-            delete((void*)num);
+        FabricRoundingManager* owned = (FabricRoundingManager*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFabricRoundingManager(owned);
+            delete((void*)owned);
         }
     }
 
@@ -130,18 +130,18 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseFilteredElementIdIteratorHandle(OpaqueRecord121* pthis) {
-        FilteredElementIdIterator* num = (FilteredElementIdIterator*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFilteredElementIdIterator(num);
-            delete((void*)num);
+        FilteredElementIdIterator* owned = (FilteredElementIdIterator*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFilteredElementIdIterator(owned);
+            delete((void*)owned);
         }
     }
 
     internal static unsafe void ReleaseFilteredElementIteratorHandle(OpaqueRecord122* pthis) {
-        FilteredElementIterator* num = (FilteredElementIterator*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFilteredElementIterator(num);
-            delete((void*)num);
+        FilteredElementIterator* owned = (FilteredElementIterator*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFilteredElementIterator(owned);
+            delete((void*)owned);
         }
     }
 
@@ -203,10 +203,10 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseFailureHandlingOptionsHandle(LayoutBlock59* pthis) {
-        FailureHandlingOptions* num = (FailureHandlingOptions*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFailureHandlingOptions(num);
-            delete((void*)num);
+        FailureHandlingOptions* owned = (FailureHandlingOptions*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFailureHandlingOptions(owned);
+            delete((void*)owned);
         }
     }
 
@@ -217,10 +217,10 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseFailureMessageAccessorOwner(FailureMessageAccessorOwner* pthis) {
-        FailureMessageAccessor* num = (FailureMessageAccessor*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFailureMessageAccessor(num);
-            delete((void*)num);
+        FailureMessageAccessor* owned = (FailureMessageAccessor*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFailureMessageAccessor(owned);
+            delete((void*)owned);
         }
     }
 
@@ -251,10 +251,10 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseFamilyThermalHolder(LayoutBlock75* pthis) {
-        FamilyThermalProperties* num = (FamilyThermalProperties*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFamilyThermalProperties(num);
-            delete((void*)num);
+        FamilyThermalProperties* owned = (FamilyThermalProperties*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFamilyThermalProperties(owned);
+            delete((void*)owned);
         }
     }
 
@@ -265,10 +265,10 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseFamilyThermalOwner(OpaqueRecord113* pthis) {
-        FamilyThermalProperties* num = (FamilyThermalProperties*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFamilyThermalProperties(num);
-            delete((void*)num);
+        FamilyThermalProperties* owned = (FamilyThermalProperties*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFamilyThermalProperties(owned);
+            delete((void*)owned);
         }
     }
 
@@ -277,10 +277,10 @@ internal partial class Module1 {
     /// calls paired this way when editing.
     /// </summary>
     internal static unsafe void ReleaseFamilySizeTableColumnHolder(LayoutBlock70* pthis) {
-        FamilySizeTableColumn* num = (FamilySizeTableColumn*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFamilySizeTableColumn(num);
-            FreeFamilySizeTableColumn((void*)num);
+        FamilySizeTableColumn* owned = (FamilySizeTableColumn*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFamilySizeTableColumn(owned);
+            FreeFamilySizeTableColumn((void*)owned);
         }
     }
 
@@ -304,10 +304,10 @@ internal partial class Module1 {
     /// delete.
     /// </summary>
     internal static unsafe void ReleaseFamilySizeTableHolder(LayoutBlock69* pthis) {
-        FamilySizeTable* num = (FamilySizeTable*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFamilySizeTable(num);
-            FreeFamilySizeTable((void*)num);
+        FamilySizeTable* owned = (FamilySizeTable*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFamilySizeTable(owned);
+            FreeFamilySizeTable((void*)owned);
         }
     }
 
@@ -322,10 +322,10 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseFamilySizeTableColumnOwner(OpaqueRecord112* pthis) {
-        FamilySizeTableColumn* num = (FamilySizeTableColumn*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFamilySizeTableColumn(num);
-            FreeFamilySizeTableColumn((void*)num);
+        FamilySizeTableColumn* owned = (FamilySizeTableColumn*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFamilySizeTableColumn(owned);
+            FreeFamilySizeTableColumn((void*)owned);
         }
     }
 
@@ -363,18 +363,18 @@ internal partial class Module1 {
     /// through a different path.
     /// </summary>
     internal static unsafe void ReleaseFillGridHandle(OpaqueRecord114* pthis) {
-        FillGrid* num = (FillGrid*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFillGrid(num);
-            FreeFillGrid((void*)num);
+        FillGrid* owned = (FillGrid*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFillGrid(owned);
+            FreeFillGrid((void*)owned);
         }
     }
 
     internal static unsafe void ReleaseFillGridHolder(FillGridHandle* pthis) {
-        FillGrid* num = (FillGrid*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFillGrid(num);
-            FreeFillGrid((void*)num);
+        FillGrid* owned = (FillGrid*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFillGrid(owned);
+            FreeFillGrid((void*)owned);
         }
     }
 
@@ -391,18 +391,18 @@ internal partial class Module1 {
     /// Fill patterns are released through DestroyFillPattern then FreeFillPattern, never delete.
     /// </summary>
     internal static unsafe void ReleaseFillPatternHolder(OpaqueRecord115* pthis) {
-        FillPattern* num = (FillPattern*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFillPattern(num);
-            FreeFillPattern((void*)num);
+        FillPattern* owned = (FillPattern*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFillPattern(owned);
+            FreeFillPattern((void*)owned);
         }
     }
 
     internal static unsafe void ReleaseFillPatternOwner(FillPatternHandle* pthis) {
-        FillPattern* num = (FillPattern*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFillPattern(num);
-            FreeFillPattern((void*)num);
+        FillPattern* owned = (FillPattern*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFillPattern(owned);
+            FreeFillPattern((void*)owned);
         }
     }
 
@@ -418,10 +418,10 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseFilteredElementIdIteratorOwner(FilteredElementIdIteratorHandle* pthis) {
-        FilteredElementIdIterator* num = (FilteredElementIdIterator*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFilteredElementIdIterator(num);
-            delete((void*)num);
+        FilteredElementIdIterator* owned = (FilteredElementIdIterator*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFilteredElementIdIterator(owned);
+            delete((void*)owned);
         }
     }
 
@@ -432,10 +432,10 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseFilteredElementIteratorOwner(FilteredElementIteratorHandle* pthis) {
-        FilteredElementIterator* num = (FilteredElementIterator*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFilteredElementIterator(num);
-            delete((void*)num);
+        FilteredElementIterator* owned = (FilteredElementIterator*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFilteredElementIterator(owned);
+            delete((void*)owned);
         }
     }
 
@@ -454,10 +454,10 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseFilteredWorksetIdIteratorHolder(PadBlock38* pthis) {
-        FilteredWorksetIdIterator* num = (FilteredWorksetIdIterator*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFilteredWorksetIdIterator(num);
-            delete((void*)num);
+        FilteredWorksetIdIterator* owned = (FilteredWorksetIdIterator*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFilteredWorksetIdIterator(owned);
+            delete((void*)owned);
         }
     }
 
@@ -473,10 +473,10 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseFilteredWorksetIteratorHolder(PadBlock39* pthis) {
-        FilteredWorksetIterator* num = (FilteredWorksetIterator*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFilteredWorksetIterator(num);
-            delete((void*)num);
+        FilteredWorksetIterator* owned = (FilteredWorksetIterator*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFilteredWorksetIterator(owned);
+            delete((void*)owned);
         }
     }
 
@@ -850,10 +850,10 @@ internal partial class Module1 {
     /// too.
     /// </summary>
     internal static unsafe void* ReleaseFillGridHolderWithFlags(FillGridHandle* pthis, uint flags) {
-        FillGrid* num = (FillGrid*)(*(long*)pthis);
-        if (num != null) {
-            DestroyFillGrid(num);
-            FreeFillGrid((void*)num);
+        FillGrid* owned = (FillGrid*)(*(long*)pthis);
+        if (owned != null) {
+            DestroyFillGrid(owned);
+            FreeFillGrid((void*)owned);
         }
         if ((flags & 1U) != 0U) {
             delete((void*)pthis);
