@@ -552,9 +552,9 @@ internal partial class Module1
 		// The pointer is read before the source is zeroed, so the order matters. If e and p are
 		// the same slot, the final write restores the value. For example, with p holding 0x40 and
 		// e empty, the result is p = 0 and e = 0x40.
-		global::GFace* num = (global::GFace*)(*(long*)(p));
+		global::GFace* taken = (global::GFace*)(*(long*)(p));
 		*(long*)(p) = 0;
-		*(long*)(e) = (long)num;
+		*(long*)(e) = (long)taken;
 		return e;
 	}
 	internal static unsafe void FaceFromNative(global::NativeFaceHolder* nativeObj, ref global::Autodesk.Revit.DB.Face managedObj, global::_api_type_tag_owner typeTag)
@@ -578,9 +578,9 @@ internal partial class Module1
 	{
 		// This moves the Plane pointer out of p into e using the same read, clear, write order as
 		// TakeFacePointer. p ends at zero and e holds what p held.
-		global::Plane* num = (global::Plane*)(*(long*)(p));
+		global::Plane* taken = (global::Plane*)(*(long*)(p));
 		*(long*)(p) = 0;
-		*(long*)(e) = (long)num;
+		*(long*)(e) = (long)taken;
 		return e;
 	}
 	internal static unsafe void PlaneFromNative(global::AocEntryHandle* nativeObj, ref global::Autodesk.Revit.DB.Plane managedObj, global::_api_type_tag_owner typeTag)
@@ -615,9 +615,9 @@ internal partial class Module1
 	{
 		// This moves the GPolyCurve pointer from p to e. p always reads zero afterwards, so p must
 		// not be used again as a live profile.
-		global::GPolyCurve* num = (global::GPolyCurve*)(*(long*)(p));
+		global::GPolyCurve* taken = (global::GPolyCurve*)(*(long*)(p));
 		*(long*)(p) = 0;
-		*(long*)(e) = (long)num;
+		*(long*)(e) = (long)taken;
 		return e;
 	}
 	internal static unsafe void ProfileFromNative(global::PadBlock52* nativeObj, ref global::Autodesk.Revit.DB.Profile managedObj, global::_api_type_tag_owner typeTag)
@@ -661,9 +661,9 @@ internal partial class Module1
 	{
 		// This moves the AssemblyDifference pointer from p to e, with p left at zero. Calling it
 		// twice on the same p leaves e at zero the second time.
-		global::AssemblyDifference* num = (global::AssemblyDifference*)(*(long*)(p));
+		global::AssemblyDifference* taken = (global::AssemblyDifference*)(*(long*)(p));
 		*(long*)(p) = 0;
-		*(long*)(e) = (long)num;
+		*(long*)(e) = (long)taken;
 		return e;
 	}
 	internal static unsafe void AssemblyDifferenceFromNative(global::NativeBlob030* nativeObj, ref global::Autodesk.Revit.DB.AssemblyDifference managedObj, global::_api_type_tag_owner typeTag)

@@ -127,9 +127,9 @@ unsafe internal partial class Module1
     /// </summary>
     internal static ChangeType* TakeChangeTypePointer(ChangeTypeHandle* e)
     {
-      ChangeType* num = *(ChangeType**)e;
+      ChangeType* taken = *(ChangeType**)e;
       *(ChangeType**)e = null;
-      return num;
+      return taken;
     }
 
     /// <summary>
@@ -148,9 +148,9 @@ unsafe internal partial class Module1
 
     internal static ComponentRepeaterIterator* TakeComponentRepeaterIterator(NativeBlob083* e)
     {
-      ComponentRepeaterIterator* num = *(ComponentRepeaterIterator**)e;
+      ComponentRepeaterIterator* taken = *(ComponentRepeaterIterator**)e;
       *(ComponentRepeaterIterator**)e = null;
-      return num;
+      return taken;
     }
 
     /// <summary>
@@ -198,9 +198,9 @@ unsafe internal partial class Module1
 
     internal static CompoundStructureLayer* TakeCompoundStructureLayer(NativeBlob086* e)
     {
-      CompoundStructureLayer* num = *(CompoundStructureLayer**)e;
+      CompoundStructureLayer* taken = *(CompoundStructureLayer**)e;
       *(CompoundStructureLayer**)e = null;
-      return num;
+      return taken;
     }
 
     internal static PackedLongRecord09* SetWallSweepInfo(PackedLongRecord09* e, WallSweepInfo* p)
@@ -225,9 +225,9 @@ unsafe internal partial class Module1
 
     internal static WallSweepInfo* TakeWallSweepInfo(PackedLongRecord09* e)
     {
-      WallSweepInfo* num = *(WallSweepInfo**)e;
+      WallSweepInfo* taken = *(WallSweepInfo**)e;
       *(WallSweepInfo**)e = null;
-      return num;
+      return taken;
     }
 
     internal static Native.NativeLevelHandle* ClearIycHandle(Native.NativeLevelHandle* e)
@@ -262,9 +262,9 @@ unsafe internal partial class Module1
 
     internal static GraphicArc* TakeGArc(ArcHandle* e)
     {
-      GraphicArc* num = *(GraphicArc**)e;
+      GraphicArc* taken = *(GraphicArc**)e;
       *(GraphicArc**)e = null;
-      return num;
+      return taken;
     }
 
     internal static GEllipse* ReadGEllipse(EllipseHandle* e)
@@ -274,9 +274,9 @@ unsafe internal partial class Module1
 
     internal static GEllipse* TakeGEllipse(EllipseHandle* e)
     {
-      GEllipse* num = *(GEllipse**)e;
+      GEllipse* taken = *(GEllipse**)e;
       *(GEllipse**)e = null;
-      return num;
+      return taken;
     }
 
     internal static GHermiteSpline* ReadGHermiteSpline(HermiteSplineHandle* e)
@@ -286,9 +286,9 @@ unsafe internal partial class Module1
 
     internal static GHermiteSpline* TakeGHermiteSpline(HermiteSplineHandle* e)
     {
-      GHermiteSpline* num = *(GHermiteSpline**)e;
+      GHermiteSpline* taken = *(GHermiteSpline**)e;
       *(GHermiteSpline**)e = null;
-      return num;
+      return taken;
     }
 
     internal static GNurbSpline* ReadGNurbSpline(NativeNurbSplineRef* e)
@@ -298,9 +298,9 @@ unsafe internal partial class Module1
 
     internal static GNurbSpline* TakeGNurbSpline(NativeNurbSplineRef* e)
     {
-      GNurbSpline* num = *(GNurbSpline**)e;
+      GNurbSpline* taken = *(GNurbSpline**)e;
       *(GNurbSpline**)e = null;
-      return num;
+      return taken;
     }
 
     internal static void ReleaseGLineHandle(OpaqueRecord135* e)

@@ -935,9 +935,9 @@ internal partial class Module1 {
     /// before is overwritten without being freed, so pthis should be empty on entry.
     /// </summary>
     internal static unsafe TriOrQuadFacetHolder* MoveTriOrQuadFacet(TriOrQuadFacetHolder* pthis, UprightsBlock* p) {
-        TriOrQuadFacet* num = (TriOrQuadFacet*)(*(long*)p);
+        TriOrQuadFacet* taken = (TriOrQuadFacet*)(*(long*)p);
         *(long*)p = 0L;
-        *(long*)pthis = (long)num;
+        *(long*)pthis = (long)taken;
         return pthis;
     }
 
@@ -1010,9 +1010,9 @@ internal partial class Module1 {
     /// finds null. Any pointer already in pthis is overwritten unreleased.
     /// </summary>
     internal static unsafe FailureDefinitionAccessorHandle* MoveFailureDefinitionAccessor(FailureDefinitionAccessorHandle* pthis, OpaqueRecord108* p) {
-        FailureDefinitionAccessor* num = (FailureDefinitionAccessor*)(*(long*)p);
+        FailureDefinitionAccessor* taken = (FailureDefinitionAccessor*)(*(long*)p);
         *(long*)p = 0L;
-        *(long*)pthis = (long)num;
+        *(long*)pthis = (long)taken;
         return pthis;
     }
 
@@ -1033,9 +1033,9 @@ internal partial class Module1 {
     /// be empty, because its old pointer is not released.
     /// </summary>
     internal static unsafe FailureMessageAccessorOwner* MoveFailureMessageAccessor(FailureMessageAccessorOwner* pthis, OpaqueRecord110* p) {
-        FailureMessageAccessor* num = (FailureMessageAccessor*)(*(long*)p);
+        FailureMessageAccessor* taken = (FailureMessageAccessor*)(*(long*)p);
         *(long*)p = 0L;
-        *(long*)pthis = (long)num;
+        *(long*)pthis = (long)taken;
         return pthis;
     }
 

@@ -177,9 +177,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe KmHandle* MoveCurveHandle(KmHandle* e, OpaqueRecord129* p)
     {
-      ulong num = *(ulong*) p;
+      ulong taken = *(ulong*) p;
       *(long*) p = 0L;
-      *(long*) e = (long) num;
+      *(long*) e = (long) taken;
       return e;
     }
     
@@ -209,9 +209,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe GCurve* ReleaseCurveHandle(OpaqueRecord129* e)
     {
-      ulong num = *(ulong*) e;
+      ulong taken = *(ulong*) e;
       *(long*) e = 0L;
-      return (GCurve*) num;
+      return (GCurve*) taken;
     }
     
     /// <summary>
@@ -1150,9 +1150,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe Outline* MoveOutlineHandle(NativeOutlineHandle* e)
     {
-      ulong num = *(ulong*) e;
+      ulong taken = *(ulong*) e;
       *(long*) e = 0L;
-      return (Outline*) num;
+      return (Outline*) taken;
     }
     
     /// <summary>
@@ -1501,9 +1501,9 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe Native.Std70.NativeSourceRef* AdvanceHfrPointer(Native.Std70.NativeSourceRef* e, Native.Std70.NativeSourceRef* h, int A_0)
     {
-      long num = *(long*) e;
-      *(long*) h = num;
-      *(long*) e = num + 16L;
+      long position = *(long*) e;
+      *(long*) h = position;
+      *(long*) e = position + 16L;
       return h;
     }
 }

@@ -190,16 +190,16 @@ internal partial class Module1
     /// </summary>
     internal unsafe static TransmissionData* TakeTransmissionData(NativeBlock0845* e)
     {
-        ulong num = *(ulong*)e;
+        ulong taken = *(ulong*)e;
         *(long*)e = 0L;
-        return (TransmissionData*)num;
+        return (TransmissionData*)taken;
     }
 
     internal unsafe static TableCellStyleHelper* TakeCellStyleHelper(NativeBlock0575* e)
     {
-        ulong num = *(ulong*)e;
+        ulong taken = *(ulong*)e;
         *(long*)e = 0L;
-        return (TableCellStyleHelper*)num;
+        return (TableCellStyleHelper*)taken;
     }
 
     /// <summary>
@@ -213,9 +213,9 @@ internal partial class Module1
 
     internal unsafe static TableCellCombinedParameterData* TakeCombinedParameterData(NativeBlock0555* e)
     {
-        ulong num = *(ulong*)e;
+        ulong taken = *(ulong*)e;
         *(long*)e = 0L;
-        return (TableCellCombinedParameterData*)num;
+        return (TableCellCombinedParameterData*)taken;
     }
 
     /// <summary>
@@ -244,9 +244,9 @@ internal partial class Module1
 
     internal unsafe static TableMergedCell* TakeMergedCell(NativeBlock0595* e)
     {
-        ulong num = *(ulong*)e;
+        ulong taken = *(ulong*)e;
         *(long*)e = 0L;
-        return (TableMergedCell*)num;
+        return (TableMergedCell*)taken;
     }
 
     /// <summary>
@@ -289,9 +289,9 @@ internal partial class Module1
 
     internal unsafe static TessellatedBuildIssue* TakeBuildIssue(NativeBlock0645* e)
     {
-        ulong num = *(ulong*)e;
+        ulong taken = *(ulong*)e;
         *(long*)e = 0L;
-        return (TessellatedBuildIssue*)num;
+        return (TessellatedBuildIssue*)taken;
     }
 
     internal unsafe static NativeBuildIssueSource* ResetNjpHandle(NativeBuildIssueSource* e)
@@ -307,23 +307,23 @@ internal partial class Module1
 
     internal unsafe static GPolyMesh* TakeGPolyMesh(NativeMesh* e)
     {
-        ulong num = *(ulong*)e;
+        ulong taken = *(ulong*)e;
         *(long*)e = 0L;
-        return (GPolyMesh*)num;
+        return (GPolyMesh*)taken;
     }
 
     internal unsafe static MeshFromGeometryOperationResult* TakeMeshFromGeometryResult(NativeBlock88* e)
     {
-        ulong num = *(ulong*)e;
+        ulong taken = *(ulong*)e;
         *(long*)e = 0L;
-        return (MeshFromGeometryOperationResult*)num;
+        return (MeshFromGeometryOperationResult*)taken;
     }
 
     internal unsafe static TessellatedShapeBuilderResult* TakeTessellatedShapeResult(NativeBlock0675* e)
     {
-        ulong num = *(ulong*)e;
+        ulong taken = *(ulong*)e;
         *(long*)e = 0L;
-        return (TessellatedShapeBuilderResult*)num;
+        return (TessellatedShapeBuilderResult*)taken;
     }
 
     /// <summary>
@@ -1041,9 +1041,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static NativeBlock0575* MoveCellStyleHelper(NativeBlock0575* e, ParapetBlock* p)
     {
-        ulong num = *(ulong*)p;
+        ulong taken = *(ulong*)p;
         *(long*)p = 0L;
-        *(long*)e = (long)num;
+        *(long*)e = (long)taken;
         return e;
     }
 
