@@ -905,9 +905,9 @@ internal partial class Module1
 
   internal static unsafe void NativeToManagedLinkConversionData(NativeRecord63* nativeObj, ref Autodesk.Revit.DB.LinkConversionData managedObj)
   {
-    ulong num = (ulong) *(long*) nativeObj;
+    ulong address = (ulong) *(long*) nativeObj;
     // A zero slot gives a null wrapper, and the slot is left as it was.
-    if (num == 0UL)
+    if (address == 0UL)
     {
       managedObj = (Autodesk.Revit.DB.LinkConversionData) null;
     }
@@ -916,7 +916,7 @@ internal partial class Module1
       // A non-zero slot is wrapped with the ownership flag true, and the slot is cleared to zero
       // first, so the new wrapper is left as the only holder of the pointer. The other
       // NativeToManaged* converters here pass false and leave their input untouched.
-      RvtLinkConversionData* rvtLinkConversionDataPtr = (RvtLinkConversionData*) num;
+      RvtLinkConversionData* rvtLinkConversionDataPtr = (RvtLinkConversionData*) address;
       *(long*) nativeObj = 0L;
       managedObj = new Autodesk.Revit.DB.LinkConversionData(rvtLinkConversionDataPtr, true);
     }

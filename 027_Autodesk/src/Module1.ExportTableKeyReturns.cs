@@ -93,9 +93,9 @@ internal partial class Module1
 	internal unsafe static void MarshalExportLayerKeyToManaged(ExportLayerKeyNative* nativeObj, ref Autodesk.Revit.DB.ExportLayerKey managedObj, _api_type_tag_owner ownerTag)
 	{
 		ExportLayerKeyNative* ptr = nativeObj;
-		ulong num;
+		ulong address;
 		// A null slot gives a null managed object, and the slot is left untouched in that case.
-		if ((num = (ulong)(*(long*)ptr)) == 0 || num == 0)
+		if ((address = (ulong)(*(long*)ptr)) == 0 || address == 0)
 		{
 			managedObj = null;
 		}
@@ -103,8 +103,8 @@ internal partial class Module1
 		{
 			// Clearing the native slot right after reading it moves ownership to the managed
 			// ExportLayerKey, so the native holder no longer refers to the object. The pointer has
-			// to be read into num first, because zeroing first would lose it.
-			ExportLayerKey* ptr2 = (ExportLayerKey*)num;
+			// to be read first, because zeroing first would lose it.
+			ExportLayerKey* ptr2 = (ExportLayerKey*)address;
 			*(long*)ptr = 0L;
 			managedObj = new Autodesk.Revit.DB.ExportLayerKey(ptr2, true);
 		}
@@ -118,8 +118,8 @@ internal partial class Module1
 	internal unsafe static void MarshalExportLayerInfoToManaged(ExportLayerInfoNative* nativeObj, ref Autodesk.Revit.DB.ExportLayerInfo managedObj, _api_type_tag_owner ownerTag)
 	{
 		ExportLayerInfoNative* ptr = nativeObj;
-		ulong num;
-		if ((num = (ulong)(*(long*)ptr)) == 0 || num == 0)
+		ulong address;
+		if ((address = (ulong)(*(long*)ptr)) == 0 || address == 0)
 		{
 			managedObj = null;
 		}
@@ -127,7 +127,7 @@ internal partial class Module1
 		{
 			// The same move as for the layer key: the slot is read, then zeroed, and from then on
 			// only the managed ExportLayerInfo refers to the native object.
-			ExportLayerInfo* ptr2 = (ExportLayerInfo*)num;
+			ExportLayerInfo* ptr2 = (ExportLayerInfo*)address;
 			*(long*)ptr = 0L;
 			managedObj = new Autodesk.Revit.DB.ExportLayerInfo(ptr2, true);
 		}
@@ -310,8 +310,8 @@ internal partial class Module1
 	internal unsafe static void MarshalExternalResourceReferenceToManaged(LayoutBlock42* nativeObj, ref Autodesk.Revit.DB.ExternalResourceReference managedObj, _api_type_tag_owner ownerTag)
 	{
 		LayoutBlock42* ptr = nativeObj;
-		ulong num;
-		if ((num = (ulong)(*(long*)ptr)) == 0 || num == 0)
+		ulong address;
+		if ((address = (ulong)(*(long*)ptr)) == 0 || address == 0)
 		{
 			managedObj = null;
 		}
@@ -320,7 +320,7 @@ internal partial class Module1
 			// The slot is zeroed after the read, so the reference moves to the managed wrapper.
 			// Unlike the layer and extrusion wrappers, this constructor gets the pointer alone,
 			// without the true argument.
-			ExternalResourceReference* ptr2 = (ExternalResourceReference*)num;
+			ExternalResourceReference* ptr2 = (ExternalResourceReference*)address;
 			*(long*)ptr = 0L;
 			managedObj = new Autodesk.Revit.DB.ExternalResourceReference(ptr2);
 		}
@@ -361,8 +361,8 @@ internal partial class Module1
 	internal unsafe static void MarshalExtrusionAnalyzerToManaged(LayoutBlock44* nativeObj, ref Autodesk.Revit.DB.ExtrusionAnalyzer managedObj, _api_type_tag_owner ownerTag)
 	{
 		LayoutBlock44* ptr = nativeObj;
-		ulong num;
-		if ((num = (ulong)(*(long*)ptr)) == 0 || num == 0)
+		ulong address;
+		if ((address = (ulong)(*(long*)ptr)) == 0 || address == 0)
 		{
 			managedObj = null;
 		}
@@ -370,7 +370,7 @@ internal partial class Module1
 		{
 			// The slot is zeroed before the wrapper is built, so the ExtrusionAnalyzer result
 			// belongs only to the managed object that is built from it.
-			ExtrusionAnalyzer* ptr2 = (ExtrusionAnalyzer*)num;
+			ExtrusionAnalyzer* ptr2 = (ExtrusionAnalyzer*)address;
 			*(long*)ptr = 0L;
 			managedObj = new Autodesk.Revit.DB.ExtrusionAnalyzer(ptr2, true);
 		}

@@ -251,8 +251,8 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ConvertNativeToSiteSubRegion(NativeRecord77* nativeObj, ref Autodesk.Revit.DB.Architecture.SiteSubRegion managedObj)
 	{
-		ulong num = (ulong)(*(long*)nativeObj);
-		if (num == 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if (address == 0)
 		{
 			managedObj = null;
 		}
@@ -260,7 +260,7 @@ internal partial class Module1
 		{
 			// The pointer is copied out before the slot is cleared. Reversing these two steps
 			// would wrap a null pointer.
-			SiteSubRegion* nativeObj2 = (SiteSubRegion*)num;
+			SiteSubRegion* nativeObj2 = (SiteSubRegion*)address;
 			*(long*)nativeObj = 0L;
 			managedObj = new Autodesk.Revit.DB.Architecture.SiteSubRegion(nativeObj2, true);
 		}
@@ -336,14 +336,14 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ConvertNativeToSolidCurveIntersection(NativeRecord81* nativeObj, ref Autodesk.Revit.DB.SolidCurveIntersection managedObj)
 	{
-		ulong num = (ulong)(*(long*)nativeObj);
-		if (num == 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if (address == 0)
 		{
 			managedObj = null;
 		}
 		else
 		{
-			SolidCurveIntersection* nativeObj2 = (SolidCurveIntersection*)num;
+			SolidCurveIntersection* nativeObj2 = (SolidCurveIntersection*)address;
 			*(long*)nativeObj = 0L;
 			managedObj = new Autodesk.Revit.DB.SolidCurveIntersection(nativeObj2, true);
 		}
@@ -431,14 +431,14 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ConvertNativeToTriangulatedSolidOrShell(NativeBlock0873* nativeObj, ref Autodesk.Revit.DB.TriangulatedSolidOrShell managedObj)
 	{
-		ulong num = (ulong)(*(long*)nativeObj);
-		if (num == 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if (address == 0)
 		{
 			managedObj = null;
 		}
 		else
 		{
-			TriangulatedSolidOrShell* nativeObj2 = (TriangulatedSolidOrShell*)num;
+			TriangulatedSolidOrShell* nativeObj2 = (TriangulatedSolidOrShell*)address;
 			*(long*)nativeObj = 0L;
 			managedObj = new Autodesk.Revit.DB.TriangulatedSolidOrShell(nativeObj2, true);
 		}

@@ -310,15 +310,15 @@ internal unsafe partial class Module1
 		// Ownership moves from the slot to the wrapper. The slot is zeroed and the wrapper is
 		// built with owned set to true, so only one side holds the pointer afterwards. A null slot
 		// gives a null wrapper and leaves the slot as it was.
-		ulong num = (ulong)(*(long*)nativeObj);
-		if ((num == 0L ? 1UL : 0UL) != 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if ((address == 0L ? 1UL : 0UL) != 0)
 		{
 			managedObj = null;
 			return;
 		}
 		// The slot is cleared before the wrapper is built. ReleaseSiteSubRegion on this same slot
 		// then reads null and skips its release, so the object is not released twice.
-		SiteSubRegion* value = (SiteSubRegion*)num;
+		SiteSubRegion* value = (SiteSubRegion*)address;
 		*(long*)nativeObj = 0L;
 		managedObj = new Autodesk.Revit.DB.Architecture.SiteSubRegion(value, true);
 	}
@@ -349,13 +349,13 @@ internal unsafe partial class Module1
 	{
 		// This is the same ownership hand-off as SiteSubRegionFromNativeOwned. Zeroing the slot
 		// keeps ReleaseTriangulatedSolidOrShell from acting on it again.
-		ulong num = (ulong)(*(long*)nativeObj);
-		if ((num == 0L ? 1UL : 0UL) != 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if ((address == 0L ? 1UL : 0UL) != 0)
 		{
 			managedObj = null;
 			return;
 		}
-		TriangulatedSolidOrShell* value = (TriangulatedSolidOrShell*)num;
+		TriangulatedSolidOrShell* value = (TriangulatedSolidOrShell*)address;
 		*(long*)nativeObj = 0L;
 		managedObj = new Autodesk.Revit.DB.TriangulatedSolidOrShell(value, true);
 	}
@@ -381,13 +381,13 @@ internal unsafe partial class Module1
 	{
 		// This is the same ownership hand-off as SiteSubRegionFromNativeOwned. Zeroing the slot
 		// keeps ReleaseSolidCurveIntersection from acting on it again.
-		ulong num = (ulong)(*(long*)nativeObj);
-		if ((num == 0L ? 1UL : 0UL) != 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if ((address == 0L ? 1UL : 0UL) != 0)
 		{
 			managedObj = null;
 			return;
 		}
-		SolidCurveIntersection* value = (SolidCurveIntersection*)num;
+		SolidCurveIntersection* value = (SolidCurveIntersection*)address;
 		*(long*)nativeObj = 0L;
 		managedObj = new Autodesk.Revit.DB.SolidCurveIntersection(value, true);
 	}
@@ -720,13 +720,13 @@ internal unsafe partial class Module1
 	{
 		// This works exactly like SiteSubRegionFromNativeOwned even though its tag is refclass.
 		// The slot is zeroed and the wrapper owns the pointer.
-		ulong num = (ulong)(*(long*)nativeObj);
-		if ((num == 0L ? 1UL : 0UL) != 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if ((address == 0L ? 1UL : 0UL) != 0)
 		{
 			managedObj = null;
 			return;
 		}
-		SiteSubRegion* value = (SiteSubRegion*)num;
+		SiteSubRegion* value = (SiteSubRegion*)address;
 		*(long*)nativeObj = 0L;
 		managedObj = new Autodesk.Revit.DB.Architecture.SiteSubRegion(value, true);
 	}
@@ -735,13 +735,13 @@ internal unsafe partial class Module1
 	{
 		// This works exactly like TriangulatedSolidOrShellFromNativeOwned: the slot is zeroed and
 		// the wrapper owns the pointer.
-		ulong num = (ulong)(*(long*)nativeObj);
-		if ((num == 0L ? 1UL : 0UL) != 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if ((address == 0L ? 1UL : 0UL) != 0)
 		{
 			managedObj = null;
 			return;
 		}
-		TriangulatedSolidOrShell* value = (TriangulatedSolidOrShell*)num;
+		TriangulatedSolidOrShell* value = (TriangulatedSolidOrShell*)address;
 		*(long*)nativeObj = 0L;
 		managedObj = new Autodesk.Revit.DB.TriangulatedSolidOrShell(value, true);
 	}
@@ -750,13 +750,13 @@ internal unsafe partial class Module1
 	{
 		// This works exactly like SolidCurveIntersectionFromNativeOwned: the slot is zeroed and
 		// the wrapper owns the pointer.
-		ulong num = (ulong)(*(long*)nativeObj);
-		if ((num == 0L ? 1UL : 0UL) != 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if ((address == 0L ? 1UL : 0UL) != 0)
 		{
 			managedObj = null;
 			return;
 		}
-		SolidCurveIntersection* value = (SolidCurveIntersection*)num;
+		SolidCurveIntersection* value = (SolidCurveIntersection*)address;
 		*(long*)nativeObj = 0L;
 		managedObj = new Autodesk.Revit.DB.SolidCurveIntersection(value, true);
 	}
@@ -820,13 +820,13 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe void TableCellStyleOverrideOptionsFromNative(NativeBlock0575* nativeObj, ref Autodesk.Revit.DB.TableCellStyleOverrideOptions managedObj)
 	{
-		ulong num = (ulong)(*(long*)nativeObj);
-		if ((num == 0L ? 1UL : 0UL) != 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if ((address == 0L ? 1UL : 0UL) != 0)
 		{
 			managedObj = null;
 			return;
 		}
-		TableCellStyleHelper* value = (TableCellStyleHelper*)num;
+		TableCellStyleHelper* value = (TableCellStyleHelper*)address;
 		*(long*)nativeObj = 0L;
 		managedObj = new Autodesk.Revit.DB.TableCellStyleOverrideOptions(value, true);
 	}
@@ -996,13 +996,13 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe void MeshFromGeometryOperationResultFromNative(NativeBlock88* nativeObj, ref Autodesk.Revit.DB.MeshFromGeometryOperationResult managedObj)
 	{
-		ulong num = (ulong)(*(long*)nativeObj);
-		if ((num == 0L ? 1UL : 0UL) != 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if ((address == 0L ? 1UL : 0UL) != 0)
 		{
 			managedObj = null;
 			return;
 		}
-		MeshFromGeometryOperationResult* value = (MeshFromGeometryOperationResult*)num;
+		MeshFromGeometryOperationResult* value = (MeshFromGeometryOperationResult*)address;
 		*(long*)nativeObj = 0L;
 		managedObj = new Autodesk.Revit.DB.MeshFromGeometryOperationResult(value, true);
 	}
@@ -1013,13 +1013,13 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe void TessellatedShapeBuilderResultFromNative(NativeBlock0675* nativeObj, ref Autodesk.Revit.DB.TessellatedShapeBuilderResult managedObj)
 	{
-		ulong num = (ulong)(*(long*)nativeObj);
-		if ((num == 0L ? 1UL : 0UL) != 0)
+		ulong address = (ulong)(*(long*)nativeObj);
+		if ((address == 0L ? 1UL : 0UL) != 0)
 		{
 			managedObj = null;
 			return;
 		}
-		TessellatedShapeBuilderResult* value = (TessellatedShapeBuilderResult*)num;
+		TessellatedShapeBuilderResult* value = (TessellatedShapeBuilderResult*)address;
 		*(long*)nativeObj = 0L;
 		managedObj = new Autodesk.Revit.DB.TessellatedShapeBuilderResult(value, true);
 	}

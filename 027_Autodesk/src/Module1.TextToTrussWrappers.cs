@@ -110,8 +110,8 @@ internal partial class Module1
     {
         // The handle is the first 8 bytes of the holder. It is read as ulong and cleared as long,
         // both covering the same word.
-        ulong num = *(ulong*)nativeObj;
-        if (num == 0UL)
+        ulong address = *(ulong*)nativeObj;
+        if (address == 0UL)
         {
             managedObj = null;
             return;
@@ -119,7 +119,7 @@ internal partial class Module1
         // Clear the holder before wrapping with owned set to true, so the managed object becomes
         // the only owner. A later FreeTransmissionData on the same block then sees zero and does
         // nothing instead of releasing the data a second time.
-        TransmissionData* ptr = (TransmissionData*)num;
+        TransmissionData* ptr = (TransmissionData*)address;
         *(long*)nativeObj = 0L;
         managedObj = new Autodesk.Revit.DB.TransmissionData(ptr, true);
     }
@@ -1053,13 +1053,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void UnmarshalCellStyleOverrideOptionsTagged(NativeBlock0575* nativeObj, ref Autodesk.Revit.DB.TableCellStyleOverrideOptions managedObj, _api_type_tag_owner __unnamed002)
     {
-        ulong num = *(ulong*)nativeObj;
-        if (num == 0UL)
+        ulong address = *(ulong*)nativeObj;
+        if (address == 0UL)
         {
             managedObj = null;
             return;
         }
-        TableCellStyleHelper* ptr = (TableCellStyleHelper*)num;
+        TableCellStyleHelper* ptr = (TableCellStyleHelper*)address;
         *(long*)nativeObj = 0L;
         managedObj = new Autodesk.Revit.DB.TableCellStyleOverrideOptions(ptr, true);
     }

@@ -75,16 +75,16 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void TakeUpdaterInfoOwned(NativeBlock0935* nativeObj, ref Autodesk.Revit.DB.UpdaterInfo managedObj, _api_type_tag_owner tag)
     {
-        ulong num = (ulong)(*(long*)nativeObj);
-        if (num == 0)
+        ulong address = (ulong)(*(long*)nativeObj);
+        if (address == 0)
         {
             managedObj = null;
         }
         else
         {
-            // The address was read into num first, so it stays available after the holder is
+            // The address was read first, so it stays available after the holder is
             // cleared.
-            UpdaterInfo* ptr = (UpdaterInfo*)num;
+            UpdaterInfo* ptr = (UpdaterInfo*)address;
             *(long*)nativeObj = 0L;
             managedObj = new Autodesk.Revit.DB.UpdaterInfo(ptr);
         }
@@ -96,14 +96,14 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void TakeUpdaterInfoRef(NativeBlock0935* nativeObj, ref Autodesk.Revit.DB.UpdaterInfo managedObj, _api_type_tag_refclass tag)
     {
-        ulong num = (ulong)(*(long*)nativeObj);
-        if (num == 0)
+        ulong address = (ulong)(*(long*)nativeObj);
+        if (address == 0)
         {
             managedObj = null;
         }
         else
         {
-            UpdaterInfo* ptr = (UpdaterInfo*)num;
+            UpdaterInfo* ptr = (UpdaterInfo*)address;
             *(long*)nativeObj = 0L;
             managedObj = new Autodesk.Revit.DB.UpdaterInfo(ptr);
         }
@@ -262,13 +262,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void TakeCameraInfo(NativeBlob068* nativeObj, ref Autodesk.Revit.DB.CameraInfo managedObj)
     {
-        ulong num = (ulong)(*(long*)nativeObj);
-        if (num == 0)
+        ulong address = (ulong)(*(long*)nativeObj);
+        if (address == 0)
         {
             managedObj = null;
             return;
         }
-        CameraInfo* ptr = (CameraInfo*)num;
+        CameraInfo* ptr = (CameraInfo*)address;
         *(long*)nativeObj = 0L;
         managedObj = new Autodesk.Revit.DB.CameraInfo(ptr, true);
     }
@@ -613,14 +613,14 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void TakeCameraInfoOwned(NativeBlob068* nativeObj, ref Autodesk.Revit.DB.CameraInfo managedObj, _api_type_tag_owner tag)
     {
-        ulong num = (ulong)(*(long*)nativeObj);
-        if (num == 0)
+        ulong address = (ulong)(*(long*)nativeObj);
+        if (address == 0)
         {
             managedObj = null;
         }
         else
         {
-            CameraInfo* ptr = (CameraInfo*)num;
+            CameraInfo* ptr = (CameraInfo*)address;
             *(long*)nativeObj = 0L;
             managedObj = new Autodesk.Revit.DB.CameraInfo(ptr, true);
         }
@@ -681,13 +681,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void TakeCameraInfoRef(NativeBlob068* nativeObj, ref Autodesk.Revit.DB.CameraInfo managedObj, _api_type_tag_refclass tag)
     {
-        ulong num = (ulong)(*(long*)nativeObj);
-        if (num == 0)
+        ulong address = (ulong)(*(long*)nativeObj);
+        if (address == 0)
         {
             managedObj = null;
             return;
         }
-        CameraInfo* ptr = (CameraInfo*)num;
+        CameraInfo* ptr = (CameraInfo*)address;
         *(long*)nativeObj = 0L;
         managedObj = new Autodesk.Revit.DB.CameraInfo(ptr, true);
     }
