@@ -55,9 +55,9 @@ public class ImagePlacementOptions : IDisposable
     {
       // Throws when m_proxy is null, for example after construction with a proxy of the wrong
       // type.
-      int num = this.m_proxy.IsValidObject ? 1 : 0;
+      int isValidObject = this.m_proxy.IsValidObject ? 1 : 0;
       GC.KeepAlive((object) this);
-      return num != 0;
+      return isValidObject != 0;
     }
   }
 

@@ -52,9 +52,9 @@ public class InCanvasControlData : IDisposable
     [return: MarshalAs(UnmanagedType.U1)] get
     {
       // Throws if m_proxy is null.
-      int num = this.m_proxy.IsValidObject ? 1 : 0;
+      int isValidObject = this.m_proxy.IsValidObject ? 1 : 0;
       GC.KeepAlive((object) this);
-      return num != 0;
+      return isValidObject != 0;
     }
   }
 

@@ -132,9 +132,9 @@ namespace Autodesk.Revit.DB.Analysis
       {
         // This reads the proxy without a null check. It requires a non-null proxy. The internal
         // constructor stores null when it is given an object of another proxy type.
-        int num = this.m_proxy.IsValidObject ? 1 : 0;
+        int isValidObject = this.m_proxy.IsValidObject ? 1 : 0;
         System.GC.KeepAlive((object) this);
-        return num != 0;
+        return isValidObject != 0;
       }
     }
 
@@ -667,9 +667,9 @@ namespace Autodesk.Revit.DB.Structure
       [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] get
       {
         // This requires a non-null proxy. There is no null check before the read.
-        int num = this.m_proxy.IsValidObject ? 1 : 0;
+        int isValidObject = this.m_proxy.IsValidObject ? 1 : 0;
         System.GC.KeepAlive((object) this);
-        return num != 0;
+        return isValidObject != 0;
       }
     }
 
@@ -797,9 +797,9 @@ namespace Autodesk.Revit.DB.Structure
       [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] get
       {
         // This requires a non-null proxy.
-        int num = this.m_proxy.IsValidObject ? 1 : 0;
+        int isValidObject = this.m_proxy.IsValidObject ? 1 : 0;
         System.GC.KeepAlive((object) this);
-        return num != 0;
+        return isValidObject != 0;
       }
     }
 
@@ -906,9 +906,9 @@ namespace Autodesk.Revit.DB.Structure
       [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] get
       {
         // This requires a non-null proxy.
-        int num = this.m_proxy.IsValidObject ? 1 : 0;
+        int isValidObject = this.m_proxy.IsValidObject ? 1 : 0;
         System.GC.KeepAlive((object) this);
-        return num != 0;
+        return isValidObject != 0;
       }
     }
 
@@ -1022,9 +1022,9 @@ namespace Autodesk.Revit.DB.Structure
       [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] get
       {
         // This requires a non-null proxy.
-        int num = this.m_proxy.IsValidObject ? 1 : 0;
+        int isValidObject = this.m_proxy.IsValidObject ? 1 : 0;
         System.GC.KeepAlive((object) this);
-        return num != 0;
+        return isValidObject != 0;
       }
     }
 
@@ -1142,9 +1142,9 @@ namespace Autodesk.Revit.DB.Structure
       [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] get
       {
         // This requires a non-null proxy.
-        int num = this.m_proxy.IsValidObject ? 1 : 0;
+        int isValidObject = this.m_proxy.IsValidObject ? 1 : 0;
         System.GC.KeepAlive((object) this);
-        return num != 0;
+        return isValidObject != 0;
       }
     }
 

@@ -54,9 +54,9 @@ internal class StructuralConnectionsProviderData : IDisposable
   {
     [return: MarshalAs(UnmanagedType.U1)] get
     {
-      int num = this.m_proxy.IsValidObject ? 1 : 0;
+      int isValidObject = this.m_proxy.IsValidObject ? 1 : 0;
       GC.KeepAlive((object) this);
-      return num != 0;
+      return isValidObject != 0;
     }
   }
 
