@@ -829,8 +829,8 @@ internal partial class Module1
     internal static unsafe bool ContainsElement(NativeHandle3* array, ElementId* toFind)
     {
         // csql searches from index 0 and returns -1 when the id is absent.
-        int num = csql(array, toFind, 0);
-        return num != -1;
+        int index = csql(array, toFind, 0);
+        return index != -1;
     }
 
     internal static unsafe void NoOpRelease(ulong size, void* pointer)

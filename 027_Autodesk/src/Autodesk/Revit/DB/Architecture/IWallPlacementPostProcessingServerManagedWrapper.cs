@@ -34,18 +34,18 @@ internal partial class IWallPlacementPostProcessingServerManagedWrapper(
     // The wall type is converted to a managed WallType, but the editor type proxy is passed on as
     // it is.
     Module1.bzdz(wallType, ref wallType1);
-    int num = (this.m_managedInstance as IWallPlacementPostProcessingServer).IsEnabled(wallType1, (global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingEditorType)(editorType)) ? 1 : 0;
+    int isEnabled = (this.m_managedInstance as IWallPlacementPostProcessingServer).IsEnabled(wallType1, (global::Autodesk.Revit.DB.Architecture.WallPlacementPostProcessingEditorType)(editorType)) ? 1 : 0;
     GC.KeepAlive((object) this);
-    return num != 0;
+    return isEnabled != 0;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   public virtual bool IsChecked()
   {
     // The bool is turned into an int and back so it is read before the GC.KeepAlive call.
-    int num = (this.m_managedInstance as IWallPlacementPostProcessingServer).IsChecked() ? 1 : 0;
+    int isChecked = (this.m_managedInstance as IWallPlacementPostProcessingServer).IsChecked() ? 1 : 0;
     GC.KeepAlive((object) this);
-    return num != 0;
+    return isChecked != 0;
   }
 
   /// <summary>

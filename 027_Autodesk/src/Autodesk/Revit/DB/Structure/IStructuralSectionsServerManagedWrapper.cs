@@ -24,9 +24,9 @@ internal partial class IStructuralSectionsServerManagedWrapper(IStructuralSectio
     Module1.bzdv(data, ref data1);
     // If m_managedInstance is not an IStructuralSectionsServer, the cast yields null and this call
     // throws.
-    int num = (this.m_managedInstance as IStructuralSectionsServer).StructuralSectionsUpdate(data1) ? 1 : 0;
+    int updated = (this.m_managedInstance as IStructuralSectionsServer).StructuralSectionsUpdate(data1) ? 1 : 0;
     GC.KeepAlive((object) this);
-    return num != 0;
+    return updated != 0;
   }
 
   internal IStructuralSectionsServer getManagedIStructuralSectionsServer()
