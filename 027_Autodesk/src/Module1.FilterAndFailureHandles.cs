@@ -518,8 +518,8 @@ internal partial class Module1 {
     /// null collector attaches null with no AddReference call.
     /// </summary>
     internal static unsafe NativeBlock002* SetFilteredElementCollectorLink(NativeBlock002* pthis, FilteredElementCollector* ptr) {
-        ReferenceableClass* num = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
-        AttachProxyLink((ProxyLink*)pthis, num);
+        ReferenceableClass* target = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
+        AttachProxyLink((ProxyLink*)pthis, target);
         return pthis;
     }
 
@@ -541,8 +541,8 @@ internal partial class Module1 {
     /// unreferenced.
     /// </summary>
     internal static unsafe NativeBlock003* SetFilteredWorksetCollectorLink(NativeBlock003* pthis, FilteredWorksetCollector* ptr) {
-        ReferenceableClass* num = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
-        AttachProxyLink((ProxyLink*)pthis, num);
+        ReferenceableClass* target = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
+        AttachProxyLink((ProxyLink*)pthis, target);
         return pthis;
     }
 
@@ -555,8 +555,8 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeStruct54* SetFaceAPIUtilsLink(NativeStruct54* pthis, FaceAPIUtils* ptr) {
-        ReferenceableClass* num = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
-        AttachProxyLink((ProxyLink*)pthis, num);
+        ReferenceableClass* target = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
+        AttachProxyLink((ProxyLink*)pthis, target);
         return pthis;
     }
 
@@ -574,8 +574,8 @@ internal partial class Module1 {
     /// A non-null definition gains a reference before it is attached; null clears the link.
     /// </summary>
     internal static unsafe NativeStruct55* SetFailureDefinitionLink(NativeStruct55* pthis, FailureDefinition* ptr) {
-        ReferenceableClass* num = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
-        AttachProxyLink((ProxyLink*)pthis, num);
+        ReferenceableClass* target = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
+        AttachProxyLink((ProxyLink*)pthis, target);
         return pthis;
     }
 
@@ -584,8 +584,8 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeStruct56* SetFailureDefinitionRegistryLink(NativeStruct56* pthis, FailureDefinitionRegistry* ptr) {
-        ReferenceableClass* num = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
-        AttachProxyLink((ProxyLink*)pthis, num);
+        ReferenceableClass* target = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
+        AttachProxyLink((ProxyLink*)pthis, target);
         return pthis;
     }
 
@@ -594,8 +594,8 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeStruct57* SetFailureMessageLink(NativeStruct57* pthis, FailureMessage* ptr) {
-        ReferenceableClass* num = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
-        AttachProxyLink((ProxyLink*)pthis, num);
+        ReferenceableClass* target = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
+        AttachProxyLink((ProxyLink*)pthis, target);
         return pthis;
     }
 
@@ -604,8 +604,8 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeStruct59* SetFailuresAccessorLink(NativeStruct59* pthis, FailuresAccessor* ptr) {
-        ReferenceableClass* num = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
-        AttachProxyLink((ProxyLink*)pthis, num);
+        ReferenceableClass* target = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
+        AttachProxyLink((ProxyLink*)pthis, target);
         return pthis;
     }
 
@@ -618,8 +618,8 @@ internal partial class Module1 {
     /// it.
     /// </summary>
     internal static unsafe NativeBlock0123* SetFailuresProcessorLink(NativeBlock0123* pthis, IFailuresProcessor* ptr) {
-        ReferenceableClass* num = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
-        AttachProxyLink((ProxyLink*)pthis, num);
+        ReferenceableClass* target = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
+        AttachProxyLink((ProxyLink*)pthis, target);
         return pthis;
     }
 
@@ -628,8 +628,8 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeBlock013* SetFamilyLoadOptionsLink(NativeBlock013* pthis, IFamilyLoadOptions* ptr) {
-        ReferenceableClass* num = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
-        AttachProxyLink((ProxyLink*)pthis, num);
+        ReferenceableClass* target = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
+        AttachProxyLink((ProxyLink*)pthis, target);
         return pthis;
     }
 
@@ -638,8 +638,8 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeStruct60* SetFamilyPointLocationLink(NativeStruct60* pthis, FamilyPointLocation* ptr) {
-        ReferenceableClass* num = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
-        AttachProxyLink((ProxyLink*)pthis, num);
+        ReferenceableClass* target = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
+        AttachProxyLink((ProxyLink*)pthis, target);
         return pthis;
     }
 
@@ -648,8 +648,8 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeStruct61* SetFamilySizeTableErrorInfoLink(NativeStruct61* pthis, FamilySizeTableErrorInfo* ptr) {
-        ReferenceableClass* num = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
-        AttachProxyLink((ProxyLink*)pthis, num);
+        ReferenceableClass* target = (ptr != null) ? AddReference((ReferenceableClass*)ptr) : null;
+        AttachProxyLink((ProxyLink*)pthis, target);
         return pthis;
     }
 

@@ -122,8 +122,8 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static NativeStruct10* efmm(NativeStruct10* e, BooleanOperationsUtils* ptr)
 	{
-		ReferenceableClass* ptr2 = ((ptr != null) ? evbu((ReferenceableClass*)ptr) : null);
-		evbv((ProxyLink*)e, ptr2);
+		ReferenceableClass* target = ((ptr != null) ? evbu((ReferenceableClass*)ptr) : null);
+		evbv((ProxyLink*)e, target);
 		return e;
 	}
 
