@@ -842,16 +842,16 @@ internal partial class Module1
 	internal static unsafe uint CountOwnerMatches(Native.Layouts.NativeOwnerSet* e, OwnerKey* _X)
 	{
 		uint num = 0U;
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			return CountOwnerStorageMatches(GetOwnerStorage(e), _X);
 		}
@@ -864,16 +864,16 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReleaseOwnerNodes(Native.Layouts.NativeOwnerSet* e)
 	{
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			ReleaseOwnerStorageNodes(GetOwnerStorage(e));
 		}
@@ -938,16 +938,16 @@ internal partial class Module1
 	internal static unsafe uint CountKeyMatches(Native.Layouts.DistributionSysTypeSetNative* e, DistributionKey* _X)
 	{
 		uint num = 0U;
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			return CountKeyStorageMatches(GetKeyStorage(e), _X);
 		}
@@ -957,16 +957,16 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseKeyNodes(Native.Layouts.DistributionSysTypeSetNative* e)
 	{
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			ReleaseKeyStorageNodes(GetKeyStorage(e));
 		}
@@ -999,16 +999,16 @@ internal partial class Module1
 	internal static unsafe uint CountSetMatches(Native.Layouts.VoltageTypeSetNative* e, VoltageKey* _X)
 	{
 		uint num = 0U;
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			return CountSetStorageMatches(GetSetStorage(e), _X);
 		}
@@ -1018,16 +1018,16 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseSetNodes(Native.Layouts.VoltageTypeSetNative* e)
 	{
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			ReleaseSetStorageNodes(GetSetStorage(e));
 		}
@@ -1045,16 +1045,16 @@ internal partial class Module1
 	internal static unsafe uint CountMultisetMatches(Native.Layouts.WireSizeSetNative* e, WireSizeKey* _X)
 	{
 		uint num = 0U;
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			return CountMultisetStorageMatches(GetMultisetStorage(e), _X);
 		}
@@ -1064,16 +1064,16 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseMultisetNodes(Native.Layouts.WireSizeSetNative* e)
 	{
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			ReleaseMultisetStorageNodes(GetMultisetStorage(e));
 		}
@@ -1091,16 +1091,16 @@ internal partial class Module1
 	internal static unsafe uint CountDequeMatches(Native.Layouts.GroundConductorSizeSetNative* e, GroundSizeKey* _X)
 	{
 		uint num = 0U;
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			return CountDequeStorageMatches(GetDequeStorage(e), _X);
 		}
@@ -1110,16 +1110,16 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseDequeNodes(Native.Layouts.GroundConductorSizeSetNative* e)
 	{
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			ReleaseDequeStorageNodes(GetDequeStorage(e));
 		}
@@ -1137,16 +1137,16 @@ internal partial class Module1
 	internal static unsafe uint CountStackMatches(Native.Layouts.NativeCorrectionFactorSet* e, CorrectionFactorKey* _X)
 	{
 		uint num = 0U;
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			return CountStackStorageMatches(GetStackStorage(e), _X);
 		}
@@ -1156,16 +1156,16 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseStackNodes(Native.Layouts.NativeCorrectionFactorSet* e)
 	{
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			ReleaseStackStorageNodes(GetStackStorage(e));
 		}
@@ -1183,16 +1183,16 @@ internal partial class Module1
 	internal static unsafe uint CountQueueMatches(Native.Layouts.NativeWireConduitTypeSet* e, ConduitTypeKey* _X)
 	{
 		uint num = 0U;
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			return CountQueueStorageMatches(GetQueueStorage(e), _X);
 		}
@@ -1202,16 +1202,16 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseQueueNodes(Native.Layouts.NativeWireConduitTypeSet* e)
 	{
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			ReleaseQueueStorageNodes(GetQueueStorage(e));
 		}
@@ -1229,16 +1229,16 @@ internal partial class Module1
 	internal static unsafe uint CountPriorityMatches(Native.Layouts.NativeWireMaterialTypeSet* e, MaterialTypeKey* _X)
 	{
 		uint num = 0U;
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			return CountPriorityStorageMatches(GetPriorityStorage(e), _X);
 		}
@@ -1248,16 +1248,16 @@ internal partial class Module1
 
 	internal static unsafe void ReleasePriorityNodes(Native.Layouts.NativeWireMaterialTypeSet* e)
 	{
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			ReleasePriorityStorageNodes(GetPriorityStorage(e));
 		}
@@ -1275,16 +1275,16 @@ internal partial class Module1
 	internal static unsafe uint CountArrayMatches(Native.Layouts.NativeTemperatureRatingTypeSet* e, TemperatureRatingKey* _X)
 	{
 		uint num = 0U;
-		int num2;
+		int hasStorage;
 		if (*(long*)e == 0L)
 		{
-			num2 = 0;
+			hasStorage = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasStorage = 1;
 		}
-		if ((byte)num2 != 0)
+		if ((byte)hasStorage != 0)
 		{
 			return CountArrayStorageMatches(GetArrayStorage(e), _X);
 		}
