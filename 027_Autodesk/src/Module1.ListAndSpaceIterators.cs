@@ -841,7 +841,6 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint CountOwnerMatches(Native.Layouts.NativeOwnerSet* e, OwnerKey* _X)
 	{
-		uint num = 0U;
 		int hasStorage;
 		if (*(long*)e == 0L)
 		{
@@ -855,8 +854,7 @@ internal partial class Module1
 		{
 			return CountOwnerStorageMatches(GetOwnerStorage(e), _X);
 		}
-		num = 0U;
-		return num;
+		return 0U;
 	}
 
 	/// <summary>
@@ -937,7 +935,6 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint CountKeyMatches(Native.Layouts.DistributionSysTypeSetNative* e, DistributionKey* _X)
 	{
-		uint num = 0U;
 		int hasStorage;
 		if (*(long*)e == 0L)
 		{
@@ -951,8 +948,7 @@ internal partial class Module1
 		{
 			return CountKeyStorageMatches(GetKeyStorage(e), _X);
 		}
-		num = 0U;
-		return num;
+		return 0U;
 	}
 
 	internal static unsafe void ReleaseKeyNodes(Native.Layouts.DistributionSysTypeSetNative* e)
@@ -998,7 +994,6 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint CountSetMatches(Native.Layouts.VoltageTypeSetNative* e, VoltageKey* _X)
 	{
-		uint num = 0U;
 		int hasStorage;
 		if (*(long*)e == 0L)
 		{
@@ -1012,8 +1007,7 @@ internal partial class Module1
 		{
 			return CountSetStorageMatches(GetSetStorage(e), _X);
 		}
-		num = 0U;
-		return num;
+		return 0U;
 	}
 
 	internal static unsafe void ReleaseSetNodes(Native.Layouts.VoltageTypeSetNative* e)
@@ -1044,7 +1038,6 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint CountMultisetMatches(Native.Layouts.WireSizeSetNative* e, WireSizeKey* _X)
 	{
-		uint num = 0U;
 		int hasStorage;
 		if (*(long*)e == 0L)
 		{
@@ -1058,8 +1051,7 @@ internal partial class Module1
 		{
 			return CountMultisetStorageMatches(GetMultisetStorage(e), _X);
 		}
-		num = 0U;
-		return num;
+		return 0U;
 	}
 
 	internal static unsafe void ReleaseMultisetNodes(Native.Layouts.WireSizeSetNative* e)
@@ -1090,7 +1082,6 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint CountDequeMatches(Native.Layouts.GroundConductorSizeSetNative* e, GroundSizeKey* _X)
 	{
-		uint num = 0U;
 		int hasStorage;
 		if (*(long*)e == 0L)
 		{
@@ -1104,8 +1095,7 @@ internal partial class Module1
 		{
 			return CountDequeStorageMatches(GetDequeStorage(e), _X);
 		}
-		num = 0U;
-		return num;
+		return 0U;
 	}
 
 	internal static unsafe void ReleaseDequeNodes(Native.Layouts.GroundConductorSizeSetNative* e)
@@ -1136,7 +1126,6 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint CountStackMatches(Native.Layouts.NativeCorrectionFactorSet* e, CorrectionFactorKey* _X)
 	{
-		uint num = 0U;
 		int hasStorage;
 		if (*(long*)e == 0L)
 		{
@@ -1150,8 +1139,7 @@ internal partial class Module1
 		{
 			return CountStackStorageMatches(GetStackStorage(e), _X);
 		}
-		num = 0U;
-		return num;
+		return 0U;
 	}
 
 	internal static unsafe void ReleaseStackNodes(Native.Layouts.NativeCorrectionFactorSet* e)
@@ -1182,7 +1170,6 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint CountQueueMatches(Native.Layouts.NativeWireConduitTypeSet* e, ConduitTypeKey* _X)
 	{
-		uint num = 0U;
 		int hasStorage;
 		if (*(long*)e == 0L)
 		{
@@ -1196,8 +1183,7 @@ internal partial class Module1
 		{
 			return CountQueueStorageMatches(GetQueueStorage(e), _X);
 		}
-		num = 0U;
-		return num;
+		return 0U;
 	}
 
 	internal static unsafe void ReleaseQueueNodes(Native.Layouts.NativeWireConduitTypeSet* e)
@@ -1228,7 +1214,6 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint CountPriorityMatches(Native.Layouts.NativeWireMaterialTypeSet* e, MaterialTypeKey* _X)
 	{
-		uint num = 0U;
 		int hasStorage;
 		if (*(long*)e == 0L)
 		{
@@ -1242,8 +1227,7 @@ internal partial class Module1
 		{
 			return CountPriorityStorageMatches(GetPriorityStorage(e), _X);
 		}
-		num = 0U;
-		return num;
+		return 0U;
 	}
 
 	internal static unsafe void ReleasePriorityNodes(Native.Layouts.NativeWireMaterialTypeSet* e)
@@ -1274,7 +1258,6 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint CountArrayMatches(Native.Layouts.NativeTemperatureRatingTypeSet* e, TemperatureRatingKey* _X)
 	{
-		uint num = 0U;
 		int hasStorage;
 		if (*(long*)e == 0L)
 		{
@@ -1288,7 +1271,6 @@ internal partial class Module1
 		{
 			return CountArrayStorageMatches(GetArrayStorage(e), _X);
 		}
-		num = 0U;
-		return num;
+		return 0U;
 	}
 }
