@@ -47,19 +47,19 @@ internal partial class Module1 {
         }
         else {
             *(int*)pNode &= ~0x2000000;
-            // num is read after bit 25 is cleared, so the writes built from it keep fill off.
-            uint num = (uint)*(int*)pNode;
+            // flags is read after bit 25 is cleared, so the writes built from it keep fill off.
+            uint flags = (uint)*(int*)pNode;
             if ((int)stencilType != 0) {
-                uint num2 = num | 0x40000000u;
-                *(int*)pNode = (int)num2;
+                uint stencilFlags = flags | 0x40000000u;
+                *(int*)pNode = (int)stencilFlags;
                 // Bit 31 is set only for stencil type 1; any other nonzero type leaves stencil on
                 // with bit 31 clear. Example: from 0x00000001, type 1 gives 0xC0000001 and type 2
                 // gives 0x40000001.
-                byte b = (byte)((int)stencilType == 1 ? 1u : 0u);
-                *(int*)pNode = (int)b << 31 | ((int)num2 & 0x7FFFFFFF);
+                byte stipple = (byte)((int)stencilType == 1 ? 1u : 0u);
+                *(int*)pNode = (int)stipple << 31 | ((int)stencilFlags & 0x7FFFFFFF);
             }
             else {
-                *(int*)pNode = (int)(num & 0x3FFFFFFFu);
+                *(int*)pNode = (int)(flags & 0x3FFFFFFFu);
             }
         }
     }

@@ -46,7 +46,7 @@ internal partial class Module1
 			*(uint*)pNode = *(uint*)pNode & 0xFDFFFFFFu;
 			// Stencil path. Bit 25 has just been cleared, and the reread word is the base for both
 			// branches below.
-			uint num = *(uint*)pNode;
+			uint flags = *(uint*)pNode;
 			// A zero stencil type also clears bits 30 and 31, leaving the node with neither a fill
 			// nor a stencil flag.
 			if (stencilType != 0)
@@ -54,16 +54,16 @@ internal partial class Module1
 				// Bit 30 marks a stencil, and bit 31 then chooses stipple (1) over any other
 				// nonzero stencil type (0). Example: 0x00000001 becomes 0xC0000001 with
 				// ECST_Stipple and 0x40000001 with another type.
-				uint num2 = num | 0x40000000u;
-				*(uint*)pNode = num2;
+				uint stencilFlags = flags | 0x40000000u;
+				*(uint*)pNode = stencilFlags;
 				// The byte is shifted into bit 31, and the 0x7FFFFFFF mask drops the old bit 31,
 				// so an earlier stipple setting never lingers.
-				byte b = (byte)((stencilType == global::Autodesk.Revit.DB.ElementColorFillStencilType.ECST_Stipple) ? 1 : 0);
-				*(uint*)pNode = ((uint)b << 31) | (num2 & 0x7FFFFFFFu);
+				byte stipple = (byte)((stencilType == global::Autodesk.Revit.DB.ElementColorFillStencilType.ECST_Stipple) ? 1 : 0);
+				*(uint*)pNode = ((uint)stipple << 31) | (stencilFlags & 0x7FFFFFFFu);
 			}
 			else
 			{
-				*(uint*)pNode = num & 0x3FFFFFFFu;
+				*(uint*)pNode = flags & 0x3FFFFFFFu;
 			}
 		}
 	}
