@@ -25,10 +25,10 @@ internal class DocumentDocumentClosingEventHelper
     {
       Autodesk.Revit.DB.Events.DocumentClosingEventArgs e = (Autodesk.Revit.DB.Events.DocumentClosingEventArgs) null;
       APIFactory.bswb(args, ref e);
-      object obj = (object) null;
+      object managedSender = (object) null;
       // The sender is converted so subscribers see the managed object rather than the proxy.
-      APIFactory.bsoe(sender, ref obj);
-      eventHandler(obj, e);
+      APIFactory.bsoe(sender, ref managedSender);
+      eventHandler(managedSender, e);
     }
     GC.KeepAlive((object) this);
   }

@@ -24,10 +24,10 @@ internal class DocumentDocumentPrintedEventHelper
     {
       Autodesk.Revit.DB.Events.DocumentPrintedEventArgs e = (Autodesk.Revit.DB.Events.DocumentPrintedEventArgs) null;
       APIFactory.bsvy(args, ref e);
-      object obj = (object) null;
+      object managedSender = (object) null;
       // Subscribers receive the managed form of the sender, never the raw proxy.
-      APIFactory.bsoe(sender, ref obj);
-      eventHandler(obj, e);
+      APIFactory.bsoe(sender, ref managedSender);
+      eventHandler(managedSender, e);
     }
     GC.KeepAlive((object) this);
   }

@@ -24,10 +24,10 @@ internal class DocumentDocumentPrintingEventHelper
     {
       Autodesk.Revit.DB.Events.DocumentPrintingEventArgs e = (Autodesk.Revit.DB.Events.DocumentPrintingEventArgs) null;
       APIFactory.bsvx(args, ref e);
-      object obj = (object) null;
+      object managedSender = (object) null;
       // The sender is converted so subscribers see the managed object rather than the proxy.
-      APIFactory.bsoe(sender, ref obj);
-      eventHandler(obj, e);
+      APIFactory.bsoe(sender, ref managedSender);
+      eventHandler(managedSender, e);
     }
     GC.KeepAlive((object) this);
   }

@@ -24,10 +24,10 @@ internal class DocumentDocumentSavedAsEventHelper
     {
       Autodesk.Revit.DB.Events.DocumentSavedAsEventArgs e = (Autodesk.Revit.DB.Events.DocumentSavedAsEventArgs) null;
       APIFactory.bsvw(args, ref e);
-      object obj = (object) null;
+      object managedSender = (object) null;
       // Subscribers receive the managed form of the sender, never the raw proxy.
-      APIFactory.bsoe(sender, ref obj);
-      eventHandler(obj, e);
+      APIFactory.bsoe(sender, ref managedSender);
+      eventHandler(managedSender, e);
     }
     GC.KeepAlive((object) this);
   }

@@ -25,10 +25,10 @@ internal class DocumentDocumentSavedEventHelper
     {
       Autodesk.Revit.DB.Events.DocumentSavedEventArgs e = (Autodesk.Revit.DB.Events.DocumentSavedEventArgs) null;
       APIFactory.bsvu(args, ref e);
-      object obj = (object) null;
+      object managedSender = (object) null;
       // The sender is converted to its managed counterpart before being passed to the handler.
-      APIFactory.bsoe(sender, ref obj);
-      eventHandler(obj, e);
+      APIFactory.bsoe(sender, ref managedSender);
+      eventHandler(managedSender, e);
     }
     GC.KeepAlive((object) this);
   }

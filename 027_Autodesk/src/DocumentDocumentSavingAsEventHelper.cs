@@ -24,10 +24,10 @@ internal class DocumentDocumentSavingAsEventHelper
     {
       Autodesk.Revit.DB.Events.DocumentSavingAsEventArgs e = (Autodesk.Revit.DB.Events.DocumentSavingAsEventArgs) null;
       APIFactory.bsvv(args, ref e);
-      object obj = (object) null;
+      object managedSender = (object) null;
       // The sender is converted so subscribers receive the managed object, not the proxy.
-      APIFactory.bsoe(sender, ref obj);
-      eventHandler(obj, e);
+      APIFactory.bsoe(sender, ref managedSender);
+      eventHandler(managedSender, e);
     }
     GC.KeepAlive((object) this);
   }

@@ -27,10 +27,10 @@ internal class DocumentDocumentSavingEventHelper
       // Converts the native event arguments into the public managed type before any handler sees
       // them.
       APIFactory.bsvt(args, ref e);
-      object obj = (object) null;
+      object managedSender = (object) null;
       // The sender is mapped to its managed wrapper so subscribers never receive a proxy object.
-      APIFactory.bsoe(sender, ref obj);
-      eventHandler(obj, e);
+      APIFactory.bsoe(sender, ref managedSender);
+      eventHandler(managedSender, e);
     }
     GC.KeepAlive((object) this);
   }

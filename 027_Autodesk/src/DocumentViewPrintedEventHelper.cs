@@ -21,10 +21,10 @@ internal class DocumentViewPrintedEventHelper
     {
       Autodesk.Revit.DB.Events.ViewPrintedEventArgs e = (Autodesk.Revit.DB.Events.ViewPrintedEventArgs) null;
       APIFactory.bswa(args, ref e);
-      object obj = (object) null;
+      object managedSender = (object) null;
       // Subscribers receive the managed form of the sender, never the raw proxy.
-      APIFactory.bsoe(sender, ref obj);
-      eventHandler(obj, e);
+      APIFactory.bsoe(sender, ref managedSender);
+      eventHandler(managedSender, e);
     }
     GC.KeepAlive((object) this);
   }

@@ -21,10 +21,10 @@ internal class DocumentViewPrintingEventHelper
     {
       Autodesk.Revit.DB.Events.ViewPrintingEventArgs e = (Autodesk.Revit.DB.Events.ViewPrintingEventArgs) null;
       APIFactory.bsvz(args, ref e);
-      object obj = (object) null;
+      object managedSender = (object) null;
       // The sender is converted so subscribers see the managed object instead of the proxy.
-      APIFactory.bsoe(sender, ref obj);
-      eventHandler(obj, e);
+      APIFactory.bsoe(sender, ref managedSender);
+      eventHandler(managedSender, e);
     }
     GC.KeepAlive((object) this);
   }
