@@ -50,8 +50,7 @@ namespace Autodesk.Revit.DB
 				{
 					global::CYVEVIACalculationServerInfo* ptr = pOwnedObject;
 					Module1.feuf(ptr);
-					void* ptr2 = ptr;
-					Module1.fema(ptr2);
+					Module1.fema((void*)ptr);
 				}
 				else if (Module1.evni() != null)
 				{

@@ -38,8 +38,7 @@ namespace Autodesk.Revit.DB
 				{
 					global::FillGrid* ptr = pOwnedObject;
 					Module1.fdcj(ptr);
-					void* ptr2 = ptr;
-					Module1.fcsz(ptr2);
+					Module1.fcsz((void*)ptr);
 				}
 				else if (Module1.evni() != null)
 				{

@@ -37,8 +37,7 @@ namespace Autodesk.Revit.DB
 				{
 					global::FillPattern* ptr = pOwnedObject;
 					Module1.fdbs(ptr);
-					void* ptr2 = ptr;
-					Module1.fctd(ptr2);
+					Module1.fctd((void*)ptr);
 				}
 				else if (Module1.evni() != null)
 				{

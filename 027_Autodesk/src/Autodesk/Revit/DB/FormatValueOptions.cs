@@ -39,8 +39,7 @@ namespace Autodesk.Revit.DB
 				{
 					global::FormatValueOptions* ptr = pOwnedObject;
 					Module1.ewhf(ptr);
-					void* ptr2 = ptr;
-					Module1.delete(ptr2);
+					Module1.delete((void*)ptr);
 				}
 				else if (Module1.evni() != null)
 				{

@@ -37,8 +37,7 @@ namespace Autodesk.Revit.DB
 				{
 					global::ReferenceIntersector* ptr = pOwnedObject;
 					Module1.ffwj(ptr);
-					void* ptr2 = ptr;
-					Module1.delete(ptr2);
+					Module1.delete((void*)ptr);
 				}
 				else if (Module1.evni() != null)
 				{

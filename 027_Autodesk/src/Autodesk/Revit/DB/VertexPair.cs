@@ -37,8 +37,7 @@ namespace Autodesk.Revit.DB
 				{
 					global::VertexPair* ptr = pOwnedObject;
 					Module1.eycs(ptr);
-					void* ptr2 = ptr;
-					Module1.exjm(ptr2);
+					Module1.exjm((void*)ptr);
 				}
 				else if (Module1.evni() != null)
 				{

@@ -53,8 +53,7 @@ namespace Autodesk.Revit.DB.Plumbing
 				{
 					RbsFluidTemperature* ptr = pOwnedObject;
 					Module1.fgyy(ptr);
-					void* ptr2 = ptr;
-					Module1.ffsr(ptr2);
+					Module1.ffsr((void*)ptr);
 				}
 				else if (Module1.evni() != null)
 				{

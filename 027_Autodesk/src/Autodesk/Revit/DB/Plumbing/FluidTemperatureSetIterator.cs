@@ -58,9 +58,8 @@ namespace Autodesk.Revit.DB.Plumbing
 				if (disposing)
 				{
 					global::FluidTemperatureSetIterator* ptr = pOwnedObject;
-					void* ptr2 = ptr;
 					// Unlike the other wrappers here, no extra call is made before the delete.
-					Module1.delete(ptr2);
+					Module1.delete((void*)ptr);
 				}
 				else if (Module1.evni() != null)
 				{
