@@ -35,18 +35,18 @@ namespace Autodesk.Revit.DB
 			// no iterator.
 			HandleSlot.iterator* ptr = (HandleSlot.iterator*)Module1.@new(16uL);
 			bool completed = false;
-			HandleSlot.iterator* ptr2;
+			HandleSlot.iterator* iterator;
 			try
 			{
 				if (ptr != null)
 				{
 					Module1.dlvo((HandleSlot*)container(), ptr);
-					ptr2 = ptr;
+					iterator = ptr;
 					completed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					iterator = null;
 					completed = true;
 				}
 			}
@@ -57,7 +57,7 @@ namespace Autodesk.Revit.DB
 					Module1.delete(ptr);
 				}
 			}
-			m_pIterator = ptr2;
+			m_pIterator = iterator;
 		}
 
 		private protected override unsafe void deleteIterator()
@@ -117,18 +117,18 @@ namespace Autodesk.Revit.DB
 			}
 			SizedBlock16_02* ptr = (SizedBlock16_02*)Module1.@new(16uL);
 			bool completed = false;
-			SizedBlock16_02* ptr2;
+			SizedBlock16_02* iterator;
 			try
 			{
 				if (ptr != null)
 				{
 					Module1.dlvq((HandleSlot*)container(), ptr);
-					ptr2 = ptr;
+					iterator = ptr;
 					completed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					iterator = null;
 					completed = true;
 				}
 			}
@@ -139,7 +139,7 @@ namespace Autodesk.Revit.DB
 					Module1.delete(ptr);
 				}
 			}
-			m_pIterator = ptr2;
+			m_pIterator = iterator;
 		}
 
 		private protected override unsafe void deleteIterator()

@@ -48,19 +48,19 @@ namespace Autodesk.Revit.DB
 			// A null allocation leaves m_pIterator null; if dxux throws, the finally frees the
 			// 16-byte block.
 			NativeViewCollection.iterator* ptr = (NativeViewCollection.iterator*)Module1.@new(16UL);
-			NativeViewCollection.iterator* ptr2;
+			NativeViewCollection.iterator* iterator;
 			bool completed = false;
 			try
 			{
 				if (ptr != null)
 				{
 					Module1.dxux((NativeViewCollection*)this.container(), ptr);
-					ptr2 = ptr;
+					iterator = ptr;
 					completed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					iterator = null;
 					completed = true;
 				}
 			}
@@ -71,7 +71,7 @@ namespace Autodesk.Revit.DB
 					Module1.delete((void*)ptr);
 				}
 			}
-			this.m_pIterator = ptr2;
+			this.m_pIterator = iterator;
 		}
 
 		/// <summary>

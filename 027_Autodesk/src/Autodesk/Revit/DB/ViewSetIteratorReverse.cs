@@ -47,19 +47,19 @@ namespace Autodesk.Revit.DB
 				this.deleteIterator();
 			}
 			Block16Record04* ptr = (Block16Record04*)Module1.@new(16UL);
-			Block16Record04* ptr2;
+			Block16Record04* iterator;
 			bool completed = false;
 			try
 			{
 				if (ptr != null)
 				{
 					Module1.dxuz((NativeViewCollection*)this.container(), ptr);
-					ptr2 = ptr;
+					iterator = ptr;
 					completed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					iterator = null;
 					completed = true;
 				}
 			}
@@ -71,7 +71,7 @@ namespace Autodesk.Revit.DB
 					Module1.delete((void*)ptr);
 				}
 			}
-			this.m_pIterator = ptr2;
+			this.m_pIterator = iterator;
 		}
 
 		private protected override unsafe void deleteIterator()

@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB.Structure
 		private protected override unsafe void newIterator()
 		{
 			Native.Layouts.NativeBarTypeSet.iterator* ptr;
-			Native.Layouts.NativeBarTypeSet.iterator* ptr2;
+			Native.Layouts.NativeBarTypeSet.iterator* iterator;
 			// Free any earlier iterator first so its native block is not leaked when a new one
 			// replaces it.
 			if (hasIterator())
@@ -34,11 +34,11 @@ namespace Autodesk.Revit.DB.Structure
 				if (ptr != null)
 				{
 					NativeModule.BarTypeSetBegin((Native.Layouts.NativeBarTypeSet*)this.container(), ptr);
-					ptr2 = ptr;
+					iterator = ptr;
 				}
 				else
 				{
-					ptr2 = null;
+					iterator = null;
 				}
 				constructed = true;
 			}
@@ -50,7 +50,7 @@ namespace Autodesk.Revit.DB.Structure
 					NativeModule.delete((void*)ptr);
 				}
 			}
-			this.m_pIterator = ptr2;
+			this.m_pIterator = iterator;
 		}
 
 		private protected override unsafe void deleteIterator()

@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB.Structure
 		private protected override unsafe void newIterator()
 		{
 			Native.Layouts.SizedBlock16_44* ptr;
-			Native.Layouts.SizedBlock16_44* ptr2;
+			Native.Layouts.SizedBlock16_44* iterator;
 			// Free any earlier iterator first so its native block is not leaked.
 			if (hasIterator())
 			{
@@ -33,11 +33,11 @@ namespace Autodesk.Revit.DB.Structure
 				if (ptr != null)
 				{
 					NativeModule.CoverTypeSetReverseBegin((Native.Layouts.NativeCoverTypeSet*)this.container(), ptr);
-					ptr2 = ptr;
+					iterator = ptr;
 				}
 				else
 				{
-					ptr2 = null;
+					iterator = null;
 				}
 				constructed = true;
 			}
@@ -50,7 +50,7 @@ namespace Autodesk.Revit.DB.Structure
 					NativeModule.delete((void*)ptr);
 				}
 			}
-			this.m_pIterator = ptr2;
+			this.m_pIterator = iterator;
 		}
 
 		private protected override unsafe void deleteIterator()
