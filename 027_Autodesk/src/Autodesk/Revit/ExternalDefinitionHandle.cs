@@ -16,11 +16,9 @@ namespace Autodesk.Revit
 			try
 			{
 				NativeStruct47* ptr;
-				NativeStruct47* ptr2;
 				if ((ptr = m_weakPtr) != null)
 				{
-					ptr2 = ptr;
-					Module1.DestroyProxyLinkF(ptr2, 1u);
+					Module1.DestroyProxyLinkF(ptr, 1u);
 				}
 			}
 			finally

@@ -16,11 +16,9 @@ namespace Autodesk.Revit
 			try
 			{
 				NativeStruct48* ptr;
-				NativeStruct48* ptr2;
 				if ((ptr = m_weakPtr) != null)
 				{
-					ptr2 = ptr;
-					Module1.DestroyProxyLinkE(ptr2, 1u);
+					Module1.DestroyProxyLinkE(ptr, 1u);
 				}
 			}
 			finally
