@@ -59,7 +59,7 @@ namespace Autodesk.Revit
 			// returns null, the handle is left empty.
 			NativeStruct47* ptr = (NativeStruct47*)Module1.@new(8uL);
 			bool completed = false;
-			NativeStruct47* ptr2;
+			NativeStruct47* link;
 			try
 			{
 				ReferenceableClass* pObj;
@@ -75,12 +75,12 @@ namespace Autodesk.Revit
 						pObj = null;
 					}
 					Module1.evbv((ProxyLink*)ptr, pObj);
-					ptr2 = ptr;
+					link = ptr;
 					completed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					link = null;
 					completed = true;
 				}
 			}
@@ -91,7 +91,7 @@ namespace Autodesk.Revit
 					Module1.delete(ptr);
 				}
 			}
-			m_weakPtr = ptr2;
+			m_weakPtr = link;
 		}
 
 		internal unsafe global::ExternalDefinitonCreationOptions* getValidPtr()

@@ -51,7 +51,7 @@ namespace Autodesk.Revit
 			this.deleteWeakPointer();
 			NativeBlock078* ptr = (NativeBlock078*)Module1.@new(8UL);
 			bool completed = false;
-			NativeBlock078* ptr2;
+			NativeBlock078* link;
 			try
 			{
 				if (ptr != null)
@@ -66,12 +66,12 @@ namespace Autodesk.Revit
 						referenceable = Module1.evbu((ReferenceableClass*)pObject);
 					}
 					Module1.evbv((ProxyLink*)ptr, referenceable);
-					ptr2 = ptr;
+					link = ptr;
 					completed = true;
 				}
 				else
 				{
-					ptr2 = null;
+					link = null;
 					completed = true;
 				}
 			}
@@ -84,7 +84,7 @@ namespace Autodesk.Revit
 					Module1.delete((void*)ptr);
 				}
 			}
-			this.m_weakPtr = ptr2;
+			this.m_weakPtr = link;
 		}
 
 		/// <summary>
