@@ -259,18 +259,18 @@ internal partial class Module1
 
 	internal static unsafe NativeBlock0063* epjy(NativeBlock0063* e, IElementComparer* ptr)
 	{
-		ReferenceableClass* ptr2;
+		ReferenceableClass* target;
 		// A null comparer reaches evbv as null without going through evbu. Only non-null pointers
 		// are passed to evbu first.
 		if (ptr != null)
 		{
-			ptr2 = evbu((ReferenceableClass*)ptr);
+			target = evbu((ReferenceableClass*)ptr);
 		}
 		else
 		{
-			ptr2 = null;
+			target = null;
 		}
-		evbv((ProxyLink*)e, ptr2);
+		evbv((ProxyLink*)e, target);
 		return e;
 	}
 
@@ -281,17 +281,17 @@ internal partial class Module1
 
 	internal static unsafe NativeStruct36* epkc(NativeStruct36* e, ElementComparerById* ptr)
 	{
-		ReferenceableClass* ptr2;
+		ReferenceableClass* target;
 		// Same null handling as epjy, for ElementComparerById.
 		if (ptr != null)
 		{
-			ptr2 = evbu((ReferenceableClass*)ptr);
+			target = evbu((ReferenceableClass*)ptr);
 		}
 		else
 		{
-			ptr2 = null;
+			target = null;
 		}
-		evbv((ProxyLink*)e, ptr2);
+		evbv((ProxyLink*)e, target);
 		return e;
 	}
 
@@ -302,17 +302,17 @@ internal partial class Module1
 
 	internal static unsafe NativeStruct37* epke(NativeStruct37* e, ElementComparerByParameter* ptr)
 	{
-		ReferenceableClass* ptr2;
+		ReferenceableClass* target;
 		// Same null handling as epjy, for ElementComparerByParameter.
 		if (ptr != null)
 		{
-			ptr2 = evbu((ReferenceableClass*)ptr);
+			target = evbu((ReferenceableClass*)ptr);
 		}
 		else
 		{
-			ptr2 = null;
+			target = null;
 		}
-		evbv((ProxyLink*)e, ptr2);
+		evbv((ProxyLink*)e, target);
 		return e;
 	}
 
