@@ -104,9 +104,9 @@ internal partial class Module1
 			// Clearing the native slot right after reading it moves ownership to the managed
 			// ExportLayerKey, so the native holder no longer refers to the object. The pointer has
 			// to be read first, because zeroing first would lose it.
-			ExportLayerKey* ptr2 = (ExportLayerKey*)address;
+			ExportLayerKey* value = (ExportLayerKey*)address;
 			*(long*)ptr = 0L;
-			managedObj = new Autodesk.Revit.DB.ExportLayerKey(ptr2, true);
+			managedObj = new Autodesk.Revit.DB.ExportLayerKey(value, true);
 		}
 	}
 
@@ -127,9 +127,9 @@ internal partial class Module1
 		{
 			// The same move as for the layer key: the slot is read, then zeroed, and from then on
 			// only the managed ExportLayerInfo refers to the native object.
-			ExportLayerInfo* ptr2 = (ExportLayerInfo*)address;
+			ExportLayerInfo* value = (ExportLayerInfo*)address;
 			*(long*)ptr = 0L;
-			managedObj = new Autodesk.Revit.DB.ExportLayerInfo(ptr2, true);
+			managedObj = new Autodesk.Revit.DB.ExportLayerInfo(value, true);
 		}
 	}
 
@@ -320,9 +320,9 @@ internal partial class Module1
 			// The slot is zeroed after the read, so the reference moves to the managed wrapper.
 			// Unlike the layer and extrusion wrappers, this constructor gets the pointer alone,
 			// without the true argument.
-			ExternalResourceReference* ptr2 = (ExternalResourceReference*)address;
+			ExternalResourceReference* value = (ExternalResourceReference*)address;
 			*(long*)ptr = 0L;
-			managedObj = new Autodesk.Revit.DB.ExternalResourceReference(ptr2);
+			managedObj = new Autodesk.Revit.DB.ExternalResourceReference(value);
 		}
 	}
 
@@ -370,9 +370,9 @@ internal partial class Module1
 		{
 			// The slot is zeroed before the wrapper is built, so the ExtrusionAnalyzer result
 			// belongs only to the managed object that is built from it.
-			ExtrusionAnalyzer* ptr2 = (ExtrusionAnalyzer*)address;
+			ExtrusionAnalyzer* value = (ExtrusionAnalyzer*)address;
 			*(long*)ptr = 0L;
-			managedObj = new Autodesk.Revit.DB.ExtrusionAnalyzer(ptr2, true);
+			managedObj = new Autodesk.Revit.DB.ExtrusionAnalyzer(value, true);
 		}
 	}
 
