@@ -19,9 +19,9 @@ namespace Autodesk.Revit.DB
 			ValteVio.ConvertCurveNode(node, ref node2);
 			// This cast holds because IExportContextBaseInterfaceWrapperCreator only builds this
 			// wrapper for an IExportContextBase.
-			IExportContextBase obj = m_managedInstance as IExportContextBase;
+			IExportContextBase context = m_managedInstance as IExportContextBase;
 			CurveNode node3 = node2;
-			RenderNodeAction result = obj.OnCurve(node3);
+			RenderNodeAction result = context.OnCurve(node3);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
@@ -30,9 +30,9 @@ namespace Autodesk.Revit.DB
 		{
 			PolylineNode node2 = null;
 			ValteVio.ConvertPolylineNode(node, ref node2);
-			IExportContextBase obj = m_managedInstance as IExportContextBase;
+			IExportContextBase context = m_managedInstance as IExportContextBase;
 			PolylineNode node3 = node2;
-			RenderNodeAction result = obj.OnPolyline(node3);
+			RenderNodeAction result = context.OnPolyline(node3);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}

@@ -15,9 +15,9 @@ namespace Autodesk.Revit.DB
 			ValteVio.ConvertPointNode(node, ref node2);
 			// This cast holds because the creator builds this wrapper only for an
 			// IModelExportContext instance.
-			IModelExportContext obj = m_managedInstance as IModelExportContext;
+			IModelExportContext context = m_managedInstance as IModelExportContext;
 			PointNode node3 = node2;
-			RenderNodeAction result = obj.OnPoint(node3);
+			RenderNodeAction result = context.OnPoint(node3);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}

@@ -18,9 +18,9 @@ namespace Autodesk.Revit.DB
 			ValteVio.ConvertSolidNode(node, ref node2);
 			// The cast is guaranteed only if this wrapper is created solely for
 			// IModelExportContextWithSolid instances. No creator for it appears in these files.
-			IModelExportContextWithSolid obj = m_managedInstance as IModelExportContextWithSolid;
+			IModelExportContextWithSolid context = m_managedInstance as IModelExportContextWithSolid;
 			SolidNode node3 = node2;
-			RenderNodeAction result = obj.OnSolidBegin(node3);
+			RenderNodeAction result = context.OnSolidBegin(node3);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}

@@ -707,9 +707,9 @@ namespace Autodesk.Revit.DB
         {
             // Objects that do not implement IForgeSchemaServer get null, which tells the caller
             // that this creator does not handle them.
-            IForgeSchemaServer obj = interfaceObject as IForgeSchemaServer;
-            if (obj != null)
-            return new IForgeSchemaServerManagedWrapper(obj);
+            IForgeSchemaServer server = interfaceObject as IForgeSchemaServer;
+            if (server != null)
+            return new IForgeSchemaServerManagedWrapper(server);
                             
             return null;
         }
@@ -1086,9 +1086,9 @@ namespace Autodesk.Revit.DB
     
         public virtual ProxyInterfaceBase createManagedWrapper(Object interfaceObject)
         {
-            IGeometryAugmentationServer obj = interfaceObject as IGeometryAugmentationServer;
-            if (obj != null)
-            return new IGeometryAugmentationServerManagedWrapper(obj);
+            IGeometryAugmentationServer server = interfaceObject as IGeometryAugmentationServer;
+            if (server != null)
+            return new IGeometryAugmentationServerManagedWrapper(server);
                             
             return null;
         }

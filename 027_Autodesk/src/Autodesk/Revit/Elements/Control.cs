@@ -18,9 +18,9 @@ namespace Autodesk.Revit.Elements
         /// </summary>
         internal unsafe ControlIconElem* getControlElem()
         {
-            AObject *obj = (AObject*)getElement();
-            return ((obj != null) && (obj->isKindOf(ControlIconElem.GetClassRTTI()) !=0))
-                        ? (ControlIconElem*) obj
+            AObject *element = (AObject*)getElement();
+            return ((element != null) && (element->isKindOf(ControlIconElem.GetClassRTTI()) !=0))
+                        ? (ControlIconElem*) element
                         : null;
         }
     }

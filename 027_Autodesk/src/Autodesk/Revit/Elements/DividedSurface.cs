@@ -14,9 +14,9 @@ namespace Autodesk.Revit.Elements
         /// </summary>
         internal unsafe global::DividedSurface *getDividedSurface()
         {
-            AObject* obj = (AObject*)getElement();
-            global::DividedSurface* surface = ((obj != null) && (obj->isKindOf(global::DividedSurface.GetClassRTTI()) != 0))
-                                    ? (global::DividedSurface*) obj : null;
+            AObject* element = (AObject*)getElement();
+            global::DividedSurface* surface = ((element != null) && (element->isKindOf(global::DividedSurface.GetClassRTTI()) != 0))
+                                    ? (global::DividedSurface*) element : null;
             return surface;
         }
 

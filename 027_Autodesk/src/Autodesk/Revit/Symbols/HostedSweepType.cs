@@ -20,11 +20,11 @@ namespace Autodesk.Revit.Symbols
         /// </summary>
         internal unsafe SweepHostAttr* getSweepHostAttr() 
         {
-            AObject *obj = (AObject*)getElement();
+            AObject *element = (AObject*)getElement();
             // The RTTI check guards the cast, so a mismatched element yields null instead of a bad
             // pointer.
-            global::SweepHostAttr* sweepHostAttr = ((obj != null) && (obj->isKindOf(SweepHostAttr.GetClassRTTI()) != 0))
-                ? ((global::SweepHostAttr*)obj) : null;
+            global::SweepHostAttr* sweepHostAttr = ((element != null) && (element->isKindOf(SweepHostAttr.GetClassRTTI()) != 0))
+                ? ((global::SweepHostAttr*)element) : null;
             return sweepHostAttr;
         }
     }

@@ -15,12 +15,12 @@ namespace Autodesk.Revit.Symbols
         /// </summary>
         internal unsafe global::TilePattern *getTilePattern()
         {
-            AObject* obj = (AObject*)getElement();
+            AObject* element = (AObject*)getElement();
             // Null when the element is gone or is not a TilePatternType, so callers must check the
             // result.
-            if (obj != null)
-                if (obj->isKindOf(global::TilePatternType.GetClassRTTI()) != 0 )
-                    return ((global::TilePatternType*)obj)->getTilePattern();
+            if (element != null)
+                if (element->isKindOf(global::TilePatternType.GetClassRTTI()) != 0 )
+                    return ((global::TilePatternType*)element)->getTilePattern();
             return null;
         }
     }
