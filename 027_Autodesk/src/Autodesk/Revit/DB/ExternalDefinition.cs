@@ -13,12 +13,11 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		internal override int CompareTo(Definition otherDef)
 		{
-			object obj = otherDef;
-			if (obj is InternalDefinition)
+			if (otherDef is InternalDefinition)
 			{
 				return 1;
 			}
-			Guid guid = (obj as ExternalDefinition).GUID;
+			Guid guid = (otherDef as ExternalDefinition).GUID;
 			Guid guid2 = GUID;
 			return guid2.CompareTo(guid);
 		}
