@@ -140,9 +140,8 @@ internal partial class Module1
     [DebuggerStepThroughAttribute]
     internal static unsafe int _initatexit_m()
     {
-        bool flag = true;
         int lNum = 0;
-        if (EnsureLockInitialized() == flag)
+        if (EnsureLockInitialized())
         {
             // 0x100 bytes hold 0x20 entries of 8-byte function pointers (256 / 8 = 32). Begin
             // equal to end marks an empty list.
@@ -161,8 +160,7 @@ internal partial class Module1
     [DebuggerStepThroughAttribute()]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (EnsureLockInitialized() == flag)
+        if (EnsureLockInitialized())
         {
             IntPtr ptr = Marshal.AllocHGlobal(0x100);
             __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(ptr.ToPointer());

@@ -18,12 +18,11 @@ namespace Autodesk.Revit.DB
 		internal unsafe DefinitionGroup(ExternalParamGroup* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
 			: base((void*)null, owned)
 		{
-			bool flag = true;
 			m_pExternalParamGroup = @object;
 			bool completed = false;
 			try
 			{
-				if (flag == owned)
+				if (owned)
 				{
 					throw new Autodesk.Revit.Exceptions.InvalidOperationException(new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\parameters\\APIParametersDefinitionGroup.cpp", 35, "Autodesk::Revit::DB::DefinitionGroup::DefinitionGroup"), "Illegal use of owned=true for the construction of the API object.");
 				}
