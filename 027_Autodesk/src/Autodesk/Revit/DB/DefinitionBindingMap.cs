@@ -40,7 +40,7 @@ namespace Autodesk.Revit.DB
 
 		public virtual unsafe void Clear()
 		{
-			int num;
+			int hasStorage;
 			NativeOrchard* source;
 			// Read-only maps reject Clear before any native memory is touched.
 			if (IsReadOnly)
@@ -50,8 +50,8 @@ namespace Autodesk.Revit.DB
 			source = m_pContainer;
 			// m_pContainer is read without a null check; clearing runs only when its first 8 bytes
 			// are nonzero.
-			num = ((*(long*)source != 0L) ? 1 : 0);
-			if ((byte)num != 0)
+			hasStorage = ((*(long*)source != 0L) ? 1 : 0);
+			if ((byte)hasStorage != 0)
 			{
 				Module1.dlze(Module1.dlyt((HandleSlot*)source));
 			}

@@ -56,14 +56,14 @@ namespace Autodesk.Revit.DB
       if (this.IsReadOnly)
         throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APIWallTypeSet.cpp", 24, "Autodesk::Revit::DB::WallTypeSet::Clear"), "Collection is read-only");
       Native.NativeBlock24* pVar0 = this.m_pContainer;
-      int num;
+      int hasStorage;
       // A zero first word in the native block means nothing to clear, so the native call is
       // skipped.
       if (*(long*)pVar0 == 0L)
-        num = 0;
+        hasStorage = 0;
       else
-        num = 1;
-      if ((byte) num != (byte) 0)
+        hasStorage = 1;
+      if ((byte) hasStorage != (byte) 0)
         NativeMethods.ClearWallTypeItems(NativeMethods.GetWallTypeItems((Native.Layouts.NativeSlotJ*) pVar0));
     }
 

@@ -56,14 +56,14 @@ namespace Autodesk.Revit.DB.Structure
       if (this.IsReadOnly)
         throw new Autodesk.Revit.Exceptions.InvalidOperationException(new Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\elements\\APITrussTypeSet.cpp", 26, "Autodesk::Revit::DB::Structure::TrussTypeSet::Clear"), "Collection is read-only");
       Native.NativeBlock20* pVar0 = this.m_pContainer;
-      int num;
+      int hasStorage;
       // A zero first word in the native block means there is nothing to clear, so the native call
       // is skipped.
       if (*(long*)pVar0 == 0L)
-        num = 0;
+        hasStorage = 0;
       else
-        num = 1;
-      if ((byte) num != (byte) 0)
+        hasStorage = 1;
+      if ((byte) hasStorage != (byte) 0)
         NativeMethods.ClearTrussTypeItems(NativeMethods.GetTrussTypeItems((Native.Layouts.NativeSlotAi*) pVar0));
     }
 
