@@ -509,15 +509,15 @@ namespace Autodesk.Revit.DB.Structure
       ValteVio.ToManagedElementId(targetRebarId, ref elementId4);
       // The transform is converted last, after both ids, and all of them before the server call.
       ValteVio.ToManagedTransform(transform, ref transform1);
-      int num;
+      int transformed;
       // The managed bool is turned into 1 or 0 and back. The value returned is the server's result
       // unchanged.
       if ((this.m_managedInstance as IRebarSpliceServer).TransformLapPosition(document1, elementId3, sourceEnd, elementId4, targetEnd, transform1))
-        num = 1;
+        transformed = 1;
       else
-        num = 0;
+        transformed = 0;
       System.GC.KeepAlive((object) this);
-      return num != 0;
+      return transformed != 0;
     }
 
     public virtual void UpdateShiftedBarInSplice(
@@ -551,15 +551,15 @@ namespace Autodesk.Revit.DB.Structure
     {
       Rebar rebar1 = (Rebar) null;
       ValteVio.ToManagedRebar(rebar, ref rebar1);
-      int num;
+      int canKeep;
       // The bar end is forwarded unchanged, and the server's answer is returned as a one-byte
       // bool.
       if ((this.m_managedInstance as IRebarSpliceServer).CanKeepSpliceConnectionAtEnd(rebar1, barEnd))
-        num = 1;
+        canKeep = 1;
       else
-        num = 0;
+        canKeep = 0;
       System.GC.KeepAlive((object) this);
-      return num != 0;
+      return canKeep != 0;
     }
 
     internal IRebarSpliceServer getManagedIRebarSpliceServer()
