@@ -21,8 +21,8 @@ namespace Autodesk.Revit.DB
 				{
 					if (IsReadOnly)
 					{
-						global::Autodesk.Revit.Exceptions.FunctionId val = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APIWireTypeSet.cpp", 30, "Autodesk::Revit::DB::Electrical::InsulationTypeSet::Clear");
-						global::Autodesk.Revit.Exceptions.InvalidOperationException exception = new global::Autodesk.Revit.Exceptions.InvalidOperationException(val, "Collection is read-only");
+						global::Autodesk.Revit.Exceptions.FunctionId functionId = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APIWireTypeSet.cpp", 30, "Autodesk::Revit::DB::Electrical::InsulationTypeSet::Clear");
+						global::Autodesk.Revit.Exceptions.InvalidOperationException exception = new global::Autodesk.Revit.Exceptions.InvalidOperationException(functionId, "Collection is read-only");
 						global::Autodesk.Revit.Exceptions.InvalidOperationException ex = exception;
 						throw ex;
 					}

@@ -25,8 +25,8 @@ namespace Autodesk.Revit.DB
 					{
 						return this.fromIterator();
 					}
-					global::Autodesk.Revit.Exceptions.FunctionId val = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APIWireSet.cpp", 26, "Autodesk::Revit::DB::Electrical::WireSetIterator::Current::get");
-					global::Autodesk.Revit.Exceptions.InvalidOperationException exception = new global::Autodesk.Revit.Exceptions.InvalidOperationException(val, string.Empty);
+					global::Autodesk.Revit.Exceptions.FunctionId functionId = new global::Autodesk.Revit.Exceptions.FunctionId("d:\\sundial\\2015_px64\\source\\api\\valtevio\\objects\\cyvevia\\APIWireSet.cpp", 26, "Autodesk::Revit::DB::Electrical::WireSetIterator::Current::get");
+					global::Autodesk.Revit.Exceptions.InvalidOperationException exception = new global::Autodesk.Revit.Exceptions.InvalidOperationException(functionId, string.Empty);
 					global::Autodesk.Revit.Exceptions.InvalidOperationException ex = exception;
 					throw ex;
 				}
