@@ -815,13 +815,13 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static NativeStruct02* SetSketchComponent(NativeStruct02* e, AnalyticalModelSketchComponent* component)
 	{
-		ReferenceableClass* ptr0 = null;
+		ReferenceableClass* target = null;
 		if (component != null)
-			ptr0 = evbu((ReferenceableClass*)component);
+			target = evbu((ReferenceableClass*)component);
 
 		// The link is written in place, and the same NativeStruct02 is returned so calls can be
 		// chained.
-		evbv((ProxyLink*)e, ptr0);
+		evbv((ProxyLink*)e, target);
 		return e;
 	}
 
@@ -839,11 +839,11 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static NativeStruct03* SetSupport(NativeStruct03* e, AnalyticalModelSupport* support)
 	{
-		ReferenceableClass* ptr0 = null;
+		ReferenceableClass* target = null;
 		if (support != null)
-			ptr0 = evbu((ReferenceableClass*)support);
+			target = evbu((ReferenceableClass*)support);
 
-		evbv((ProxyLink*)e, ptr0);
+		evbv((ProxyLink*)e, target);
 		return e;
 	}
 
