@@ -19,18 +19,18 @@ namespace Autodesk.Revit.DB
             }
             NativeForwardInstanceIterator* iTPtr1 = (NativeForwardInstanceIterator*)NativeMethods.@new(8UL);
             bool completed = false;
-            NativeForwardInstanceIterator* ptr3;
+            NativeForwardInstanceIterator* iterator;
             try
             {
                 if (iTPtr1 != null)
                 {
-                    NativeHandle09* ptr1 = this.container();
-                    *((long*)iTPtr1) = *((long*)ptr1);
-                    ptr3 = iTPtr1;
+                    NativeHandle09* pContainer = this.container();
+                    *((long*)iTPtr1) = *((long*)pContainer);
+                    iterator = iTPtr1;
                 }
                 else
                 {
-                    ptr3 = null;
+                    iterator = null;
                 }
                 completed = true;
             }
@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
                     NativeMethods.delete((void*)iTPtr1);
                 }
             }
-            this.m_pIterator = ptr3;
+            this.m_pIterator = iterator;
             return;
         }
 

@@ -19,18 +19,18 @@ namespace Autodesk.Revit.DB
             }
             Block8Record36* iTPtr1 = (Block8Record36*)NativeMethods.@new(8UL);
             bool completed = false;
-            Block8Record36* ptr4;
+            Block8Record36* iterator;
             try
             {
                 if (iTPtr1 != null)
                 {
-                    NativeHandle09* ptr1 = this.container();
-                    *((long*)iTPtr1) = NativeMethods.rbegin(*((long*)ptr1));
-                    ptr4 = iTPtr1;
+                    NativeHandle09* pContainer = this.container();
+                    *((long*)iTPtr1) = NativeMethods.rbegin(*((long*)pContainer));
+                    iterator = iTPtr1;
                 }
                 else
                 {
-                    ptr4 = null;
+                    iterator = null;
                 }
                 completed = true;
             }
@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
                     NativeMethods.delete((void*)iTPtr1);
                 }
             }
-            this.m_pIterator = ptr4;
+            this.m_pIterator = iterator;
             return;
         }
 

@@ -19,18 +19,18 @@ namespace Autodesk.Revit.DB
             }
             NativeForwardMeshIterator* iTPtr1 = (NativeForwardMeshIterator*)NativeMethods.@new(8UL);
             bool completed = false;
-            NativeForwardMeshIterator* ptr3;
+            NativeForwardMeshIterator* iterator;
             try
             {
                 if (iTPtr1 != null)
                 {
-                    NativeHandle14* ptr1 = this.container();
-                    *((long*)iTPtr1) = *((long*)ptr1);
-                    ptr3 = iTPtr1;
+                    NativeHandle14* pContainer = this.container();
+                    *((long*)iTPtr1) = *((long*)pContainer);
+                    iterator = iTPtr1;
                 }
                 else
                 {
-                    ptr3 = null;
+                    iterator = null;
                 }
                 completed = true;
             }
@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
                     NativeMethods.delete((void*)iTPtr1);
                 }
             }
-            this.m_pIterator = ptr3;
+            this.m_pIterator = iterator;
             return;
         }
 

@@ -19,18 +19,18 @@ namespace Autodesk.Revit.DB
             }
             Block8Record41* iTPtr1 = (Block8Record41*)NativeMethods.@new(8UL);
             bool completed = false;
-            Block8Record41* ptr4;
+            Block8Record41* iterator;
             try
             {
                 if (iTPtr1 != null)
                 {
-                    NativeHandle14* ptr1 = this.container();
-                    *((long*)iTPtr1) = NativeMethods.rbegin(*((long*)ptr1));
-                    ptr4 = iTPtr1;
+                    NativeHandle14* pContainer = this.container();
+                    *((long*)iTPtr1) = NativeMethods.rbegin(*((long*)pContainer));
+                    iterator = iTPtr1;
                 }
                 else
                 {
-                    ptr4 = null;
+                    iterator = null;
                 }
                 completed = true;
             }
@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
                     NativeMethods.delete((void*)iTPtr1);
                 }
             }
-            this.m_pIterator = ptr4;
+            this.m_pIterator = iterator;
             return;
         }
 
