@@ -17,12 +17,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportFontInfo* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportFontInfo* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
-                    global::ExportFontInfo* current = ptr1;
+                    global::ExportFontInfo* current = ownedObject;
                     // Destruct first, then delete; swapping the two would run the destructor on
                     // freed memory.
                     NativeMethods.DestructExportFontInfo(current);
@@ -31,10 +31,10 @@ namespace Autodesk.Revit.DB
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // Finalizer path: the object is reported to the host instead of freed, and
                     // only while an application is present.
-                    NativeMethods.ReportUndisposedExportFontInfo(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedExportFontInfo(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }

@@ -17,24 +17,24 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportFontKey* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportFontKey* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 // Only an explicit Dispose frees native memory; the destructor call must come
                 // before the delete of the same block.
                 if (disposing)
                 {
-                    global::ExportFontKey* current = ptr1;
+                    global::ExportFontKey* current = ownedObject;
                     NativeMethods.DestructExportFontKey(current);
                     NativeMethods.DeleteExportFontKey((void*) current);
                 }
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // On the finalizer path nothing is freed; the leak is reported to the host's
                     // undisposed-object handler, and only while an application exists.
-                    NativeMethods.ReportUndisposedExportFontKey(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedExportFontKey(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }

@@ -24,12 +24,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportFontTable* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportFontTable* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
-                    global::ExportFontTable* current = ptr1;
+                    global::ExportFontTable* current = ownedObject;
                     // Destruct must run before delete on the same pointer.
                     NativeMethods.DestructExportFontTable(current);
                     NativeMethods.DeleteExportFontTable((void*) current);
@@ -37,10 +37,10 @@ namespace Autodesk.Revit.DB
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // Finalizer path: the table is reported as undisposed to the host, not freed,
                     // and only if an application exists.
-                    NativeMethods.ReportUndisposedExportFontTable(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedExportFontTable(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }

@@ -21,14 +21,14 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportFontTableIterator* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportFontTableIterator* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
                     // Explicit disposal frees the native iterator with a single Delete call, with
                     // no separate destruct step.
-                    NativeMethods.Delete((void*) ptr1);
+                    NativeMethods.Delete((void*) ownedObject);
                 }
                 else if (NativeMethods.GetRevitApplication() != null)
                 {

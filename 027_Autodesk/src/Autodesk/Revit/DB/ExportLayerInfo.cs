@@ -16,12 +16,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportLayerInfo* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportLayerInfo* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
-                    global::ExportLayerInfo* current = ptr1;
+                    global::ExportLayerInfo* current = ownedObject;
                     // Destruct must precede delete on the same pointer.
                     NativeMethods.DestructExportLayerInfo(current);
                     NativeMethods.DeleteExportLayerInfo((void*) current);
@@ -29,10 +29,10 @@ namespace Autodesk.Revit.DB
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // Finalizer path: the object is reported rather than freed, and only while an
                     // application exists.
-                    NativeMethods.ReportUndisposedExportLayerInfo(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedExportLayerInfo(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }

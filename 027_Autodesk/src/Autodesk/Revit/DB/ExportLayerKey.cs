@@ -16,12 +16,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportLayerKey* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportLayerKey* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
-                    global::ExportLayerKey* current = ptr1;
+                    global::ExportLayerKey* current = ownedObject;
                     // Destruct must precede delete on the same pointer.
                     NativeMethods.DestructExportLayerKey(current);
                     NativeMethods.DeleteExportLayerKey((void*) current);
@@ -29,10 +29,10 @@ namespace Autodesk.Revit.DB
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // Finalizer path: the object is reported rather than freed, and only while an
                     // application exists.
-                    NativeMethods.ReportUndisposedExportLayerKey(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedExportLayerKey(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }

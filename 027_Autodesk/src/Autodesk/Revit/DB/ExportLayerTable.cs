@@ -22,22 +22,22 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportLayerTable* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportLayerTable* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
-                    global::ExportLayerTable* current = ptr1;
+                    global::ExportLayerTable* current = ownedObject;
                     NativeMethods.DestructExportLayerTable(current);
                     NativeMethods.DeleteExportLayerTable((void*) current);
                 }
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // Finalizer path: the table is reported rather than freed, and only if an
                     // application exists.
-                    NativeMethods.ReportUndisposedExportLayerTable(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedExportLayerTable(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }

@@ -20,13 +20,13 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportLayerTableIterator* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportLayerTableIterator* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
                     // Freed with a single Delete, with no separate destruct call.
-                    NativeMethods.Delete((void*) ptr1);
+                    NativeMethods.Delete((void*) ownedObject);
                 }
                 else if (NativeMethods.GetRevitApplication() != null)
                 {

@@ -18,12 +18,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportLinetypeInfo* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportLinetypeInfo* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
-                    global::ExportLinetypeInfo* current = ptr1;
+                    global::ExportLinetypeInfo* current = ownedObject;
                     // Destruct must come before delete, or the destructor would touch freed
                     // memory.
                     NativeMethods.DestructExportLinetypeInfo(current);
@@ -32,10 +32,10 @@ namespace Autodesk.Revit.DB
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // Finalizer path: the object is reported to the host, not freed, and only
                     // while an application exists.
-                    NativeMethods.ReportUndisposedExportLinetypeInfo(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedExportLinetypeInfo(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }

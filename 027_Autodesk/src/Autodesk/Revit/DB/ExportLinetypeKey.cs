@@ -17,12 +17,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportLinetypeKey* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportLinetypeKey* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
-                    global::ExportLinetypeKey* current = ptr1;
+                    global::ExportLinetypeKey* current = ownedObject;
                     // Destruct must come before delete, or the destructor would touch freed
                     // memory.
                     NativeMethods.DestructExportLinetypeKey(current);
@@ -31,10 +31,10 @@ namespace Autodesk.Revit.DB
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // Finalizer path: the object is reported to the host, not freed, and only
                     // while an application exists.
-                    NativeMethods.ReportUndisposedExportLinetypeKey(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedExportLinetypeKey(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }

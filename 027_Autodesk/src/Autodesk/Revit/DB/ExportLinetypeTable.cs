@@ -23,12 +23,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportLinetypeTable* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportLinetypeTable* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
-                    global::ExportLinetypeTable* current = ptr1;
+                    global::ExportLinetypeTable* current = ownedObject;
                     // Destruct must run before delete on the same pointer.
                     NativeMethods.DestructExportLinetypeTable(current);
                     NativeMethods.DeleteExportLinetypeTable((void*) current);
@@ -36,10 +36,10 @@ namespace Autodesk.Revit.DB
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // Finalizer path: the table is reported to the host, not freed, and only if an
                     // application exists.
-                    NativeMethods.ReportUndisposedExportLinetypeTable(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedExportLinetypeTable(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }

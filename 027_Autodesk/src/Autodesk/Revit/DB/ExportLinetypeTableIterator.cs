@@ -20,14 +20,14 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportLinetypeTableIterator* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportLinetypeTableIterator* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
                     // Explicit disposal frees the native iterator with one Delete call, with no
                     // destruct step.
-                    NativeMethods.Delete((void*) ptr1);
+                    NativeMethods.Delete((void*) ownedObject);
                 }
                 else if (NativeMethods.GetRevitApplication() != null)
                 {

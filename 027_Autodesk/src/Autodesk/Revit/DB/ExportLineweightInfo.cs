@@ -18,12 +18,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportLineweightInfo* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportLineweightInfo* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
-                    global::ExportLineweightInfo* current = ptr1;
+                    global::ExportLineweightInfo* current = ownedObject;
                     // Destruct first, then delete the same block; reversing the order would use
                     // freed memory.
                     NativeMethods.DestructExportLineweightInfo(current);
@@ -32,10 +32,10 @@ namespace Autodesk.Revit.DB
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // Finalizer path: the object is reported to the host, not freed, and only
                     // while an application is present.
-                    NativeMethods.ReportUndisposedExportLineweightInfo(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedExportLineweightInfo(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }

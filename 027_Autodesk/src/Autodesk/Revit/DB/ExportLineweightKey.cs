@@ -17,12 +17,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::ExportLineweightKey* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::ExportLineweightKey* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
-                    global::ExportLineweightKey* current = ptr1;
+                    global::ExportLineweightKey* current = ownedObject;
                     // Destruct first, then delete the same block; reversing the order would use
                     // freed memory.
                     NativeMethods.DestructExportLineweightKey(current);
@@ -31,10 +31,10 @@ namespace Autodesk.Revit.DB
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // Finalizer path: the key is reported to the host, not freed, and only while
                     // an application is present.
-                    NativeMethods.ReportUndisposedExportLineweightKey(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedExportLineweightKey(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }

@@ -16,12 +16,12 @@ namespace Autodesk.Revit.DB
         /// </summary>
         protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            global::LayerModifier* ptr1 = this.m_pOwnedObject;
-            if (ptr1 != null)
+            global::LayerModifier* ownedObject = this.m_pOwnedObject;
+            if (ownedObject != null)
             {
                 if (disposing)
                 {
-                    global::LayerModifier* current = ptr1;
+                    global::LayerModifier* current = ownedObject;
                     // Destruct first, then delete the same memory block.
                     NativeMethods.DestructLayerModifier(current);
                     NativeMethods.DeleteLayerModifier((void*) current);
@@ -29,10 +29,10 @@ namespace Autodesk.Revit.DB
                 else if (NativeMethods.GetRevitApplication() != null)
                 {
                     RevitApplication* nativeptr = NativeMethods.GetRevitApplication();
-                    ptr1 = this.m_pOwnedObject;
+                    ownedObject = this.m_pOwnedObject;
                     // Finalizer path: reported to the host's undisposed-object handler, not freed,
                     // and only while an application exists.
-                    NativeMethods.ReportUndisposedLayerModifier(NativeMethods.GetUndisposedObjectHandler(nativeptr), ptr1);
+                    NativeMethods.ReportUndisposedLayerModifier(NativeMethods.GetUndisposedObjectHandler(nativeptr), ownedObject);
                 }
                 this.m_pOwnedObject = null;
             }
