@@ -484,7 +484,7 @@ namespace Autodesk.Revit.DB { partial class APIObject {
   internal unsafe void delete(global::std70.CurveByPointsIterator* p0) => throw new NotSupportedException();
   internal unsafe void delete(global::CitySetContainer* p0) => throw new NotSupportedException();
   internal void destroyCitySet(ulong p0) => throw new NotSupportedException();
-  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   internal void freeCitySet(long p0, uint p1) => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.FamilyParameterSet generateAPIFamilyFamilyParameters() => throw new NotSupportedException();
   internal global::Autodesk.Revit.DB.FamilyTypeSet generateAPIFamilyTypes() => throw new NotSupportedException();
@@ -1137,7 +1137,7 @@ namespace Autodesk.Revit.DB { partial class DefinitionGroup {
   internal unsafe DefinitionGroup(global::ExternalParamGroup* p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class Definitions { 
-  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB { partial class DetailArc { 
   internal global::Autodesk.Revit.Proxy.DB.DetailArcProxy getProxy() => throw new NotSupportedException();
@@ -3512,7 +3512,7 @@ namespace Autodesk.Revit.DB { partial class InstanceArray {
   internal int Size;
 }}
 namespace Autodesk.Revit.DB { partial class InstanceArrayIterator { 
-  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   internal InstanceArrayIterator(global::Autodesk.Revit.DB.InstanceArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -4010,7 +4010,7 @@ namespace Autodesk.Revit.DB.Mechanical { partial class MechanicalSystemType {
   internal unsafe MechanicalSystemType(global::RbsHvacSystemType* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class SpaceSetIterator { 
-  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   internal SpaceSetIterator(global::Autodesk.Revit.DB.Mechanical.SpaceSet p0) { }
 }}
 namespace Autodesk.Revit.DB.Mechanical { partial class SpaceSetIteratorForward { 
@@ -4291,7 +4291,7 @@ namespace Autodesk.Revit.DB { partial class Plane {
   internal unsafe Plane(global::Plane* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class PlanTopologySetIterator { 
-  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   internal PlanTopologySetIterator(global::Autodesk.Revit.DB.PlanTopologySet p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class PlanTopologySetIteratorForward { 
@@ -4765,7 +4765,7 @@ namespace Autodesk.Revit.DB { partial class SlabEdgeTypeSetIteratorReverse {
 }}
 namespace Autodesk.Revit.DB { partial class SlabShapeVertexArrayIterator { 
   private protected virtual void deleteIterator() => throw new NotSupportedException();
-  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   internal bool hasIterator() => throw new NotSupportedException();
   private protected virtual void newIterator() => throw new NotSupportedException();
   internal SlabShapeVertexArrayIterator(global::Autodesk.Revit.DB.SlabShapeVertexArray p0) { }
@@ -5197,7 +5197,7 @@ namespace Autodesk.Revit.DB.Structure { partial class LoadCaseSetIteratorReverse
   private protected override bool incrementIterator() => throw new NotSupportedException();
 }}
 namespace Autodesk.Revit.DB.Structure { partial class LoadCombinationArrayIterator { 
-  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   internal LoadCombinationArrayIterator(global::Autodesk.Revit.DB.Structure.LoadCombinationArray p0) { }
   public bool MoveNext() => throw new NotSupportedException();
 }}
@@ -5781,7 +5781,7 @@ namespace Autodesk.Revit.DB { partial class ValueAtPointBase {
   internal unsafe ValueAtPointBase(global::ValueAtPointBase* p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class VertexIndexPairArrayIterator { 
-  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   public bool MoveNext() => throw new NotSupportedException();
   internal VertexIndexPairArrayIterator(global::Autodesk.Revit.DB.VertexIndexPairArray p0) { }
 }}
@@ -5849,7 +5849,7 @@ namespace Autodesk.Revit.DB { partial class ViewSheet {
   internal unsafe ViewSheet(global::DBViewDrafting* p0, bool p1) { }
 }}
 namespace Autodesk.Revit.DB { partial class ViewSheetSetsIterator { 
-  protected virtual void Dispose(bool A_0) => throw new NotSupportedException();
+  protected virtual void Dispose(bool disposing) => throw new NotSupportedException();
   internal ViewSheetSetsIterator(global::Autodesk.Revit.DB.ViewSheetSets p0) { }
 }}
 namespace Autodesk.Revit.DB { partial class ViewSheetSetsIteratorForward { 
