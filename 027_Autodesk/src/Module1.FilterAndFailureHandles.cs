@@ -819,7 +819,7 @@ internal partial class Module1 {
     internal static unsafe void IgnoreBufferTwo(ulong count, void* buffer) {
     }
 
-    internal static unsafe void IgnoreBufferThree(ulong A_0, void* A_1) {
+    internal static unsafe void IgnoreBufferThree(ulong count, void* buffer) {
     }
 
     internal static unsafe void IgnoreBufferFour(ulong count, void* buffer) {
