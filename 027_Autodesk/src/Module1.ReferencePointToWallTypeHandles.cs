@@ -20,8 +20,8 @@ internal partial class Module1
 		GCHandle gCHandle = (GCHandle)value;
 		// A new handle is allocated rather than the integer being copied. A copied integer would
 		// leave two slots sharing one handle, so freeing one would break the other.
-		IntPtr value2 = (IntPtr)GCHandle.Alloc(gCHandle.Target);
-		*(long*)e = (long)value2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(gCHandle.Target);
+		*(long*)e = (long)newHandle.ToPointer();
 		return e;
 	}
 
@@ -99,8 +99,8 @@ internal partial class Module1
 	{
 		IntPtr value = new IntPtr(*(long*)typRef);
 		GCHandle gCHandle = (GCHandle)value;
-		IntPtr value2 = (IntPtr)GCHandle.Alloc(gCHandle.Target);
-		*(long*)e = (long)value2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(gCHandle.Target);
+		*(long*)e = (long)newHandle.ToPointer();
 		return e;
 	}
 
@@ -135,8 +135,8 @@ internal partial class Module1
 	{
 		IntPtr value = new IntPtr(*(long*)typRef);
 		GCHandle gCHandle = (GCHandle)value;
-		IntPtr value2 = (IntPtr)GCHandle.Alloc(gCHandle.Target);
-		*(long*)e = (long)value2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(gCHandle.Target);
+		*(long*)e = (long)newHandle.ToPointer();
 		return e;
 	}
 

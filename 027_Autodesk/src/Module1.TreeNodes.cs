@@ -769,8 +769,8 @@ internal partial class Module1
 	{
 		IntPtr value = new IntPtr(*(long*)r);
 		GCHandle gCHandle = GCHandle.FromIntPtr(value);
-		IntPtr value2 = (IntPtr)GCHandle.Alloc(gCHandle.Target);
-		*(long*)self = (long)value2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(gCHandle.Target);
+		*(long*)self = (long)newHandle.ToPointer();
 		return self;
 	}
 
@@ -797,8 +797,8 @@ internal partial class Module1
 	internal static unsafe DataCellI* AssignGtcBinding(DataCellI* self, DataCellI* r)
 	{
 		Autodesk.Revit.DB.Binding value = ReadGtcBinding(r);
-		IntPtr value2 = new IntPtr(*(long*)self);
-		GCHandle gCHandle = GCHandle.FromIntPtr(value2);
+		IntPtr handle = new IntPtr(*(long*)self);
+		GCHandle gCHandle = GCHandle.FromIntPtr(handle);
 		gCHandle.Target = (object)value;
 		return self;
 	}
@@ -862,8 +862,8 @@ internal partial class Module1
 	internal static unsafe GcHandleParameter* AssignGtfParameter(GcHandleParameter* self, GcHandleParameter* r)
 	{
 		Autodesk.Revit.DB.Parameter value = ReadGtfParameterValue(r);
-		IntPtr value2 = new IntPtr(*(long*)self);
-		GCHandle gCHandle = GCHandle.FromIntPtr(value2);
+		IntPtr handle = new IntPtr(*(long*)self);
+		GCHandle gCHandle = GCHandle.FromIntPtr(handle);
 		gCHandle.Target = (object)value;
 		return self;
 	}
@@ -1108,8 +1108,8 @@ internal partial class Module1
 	{
 		IntPtr value = new IntPtr(*(long*)r);
 		GCHandle gCHandle = GCHandle.FromIntPtr(value);
-		IntPtr value2 = (IntPtr)GCHandle.Alloc(gCHandle.Target);
-		*(long*)self = (long)value2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(gCHandle.Target);
+		*(long*)self = (long)newHandle.ToPointer();
 		return self;
 	}
 
@@ -1136,8 +1136,8 @@ internal partial class Module1
 	{
 		IntPtr value = new IntPtr(*(long*)r);
 		GCHandle gCHandle = GCHandle.FromIntPtr(value);
-		IntPtr value2 = (IntPtr)GCHandle.Alloc(gCHandle.Target);
-		*(long*)self = (long)value2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(gCHandle.Target);
+		*(long*)self = (long)newHandle.ToPointer();
 		return self;
 	}
 
@@ -1154,8 +1154,8 @@ internal partial class Module1
 	{
 		IntPtr value = new IntPtr(*(long*)r);
 		GCHandle gCHandle = GCHandle.FromIntPtr(value);
-		IntPtr value2 = (IntPtr)GCHandle.Alloc(gCHandle.Target);
-		*(long*)self = (long)value2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(gCHandle.Target);
+		*(long*)self = (long)newHandle.ToPointer();
 		return self;
 	}
 
@@ -1190,8 +1190,8 @@ internal partial class Module1
 	{
 		IntPtr value = new IntPtr(*(long*)r);
 		GCHandle gCHandle = GCHandle.FromIntPtr(value);
-		IntPtr value2 = (IntPtr)GCHandle.Alloc(gCHandle.Target);
-		*(long*)self = (long)value2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(gCHandle.Target);
+		*(long*)self = (long)newHandle.ToPointer();
 		return self;
 	}
 

@@ -36,8 +36,8 @@ internal static partial class Module1
 		// holding a released handle. The target object is shared, not copied. The source must hold
 		// a live handle, because converting a zero IntPtr to a GCHandle throws
 		// InvalidOperationException.
-		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
-		*(long*)handle = (long)intPtr2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
+		*(long*)handle = (long)newHandle.ToPointer();
 		return handle;
 	}
 
@@ -55,8 +55,8 @@ internal static partial class Module1
 	internal unsafe static NativeBlock28* CopyRebarShapeHandle(NativeBlock28* handle, NativeBlock28* source)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)source);
-		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
-		*(long*)handle = (long)intPtr2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
+		*(long*)handle = (long)newHandle.ToPointer();
 		return handle;
 	}
 
@@ -74,8 +74,8 @@ internal static partial class Module1
 	internal unsafe static NativeBlock142* CopyRoofTypeHandle(NativeBlock142* handle, NativeBlock142* source)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)source);
-		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
-		*(long*)handle = (long)intPtr2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
+		*(long*)handle = (long)newHandle.ToPointer();
 		return handle;
 	}
 
@@ -93,8 +93,8 @@ internal static partial class Module1
 	internal unsafe static DataCellF* CopyRoomTagTypeHandle(DataCellF* handle, DataCellF* source)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)source);
-		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
-		*(long*)handle = (long)intPtr2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
+		*(long*)handle = (long)newHandle.ToPointer();
 		return handle;
 	}
 
@@ -112,8 +112,8 @@ internal static partial class Module1
 	internal unsafe static NativeBlock152* CopySlabEdgeTypeHandle(NativeBlock152* handle, NativeBlock152* source)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)source);
-		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
-		*(long*)handle = (long)intPtr2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
+		*(long*)handle = (long)newHandle.ToPointer();
 		return handle;
 	}
 
@@ -131,8 +131,8 @@ internal static partial class Module1
 	internal unsafe static NativeBlock172* CopySpotDimensionTypeHandle(NativeBlock172* handle, NativeBlock172* source)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)source);
-		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
-		*(long*)handle = (long)intPtr2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
+		*(long*)handle = (long)newHandle.ToPointer();
 		return handle;
 	}
 
@@ -150,8 +150,8 @@ internal static partial class Module1
 	internal unsafe static NativeBlock302* CopyTextNoteTypeHandle(NativeBlock302* handle, NativeBlock302* source)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)source);
-		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
-		*(long*)handle = (long)intPtr2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
+		*(long*)handle = (long)newHandle.ToPointer();
 		return handle;
 	}
 
@@ -169,8 +169,8 @@ internal static partial class Module1
 	internal unsafe static NativeBlock29* CopyTrussTypeHandle(NativeBlock29* handle, NativeBlock29* source)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)source);
-		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
-		*(long*)handle = (long)intPtr2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
+		*(long*)handle = (long)newHandle.ToPointer();
 		return handle;
 	}
 
@@ -188,8 +188,8 @@ internal static partial class Module1
 	internal unsafe static NativeBlock322* CopyViewSheetSetHandle(NativeBlock322* handle, NativeBlock322* source)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)source);
-		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
-		*(long*)handle = (long)intPtr2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
+		*(long*)handle = (long)newHandle.ToPointer();
 		return handle;
 	}
 
@@ -207,8 +207,8 @@ internal static partial class Module1
 	internal unsafe static NativeBlock332* CopyWallTypeHandle(NativeBlock332* handle, NativeBlock332* source)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)source);
-		IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
-		*(long*)handle = (long)intPtr2.ToPointer();
+		IntPtr newHandle = (IntPtr)GCHandle.Alloc(((GCHandle)intPtr).Target);
+		*(long*)handle = (long)newHandle.ToPointer();
 		return handle;
 	}
 
