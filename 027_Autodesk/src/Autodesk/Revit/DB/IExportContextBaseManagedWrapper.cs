@@ -20,8 +20,7 @@ namespace Autodesk.Revit.DB
 			// This cast holds because IExportContextBaseInterfaceWrapperCreator only builds this
 			// wrapper for an IExportContextBase.
 			IExportContextBase context = m_managedInstance as IExportContextBase;
-			CurveNode node3 = node2;
-			RenderNodeAction result = context.OnCurve(node3);
+			RenderNodeAction result = context.OnCurve(node2);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
@@ -31,8 +30,7 @@ namespace Autodesk.Revit.DB
 			PolylineNode node2 = null;
 			ValteVio.ConvertPolylineNode(node, ref node2);
 			IExportContextBase context = m_managedInstance as IExportContextBase;
-			PolylineNode node3 = node2;
-			RenderNodeAction result = context.OnPolyline(node3);
+			RenderNodeAction result = context.OnPolyline(node2);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}

@@ -68,8 +68,7 @@ namespace Autodesk.Revit.DB
 			ViewNode node2 = null;
 			ValteVio.ConvertViewNode(node, ref node2);
 			IExportContext managedInstance = m_managedInstance;
-			ViewNode node3 = node2;
-			RenderNodeAction result = managedInstance.OnViewBegin(node3);
+			RenderNodeAction result = managedInstance.OnViewBegin(node2);
 			GC.KeepAlive((object)this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
@@ -113,8 +112,7 @@ namespace Autodesk.Revit.DB
 			InstanceNode node2 = null;
 			ValteVio.ConvertInstanceNode(node, ref node2);
 			IExportContext managedInstance = m_managedInstance;
-			InstanceNode node3 = node2;
-			RenderNodeAction result = managedInstance.OnInstanceBegin(node3);
+			RenderNodeAction result = managedInstance.OnInstanceBegin(node2);
 			GC.KeepAlive((object)this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
@@ -136,8 +134,7 @@ namespace Autodesk.Revit.DB
 			LinkNode node2 = null;
 			ValteVio.ConvertLinkNode(node, ref node2);
 			IExportContext managedInstance = m_managedInstance;
-			LinkNode node3 = node2;
-			RenderNodeAction result = managedInstance.OnLinkBegin(node3);
+			RenderNodeAction result = managedInstance.OnLinkBegin(node2);
 			GC.KeepAlive((object)this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
@@ -155,8 +152,7 @@ namespace Autodesk.Revit.DB
 			FaceNode node2 = null;
 			ValteVio.ConvertFaceNode(node, ref node2);
 			IExportContext managedInstance = m_managedInstance;
-			FaceNode node3 = node2;
-			RenderNodeAction result = managedInstance.OnFaceBegin(node3);
+			RenderNodeAction result = managedInstance.OnFaceBegin(node2);
 			GC.KeepAlive((object)this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}

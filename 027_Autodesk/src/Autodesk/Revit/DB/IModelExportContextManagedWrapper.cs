@@ -16,8 +16,7 @@ namespace Autodesk.Revit.DB
 			// This cast holds because the creator builds this wrapper only for an
 			// IModelExportContext instance.
 			IModelExportContext context = m_managedInstance as IModelExportContext;
-			PointNode node3 = node2;
-			RenderNodeAction result = context.OnPoint(node3);
+			RenderNodeAction result = context.OnPoint(node2);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}

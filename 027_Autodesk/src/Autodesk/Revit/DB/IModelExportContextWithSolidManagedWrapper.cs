@@ -19,8 +19,7 @@ namespace Autodesk.Revit.DB
 			// The cast is guaranteed only if this wrapper is created solely for
 			// IModelExportContextWithSolid instances. No creator for it appears in these files.
 			IModelExportContextWithSolid context = m_managedInstance as IModelExportContextWithSolid;
-			SolidNode node3 = node2;
-			RenderNodeAction result = context.OnSolidBegin(node3);
+			RenderNodeAction result = context.OnSolidBegin(node2);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
