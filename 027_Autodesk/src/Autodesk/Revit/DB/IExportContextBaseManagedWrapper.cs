@@ -15,22 +15,22 @@ namespace Autodesk.Revit.DB
 	{
 		public virtual RenderNodeActionProxy OnCurve(CurveNodeProxy node)
 		{
-			CurveNode node2 = null;
-			ValteVio.ConvertCurveNode(node, ref node2);
+			CurveNode managedNode = null;
+			ValteVio.ConvertCurveNode(node, ref managedNode);
 			// This cast holds because IExportContextBaseInterfaceWrapperCreator only builds this
 			// wrapper for an IExportContextBase.
 			IExportContextBase context = m_managedInstance as IExportContextBase;
-			RenderNodeAction result = context.OnCurve(node2);
+			RenderNodeAction result = context.OnCurve(managedNode);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		public virtual RenderNodeActionProxy OnPolyline(PolylineNodeProxy node)
 		{
-			PolylineNode node2 = null;
-			ValteVio.ConvertPolylineNode(node, ref node2);
+			PolylineNode managedNode = null;
+			ValteVio.ConvertPolylineNode(node, ref managedNode);
 			IExportContextBase context = m_managedInstance as IExportContextBase;
-			RenderNodeAction result = context.OnPolyline(node2);
+			RenderNodeAction result = context.OnPolyline(managedNode);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
@@ -59,9 +59,9 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		public virtual void OnText(TextNodeProxy node)
 		{
-			TextNode node2 = null;
-			ValteVio.ConvertTextNode(node, ref node2);
-			(m_managedInstance as IExportContextBase).OnText(node2);
+			TextNode managedNode = null;
+			ValteVio.ConvertTextNode(node, ref managedNode);
+			(m_managedInstance as IExportContextBase).OnText(managedNode);
 			System.GC.KeepAlive(this);
 		}
 

@@ -65,10 +65,10 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		public virtual RenderNodeActionProxy OnViewBegin(ViewNodeProxy node)
 		{
-			ViewNode node2 = null;
-			ValteVio.ConvertViewNode(node, ref node2);
+			ViewNode managedNode = null;
+			ValteVio.ConvertViewNode(node, ref managedNode);
 			IExportContext managedInstance = m_managedInstance;
-			RenderNodeAction result = managedInstance.OnViewBegin(node2);
+			RenderNodeAction result = managedInstance.OnViewBegin(managedNode);
 			GC.KeepAlive((object)this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
@@ -109,10 +109,10 @@ namespace Autodesk.Revit.DB
 
 		public virtual RenderNodeActionProxy OnInstanceBegin(InstanceNodeProxy node)
 		{
-			InstanceNode node2 = null;
-			ValteVio.ConvertInstanceNode(node, ref node2);
+			InstanceNode managedNode = null;
+			ValteVio.ConvertInstanceNode(node, ref managedNode);
 			IExportContext managedInstance = m_managedInstance;
-			RenderNodeAction result = managedInstance.OnInstanceBegin(node2);
+			RenderNodeAction result = managedInstance.OnInstanceBegin(managedNode);
 			GC.KeepAlive((object)this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
@@ -123,45 +123,45 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		public virtual void OnInstanceEnd(InstanceNodeProxy node)
 		{
-			InstanceNode node2 = null;
-			ValteVio.ConvertInstanceNode(node, ref node2);
-			m_managedInstance.OnInstanceEnd(node2);
+			InstanceNode managedNode = null;
+			ValteVio.ConvertInstanceNode(node, ref managedNode);
+			m_managedInstance.OnInstanceEnd(managedNode);
 			GC.KeepAlive((object)this);
 		}
 
 		public virtual RenderNodeActionProxy OnLinkBegin(LinkNodeProxy node)
 		{
-			LinkNode node2 = null;
-			ValteVio.ConvertLinkNode(node, ref node2);
+			LinkNode managedNode = null;
+			ValteVio.ConvertLinkNode(node, ref managedNode);
 			IExportContext managedInstance = m_managedInstance;
-			RenderNodeAction result = managedInstance.OnLinkBegin(node2);
+			RenderNodeAction result = managedInstance.OnLinkBegin(managedNode);
 			GC.KeepAlive((object)this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		public virtual void OnLinkEnd(LinkNodeProxy node)
 		{
-			LinkNode node2 = null;
-			ValteVio.ConvertLinkNode(node, ref node2);
-			m_managedInstance.OnLinkEnd(node2);
+			LinkNode managedNode = null;
+			ValteVio.ConvertLinkNode(node, ref managedNode);
+			m_managedInstance.OnLinkEnd(managedNode);
 			GC.KeepAlive((object)this);
 		}
 
 		public virtual RenderNodeActionProxy OnFaceBegin(FaceNodeProxy node)
 		{
-			FaceNode node2 = null;
-			ValteVio.ConvertFaceNode(node, ref node2);
+			FaceNode managedNode = null;
+			ValteVio.ConvertFaceNode(node, ref managedNode);
 			IExportContext managedInstance = m_managedInstance;
-			RenderNodeAction result = managedInstance.OnFaceBegin(node2);
+			RenderNodeAction result = managedInstance.OnFaceBegin(managedNode);
 			GC.KeepAlive((object)this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
 
 		public virtual void OnFaceEnd(FaceNodeProxy node)
 		{
-			FaceNode node2 = null;
-			ValteVio.ConvertFaceNode(node, ref node2);
-			m_managedInstance.OnFaceEnd(node2);
+			FaceNode managedNode = null;
+			ValteVio.ConvertFaceNode(node, ref managedNode);
+			m_managedInstance.OnFaceEnd(managedNode);
 			GC.KeepAlive((object)this);
 		}
 
@@ -171,25 +171,25 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		public virtual void OnRPC(RPCNodeProxy node)
 		{
-			RPCNode node2 = null;
-			ValteVio.ConvertRPCNode(node, ref node2);
-			m_managedInstance.OnRPC(node2);
+			RPCNode managedNode = null;
+			ValteVio.ConvertRPCNode(node, ref managedNode);
+			m_managedInstance.OnRPC(managedNode);
 			GC.KeepAlive((object)this);
 		}
 
 		public virtual void OnLight(LightNodeProxy node)
 		{
-			LightNode node2 = null;
-			ValteVio.ConvertLightNode(node, ref node2);
-			m_managedInstance.OnLight(node2);
+			LightNode managedNode = null;
+			ValteVio.ConvertLightNode(node, ref managedNode);
+			m_managedInstance.OnLight(managedNode);
 			GC.KeepAlive((object)this);
 		}
 
 		public virtual void OnMaterial(MaterialNodeProxy node)
 		{
-			MaterialNode node2 = null;
-			ValteVio.ConvertMaterialNode(node, ref node2);
-			m_managedInstance.OnMaterial(node2);
+			MaterialNode managedNode = null;
+			ValteVio.ConvertMaterialNode(node, ref managedNode);
+			m_managedInstance.OnMaterial(managedNode);
 			GC.KeepAlive((object)this);
 		}
 
@@ -199,9 +199,9 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		public virtual void OnPolymesh(PolymeshTopologyProxy node)
 		{
-			PolymeshTopology node2 = null;
-			ValteVio.ConvertPolymeshTopology(node, ref node2);
-			m_managedInstance.OnPolymesh(node2);
+			PolymeshTopology managedNode = null;
+			ValteVio.ConvertPolymeshTopology(node, ref managedNode);
+			m_managedInstance.OnPolymesh(managedNode);
 			GC.KeepAlive((object)this);
 		}
 

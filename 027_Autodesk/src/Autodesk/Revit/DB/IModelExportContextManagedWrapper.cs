@@ -11,12 +11,12 @@ namespace Autodesk.Revit.DB
 	{
 		public virtual RenderNodeActionProxy OnPoint(PointNodeProxy node)
 		{
-			PointNode node2 = null;
-			ValteVio.ConvertPointNode(node, ref node2);
+			PointNode managedNode = null;
+			ValteVio.ConvertPointNode(node, ref managedNode);
 			// This cast holds because the creator builds this wrapper only for an
 			// IModelExportContext instance.
 			IModelExportContext context = m_managedInstance as IModelExportContext;
-			RenderNodeAction result = context.OnPoint(node2);
+			RenderNodeAction result = context.OnPoint(managedNode);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}

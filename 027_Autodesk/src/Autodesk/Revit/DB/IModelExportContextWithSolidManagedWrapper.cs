@@ -14,12 +14,12 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		public virtual RenderNodeActionProxy OnSolidBegin(SolidNodeProxy node)
 		{
-			SolidNode node2 = null;
-			ValteVio.ConvertSolidNode(node, ref node2);
+			SolidNode managedNode = null;
+			ValteVio.ConvertSolidNode(node, ref managedNode);
 			// The cast is guaranteed only if this wrapper is created solely for
 			// IModelExportContextWithSolid instances. No creator for it appears in these files.
 			IModelExportContextWithSolid context = m_managedInstance as IModelExportContextWithSolid;
-			RenderNodeAction result = context.OnSolidBegin(node2);
+			RenderNodeAction result = context.OnSolidBegin(managedNode);
 			System.GC.KeepAlive(this);
 			return (global::Autodesk.Revit.Proxy.DB.RenderNodeActionProxy)(result);
 		}
@@ -30,9 +30,9 @@ namespace Autodesk.Revit.DB
 		/// </summary>
 		public virtual void OnSolidEnd(SolidNodeProxy node)
 		{
-			SolidNode node2 = null;
-			ValteVio.ConvertSolidNode(node, ref node2);
-			(m_managedInstance as IModelExportContextWithSolid).OnSolidEnd(node2);
+			SolidNode managedNode = null;
+			ValteVio.ConvertSolidNode(node, ref managedNode);
+			(m_managedInstance as IModelExportContextWithSolid).OnSolidEnd(managedNode);
 			System.GC.KeepAlive(this);
 		}
 
