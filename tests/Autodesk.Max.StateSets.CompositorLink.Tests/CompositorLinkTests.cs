@@ -3,6 +3,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Adobe.AfterFX;
+using Autodesk.Plugins.Adobe.AfterFX.SceneIO;
+using Moq;
 using Xunit;
 using Scene = Autodesk.Max.StateSets.CompositorLink.IntermediateScene;
 
@@ -183,6 +186,43 @@ namespace Autodesk.Max.StateSets.CompositorLink.Tests
             {
                 controller.ResetLink(false);
                 dialog.Dispose();
+            }
+        }
+
+        private delegate void LayerAt(IntPtr composition, int index, ref IntPtr layer);
+
+        [Fact]
+        public void ExportLeavesALayerUnparentedWhenItsParentIsNotExported()
+        {
+            // Layer 1 is a light, which the dialog disallows; layer 2 is a camera parented to it.
+            var layers = new Mock<AEGP_LayerSuite6>();
+            int count = 2;
+            IntPtr light = new IntPtr(1), camera = new IntPtr(2);
+            var lightType = AEGP_ObjectType.LIGHT;
+            var cameraType = AEGP_ObjectType.CAMERA;
+            layers.Setup(s => s.AEGP_GetCompNumLayers(It.IsAny<IntPtr>(), out count));
+            layers.Setup(s => s.AEGP_GetCompLayerByIndex(It.IsAny<IntPtr>(), It.IsAny<int>(), ref It.Ref<IntPtr>.IsAny))
+                .Callback(new LayerAt((IntPtr c, int i, ref IntPtr l) => l = new IntPtr(i + 1)));
+            layers.Setup(s => s.AEGP_GetLayerObjectType(light, out lightType));
+            layers.Setup(s => s.AEGP_GetLayerObjectType(camera, out cameraType));
+            layers.Setup(s => s.AEGP_GetLayerParent(camera, out light));
+            var suites = new AEGP_SuiteHandler { LayerSuite6 = layers.Object };
+            foreach (var suite in typeof(AEGP_SuiteHandler).GetProperties().Where(p => p.GetValue(suites) == null))
+                suite.SetValue(suites, ((Mock)Activator.CreateInstance(typeof(Mock<>).MakeGenericType(suite.PropertyType))).Object);
+
+            var plugin = new Plugin();
+            plugin.Initialize(suites, 1);
+            try
+            {
+                plugin.CompositorLinkDialog.AllowLights = false;
+                var scene = plugin.CompositorLinkDialog.UpdateIntermediateScene();
+
+                var exported = Assert.IsType<Scene.Camera>(scene.Elements.Single());
+                Assert.Equal(Scene.SceneObject.AbsentParentId, exported.ParentId);
+            }
+            finally
+            {
+                plugin.CompositorLinkDialog.Dialog.Dispose();
             }
         }
 

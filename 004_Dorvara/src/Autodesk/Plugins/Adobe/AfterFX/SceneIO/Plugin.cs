@@ -1770,10 +1770,10 @@ textProperties.setValue( textDocument );",
                     suites.LayerSuite6.AEGP_GetLayerParent(layerHandle, out parentLayerHandle);
                 }
 
-                if (parentLayerHandle != IntPtr.Zero)
+                // A parent layer that was not exported, for example when it is untagged or its
+                // type is disallowed, leaves the object unparented.
+                if (parentLayerHandle != IntPtr.Zero && idsByLayerHandle.ContainsKey(parentLayerHandle))
                 {
-                    // This throws KeyNotFoundException when the parent layer was not exported, for
-                    // example when it is untagged or its type is disallowed.
                     sceneObject.ParentId = idsByLayerHandle[parentLayerHandle];
                 }
             }
