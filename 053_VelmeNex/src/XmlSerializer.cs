@@ -412,7 +412,7 @@ namespace VelmeNex
             Type type = FindType(typeName);
 
             if (IsConvertible(type))
-                return DeserializeValue(type, node.FirstChild);
+                return node.HasChildNodes || ((XmlElement)node).IsEmpty ? DeserializeValue(type, node.FirstChild) : ConvertToValue(type, String.Empty);
             
             if (type.IsArray)
             {
@@ -432,7 +432,7 @@ namespace VelmeNex
                 }
 
                 PropertyInfo property = type.GetProperty(XmlConvert.DecodeName(propertyNode.Name), Type.EmptyTypes);
-                object propertyValue = DeserializeValue(property.PropertyType, propertyNode.FirstChild);
+                object propertyValue = propertyNode.HasChildNodes || ((XmlElement)propertyNode).IsEmpty ? DeserializeValue(property.PropertyType, propertyNode.FirstChild) : ConvertToValue(property.PropertyType, String.Empty);
                 property.SetValue(deserialized, propertyValue, null);
             }
 

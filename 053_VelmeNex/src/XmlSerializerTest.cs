@@ -158,5 +158,17 @@ XmlConvert.ToString(DataObject.DefaultDateTimeValue, XmlDateTimeSerializationMod
             Assert.IsNull(obj[7]);
         }
 
+        [Test]
+        public void TestEmptyStringReadsBackEmpty()
+        {
+            data.StringValue = String.Empty;
+            data[3] = String.Empty;
+            serializer.Serialize(stringBuilder, data);
+            var obj = (DataObject)serializer.DeserializeXml(stringBuilder.ToString());
+            Assert.AreEqual(String.Empty, obj.StringValue);
+            Assert.AreEqual(String.Empty, obj[3]);
+            Assert.IsNull(obj.NullValue);
+        }
+
     }
 }
