@@ -441,12 +441,19 @@ namespace VelmeNex
         
         private Type FindType(string typeName)
         {
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            // Each part of the name (a generic type and each of its arguments) may be in a different loaded assembly
+            Type type = Type.GetType(typeName, assemblyName => null, (none, name, ignoreCase) =>
             {
-                Type type = assembly.GetType(typeName, false);
-                if (null != type)
-                    return type;
-            }
+                foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    Type found = assembly.GetType(name, false);
+                    if (null != found)
+                        return found;
+                }
+                return null;
+            }, false);
+            if (null != type)
+                return type;
 
             throw new SerializationException(String.Format("Type {0} could not be found in any currently loaded assembly", typeName));
         }

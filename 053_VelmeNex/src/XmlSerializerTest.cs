@@ -170,5 +170,14 @@ XmlConvert.ToString(DataObject.DefaultDateTimeValue, XmlDateTimeSerializationMod
             Assert.IsNull(obj.NullValue);
         }
 
+        [Test]
+        public void TestDeserializeListOfDataObjects()
+        {
+            serializer.Serialize(stringBuilder, new List<DataObject> { data });
+            var list = (List<DataObject>)serializer.DeserializeXml(stringBuilder.ToString());
+            Assert.AreEqual(1, list.Count);
+            Assert.AreEqual(DataObject.DefaultIntValue, list[0].IntValue);
+        }
+
     }
 }
