@@ -164,11 +164,12 @@ namespace Telmelia.Framework.Core
             {
                 lock (_threadLockObj)
                 {
-                    // The order is updated before the lookup, so a missing key is appended to the
-                    // order list and then the indexer throws.
+                    // The lookup comes before the order update, so a missing key throws without
+                    // entering the order list.
+                    var value = _cache[key];
                     UpdateOrder(key);
+                    return value;
                 }
-                return _cache[key];
             }
 
             set

@@ -83,6 +83,17 @@ namespace Telmelia.Framework.Core.Tests
             Assert.True(cache.ContainsKey("a"));
             Assert.False(cache.ContainsKey("b"));
         }
+
+        [Fact]
+        public void LruCache_MissedReadTakesNoPlace()
+        {
+            var cache = new LruCache<string, int>(2) { ["a"] = 1 };
+            Assert.Throws<KeyNotFoundException>(() => cache["x"]);
+            cache["b"] = 2;
+
+            Assert.True(cache.ContainsKey("a"));
+            Assert.True(cache.ContainsKey("b"));
+        }
     
         [Fact]
         public void ComStreams_CarryBytesBothWays()
