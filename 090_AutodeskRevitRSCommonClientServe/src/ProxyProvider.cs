@@ -298,6 +298,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Proxy
         private IClientProxy<T> GetChannelFromCache<T>(String keyNode, IClientAction clientAction)
         {
             string channelKey = GetChannelKey<T>(keyNode, clientAction);
+            IClientProxy cachedProxy;
 
             try
             {
@@ -336,6 +337,8 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Proxy
                     clientProxy.FaultedClientProxy += new EventHandler(HandleFaultedClientProxy);
                     channelCache.Add(channelKey, clientProxy);
                 }
+
+                cachedProxy = channelCache[channelKey];
             }
             finally
             {
@@ -353,7 +356,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Proxy
 
             // The cast holds because the key contains typeof(T).Name and the entry was created by
             // GetProxy<T>.
-            return (IClientProxy<T>)channelCache[channelKey];
+            return (IClientProxy<T>)cachedProxy;
         }
 
         /// <summary>
@@ -363,6 +366,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Proxy
         private IClientProxy<T> GetChannelFromCache<S,T>(String keyNode, RouteAction clientAction)
         {
             String channelKey = GetChannelKey<T>(keyNode, clientAction);
+            IClientProxy cachedProxy;
 
             try
             {
@@ -395,6 +399,8 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Proxy
                     clientProxy.FaultedClientProxy += new EventHandler(HandleFaultedClientProxy);
                     channelCache.Add(channelKey, clientProxy);
                 }
+
+                cachedProxy = channelCache[channelKey];
             }
             finally
             {
@@ -408,7 +414,7 @@ namespace Autodesk.Revit.RS.Common.ClientServer.Proxy
                 }
             }
 
-            return (IClientProxy<T>)channelCache[channelKey];
+            return (IClientProxy<T>)cachedProxy;
         }
 
         /// <summary>
