@@ -67,7 +67,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             var properties = TextProperties.TryParse(blocks[1]);
             if (properties == null)
                 return null;
-            // The text block is decoded with TryParseString, while ToString appends the raw text.
+            // The text block is decoded with TryParseString, as ToString encodes it with StringToString.
             var text = ParseStringTools.TryParseString(blocks[2]);
             if (text == null)
                 return null;
@@ -80,7 +80,7 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
             var pst = new ParseStringTools(4);
             pst.AppendBlock(this.transformation.ToString());
             pst.AppendBlock(this.properties.ToString());
-            pst.AppendBlock(this.text);
+            pst.AppendBlock(ParseStringTools.StringToString(this.text));
             return pst.ToString();
         }
 

@@ -102,5 +102,16 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.Tests
             Assert.Equal(LineStyleTextRotation.AlwaysReadable, Assert.Single(copy.Texts).RotationMode);
             Assert.Equal(0.5, Assert.Single(copy.Symbols).Scale);
         }
+
+        [Fact]
+        public void TextItemSurvivesItsTextForm()
+        {
+            TextItem item = TextItem.Create(new Point(1, 2), 0.5, new TextProperties("Arial"), "Room \"A\" (2)");
+
+            TextItem copy = TextItem.TryParse(item.ToString());
+
+            Assert.Equal(item.Text, copy.Text);
+            Assert.Equal(item.ToString(), copy.ToString());
+        }
     }
 }
