@@ -69,10 +69,13 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry
                 return;
 
             var l = triangleStrip.Count - 2;
-            // Each consecutive triple forms a triangle, so vertex order alternates between
-            // neighbouring triangles.
+            // Each consecutive triple forms a triangle; every odd one has its first two indices
+            // swapped, so all triangles keep the winding of the first.
             for (var i = 0; i < l; ++i)
-                receiver(triangleStrip[i], triangleStrip[i + 1], triangleStrip[i + 2]);
+                if (i % 2 == 0)
+                    receiver(triangleStrip[i], triangleStrip[i + 1], triangleStrip[i + 2]);
+                else
+                    receiver(triangleStrip[i + 1], triangleStrip[i], triangleStrip[i + 2]);
         }
 
         /// <exception cref="ArgumentNullException">

@@ -30,5 +30,21 @@ namespace Brimeto.CYVEVIA.Foundation.Geometry.Tests
             });
             Assert.True(count > 0);
         }
+
+        [Fact]
+        public void StripTrianglesAllKeepTheWindingOfTheFirst()
+        {
+            var corners = new[] { new D3Point(0, 1, 0), new D3Point(0, 0, 0), new D3Point(1, 1, 0), new D3Point(1, 0, 0), new D3Point(2, 1, 0) };
+            var points = corners.Select(p => (ID3TessPoint)new D3TessPoint { Point = p, Normal = D3Vector.ZAxis }).ToList();
+            var strip = new D3TessPart(points, null, new List<IList<int>> { new List<int> { 0, 1, 2, 3, 4 } }, null, D3FaceDisplay.SingleSided);
+
+            int count = 0;
+            strip.ProcessSingleTriangles((p1, p2, p3) =>
+            {
+                count++;
+                Assert.True((p2.Point - p1.Point).CrossProduct(p3.Point - p1.Point).Z > 0);
+            });
+            Assert.Equal(3, count);
+        }
     }
 }
