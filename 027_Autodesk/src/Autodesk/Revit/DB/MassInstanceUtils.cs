@@ -29,10 +29,8 @@ namespace Autodesk.Revit.DB
         if (disposing == true)
         {
           global::MassInstanceUtils* tmpMassInstanceUtils = theMassInstanceUtils;
-          // Operator delete runs before the disposable delete, the same order as the sibling
-          // wrappers.
-          global::MassInstanceUtils.Operator.delete(tmpMassInstanceUtils);
-          global::Autodesk.Revit.Disposable.delete(tmpMassInstanceUtils);
+          // One deleting destructor: the helper is destroyed, then its memory freed.
+          Module1.DeleteMassInstanceUtils(tmpMassInstanceUtils, 1u);
         }
         else if (ValteVioPreviewSettings.GetCPPPtr() != null)
         {

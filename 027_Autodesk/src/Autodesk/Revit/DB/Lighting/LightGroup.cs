@@ -29,10 +29,8 @@ namespace Autodesk.Revit.DB.Lighting
                 if(disposing==true)
                 {
                     LightGroupProxy* tmpPtr = thePtr;
-                    // The operator delete comes before the disposable delete on the same pointer,
-                    // the same order the other owning wrappers use.
-                    global::LightGroupProxy.Operator.delete(tmpPtr);
-                    global::Autodesk.Revit.Disposable.delete(tmpPtr);
+                    // One deleting destructor: the proxy is destroyed, then its memory freed.
+                    Module1.DeleteLightGroup(tmpPtr, 1u);
                 }
                 else if(ValteVioPreviewSettings.GetCPPPtr() != null)
                 {

@@ -37,10 +37,8 @@ namespace Autodesk.Revit.DB.Lighting
                 if(disposing==true)
                 {
                     global::LightGroupManager* tmpLightGroupManager = theLightGroupManager;
-                    // The operator delete runs before the disposable delete on the same pointer;
-                    // keep that order.
-                    global::LightGroupManager.Operator.delete(tmpLightGroupManager);
-                    global::Autodesk.Revit.Disposable.delete(tmpLightGroupManager);
+                    // One deleting destructor: the manager is destroyed, then its memory freed.
+                    Module1.DeleteLightGroupManager(tmpLightGroupManager, 1u);
                 }
                 else if(ValteVioPreviewSettings.GetCPPPtr() != null)
                 {
