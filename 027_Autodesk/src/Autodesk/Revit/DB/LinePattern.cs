@@ -32,10 +32,8 @@ namespace Autodesk.Revit.DB
                 if(disposing==true)
                 {
                     global::LinePattern* tmpLinePattern = theLinePattern;
-                    // Operator delete runs first and the disposable delete second, on the same
-                    // saved pointer.
-                    global::LinePattern.Operator.delete(tmpLinePattern);
-                    global::Autodesk.Revit.Disposable.delete(tmpLinePattern);
+                    // One deleting destructor: the pattern is destroyed, then its memory freed.
+                    Module1.DeleteLinePattern(tmpLinePattern, 1u);
                 }
                 else if(ValteVioPreviewSettings.GetCPPPtr() != null)
                 {
