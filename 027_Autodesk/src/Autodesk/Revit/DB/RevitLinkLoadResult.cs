@@ -49,9 +49,8 @@ namespace Autodesk.Revit.DB
                 if(disposing==true)
                 {
                     global::LinkLoadResult* tmpPtr = thePtr;
-                    // Operator delete comes before the disposable delete on the same pointer.
-                    global::LinkLoadResult.Operator.delete(tmpPtr);
-                    global::Autodesk.Revit.Disposable.delete(tmpPtr);
+                    // One deleting destructor: the result is destroyed, then its memory freed.
+                    Module1.DeleteLinkLoadResult(tmpPtr, 1u);
                 }
                 else if(ValteVioPreviewSettings.GetCPPPtr() != null)
                 {
