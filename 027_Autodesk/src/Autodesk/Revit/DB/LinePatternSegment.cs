@@ -32,8 +32,7 @@ namespace Autodesk.Revit.DB
             {
                 if(disposing==true)
                 {
-                    // Only the operator delete is called here, with no separate disposable delete
-                    // as in the other owning wrappers.
+                    // Only the operator delete is called here.
                     LineSeg.Operator.delete(thePtr);
                 }
                 else if(ValteVioPreviewSettings.GetCPPPtr() != null)

@@ -47,8 +47,7 @@ namespace Autodesk.Revit.DB
             {
                 if(disposing==true)
                 {
-                    // Only the disposable delete is used here, with no operator delete as in the
-                    // other owning wrappers.
+                    // Only the disposable delete is used here.
                     global::Autodesk.Revit.Disposable.delete(thePtr);
                 }
                 else if(ValteVioPreviewSettings.GetCPPPtr() != null)

@@ -29,9 +29,8 @@ namespace Autodesk.Revit.DB
                 if(disposing==true)
                 {
                     global::TessellatedFace* ownedFace = theTessellatedFace;
-                    // Operator delete runs before the disposable delete on the same pointer.
-                    global::TessellatedFace.Operator.delete(ownedFace);
-                    global::Autodesk.Revit.Disposable.delete(ownedFace);
+                    // One deleting destructor: the face is destroyed, then its memory freed.
+                    Module1.ReleaseTessellatedFace(ownedFace, 1u);
                 }
                 else if(ValteVioPreviewSettings.GetCPPPtr() != null)
                 {
