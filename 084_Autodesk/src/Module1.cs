@@ -1199,11 +1199,11 @@ internal unsafe partial class Module1
 
         if (hasStorage != 0)
         {
-            // Clearing releases the storage when present. The storage field itself is not reset to
-            // zero here.
+            // Clearing releases the storage when present.
             DestroyMapStorage((MapStorage*)storage);
             FreeMemory(*(int*)e, 1u);
         }
+        *(int*)e = 0;
     }
 
     internal static ITransactionFinalizer* GetTransactionFinalizer(TransactionFinalizerHandle* e)
