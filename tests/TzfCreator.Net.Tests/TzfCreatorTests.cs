@@ -88,6 +88,26 @@ namespace TzfCreator.Net.Tests
         }
 
         [Fact]
+        public void EachQueryOfATzfFileHandsOnAProgressCallbackThatLetsTheWorkGoOn()
+        {
+            string file = Path.Combine(folder, "scan.tzf");
+            var stations = new List<string> { file };
+            var queries = new Action[]
+            {
+                () => Tzf.Net.Communication.Octopus.StationHierarchyFromFile(file),
+                () => Tzf.Net.Communication.Octopus.IsColorAvailable(file),
+                () => Tzf.Net.Communication.Octopus.IsColorAvailable(file, ref stations)
+            };
+            foreach (var query in queries)
+            {
+                // The scan-file library is not here, so the query stops there; the progress
+                // callback it was handed stays behind.
+                Assert.Throws<DllNotFoundException>(query);
+                Assert.False(global::Brimeto.Octopus.Net.Octopus.Progression(50, IntPtr.Zero));
+            }
+        }
+
+        [Fact]
         public void AConversionWhoseConverterCannotStartIsRetriedInSafeModeThenReportedFailed()
         {
             var stations = new List<string>();

@@ -14,8 +14,9 @@ namespace Tzf.Net.Communication
 			// The command name string selects the operation the Octopus layer runs; it must match
 			// a name that side accepts.
 			var lInputParameter = new OctopusInputParameter<OctopusBasicInput>("GetScanFileInfoFromFile", input);
-			// The progress callback prints each update to the console and always returns true.
-			var lOctopusOutputString = Brimeto.Octopus.Net.Octopus.Execute(lInputParameter, (p) => { Console.WriteLine(p); return true; });
+			// The progress callback prints each update to the console and always returns false, so the
+			// native side goes on to the end.
+			var lOctopusOutputString = Brimeto.Octopus.Net.Octopus.Execute(lInputParameter, (p) => { Console.WriteLine(p); return false; });
 			// Only the decoded Payload is returned; nothing here inspects any status in the
 			// decoded result.
 			var lResult = Brimeto.Octopus.Net.Octopus.DecodeString<List<FileInfos>>(lOctopusOutputString);
@@ -26,7 +27,7 @@ namespace Tzf.Net.Communication
 		{
 			OctopusBasicInput input = new OctopusBasicInput(aFilePath);
 			var lInputParameter = new OctopusInputParameter<OctopusBasicInput>("IsColorAvailableFromFile", input);
-			var lOctopusOutputString = Brimeto.Octopus.Net.Octopus.Execute(lInputParameter, (p) => { Console.WriteLine(p); return true; });
+			var lOctopusOutputString = Brimeto.Octopus.Net.Octopus.Execute(lInputParameter, (p) => { Console.WriteLine(p); return false; });
 			var lResult = Brimeto.Octopus.Net.Octopus.DecodeString<bool>(lOctopusOutputString);
 			return lResult.Payload;
 		}
@@ -40,7 +41,7 @@ namespace Tzf.Net.Communication
 		{
 			OctopusAdvancedInput input = new OctopusAdvancedInput(aFilePath, ref aStationList);
 			var lInputParameter = new OctopusInputParameter<OctopusAdvancedInput>("IsColorAvailableFromStation", input);
-			var lOctopusOutputString = Brimeto.Octopus.Net.Octopus.Execute(lInputParameter, (p) => { Console.WriteLine(p); return true; });
+			var lOctopusOutputString = Brimeto.Octopus.Net.Octopus.Execute(lInputParameter, (p) => { Console.WriteLine(p); return false; });
 			var lResult = Brimeto.Octopus.Net.Octopus.DecodeString<bool>(lOctopusOutputString);
 			return lResult.Payload;
 		}
