@@ -66,7 +66,7 @@ namespace Nordator.LogiDll.API.V2.Api
         /// <param name="DeltaY">The y component of the displacement.</param>
         [PreserveSig]
         [return: MarshalAs(UnmanagedType.U1)] // = bool
-        /*BOOL*/ bool GetDeltaForDrawing([In][MarshalAs(UnmanagedType.U1)] /*const BYTE &*/ byte Orientaion,
+        /*BOOL*/ bool GetDeltaForDrawing([In][MarshalAs(UnmanagedType.U1)] /*const BYTE &*/ ref byte Orientaion,
             [MarshalAs(UnmanagedType.I4)] out /*int*/ int DeltaX,
             [MarshalAs(UnmanagedType.I4)] out /*int*/ int DeltaY);
         /// <summary>

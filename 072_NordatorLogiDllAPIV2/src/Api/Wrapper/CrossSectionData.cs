@@ -31,8 +31,8 @@ namespace Nordator.LogiDll.API.V2.Api.Wrapper
         public bool GetDeltaForDrawing(Byte Orientaion, out int DeltaX, out int DeltaY)
         {
             AssertFeature(MethodBase.GetCurrentMethod().Name);
-            // The orientation is passed through as a raw byte.
-            return ParentProxy.CheckLastError(Object.GetDeltaForDrawing(Orientaion, out DeltaX, out DeltaY));
+            // The orientation is passed by reference, as the native side takes a const BYTE &.
+            return ParentProxy.CheckLastError(Object.GetDeltaForDrawing(ref Orientaion, out DeltaX, out DeltaY));
         }
 
 
