@@ -71,6 +71,7 @@ namespace PilotFilesListener
         {
             Clear();
             _connectionService.Disconnect();
+            _client?.Dispose();
         }
 
         public void ActivateConverter(ICadFarmConverter converter, bool clearQueue)
@@ -171,9 +172,6 @@ namespace PilotFilesListener
             
             _queueList.Clear();
             _fileProcessingService?.Dispose();
-            // The HTTP client is disposed here; after a reconnect, Connected still uses the same
-            // _client instance.
-            _client?.Dispose();
         }
 
         public void Disconnected(Exception exception = null)

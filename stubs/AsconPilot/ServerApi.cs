@@ -98,6 +98,7 @@ namespace Ascon.Pilot.Server.Api
         private readonly string _url;
         private IConnectionLostListener _connectionLostListener;
         private Session _session;
+        private bool _disposed;
 
         public HttpPilotClient(string url, IWebProxy proxy = null)
         {
@@ -108,6 +109,8 @@ namespace Ascon.Pilot.Server.Api
 
         public void Connect(bool useCompression)
         {
+            if (_disposed)
+                throw new ObjectDisposedException(nameof(HttpPilotClient));
             var server = PilotServer.Find(_url) ?? throw new PilotServerOfflineException("No server at " + _url);
             _session = server.OpenSession(() => _connectionLostListener?.ConnectionLost(new TransportException("Connection to " + _url + " lost")));
         }
@@ -135,7 +138,12 @@ namespace Ascon.Pilot.Server.Api
 
         public IServerCommandApi GetServerCommandApi(IServerCommandCallback callback) => new ServerCommandApi(this, callback);
 
-        public void Dispose() => Disconnect();
+        /// <summary>Disconnects; a disposed client connects no more.</summary>
+        public void Dispose()
+        {
+            Disconnect();
+            _disposed = true;
+        }
 
         private class AuthenticationApi : IAuthenticationApi
         {

@@ -63,11 +63,23 @@ namespace PilotFilesListener.Tests
             // The listener's own sign-in asks for a licence seat, which the stand-in refuses; the
             // test signs the listener's connection in with no licence code and goes on from there.
             Assert.Throws<UnauthorizedAccessException>(() => client.StartListen(_settings));
-            var connection = (HttpPilotClient)typeof(Client).GetField("_client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
-            connection.GetAuthenticationApi().Login("cadfarm", "farm", "secret", false, 0);
+            Connection(client).GetAuthenticationApi().Login("cadfarm", "farm", "secret", false, 0);
             client.Connected();
             return client;
         }
+
+        /// <summary>Drops the listener's connection and connects it again, as its connection service does, signed in with no licence code.</summary>
+        public void DropAndReconnect(Client client)
+        {
+            Connection(client).Disconnect();
+            client.Disconnected();
+            Connection(client).Connect(false);
+            Connection(client).GetAuthenticationApi().Login("cadfarm", "farm", "secret", false, 0);
+            client.Connected();
+        }
+
+        private static HttpPilotClient Connection(Client client) =>
+            (HttpPilotClient)typeof(Client).GetField("_client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
 
         public DObject Add(string name, string content, string attribute = null)
         {

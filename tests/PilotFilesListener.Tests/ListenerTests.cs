@@ -99,6 +99,21 @@ namespace PilotFilesListener.Tests
         }
 
         [Fact]
+        public void AfterTheConnectionDropsAndComesBackAddedModelsAreConvertedAgain()
+        {
+            using (var farm = new Farm())
+            {
+                farm.DropAndReconnect(farm.Listen());
+                farm.Add("house.rnp", "model");
+
+                var operation = Assert.Single(farm.WaitForJournal());
+
+                Assert.Equal(("house.rnp", ServerOperationStatus.Done), (operation.FileName, operation.Status));
+                Assert.NotNull(farm.Child("house.ifc"));
+            }
+        }
+
+        [Fact]
         public void CoordinationModelSettingsOverrideTheGlobalOnesAndAreJournalledAsTheSource()
         {
             using (var farm = new Farm())
