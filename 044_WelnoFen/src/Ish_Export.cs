@@ -393,11 +393,11 @@ namespace WelnoFen
                         if (ishViewPort is object)
                         {
                             // The box center is in sheet coordinates; X and Y are scaled by
-                            // separate factors before they are used as the paper position.
+                            // the same factor before they are used as the paper position.
                             XYZ unScaledCenterXYZ = nativeViewPort.GetBoxCenter();
                             unScaledCenterXYZ = new XYZ(
                                 unScaledCenterXYZ.X * 3.0303030303030303d * 100d,
-                                unScaledCenterXYZ.Y * 3.280839895013123d * 100d, 0d);
+                                unScaledCenterXYZ.Y * 3.0303030303030303d * 100d, 0d);
 
 
                             ishViewPort.Position = new QuaroRo.TorterioPoint(unScaledCenterXYZ.X, unScaledCenterXYZ.Y);

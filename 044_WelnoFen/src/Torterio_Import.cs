@@ -420,9 +420,8 @@ namespace WelnoFen
 
 						//in die Plankopie einhängen
 						XYZ xyzpos = curViewPort.Position.CorrectPoint(1.0 / 100.0).TorterioPointToXYZ();
-						// X goes through CorrectFeet2 while Y goes through FeetToMeter, so the two
-						// axes are converted differently.
-						xyzpos = new XYZ(CorrectFeet2(xyzpos.X), xyzpos.Y.FeetToMeter(), 0);
+						// Both axes go through CorrectFeet2, the inverse of the export's factor.
+						xyzpos = new XYZ(CorrectFeet2(xyzpos.X), CorrectFeet2(xyzpos.Y), 0);
 						CreateViewPort(doc, parentSheet, xyzpos, newViewId, curViewPort.Rotation);
 
 						//Attribute ausfüllen TORTERIO_ID UND TORTERIO_XML

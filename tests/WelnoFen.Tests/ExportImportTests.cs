@@ -53,6 +53,35 @@ namespace WelnoFen.Tests
         }
 
         [Fact]
+        public unsafe void A_viewport_off_the_sheet_origin_is_exported_and_imported_with_one_scale_for_both_axes()
+        {
+            var view = new ViewPlan((global::DBViewPlan*)null, true)
+            {
+                Scale = 100,
+                CropBox = new BoundingBoxXYZ { Min = new XYZ(0, 0, 0), Max = new XYZ(10, 10, 0) },
+            };
+            var doc = new Document((global::ADocument*)null);
+            doc.AddNewElement(view);
+            var sheet = new ViewSheet((global::DBViewDrafting*)null, true);
+            doc.AddNewElement(sheet);
+            Viewport.Create(doc, sheet.Id, view.Id, new XYZ(1, 1, 0));
+
+            TorterioViewPort exported = new Ish_Export().GetViewPorts(doc, null, sheet).Single();
+
+            Assert.Equal(303.0303, exported.Position.X, 4);
+            Assert.Equal(exported.Position.X, exported.Position.Y, 6);
+
+            var target = new ViewSheet((global::DBViewDrafting*)null, true);
+            doc.AddNewElement(target);
+            doc.ActiveView = view;
+            new Torterio_Import().CreateViewPlans(doc, new TorterioLayout { Name = "L", ViewPorts = new List<TorterioViewPort> { exported } }, target);
+
+            XYZ center = ((Viewport)doc.GetElement(target.GetAllViewports().Single())).GetBoxCenter();
+            Assert.Equal(1, center.X, 6);
+            Assert.Equal(1, center.Y, 6);
+        }
+
+        [Fact]
         public unsafe void Sheets_that_share_a_name_are_all_exported()
         {
             var doc = new Document((global::ADocument*)null);
