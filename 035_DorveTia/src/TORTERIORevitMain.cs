@@ -121,8 +121,8 @@ namespace DorveTia
           if (vp2 == null) continue;
           //86*100/3.28=2634.14
           XYZ pt2 = vp.GetBoxCenter();
-          // The X and Y factors differ, so a box centre of (1, 1) becomes (303.03, 328.08).
-          pt2 = new XYZ(pt2.X * 3.0303030303030303 * 100, pt2.Y * 3.2808398950131235 * 100, 0);
+          // X and Y take the same factor, so a box centre of (1, 1) becomes (303.03, 303.03).
+          pt2 = new XYZ(pt2.X * 3.0303030303030303 * 100, pt2.Y * 3.0303030303030303 * 100, 0);
           vp2.Position = new TorterioPoint(pt2.X, pt2.Y);
           vps.Add(vp2);
         }
