@@ -740,10 +740,11 @@ namespace RevitBranorioLink
 				material = AvailableMaterialConcreteType[1];
 			}
 			
-			// Each call to GetCompoundStructure returns a structure that these setters change; it
-			// is not assigned back to the type here.
-			wallTypeheight.GetCompoundStructure().SetLayerWidth(0, u);
-			wallTypeheight.GetCompoundStructure().SetMaterialId(0, material.Id);
+			// GetCompoundStructure returns a copy, so the changed structure is set back on the type.
+			Autodesk.Revit.DB.CompoundStructure wallStructure = wallTypeheight.GetCompoundStructure();
+			wallStructure.SetLayerWidth(0, u);
+			wallStructure.SetMaterialId(0, material.Id);
+			wallTypeheight.SetCompoundStructure(wallStructure);
 			
 			// For models built from a building, this overwrites the wall's stored location to
 			// Below before the branch.
@@ -865,8 +866,10 @@ namespace RevitBranorioLink
 					material = AvailableMaterialConcreteType[1];
 				}
 				
-				floorType.GetCompoundStructure().SetLayerWidth(0, thickness);
-				floorType.GetCompoundStructure().SetMaterialId(0, material.Id);
+				Autodesk.Revit.DB.CompoundStructure floorStructure = floorType.GetCompoundStructure();
+				floorStructure.SetLayerWidth(0, thickness);
+				floorStructure.SetMaterialId(0, material.Id);
+				floorType.SetCompoundStructure(floorStructure);
 				
 				// Create Floor On Level plane
 				var newFloor = project.Document.Create.NewFloor(slabCurves, floorType, iLevel, true);
@@ -990,8 +993,10 @@ namespace RevitBranorioLink
 				{
 					material = AvailableMaterialConcreteType[1];
 				}
-				floorType.GetCompoundStructure().SetLayerWidth(0, thickness);
-				floorType.GetCompoundStructure().SetMaterialId(0, material.Id);
+				Autodesk.Revit.DB.CompoundStructure floorStructure = floorType.GetCompoundStructure();
+				floorStructure.SetLayerWidth(0, thickness);
+				floorStructure.SetMaterialId(0, material.Id);
+				floorType.SetCompoundStructure(floorStructure);
 				
 				// Create Floor On Level plane
 				var newFloor = project.Document.Create.NewFloor(slabCurves, floorType, iLevel, true);
@@ -1193,8 +1198,11 @@ namespace RevitBranorioLink
 						
 						var cstruc = floorType.GetCompoundStructure();
 						var layer = cstruc.GetLayers()[0];
-						// Layer width is set on the copy of the layer returned by GetLayers.
+						// GetLayers returns copies, so the width is set on the structure as well,
+						// and the structure, a copy too, is set back on the type.
 						layer.Width = thickness;
+						cstruc.SetLayerWidth(0, layer.Width);
+						floorType.SetCompoundStructure(cstruc);
 						
 						// Create Floor On Level plane
 						var newFloor = project.Document.Create.NewFloor(curveArray, floorType, ilevel, true);

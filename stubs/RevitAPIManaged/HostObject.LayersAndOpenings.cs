@@ -1,5 +1,6 @@
 // Stands in for the CAD host's walls, floors, openings and their layered types as the structural link
-// add-in (085) reads them: a host's type, a type's layers, an opening's host and boundary.
+// add-in (085) reads them: a host's type, a type's layers, an opening's host and boundary. As in the
+// host, a type hands out a copy of its layers, and a changed copy reaches the type only when it is set.
 using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
@@ -18,7 +19,12 @@ namespace Autodesk.Revit.DB
 
         public CompoundStructure GetCompoundStructure()
         {
-            return m_compoundStructure;
+            return m_compoundStructure?.copy();
+        }
+
+        public void SetCompoundStructure(CompoundStructure structure)
+        {
+            m_compoundStructure = structure.copy();
         }
     }
 
@@ -40,10 +46,25 @@ namespace Autodesk.Revit.DB
         {
             m_layers[layerIdx].Width = width;
         }
+
+        internal unsafe CompoundStructure copy()
+        {
+            var copy = new CompoundStructure((global::CompoundStructure*)null);
+            foreach (CompoundStructureLayer layer in m_layers)
+                copy.m_layers.Add(new CompoundStructureLayer(layer.Width, layer.Function, layer.MaterialId));
+            return copy;
+        }
     }
 
     public partial class CompoundStructureLayer
     {
+        public CompoundStructureLayer(double width, MaterialFunctionAssignment function, ElementId materialId)
+        {
+            Width = width;
+            Function = function;
+            MaterialId = materialId;
+        }
+
         public double Width { get; set; }
 
         public MaterialFunctionAssignment Function { get; set; }

@@ -1,0 +1,43 @@
+using Xunit;
+
+namespace RevitBranorioLink.Tests
+{
+    using Autodesk.Revit.DB;
+    using Autodesk.Revit.UI;
+    using CompoundStructure = Autodesk.Revit.DB.CompoundStructure;
+    using CompoundStructureLayer = Autodesk.Revit.DB.CompoundStructureLayer;
+    using Material = Autodesk.Revit.DB.Material;
+    using MaterialFunctionAssignment = Autodesk.Revit.DB.MaterialFunctionAssignment;
+    using WallType = Autodesk.Revit.DB.WallType;
+
+    // The modules keep the model and the type caches in shared static arrays.
+    [Collection("Shared model")]
+    public class DrawElementsTests
+    {
+        [Fact]
+        public unsafe void WallThickerThanTheBaseTypeGetsATypeWithItsThicknessAndMaterial()
+        {
+            Module_ModelSettings.ClearExtractedModelInfo();
+            var doc = new Document((global::ADocument*)null);
+            var structure = new CompoundStructure((global::CompoundStructure*)null);
+            structure.m_layers.Add(new CompoundStructureLayer(0.656, MaterialFunctionAssignment.Structure, null));
+            var baseType = new WallType((global::WallType*)null, true) { Name = "Generic - 200mm" };
+            baseType.SetCompoundStructure(structure);
+            doc.AddNewElement(baseType);
+            var concrete = (Material)doc.GetElement(Material.Create(doc, "Concrete, Cast-in-Place gray"));
+            Module_DrawElements.AvailableMaterialConcreteType = new[] { null, concrete };
+            Module_DrawElements.nAvailableMaterialConcreteType = 1;
+            var project = new UIDocument(doc);
+            Module_DrawElements.getWallType(project);
+            Command.rvt_createApp = new Autodesk.Revit.Creation.Application();
+            Module_Declaration.WALLS[1] = new Module_Declaration.Walls_Structure { x2 = 5f, thickness = 0.3f, Height = 3f, type = 1, BelowAbove = Module_Declaration.sLocation.Above };
+
+            Assert.True(Module_DrawElements.CreateWall(doc.Create.NewLevel(0), doc.Create.NewLevel(9.84), 1, project));
+
+            CompoundStructureLayer layer = Module_DrawElements.AvailableWallType[Module_DrawElements.nAvailableWallType].GetCompoundStructure().GetLayers()[0];
+            Assert.Equal(0.3 / 0.3048, layer.Width, 4);
+            Assert.Equal(concrete.Id.IntegerValue, layer.MaterialId.IntegerValue);
+            Assert.Equal(0.656, baseType.GetCompoundStructure().GetLayers()[0].Width);
+        }
+    }
+}
