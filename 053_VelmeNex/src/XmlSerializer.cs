@@ -412,7 +412,7 @@ namespace VelmeNex
             Type type = FindType(typeName);
 
             if (IsConvertible(type))
-                return node.HasChildNodes || ((XmlElement)node).IsEmpty ? DeserializeValue(type, node.FirstChild) : ConvertToValue(type, String.Empty);
+                return DeserializeValue(type, node);
             
             if (type.IsArray)
             {
@@ -432,7 +432,7 @@ namespace VelmeNex
                 }
 
                 PropertyInfo property = type.GetProperty(XmlConvert.DecodeName(propertyNode.Name), Type.EmptyTypes);
-                object propertyValue = propertyNode.HasChildNodes || ((XmlElement)propertyNode).IsEmpty ? DeserializeValue(property.PropertyType, propertyNode.FirstChild) : ConvertToValue(property.PropertyType, String.Empty);
+                object propertyValue = DeserializeValue(property.PropertyType, propertyNode);
                 property.SetValue(deserialized, propertyValue, null);
             }
 
@@ -464,10 +464,12 @@ namespace VelmeNex
                 targetList.Add(DeserializeObject(item));
         }
         
-        private object DeserializeValue(Type propertyType, XmlNode node)
+        private object DeserializeValue(Type propertyType, XmlNode parent)
         {
+            XmlNode node = parent.FirstChild;
+            // A self-closing element holds null; open and close tags with nothing between hold an empty value
             if (null == node)
-                return null;
+                return ((XmlElement)parent).IsEmpty ? null : ConvertToValue(propertyType, String.Empty);
 
             if (XmlNodeType.Element == node.NodeType)
                 return DeserializeObject(node);
