@@ -178,6 +178,10 @@ namespace SdeRevitPlugin
             XYZ max = new XYZ(Math.Max(bbx.Item2.Coordinates.X, bby.Item2.Coordinates.X), Math.Max(bbx.Item2.Coordinates.Y, bby.Item2.Coordinates.Y), Math.Max(bbx.Item2.Coordinates.Z, bby.Item2.Coordinates.Z));
             max = new XYZ(Math.Max(max.X, bbz.Item2.Coordinates.X), Math.Max(max.Y, bbz.Item2.Coordinates.Y), Math.Max(max.Z, bbz.Item2.Coordinates.Z));
 
+            // The engine's bounds are in metres; the points handed to the host are in feet.
+            min = min * 3.28084;
+            max = max * 3.28084;
+
             // The first scan sets the box and later scans only grow it. The box never shrinks
             // while this access lives.
             if (m_Extent == null)
