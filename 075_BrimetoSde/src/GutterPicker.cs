@@ -19,6 +19,7 @@ namespace Brimeto.Sde
 			if (hr != 0)
 				throw SdeException.Get(hr);
 
+			Register();
 
 			// Both helpers wrap this picker, so they are built only after the native handle
 			// exists. PickingResult and BestDirection forward to them.
