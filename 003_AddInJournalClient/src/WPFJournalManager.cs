@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using AddInJournalEngine;
@@ -98,15 +99,9 @@ namespace AddInJournalClient
                 return null;
             }
 
-            // Removing entries while enumerating Keys throws InvalidOperationException whenever a
-            // dead reference is found; that exception reaches the caller.
-            foreach (var weakRef in JournalControlsMap.Keys)
-            {
-                if (!weakRef.IsAlive)
-                {
-                    JournalControlsMap.Remove(weakRef);
-                }
-            }
+            // A dead key no longer hashes as it did when it was added, so Remove can't find it:
+            // the map is rebuilt from its live entries instead.
+            JournalControlsMap = JournalControlsMap.Where(pair => pair.Key.IsAlive).ToDictionary(pair => pair.Key, pair => pair.Value, new WeakReferenceComparer());
 
             WPFJournalControl journalControl = (WPFJournalControl)Activator.CreateInstance(existingJournalControl);
             JournalControlsMap.Add(weakCtl, journalControl);
