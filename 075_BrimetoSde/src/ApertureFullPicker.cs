@@ -22,6 +22,7 @@ namespace Brimeto.Sde
             {
                 throw SdeException.Get(res);
             }
+            Register();
 
             // Both helpers are built only after the handle exists, because they read it through
             // this object on every call.

@@ -21,6 +21,7 @@ namespace Brimeto.Sde
             {
                 throw SdeException.Get(res);
             }
+            Register();
 
             // The helpers are created after the handle is valid, since both act on this object's
             // handle.

@@ -22,6 +22,7 @@ namespace Brimeto.Sde
             {
                 throw SdeException.Get(res);
             }
+            Register();
 
             // The helpers are built only once the handle is valid, because they call native
             // functions with it.

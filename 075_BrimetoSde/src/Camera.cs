@@ -62,6 +62,7 @@ namespace Brimeto.Sde
             {
                 throw SdeException.Get(res);
             }
+            Register();
         }
 
         /// <summary>

@@ -40,6 +40,7 @@ namespace Brimeto.Sde
             var res = (SdeResult)sde_curbPicker_Create(new SdePointUV { U = normalizedPixel.U, V = normalizedPixel.V }, out opaque);
             if (res != SdeResult.Ok)
                throw SdeException.Get(res);
+            Register();
 
             // Both helpers wrap this picker, so they must be created after the native handle
             // exists.

@@ -39,6 +39,7 @@ namespace Brimeto.Sde
             // A failed create throws before any component is built.
             if (ret != SdeResult.Ok)
                 throw SdeException.Get(ret);
+            Register();
             // The three components read the handle through this object, so they follow the
             // successful create.
             mPointPickerResult = new PointPickerResult(this);

@@ -38,6 +38,7 @@ namespace Brimeto.Sde
             // On failure the constructor throws before the result and feedback components exist.
             if (ret != SdeResult.Ok)
                 throw SdeException.Get(ret);
+            Register();
             // Both components query the native handle through this object, so they are created
             // only after the handle is valid.
             mPointPickerResult = new PointPickerResult(this);
