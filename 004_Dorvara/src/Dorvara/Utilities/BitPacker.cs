@@ -33,9 +33,9 @@ namespace Dorvara.Utilities {
 			var end = 1ul << bitCount;
 			var integer = (ulong)(end * ratio);
 
-			// Byte count is bitCount / 8 rounded down, so 12 bits writes one byte and 16 bits
-			// writes two; bitCount above 71 throws.
-			var byteCount = bitCount / BitsPerByte;
+			// Byte count is bitCount / 8 rounded up, so 12 bits and 16 bits write two bytes;
+			// bitCount above 64 throws.
+			var byteCount = (bitCount + BitsPerByte - 1) / BitsPerByte;
 			switch (byteCount) {
 				case 0:
 				case 1:
@@ -67,7 +67,7 @@ namespace Dorvara.Utilities {
 			ulong end = 1ul << bitCount;
 			var val = (ulong)(end * value);
 
-			var byteCount = bitCount / BitsPerByte;
+			var byteCount = (bitCount + BitsPerByte - 1) / BitsPerByte;
 			switch (byteCount) {
 				case 0:
 				case 1:
@@ -98,7 +98,7 @@ namespace Dorvara.Utilities {
 		public static int DecodeInteger(byte[] data, int startIndex, int rangeMin, int rangeMax, ushort bitCount) {
 			var end = 1ul << bitCount;
 
-			var byteCount = (ushort)(bitCount / BitsPerByte);
+			var byteCount = (ushort)((bitCount + BitsPerByte - 1) / BitsPerByte);
 			ulong val;
 			switch (byteCount) {
 				case 0:
@@ -134,7 +134,7 @@ namespace Dorvara.Utilities {
 		public static double DecodeReal(byte[] data, int startIndex, double rangeMin, double rangeMax, ushort numBits) {
 			var end = 1ul << numBits;
 
-			var byteCount = (ushort)(numBits / BitsPerByte);
+			var byteCount = (ushort)((numBits + BitsPerByte - 1) / BitsPerByte);
 			ulong val;
 			switch (byteCount) {
 				case 0:
