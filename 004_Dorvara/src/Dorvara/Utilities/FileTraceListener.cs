@@ -126,7 +126,10 @@ namespace Dorvara.Utilities
 				// Records whether the next WriteLine starts a fresh line and may take a header.
 				isOnNewLine = message.EndsWith("\n", StringComparison.Ordinal);
 				if (autoFlush)
+				{
+					Writer.Flush();
 					((FileStream)file).Flush(true);
+				}
 			}
 		}
 
@@ -161,7 +164,10 @@ namespace Dorvara.Utilities
 			}
 			isOnNewLine = true;
 			if (autoFlush)
+			{
+				Writer.Flush();
 				((FileStream)file).Flush(true);
+			}
 		}
 		
 		string AddHeader(string message, TraceEventType eventType)
