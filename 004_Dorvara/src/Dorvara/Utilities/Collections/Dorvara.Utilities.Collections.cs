@@ -15,8 +15,8 @@ namespace Dorvara.Utilities.Collections
 	#endregion
 
 	/// <summary>
-	/// Seeking and Length are available only when the source is an IList&lt;byte&gt;. Reads always
-	/// continue from the single enumerator created in the constructor.
+	/// Seeking and Length are available only when the source is an IList&lt;byte&gt;, which is read
+	/// from Position. Other sources continue from the single enumerator created in the constructor.
 	/// </summary>
 	public class EnumerableByteStream : Stream
 	{
@@ -83,6 +83,7 @@ namespace Dorvara.Utilities.Collections
 			while (i < count && iterator.MoveNext())
 			{
 				buffer[offset + i] = iterator.Current;
+				position++;
 				i++;
 			}
 			return i;
