@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using Dorvara.Modeling.XPath;
 using Dorvara.Utilities;
@@ -21,6 +23,35 @@ namespace Dorvara.Utilities.Tests
         }
 
         [Fact]
+        public void EnumerableByteStreamPositionCountsTheBytesRead()
+        {
+            var stream = new EnumerableByteStream(Enumerable.Range(1, 5).Select(i => (byte)i));
+            var buffer = new byte[3];
+
+            Assert.Equal(3, stream.Read(buffer, 0, 3));
+            Assert.Equal(3, stream.Position);
+        }
+
+        [Fact]
+        public void FileTraceListenerWithAutoFlushPutsEachLineInTheFile()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "ftl-" + System.Guid.NewGuid().ToString("N"));
+            var listener = FileTraceListener.Create(folder, "trace.log");
+            try
+            {
+                listener.TraceEvent(null, "test", TraceEventType.Error, 0, "first line");
+
+                using (var reader = new StreamReader(new FileStream(Path.Combine(folder, "trace.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    Assert.Contains("first line", reader.ReadToEnd());
+            }
+            finally
+            {
+                listener.Dispose();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void HexDumpReadsBackAndIndentSkipsEmptyLines()
         {
             var bytes = new byte[] { 0x00, 0x7f, 0xab, 0xff };
@@ -38,6 +69,17 @@ namespace Dorvara.Utilities.Tests
 
             var real = BitPacker.EncodeReal(0.75, 0.0, 1.0, 8);
             Assert.Equal(0.75, BitPacker.DecodeReal(real, 0, 0.0, 1.0, 8));
+        }
+
+        [Fact]
+        public void BitPackerKeepsTheUpperBitsOfAWidthBetweenWholeBytes()
+        {
+            var data = BitPacker.EncodeInteger(3000, 0, 4096, 12);
+            Assert.Equal(2, data.Length);
+            Assert.Equal(3000, BitPacker.DecodeInteger(data, 0, 0, 4096, 12));
+
+            var real = BitPacker.EncodeReal(0.75, 0.0, 1.0, 12);
+            Assert.Equal(0.75, BitPacker.DecodeReal(real, 0, 0.0, 1.0, 12));
         }
 
         [Fact]
