@@ -879,15 +879,15 @@ textProperties.setValue( textDocument );",
                 if (videoSequence.StartTime != float.MinValue && videoSequence.EndTime != float.MaxValue)
                 {
                     var startTime = new A_Time { scale = 1000000, value = (int)((videoSequence.StartTime + timeOffset) * 1000000f) };
-                    var endTime = new A_Time { scale = 1000000, value = (int)((videoSequence.EndTime + timeOffset) * 1000000f) };
+                    var layerDuration = new A_Time { scale = 1000000, value = (int)((videoSequence.EndTime - videoSequence.StartTime) * 1000000f) };
 
                     if (suites.supportsLayerSuite7)
                     {
-                        CheckError(suites.LayerSuite7.AEGP_SetLayerInPointAndDuration(newLayerHandle, AEGP_LTimeMode.CompTime, ref startTime, ref endTime));
+                        CheckError(suites.LayerSuite7.AEGP_SetLayerInPointAndDuration(newLayerHandle, AEGP_LTimeMode.CompTime, ref startTime, ref layerDuration));
                     }
                     else
                     {
-                        CheckError(suites.LayerSuite6.AEGP_SetLayerInPointAndDuration(newLayerHandle, AEGP_LTimeMode.CompTime, ref startTime, ref endTime));
+                        CheckError(suites.LayerSuite6.AEGP_SetLayerInPointAndDuration(newLayerHandle, AEGP_LTimeMode.CompTime, ref startTime, ref layerDuration));
                     }
                 }
 
