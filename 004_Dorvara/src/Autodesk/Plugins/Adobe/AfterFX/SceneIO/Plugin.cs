@@ -2422,7 +2422,8 @@ textProperties.setValue( textDocument );",
 
             AEGP_StreamValue2 rotationValue = new AEGP_StreamValue2();
             rotationValue.val.three_d.x = rotationValue.val.three_d.y = rotationValue.val.three_d.z = 0;
-            suites.KeyframeSuite4.AEGP_SetKeyframeValue(streamHandle, 0, ref rotationValue);
+            rotationValue.streamH = streamHandle;
+            CheckError(suites.StreamSuite4.AEGP_SetStreamValue(pluginId, streamHandle, ref rotationValue));
         }
 
         /// <summary>
