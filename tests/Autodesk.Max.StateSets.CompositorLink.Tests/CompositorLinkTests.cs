@@ -226,6 +226,72 @@ namespace Autodesk.Max.StateSets.CompositorLink.Tests
             }
         }
 
+        private delegate void InPointAndDuration(IntPtr layer, AEGP_LTimeMode mode, ref A_Time inPoint, ref A_Time duration);
+
+        [Fact]
+        public void ImportTrimsFootageToTheLengthBetweenItsStartAndEnd()
+        {
+            var layers = new Mock<AEGP_LayerSuite6>();
+            A_Time inPoint = default(A_Time), duration = default(A_Time);
+            layers.Setup(s => s.AEGP_SetLayerInPointAndDuration(It.IsAny<IntPtr>(), It.IsAny<AEGP_LTimeMode>(), ref It.Ref<A_Time>.IsAny, ref It.Ref<A_Time>.IsAny))
+                .Callback(new InPointAndDuration((IntPtr l, AEGP_LTimeMode m, ref A_Time i, ref A_Time d) => { inPoint = i; duration = d; }));
+            var plugin = new Plugin();
+            plugin.Initialize(WithMockedSuites(new AEGP_SuiteHandler { LayerSuite6 = layers.Object }), 1);
+            var path = Path.Combine(folder, "footage.sof");
+            Dorvara.Utilities.Serialization.Extensions.SaveXml(new Scene { FrameRate = 25f, StartTime = 1f, EndTime = 10f,
+                Elements = new Scene.SceneElement[] { new Scene.VideoSequence { Name = "Plate", StartTime = 3f, EndTime = 5f } } }, path);
+            try
+            {
+                plugin.CompositorLinkDialog.LinkFilePath = path;
+                plugin.CompositorLinkDialog.UpdateFromLink();
+
+                Assert.Equal(2000000, inPoint.value);
+                Assert.Equal(2000000, duration.value);
+            }
+            finally
+            {
+                plugin.CompositorLinkDialog.Dialog.Dispose();
+            }
+        }
+
+        private delegate void NewLayerStream(int plugin, IntPtr layer, AEGP_LayerStream which, out IntPtr stream);
+
+        [Fact]
+        public void ExportSetsTheClearedOrientationStreamToZero()
+        {
+            var layers = new Mock<AEGP_LayerSuite6>();
+            int count = 1;
+            IntPtr camera = new IntPtr(1);
+            var cameraType = AEGP_ObjectType.CAMERA;
+            layers.Setup(s => s.AEGP_GetCompNumLayers(It.IsAny<IntPtr>(), out count));
+            layers.Setup(s => s.AEGP_GetCompLayerByIndex(It.IsAny<IntPtr>(), 0, ref It.Ref<IntPtr>.IsAny))
+                .Callback(new LayerAt((IntPtr c, int i, ref IntPtr l) => l = camera));
+            layers.Setup(s => s.AEGP_GetLayerObjectType(camera, out cameraType));
+            var streams = new Mock<AEGP_StreamSuite4>();
+            streams.Setup(s => s.AEGP_GetNewLayerStream(It.IsAny<int>(), camera, It.IsAny<AEGP_LayerStream>(), out It.Ref<IntPtr>.IsAny))
+                .Callback(new NewLayerStream((int p, IntPtr l, AEGP_LayerStream w, out IntPtr h) => h = new IntPtr(100 + (int)w)));
+            var orientation = new IntPtr(100 + (int)AEGP_LayerStream.ORIENTATION);
+            var plugin = new Plugin();
+            plugin.Initialize(WithMockedSuites(new AEGP_SuiteHandler { LayerSuite6 = layers.Object, StreamSuite4 = streams.Object }), 1);
+            try
+            {
+                plugin.CompositorLinkDialog.UpdateIntermediateScene();
+
+                streams.Verify(s => s.AEGP_SetStreamValue(It.IsAny<int>(), orientation, ref It.Ref<AEGP_StreamValue2>.IsAny), Times.Once());
+            }
+            finally
+            {
+                plugin.CompositorLinkDialog.Dialog.Dispose();
+            }
+        }
+
+        private static AEGP_SuiteHandler WithMockedSuites(AEGP_SuiteHandler suites)
+        {
+            foreach (var suite in typeof(AEGP_SuiteHandler).GetProperties().Where(p => p.GetValue(suites) == null))
+                suite.SetValue(suites, ((Mock)Activator.CreateInstance(typeof(Mock<>).MakeGenericType(suite.PropertyType))).Object);
+            return suites;
+        }
+
         private static T Get<T>(Form dialog, string name) where T : Control
         {
             return (T)dialog.Controls[name];
