@@ -2734,10 +2734,11 @@ textProperties.setValue( textDocument );",
 
         /// <summary>
         /// Merges two key lists into one sorted by compare, where each merged entry becomes
-        /// combine(latest value of its own list, latest value of the other list). Entries before
-        /// the first switch between lists keep their raw values. Example with times: list A at 0
-        /// and 2, list B at 1 gives A0 unchanged, then combine(B1, A0), then combine(A2, B1). At
-        /// least one input must be non-empty, because First() throws on an empty merge.
+        /// combine(latest value of its own list, latest value of the other list), where a list
+        /// holds its first value until its first entry. Example with times: list A at 0 and 2,
+        /// list B at 1 gives combine(A0, B1), then combine(B1, A0), then combine(A2, B1). With one
+        /// list empty, the entries keep their raw values. At least one input must be non-empty,
+        /// because First() throws on an empty merge.
         /// </summary>
         public static T[] CombineAndSum<T>(IEnumerable<T> values1, IEnumerable<T> values2, Func<T, T, T> combine, Comparison<T> compare)
         {
@@ -2753,10 +2754,10 @@ textProperties.setValue( textDocument );",
                 return compare(a.value, b.value);
             });
 
-            var previousValue1 = combined.First().value;
-            var previousValue2 = combined.First().value;
+            var previousValue1 = (combined.FirstOrDefault(container => container.collectionIndex == 0) ?? combined.First()).value;
+            var previousValue2 = (combined.FirstOrDefault(container => container.collectionIndex == 1) ?? combined.First()).value;
 
-            bool first = true;
+            bool first = !values1.Any() || !values2.Any();
             var previousCollection = combined.First().collectionIndex;
 
             foreach (var nextCollection in combined)
