@@ -1699,7 +1699,7 @@ textProperties.setValue( textDocument );",
                                                 if (settings.AllowFootage)
                                                 {
                                                     newObject = new Intermediate.VideoSequence();
-                                                    UpdateLinkFromVideoSequence((Intermediate.VideoSequence)newObject, layerHandle);
+                                                    UpdateLinkFromVideoSequence((Intermediate.VideoSequence)newObject, layerHandle, timeOffset);
                                                 }
                                             }
                                         }
@@ -1815,7 +1815,7 @@ textProperties.setValue( textDocument );",
         /// Width, height and trim come from the layer and its source item. The path is taken from
         /// the first file of the main footage, when there is one.
         /// </summary>
-        private void UpdateLinkFromVideoSequence(Intermediate.VideoSequence videoSequence, IntPtr layerHandle)
+        private void UpdateLinkFromVideoSequence(Intermediate.VideoSequence videoSequence, IntPtr layerHandle, float timeOffset)
         {
             IntPtr footageHandle;
 
@@ -1840,7 +1840,7 @@ textProperties.setValue( textDocument );",
             A_Time layerDuration;
             CheckError(suites.LayerSuite6.AEGP_GetLayerDuration(layerHandle, AEGP_LTimeMode.CompTime, out layerDuration));
 
-            videoSequence.StartTime = layerInPoint.value / (float)layerInPoint.scale;
+            videoSequence.StartTime = layerInPoint.value / (float)layerInPoint.scale + timeOffset;
             videoSequence.EndTime = videoSequence.StartTime + layerDuration.value / (float)layerDuration.scale;
 
             IntPtr mainFootageHandle;
