@@ -761,7 +761,9 @@ textProperties.setValue( textDocument );",
                 CheckError(suites.CompSuite7.AEGP_CreateComp(folderHandle, videoSequenceGroup.Name, videoSequenceGroup.Width, videoSequenceGroup.Height, ref pixelAspectRatio, ref duration, ref framerate, ref newCompositionHandle));
 
                 // Add the precomp to the main composition
-                CheckError(suites.LayerSuite7.AEGP_AddLayer(newCompositionHandle, compositionHandle, out newLayerHandle));
+                IntPtr newCompositionItemHandle;
+                CheckError(suites.CompSuite7.AEGP_GetItemFromComp(newCompositionHandle, out newCompositionItemHandle));
+                CheckError(suites.LayerSuite7.AEGP_AddLayer(newCompositionItemHandle, compositionHandle, out newLayerHandle));
 
                 if (videoSequenceGroup.Elements != null)
                 {
