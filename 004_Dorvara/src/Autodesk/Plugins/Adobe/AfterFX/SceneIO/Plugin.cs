@@ -2094,6 +2094,10 @@ textProperties.setValue( textDocument );",
                         case Intermediate.Light.LightType.Parallel:
                             CheckError(suites.LightSuite2.AEGP_SetLightType(newOrExistingLayerHandle, AEGP_LightType.PARALLEL));
                             break;
+
+                        case Intermediate.Light.LightType.Ambient:
+                            CheckError(suites.LightSuite2.AEGP_SetLightType(newOrExistingLayerHandle, AEGP_LightType.AMBIENT));
+                            break;
                     }
 
                     if (suites.supportsLayerSuite7)
