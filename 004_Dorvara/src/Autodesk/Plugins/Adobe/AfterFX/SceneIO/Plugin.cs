@@ -360,7 +360,7 @@ namespace Autodesk.Plugins.Adobe.AfterFX.SceneIO
                     // Font, size, tracking and justification are set through a script because the
                     // text document suite here only sets the string. The font name is escaped so
                     // quotes and backslashes cannot end the literal.
-                    var script = string.Format(
+                    var script = string.Format(Culture,
 @"var textProperties = app.project.item({0}).layer({1}).property(""Source Text"");
 var textDocument = textProperties.value;
 textDocument.resetCharStyle();
@@ -457,8 +457,8 @@ textProperties.setValue( textDocument );",
                     if (!string.IsNullOrEmpty(result))
                     {
                         // This reverses the 0.9 size ratio and the global scale. 18 at scale 1
-                        // becomes 20. float.Parse uses the current culture.
-                        linkObject.Size = (float.Parse(result) / TextScaleRatio);
+                        // becomes 20. The number is read with en-US, as the scripts write it.
+                        linkObject.Size = (float.Parse(result, Culture) / TextScaleRatio);
                         linkObject.Size /= globalScale;
                     }
 
@@ -484,7 +484,7 @@ textProperties.setValue( textDocument );",
                     string kerningResult = Utilities.GetStringAnsi(suites, kerningResultHandle);
                     if (!string.IsNullOrEmpty(kerningResult))
                     {
-                        float trackingValue = float.Parse(kerningResult);
+                        float trackingValue = float.Parse(kerningResult, Culture);
 
                         float kerningMultiplier = (trackingValue / KerningScaleRatio);
                         // Tracking is converted back to kerning by multiplying by the size read
