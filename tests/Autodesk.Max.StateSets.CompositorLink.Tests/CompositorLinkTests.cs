@@ -227,6 +227,65 @@ namespace Autodesk.Max.StateSets.CompositorLink.Tests
         }
 
         private delegate void InPointAndDuration(IntPtr layer, AEGP_LTimeMode mode, ref A_Time inPoint, ref A_Time duration);
+        private delegate void NewLayerStream(int plugin, IntPtr layer, AEGP_LayerStream which, out IntPtr stream);
+        private delegate void KeyTime(IntPtr stream, int index, AEGP_LTimeMode mode, ref A_Time time);
+        private delegate void StreamType(IntPtr stream, ref AEGP_StreamType type);
+        private delegate void NewComp(IntPtr folder, string name, int width, int height, ref A_Ratio aspect, ref A_Time duration, ref A_Ratio rate, ref IntPtr comp);
+
+        private static readonly IntPtr Layer = new IntPtr(1);
+
+        private static IntPtr StreamOf(AEGP_LayerStream which) { return new IntPtr(100 + (int)which); }
+
+        /// <summary>
+        /// A composition starting at 0 s with one layer of the given type; each of the layer's
+        /// streams has its own handle.
+        /// </summary>
+        private static AEGP_SuiteHandler OneLayer(AEGP_ObjectType type, Mock<AEGP_StreamSuite4> streams = null)
+        {
+            var layers = new Mock<AEGP_LayerSuite6>();
+            int count = 1;
+            layers.Setup(s => s.AEGP_GetCompNumLayers(It.IsAny<IntPtr>(), out count));
+            layers.Setup(s => s.AEGP_GetCompLayerByIndex(It.IsAny<IntPtr>(), 0, ref It.Ref<IntPtr>.IsAny))
+                .Callback(new LayerAt((IntPtr c, int i, ref IntPtr l) => l = Layer));
+            layers.Setup(s => s.AEGP_GetLayerObjectType(Layer, out type));
+            streams = streams ?? new Mock<AEGP_StreamSuite4>();
+            streams.Setup(s => s.AEGP_GetNewLayerStream(It.IsAny<int>(), Layer, It.IsAny<AEGP_LayerStream>(), out It.Ref<IntPtr>.IsAny))
+                .Callback(new NewLayerStream((int p, IntPtr l, AEGP_LayerStream w, out IntPtr h) => h = StreamOf(w)));
+            var comps = new Mock<AEGP_CompSuite7>();
+            var start = new A_Time { value = 0, scale = 1 };
+            comps.Setup(s => s.AEGP_GetCompDisplayStartTime(It.IsAny<IntPtr>(), out start));
+            return new AEGP_SuiteHandler { LayerSuite6 = layers.Object, StreamSuite4 = streams.Object, CompSuite7 = comps.Object };
+        }
+
+        private static AEGP_SuiteHandler WithMockedSuites(AEGP_SuiteHandler suites)
+        {
+            foreach (var suite in typeof(AEGP_SuiteHandler).GetProperties().Where(p => p.GetValue(suites) == null))
+                suite.SetValue(suites, ((Mock)Activator.CreateInstance(typeof(Mock<>).MakeGenericType(suite.PropertyType))).Object);
+            return suites;
+        }
+
+        private static Scene Export(AEGP_SuiteHandler suites)
+        {
+            var plugin = new Plugin();
+            plugin.Initialize(WithMockedSuites(suites), 1);
+            try { return plugin.CompositorLinkDialog.UpdateIntermediateScene(); }
+            finally { plugin.CompositorLinkDialog.Dialog.Dispose(); }
+        }
+
+        /// <summary>Imports a link scene that runs from 1 s to 10 s.</summary>
+        private void Import(AEGP_SuiteHandler suites, Scene.SceneElement element)
+        {
+            var plugin = new Plugin();
+            plugin.Initialize(WithMockedSuites(suites), 1);
+            var path = Path.Combine(folder, "import.sof");
+            Dorvara.Utilities.Serialization.Extensions.SaveXml(new Scene { FrameRate = 25f, StartTime = 1f, EndTime = 10f, Elements = new[] { element } }, path);
+            try
+            {
+                plugin.CompositorLinkDialog.LinkFilePath = path;
+                plugin.CompositorLinkDialog.UpdateFromLink();
+            }
+            finally { plugin.CompositorLinkDialog.Dialog.Dispose(); }
+        }
 
         [Fact]
         public void ImportTrimsFootageToTheLengthBetweenItsStartAndEnd()
@@ -235,61 +294,114 @@ namespace Autodesk.Max.StateSets.CompositorLink.Tests
             A_Time inPoint = default(A_Time), duration = default(A_Time);
             layers.Setup(s => s.AEGP_SetLayerInPointAndDuration(It.IsAny<IntPtr>(), It.IsAny<AEGP_LTimeMode>(), ref It.Ref<A_Time>.IsAny, ref It.Ref<A_Time>.IsAny))
                 .Callback(new InPointAndDuration((IntPtr l, AEGP_LTimeMode m, ref A_Time i, ref A_Time d) => { inPoint = i; duration = d; }));
-            var plugin = new Plugin();
-            plugin.Initialize(WithMockedSuites(new AEGP_SuiteHandler { LayerSuite6 = layers.Object }), 1);
-            var path = Path.Combine(folder, "footage.sof");
-            Dorvara.Utilities.Serialization.Extensions.SaveXml(new Scene { FrameRate = 25f, StartTime = 1f, EndTime = 10f,
-                Elements = new Scene.SceneElement[] { new Scene.VideoSequence { Name = "Plate", StartTime = 3f, EndTime = 5f } } }, path);
+
+            Import(new AEGP_SuiteHandler { LayerSuite6 = layers.Object }, new Scene.VideoSequence { Name = "Plate", StartTime = 3f, EndTime = 5f });
+
+            Assert.Equal(2000000, inPoint.value);
+            Assert.Equal(2000000, duration.value);
+        }
+
+        [Fact]
+        public void ImportAddsAFootageGroupThroughTheItemOfItsNewComposition()
+        {
+            var comps = new Mock<AEGP_CompSuite7>();
+            IntPtr comp = new IntPtr(20), item = new IntPtr(21);
+            comps.Setup(s => s.AEGP_CreateComp(It.IsAny<IntPtr>(), It.IsAny<string>(), It.IsAny<int>(), It.IsAny<int>(), ref It.Ref<A_Ratio>.IsAny, ref It.Ref<A_Time>.IsAny, ref It.Ref<A_Ratio>.IsAny, ref It.Ref<IntPtr>.IsAny))
+                .Callback(new NewComp((IntPtr f, string n, int w, int h, ref A_Ratio a, ref A_Time d, ref A_Ratio r, ref IntPtr c) => c = comp));
+            comps.Setup(s => s.AEGP_GetItemFromComp(comp, out item));
+            var layers = new Mock<AEGP_LayerSuite7>();
+
+            Import(new AEGP_SuiteHandler { CompSuite7 = comps.Object, LayerSuite7 = layers.Object }, new Scene.VideoSequenceGroup { Name = "Plates", Width = 64, Height = 48 });
+
+            layers.Verify(s => s.AEGP_AddLayer(item, It.IsAny<IntPtr>(), out It.Ref<IntPtr>.IsAny), Times.Once());
+        }
+
+        [Fact]
+        public void ImportMakesAnAmbientLightAmbient()
+        {
+            var comps = new Mock<AEGP_CompSuite7>();
+            var light = Layer;
+            comps.Setup(s => s.AEGP_CreateLightInComp("Sky", It.IsAny<A_FloatPoint>(), It.IsAny<IntPtr>(), out light));
+            var lights = new Mock<AEGP_LightSuite2>();
+
+            Import(new AEGP_SuiteHandler { CompSuite7 = comps.Object, LightSuite2 = lights.Object }, new Scene.Light { Name = "Sky", Type = Scene.Light.LightType.Ambient });
+
+            lights.Verify(s => s.AEGP_SetLightType(light, AEGP_LightType.AMBIENT), Times.Once());
+        }
+
+        [Fact]
+        public void ImportWritesTheTextSizeWithADecimalPointWhateverTheCulture()
+        {
+            var comps = new Mock<AEGP_CompSuite7>();
+            var text = Layer;
+            comps.Setup(s => s.AEGP_CreateTextLayerInComp(It.IsAny<IntPtr>(), out text));
+            var streams = new Mock<AEGP_StreamSuite4>();
+            streams.Setup(s => s.AEGP_GetStreamType(It.IsAny<IntPtr>(), ref It.Ref<AEGP_StreamType>.IsAny))
+                .Callback(new StreamType((IntPtr h, ref AEGP_StreamType t) => t = AEGP_StreamType.TEXT_DOCUMENT));
+            var scripts = new Mock<AEGP_UtilitySuite5>();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             try
             {
-                plugin.CompositorLinkDialog.LinkFilePath = path;
-                plugin.CompositorLinkDialog.UpdateFromLink();
-
-                Assert.Equal(2000000, inPoint.value);
-                Assert.Equal(2000000, duration.value);
+                Import(new AEGP_SuiteHandler { CompSuite7 = comps.Object, StreamSuite4 = streams.Object, UtilitySuite5 = scripts.Object },
+                    new Scene.Text { Name = "Title", StringValue = "Hello", Size = 21f });
             }
             finally
             {
-                plugin.CompositorLinkDialog.Dialog.Dispose();
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
-        }
 
-        private delegate void NewLayerStream(int plugin, IntPtr layer, AEGP_LayerStream which, out IntPtr stream);
+            scripts.Verify(s => s.AEGP_ExecuteScript(It.IsAny<int>(), It.Is<string>(script => script.Contains("fontSize = 18.9;")), It.IsAny<bool>(), out It.Ref<IntPtr>.IsAny, out It.Ref<IntPtr>.IsAny), Times.Once());
+        }
 
         [Fact]
         public void ExportSetsTheClearedOrientationStreamToZero()
         {
-            var layers = new Mock<AEGP_LayerSuite6>();
-            int count = 1;
-            IntPtr camera = new IntPtr(1);
-            var cameraType = AEGP_ObjectType.CAMERA;
-            layers.Setup(s => s.AEGP_GetCompNumLayers(It.IsAny<IntPtr>(), out count));
-            layers.Setup(s => s.AEGP_GetCompLayerByIndex(It.IsAny<IntPtr>(), 0, ref It.Ref<IntPtr>.IsAny))
-                .Callback(new LayerAt((IntPtr c, int i, ref IntPtr l) => l = camera));
-            layers.Setup(s => s.AEGP_GetLayerObjectType(camera, out cameraType));
             var streams = new Mock<AEGP_StreamSuite4>();
-            streams.Setup(s => s.AEGP_GetNewLayerStream(It.IsAny<int>(), camera, It.IsAny<AEGP_LayerStream>(), out It.Ref<IntPtr>.IsAny))
-                .Callback(new NewLayerStream((int p, IntPtr l, AEGP_LayerStream w, out IntPtr h) => h = new IntPtr(100 + (int)w)));
-            var orientation = new IntPtr(100 + (int)AEGP_LayerStream.ORIENTATION);
-            var plugin = new Plugin();
-            plugin.Initialize(WithMockedSuites(new AEGP_SuiteHandler { LayerSuite6 = layers.Object, StreamSuite4 = streams.Object }), 1);
-            try
-            {
-                plugin.CompositorLinkDialog.UpdateIntermediateScene();
 
-                streams.Verify(s => s.AEGP_SetStreamValue(It.IsAny<int>(), orientation, ref It.Ref<AEGP_StreamValue2>.IsAny), Times.Once());
-            }
-            finally
-            {
-                plugin.CompositorLinkDialog.Dialog.Dispose();
-            }
+            Export(OneLayer(AEGP_ObjectType.CAMERA, streams));
+
+            streams.Verify(s => s.AEGP_SetStreamValue(It.IsAny<int>(), StreamOf(AEGP_LayerStream.ORIENTATION), ref It.Ref<AEGP_StreamValue2>.IsAny), Times.Once());
         }
 
-        private static AEGP_SuiteHandler WithMockedSuites(AEGP_SuiteHandler suites)
+        [Fact]
+        public void ExportAddsTheUnkeyedOrientationToRotationKeysThatStartLater()
         {
-            foreach (var suite in typeof(AEGP_SuiteHandler).GetProperties().Where(p => p.GetValue(suites) == null))
-                suite.SetValue(suites, ((Mock)Activator.CreateInstance(typeof(Mock<>).MakeGenericType(suite.PropertyType))).Object);
-            return suites;
+            // X rotation has one keyframe at 1 s; the orientation has none, so it is read at 0 s.
+            var keys = new Mock<AEGP_KeyframeSuite4>();
+            int one = 1;
+            keys.Setup(s => s.AEGP_GetStreamNumKFs(StreamOf(AEGP_LayerStream.XROTATION), out one));
+            keys.Setup(s => s.AEGP_GetKeyframeTime(StreamOf(AEGP_LayerStream.XROTATION), 0, It.IsAny<AEGP_LTimeMode>(), ref It.Ref<A_Time>.IsAny))
+                .Callback(new KeyTime((IntPtr h, int i, AEGP_LTimeMode m, ref A_Time t) => t = new A_Time { value = 1, scale = 1 }));
+            var suites = OneLayer(AEGP_ObjectType.CAMERA);
+            suites.KeyframeSuite3 = suites.KeyframeSuite4 = keys.Object;
+
+            var camera = (Scene.Camera)Export(suites).Elements.Single();
+
+            Assert.Equal(new[] { 0f, 1f }, camera.RotationX.Keys.Select(k => k.Time));
+            Assert.All(camera.RotationX.Keys, k => Assert.IsType<float>(k.Value));
+        }
+
+        [Fact]
+        public void ExportGivesFootageTimesFromTheCompositionStart()
+        {
+            var suites = OneLayer(AEGP_ObjectType.AV);
+            IntPtr source = new IntPtr(9);
+            var itemType = AEGP_ItemType.FOOTAGE;
+            A_Time start = new A_Time { value = 1, scale = 1 }, inPoint = new A_Time { value = 2, scale = 1 }, duration = new A_Time { value = 3, scale = 1 };
+            var layers = Mock.Get(suites.LayerSuite6);
+            layers.Setup(s => s.AEGP_GetLayerSourceItem(Layer, out source));
+            layers.Setup(s => s.AEGP_GetLayerInPoint(Layer, It.IsAny<AEGP_LTimeMode>(), out inPoint));
+            layers.Setup(s => s.AEGP_GetLayerDuration(Layer, It.IsAny<AEGP_LTimeMode>(), out duration));
+            var items = new Mock<AEGP_ItemSuite8>();
+            items.Setup(s => s.AEGP_GetItemType(source, out itemType));
+            Mock.Get(suites.CompSuite7).Setup(s => s.AEGP_GetCompDisplayStartTime(It.IsAny<IntPtr>(), out start));
+            suites.ItemSuite8 = items.Object;
+
+            var footage = (Scene.VideoSequence)Export(suites).Elements.Single();
+
+            Assert.Equal(3f, footage.StartTime);
+            Assert.Equal(6f, footage.EndTime);
         }
 
         private static T Get<T>(Form dialog, string name) where T : Control
