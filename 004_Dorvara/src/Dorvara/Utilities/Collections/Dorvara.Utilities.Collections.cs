@@ -740,7 +740,7 @@ namespace Dorvara.Utilities.Collections
 
 		public void Reset()
 		{
-			nextIndex = -1;
+			nextIndex = 0;
 		}
 
 		public void Dispose()
