@@ -33,6 +33,17 @@ namespace Dorvara.Utilities.Tests
         }
 
         [Fact]
+        public void ListEnumeratorStartsAgainFromTheFirstItemAfterReset()
+        {
+            var enumerator = new ListEnumerator<int>(new[] { 7, 8 });
+            enumerator.MoveNext();
+            enumerator.Reset();
+
+            Assert.True(enumerator.MoveNext());
+            Assert.Equal(7, enumerator.Current);
+        }
+
+        [Fact]
         public void FileTraceListenerWithAutoFlushPutsEachLineInTheFile()
         {
             var folder = Path.Combine(Path.GetTempPath(), "ftl-" + System.Guid.NewGuid().ToString("N"));
