@@ -71,6 +71,21 @@ namespace PilotFilesListener.Tests
         }
 
         [Fact]
+        public void ACancelRequestOutlastsLaterProgressUntilTheOperationEnds()
+        {
+            var manager = Open();
+            var builder = manager.CreateOperation(1, "a.rnp", Guid.NewGuid()).ChangeStatus(ServerOperationStatus.SettingsRead);
+
+            manager.RequestCancelOperation(builder.GetOperationId());
+            builder.ChangeProgress(ServerOperationStatus.Download, 50).ChangeStatus(ServerOperationStatus.Converting);
+
+            Assert.True(manager.IsOperationCancellationRequested(builder.GetOperationId()));
+            Assert.Equal(50, manager.GetOperation(builder.GetOperationId()).ProgressValue);
+            builder.ChangeStatus(ServerOperationStatus.Cancelled);
+            Assert.Equal(ServerOperationStatus.Cancelled, manager.GetOperation(builder.GetOperationId()).Status);
+        }
+
+        [Fact]
         public void AJournalOfTheFirstSchemaIsUpdatedAndItsRowsReadWithoutSettingsSource()
         {
             using (var connection = new DatabaseConnector().Connect(_file))

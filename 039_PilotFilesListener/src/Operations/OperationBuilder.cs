@@ -6,7 +6,8 @@ namespace PilotFilesListener.Operations
 {
     /// <summary>
     /// The builder holds one mutable operation. Every setter persists the whole record at once
-    /// through an upsert, so the journal always shows the latest state.
+    /// through an upsert, so the journal always shows the latest state; a cancel request made
+    /// meanwhile is kept until a final status is written.
     /// </summary>
     internal class OperationBuilder : IOperationBuilder
     {
@@ -63,6 +64,9 @@ namespace PilotFilesListener.Operations
 
         private void Apply()
         {
+            // A cancel request stored meanwhile stays until the operation reaches a final status.
+            if (!_operation.Status.IsCompleteStatus() && _operationsWriter.GetReader().GetOperation(_operation.Id)?.Status == ServerOperationStatus.CancelRequest)
+                _operation.Status = ServerOperationStatus.CancelRequest;
             _operationsWriter.UpdateServerOperation(_operation);
         }
     }
