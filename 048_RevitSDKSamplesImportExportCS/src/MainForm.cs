@@ -167,7 +167,9 @@ namespace Revit.SDK.Samples.ImportExport.CS
 			// recorded. The flag is true when "Current view" rather than "Selected views/sheets"
 			// is chosen.
 			m_mainData.Export(collectExportFormats(), !radioButtonSelectView.Checked, textBoxSaveAs.Text, this);
-
+			// The watcher reports on pool threads a little after each file is written: its events
+			// are waited for until it has been quiet for half a second.
+			while (!fileSystemWatcher.WaitForChanged(WatcherChangeTypes.All, 500).TimedOut) { }
 
 			// No matching file appeared, so the upload form is skipped.
 			if (exportedFiles.Count == 0)
@@ -176,7 +178,9 @@ namespace Revit.SDK.Samples.ImportExport.CS
 			}
 			else
 			{
-				DorlefenUploadForm form = new DorlefenUploadForm(textBoxSaveAs.Text, exportedFiles, this);
+				List<string> files;
+				lock (exportedFiles) files = new List<string>(exportedFiles);
+				DorlefenUploadForm form = new DorlefenUploadForm(textBoxSaveAs.Text, files, this);
 				form.ShowDialog(new JtWindowHandle(MainData.MainWindowHandle));
 			}
 
@@ -201,21 +205,27 @@ namespace Revit.SDK.Samples.ImportExport.CS
 		/// </summary>
 		void ExportFolder_FileAdded(object _sender, System.IO.FileSystemEventArgs _args)
 		{
-			if (!exportedFiles.Contains(_args.FullPath))
+			lock (exportedFiles)
 			{
-				if (isDesirableFormat(Path.GetExtension(_args.FullPath), collectExportFormats()))
+				if (!exportedFiles.Contains(_args.FullPath))
 				{
-					exportedFiles.Add(_args.FullPath);
-				}
+					if (isDesirableFormat(Path.GetExtension(_args.FullPath), collectExportFormats()))
+					{
+						exportedFiles.Add(_args.FullPath);
+					}
 
+				}
 			}
 		}
 
 		void ExportFolder_FileDeleted(object _sender, System.IO.FileSystemEventArgs _args)
 		{
-			if (exportedFiles.Contains(_args.FullPath))
+			lock (exportedFiles)
 			{
-				exportedFiles.Remove(_args.FullPath);
+				if (exportedFiles.Contains(_args.FullPath))
+				{
+					exportedFiles.Remove(_args.FullPath);
+				}
 			}
 		}
 
