@@ -95,7 +95,7 @@ namespace PilotFilesListener
             // can open it. The new version reuses the source snapshot's reason.
             _storageProvider.Register(fileId, filePath);
             var modifier = _modifierFactory.GetModifier(_backend);
-            var fileName = Path.GetFileName(filePath);
+            var fileName = newName;
             var builder = modifier.EditObject(targetId)
                 .CreateSnapshot(sourceFile.ActualFileSnapshot.Reason);
             builder.AddLocalFile(fileId, fileName, dateTimeUtc, dateTimeUtc, dateTimeUtc, _storageProvider);

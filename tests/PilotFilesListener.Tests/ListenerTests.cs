@@ -45,6 +45,7 @@ namespace PilotFilesListener.Tests
 
                 Assert.All(farm.WaitForJournal(2), o => Assert.Equal(ServerOperationStatus.Done, o.Status));
                 Assert.Single(farm.Child("house.ifc").PreviousFileSnapshots);
+                Assert.Equal("house.ifc", farm.Child("house.ifc").ActualFileSnapshot.Files.Single().Name);
                 Assert.Equal(2, farm.Database.GetObject(farm.Project).Children.Count);
             }
         }
