@@ -33,7 +33,7 @@ namespace Revit.SDK.Samples.ImportExport.CS
 
             In_progress = true;
 
-            foreach (UploadFile upload_file in upload_files)
+            foreach (UploadFile upload_file in upload_files.ToList())
             {
                 RestRequest req = new RestRequest("project/" + project["project_id"] + "/file-vault");
                 req.Method = Method.POST;
@@ -112,9 +112,10 @@ namespace Revit.SDK.Samples.ImportExport.CS
                 } else
                 {
                     ++Uploaded_files;
-                    // Successful files leave the UI at once, so after partial failure only the
-                    // failed files remain for the next attempt.
+                    // Successful files leave the UI and the list at once, so after partial
+                    // failure only the failed files remain for the next attempt.
                     upload_file.removeFromUI();
+                    upload_files.Remove(upload_file);
                     updateTabLabels();
                 }
                 fs.Close();
