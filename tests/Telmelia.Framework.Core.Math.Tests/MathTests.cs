@@ -69,6 +69,23 @@ namespace Telmelia.Framework.Core.Math.Tests
             Assert.Equal(2, box.Size(Vector3D.UnitVectorX));
         }
 
+        // A frame at (5, 0, 0) turned a quarter about Z: local X is world Y, local Y is world -X.
+        private static readonly Pivot3DNormal TurnedFrame = new Pivot3DNormal(new Point3D(5, 0, 0), Vector3D.UnitVectorZ, new Vector3D(0, 1, 0));
+
+        // Local corners (1, 1, 1) to (3, 4, 5), given in world terms.
+        private static BoundingBox BoxInTurnedFrame()
+        {
+            return new BoundingBox(new Pivot3DOpen(new Point3D(4, 1, 1), new Vector3D(0, 0, 4), new Vector3D(0, 2, 0), new Vector3D(-3, 0, 0)), TurnedFrame);
+        }
+
+        [Fact]
+        public void BoundingBoxes_InATurnedAndMovedFrame_KeepLocalCorners()
+        {
+            var box = BoxInTurnedFrame();
+            AssertNear(new Point3D(1, 1, 1), box.Min);
+            AssertNear(new Point3D(3, 4, 5), box.Max);
+        }
+
         [Fact]
         public void Units_ConvertThroughTheirBaseUnit()
         {

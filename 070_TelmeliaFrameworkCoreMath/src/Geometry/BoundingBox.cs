@@ -27,7 +27,7 @@ namespace Telmelia.Framework.Core.Math.Geometry
 
             // Maps world coordinates into the coordinate system, so the description passed in is
             // expected in world space and is stored in local space.
-            Matrix3D mat = Matrix3D.MappingMatrix(coordinateSystem.Tangent, coordinateSystem.Orientation, coordinateSystem.Normal, coordinateSystem.Location.AsPositionVector().Negated);
+            Matrix3D mat = coordinateSystem.GetMappingTo();
             Description = descr.Transform(mat);
             CoordinateSystem = coordinateSystem;
         }
