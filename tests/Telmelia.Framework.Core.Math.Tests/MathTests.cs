@@ -87,6 +87,20 @@ namespace Telmelia.Framework.Core.Math.Tests
         }
 
         [Fact]
+        public void BoundingBoxes_InATurnedAndMovedFrame_MergeInThatFrame()
+        {
+            var unit = new BoundingBox(new Pivot3DOpen(new Point3D(5, 0, 0), Vector3D.UnitVectorZ, new Vector3D(0, 1, 0), new Vector3D(-1, 0, 0)), TurnedFrame);
+            var merged = BoxInTurnedFrame().MergeExtents(unit);
+            AssertNear(Point3D.ZeroPoint3D, merged.Min);
+            AssertNear(new Point3D(3, 4, 5), merged.Max);
+
+            // A box of another frame counts with its world corners.
+            var world = new Pivot3DNormal(Point3D.ZeroPoint3D, Vector3D.UnitVectorZ, Vector3D.UnitVectorX);
+            var atOrigin = new BoundingBox(new Pivot3DOpen(Point3D.ZeroPoint3D, Vector3D.UnitVectorZ, Vector3D.UnitVectorX, new Vector3D(0, 1, 0)), world);
+            AssertNear(new Point3D(5, 1, 1), atOrigin.MergeExtents(unit).Max);
+        }
+
+        [Fact]
         public void Units_ConvertThroughTheirBaseUnit()
         {
             Assert.Equal(36, UnitConversion.Convert(LengthUnits.Feet, LengthUnits.Inch, 3), 9);

@@ -62,7 +62,7 @@ namespace Telmelia.Framework.Core.Math.Geometry
             }
 
             Point3D[] ownArr = AsPointArray();
-            Point3D[] otherArr = other.AsPointArray();
+            Point3D[] otherArr = other.AsPointArray().Select(pt => CoordinateSystem.GetMappingTo() * (other.CoordinateSystem.GetMappingFrom() * pt)).ToArray();
 
             // Seeding with a real corner rather than infinity keeps the extents inside the actual
             // points.
@@ -132,10 +132,10 @@ namespace Telmelia.Framework.Core.Math.Geometry
                 }
             }
 
-            // Corners are already local, yet the constructor maps again from world to local, so
-            // the result sits in local space only when CoordinateSystem is the identity frame at
-            // the origin. Extent Z goes on Normal, X on Tangent and Y on Orientation.
-            return new BoundingBox(new Pivot3DOpen(new Point3D(minx, miny, minz), CoordinateSystem.Normal * (maxz - minz), CoordinateSystem.Tangent * (maxx - minx), CoordinateSystem.Orientation * (maxy - miny)), CoordinateSystem);
+            // Corners are local (the other box's brought into this system), and the constructor
+            // maps from world to local, so the minimum corner goes back to world first. Extent Z
+            // goes on Normal, X on Tangent and Y on Orientation.
+            return new BoundingBox(new Pivot3DOpen(CoordinateSystem.GetMappingFrom() * new Point3D(minx, miny, minz), CoordinateSystem.Normal * (maxz - minz), CoordinateSystem.Tangent * (maxx - minx), CoordinateSystem.Orientation * (maxy - miny)), CoordinateSystem);
         }
 
         /// <summary>
