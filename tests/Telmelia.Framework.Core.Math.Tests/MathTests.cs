@@ -101,6 +101,15 @@ namespace Telmelia.Framework.Core.Math.Tests
         }
 
         [Fact]
+        public void BoundingBoxes_InATurnedAndMovedFrame_MoveWithTheirFrame()
+        {
+            var moved = BoxInTurnedFrame().Transform(Matrix3D.TranslationMatrix(new Vector3D(0, 0, 10)));
+            AssertNear(new Point3D(1, 1, 1), moved.Min);
+            AssertNear(new Point3D(3, 4, 5), moved.Max);
+            AssertNear(new Point3D(5, 0, 10), moved.CoordinateSystem.Location);
+        }
+
+        [Fact]
         public void Units_ConvertThroughTheirBaseUnit()
         {
             Assert.Equal(36, UnitConversion.Convert(LengthUnits.Feet, LengthUnits.Inch, 3), 9);

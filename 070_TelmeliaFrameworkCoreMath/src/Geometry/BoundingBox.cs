@@ -217,12 +217,12 @@ namespace Telmelia.Framework.Core.Math.Geometry
         }
 
         /// <summary>
-        /// Transforms both parts, and the constructor then re-maps the description against the
-        /// transformed system.
+        /// Transforms both parts (the description taken back to world first), and the constructor
+        /// then re-maps the description against the transformed system.
         /// </summary>
         public BoundingBox Transform(Matrix3D matrix)
         {
-            return new BoundingBox(Description.Transform(matrix), CoordinateSystem.Transform(matrix));
+            return new BoundingBox(Description.Transform(matrix * CoordinateSystem.GetMappingFrom()), CoordinateSystem.Transform(matrix));
         }
     }
 }
