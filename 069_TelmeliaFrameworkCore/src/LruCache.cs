@@ -91,12 +91,18 @@ namespace Telmelia.Framework.Core
 
         public bool Contains(KeyValuePair<K, V> item)
         {
-            return _cache.Contains(item);
+            lock (_threadLockObj)
+            {
+                return _cache.Contains(item);
+            }
         }
 
         public void CopyTo(KeyValuePair<K, V>[] array, int arrayIndex)
         {
-            _cache.CopyTo(array, arrayIndex);
+            lock (_threadLockObj)
+            {
+                _cache.CopyTo(array, arrayIndex);
+            }
         }
 
         public bool Remove(KeyValuePair<K, V> item)
@@ -130,7 +136,10 @@ namespace Telmelia.Framework.Core
 
         public bool ContainsKey(K key)
         {
-            return _cache.ContainsKey(key);
+            lock (_threadLockObj)
+            {
+                return _cache.ContainsKey(key);
+            }
         }
 
         public bool Remove(K key)
@@ -144,14 +153,14 @@ namespace Telmelia.Framework.Core
 
         public bool TryGetValue(K key, out V value)
         {
-            // A miss leaves the order untouched, so failed lookups never extend a key's life.
-            if (!_cache.TryGetValue(key, out value))
-            {
-                return false;
-            }
-
             lock (_threadLockObj)
             {
+                // A miss leaves the order untouched, so failed lookups never extend a key's life.
+                if (!_cache.TryGetValue(key, out value))
+                {
+                    return false;
+                }
+
                 UpdateOrder(key);
             }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 using Telmelia.Framework.Core.Com;
 using Telmelia.Framework.Core.Imaging;
 using Telmelia.Framework.Core.Observable;
@@ -92,6 +94,46 @@ namespace Telmelia.Framework.Core.Tests
             cache["b"] = 2;
 
             Assert.True(cache.ContainsKey("a"));
+            Assert.True(cache.ContainsKey("b"));
+        }
+
+        private class PausingComparer : IEqualityComparer<string>
+        {
+            public bool Armed;
+            public readonly ManualResetEventSlim Reading = new ManualResetEventSlim();
+            public readonly ManualResetEventSlim Removed = new ManualResetEventSlim();
+
+            public bool Equals(string a, string b)
+            {
+                if (Armed)
+                {
+                    // Holds the armed lookup at its key match until the key is removed, or a while.
+                    Armed = false;
+                    Reading.Set();
+                    Removed.Wait(300);
+                }
+                return a == b;
+            }
+
+            public int GetHashCode(string s)
+            {
+                return s.GetHashCode();
+            }
+        }
+
+        [Fact]
+        public void LruCache_KeyRemovedDuringARead_TakesNoPlace()
+        {
+            var comparer = new PausingComparer();
+            var cache = new LruCache<string, int>(2, comparer) { ["x"] = 1, ["a"] = 2 };
+            comparer.Armed = true;
+            var read = Task.Run(() => cache.TryGetValue("a", out _));
+            Assert.True(comparer.Reading.Wait(5000));
+            var remove = Task.Run(() => { cache.Remove("a"); comparer.Removed.Set(); });
+            Task.WaitAll(read, remove);
+            cache["b"] = 3;
+
+            Assert.True(cache.ContainsKey("x"));
             Assert.True(cache.ContainsKey("b"));
         }
     
