@@ -109,8 +109,12 @@ namespace Telmelia.Framework.Core
         {
             lock (_threadLockObj)
             {
+                if (!_cache.Remove(item))
+                {
+                    return false;
+                }
                 _order.Remove(item.Key);
-                return _cache.Remove(item);
+                return true;
             }
         }
 

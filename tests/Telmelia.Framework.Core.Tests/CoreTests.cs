@@ -97,6 +97,17 @@ namespace Telmelia.Framework.Core.Tests
             Assert.True(cache.ContainsKey("b"));
         }
 
+        [Fact]
+        public void LruCache_PairWithAnotherValue_StaysInTheOrder()
+        {
+            var cache = new LruCache<string, int>(1) { ["a"] = 1 };
+            Assert.False(cache.Remove(new KeyValuePair<string, int>("a", 2)));
+            cache["b"] = 2;
+
+            Assert.False(cache.ContainsKey("a"));
+            Assert.Single(cache);
+        }
+
         private class PausingComparer : IEqualityComparer<string>
         {
             public bool Armed;
