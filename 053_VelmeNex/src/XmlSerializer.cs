@@ -335,7 +335,8 @@ namespace VelmeNex
         private XmlNode CreateTextNode(XmlDocument document, object obj)
         {
         	var nodeValue = ConvertValue(obj);
-        	return document.CreateTextNode(nodeValue);
+        	// Whitespace-only text would be dropped on load; a CDATA section keeps it
+        	return nodeValue.Length > 0 && nodeValue.Trim().Length == 0 ? (XmlNode)document.CreateCDataSection(nodeValue) : document.CreateTextNode(nodeValue);
         }
         
         private XmlNode CreateNullElement(XmlDocument document)
@@ -474,7 +475,7 @@ namespace VelmeNex
             if (XmlNodeType.Element == node.NodeType)
                 return DeserializeObject(node);
 
-            if (XmlNodeType.Text == node.NodeType)
+            if (XmlNodeType.Text == node.NodeType || XmlNodeType.CDATA == node.NodeType)
                 return ConvertToValue(propertyType, node.Value);
 
             throw new SerializationException(String.Format("Invalid XML node: {0}", node.OuterXml));

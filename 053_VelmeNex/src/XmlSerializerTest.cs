@@ -171,6 +171,19 @@ XmlConvert.ToString(DataObject.DefaultDateTimeValue, XmlDateTimeSerializationMod
         }
 
         [Test]
+        public void TestWhitespaceStringReadsBackWhole()
+        {
+            data.StringValue = "  ";
+            data[3] = "\t";
+            data[0] = ' ';
+            serializer.Serialize(stringBuilder, data);
+            var obj = (DataObject)serializer.DeserializeXml(stringBuilder.ToString());
+            Assert.AreEqual("  ", obj.StringValue);
+            Assert.AreEqual("\t", obj[3]);
+            Assert.AreEqual(' ', obj[0]);
+        }
+
+        [Test]
         public void TestDeserializeListOfDataObjects()
         {
             serializer.Serialize(stringBuilder, new List<DataObject> { data });
