@@ -19,7 +19,7 @@ namespace VelmeNex
     {
         #region Members/Fields
 
-        private static readonly XmlWriterSettings XmlSettings = new XmlWriterSettings() { Indent = true };
+        private static readonly XmlWriterSettings XmlSettings = new XmlWriterSettings() { Indent = true, NewLineHandling = NewLineHandling.Entitize };
         private static readonly string NullElementTag = "null";
         private static readonly string ListElementsTag = "__Elements__";
         private static readonly XmlDateTimeSerializationMode DateTimeMode = XmlDateTimeSerializationMode.Local;

@@ -184,6 +184,15 @@ XmlConvert.ToString(DataObject.DefaultDateTimeValue, XmlDateTimeSerializationMod
         }
 
         [Test]
+        public void TestLineBreaksReadBackAsWritten()
+        {
+            data.StringValue = "a\r\nb\rc\nd";
+            serializer.Serialize(stringBuilder, data);
+            var obj = (DataObject)serializer.DeserializeXml(stringBuilder.ToString());
+            Assert.AreEqual("a\r\nb\rc\nd", obj.StringValue);
+        }
+
+        [Test]
         public void TestDeserializeListOfDataObjects()
         {
             serializer.Serialize(stringBuilder, new List<DataObject> { data });
