@@ -438,6 +438,8 @@ namespace DorveTia
       }
       catch (Exception exGetLayout)
       {
+        // A sheet that cannot be read fails the export rather than being saved half empty.
+        throw;
       }
       return l;
     }

@@ -52,5 +52,23 @@ namespace DorveTia.Tests
             Assert.Equal(new[] { "Raumnummer", "Fläche" }, imported.RaumstempelTexte.Select(t => t.Name));
             Assert.Equal("1.01", imported.RaumstempelTexte[0].TextValue);
         }
+
+        [Fact]
+        public unsafe void A_sheet_whose_viewports_cannot_be_read_fails_the_export_instead_of_passing_as_empty()
+        {
+            var doc = new Document((global::ADocument*)null);
+            var view = new ViewPlan((global::DBViewPlan*)null, true)
+            {
+                Scale = 100,
+                CropBox = new BoundingBoxXYZ { Min = new XYZ(0, 0, 0), Max = new XYZ(10, 10, 0) },
+            };
+            doc.AddNewElement(view);
+            var sheet = new ViewSheet((global::DBViewDrafting*)null, true) { Name = "Grundriss" };
+            doc.AddNewElement(sheet);
+            Viewport.Create(doc, sheet.Id, view.Id, new XYZ(1, 1, 0));
+
+            // The viewport's dimensions are read through the host's category filter, which fails here.
+            Assert.ThrowsAny<System.Exception>(() => new TORTERIORevitMain().GetLayouts(doc, null));
+        }
     }
 }
