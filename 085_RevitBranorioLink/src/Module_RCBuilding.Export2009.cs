@@ -26,9 +26,10 @@ namespace RevitBranorioLink
             // FreeFile hands out an unused VB file number, and both the normal path and the catch
             // block close it.
             int fileNumber = FileSystem.FreeFile();
+            ierr = 0;
             // Checked arithmetic below raises OverflowException, and a bad array index raises too.
-            // Either one lands in the catch block, which closes the file and leaves the output cut
-            // off at that point.
+            // Either one lands in the catch block, which closes the file, leaves the output cut
+            // off at that point and sets ierr to 1.
             try
             {
                 FileSystem.FileOpen(fileNumber, FileName, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
@@ -1100,15 +1101,17 @@ namespace RevitBranorioLink
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
+                ierr = 1;
                 FileSystem.FileClose(new int[]
 				{
             fileNumber
 				});
                 ProjectData.ClearProjectError();
             }
-            // This runs after both the normal path and the catch block.
+            // This runs after both the normal path and the catch block; success is shown only
+            // when no error was caught.
             Module_Declaration.Form1.RichTextBox1.Clear();
-            Module_Declaration.Form1.RichTextBox1.Text = "Export successfully.";
+            if (ierr == 0) Module_Declaration.Form1.RichTextBox1.Text = "Export successfully.";
         }
     }
 }

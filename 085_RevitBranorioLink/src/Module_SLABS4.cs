@@ -948,9 +948,9 @@ namespace RevitBranorioLink
             // here.
             FileSystem.FileClose(argarrayname);
 
-            // This status message is set whether or not ierr was set above.
+            // The success message is shown only when ierr was not set above.
             Module_Declaration.Form1.RichTextBox1.Clear();
-            Module_Declaration.Form1.RichTextBox1.Text = "Export successfully.";
+            if (ierr == 0) Module_Declaration.Form1.RichTextBox1.Text = "Export successfully.";
         }
     }
 }

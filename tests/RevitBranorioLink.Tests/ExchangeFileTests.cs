@@ -70,6 +70,22 @@ namespace RevitBranorioLink.Tests
         }
 
         [Fact]
+        public void ExportIntoAMissingFolderReportsTheFailure()
+        {
+            OneLevelWithABeam(Module_Declaration.ExportImportType.RCBuilding);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "model.rcb");
+            int ierr = 0;
+            Module_RCBuilding.Export2RCBuilding2009(file, ref ierr);
+            Assert.Equal(1, ierr);
+            Assert.NotEqual("Export successfully.", Module_Declaration.Form1.RichTextBox1.Text);
+
+            ierr = 0;
+            Module_SLABS4.Export2SLABS(Path.ChangeExtension(file, "slb"), ref ierr);
+            Assert.Equal(1, ierr);
+            Assert.NotEqual("Export successfully.", Module_Declaration.Form1.RichTextBox1.Text);
+        }
+
+        [Fact]
         public void PanelsFileIsWrittenInImperialUnits()
         {
             Module_PanelsPlus.Set_up_PanelsPlus();
