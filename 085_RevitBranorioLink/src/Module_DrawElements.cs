@@ -433,9 +433,10 @@ namespace RevitBranorioLink
 			// Create Array of points
 			Curves = Command.rvt_createApp.NewCurveArray();
 			
-			// isTriangle gets the area-load index, and the slab methods pass slab indices to the
-			// same function.
-			isTriangle = Module_Numeric.isTriangle(iareaload);
+			// Module_Numeric.isTriangle reads slabs, so the area load's own corners are checked by
+			// the same rule: four corners with the last repeating the first.
+			isTriangle = nsides == 4 && Math.Abs(Module_Numeric.get_distance_two_points(Module_Declaration.AREALOADS[iareaload].x[1], Module_Declaration.AREALOADS[iareaload].y[1],
+				Module_Declaration.AREALOADS[iareaload].x[4], Module_Declaration.AREALOADS[iareaload].y[4])) <= Module_Declaration.ZERO;
 			
 			if(!isTriangle)
 			{

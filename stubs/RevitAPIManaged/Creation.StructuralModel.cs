@@ -181,7 +181,7 @@ namespace Autodesk.Revit.Creation
             var loop = new List<Curve>();
             foreach (Curve curve in curves)
                 loop.Add(curve);
-            load.m_loops.Add(loop);
+            load.m_loops = new List<List<Curve>> { loop };
             load.Force1 = force1;
             return load;
         }

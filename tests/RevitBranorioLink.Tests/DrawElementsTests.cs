@@ -39,5 +39,25 @@ namespace RevitBranorioLink.Tests
             Assert.Equal(concrete.Id.IntegerValue, layer.MaterialId.IntegerValue);
             Assert.Equal(0.656, baseType.GetCompoundStructure().GetLayers()[0].Width);
         }
+
+        [Fact]
+        public unsafe void FourCornerAreaLoadIsClosedEvenWhereTheSlabOfTheSameNumberIsATriangle()
+        {
+            Module_ModelSettings.ClearExtractedModelInfo();
+            var doc = new Document((global::ADocument*)null);
+            Command.rvt_createApp = new Autodesk.Revit.Creation.Application();
+            var loadType = new Autodesk.Revit.DB.Structure.AreaLoadType((global::AreaLoadType*)null, true) { Name = "Areaload_A" };
+            doc.AddNewElement(loadType);
+            Module_DrawElements.AvailableArealoadType = new[] { null, loadType };
+            Module_DrawElements.nAvailableArealoadType = 1;
+            Module_Declaration.SLABS[1] = new Module_Declaration.Slabs_Structure { ncorner = 4, x = new[] { 0f, 0f, 5f, 0f, 0f }, y = new[] { 0f, 0f, 0f, 5f, 0f } };
+            Module_Declaration.AREALOADS[1] = new Module_Declaration.AreaLoad_Structure { ncorner = 4, x = new[] { 0f, 0f, 4f, 4f, 0f }, y = new[] { 0f, 0f, 0f, 3f, 3f }, pressure = new[] { 0f, 5f } };
+
+            // The load is made before its load case is looked up in the host's case list, which is native.
+            Record.Exception(() => Module_DrawElements.CreateAreaload(1, doc.Create.NewLevel(0), 1, new UIDocument(doc)));
+
+            var load = (Autodesk.Revit.DB.Structure.AreaLoad)new FilteredElementCollector(doc).OfClass(typeof(Autodesk.Revit.DB.Structure.AreaLoad)).ToElements()[0];
+            Assert.Equal(4, load.get_NumCurves(0));
+        }
     }
 }
