@@ -1519,14 +1519,14 @@ namespace RevitBranorioLink
 				
 				if(colLocation == 0)
 				{
-					// Complex columns take x and y unconverted from the column record, not the
-					// feet point used by the other shapes.
-					var vector3D = new Autodesk.Revit.DB.XYZ((double) Module_Declaration.COLUMNS[icol].x, (double) Module_Declaration.COLUMNS[icol].y, baseLevel.Elevation);
+					// Complex columns take the same feet point as the other shapes, at the level's
+					// elevation.
+					var vector3D = new Autodesk.Revit.DB.XYZ(point2D.X, point2D.Y, baseLevel.Elevation);
 					newElement = project.Document.Create.NewFamilyInstance(vector3D, newElementType, baseLevel, Autodesk.Revit.DB.Structure.StructuralType.Column);
 				}
 				else
 				{
-					var vector3D = new Autodesk.Revit.DB.XYZ((double) Module_Declaration.COLUMNS[icol].x, (double) Module_Declaration.COLUMNS[icol].y, topLevel.Elevation);
+					var vector3D = new Autodesk.Revit.DB.XYZ(point2D.X, point2D.Y, topLevel.Elevation);
 					newElement = project.Document.Create.NewFamilyInstance(vector3D, newElementType, topLevel, Autodesk.Revit.DB.Structure.StructuralType.Column);
 				}
 			}

@@ -59,5 +59,27 @@ namespace RevitBranorioLink.Tests
             var load = (Autodesk.Revit.DB.Structure.AreaLoad)new FilteredElementCollector(doc).OfClass(typeof(Autodesk.Revit.DB.Structure.AreaLoad)).ToElements()[0];
             Assert.Equal(4, load.get_NumCurves(0));
         }
+
+        [Fact]
+        public unsafe void ComplexColumnIsPlacedAtItsPositionInFeetLikeTheOtherShapes()
+        {
+            Module_ModelSettings.ClearExtractedModelInfo();
+            var doc = new Document((global::ADocument*)null);
+            Command.rvt_createApp = new Autodesk.Revit.Creation.Application();
+            var rectangular = new FamilySymbol((global::FamilySymbol*)null) { Name = "Rectangular Column" };
+            doc.AddNewElement(rectangular);
+            Module_DrawElements.iColumnSymbolType_RectangularShape = rectangular;
+            Module_DrawElements.AvailableColumnType = new FamilySymbol[1];
+            Module_DrawElements.nAvailableColumnType = 0;
+            Module_Declaration.COLUMNS[1] = new Module_Declaration.Cols_Structure { label = "C1", Shape = Module_Declaration.Shape.Complex, x = 3.048f, y = 6.096f, Height = 3f };
+
+            // The column is placed before its offsets and sizes are set, parameters that the stand-in's new instance lacks.
+            Record.Exception(() => Module_DrawElements.CreateColumn(doc.Create.NewLevel(0), doc.Create.NewLevel(9.84), 1, new UIDocument(doc)));
+
+            var column = (FamilyInstance)new FilteredElementCollector(doc).OfClass(typeof(FamilyInstance)).ToElements()[0];
+            XYZ point = ((LocationPoint)column.Location).Point;
+            Assert.Equal(10, point.X, 3);
+            Assert.Equal(20, point.Y, 3);
+        }
     }
 }
