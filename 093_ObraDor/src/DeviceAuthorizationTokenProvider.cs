@@ -130,7 +130,7 @@ namespace ObraDor
         // Until authorization has been completed or timeout has been exceeded
         // This method is the final step in performing the device code flow
         // When authorization has been completed, the caller should retrieve the access token "RetrieveToken" and refresh token "RetrieveRefreshToken"
-        public async void PerformTokenRequest(
+        public async Task PerformTokenRequest(
             string deviceCode, 
             int pollInterval = 5, 
             int timeout = 180,

@@ -159,6 +159,14 @@ namespace ObraDor.Tests
         }
 
         [Fact]
+        public async Task DeviceAuthorizationWithAnUnknownCodeFailsToTheCaller()
+        {
+            var provider = new DeviceAuthorizationTokenProvider(endpoints, "desktop");
+
+            await Assert.ThrowsAsync<AuthorizationFailedException>(() => provider.PerformTokenRequest("no-such-code", 1, 30));
+        }
+
+        [Fact]
         public async Task ClientCredentialsTokenIsCached()
         {
             var provider = new ClientCredentialTokenProvider(endpoints, "service", "s3cret");
