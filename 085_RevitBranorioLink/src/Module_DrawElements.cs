@@ -733,18 +733,14 @@ namespace RevitBranorioLink
 			}
 			
 			material = null;
-			// type indexes the 1-based material cache directly. When the cache is empty, the else
-			// branch still reads slot 1.
+			// type indexes the 1-based material cache directly. Slot 0 is never filled, so type 0
+			// or an empty cache gives no material, and the layer keeps the base type's.
 			if(nAvailableMaterialConcreteType > 0) material = AvailableMaterialConcreteType[Module_Declaration.WALLS[iwall].type];
-			else
-			{
-				material = AvailableMaterialConcreteType[1];
-			}
 			
 			// GetCompoundStructure returns a copy, so the changed structure is set back on the type.
 			Autodesk.Revit.DB.CompoundStructure wallStructure = wallTypeheight.GetCompoundStructure();
 			wallStructure.SetLayerWidth(0, u);
-			wallStructure.SetMaterialId(0, material.Id);
+			if(material != null) wallStructure.SetMaterialId(0, material.Id);
 			wallTypeheight.SetCompoundStructure(wallStructure);
 			
 			// For models built from a building, this overwrites the wall's stored location to
@@ -861,15 +857,12 @@ namespace RevitBranorioLink
 				}
 				
 				Autodesk.Revit.DB.Material material = null;
+				// As for walls, type 0 or an empty cache leaves the layer's material as it is.
 				if(nAvailableMaterialConcreteType > 0) material = AvailableMaterialConcreteType[Module_Declaration.SLABS[islab].type];
-				else
-				{
-					material = AvailableMaterialConcreteType[1];
-				}
 				
 				Autodesk.Revit.DB.CompoundStructure floorStructure = floorType.GetCompoundStructure();
 				floorStructure.SetLayerWidth(0, thickness);
-				floorStructure.SetMaterialId(0, material.Id);
+				if(material != null) floorStructure.SetMaterialId(0, material.Id);
 				floorType.SetCompoundStructure(floorStructure);
 				
 				// Create Floor On Level plane
@@ -990,13 +983,9 @@ namespace RevitBranorioLink
 				// Get Material------------
 				Autodesk.Revit.DB.Material material = null;
 				if(nAvailableMaterialConcreteType > 0) material = AvailableMaterialConcreteType[Module_Declaration.SLABS[islab].type];
-				else
-				{
-					material = AvailableMaterialConcreteType[1];
-				}
 				Autodesk.Revit.DB.CompoundStructure floorStructure = floorType.GetCompoundStructure();
 				floorStructure.SetLayerWidth(0, thickness);
-				floorStructure.SetMaterialId(0, material.Id);
+				if(material != null) floorStructure.SetMaterialId(0, material.Id);
 				floorType.SetCompoundStructure(floorStructure);
 				
 				// Create Floor On Level plane
@@ -1360,9 +1349,9 @@ namespace RevitBranorioLink
 					Autodesk.Revit.DB.Parameter myparams = (Autodesk.Revit.DB.Parameter) beamEnumerator.Current;
 					if(Operators.CompareString(myparams.Definition.Name, "b", false) == 0) myparams.Set((double) b);
 					if(Operators.CompareString(myparams.Definition.Name, "h", false) == 0) myparams.Set((double) h);
-					// The first pass sets the material for any type index, including 0. The second
-					// pass sets it again only when type is greater than 0.
-					if(Operators.CompareString(myparams.Definition.Name, "Beam Material", false) == 0) myparams.Set(AvailableMaterialConcreteType[Module_Declaration.BEAMS[ibeam].type].Id);
+					// Both passes set the material only from a filled cache and a type above 0, as
+					// slot 0 is never filled.
+					if(Operators.CompareString(myparams.Definition.Name, "Beam Material", false) == 0 && nAvailableMaterialConcreteType > 0 && Module_Declaration.BEAMS[ibeam].type > 0) myparams.Set(AvailableMaterialConcreteType[Module_Declaration.BEAMS[ibeam].type].Id);
 				}
 			}
 			finally
@@ -1378,7 +1367,7 @@ namespace RevitBranorioLink
 					Autodesk.Revit.DB.Parameter myparams = (Autodesk.Revit.DB.Parameter) myparEnumerator.Current;
 					if(Operators.CompareString(myparams.Definition.Name, "Beam Material", false) == 0)
 					{
-						flagCreateduplicate = Module_Declaration.BEAMS[ibeam].type > 0 ? 1 : 0;
+						flagCreateduplicate = nAvailableMaterialConcreteType > 0 && Module_Declaration.BEAMS[ibeam].type > 0 ? 1 : 0;
 						if(flagCreateduplicate == 1) myparams.Set(AvailableMaterialConcreteType[Module_Declaration.BEAMS[ibeam].type].Id);
 					}
 				}

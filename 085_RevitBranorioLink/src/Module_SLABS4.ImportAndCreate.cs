@@ -1320,7 +1320,9 @@ namespace RevitBranorioLink
             }
             //---------------------------- MATERIAL----------------------------
             Module_DrawElements.getMaterialType(Command.rvtDoc);
-            Module_DrawElements.CreateMaterialsInRevit();
+            // New materials are duplicated from the first cached one, so none are made without it.
+            if (Module_DrawElements.nAvailableMaterialConcreteType > 0)
+                Module_DrawElements.CreateMaterialsInRevit();
             //---------------------------DELETE All LEVEL IN THIS MODEL---------
             Module_ModelSettings.deleteAllLevels();
             Autodesk.Revit.DB.FilteredElementCollector level_collector_bot = new Autodesk.Revit.DB.FilteredElementCollector(Command.rvtDoc.Document);

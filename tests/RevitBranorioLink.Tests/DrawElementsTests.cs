@@ -41,6 +41,27 @@ namespace RevitBranorioLink.Tests
         }
 
         [Fact]
+        public unsafe void WallIsCreatedWithTheBaseTypesMaterialWhenNoConcreteMaterialIsCached()
+        {
+            Module_ModelSettings.ClearExtractedModelInfo();
+            var doc = new Document((global::ADocument*)null);
+            var structure = new CompoundStructure((global::CompoundStructure*)null);
+            structure.m_layers.Add(new CompoundStructureLayer(0.656, MaterialFunctionAssignment.Structure, null));
+            var baseType = new WallType((global::WallType*)null, true) { Name = "Generic - 200mm" };
+            baseType.SetCompoundStructure(structure);
+            doc.AddNewElement(baseType);
+            Module_DrawElements.AvailableMaterialConcreteType = null;
+            var project = new UIDocument(doc);
+            Module_DrawElements.getWallType(project);
+            Command.rvt_createApp = new Autodesk.Revit.Creation.Application();
+            Module_Declaration.WALLS[1] = new Module_Declaration.Walls_Structure { x2 = 5f, thickness = 0.3f, Height = 3f, type = 1, BelowAbove = Module_Declaration.sLocation.Above };
+
+            Assert.True(Module_DrawElements.CreateWall(doc.Create.NewLevel(0), doc.Create.NewLevel(9.84), 1, project));
+
+            Assert.Equal(0.3 / 0.3048, Module_DrawElements.AvailableWallType[Module_DrawElements.nAvailableWallType].GetCompoundStructure().GetLayers()[0].Width, 4);
+        }
+
+        [Fact]
         public unsafe void FourCornerAreaLoadIsClosedEvenWhereTheSlabOfTheSameNumberIsATriangle()
         {
             Module_ModelSettings.ClearExtractedModelInfo();
