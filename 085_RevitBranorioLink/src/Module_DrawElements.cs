@@ -279,7 +279,7 @@ namespace RevitBranorioLink
 			newLineload = null;
 			Autodesk.Revit.DB.Plane plane0;
 			// The sketch plane for elevation 0 is built from two in-plane vectors, and other
-			// levels from a normal and an origin.
+			// levels from a normal and an origin at the level.
 			if(iLevel.Elevation == 0d)
 			{
 				// For level 0
@@ -287,7 +287,7 @@ namespace RevitBranorioLink
 			}
 			else
 			{
-				plane0 = Command.rvt_createApp.NewPlane(new Autodesk.Revit.DB.XYZ((double)0f, 0d, iLevel.Elevation), new Autodesk.Revit.DB.XYZ(0, 0, 0));
+				plane0 = Command.rvt_createApp.NewPlane(new Autodesk.Revit.DB.XYZ((double)0f, 0d, iLevel.Elevation), new Autodesk.Revit.DB.XYZ(0, 0, iLevel.Elevation));
 			}
 			
 			var hostPlane = project.Document.Create.NewSketchPlane(plane0);
@@ -381,7 +381,7 @@ namespace RevitBranorioLink
 			}
 			else
 			{
-				var plane0 = Command.rvt_createApp.NewPlane(new Autodesk.Revit.DB.XYZ(0, 0, iLevel.Elevation), new Autodesk.Revit.DB.XYZ(0, 0, 0));
+				var plane0 = Command.rvt_createApp.NewPlane(new Autodesk.Revit.DB.XYZ(0, 0, iLevel.Elevation), new Autodesk.Revit.DB.XYZ(0, 0, iLevel.Elevation));
 				var hostPlane = project.Document.Create.NewSketchPlane(plane0);
 				
 				newpointload = project.Document.Create.NewPointLoad(point2D1, force1, Moment1, false, LoadType, hostPlane);

@@ -62,6 +62,26 @@ namespace RevitBranorioLink.Tests
         }
 
         [Fact]
+        public unsafe void LineAndPointLoadsAreHostedOnASketchPlaneAtTheirLevel()
+        {
+            Module_ModelSettings.ClearExtractedModelInfo();
+            var doc = new Document((global::ADocument*)null);
+            Command.rvt_createApp = new Autodesk.Revit.Creation.Application();
+            var project = new UIDocument(doc);
+            Level level = doc.Create.NewLevel(9.84);
+            Module_Declaration.LINELOADS[1] = new Module_Declaration.LineLoad_Structure { x2 = 3f, magnitute = 5f };
+            Module_Declaration.POINTLOADS[1] = new Module_Declaration.PointLoad_Structure { x = 1f, magnitute = 5f };
+
+            Assert.True(Module_DrawElements.CreateLineload(level, 1, project));
+            // The point load is made before its load case is looked up in the host's case list, which is native.
+            Record.Exception(() => Module_DrawElements.CreatePointload(level, 1, project));
+
+            var planes = new FilteredElementCollector(doc).OfClass(typeof(SketchPlane)).ToElements();
+            Assert.Equal(2, planes.Count);
+            Assert.All(planes, plane => Assert.Equal(9.84, ((SketchPlane)plane).m_plane.Origin.Z, 6));
+        }
+
+        [Fact]
         public unsafe void FourCornerAreaLoadIsClosedEvenWhereTheSlabOfTheSameNumberIsATriangle()
         {
             Module_ModelSettings.ClearExtractedModelInfo();
