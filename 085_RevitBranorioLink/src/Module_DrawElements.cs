@@ -469,9 +469,9 @@ namespace RevitBranorioLink
 			}
 			
 			var normal = new Autodesk.Revit.DB.XYZ(0d, 0d, 0d);
-			// The pressure is flipped to point down and scaled by 1000. It has no feet factor,
-			// unlike the hosted load.
-			var pressure_xyz = new Autodesk.Revit.DB.XYZ(0d, 0d, (double)((0f - Module_Declaration.AREALOADS[iareaload].pressure[iloadcase]) * 1000f)); // kN/m2
+			// The pressure is flipped to point down, scaled by 1000 and multiplied by the feet
+			// factor, like the hosted load.
+			var pressure_xyz = new Autodesk.Revit.DB.XYZ(0d, 0d, (double)((0f - Module_Declaration.AREALOADS[iareaload].pressure[iloadcase]) * 1000f * Module_Declaration.factor_Foot2Meter)); // kN/m2
 			
 			// The Z value is read through late binding. A zero pressure skips the load entirely
 			// and creates no type.

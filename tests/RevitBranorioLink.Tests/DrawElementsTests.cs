@@ -82,6 +82,21 @@ namespace RevitBranorioLink.Tests
         }
 
         [Fact]
+        public unsafe void FreeAreaLoadPressureIsConvertedLikeTheHostedLoad()
+        {
+            Module_ModelSettings.ClearExtractedModelInfo();
+            var doc = new Document((global::ADocument*)null);
+            Command.rvt_createApp = new Autodesk.Revit.Creation.Application();
+            Module_Declaration.AREALOADS[1] = new Module_Declaration.AreaLoad_Structure { ncorner = 4, x = new[] { 0f, 0f, 4f, 4f, 0f }, y = new[] { 0f, 0f, 0f, 3f, 3f }, pressure = new[] { 0f, 5f } };
+
+            // The load is made before its load case is looked up in the host's case list, which is native.
+            Record.Exception(() => Module_DrawElements.CreateAreaload(1, doc.Create.NewLevel(0), 1, new UIDocument(doc)));
+
+            var load = (Autodesk.Revit.DB.Structure.AreaLoad)new FilteredElementCollector(doc).OfClass(typeof(Autodesk.Revit.DB.Structure.AreaLoad)).ToElements()[0];
+            Assert.Equal(-5000 * 0.3048, load.Force1.Z, 1);
+        }
+
+        [Fact]
         public unsafe void FourCornerAreaLoadIsClosedEvenWhereTheSlabOfTheSameNumberIsATriangle()
         {
             Module_ModelSettings.ClearExtractedModelInfo();
