@@ -514,9 +514,9 @@ namespace RevitBranorioLink
 				
 				var newareaload = project.Document.Create.NewAreaLoad(Curves, indexlist, flags, pressure_xyz, pressure_xyz, pressure_xyz, false, LoadType);
 				
-				// Case lookup uses the load's stored case number as a 0-based index, not the
-				// iloadcase argument.
-				SetParameter(newareaload, (Autodesk.Revit.DB.BuiltInParameter) (0 - 1015000), Module_Declaration.iloadcasearray[(short) Module_Declaration.AREALOADS[iareaload].loadcase].Id); //-1015000 = LOAD_CASE
+				// The load takes the case of its pressure: iloadcase is 1-based, as for the hosted
+				// load, so case 1 maps to iloadcasearray[0].
+				SetParameter(newareaload, (Autodesk.Revit.DB.BuiltInParameter) (0 - 1015000), Module_Declaration.iloadcasearray[iloadcase - 1].Id); //-1015000 = LOAD_CASE
 				
 			}
 			
