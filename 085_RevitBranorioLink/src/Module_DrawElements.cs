@@ -102,9 +102,12 @@ namespace RevitBranorioLink
 			
 			// Create the load usage type
 			Autodesk.Revit.DB.Structure.LoadUsageArray LoadUsageArray = new Autodesk.Revit.DB.Structure.LoadUsageArray();
-			// A new usage named "Usage1" is created on every call, whether or not a combination
-			// follows.
-			Autodesk.Revit.DB.Structure.LoadUsage LoadUsage = iApp.ActiveUIDocument.Document.Create.NewLoadUsage("Usage1");
+			// The usage "Usage1" is created once per document, whether or not a combination
+			// follows, and later calls reuse it.
+			Autodesk.Revit.DB.Structure.LoadUsage LoadUsage = null;
+			foreach(Autodesk.Revit.DB.Element usage in new Autodesk.Revit.DB.FilteredElementCollector(iApp.ActiveUIDocument.Document).OfClass(typeof(Autodesk.Revit.DB.Structure.LoadUsage)).ToElements())
+				if(Operators.CompareString(usage.Name, "Usage1", false) == 0) LoadUsage = (Autodesk.Revit.DB.Structure.LoadUsage) usage;
+			if(LoadUsage == null) LoadUsage = iApp.ActiveUIDocument.Document.Create.NewLoadUsage("Usage1");
 			LoadUsageArray.Append(LoadUsage);
 			
 			ispansomething = 0;
@@ -156,7 +159,10 @@ namespace RevitBranorioLink
 			
 			// Create the load usage type
 			Autodesk.Revit.DB.Structure.LoadUsageArray LoadUsageArray = new Autodesk.Revit.DB.Structure.LoadUsageArray();
-			Autodesk.Revit.DB.Structure.LoadUsage LoadUsage = iApp.ActiveUIDocument.Document.Create.NewLoadUsage("Usage1");
+			Autodesk.Revit.DB.Structure.LoadUsage LoadUsage = null;
+			foreach(Autodesk.Revit.DB.Element usage in new Autodesk.Revit.DB.FilteredElementCollector(iApp.ActiveUIDocument.Document).OfClass(typeof(Autodesk.Revit.DB.Structure.LoadUsage)).ToElements())
+				if(Operators.CompareString(usage.Name, "Usage1", false) == 0) LoadUsage = (Autodesk.Revit.DB.Structure.LoadUsage) usage;
+			if(LoadUsage == null) LoadUsage = iApp.ActiveUIDocument.Document.Create.NewLoadUsage("Usage1");
 			LoadUsageArray.Append(LoadUsage);
 			
 			ispansomething = 0;

@@ -97,6 +97,20 @@ namespace RevitBranorioLink.Tests
         }
 
         [Fact]
+        public unsafe void CombinationsOfOneDocumentShareOneLoadUsage()
+        {
+            Module_ModelSettings.ClearExtractedModelInfo();
+            Module_ModelSettings.SetLoadCombinationAndLoadCase(Module_Declaration.LCASE_MAX_SLABS4);
+            var doc = new Document((global::ADocument*)null);
+            var app = new UIApplication(null) { ActiveUIDocument = new UIDocument(doc) };
+
+            Module_DrawElements.create_Newloadcombination_SLABS4(1, app);
+            Module_DrawElements.create_Newloadcombination_SLABS4(2, app);
+
+            Assert.Single(new FilteredElementCollector(doc).OfClass(typeof(Autodesk.Revit.DB.Structure.LoadUsage)).ToElements());
+        }
+
+        [Fact]
         public unsafe void FourCornerAreaLoadIsClosedEvenWhereTheSlabOfTheSameNumberIsATriangle()
         {
             Module_ModelSettings.ClearExtractedModelInfo();
