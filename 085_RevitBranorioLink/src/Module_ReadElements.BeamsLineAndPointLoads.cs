@@ -211,49 +211,48 @@ namespace RevitBranorioLink
                     // no material fields, because `continue` skips only the material read.
                     if (ColumnMaterial is null)
                         continue;
-                    Parameter MaterialParameter = ColumnMaterial.get_Parameter(BuiltInParameter.STRUCTURAL_MATERIAL_CLASS);
-                    // Material fields are filled only when the structural material class is 1.
-                    // Other classes leave the slot's material unset.
+                    Parameter MaterialParameter = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_TYPE);
+                    // Material fields are filled only when the structural material type is 1.
+                    // Other types leave the slot's material unset.
                     if (MaterialParameter.AsInteger() == 1)
                     {
                         Module_Declaration.BEAMS[Module_Declaration.NBEAM].Material.Type = Module_Declaration.MaterialType.Concrete;
 
-                        var ShearModulus = new double[3];
-                        ShearModulus[0] = ColumnMaterial.get_Parameter(BuiltInParameter.MATERIAL_PARAM_SHEARMODULUS).AsDouble();
-                        ShearModulus[1] = ColumnMaterial.get_Parameter(BuiltInParameter.MATERIAL_PARAM_SHEARMODULUS_TEMP_DEPENDENCY).AsDouble();
-                        ShearModulus[2] = ColumnMaterial.get_Parameter(BuiltInParameter.MATERIAL_PARAM_SHEARMODULUS_TEMP_C1).AsDouble();
+                        var YoungModulus = new double[3];
+                        YoungModulus[0] = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_YOUNG_MOD1).AsDouble();
+                        YoungModulus[1] = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_YOUNG_MOD2).AsDouble();
+                        YoungModulus[2] = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_YOUNG_MOD3).AsDouble();
 
-                        // The value read as the shear modulus is stored as ModulusElasticity after
-                        // dividing by 1e6 times the foot-to-metre factor. The
-                        // temperature-dependency values are read but not used.
-                        Module_Declaration.BEAMS[Module_Declaration.NBEAM].Material.ModulusElasticity = (float)(ShearModulus[0] / (1000000.0d * Module_Declaration.factor_Foot2Meter));
+                        // The first direction's Young's modulus is stored as ModulusElasticity after
+                        // dividing by 1e6 times the foot-to-metre factor. The other two directions
+                        // are read but not used.
+                        Module_Declaration.BEAMS[Module_Declaration.NBEAM].Material.ModulusElasticity = (float)(YoungModulus[0] / (1000000.0d * Module_Declaration.factor_Foot2Meter));
 
                         var PoissonRatio = new double[3];
-                        PoissonRatio[0] = ColumnMaterial.get_Parameter(BuiltInParameter.MATERIAL_PARAM_BULKMODULUS).AsDouble();
-                        PoissonRatio[1] = ColumnMaterial.get_Parameter(BuiltInParameter.MATERIAL_PARAM_BULKMODULUS_TEMP_DEPENDENCY).AsDouble();
-                        PoissonRatio[2] = ColumnMaterial.get_Parameter(BuiltInParameter.MATERIAL_PARAM_BULKMODULUS_TEMP_C1).AsDouble();
-                        // The raw value read from the bulk modulus parameter is stored unconverted
-                        // as Poisson.
+                        PoissonRatio[0] = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_POISSON_MOD1).AsDouble();
+                        PoissonRatio[1] = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_POISSON_MOD2).AsDouble();
+                        PoissonRatio[2] = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_POISSON_MOD3).AsDouble();
+                        // The first direction's ratio is stored as Poisson; a ratio has no unit.
                         Module_Declaration.BEAMS[Module_Declaration.NBEAM].Material.Poisson = (float)PoissonRatio[0];
 
                         // These are read but never stored.
                         var ThermalExpansion = new double[3];
-                        ThermalExpansion[0] = ColumnMaterial.get_Parameter(BuiltInParameter.ALL_MODEL_THERMAL_EXPANSION).AsDouble();
-                        ThermalExpansion[1] = ColumnMaterial.get_Parameter(BuiltInParameter.MATERIAL_PARAM_THERMAL_EXPANSION_TEMP_DEPENDENCY).AsDouble();
-                        ThermalExpansion[2] = ColumnMaterial.get_Parameter(BuiltInParameter.MATERIAL_PARAM_THERMAL_EXPANSION_TEMP_C1).AsDouble();
+                        ThermalExpansion[0] = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_EXP_COEFF1).AsDouble();
+                        ThermalExpansion[1] = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_EXP_COEFF2).AsDouble();
+                        ThermalExpansion[2] = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_EXP_COEFF3).AsDouble();
 
-                        var UnitMass = ColumnMaterial.get_Parameter(BuiltInParameter.STRUCTURAL_ASSET_DENSITY).AsDouble();
+                        var UnitMass = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_UNIT_WEIGHT).AsDouble();
                         // The density is divided by 1000 and by the square of the foot-to-metre
                         // factor.
                         Module_Declaration.BEAMS[Module_Declaration.NBEAM].Material.UnitWeight = (float)(UnitMass / (1000 * Math.Pow(Module_Declaration.factor_Foot2Meter, 2)));
 
                         // This is read but not stored.
-                        var ModulusElasticity = ColumnMaterial.get_Parameter(BuiltInParameter.STRUCTURAL_ASSET_KPARAM_1_2).AsDouble();
+                        var ModulusElasticity = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_YOUNG_MOD1).AsDouble();
                         // This test is always true here, because the enclosing block already
-                        // requires class 1, so the class 2 branch cannot run.
+                        // requires type 1, so the type 2 branch cannot run.
                         if (MaterialParameter.AsInteger() == 1)
                         {
-                            var ConcreteStrength = ColumnMaterial.get_Parameter(BuiltInParameter.STRUCTURAL_CONCRETE_COMPRESSION).AsDouble();
+                            var ConcreteStrength = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_CONCRETE_COMPRESSION).AsDouble();
                             Module_Declaration.BEAMS[Module_Declaration.NBEAM].Material.Strength = (float)(ConcreteStrength / (1000000.0d * Module_Declaration.factor_Foot2Meter));
                         }
                         else if (MaterialParameter.AsInteger() == 2)

@@ -3005,24 +3005,9 @@ namespace Autodesk.Revit.DB
         GRAPHIC_DISPLAY_OPTIONS_SKETCHY_LINES = -1154615,
         REBAR_NUMBER = -1154616,
         /// <summary>
-        /// The lowest value of the names above is -1154618. The material names after it are those
-        /// of the earlier host version that the structural link add-in reads; they are numbered
-        /// below it so none collides.
+        /// This is the lowest value declared (-1154618). Any int below it has no name in this enum.
         /// </summary>
         FABRIC_NUMBER = -1154617,
         REBAR_SHAPE_IMAGE = -1154618,
-        STRUCTURAL_MATERIAL_CLASS = -1154619,
-        STRUCTURAL_CONCRETE_COMPRESSION = -1154620,
-        STRUCTURAL_ASSET_DENSITY = -1154621,
-        STRUCTURAL_ASSET_KPARAM_1_2 = -1154622,
-        ALL_MODEL_THERMAL_EXPANSION = -1154623,
-        MATERIAL_PARAM_THERMAL_EXPANSION_TEMP_DEPENDENCY = -1154624,
-        MATERIAL_PARAM_THERMAL_EXPANSION_TEMP_C1 = -1154625,
-        MATERIAL_PARAM_SHEARMODULUS = -1154626,
-        MATERIAL_PARAM_SHEARMODULUS_TEMP_DEPENDENCY = -1154627,
-        MATERIAL_PARAM_SHEARMODULUS_TEMP_C1 = -1154628,
-        MATERIAL_PARAM_BULKMODULUS = -1154629,
-        MATERIAL_PARAM_BULKMODULUS_TEMP_DEPENDENCY = -1154630,
-        MATERIAL_PARAM_BULKMODULUS_TEMP_C1 = -1154631,
     }
 }
