@@ -218,7 +218,8 @@ namespace RevitBranorioLink
                     }
 
                     // Only endLevel is checked before baseLevel.Elevation is read. A column with a
-                    // top level but no base level throws here and is reported by the outer catch.
+                    // top level but no base level throws here and is reported by the outer catch;
+                    // one with no top level throws at its height below, reported the same way.
                     if (endLevel != null)
                     {
                         for (int n = 1; n <= Module_Declaration.NLEVEL; n++)
@@ -250,7 +251,7 @@ namespace RevitBranorioLink
                     }
 
                     // Base and top resolve to the same storey index, so the column gets one entry,
-                    // and its height comes from its own level elevation, not from a storey span.
+                    // and its height comes from its own levels and offsets, not from a storey span.
                     if (levelBaseID == levelEndID)
                     {
                         // two points are at the same level, a New column will be created
@@ -319,10 +320,14 @@ namespace RevitBranorioLink
                             }
                         }
 
-                        // The height is the absolute elevation of the host level in metres, not a
-                        // distance between two levels.
+                        // The height is the column's length in metres, from its base level plus base
+                        // offset up to its top level plus top offset.
                         Module_Declaration.COLUMNS[Module_Declaration.NCOL].Height =
-                            (float)(Math.Abs(element.Level.Elevation) * Module_Declaration.factor_Foot2Meter);
+                            (float)(Math.Abs(endLevel.Elevation +
+                                             element.get_Parameter(BuiltInParameter.FAMILY_TOP_LEVEL_OFFSET_PARAM).AsDouble() -
+                                             baseLevel.Elevation -
+                                             element.get_Parameter(BuiltInParameter.FAMILY_BASE_LEVEL_OFFSET_PARAM).AsDouble()) *
+                                    Module_Declaration.factor_Foot2Meter);
 
                         Module_Declaration.COLUMNS[Module_Declaration.NCOL].levelID =
                             GetLevelID_fromRLEVELS(
