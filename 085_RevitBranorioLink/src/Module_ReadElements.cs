@@ -647,7 +647,7 @@ namespace RevitBranorioLink
                                 if (intParam1 == 1)
                                 {
                                     var doubleParam2 = materialConc
-                                        .get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_MINIMUM_YIELD_STRESS)
+                                        .get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_CONCRETE_COMPRESSION)
                                         .AsDouble();
                                     Module_Declaration.COLUMNS[Module_Declaration.NCOL].Material.Strength =
                                         (float)(doubleParam2 / (1000000.0 *
@@ -1005,7 +1005,7 @@ namespace RevitBranorioLink
                                 if (intParam1 == 1)
                                 {
                                     doubleParam2 = materialConc
-                                        .get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_MINIMUM_YIELD_STRESS)
+                                        .get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_CONCRETE_COMPRESSION)
                                         .AsDouble();
                                     Module_Declaration.COLUMNS[Module_Declaration.NCOL].Material.Strength =
                                         (float)(doubleParam2 / (1000000.0 *
