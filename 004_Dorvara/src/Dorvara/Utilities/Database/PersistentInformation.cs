@@ -1207,16 +1207,16 @@ namespace Dorvara.Utilities.Database {
 			foreach(ParameterInstance custParam in custParams) {
 				if(AccessLevel >= custParam.Field.ReadAccessLevel) {
 					object objVal = null;
-					if(custParam.ParameterSpecifier.ParameterName != null) {
+					if(custParam.CustomParameters != null) {
 						// Custom and multi-culture values are looked up under the column aliases
-						// field__param__culture and field__culture.
-						objVal = row[custParam.ParameterSpecifier.FieldName + "__" +
-							custParam.ParameterSpecifier.ParameterName + "__" + custParam.ParameterSpecifier.Culture];
+						// that CustParamQuery gives them, field__param__culture and field__culture,
+						// the culture by its two-letter name.
+						objVal = row[Functions.CustParamSql(custParam.ParameterSpecifier)];
 						if(objVal != null && objVal != DBNull.Value)
 							custParam.CustomParameters.SetValue(custParam.ParameterSpecifier, objVal.ToString());
 					}
 					else {
-						objVal = row[custParam.ParameterSpecifier.FieldName + "__" + custParam.ParameterSpecifier.Culture];
+						objVal = row[Functions.CustParamSql(custParam.ParameterSpecifier)];
 						if(objVal != null && objVal != DBNull.Value)
 							custParam.MultiCultureParameter.SetValue(custParam.ParameterSpecifier.Culture, objVal.ToString());
 					}
