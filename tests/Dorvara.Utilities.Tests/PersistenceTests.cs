@@ -95,6 +95,17 @@ namespace Dorvara.Utilities.Tests
         }
 
         [Fact]
+        public void ARegionCultureValueIsPassedUnderItsLanguageName()
+        {
+            var item = new Item();
+            item.SetValue("caption", "Hello", new CultureInfo("en-US"));
+
+            var names = item.CreateCommand().Parameters.Cast<SqlParameter>().Select(p => p.ParameterName);
+
+            Assert.Contains("caption__en", names);
+        }
+
+        [Fact]
         public void ValidationAndWritingFollowTheFieldRulesAndAccessLevels()
         {
             Assert.Throws<FormatException>(() => new Item { title = "Box1" }.Validate());

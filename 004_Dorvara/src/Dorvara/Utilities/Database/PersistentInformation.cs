@@ -1129,19 +1129,19 @@ namespace Dorvara.Utilities.Database {
 						.Append("UPDATE ").Append(descriptor.DatabaseTableName).Append(" SET ")
 						.Append(val.ParameterSpecifier.FieldName).Append(@".modify('insert if(empty((/")
 						.Append(val.ParameterSpecifier.ParameterName).Append("/")
-						.Append(val.ParameterSpecifier.Culture)
-						.Append(")[1])) then <").Append(val.ParameterSpecifier.Culture).Append(" xml:lang=\"")
-						.Append(val.ParameterSpecifier.Culture).Append("\">.</")
-						.Append(val.ParameterSpecifier.Culture).Append(@"> else() as last into (/")
+						.Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName)
+						.Append(")[1])) then <").Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName).Append(" xml:lang=\"")
+						.Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName).Append("\">.</")
+						.Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName).Append(@"> else() as last into (/")
 						.Append(val.ParameterSpecifier.ParameterName).Append(@")[1]') WHERE id = @id; ")
 						.Append("UPDATE ").Append(descriptor.DatabaseTableName).Append(" SET ")
 						.Append(val.ParameterSpecifier.FieldName).Append(@".modify('replace value of (/")
 						.Append(val.ParameterSpecifier.ParameterName).Append("/")
-						.Append(val.ParameterSpecifier.Culture)
+						.Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName)
 						.Append(@"/text())[1] with sql:variable(""@")
 						.Append(val.ParameterSpecifier.FieldName).Append("__")
 						.Append(val.ParameterSpecifier.ParameterName).Append("__")
-						.Append(val.ParameterSpecifier.Culture)
+						.Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName)
 						.Append("\")') WHERE id = @id; ");
 				}
 				else {
@@ -1151,16 +1151,16 @@ namespace Dorvara.Utilities.Database {
 					strCmd
 						.Append("UPDATE ").Append(descriptor.DatabaseTableName).Append(" SET ")
 						.Append(val.ParameterSpecifier.FieldName).Append(@".modify('insert if(empty((/")
-						.Append(val.ParameterSpecifier.Culture)
-						.Append(")[1])) then <").Append(val.ParameterSpecifier.Culture).Append(" xml:lang=\"")
-						.Append(val.ParameterSpecifier.Culture).Append("\">.</")
-						.Append(val.ParameterSpecifier.Culture).Append(@"> else() as last into (/)') WHERE id = @id; ")
+						.Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName)
+						.Append(")[1])) then <").Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName).Append(" xml:lang=\"")
+						.Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName).Append("\">.</")
+						.Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName).Append(@"> else() as last into (/)') WHERE id = @id; ")
 						.Append("UPDATE ").Append(descriptor.DatabaseTableName).Append(" SET ")
 						.Append(val.ParameterSpecifier.FieldName).Append(@".modify('replace value of (/")
-						.Append(val.ParameterSpecifier.Culture)
+						.Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName)
 						.Append(@"/text())[1] with sql:variable(""@")
 						.Append(val.ParameterSpecifier.FieldName).Append("__")
-						.Append(val.ParameterSpecifier.Culture)
+						.Append(val.ParameterSpecifier.Culture.TwoLetterISOLanguageName)
 						.Append("\")') WHERE id = @id; ");
 				}
 				hasModifiableData = true;
@@ -1271,7 +1271,7 @@ namespace Dorvara.Utilities.Database {
 				// Parameter names are field__param__culture or field__culture. These match the
 				// sql:variable names in DataOutCommand.
 				command.Parameters.Add(new SqlParameter(val.ParameterSpecifier.FieldName + "__" +
-					(val.CustomParameters != null ? val.ParameterSpecifier.ParameterName + "__" : string.Empty) + val.ParameterSpecifier.Culture, value));
+					(val.CustomParameters != null ? val.ParameterSpecifier.ParameterName + "__" : string.Empty) + val.ParameterSpecifier.Culture.TwoLetterISOLanguageName, value));
 			}
 		}
 		#endregion
