@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using Xunit;
 using ZensaRix.VELTETEC.Revit.Logic.Reports;
+using Guids = ZensaRix.VELTETEC.Revit.Logic.SDK.Parameters.Guids;
+using ReportFamily = ZensaRix.VELTETEC.Revit.Logic.Reports.Proxy.FamilyProxy;
 using ZensaRix.VELTETEC.Revit.Logic.Reports.Proxy;
 using ZensaRix.VELTETEC.Revit.Logic.Reports.ReportFactories;
 using ZensaRix.VELTETEC.Revit.Logic.Settings;
@@ -55,6 +57,28 @@ public class RevitLogicTests
     }
 
     [Fact]
+    public unsafe void Item_OfAnInstance_TakesWeightAndCountFromItsType()
+    {
+        var doc = new Autodesk.Revit.DB.Document((global::ADocument*)null);
+        var type = doc.AddNewElement(new Autodesk.Revit.DB.FamilySymbol((global::FamilySymbol*)null));
+        type.m_builtInParameters[Autodesk.Revit.DB.BuiltInParameter.ALL_MODEL_MANUFACTURER] = Value(Guid.Empty, "VELTETEC");
+        type.Parameters.Insert(Value(Guids.Adsk_Weight, 2.5));
+        type.Parameters.Insert(Value(Guids.Adsk_Count, 4.0));
+        var instance = doc.AddNewElement(new Autodesk.Revit.DB.FamilyInstance((global::FamilyInstance*)null) { Document = doc, m_typeId = type.Id });
+
+        var item = new Item(instance);
+        Assert.Equal(2.5, item.Weight);
+        Assert.Equal(4, item.CountTrue);
+    }
+
+    private static unsafe Autodesk.Revit.DB.Parameter Value(Guid guid, object value)
+    {
+        var parameter = new Autodesk.Revit.DB.Parameter((global::ADocument*)null, (global::ElementId*)null) { GUID = guid };
+        parameter.setValue(value);
+        return parameter;
+    }
+
+    [Fact]
     public void BillOfMaterials_BecomesReportRows_OnceAfterStashing()
     {
         VeltetecScheduleReportFactory.StashItems(new[] { new Item { Position = "1", Name = "Tray", PartNr = "A-1", Unit = "m", CountTrue = 2.5, Weight = 0 } });
@@ -68,15 +92,15 @@ public class RevitLogicTests
     [Fact]
     public void ReportDefinition_DefaultTitleBlock_IsTheBestNameMatch_ElseTheFirst()
     {
-        var families = new List<FamilyProxy>
+        var families = new List<ReportFamily>
         {
-            new FamilyProxy(1, "Logo", new List<SymbolProxy>()),
-            new FamilyProxy(2, "Sheet A3 next", new List<SymbolProxy>()),
-            new FamilyProxy(3, "Sheet A3 first, form 1", new List<SymbolProxy>()),
+            new ReportFamily(1, "Logo", new List<SymbolProxy>()),
+            new ReportFamily(2, "Sheet A3 next", new List<SymbolProxy>()),
+            new ReportFamily(3, "Sheet A3 first, form 1", new List<SymbolProxy>()),
         };
 
-        Assert.Equal(3, BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(families, FilterMode.Or, ReportDefinition.FirstA3FilterStrings).Id);
-        Assert.Equal(1, BimEdElementFilter<FamilyProxy>.GetFirstFilteredElement(families, FilterMode.And, "A4").Id);
+        Assert.Equal(3, BimEdElementFilter<ReportFamily>.GetFirstFilteredElement(families, FilterMode.Or, ReportDefinition.FirstA3FilterStrings).Id);
+        Assert.Equal(1, BimEdElementFilter<ReportFamily>.GetFirstFilteredElement(families, FilterMode.And, "A4").Id);
 
         // A symbol chosen before the list was read again stays chosen; a vanished one gives the first.
         var symbols = new List<SymbolProxy> { new SymbolProxy(7, "Row", "Report", "ReportScheduleData"), new SymbolProxy(8, "Row 2", "Report", "ReportScheduleData") };

@@ -351,7 +351,7 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports
                 }
                 else
                 {
-                    CountTrue = element.get_Parameter(Guids.Adsk_Count)?.AsDouble() ?? 1.0;
+                    CountTrue = GetAsDouble(element, Guids.Adsk_Count) ?? 1.0;
                     ItemType = ItemType.Element;
                 }
             }
@@ -445,9 +445,8 @@ namespace ZensaRix.VELTETEC.Revit.Logic.Reports
         {
             Parameter parameter = element.get_Parameter(guid);
 
-            // The second lookup runs only when the element itself is a FamilySymbol. For an
-            // instance without the parameter the result is null.
-            return parameter is { HasValue: true } ? parameter.AsDouble() : (element as FamilySymbol)?.get_Parameter(guid) is { HasValue: true } param ? param.AsDouble() : null;
+            // Falls back to the instance's symbol and returns null when neither has a value.
+            return parameter is { HasValue: true } ? parameter.AsDouble() : (element as FamilyInstance)?.Symbol.get_Parameter(guid) is { HasValue: true } param ? param.AsDouble() : null;
         }
 
         /// <summary>
