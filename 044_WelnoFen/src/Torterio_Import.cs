@@ -200,7 +200,8 @@ namespace WelnoFen
 				//Dictionary aller Ansichtenbereiche
 				Dictionary<ViewPlan, TorterioViewPort> allViewPlan = new Dictionary<ViewPlan, TorterioViewPort>();
 
-				// Sheet numbers start at 50 and rise by one per created sheet, in layout order.
+				// Sheet numbers start at 50 and rise by one per created sheet, in layout order, passing
+				// over numbers that other sheets, such as those of an earlier import, already hold.
 				int planNummer = 50;
 				//Ishlayouts auslesen
 				List<TorterioLayout> torterioLayoutList = GetTORTERIOLayouts(doc);
@@ -233,6 +234,8 @@ namespace WelnoFen
 						foreach (TorterioLayout torterioLayout in notModelandLayerLayout)
 						{
 							RevitFunctions.StartTransaction(doc, ref trans, "CreateSheets");
+							while (new FilteredElementCollector(doc).OfClass(typeof(ViewSheet)).Cast<ViewSheet>().Any(tTmpVs => tTmpVs.SheetNumber == Convert.ToString(planNummer)))
+								planNummer++;
 							//Sheet anlegen
 							ViewSheet curSheet = ViewSheet.Create(doc, planKopfBlK.GetTypeId());
 							curSheet.Name = torterioLayout.Name;
