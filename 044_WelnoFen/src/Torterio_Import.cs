@@ -379,7 +379,11 @@ namespace WelnoFen
 						ElementId newViewId = doc.ActiveView.Duplicate(ViewDuplicateOption.WithDetailing);
 						ViewPlan newViewPlan = (ViewPlan)doc.GetElement(newViewId);
 						// Names run layout_1, layout_2 and so on, since counter restarts per
-						// layout. Scale below: Massstab 10 gives 100, Massstab 8 gives 125.
+						// layout, passing over names that other plans, such as those of an
+						// earlier import, already hold. Scale below: Massstab 10 gives 100,
+						// Massstab 8 gives 125.
+						while (new FilteredElementCollector(doc).OfClass(typeof(ViewPlan)).Any(tTmpVp => tTmpVp.Name == torterioLayout.Name + "_" + counter.ToString()))
+							counter++;
 						newViewPlan.Name = torterioLayout.Name + "_" + counter.ToString();
 						//Massstab anpassen
 						newViewPlan.Scale = (int)Math.Round(1000.0 / curViewPort.Massstab);

@@ -82,6 +82,20 @@ namespace WelnoFen.Tests
         }
 
         [Fact]
+        public unsafe void A_second_import_names_its_plans_after_those_of_the_first()
+        {
+            var doc = new Document((global::ADocument*)null);
+            doc.ActiveView = doc.AddNewElement(new ViewPlan((global::DBViewPlan*)null, true) { Name = "EG", CropBox = new BoundingBoxXYZ() });
+            var viewPort = new TorterioViewPort { Massstab = 10, LL = new TorterioPoint(0, 0), UR = new TorterioPoint(1, 1), Position = new TorterioPoint(0, 0) };
+            var layout = new TorterioLayout { Name = "L", ViewPorts = new List<TorterioViewPort> { viewPort } };
+
+            ViewPlan first = new Torterio_Import().CreateViewPlans(doc, layout, doc.AddNewElement(new ViewSheet((global::DBViewDrafting*)null, true))).Keys.Single();
+            ViewPlan second = new Torterio_Import().CreateViewPlans(doc, layout, doc.AddNewElement(new ViewSheet((global::DBViewDrafting*)null, true))).Keys.Single();
+
+            Assert.Equal(new[] { "L_1", "L_2" }, new[] { first.Name, second.Name });
+        }
+
+        [Fact]
         public unsafe void Sheets_that_share_a_name_are_all_exported()
         {
             var doc = new Document((global::ADocument*)null);
