@@ -1048,13 +1048,13 @@ namespace WelnoFen
 
 							//Abprüfung ob schon eine Texttype
 							string texttypname = rvtTextType.Name + "_" + torterioText.Height.ToString() + "_" + Convert.ToString(torterioText.Color);
-							// One text type is made per base type, height and colour, and cached
-							// in m_Types. Height.ToString follows the current culture, so 2.5 may
-							// appear as "2,5" in the name.
+							// One text type is made per base type, height and colour, or taken
+							// over from an earlier import, and cached in m_Types. Height.ToString
+							// follows the current culture, so 2.5 may appear as "2,5" in the name.
 							if (!m_Types.ContainsKey(texttypname))
 							{
-								//neuen Type anlegen
-								TextNoteType dup = (TextNoteType)rvtTextType.Duplicate(texttypname);
+								//neuen Type anlegen oder den eines früheren Imports übernehmen
+								TextNoteType dup = new FilteredElementCollector(doc).OfClass(typeof(TextNoteType)).Cast<TextNoteType>().FirstOrDefault(tTmpTt => tTmpTt.Name == texttypname) ?? (TextNoteType)rvtTextType.Duplicate(texttypname);
 								//Texthöhe zuweisen
 								List<Parameter> paramheigth = (List<Parameter>)dup.GetParameters("Textgröße");
 								// "Textgröße" and "Farbe" are German parameter names. A missing

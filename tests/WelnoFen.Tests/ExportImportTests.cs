@@ -96,6 +96,23 @@ namespace WelnoFen.Tests
         }
 
         [Fact]
+        public unsafe void A_second_import_takes_over_the_text_type_of_the_first()
+        {
+            var doc = new Document((global::ADocument*)null);
+            var baseType = doc.AddNewElement(new TextNoteType((global::TextNoteAttributes*)null, true) { Name = "T" });
+            foreach (string name in new[] { "Textgröße", "Farbe" })
+                baseType.Parameters.Insert(new Parameter((global::ADocument*)null, (global::ElementId*)null) { Definition = new ExternalDefinition((global::ExternalParam*)null) { m_name = name } });
+            doc.SetDefaultElementTypeId(ElementTypeGroup.TextNoteType, baseType.Id);
+            var plan = doc.AddNewElement(new ViewPlan((global::DBViewPlan*)null, true));
+            var viewPort = new TorterioViewPort { Texts = new List<TorterioAttribut> { new TorterioAttribut { Text = "A", Height = 3, Position = new TorterioPoint(0, 0) } } };
+
+            new Torterio_Import().CreateTexts(doc, viewPort, plan);
+            new Torterio_Import().CreateTexts(doc, viewPort, plan);
+
+            Assert.Single(doc.Elements.OfType<TextNoteType>(), t => t.Name == "T_3_0");
+        }
+
+        [Fact]
         public unsafe void Sheets_that_share_a_name_are_all_exported()
         {
             var doc = new Document((global::ADocument*)null);
