@@ -71,8 +71,8 @@ namespace LorviVia.BIMProject.RevitAddin
         #endregion
 
         /// <summary>
-        /// The export starts only when a document is active and the worker thread starts; otherwise
-        /// no handlers or form are created.
+        /// The export runs only when a document is active and the agent starts it; otherwise no
+        /// handlers or form are created.
         /// </summary>
         public void PerformExport(UIApplication uiApplication, UIDocument document, string fileName)
         {
@@ -149,8 +149,8 @@ namespace LorviVia.BIMProject.RevitAddin
                 args.GetModifiedElementIds().Count > 0
             )
             {
-                // StopExport blocks until the worker thread finishes, so the host waits here
-                // during the change notification.
+                // The export has already ended on the host's thread, so StopExport returns at
+                // once.
                 mExporter.StopExport();
 
                 mExporter = null;

@@ -6,7 +6,7 @@ using Autodesk.Revit.UI;
 namespace LorviVia.BIMProject.RevitAddin
 {
     /// <summary>
-    /// Wraps one worker thread per export; the owner polls it from Idling and drops the instance
+    /// Wraps one export agent per export; the owner polls it from Idling and drops the instance
     /// when the export ends.
     /// </summary>
     sealed class BIMReviewExporter

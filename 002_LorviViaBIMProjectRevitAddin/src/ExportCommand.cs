@@ -75,8 +75,8 @@ namespace LorviVia.BIMProject.RevitAddin
                     dialog.Filter = "BIMReview (*.bswx)|*.bswx";
                     if (dialog.ShowDialog() == DialogResult.OK) 
                     {
-                        // Returns as soon as the background export has started; success here does
-                        // not mean the file is written.
+                        // Returns once the export has ended; a failed export only shows its message,
+                        // so success here does not mean the file is written.
                         BIMProjectApplication.BIMReviewApp.PerformExport(uiApp, uiDoc, dialog.FileName);
                     }
                 }

@@ -29,8 +29,8 @@ using BrepSolid = AC.Shared.Geometry.SolidModel.BrepSolid;
 namespace LorviVia.BIMProject.RevitAddin
 {
   /// <summary>
-  /// Runs a model export on its own thread and exposes a coarse progress counter that another
-  /// thread can poll.
+  /// Runs a model export on the host's thread that starts it, as the host API allows no other, and
+  /// exposes a coarse progress counter.
   /// </summary>
   internal sealed class ExporterThreadAgent
   {
@@ -56,15 +56,13 @@ namespace LorviVia.BIMProject.RevitAddin
 
     public bool Start()
     {
-      // Only one run at a time is allowed. The thread field is replaced only once the previous
-      // thread has finished, and the call returns false while it is still alive.
+      // Only one run at a time is allowed. The call returns false while a thread is still alive.
       if (ThreadIsAlive)
         return false;
 
-      mThread = new Thread(Run);
       // The document and file name are passed as a tuple. Run does nothing if it receives any
-      // other object.
-      mThread.Start(new Tuple<UIDocument, String>(mRevitDocument, mFileName));
+      // other object. It runs here, on the caller's thread, and returns when the export has ended.
+      Run(new Tuple<UIDocument, String>(mRevitDocument, mFileName));
       return true;
     }
 
@@ -123,8 +121,7 @@ namespace LorviVia.BIMProject.RevitAddin
       }
       catch (Exception ex)
       {
-        // Any failure during the build or the write ends the run and is reported in a message box
-        // shown from the worker thread.
+        // Any failure during the build or the write ends the run and is reported in a message box.
         MessageBox.Show(ex.Message);
       }
     }
@@ -197,8 +194,8 @@ namespace LorviVia.BIMProject.RevitAddin
     }
 
     /// <summary>
-    /// Reads Progress, adds to it and writes it back. Only the worker thread calls this, so no two
-    /// writers race each other. Other threads only read the value.
+    /// Reads Progress, adds to it and writes it back. Only the exporting thread calls this, so no
+    /// two writers race each other. Other threads only read the value.
     /// </summary>
     private void UpdateProgress(int increment)
     {

@@ -3,8 +3,7 @@ using System.Windows.Forms;
 namespace LorviVia.BIMProject.RevitAddin
 {
     /// <summary>
-    /// Shows the progress of an export running on its worker thread; the host's Idling handler
-    /// passes the progress in.
+    /// Shows the progress of an export; the host's Idling handler passes the progress in.
     /// </summary>
     public class ProgressForm : Form
     {

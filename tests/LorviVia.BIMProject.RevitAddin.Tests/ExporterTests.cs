@@ -51,6 +51,21 @@ namespace LorviVia.BIMProject.RevitAddin.Tests
             Assert.Equal(new[] { "0 0 0", "2 0 0", "0 3 0" }, entity.Element("FacetedSolid").Elements("V").Select(v => v.Value));
             Assert.Equal("0 1 2", entity.Element("FacetedSolid").Element("F").Value);
         }
+
+        [Fact]
+        public unsafe void Starting_the_export_runs_it_on_the_callers_thread()
+        {
+            var doc = new Document((global::ADocument*)null) { Title = "Tower" };
+            var wall = new Autodesk.Revit.DB.Wall((global::VWall*)null, true) { Name = "Basic Wall", UniqueId = "u-1" };
+            doc.AddNewElement(wall);
+            var uiDoc = new UIDocument(doc) { Application = new UIApplication(new Autodesk.Revit.ApplicationServices.Application((global::RevitApplication*)null)) };
+            uiDoc.Selection.SetElementIds(new List<ElementId> { wall.Id });
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bswx");
+
+            Assert.True(new BIMReviewExporter(uiDoc).StartExport(file));
+
+            Assert.Equal("Tower", (string)XDocument.Load(file).Root.Element("Model").Attribute("Name"));
+        }
     }
 }
 
