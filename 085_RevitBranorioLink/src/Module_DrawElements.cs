@@ -740,8 +740,13 @@ namespace RevitBranorioLink
 			
 			material = null;
 			// type indexes the 1-based material cache directly. Slot 0 is never filled, so type 0
-			// or an empty cache gives no material, and the layer keeps the base type's.
+			// gives no material, nor does an empty cache, whose slot 1 was cleared or never made;
+			// then the layer keeps the base type's.
 			if(nAvailableMaterialConcreteType > 0) material = AvailableMaterialConcreteType[Module_Declaration.WALLS[iwall].type];
+			else
+			{
+				material = AvailableMaterialConcreteType?[1];
+			}
 			
 			// GetCompoundStructure returns a copy, so the changed structure is set back on the type.
 			Autodesk.Revit.DB.CompoundStructure wallStructure = wallTypeheight.GetCompoundStructure();
@@ -865,6 +870,10 @@ namespace RevitBranorioLink
 				Autodesk.Revit.DB.Material material = null;
 				// As for walls, type 0 or an empty cache leaves the layer's material as it is.
 				if(nAvailableMaterialConcreteType > 0) material = AvailableMaterialConcreteType[Module_Declaration.SLABS[islab].type];
+				else
+				{
+					material = AvailableMaterialConcreteType?[1];
+				}
 				
 				Autodesk.Revit.DB.CompoundStructure floorStructure = floorType.GetCompoundStructure();
 				floorStructure.SetLayerWidth(0, thickness);
@@ -989,6 +998,10 @@ namespace RevitBranorioLink
 				// Get Material------------
 				Autodesk.Revit.DB.Material material = null;
 				if(nAvailableMaterialConcreteType > 0) material = AvailableMaterialConcreteType[Module_Declaration.SLABS[islab].type];
+				else
+				{
+					material = AvailableMaterialConcreteType?[1];
+				}
 				Autodesk.Revit.DB.CompoundStructure floorStructure = floorType.GetCompoundStructure();
 				floorStructure.SetLayerWidth(0, thickness);
 				if(material != null) floorStructure.SetMaterialId(0, material.Id);
