@@ -246,8 +246,8 @@ namespace RevitBranorioLink
                         // factor.
                         Module_Declaration.BEAMS[Module_Declaration.NBEAM].Material.UnitWeight = (float)(UnitMass / (1000 * Math.Pow(Module_Declaration.factor_Foot2Meter, 2)));
 
-                        // This is read but not stored.
-                        var ModulusElasticity = ColumnMaterial.get_Parameter(BuiltInParameter.PHY_MATERIAL_PARAM_YOUNG_MOD1).AsDouble();
+                        // This is kept but not stored.
+                        var ModulusElasticity = YoungModulus[0];
                         // This test is always true here, because the enclosing block already
                         // requires type 1, so the type 2 branch cannot run.
                         if (MaterialParameter.AsInteger() == 1)
